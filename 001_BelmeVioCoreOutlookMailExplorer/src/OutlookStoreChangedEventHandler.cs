@@ -1,0 +1,7 @@
+namespace BelmeVio.Core.OutlookMailExplorer
+{
+    /// <summary>
+    /// Handler signature for notifications that an Outlook store changed.
+    /// </summary>
+    public delegate void OutlookStoreChangedEventHandler(object sender, OutlookStoreChangedEventArgs e);
+}

@@ -1,0 +1,9 @@
+namespace BrivoNor.BusinessObjectsWcf
+{
+    public abstract class AbstractDACObject
+    {
+        protected AbstractDACObject()
+        {
+        }
+    }
+}

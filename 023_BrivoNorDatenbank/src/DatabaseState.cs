@@ -1,0 +1,7 @@
+namespace BrivoNor.Datenbank
+{
+    /// <summary>
+    /// The three levels run from fully usable, to transactions only, to not usable.
+    /// </summary>
+    public enum DatabaseState { Operative, OnlyForTrasaction, Unoperative };
+}

@@ -1,0 +1,7 @@
+namespace BrivoNor.VelveLincessCommunication
+{
+    /// <summary>
+    /// Event-Handler für empfangene eine Daten
+    /// </summary>
+    public delegate void RemoteDataEventHandler(object sender, RemoteEventArgs remArgs);
+}

@@ -1,0 +1,6 @@
+namespace BrivoNor.ThemiSys.WcfServiceClient
+{
+    class FreeTextResultContainer
+    {
+    }
+}

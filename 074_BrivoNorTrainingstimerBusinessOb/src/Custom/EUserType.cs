@@ -1,0 +1,21 @@
+using BrivoNor;
+using BrivoNor.Reflection;
+using BrivoNor.Collections;
+using BrivoNor.Businessobjects.Finder;
+
+namespace BrivoNor.Trainingstimer.BusinessObjects.Custom
+{
+    /// <summary>
+    /// Enumeration EUserType
+    /// </summary>
+    public enum EUserType
+    {
+        /// <summary>
+        /// Underlying values follow declaration order starting at 0, so Admin is the default.
+        /// </summary>
+        Admin,
+        ChiefTrainer,
+        Trainer,
+        Athlete
+    }
+}

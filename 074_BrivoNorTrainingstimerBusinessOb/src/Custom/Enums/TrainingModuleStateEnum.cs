@@ -1,0 +1,14 @@
+namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums
+{
+    /// <summary>
+    /// Enumeration TrainingModuleStateEnum for holding the state of a training module
+    /// </summary>
+    public enum TrainingModuleStateEnum
+    {
+        /// <summary>
+        /// Starts at 1, so a default value of 0 matches no named state.
+        /// </summary>
+        Planned = 1,
+        Done = 2
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows;
+
+using BrivoNor;
+using BrivoNor.Reflection;
+using BrivoNor.Collections;
+using BrivoNor.Enums;
+using BrivoNor.Businessobjects;
+
+
+namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
+{
+    /// <summary>
+    /// Enum WeekSummaryEnum
+    /// </summary>
+    public enum WeekSummaryEnum
+    {
+        /// <summary>
+        /// Values are set explicitly, so reordering members keeps their numbers.
+        /// </summary>
+        WeekSummaryWellBeing = 0,
+        WeekSummaryCategory = 1,
+        WeekSummaryMld = 2
+    }
+}

@@ -1,0 +1,30 @@
+using System.Windows;
+
+using BrivoNor;
+using BrivoNor.Reflection;
+using BrivoNor.Logging;
+using BrivoNor.Collections;
+using BrivoNor.Enums;
+using BrivoNor.Businessobjects;
+using BrivoNor.Businessobjects.Validation;
+using BrivoNor.Businessobjects.Database;
+using BrivoNor.Businessobjects.Finder;
+
+/// <summary>
+/// Enumeration EAssemblyType
+/// </summary>
+public enum EAssemblyType
+{
+    /// <summary>
+    /// Member order fixes the underlying values from 0; keep it if values are persisted or
+    /// compared.
+    /// </summary>
+    Endurance,
+    Power,
+    Skiing, 
+    Skijumping, 
+    MuscularEndurance, 
+    CooMobBal, 
+    Swimming,
+    Unknown
+}

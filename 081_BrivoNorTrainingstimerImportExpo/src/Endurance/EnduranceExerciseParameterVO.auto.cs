@@ -1,0 +1,834 @@
+using BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal;
+using BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEnd;
+using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing;
+using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming;
+using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt;
+using System;
+using System.Runtime.Serialization;
+using System.Linq;
+using System.ComponentModel;
+
+namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
+{
+    /// <summary>
+    /// Value-Object Klasse für ExerciseParameter.
+    /// </summary>
+    [DataContract(IsReference = true)]
+	[KnownType(typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal.CooMobBalExerciseParameterVO))]
+	[KnownType(typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEnd.MuscularEndExerciseParameterVO))]
+	[KnownType(typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing.SkiingExerciseParameterVO))]
+	[KnownType(typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming.SwimmingExerciseParameterVO))]
+	[KnownType(typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.Game.GameExerciseParameterVO))]
+    public class EnduranceExerciseParameterVO : BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt.ExerciseParameterVO
+    {
+		#region Felder
+
+		#region Private Felder
+
+		/// <summary>
+		/// Dient zur ersten Messung (Lactatemessung) der Herzfrequenz (kann auch mehrere Werte haben).
+		/// Kommt als breiter Wert bei der Lactatmessung vor!
+		/// </summary>
+		protected System.Nullable<int> _heartRateMin;
+
+		/// <summary>
+		/// Wird gemessen.
+		/// </summary>
+		protected System.Nullable<int> _heartRateMax;
+
+		/// <summary>
+		/// Teilt man den Herzfrequenzmittelwert in fünf Intervallklassen ein, ergeben sich folgende Intervallgrenzen für:
+		/// 
+		/// Stufe 5 / Kategorie: maximaler Grenzbereich [100 - 80] %       [HF max - 0.8 * HF max],
+		/// Stufe 4 / Kategorie: anaerob-laktazider Bereich [80 - 70] %    [0.8 * HF max - 0.7 * HF max], 
+		/// Stufe 3 / Kategorie: aerob-glykolytischer Bereich [70 - 60] %  [0.7 * HF max - 0.6 * HF max], 
+		/// Stufe 2 / Kategorie: aerob-lipolytischer Bereich [60 - 50] %   [0.6 * HF max - 0.5 * HF max],
+		/// Stufe 1 / Kategorie: Regenerationsbereich [50 - 40] %          [0.5 * HF max - 0.4 * HF max].
+		/// </summary>
+		protected System.Nullable<int> _heartRateAvg;
+
+		/// <summary>
+		/// Wird nur gemessen.
+		/// Einheit mmol/l.
+		/// </summary>
+		protected System.Nullable<decimal> _lactate;
+
+		/// <summary>
+		/// Die Einheit ist abhängig von der ValueUnit.
+		/// 
+		/// Bei TypeOfTimeQuantity.Entfernung ist die Einheit Meter.
+		/// Bei TypeOfTimeQuantity.Zeit ist die Einheit Sekunden.
+		/// Bei TypeOfTimeQuantity.Wiederholung ist die Einheit Anzahl.
+		/// Der Wert von TypeOfTimeQuantity.KeineAngabe wird normal gespeichert.
+		/// </summary>
+		protected int _duration;
+
+		/// <summary>
+		/// Serienanzahl.
+		/// </summary>
+		protected System.Nullable<int> _series;
+
+		/// <summary>
+		/// Die Geschwindigkeit.
+		/// </summary>
+		protected System.Nullable<decimal> _speed;
+
+		/// <summary>
+		/// The power value is nullable; null means that no value was given.
+		/// </summary>
+		protected System.Nullable<decimal> _power;
+
+		/// <summary>
+		/// Bei der Körperwellenbewegung die Schlagzahl.
+		/// Sonst die Umdrehung oder Schrittfrequenz.
+		/// </summary>
+		protected System.Nullable<decimal> _frequency;
+
+		/// <summary>
+		/// Bei der Körperwellenbewegung die Armzugfrequenz. Bei der Lagenbewegung die Zugfrequenz.
+		/// Sonst die Umdrehungsdistanz oder Schrittdistanz.
+		/// </summary>
+		protected System.Nullable<decimal> _distance;
+
+		/// <summary>
+		/// This holds raw image bytes and may be null. Copy, update and conversion pass the array
+		/// reference on and do not clone it; only Equals looks at its content.
+		/// </summary>
+		protected Byte[] _picture;
+		
+		#endregion
+
+		#endregion
+
+		/// <summary>
+		/// Default Constructor.
+		/// </summary>
+		public EnduranceExerciseParameterVO() {
+		}
+		
+		/// <summary>
+		/// Liefert die DAC-Instanz für <see cref="EnduranceExerciseParameterVO"/>-Objekte.
+		/// </summary>
+		/// <returns></returns>
+		public override BrivoNor.Businessobjects.IBusinessObjectDAC GetBusinessObjectDAC() {
+			// The VO always resolves to the shared DAC singleton of the endurance entities,
+			// whichever instance calls it.
+			return BrivoNor.Trainingstimer.EnduranceBusinessObjects.DAC.ExerciseParameterDAC.Instance;         
+		}
+
+		#region Eigenschaften
+
+		#region ExerciseParameterID
+
+		/// <summary>
+		/// <inheritdoc cref="Trainingstimer.BusinessObjects.VO.Base.ExerciseParameterVOBase._exerciseParameterID" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public Guid ExerciseParameterID
+		{
+			get
+			{
+				return this._exerciseParameterID;
+			}
+			set
+			{
+				_exerciseParameterID = value;
+			}
+		}
+		#endregion
+		#region HeartRateMin
+		/// <summary>
+		/// <inheritdoc cref="_heartRateMin" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<int> HeartRateMin
+		{
+			get
+			{
+				return this._heartRateMin;
+			}
+			set
+			{
+				_heartRateMin = value;
+			}
+		}
+		#endregion
+		#region HeartRateMax
+		/// <summary>
+		/// <inheritdoc cref="_heartRateMax" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<int> HeartRateMax
+		{
+			get
+			{
+				return this._heartRateMax;
+			}
+			set
+			{
+				_heartRateMax = value;
+			}
+		}
+		#endregion
+		#region HeartRateAvg
+		/// <summary>
+		/// <inheritdoc cref="_heartRateAvg" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<int> HeartRateAvg
+		{
+			get
+			{
+				return this._heartRateAvg;
+			}
+			set
+			{
+				_heartRateAvg = value;
+			}
+		}
+		#endregion
+		#region Lactate
+		/// <summary>
+		/// <inheritdoc cref="_lactate" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<decimal> Lactate
+		{
+			get
+			{
+				return this._lactate;
+			}
+			set
+			{
+				_lactate = value;
+			}
+		}
+		#endregion
+		#region Duration
+		/// <summary>
+		/// <inheritdoc cref="_duration" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public int Duration
+		{
+			get
+			{
+				return this._duration;
+			}
+			set
+			{
+				_duration = value;
+			}
+		}
+		#endregion
+		#region Series
+		/// <summary>
+		/// <inheritdoc cref="_series" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<int> Series
+		{
+			get
+			{
+				return this._series;
+			}
+			set
+			{
+				_series = value;
+			}
+		}
+		#endregion
+		#region Speed
+		/// <summary>
+		/// <inheritdoc cref="_speed" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<decimal> Speed
+		{
+			get
+			{
+				return this._speed;
+			}
+			set
+			{
+				_speed = value;
+			}
+		}
+		#endregion
+		#region Power
+		/// <summary>
+		/// <inheritdoc cref="_power" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<decimal> Power
+		{
+			get
+			{
+				return this._power;
+			}
+			set
+			{
+				_power = value;
+			}
+		}
+		#endregion
+		#region Frequency
+		/// <summary>
+		/// <inheritdoc cref="_frequency" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<decimal> Frequency
+		{
+			get
+			{
+				return this._frequency;
+			}
+			set
+			{
+				_frequency = value;
+			}
+		}
+		#endregion
+		#region Distance
+		/// <summary>
+		/// <inheritdoc cref="_distance" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public System.Nullable<decimal> Distance
+		{
+			get
+			{
+				return this._distance;
+			}
+			set
+			{
+				_distance = value;
+			}
+		}
+		#endregion
+		#region Picture
+		/// <summary>
+		/// <inheritdoc cref="_picture" path="/summary/text()"/>
+		/// </summary>
+		[DataMember]
+		public Byte[] Picture
+		{
+			get
+			{
+				return this._picture;
+			}
+			set
+			{
+				_picture = value;
+			}
+		}
+		#endregion
+
+		#endregion
+		/// <summary>
+		/// Kopiert die Werte vom <paramref name="abstractObj"/>-Objekt in das aktuelle Objekt.
+		/// </summary>
+		/// <param name="abstractObj">Objekt des Typs <see cref="AbstractVO"/> von dem kopiert werden soll.</param>
+		public override void CopyFrom(AbstractVO abstractObj) {
+			base.CopyFrom(abstractObj);
+			// The cast throws InvalidCastException if abstractObj is not an
+			// EnduranceExerciseParameterVO, and it runs only after the base copy has already
+			// changed this object. A caller passing the wrong type is left with a partly copied
+			// object.
+			EnduranceExerciseParameterVO unw_cast = ((EnduranceExerciseParameterVO)(abstractObj));
+			this._exerciseParameterID = unw_cast._exerciseParameterID;
+			this._heartRateMin = unw_cast._heartRateMin;
+			this._heartRateMax = unw_cast._heartRateMax;
+			this._heartRateAvg = unw_cast._heartRateAvg;
+			this._lactate = unw_cast._lactate;
+			this._duration = unw_cast._duration;
+			this._series = unw_cast._series;
+			this._speed = unw_cast._speed;
+			this._power = unw_cast._power;
+			this._frequency = unw_cast._frequency;
+			this._distance = unw_cast._distance;
+			// Only the array reference is copied, so both value objects share one picture buffer.
+			this._picture = unw_cast._picture;
+			// This repeats the ID copy from the start of the method and changes nothing.
+			this._exerciseParameterID = unw_cast._exerciseParameterID;
+			this._exerciseID = unw_cast._exerciseID;
+			this._trainingModuleCommonID = unw_cast._trainingModuleCommonID;
+			this._cfgTableDefinitionID = unw_cast._cfgTableDefinitionID;
+			this._isTemplate = unw_cast._isTemplate;
+			this._executionID = unw_cast._executionID;
+			this._motorActivityID = unw_cast._motorActivityID;
+			this._subCategoryID = unw_cast._subCategoryID;
+			this._valueUnit = unw_cast._valueUnit;
+			this._sequenceNr = unw_cast._sequenceNr;
+			this._objectIsDeleted = unw_cast._objectIsDeleted;
+			this._objectCreatedDateTime = unw_cast._objectCreatedDateTime;
+			this._objectCreatedUserID = unw_cast._objectCreatedUserID;
+			this._objectChangedDateTime = unw_cast._objectChangedDateTime;
+			this._objectChangedUserID = unw_cast._objectChangedUserID;
+			this._description = unw_cast._description;
+		}
+		
+		#region Konvertierungsmethoden
+		
+		/// <summary>
+		/// Kopiert die Werte eines <see cref="ExerciseParameterEntity"/>-Objekt
+		/// in dieses Value-Object. Die IsNotNull-Felder des übergebenen Objektes werden dabei nicht berücksichtigt,
+		/// sondern direkt kopiert.
+		/// </summary>
+		/// <param name="exportConfiguration">Export-Konfigurationsobjekt.</param>
+		/// <param name="abstractBusinessObjectObj">Objekt des Typs <see cref="BrivoNor.Businessobjects.AbstractBusinessObject"/> von dem kopiert werden soll.</param>
+		/// <param name="includeDependingObjects">(optional) Bei true werden auch TrtLists der Trainingsmodule mit kopiert. Standardwert = false.</param>
+		public override void CopyFrom( ExportConfiguration exportConfiguration, BrivoNor.Businessobjects.AbstractBusinessObject abstractBusinessObjectObj, bool includeDependingObjects = false) {
+			// The base copy runs first with the same export configuration. The cast below throws
+			// if the business object is not an Endurance ExerciseParameterEntity, and at that
+			// point the base fields have already been overwritten.
+			base.CopyFrom( exportConfiguration, abstractBusinessObjectObj, includeDependingObjects);
+			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity unw_temp_exerciseParameterEntity_cast = ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity)(abstractBusinessObjectObj));
+			this._exerciseParameterID = unw_temp_exerciseParameterEntity_cast.ExerciseParameterID;
+			this._heartRateMin = unw_temp_exerciseParameterEntity_cast.HeartRateMin;
+			this._heartRateMax = unw_temp_exerciseParameterEntity_cast.HeartRateMax;
+			this._heartRateAvg = unw_temp_exerciseParameterEntity_cast.HeartRateAvg;
+			this._lactate = unw_temp_exerciseParameterEntity_cast.Lactate;
+			this._duration = unw_temp_exerciseParameterEntity_cast.Duration;
+			this._series = unw_temp_exerciseParameterEntity_cast.Series;
+			this._speed = unw_temp_exerciseParameterEntity_cast.Speed;
+			this._power = unw_temp_exerciseParameterEntity_cast.Power;
+			this._frequency = unw_temp_exerciseParameterEntity_cast.Frequency;
+			this._distance = unw_temp_exerciseParameterEntity_cast.Distance;
+			// The array reference is taken from the entity, and any IsNotNull state of the entity
+			// is ignored, as the summary states.
+			this._picture = unw_temp_exerciseParameterEntity_cast.Picture;
+			this._exerciseParameterID = unw_temp_exerciseParameterEntity_cast.ExerciseParameterID;
+			this._exerciseID = unw_temp_exerciseParameterEntity_cast.ExerciseID;
+			this._trainingModuleCommonID = unw_temp_exerciseParameterEntity_cast.TrainingModuleCommonID;
+			this._cfgTableDefinitionID = unw_temp_exerciseParameterEntity_cast.CfgTableDefinitionID;
+			this._isTemplate = unw_temp_exerciseParameterEntity_cast.IsTemplate;
+			this._executionID = unw_temp_exerciseParameterEntity_cast.ExecutionID;
+			this._motorActivityID = unw_temp_exerciseParameterEntity_cast.MotorActivityID;
+			this._subCategoryID = unw_temp_exerciseParameterEntity_cast.SubCategoryID;
+			this._valueUnit = unw_temp_exerciseParameterEntity_cast.ValueUnit;
+			this._sequenceNr = unw_temp_exerciseParameterEntity_cast.SequenceNr;
+			this._objectIsDeleted = unw_temp_exerciseParameterEntity_cast.ObjectIsDeleted;
+			this._objectCreatedDateTime = unw_temp_exerciseParameterEntity_cast.ObjectCreatedDateTime;
+			this._objectCreatedUserID = unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID;
+			this._objectChangedDateTime = unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime;
+			this._objectChangedUserID = unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID;
+			this._description = unw_temp_exerciseParameterEntity_cast.Description;
+		}
+		/// <summary>
+		/// Aktualisiert die Werte des mitgegebenen Objektes vom Typ 
+		/// <see cref="ExerciseParameterEntity"/> mit den Werten aus dem aktuellen
+		/// Value-Object. 
+		/// </summary>
+		/// <param name="businessObject">zu aktualisierendes Objekt vom Typ <see cref="BrivoNor.Businessobjects.AbstractBusinessObject"/></param>
+		/// <returns>true, bei Änderung, false wenn keine Daten geänder wurden.</returns>
+		public override bool UpdateAbstractBusinessObject(BrivoNor.Businessobjects.AbstractBusinessObject businessObject) {
+			// The base update runs first and its change flag is kept, so a change in base fields
+			// alone is enough to return true.
+			bool anyValueChanged = base.UpdateAbstractBusinessObject( businessObject);
+			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity unw_temp_exerciseParameterEntity_cast = ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity)(businessObject));
+			// Each field is compared before it is assigned, because after the assignment the
+			// entity already holds the new value and the difference could no longer be detected.
+			// The || keeps the flag true once any field differed.
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExerciseParameterID, this._exerciseParameterID));
+			unw_temp_exerciseParameterEntity_cast.ExerciseParameterID = this._exerciseParameterID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.HeartRateMin, this._heartRateMin));
+			unw_temp_exerciseParameterEntity_cast.HeartRateMin = this._heartRateMin;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.HeartRateMax, this._heartRateMax));
+			unw_temp_exerciseParameterEntity_cast.HeartRateMax = this._heartRateMax;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.HeartRateAvg, this._heartRateAvg));
+			unw_temp_exerciseParameterEntity_cast.HeartRateAvg = this._heartRateAvg;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Lactate, this._lactate));
+			unw_temp_exerciseParameterEntity_cast.Lactate = this._lactate;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Duration, this._duration));
+			unw_temp_exerciseParameterEntity_cast.Duration = this._duration;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Series, this._series));
+			unw_temp_exerciseParameterEntity_cast.Series = this._series;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Speed, this._speed));
+			unw_temp_exerciseParameterEntity_cast.Speed = this._speed;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Power, this._power));
+			unw_temp_exerciseParameterEntity_cast.Power = this._power;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Frequency, this._frequency));
+			unw_temp_exerciseParameterEntity_cast.Frequency = this._frequency;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Distance, this._distance));
+			unw_temp_exerciseParameterEntity_cast.Distance = this._distance;
+			// Picture is handed to the shared objectsEqual helper, not compared by content here,
+			// so how a replaced but identical array is counted depends on that helper.
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Picture, this._picture));
+			// The entity receives the same array instance as this object, so later changes to the
+			// bytes through either object affect both.
+			unw_temp_exerciseParameterEntity_cast.Picture = this._picture;
+			// ExerciseParameterID is compared and assigned a second time. The repeat cannot change
+			// the flag or the value, because the first assignment already made both sides equal.
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExerciseParameterID, this._exerciseParameterID));
+			unw_temp_exerciseParameterEntity_cast.ExerciseParameterID = this._exerciseParameterID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExerciseID, this._exerciseID));
+			unw_temp_exerciseParameterEntity_cast.ExerciseID = this._exerciseID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.TrainingModuleCommonID, this._trainingModuleCommonID));
+			unw_temp_exerciseParameterEntity_cast.TrainingModuleCommonID = this._trainingModuleCommonID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.CfgTableDefinitionID, this._cfgTableDefinitionID));
+			unw_temp_exerciseParameterEntity_cast.CfgTableDefinitionID = this._cfgTableDefinitionID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.IsTemplate, this._isTemplate));
+			unw_temp_exerciseParameterEntity_cast.IsTemplate = this._isTemplate;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExecutionID, this._executionID));
+			unw_temp_exerciseParameterEntity_cast.ExecutionID = this._executionID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.MotorActivityID, this._motorActivityID));
+			unw_temp_exerciseParameterEntity_cast.MotorActivityID = this._motorActivityID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.SubCategoryID, this._subCategoryID));
+			unw_temp_exerciseParameterEntity_cast.SubCategoryID = this._subCategoryID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ValueUnit, this._valueUnit));
+			unw_temp_exerciseParameterEntity_cast.ValueUnit = this._valueUnit;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.SequenceNr, this._sequenceNr));
+			unw_temp_exerciseParameterEntity_cast.SequenceNr = this._sequenceNr;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectIsDeleted, this._objectIsDeleted));
+			unw_temp_exerciseParameterEntity_cast.ObjectIsDeleted = this._objectIsDeleted;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectCreatedDateTime, this._objectCreatedDateTime));
+			unw_temp_exerciseParameterEntity_cast.ObjectCreatedDateTime = this._objectCreatedDateTime;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID, this._objectCreatedUserID));
+			unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID = this._objectCreatedUserID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime, this._objectChangedDateTime));
+			unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime = this._objectChangedDateTime;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID, this._objectChangedUserID));
+			unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID = this._objectChangedUserID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Description, this._description));
+			unw_temp_exerciseParameterEntity_cast.Description = this._description;
+			return anyValueChanged;
+		}
+		/// <summary>
+		/// Erstellt ein Objekt vom Typ <see cref="AbstractBusinessObject"/>
+		/// welches den Importregeln aus dem mitgegebenen Import-Konfigurationsobjekt
+		/// für dieses Objekt entspricht.
+		/// </summary>
+		/// <param name="dbSession">Datenbank-Session.</param>
+		/// <param name="importConfigurationObj">Import-Konfigurationsobjekt von Typ <see cref="ImportConfiguration"/>.</param>
+		/// <param name="wasImported">Gibt an, ob das Objekt importiert wurde.</param>
+		/// <returns><see cref="BrivoNor.Businessobjects.AbstractBusinessObject"/> oder null, wenn das Objekt nicht importiert werden soll.</returns>
+		public override BrivoNor.Businessobjects.AbstractBusinessObject Import( BrivoNor.Datenbank.Database dbSession, ImportConfiguration importConfigurationObj, out bool wasImported) {
+			// This only passes the call to the base; the import rules are applied entirely there.
+			return base.Import( dbSession, importConfigurationObj, out wasImported);
+		}
+
+		/// <summary>
+		/// Returns the Value of the property given as string. This allows abstract Imports.
+		/// </summary>
+		/// <param name="propertyName"></param>
+		/// <returns></returns>
+		public override object GetPropertyValue(string propertyName) {
+			// Names are matched exactly, including case. Any name not listed here falls through to
+			// the base class, so a property added to this class must get a case here or it
+			// resolves only at the base level. ExerciseParameterID has no case and is therefore
+			// left to the base.
+			switch (propertyName)
+			{
+				case "HeartRateMin":
+					return HeartRateMin;
+				case "HeartRateMax":
+					return HeartRateMax;
+				case "HeartRateAvg":
+					return HeartRateAvg;
+				case "Lactate":
+					return Lactate;
+				case "Duration":
+					// Duration is a non-nullable int, so reading it returns a boxed int and never
+					// null, even when no value was set.
+					return Duration;
+				case "Series":
+					return Series;
+				case "Speed":
+					return Speed;
+				case "Power":
+					return Power;
+				case "Frequency":
+					return Frequency;
+				case "Distance":
+					return Distance;
+				case "Picture":
+					return Picture;
+				case "ExerciseID":
+					return ExerciseID;
+				case "TrainingModuleCommonID":
+					return TrainingModuleCommonID;
+				case "CfgTableDefinitionID":
+					return CfgTableDefinitionID;
+				case "IsTemplate":
+					return IsTemplate;
+				case "ExecutionID":
+					return ExecutionID;
+				case "MotorActivityID":
+					return MotorActivityID;
+				case "SubCategoryID":
+					return SubCategoryID;
+				case "ValueUnit":
+					return ValueUnit;
+				case "SequenceNr":
+					return SequenceNr;
+				case "ObjectIsDeleted":
+					return ObjectIsDeleted;
+				case "ObjectCreatedDateTime":
+					return ObjectCreatedDateTime;
+				case "ObjectCreatedUserID":
+					return ObjectCreatedUserID;
+				case "ObjectChangedDateTime":
+					return ObjectChangedDateTime;
+				case "ObjectChangedUserID":
+					return ObjectChangedUserID;
+				case "Description":
+					return Description;
+				default: return base.GetPropertyValue(propertyName);
+			}
+		}
+
+		/// <summary>
+		/// Sets the Value of the property given as string. This allows abstract Imports.
+		/// </summary>
+		/// <param name="propertyName"></param>
+		/// <returns></returns>
+		public override void SetPropertyValue(string propertyName, object value) {
+			// Each cast is an unboxing cast, so value must already be boxed as exactly the target
+			// type. A boxed long for Duration, or a double for Lactate, throws
+			// InvalidCastException instead of being converted. The same applies to the Guid and
+			// DateTime cases.
+			switch (propertyName)
+			{
+				case "HeartRateMin":
+					HeartRateMin = (Nullable<int>) value;
+					return;
+				case "HeartRateMax":
+					HeartRateMax = (Nullable<int>) value;
+					return;
+				case "HeartRateAvg":
+					HeartRateAvg = (Nullable<int>) value;
+					return;
+				case "Lactate":
+					Lactate = (Nullable<decimal>) value;
+					return;
+				case "Duration":
+					// Passing null for Duration, or for any other non-nullable target such as
+					// IsTemplate, SequenceNr or ValueUnit, throws NullReferenceException during
+					// unboxing. The Nullable<> cases accept null and clear the field.
+					Duration = (int) value;
+					return;
+				case "Series":
+					Series = (Nullable<int>) value;
+					return;
+				case "Speed":
+					Speed = (Nullable<decimal>) value;
+					return;
+				case "Power":
+					Power = (Nullable<decimal>) value;
+					return;
+				case "Frequency":
+					Frequency = (Nullable<decimal>) value;
+					return;
+				case "Distance":
+					Distance = (Nullable<decimal>) value;
+					return;
+				case "Picture":
+					// A null value is accepted and clears the picture. Any non-null value that is
+					// not a byte[] throws InvalidCastException.
+					Picture = (byte[]) value;
+					return;
+				case "ExerciseID":
+					ExerciseID = (Guid) value;
+					return;
+				case "TrainingModuleCommonID":
+					TrainingModuleCommonID = (Nullable<Guid>) value;
+					return;
+				case "CfgTableDefinitionID":
+					CfgTableDefinitionID = (Guid) value;
+					return;
+				case "IsTemplate":
+					IsTemplate = (bool) value;
+					return;
+				case "ExecutionID":
+					ExecutionID = (Nullable<Guid>) value;
+					return;
+				case "MotorActivityID":
+					MotorActivityID = (Nullable<Guid>) value;
+					return;
+				case "SubCategoryID":
+					SubCategoryID = (Guid) value;
+					return;
+				case "ValueUnit":
+					ValueUnit = (decimal) value;
+					return;
+				case "SequenceNr":
+					SequenceNr = (int) value;
+					return;
+				case "ObjectIsDeleted":
+					ObjectIsDeleted = (bool) value;
+					return;
+				case "ObjectCreatedDateTime":
+					ObjectCreatedDateTime = (DateTime) value;
+					return;
+				case "ObjectCreatedUserID":
+					ObjectCreatedUserID = (Guid) value;
+					return;
+				case "ObjectChangedDateTime":
+					ObjectChangedDateTime = (DateTime) value;
+					return;
+				case "ObjectChangedUserID":
+					ObjectChangedUserID = (Guid) value;
+					return;
+				case "Description":
+					Description = (string) value;
+					return;
+				// Unknown names are passed on to the base, which decides what happens with them.
+				default: base.SetPropertyValue(propertyName, value);
+					return;
+			}
+		}
+
+		#endregion
+		/// <summary>
+		/// Erstellt ein <see cref="BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity"/>-Objekt anhand der Daten
+		/// von diesem Value-Object.
+		/// </summary>
+		/// <param name="dbSession">Datenbank-Session.</param>
+		/// <returns>Datenobjekt vom Typ <see cref="ExerciseParameterEntity"/>.</returns>
+		public override BrivoNor.Businessobjects.AbstractBusinessObject ToAbstractBusinessObject(Datenbank.Database dbSession) {
+			// A fresh entity is bound to the given database session.
+			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity unw_temp_toReturn_7 = new BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity(dbSession);
+			// UndoChanges is called before any value is set, so whatever the entity held after
+			// construction is reset first and only the assignments below make up its content.
+			unw_temp_toReturn_7.UndoChanges();
+			unw_temp_toReturn_7.ExerciseParameterID = this._exerciseParameterID;
+			unw_temp_toReturn_7.HeartRateMin = this._heartRateMin;
+			unw_temp_toReturn_7.HeartRateMax = this._heartRateMax;
+			unw_temp_toReturn_7.HeartRateAvg = this._heartRateAvg;
+			unw_temp_toReturn_7.Lactate = this._lactate;
+			unw_temp_toReturn_7.Duration = this._duration;
+			unw_temp_toReturn_7.Series = this._series;
+			unw_temp_toReturn_7.Speed = this._speed;
+			unw_temp_toReturn_7.Power = this._power;
+			unw_temp_toReturn_7.Frequency = this._frequency;
+			unw_temp_toReturn_7.Distance = this._distance;
+			unw_temp_toReturn_7.Picture = this._picture;
+			// This repeats the ID assignment made before HeartRateMin.
+			unw_temp_toReturn_7.ExerciseParameterID = this._exerciseParameterID;
+			unw_temp_toReturn_7.ExerciseID = this._exerciseID;
+			unw_temp_toReturn_7.TrainingModuleCommonID = this._trainingModuleCommonID;
+			unw_temp_toReturn_7.CfgTableDefinitionID = this._cfgTableDefinitionID;
+			unw_temp_toReturn_7.IsTemplate = this._isTemplate;
+			unw_temp_toReturn_7.ExecutionID = this._executionID;
+			unw_temp_toReturn_7.MotorActivityID = this._motorActivityID;
+			unw_temp_toReturn_7.SubCategoryID = this._subCategoryID;
+			unw_temp_toReturn_7.ValueUnit = this._valueUnit;
+			unw_temp_toReturn_7.SequenceNr = this._sequenceNr;
+			unw_temp_toReturn_7.ObjectIsDeleted = this._objectIsDeleted;
+			unw_temp_toReturn_7.ObjectCreatedDateTime = this._objectCreatedDateTime;
+			unw_temp_toReturn_7.ObjectCreatedUserID = this._objectCreatedUserID;
+			unw_temp_toReturn_7.ObjectChangedDateTime = this._objectChangedDateTime;
+			unw_temp_toReturn_7.ObjectChangedUserID = this._objectChangedUserID;
+			unw_temp_toReturn_7.Description = this._description;
+			return unw_temp_toReturn_7;
+		}
+		/// <summary>
+		/// Equals-Methode des Objektes, um eindeutige Objekte zu erhalten.
+		/// Muss zwingend überschrieben werden.
+		/// </summary>
+		/// <param name="obj"></param>
+		/// <returns></returns>
+		public override bool Equals(object obj) {
+			// Any object that is not an EnduranceExerciseParameterVO, including null, is never
+			// equal. Derived types pass this cast, so an instance of a subclass can compare equal
+			// to a base instance if all fields listed here and in the base match.
+			EnduranceExerciseParameterVO unw_temp_tobeComparedObj_8 = (obj as EnduranceExerciseParameterVO);
+			if ((unw_temp_tobeComparedObj_8 == null)) {
+				return false;
+			}
+			// The lifted != operator on Nullable treats two nulls as equal and a null against a
+			// value as unequal, so an unset field never matches a field set to 0.
+			if ((this._heartRateMin != unw_temp_tobeComparedObj_8._heartRateMin)) {
+				return false;
+			}
+			if ((this._heartRateMax != unw_temp_tobeComparedObj_8._heartRateMax)) {
+				return false;
+			}
+			if ((this._heartRateAvg != unw_temp_tobeComparedObj_8._heartRateAvg)) {
+				return false;
+			}
+			if ((this._lactate != unw_temp_tobeComparedObj_8._lactate)) {
+				return false;
+			}
+			if ((this._duration != unw_temp_tobeComparedObj_8._duration)) {
+				return false;
+			}
+			if ((this._series != unw_temp_tobeComparedObj_8._series)) {
+				return false;
+			}
+			if ((this._speed != unw_temp_tobeComparedObj_8._speed)) {
+				return false;
+			}
+			if ((this._power != unw_temp_tobeComparedObj_8._power)) {
+				return false;
+			}
+			if ((this._frequency != unw_temp_tobeComparedObj_8._frequency)) {
+				return false;
+			}
+			if ((this._distance != unw_temp_tobeComparedObj_8._distance)) {
+				return false;
+			}
+			// Pictures are compared by content, not by reference: both null counts as equal,
+			// exactly one null as unequal, otherwise the byte sequences must match element by
+			// element. Two separately deserialized copies of the same picture therefore compare
+			// equal even though they are different arrays.
+			if ((((this._picture == null) 
+						&& (unw_temp_tobeComparedObj_8._picture != null)) 
+						|| ((this._picture != null) 
+						&& ((unw_temp_tobeComparedObj_8._picture == null) 
+						|| (false == this._picture.SequenceEqual(unw_temp_tobeComparedObj_8._picture)))))) {
+				return false;
+			}
+			if ((this._exerciseID != unw_temp_tobeComparedObj_8._exerciseID)) {
+				return false;
+			}
+			if ((this._trainingModuleCommonID != unw_temp_tobeComparedObj_8._trainingModuleCommonID)) {
+				return false;
+			}
+			if ((this._cfgTableDefinitionID != unw_temp_tobeComparedObj_8._cfgTableDefinitionID)) {
+				return false;
+			}
+			if ((this._isTemplate != unw_temp_tobeComparedObj_8._isTemplate)) {
+				return false;
+			}
+			if ((this._executionID != unw_temp_tobeComparedObj_8._executionID)) {
+				return false;
+			}
+			if ((this._motorActivityID != unw_temp_tobeComparedObj_8._motorActivityID)) {
+				return false;
+			}
+			if ((this._subCategoryID != unw_temp_tobeComparedObj_8._subCategoryID)) {
+				return false;
+			}
+			if ((this._valueUnit != unw_temp_tobeComparedObj_8._valueUnit)) {
+				return false;
+			}
+			if ((this._sequenceNr != unw_temp_tobeComparedObj_8._sequenceNr)) {
+				return false;
+			}
+			if ((this._objectIsDeleted != unw_temp_tobeComparedObj_8._objectIsDeleted)) {
+				return false;
+			}
+			if ((this._objectCreatedDateTime != unw_temp_tobeComparedObj_8._objectCreatedDateTime)) {
+				return false;
+			}
+			if ((this._objectCreatedUserID != unw_temp_tobeComparedObj_8._objectCreatedUserID)) {
+				return false;
+			}
+			if ((this._objectChangedDateTime != unw_temp_tobeComparedObj_8._objectChangedDateTime)) {
+				return false;
+			}
+			if ((this._objectChangedUserID != unw_temp_tobeComparedObj_8._objectChangedUserID)) {
+				return false;
+			}
+			if ((this._description != unw_temp_tobeComparedObj_8._description)) {
+				return false;
+			}
+			// Only if every field checked here matches does the base comparison decide, so the
+			// result requires agreement at both levels. ExerciseParameterID is not compared here,
+			// so two objects with different IDs can still be equal unless the base checks it.
+			return base.Equals(obj);
+		}
+	}
+}

@@ -1,0 +1,121 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.UI.Properties;
+
+namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
+{
+    public class TrainingGridRow : UserControl
+    {
+        private IContainer components = null;
+
+        public TrainingGridRow()
+        {
+            InitializeComponent();
+            // Draws the background unscaled from the top-left corner; getImage supplies bitmaps
+            // already scaled to the control size.
+            this.BackgroundImageLayout = ImageLayout.None;
+        }
+
+        private bool _isSelected = false;
+        public bool IsSelected
+        {
+            get { return _isSelected; }
+            set
+            {
+                _isSelected = value;
+                // getImage(true) gives the unselected image, so the flag is inverted here.
+                this.BackgroundImage = getImage(!_isSelected);
+            }
+        }
+
+        protected void linkEvents(Control c)
+        {
+
+        }
+
+        private Image _originalImage = null;
+        private Image _selectedImage = null;
+
+        /// <summary>
+        /// Each bitmap is scaled to the control's size at first use and reused afterwards.
+        /// </summary>
+        private Image getImage(bool original)
+        {
+            if (original)
+            {
+                if (_originalImage == null)
+                {
+                    _originalImage = new Bitmap(Resources.balkenOhne, this.Size);
+                }
+                return _originalImage;
+            }
+            else
+            {
+                if (_selectedImage == null)
+                {
+                    _selectedImage = new Bitmap(Resources.balkenOhneSelected, this.Size);
+                }
+                return _selectedImage;
+            }
+        }
+
+        private ExerciseParameterEntity _exerciseParameterEntity = null;
+        public virtual ExerciseParameterEntity ExerciseParameterEntity
+        {
+            get { return _exerciseParameterEntity; }
+            set { _exerciseParameterEntity = value; }
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            setDatabindingMode(this);
+        }
+
+        /// <summary>
+        /// Walks all nested child controls, so bound values are written back as each property
+        /// changes rather than on validation.
+        /// </summary>
+        private void setDatabindingMode(Control control)
+        {
+            foreach (Control c in control.Controls)
+            {
+                foreach (Binding b in c.DataBindings)
+                {
+                    b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
+                }
+                setDatabindingMode(c);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // TrainingGridRow
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = Color.FromArgb(239, 239, 238);
+            this.BackgroundImage = global::BrivoNor.Trainingstimer.UI.Properties.Resources.balkenOhne;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.Name = "TrainingGridRow";
+            this.Size = new System.Drawing.Size(561, 56);
+            this.ResumeLayout(false);
+
+        }
+    }
+}
