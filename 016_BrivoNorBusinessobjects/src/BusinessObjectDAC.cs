@@ -10,7 +10,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Exceptions;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Datenbank.Database_Impl;
-using BrivoNor.Datenbank.DBException_Impl;
 using BrivoNor.Businessobjects.Cache;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
@@ -659,7 +658,7 @@ namespace BrivoNor.Businessobjects
         public void FillDataSet(DataSet dataset, Database database, string tableName, IFinder finder, ISorter sorter, uint limit)
         {
             Database db = database;
-            if (db.DatabaseState == DatabaseState.Transaction)
+            if (db.DatabaseState == DatabaseState.OnlyForTrasaction)
             {
                 db = database.RootDatabase;
             }
@@ -959,8 +958,8 @@ namespace BrivoNor.Businessobjects
                     if (!abstractBusinessObject.Database.IsInTransaction)
                     {
                         if (abstractBusinessObject.Database.Dbenvironment.UseOwnConnectionPerThread ||
-                            abstractBusinessObject.Database.Dbenvironment.DatabaseCreationMode == DatabaseCreationMode.ReturnNewInstance ||
-                            abstractBusinessObject.Database.DatabaseState == DatabaseState.Transaction)
+                            abstractBusinessObject.Database.Dbenvironment.DatabaseCreationMode == DatabaseCreationMode.UseOwnConnectionPerSession ||
+                            abstractBusinessObject.Database.DatabaseState == DatabaseState.OnlyForTrasaction)
                         {
                             abstractBusinessObject.Database = abstractBusinessObject.Database.Dbenvironment.Database;
                         }
@@ -1105,7 +1104,7 @@ namespace BrivoNor.Businessobjects
                 {
                     // A reload never reads through a transaction's Database. The object is moved
                     // to the root Database.
-                    if (abstractBusinessObject.Database.DatabaseState == DatabaseState.Transaction)
+                    if (abstractBusinessObject.Database.DatabaseState == DatabaseState.OnlyForTrasaction)
                     {
                         abstractBusinessObject.Database = abstractBusinessObject.Database.RootDatabase;
                     }
@@ -1171,7 +1170,7 @@ namespace BrivoNor.Businessobjects
                 throw new FatalIBOFException("Wrong number of Arguments");
             }
             Database db = database;
-            if (db.DatabaseState == DatabaseState.Transaction)
+            if (db.DatabaseState == DatabaseState.OnlyForTrasaction)
             {
                 db = database.RootDatabase;
             }
@@ -1362,7 +1361,7 @@ namespace BrivoNor.Businessobjects
         public void Delete(Database database, IFinder finder)
         {
             Database db = database;
-            if (db.DatabaseState == DatabaseState.Transaction)
+            if (db.DatabaseState == DatabaseState.OnlyForTrasaction)
             {
                 db = database.RootDatabase;
             }
@@ -1497,7 +1496,7 @@ namespace BrivoNor.Businessobjects
         public List<BusinessObjectClass> Find(Database database, IFinder finder, ISorter sorter, uint limit)
         {
             Database db = database;
-            if (db.DatabaseState == DatabaseState.Transaction)
+            if (db.DatabaseState == DatabaseState.OnlyForTrasaction)
             {
                 db = database.RootDatabase;
             }
@@ -1590,7 +1589,7 @@ namespace BrivoNor.Businessobjects
         public virtual List<BusinessObjectClass> FindByField(Database database, string field, object value, uint limit)
         {
             Database db = database;
-            if (db.DatabaseState == DatabaseState.Transaction)
+            if (db.DatabaseState == DatabaseState.OnlyForTrasaction)
             {
                 db = database.RootDatabase;
             }

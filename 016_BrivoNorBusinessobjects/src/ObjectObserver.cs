@@ -156,7 +156,7 @@ namespace BrivoNor.Businessobjects
         {
             // Handles an object saved outside this observer's Save: it leaves the changed list and
             // listeners are told.
-            if (e.BusinessObject.IsSaved && !this.saving && e.BusinessObjectChangedType == EBusinessObjectChangedType.Saved && _changedBusinessObjects.Contains((BusinessObjectClass)e.BusinessObject))
+            if (e.BusinessObject.IsSaved && !this.saving && e.BusinessObjectChangedType == BusinessObjectChangedType.Save && _changedBusinessObjects.Contains((BusinessObjectClass)e.BusinessObject))
             {
                 _changedBusinessObjects.Remove((BusinessObjectClass)e.BusinessObject);
                 OnBusinessObjectChanged(new BusinessObjectChangedEventArgs((BusinessObjectClass)e.BusinessObject));

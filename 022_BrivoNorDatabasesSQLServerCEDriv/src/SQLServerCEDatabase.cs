@@ -25,6 +25,16 @@ namespace BrivoNor.Databases.SQLServerCEDriver
             return GetSqlRes("SELECT count(*) FROM sys.objects WHERE object_id = OBJECT_ID(N'" + GetEncodedName(tabelle).Replace("'", "''") + "') AND type in (N'U')") != 0;
         }
 
+        public override bool Exists
+        {
+            get { return System.IO.File.Exists(new SqlCeConnection(Dbenvironment.DBConnectionString).DataSource); }
+        }
+
+        public override void CreateDatabase()
+        {
+            new SqlCeEngine(Dbenvironment.DBConnectionString).CreateDatabase();
+        }
+
         public override string[] GetTableNames()
         {
             IPReader r = GetReader("select distinct Table_Name as name from information_schema.tables");
@@ -305,7 +315,7 @@ namespace BrivoNor.Databases.SQLServerCEDriver
             }
         }
 
-        public override int GetLastIDValue()
+        public override long GetLastIDValue()
         {
             IPReader reader = null;
 

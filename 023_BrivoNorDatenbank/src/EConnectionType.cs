@@ -20,6 +20,16 @@ namespace BrivoNor.Datenbank
         /// <summary>
         /// Any value beyond SQL Server and OleDb is chosen at runtime.
         /// </summary>
-        Dynamic
+        Dynamic,
+
+        /// <summary>
+        /// No direct database: the client goes through the core web service.
+        /// </summary>
+        WebService,
+
+        /// <summary>
+        /// Oracle through its .NET provider.
+        /// </summary>
+        OracleDotNet
     }
 }

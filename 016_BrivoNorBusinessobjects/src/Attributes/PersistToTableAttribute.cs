@@ -1,5 +1,4 @@
 using System;
-using BrivoNor.Businessobjects.Persistable;
 
 
 namespace BrivoNor.Businessobjects.Attributes

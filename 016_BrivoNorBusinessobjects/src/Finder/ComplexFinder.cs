@@ -31,7 +31,7 @@ namespace BrivoNor.Businessobjects.Finder
        private FinderComplexToken _complexToken = new FinderComplexToken();
        private Dictionary<String, ParamValue> _paramList = new Dictionary<string, ParamValue>();
        private String _sql = "";
-       private EConnectionType _connectionType = EConnectionType.Mssql;
+       private EConnectionType _connectionType = EConnectionType.SqlServer;
        private String _joinStatement = "";
 
 

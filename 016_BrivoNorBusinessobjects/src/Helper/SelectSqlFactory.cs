@@ -1,7 +1,6 @@
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Ansi;
 
 namespace BrivoNor.Businessobjects.Helper
 {

@@ -1,11 +1,4 @@
 using BrivoNor.Datenbank;
-using BrivoNor.Businessobjects.UnitTest;
-using BrivoNor.Businessobjects.UnitTest.Exceptions;
-using BrivoNor.Businessobjects.UnitTest.ExpectedValues;
-using BrivoNor.Businessobjects.UnitTest.Interface;
-using BrivoNor.Businessobjects.UnitTest.Reflection;
-using BrivoNor.Businessobjects.UnitTest.Results;
-using BrivoNor.Businessobjects.UnitTest.Sequences;
 
 namespace BrivoNor.Businessobjects.TestCore
 {

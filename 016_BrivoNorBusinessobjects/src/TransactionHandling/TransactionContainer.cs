@@ -86,7 +86,7 @@ namespace BrivoNor.Businessobjects.TransactionHandling
                     _entities.Clear();
                     _database = null;
                     break;
-                case TransactionAction.RollBack:
+                case TransactionAction.Rollback:
                     if (_database.TransactionObject != null)
                     {
                         _database.TransactionChanged -= new EventHandler<TransactionEventArgs>(_database_TransactionChanged);
@@ -98,7 +98,7 @@ namespace BrivoNor.Businessobjects.TransactionHandling
                         {
                             // Puts back the changed values copied when the entity was added,
                             // replacing anything set during the transaction.
-                            lock (tec.AbstractBusinessObject.ChangedValues.SyncRoot)
+                            lock (((BrivoNor.Businessobjects.Helper.ISynchronized)tec.AbstractBusinessObject.ChangedValues).SyncRoot)
                             {
                                 tec.AbstractBusinessObject.ChangedValues.Clear();
                                 foreach (KeyValuePair<string, object> kvp in tec.ChangedValues)
