@@ -1,4 +1,4 @@
-using BrivoNor.BusinessObjects;
+using BrivoNor.Businessobjects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -81,11 +81,11 @@ namespace BrivoNor.BusinessObjectsWcf
     }
     #endregion VO PropertyChangedLogic
 
-    public virtual BusinessObjects.AbstractBusinessObject CopyTo()
+    public virtual Businessobjects.AbstractBusinessObject CopyTo()
     {
       return null;
     }
-    protected virtual void FillAbstractBusinessObject(BrivoNor.BusinessObjects.AbstractBusinessObject abst)
+    protected virtual void FillAbstractBusinessObject(BrivoNor.Businessobjects.AbstractBusinessObject abst)
     {
     }
 
@@ -138,7 +138,7 @@ namespace BrivoNor.BusinessObjectsWcf
       }
     }
 
-    EDeleteState _deleteState = EDeleteState.NotDeleted;
+    EDeleteState _deleteState = EDeleteState.Active;
     [DataMember(Name = "D1")]
     public EDeleteState DeleteState
     {
@@ -223,7 +223,7 @@ namespace BrivoNor.BusinessObjectsWcf
         SaveChilds(transactionContainer);
       if (!this.IsSaved())
         transactionContainer.AddObject(this);
-      if (DeleteState == EDeleteState.NotDeleted)
+      if (DeleteState == EDeleteState.Active)
         SaveChilds(transactionContainer);
     }
     public virtual void SaveChilds(TransactionContainerBaseImpl transactionContainer)

@@ -24,9 +24,9 @@ namespace BrivoNor.BusinessObjectsWcf
             _properties.AddRange(properties);
         }
 
-        public BusinessObjects.Include GetServerInclude()
+        public Businessobjects.Include GetServerInclude()
         {
-            BusinessObjects.Include include = new BusinessObjects.Include();
+            Businessobjects.Include include = new Businessobjects.Include();
             include.Properties = Properties;
             return include;
         }

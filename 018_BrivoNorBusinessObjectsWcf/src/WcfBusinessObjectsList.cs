@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using BrivoNor.BusinessObjects;
+using BrivoNor.Businessobjects;
 
 namespace BrivoNor.BusinessObjectsWcf
 {

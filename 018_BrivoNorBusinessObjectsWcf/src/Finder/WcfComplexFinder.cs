@@ -1,5 +1,5 @@
 using System.Runtime.Serialization;
-using BrivoNor.BusinessObjects.Finder;
+using BrivoNor.Businessobjects.Finder;
 
 namespace BrivoNor.BusinessObjectsWcf.Finder
 {
@@ -63,18 +63,18 @@ namespace BrivoNor.BusinessObjectsWcf.Finder
         }
 
 
-        public BusinessObjects.Finder.ComplexFinder GetComplexFinder()
+        public Businessobjects.Finder.ComplexFinder GetComplexFinder()
         {
-            BusinessObjects.Finder.ComplexFinder result = new BusinessObjects.Finder.ComplexFinder(UseDistinct);
+            Businessobjects.Finder.ComplexFinder result = new Businessobjects.Finder.ComplexFinder(UseDistinct);
             result.JoinStatement = JoinStatement;
             buildTokens(result.ComplexToken, _complexToken);
             return result;
         }
 
-        private void buildTokens(BusinessObjects.Finder.FinderComplexToken finderComplexToken, WcfFinderComplexToken slFinderComplexToken)
+        private void buildTokens(Businessobjects.Finder.FinderComplexToken finderComplexToken, WcfFinderComplexToken slFinderComplexToken)
         {
-            BusinessObjects.Finder.AbstractToken abstractToken;
-            BusinessObjects.Finder.FinderSingleToken voFinderSingleToken;
+            Businessobjects.Finder.AbstractToken abstractToken;
+            Businessobjects.Finder.FinderSingleToken voFinderSingleToken;
             WcfFinderSingleToken slFinderSingleToken;
             WcfFinderSQLToken sqlToken;
 
@@ -83,7 +83,7 @@ namespace BrivoNor.BusinessObjectsWcf.Finder
                 abstractToken = null;
                 if (token is WcfFinderSingleToken)
                 {
-                    voFinderSingleToken = new BusinessObjects.Finder.FinderSingleToken();
+                    voFinderSingleToken = new Businessobjects.Finder.FinderSingleToken();
                     slFinderSingleToken = token as WcfFinderSingleToken;
                     voFinderSingleToken.CompareType = getCompareType(slFinderSingleToken.CompareType);
                     voFinderSingleToken.Enabled = slFinderSingleToken.Enabled;
@@ -96,16 +96,16 @@ namespace BrivoNor.BusinessObjectsWcf.Finder
                 }
                 else if (token is WcfFinderComplexToken)
                 {
-                    abstractToken = new BusinessObjects.Finder.FinderComplexToken();
-                    (abstractToken as BusinessObjects.Finder.FinderComplexToken).Enabled = (token as WcfFinderComplexToken).Enabled;
-                    (abstractToken as BusinessObjects.Finder.FinderComplexToken).LogicType = getLogicType((token as WcfFinderComplexToken).LogicType);
+                    abstractToken = new Businessobjects.Finder.FinderComplexToken();
+                    (abstractToken as Businessobjects.Finder.FinderComplexToken).Enabled = (token as WcfFinderComplexToken).Enabled;
+                    (abstractToken as Businessobjects.Finder.FinderComplexToken).LogicType = getLogicType((token as WcfFinderComplexToken).LogicType);
                     // recursion
-                    buildTokens(abstractToken as BusinessObjects.Finder.FinderComplexToken, token as WcfFinderComplexToken);
+                    buildTokens(abstractToken as Businessobjects.Finder.FinderComplexToken, token as WcfFinderComplexToken);
                 }
                 else if (token is WcfFinderSQLToken)
                 {
                     sqlToken = token as WcfFinderSQLToken;
-                    abstractToken = new BusinessObjects.Finder.FinderSQLToken(getLogicType(sqlToken.LogicType), sqlToken.Sql, sqlToken.Parameter);
+                    abstractToken = new Businessobjects.Finder.FinderSQLToken(getLogicType(sqlToken.LogicType), sqlToken.Sql, sqlToken.Parameter);
                     abstractToken.Enabled = sqlToken.Enabled;
                 }
                 else

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="BrivoNor.Webservice.SecureWebservice, BrivoNor.Webservice" %>
