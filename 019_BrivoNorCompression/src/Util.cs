@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using BrivoNor.Compression.CSharpZipLib.Zip;
-using BrivoNor.Compression.CSharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Zip;
+using ICSharpCode.SharpZipLib.Checksum;
 
 namespace BrivoNor.Compression
 {
