@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using BrivoNor.ThemiSync.Synchronization;
 using BrivoNor.ThemiSync.Synchronization.DBArchive;
+using DBWrapper = BrivoNor.ThemiSync.Synchronization.DBArchive.DBWrapper;
 using BrivoNor.ThemiSync.Exceptions;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;

@@ -4,6 +4,7 @@ using System.Linq;
 using BrivoNor.Datenbank;
 using BrivoNor.ThemiSync.Synchronization;
 using BrivoNor.ThemiSync.Synchronization.DBArchive;
+using DBWrapper = BrivoNor.ThemiSync.Synchronization.DBArchive.DBWrapper;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.Exceptions;

@@ -434,13 +434,18 @@ namespace BrivoNor.Businessobjects.Cache
 			{
 				return;
 			}
-			// Removal is by primary key, so whichever cached instance shares the key is removed.
+			// Removal is by primary key: cached keys that the list does not hold are removed.
+			List<object> usedKeys = new List<object>();
 			foreach (BusinessObjectClass boc in lst)
 			{
-				// Nur löschen, wenn es bereits im Cache vorhanden wurde
-				if (_cachedElements[database.Dbenvironment].CachedElements.ContainsKey(boc.PrimaryKey))
+				usedKeys.Add(boc.PrimaryKey);
+			}
+			// Nur löschen, wenn es bereits im Cache vorhanden wurde
+			foreach (object key in new List<object>(_cachedElements[database.Dbenvironment].CachedElements.Keys))
+			{
+				if (!usedKeys.Contains(key))
 				{
-					_cachedElements[database.Dbenvironment].CachedElements.Remove(boc.PrimaryKey);
+					_cachedElements[database.Dbenvironment].CachedElements.Remove(key);
 				}
 			}
 		}

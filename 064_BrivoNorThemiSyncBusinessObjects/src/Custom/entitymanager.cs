@@ -1,6 +1,5 @@
 using System;
 using BrivoNor.Datenbank;
-using BrivoNor.Debug;
 using BrivoNor.Businessobjects;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;

@@ -87,10 +87,10 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC
 			ComplexFinder finder = new ComplexFinder();
 			// The column is qualified with the entity's class name and encoded for the given
 			// database, unlike FindByEntityIDAndTypeUnique, which uses bare column names.
-			finder.AddToken(new FinderSingleToken(ELogicType.AND, ChangeTrackingEntityInfo.CLASSNAME + "." + database.GetEncodedName("EntityID"), ECompareType.EQUALS, abstractBusinessObject.PrimaryKey));
+			finder.AddToken(new FinderSingleToken(ELogicType.And, ChangeTrackingEntityInfo.CLASSNAME + "." + database.GetEncodedName("EntityID"), ECompareType.Equals, abstractBusinessObject.PrimaryKey));
 			// The type id is resolved from the object's runtime type name and namespace; if that
 			// lookup finds nothing, reading PrimaryKey on the result fails.
-			finder.AddToken(new FinderSingleToken(ELogicType.AND, ChangeTrackingEntityInfo.CLASSNAME + "." + database.GetEncodedName("EntityTypeID"), ECompareType.EQUALS, EntityTypeDAC.Instance.FindByEntityNameAndNameSpace(database, abstractBusinessObject.GetType().Name, abstractBusinessObject.GetType().Namespace).PrimaryKey));
+			finder.AddToken(new FinderSingleToken(ELogicType.And, ChangeTrackingEntityInfo.CLASSNAME + "." + database.GetEncodedName("EntityTypeID"), ECompareType.Equals, EntityTypeDAC.Instance.FindByEntityNameAndNameSpace(database, abstractBusinessObject.GetType().Name, abstractBusinessObject.GetType().Namespace).PrimaryKey));
 			List<ChangeTrackingEntity> result = Instance.Find(database, finder);
 			// No match returns null; more than one match throws, because each object and type pair
 			// should have a single tracking row.
@@ -114,8 +114,8 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC
             ChangeTrackingEntity result = null;
 
             ComplexFinder finder = new ComplexFinder();
-            finder.AddToken(new FinderSingleToken(ELogicType.AND, "EntityID", ECompareType.EQUALS, entityId));
-            finder.AddToken(new FinderSingleToken(ELogicType.AND, "EntityTypeID", ECompareType.EQUALS, entityType));
+            finder.AddToken(new FinderSingleToken(ELogicType.And, "EntityID", ECompareType.Equals, entityId));
+            finder.AddToken(new FinderSingleToken(ELogicType.And, "EntityTypeID", ECompareType.Equals, entityType));
 
             // This goes through this instance's Find, whereas FindByAbstractBusinessObject goes
             // through Instance.

@@ -4,10 +4,8 @@ using System.Data;
 using System.ComponentModel;
 
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Info;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Info;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Businessobjects.Cache;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;

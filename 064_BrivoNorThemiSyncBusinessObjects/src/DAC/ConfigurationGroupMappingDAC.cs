@@ -95,9 +95,9 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC
             ComplexFinder finder = new ComplexFinder();
 
             // Both tokens are joined with AND, so a row matches only when both names match.
-            finder.AddToken(new FinderSingleToken(ELogicType.AND, ConfigurationGroupMappingEntityInfo.EXPORTCONFIGURATIONGROUPNAMEFULL, expotmMapping));
+            finder.AddToken(new FinderSingleToken(ELogicType.And, ConfigurationGroupMappingEntityInfo.EXPORTCONFIGURATIONGROUPNAMEFULL, expotmMapping));
 
-            finder.AddToken(new FinderSingleToken(ELogicType.AND, ConfigurationGroupMappingEntityInfo.CONFIGURATIONGROUPNAMEFULL, importMapping));
+            finder.AddToken(new FinderSingleToken(ELogicType.And, ConfigurationGroupMappingEntityInfo.CONFIGURATIONGROUPNAMEFULL, importMapping));
 
 
             // Returns every mapping with that pair of names as a list, which may be empty.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
-using BrivoNor.Datenbank.enums;
-using BrivoNor.Datenbank.Infos;
 using System.Data;
 using BrivoNor.Businessobjects;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;
@@ -172,6 +170,14 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC
             {
                 EntityTypeEntity result = new EntityTypeEntity(database);
 
+                // The key column has no identity: the next free number is taken.
+                short nextEntityTypeID = 1;
+                foreach (EntityTypeEntity existing in this.Find(database, new WhereFinder("")))
+                {
+                    if (existing.EntityTypeID >= nextEntityTypeID)
+                        nextEntityTypeID = (short)(existing.EntityTypeID + 1);
+                }
+                result.EntityTypeID = nextEntityTypeID;
                 result.EntityName = name;
                 result.EntityNameSpace = pnamespace;
                 // New types start at sequence 0; updateResolutionSequence assigns their real
@@ -244,8 +250,8 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC
         public EntityTypeEntity FindByEntityNameAndNameSpace(Database database, string name, string nameSpace)
         {
             ComplexFinder finder = new ComplexFinder();
-            finder.AddToken(new FinderSingleToken(ELogicType.NONE, EntityTypeEntityInfo.CLASSNAME + ".EntityName", name));
-            finder.AddToken(new FinderSingleToken(ELogicType.NONE, EntityTypeEntityInfo.CLASSNAME + ".EntityNameSpace", nameSpace));
+            finder.AddToken(new FinderSingleToken(ELogicType.And, EntityTypeEntityInfo.CLASSNAME + ".EntityName", name));
+            finder.AddToken(new FinderSingleToken(ELogicType.And, EntityTypeEntityInfo.CLASSNAME + ".EntityNameSpace", nameSpace));
             
             List<EntityTypeEntity> result = Find(database, finder);
 

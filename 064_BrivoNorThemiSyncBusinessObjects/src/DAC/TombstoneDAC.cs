@@ -119,8 +119,8 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC
 			ComplexFinder f = new ComplexFinder();
 			// Both tokens are joined with AND, so a match needs the entity ID and the type ID
 			// together.
-			f.AddToken(new FinderSingleToken(ELogicType.eLAnd, TombstoneEntityInfo.CLASSNAME+".EntityID", entityID));
-			f.AddToken(new FinderSingleToken(ELogicType.eLAnd, TombstoneEntityInfo.CLASSNAME+".EntityTypeID", entityTypeID));
+			f.AddToken(new FinderSingleToken(ELogicType.And, TombstoneEntityInfo.CLASSNAME+".EntityID", entityID));
+			f.AddToken(new FinderSingleToken(ELogicType.And, TombstoneEntityInfo.CLASSNAME+".EntityTypeID", entityTypeID));
 
 			List<TombstoneEntity> lst = Instance.Find(database, f);
 

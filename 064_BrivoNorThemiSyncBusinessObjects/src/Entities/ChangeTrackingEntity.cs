@@ -4,9 +4,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.ThemiSync.BusinessObjects.Entities.Base;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
-using BrivoNor.Businessobjects.Interfaces;
-using BrivoNor.ThemiSync.BusinessObjects.ObjectConverters;
-using BrivoNor.ThemiSync.BusinessObjects.Rules;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Entities
 {

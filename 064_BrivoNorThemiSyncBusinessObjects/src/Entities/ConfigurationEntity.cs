@@ -3,7 +3,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Utils;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.Entities.Base;
 

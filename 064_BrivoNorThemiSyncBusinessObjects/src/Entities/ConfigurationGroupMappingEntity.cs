@@ -2,13 +2,10 @@ using System;
 
 using BrivoNor;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Info;
 using BrivoNor.ThemiSync.BusinessObjects.Info;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Collections;
-using BrivoNor.Logging;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Entities
 {

@@ -1,13 +1,10 @@
 using System;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Collections;
-using BrivoNor.Businessobjects.UI;
 using BrivoNor.Datenbank;
 using BrivoNor.ThemiSync.BusinessObjects.Custom;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.Entities.Base;
-using BrivoNor.ThemiSync.BusinessObjects.UI;
 using BrivoNor.ThemiSync.Utils;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Entities
@@ -161,10 +158,10 @@ namespace BrivoNor.ThemiSync.BusinessObjects.Entities
 		/// </summary>
 		protected override void initializeNewObject()
 		{
-			// New objects default to syncFromRemote with no pre-import action; this is set before
+			// New objects default to SourceImportsAlways with no pre-import action; this is set before
 			// base initialisation, and the property setters mark it changed.
-			ImportRuleID      = (byte) ImportRuleEnum.syncFromRemote;
-			PreImportActionID = (byte)PreImportActionEnum.None;
+			ImportRuleID      = (byte) ImportRuleEnum.SourceImportsAlways;
+			PreImportActionID = (byte)PreImportActionEnum.IgnoreEntities;
 			base.initializeNewObject();
 		}
 		#endregion

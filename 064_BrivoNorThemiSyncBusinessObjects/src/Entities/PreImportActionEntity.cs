@@ -1,13 +1,10 @@
 using System;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Collections;
-using BrivoNor.Businessobjects.UI;
 using BrivoNor.Datenbank;
 using BrivoNor.ThemiSync.BusinessObjects.Custom;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.Entities.Base;
-using BrivoNor.ThemiSync.BusinessObjects.UI;
 using BrivoNor.ThemiSync.Utils;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Entities

@@ -1,8 +1,5 @@
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Info;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;
-using BrivoNor.ThemiSync.BusinessObjects.Exceptions;
-using BrivoNor.ThemiSync.BusinessObjects.Resources;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Info
 {

@@ -1,4 +1,3 @@
-using BrivoNor.Datenbank.Query;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;

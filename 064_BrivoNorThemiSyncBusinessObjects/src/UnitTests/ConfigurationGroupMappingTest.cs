@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using NUnit.Framework;
 
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Exceptions;
 using BrivoNor.Datenbank;
-using BrivoNor.Utils;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using System.Runtime.Serialization.Formatters.Binary;

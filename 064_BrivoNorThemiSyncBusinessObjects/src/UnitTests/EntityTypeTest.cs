@@ -6,14 +6,12 @@ using System.Runtime.Serialization.Formatters.Binary;
 using NUnit.Framework;
 
 using BrivoNor;
-using BrivoNor.Exceptions;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.UnitTests;
 using BrivoNor.Businessobjects.TestCore;
 
 using BrivoNor.ThemiSync.BusinessObjects.Entities;

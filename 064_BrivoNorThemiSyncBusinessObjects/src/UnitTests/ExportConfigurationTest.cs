@@ -4,7 +4,6 @@
     using NUnit.Framework;
 
     using BrivoNor.Datenbank;
-    using BrivoNor.Datenbank.Filter;
 
     using BrivoNor.Businessobjects;
 

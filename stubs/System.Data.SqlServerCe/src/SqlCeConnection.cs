@@ -137,7 +137,7 @@ namespace System.Data.SqlServerCe
         /// </summary>
         internal static string SqliteConnectionString(string file)
         {
-            return "Data Source=" + file + ";Version=3;Pooling=True;BinaryGUID=False;Default Timeout=30";
+            return "Data Source=" + file + ";Version=3;Pooling=False;BinaryGUID=False;Default Timeout=30";
         }
     }
 }

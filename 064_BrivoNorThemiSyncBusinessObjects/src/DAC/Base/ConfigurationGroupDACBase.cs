@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Info;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Info;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Businessobjects.Cache;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;

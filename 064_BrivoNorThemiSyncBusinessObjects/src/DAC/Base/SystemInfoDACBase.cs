@@ -5,12 +5,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 	using System.Collections.Generic;
 	
 	using BrivoNor.Datenbank;
-	using BrivoNor.Datenbank.Sql;
-	using BrivoNor.Datenbank.Sql.Dml;
 	using BrivoNor.Datenbank.Util;
-	using BrivoNor.Datenbank.Filter;
-	using BrivoNor.Datenbank.Filter.SqlBuilder;
-	using BrivoNor.Datenbank.Filter.XmlQueryTranslator;
 
 	using BrivoNor.Businessobjects;
 

@@ -1,16 +1,10 @@
 using System;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Businessobjects.Rules;
 using BrivoNor;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Constants;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Validation.Exceptions;
-using BrivoNor.Businessobjects.TypeConverter;
-using BrivoNor.Utils;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Entities.Base
 {

@@ -1,8 +1,6 @@
 using System;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Types;
-using BrivoNor.Businessobjects.Interface;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;

@@ -5,8 +5,6 @@ using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.SQLBuilder;
-using BrivoNor.Datenbank.SQLBuilder.Aggregates;
 using BrivoNor.ThemiSync.BusinessObjects;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.Entities;

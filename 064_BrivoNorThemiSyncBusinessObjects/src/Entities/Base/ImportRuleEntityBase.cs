@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using System.Collections.Generic;
 

@@ -3,9 +3,6 @@ using System.Xml.Serialization;
 using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.SQLBuilder;
-using BrivoNor.Datenbank.SQLBuilder.Attributes;
-using BrivoNor.Datenbank.SQLBuilder.Aggregates;
 using BrivoNor.ThemiSync.BusinessObjects;
 
 namespace BrivoNor.ThemiSync.BusinessObjects.Entities.Base
@@ -65,6 +62,14 @@ namespace BrivoNor.ThemiSync.BusinessObjects.Entities.Base
 			}
 		}
 		
+		/// <summary>
+		/// The primary key as text, for debug output.
+		/// </summary>
+		protected string PrimaryKeyString
+		{
+			get { return Convert.ToString(PrimaryKey); }
+		}
+
 		public override void CopyFrom(AbstractObject abstractBusinessObject)
 		{
 

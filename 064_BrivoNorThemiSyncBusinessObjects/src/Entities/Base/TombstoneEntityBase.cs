@@ -1,13 +1,10 @@
 using System;
 using BrivoNor;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Collections;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.ExtensionMethods;
 using BrivoNor.Datenbank;
-using BrivoNor.Debug;
 using BrivoNor.ThemiSync.BusinessObjects.Custom;
 using BrivoNor.ThemiSync.BusinessObjects.DAC;
 using BrivoNor.ThemiSync.BusinessObjects.DAC.Base;
