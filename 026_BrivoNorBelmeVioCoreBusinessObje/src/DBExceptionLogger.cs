@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Net;
 using System.Net.Sockets;
+using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
 using System.Reflection;
 using BrivoNor.Datenbank;

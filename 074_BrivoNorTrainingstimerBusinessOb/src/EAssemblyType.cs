@@ -1,13 +1,7 @@
 using System.Windows;
 
 using BrivoNor;
-using BrivoNor.Reflection;
-using BrivoNor.Logging;
-using BrivoNor.Collections;
-using BrivoNor.Enums;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Validation;
-using BrivoNor.Businessobjects.Database;
 using BrivoNor.Businessobjects.Finder;
 
 /// <summary>

@@ -867,7 +867,7 @@ namespace BrivoNor.UIFramework
                     list.Merge(listSource);
                     if (destination.IsSaved)
                     {
-                        foreach (AbstractBusinessObject i in list)
+                        foreach (AbstractBusinessObject i in (System.Collections.IEnumerable)list)
                         {
                             if (!i.IsSaved)
                             {

@@ -2166,6 +2166,26 @@ namespace BrivoNor.Win.IBOFListControls
             _currentPopupForm = pfrm;
         }
 
+        /// <summary>
+        /// Returns the popup of this combo: the one registered in the pool under
+        /// RegisteredPopupName. A combo without a registered popup but with a DataSource gets a
+        /// temporary popup listing its DataSource; it is registered under the combo's name (or a
+        /// new one) and closed when the combo is disposed. Without either the pool throws.
+        /// </summary>
+        public PopupForm GetRegisteredPopupForm()
+        {
+            if (_dataSource == null || IBOFComboPool.Instance.IsPopupFormRegistered(_registeredPopupName))
+            {
+                return IBOFComboPool.Instance.GetRegisteredPopupForm(_registeredPopupName);
+            }
+            string name = string.IsNullOrEmpty(_registeredPopupName) ? "IBOFCombo_" + Guid.NewGuid().ToString() : _registeredPopupName;
+            ReloadDataHandler reloadDataHandler = (_dataSource is BindingSource) ? getDynamicBindingSourceDelegate() : new ReloadDataHandler(delegate { return _dataSource as IList; });
+            PopupForm popupForm = IBOFComboPool.Instance.RegisterPopup(name, reloadDataHandler);
+            popupForm.IsTemporaryPopupForm = true;
+            _registeredPopupName = name;
+            return popupForm;
+        }
+
         private ReloadDataHandler getDynamicBindingSourceDelegate()
         {
 

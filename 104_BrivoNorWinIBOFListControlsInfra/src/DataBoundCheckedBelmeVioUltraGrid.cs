@@ -72,7 +72,7 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
                 _checkedColumn.Tag = "Checked";
             }
 
-            _checkedColumn.Style = ColumnStyle.CheckBox;
+            _checkedColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.CheckBox;
             _checkedColumn.CellClickAction = CellClickAction.Edit;
             _checkedColumn.CellActivation = Activation.AllowEdit;
             _checkedColumn.TabStop = true;

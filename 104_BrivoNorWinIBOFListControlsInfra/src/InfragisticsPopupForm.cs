@@ -66,7 +66,7 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
 
         private Color selectedColor = Color.White;
         private Color foreColor = Color.White;
-        private TriState _allowRowFiltering = TriState.UseDefault;
+        private TriState _allowRowFiltering = TriState.Undefined;
 
         public InfragisticsPopupForm(ReloadDataHandler reloadDataHandler)
             : base(reloadDataHandler)
@@ -124,7 +124,7 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
         /// </summary>
         void popupGridEx_LayoutRefreshed(object sender, EventArgs e)
         {
-            if( this._allowRowFiltering != TriState.UseDefault )
+            if( this._allowRowFiltering != TriState.Undefined )
                 this.popupGridEx.DisplayLayout.Override.AllowRowFiltering = this.AllowRowFiltering == TriState.True ? DefaultableBoolean.True : DefaultableBoolean.False;
             this.popupGridEx.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
             this.popupGridEx.DisplayLayout.GroupByBox.Hidden = true;

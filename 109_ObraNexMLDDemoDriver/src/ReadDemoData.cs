@@ -2,7 +2,7 @@ using System;
 using ObraNex.MLD.DriverBase;
 using ObraNex.MLD.DriverBase.AbstractAlgorithm;
 using ObraNex.MLD.DriverBase.Tools;
-using ObraNex.MLD.DriverBase.Ringbuffer;
+using Ringbuffer;
 using ObraNex.MLD.DriverBase.Attributes;
 using System.Configuration;
 using System.IO;
@@ -116,13 +116,13 @@ namespace ObraNex.MLD.DemoDriver
       {
         throw new ConfigurationErrorsException("ReadDemoData: zu wenig daten im File");
       }
-      this.State = AbstractMeasurementAlgorithmStateEnum.InputSet;
+      this.State = AbstractMeasurementAlgorithmStateEnum.InputConfigured;
 
     }
 
     public override void CreateOutput(long Length)
     {
-      if (this.State != AbstractMeasurementAlgorithmStateEnum.InputSetParameterConfigured) 
+      if (this.State != AbstractMeasurementAlgorithmStateEnum.Configured) 
       { 
         throw new ConfigurationErrorsException("wrong state"); 
       }

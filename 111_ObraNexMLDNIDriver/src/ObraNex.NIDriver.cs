@@ -67,7 +67,7 @@ namespace ObraNex.MLD.NIDriver
             {
                 // The device can only be set in the Initialized state. GetChannelList and
                 // SetInputConfigured write the field directly and skip this check.
-                if (this.State == AbstractMeasurementAlgorithmStateEnum.Initialized)
+                if (this.State == AbstractMeasurementAlgorithmStateEnum.Created)
                 {
                     _nIDAQDevice = value;
                 }
@@ -188,7 +188,7 @@ namespace ObraNex.MLD.NIDriver
 
         public override void SetInputConfigured()
         {
-            if (this.State != AbstractMeasurementAlgorithmStateEnum.Initialized)
+            if (this.State != AbstractMeasurementAlgorithmStateEnum.Created)
             {
                 throw new ConfigurationErrorsException("wrong state");
             }

@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
-using BrivoNor.BelmeVioCore.ApplicationEvents;
-using BrivoNor.BelmeVioCore.ApplicationEvents.EventArgs;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Base;
-using BrivoNor.BelmeVioCore.RF.BusinessObjects.Exceptions;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Info;
 
 namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.SQLClause;
 
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Query;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Base;
 
 namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC

@@ -3,7 +3,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities.Base;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.RF.Interfaces;
-using BrivoNor.BelmeVioCore.Interfaces;
 using BrivoNor.Datenbank.Util;
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NUnit.Framework;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.RF.BusinessObjects.Exceptions;
 using System.Data.SqlClient;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.TestCore;

@@ -1,7 +1,5 @@
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
-using BrivoNor.BelmeVioCore.BaseUI.Forms.WF;
-using BrivoNor.BelmeVioCore.BaseUI.Washables;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

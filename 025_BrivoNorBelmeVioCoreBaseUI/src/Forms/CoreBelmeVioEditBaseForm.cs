@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
@@ -616,7 +615,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                                     foreach (object o in (objValue as BindingSource))
                                     {
                                         if (o is AbstractBusinessObject)
-                                        cf.AddSingleField(ELogicType.OR,
+                                        cf.AddSingleField(ELogicType.Or,
                                                           DatabaseManager.Instance.Database.GetEncodedName(
                                                               DatabaseManager.Instance.
                                                                   GetDACByType(businessObjectCurrent.GetType()).
@@ -1537,13 +1536,13 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // well.
             switch (e.LockTypeConfigurationContainer.LockType)
             {
-                case LockType.LockControl:
+                case LockType.AlwaysLocked:
                     e.Handled = true;
                     // LockControl's second parameter means "locked", so LockControl here passes
                     // false and UnlockControl passes true.
                     LockControl(e.LockTypeConfigurationContainer.Control, false);
                     break;
-                case LockType.UnlockControl:
+                case LockType.AlwaysEnabled:
                     e.Handled = true;
                     LockControl(e.LockTypeConfigurationContainer.Control, true);
                     break;
@@ -1551,7 +1550,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                     e.Handled = true;
                     lockControlDefault(e.LockTypeConfigurationContainer.Control);
                     break;
-                case LockType.CustomExpression:
+                case LockType.CustomHandledByEvent:
                     lockControl(e.LockTypeConfigurationContainer);
                     e.Handled = true;
                     break;
@@ -1600,14 +1599,14 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 int.TryParse(lockTypeConfigurationContainer.LockTypeCustomExpression.Privilege, out privilegeId);
 
                 IPermissonToken permissonToken = null;
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeNew != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeNew != TriState.Undefined)
                 {
                     permissonToken = UserRightsManager.Instance.GetPermission(privilegeId);
                     bool privilegeNew = lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeNew == TriState.True;
                     result = result && (privilegeNew == permissonToken.New);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeDelete != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeDelete != TriState.Undefined)
                 {
                     if (permissonToken == null)
                         permissonToken = UserRightsManager.Instance.GetPermission(privilegeId);
@@ -1615,14 +1614,14 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                     result = result && (privilegeDelete == permissonToken.Delete);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeExecute != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeExecute != TriState.Undefined)
                 {
                     bool privilegeExecute = UserRightsManager.Instance.IsExecutionAllowedForRight(privilegeId);
                     bool expresionPrivilegeExecute = lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeExecute == TriState.True;
                     result = result && (expresionPrivilegeExecute == privilegeExecute);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeRead != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeRead != TriState.Undefined)
                 {
                     if (permissonToken == null)
                         permissonToken = UserRightsManager.Instance.GetPermission(privilegeId);
@@ -1631,7 +1630,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                     result = result && (privilegeRead == permissonToken.Read);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeSave != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.PrivilegeSave != TriState.Undefined)
                 {
                     if (permissonToken == null)
                         permissonToken = UserRightsManager.Instance.GetPermission(privilegeId);
@@ -1639,19 +1638,19 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                     result = result && (privilegeSave == permissonToken.Save);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsNew != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsNew != TriState.Undefined)
                 {
                     bool objectIsNew = lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsNew == TriState.True;
                     result = result && (objectIsNew == businessObject.IsNew);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsSaved != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsSaved != TriState.Undefined)
                 {
                     bool objectIsSaved = lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsSaved == TriState.True;
                     result = result && (objectIsSaved == businessObject.IsSaved);
                 }
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsDeleted != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsDeleted != TriState.Undefined)
                 {
                     bool objectIsDeleted = lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsDeleted == TriState.True;
                     result = result && (objectIsDeleted == businessObject.IsDeleted);
@@ -1671,7 +1670,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             {
                 // Without a current object only the NoObjectAvailable condition applies; with
                 // DontCare the control keeps its state.
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.NoObjectAvailable != TriState.DontCare)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.NoObjectAvailable != TriState.Undefined)
                 {
                     result = lockTypeConfigurationContainer.LockTypeCustomExpression.NoObjectAvailable == TriState.True;
                     if (!_controlDict.ContainsKey(lockTypeConfigurationContainer.Control))
@@ -2110,7 +2109,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 if (_editTooltipToolStripItem == null)
                 {
                     _editTooltipToolStripItem = new ToolStripMenuItem();
-                    _editTooltipToolStripItem.Image = Resources.toolTipAdd16x16;
+                    _editTooltipToolStripItem.Image = Properties.Resources.toolTipAdd16x16;
                     _editTooltipToolStripItem.Click += new EventHandler(editTooltipToolStripItem_Click);
                 }
                 return _editTooltipToolStripItem;
@@ -2124,7 +2123,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 if (_removeTooltipToolStripItem == null)
                 {
                     _removeTooltipToolStripItem = new ToolStripMenuItem("Tooltip entfernen");
-                    _removeTooltipToolStripItem.Image = Resources.toolTipRemove16x16;
+                    _removeTooltipToolStripItem.Image = Properties.Resources.toolTipRemove16x16;
                     _removeTooltipToolStripItem.Click += new EventHandler(removeTooltipToolStripItem_Click);
                 }
                 return _removeTooltipToolStripItem;

@@ -135,7 +135,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.buttonPanel.Controls.Add(this.cancelButton);
             this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buttonPanel.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.Default);
             this.buttonPanel.Name = "buttonPanel";
             this.buttonPanel.Size = new System.Drawing.Size(547, 50);
             this.buttonPanel.TabIndex = 0;
@@ -144,7 +144,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.securitySplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.securitySplitPanel.Location = new System.Drawing.Point(11, 6);
-            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.securitySplitPanel.Name = "securitySplitPanel";
             this.securitySplitPanel.Size = new System.Drawing.Size(2, 38);
             this.securitySplitPanel.TabIndex = 1;
@@ -164,7 +164,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.securityButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.securityButton.ImageSize = new System.Drawing.Size(20, 20);
             this.securityButton.Location = new System.Drawing.Point(18, 5);
-            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.Default);
             this.securityButton.Name = "securityButton";
             this.securityButton.ShowFocusRect = false;
             this.securityButton.ShowOutline = false;
@@ -181,7 +181,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.newSplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.newSplitPanel.Location = new System.Drawing.Point(78, 6);
-            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.newSplitPanel.Name = "newSplitPanel";
             this.newSplitPanel.Size = new System.Drawing.Size(2, 38);
             this.newSplitPanel.TabIndex = 0;
@@ -200,7 +200,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.newButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.newButton.ImageSize = new System.Drawing.Size(20, 20);
             this.newButton.Location = new System.Drawing.Point(85, 5);
-            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.Default);
             this.newButton.Name = "newButton";
             this.newButton.ShowFocusRect = false;
             this.newButton.ShowOutline = false;
@@ -216,7 +216,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.copySplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.copySplitPanel.Location = new System.Drawing.Point(145, 6);
-            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.copySplitPanel.Name = "copySplitPanel";
             this.copySplitPanel.Size = new System.Drawing.Size(2, 38);
             this.copySplitPanel.TabIndex = 1;
@@ -235,7 +235,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.copyButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.copyButton.ImageSize = new System.Drawing.Size(20, 20);
             this.copyButton.Location = new System.Drawing.Point(152, 5);
-            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.Default);
             this.copyButton.Name = "copyButton";
             this.copyButton.ShowFocusRect = false;
             this.copyButton.ShowOutline = false;
@@ -250,7 +250,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.deleteSplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.deleteSplitPanel.Location = new System.Drawing.Point(212, 6);
-            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.deleteSplitPanel.Name = "deleteSplitPanel";
             this.deleteSplitPanel.Size = new System.Drawing.Size(2, 38);
             this.deleteSplitPanel.TabIndex = 2;
@@ -269,7 +269,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.deleteButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.deleteButton.ImageSize = new System.Drawing.Size(20, 20);
             this.deleteButton.Location = new System.Drawing.Point(219, 5);
-            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.Default);
             this.deleteButton.Name = "deleteButton";
             this.deleteButton.ShowFocusRect = false;
             this.deleteButton.ShowOutline = false;
@@ -284,7 +284,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.saveAsTemplateSplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.saveAsTemplateSplitPanel.Location = new System.Drawing.Point(279, 6);
-            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.saveAsTemplateSplitPanel.Name = "saveAsTemplateSplitPanel";
             this.saveAsTemplateSplitPanel.Size = new System.Drawing.Size(2, 38);
             this.saveAsTemplateSplitPanel.TabIndex = 2;
@@ -304,7 +304,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.saveAsTemplateButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.saveAsTemplateButton.ImageSize = new System.Drawing.Size(15, 15);
             this.saveAsTemplateButton.Location = new System.Drawing.Point(286, 5);
-            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.Default);
             this.saveAsTemplateButton.Name = "saveAsTemplateButton";
             this.saveAsTemplateButton.ShowFocusRect = false;
             this.saveAsTemplateButton.ShowOutline = false;
@@ -321,7 +321,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.saveSplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.saveSplitPanel.Location = new System.Drawing.Point(346, 6);
-            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.saveSplitPanel.Name = "saveSplitPanel";
             this.saveSplitPanel.Size = new System.Drawing.Size(2, 38);
             this.saveSplitPanel.TabIndex = 3;
@@ -340,7 +340,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.saveButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.saveButton.ImageSize = new System.Drawing.Size(20, 20);
             this.saveButton.Location = new System.Drawing.Point(353, 5);
-            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.Default);
             this.saveButton.Name = "saveButton";
             this.saveButton.ShowFocusRect = false;
             this.saveButton.ShowOutline = false;
@@ -355,7 +355,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.undoSplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.undoSplitPanel.Location = new System.Drawing.Point(413, 6);
-            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.undoSplitPanel.Name = "undoSplitPanel";
             this.undoSplitPanel.Size = new System.Drawing.Size(2, 38);
             this.undoSplitPanel.TabIndex = 4;
@@ -374,7 +374,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.undoButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.undoButton.ImageSize = new System.Drawing.Size(20, 20);
             this.undoButton.Location = new System.Drawing.Point(420, 5);
-            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.Default);
             this.undoButton.Name = "undoButton";
             this.undoButton.ShowFocusRect = false;
             this.undoButton.ShowOutline = false;
@@ -389,7 +389,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.cancelSplitPanel.BackColor = System.Drawing.Color.FromArgb(239, 239, 238);
             this.cancelSplitPanel.Location = new System.Drawing.Point(480, 6);
-            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.Default);
             this.cancelSplitPanel.Name = "cancelSplitPanel";
             this.cancelSplitPanel.Size = new System.Drawing.Size(2, 38);
             this.cancelSplitPanel.TabIndex = 5;
@@ -409,7 +409,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.cancelButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cancelButton.ImageSize = new System.Drawing.Size(20, 20);
             this.cancelButton.Location = new System.Drawing.Point(487, 5);
-            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.Default);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.ShowFocusRect = false;
             this.cancelButton.ShowOutline = false;
@@ -427,7 +427,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.headerPanel.Controls.Add(this.captionPanel);
             this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.headerPanel.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.Default);
             this.headerPanel.Name = "headerPanel";
             this.headerPanel.Size = new System.Drawing.Size(1012, 50);
             this.headerPanel.TabIndex = 7;
@@ -438,7 +438,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.toolBarPanel.Controls.Add(this.buttonPanel);
             this.toolBarPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolBarPanel.Location = new System.Drawing.Point(465, 0);
-            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolBarPanel.Name = "toolBarPanel";
             this.toolBarPanel.Size = new System.Drawing.Size(547, 50);
             this.toolBarPanel.TabIndex = 23;
@@ -453,7 +453,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.captionPanel.Controls.Add(this.subtitleLabel);
             this.captionPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.captionPanel.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.Default);
             this.captionPanel.Name = "captionPanel";
             this.captionPanel.Size = new System.Drawing.Size(465, 50);
             this.captionPanel.TabIndex = 0;
@@ -462,7 +462,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.headerPictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.cfgFormMappingEntityBindingSource, "FormImage", true));
             this.headerPictureBox.Location = new System.Drawing.Point(3, 3);
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             this.headerPictureBox.Name = "headerPictureBox";
             this.headerPictureBox.Size = new System.Drawing.Size(43, 43);
             this.headerPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -476,7 +476,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.objectStateInfoLabel.BackColor = System.Drawing.Color.White;
             this.objectStateInfoLabel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.objectStateInfoLabel.Location = new System.Drawing.Point(423, 3);
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             this.objectStateInfoLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.objectStateInfoLabel.Name = "objectStateInfoLabel";
             this.objectStateInfoLabel.Size = new System.Drawing.Size(37, 23);
@@ -492,7 +492,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.headerLabel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgFormMappingEntityBindingSource, "TitleTranslated", true));
             this.headerLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.headerLabel.Location = new System.Drawing.Point(3, 4);
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             this.headerLabel.Name = "headerLabel";
             this.headerLabel.Size = new System.Drawing.Size(171, 24);
             this.headerLabel.TabIndex = 18;
@@ -504,7 +504,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.subtitleLabel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgFormMappingEntityBindingSource, "SubTitleTranslated", true));
             this.subtitleLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.subtitleLabel.Location = new System.Drawing.Point(4, 29);
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             this.subtitleLabel.Name = "subtitleLabel";
             this.subtitleLabel.Size = new System.Drawing.Size(97, 16);
             this.subtitleLabel.TabIndex = 19;
@@ -517,7 +517,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.statusLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.statusLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.statusLabel.Location = new System.Drawing.Point(748, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Margin = new System.Windows.Forms.Padding(0);
             this.statusLabel.Name = "statusLabel";
             this.statusLabel.Size = new System.Drawing.Size(268, 15);
@@ -532,7 +532,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.editPanel.Controls.Add(this.mainSplitContainer);
             this.editPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.editPanel.Location = new System.Drawing.Point(0, 50);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Name = "editPanel";
             this.editPanel.Size = new System.Drawing.Size(1012, 578);
             this.editPanel.TabIndex = 8;
@@ -541,19 +541,19 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // 
             this.mainSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainSplitContainer.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.Default);
             this.mainSplitContainer.Name = "mainSplitContainer";
             // 
             // mainSplitContainer.Panel1
             // 
             this.mainSplitContainer.Panel1.Controls.Add(this.mainBelmeVioUltraGrid);
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
             this.mainSplitContainer.Panel1.Padding = new System.Windows.Forms.Padding(4, 4, 0, 4);
             this.mainSplitContainer.Panel1MinSize = 0;
             // 
             // mainSplitContainer.Panel2
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.mainSplitContainer.Panel2.Padding = new System.Windows.Forms.Padding(0, 4, 4, 4);
             this.mainSplitContainer.Panel2MinSize = 0;
             this.mainSplitContainer.Size = new System.Drawing.Size(1012, 578);
@@ -628,7 +628,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.mainBelmeVioUltraGrid.GridFormat = "Default";
             this.mainBelmeVioUltraGrid.HideColHeaders = false;
             this.mainBelmeVioUltraGrid.Location = new System.Drawing.Point(4, 4);
-            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.mainBelmeVioUltraGrid.Name = "mainBelmeVioUltraGrid";
             this.mainBelmeVioUltraGrid.Size = new System.Drawing.Size(306, 570);
             this.mainBelmeVioUltraGrid.TabIndex = 1;
@@ -642,7 +642,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.mainPanel.Controls.Add(this.headerPanel);
             this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainPanel.Location = new System.Drawing.Point(4, 8);
-            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.Default);
             this.mainPanel.Name = "mainPanel";
             this.mainPanel.Size = new System.Drawing.Size(1012, 628);
             this.mainPanel.TabIndex = 0;
@@ -656,7 +656,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.toolStripMenuItem1,
             this.resetToGroupToolStripMenuItem,
             this.resetToDefaultToolStripMenuItem});
-            this.lockProvider.SetLockType(this.gridContextMenuStrip, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.gridContextMenuStrip, BrivoNor.UIFramework.LockType.Default);
             this.gridContextMenuStrip.Name = "gridContextMenuStrip";
             this.gridContextMenuStrip.Size = new System.Drawing.Size(246, 120);
             // 
@@ -708,7 +708,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.leftBorderPanel.BackColor = System.Drawing.Color.Transparent;
             this.leftBorderPanel.Dock = System.Windows.Forms.DockStyle.Left;
             this.leftBorderPanel.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.leftBorderPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.leftBorderPanel, BrivoNor.UIFramework.LockType.Default);
             this.leftBorderPanel.Name = "leftBorderPanel";
             this.leftBorderPanel.Size = new System.Drawing.Size(4, 636);
             this.leftBorderPanel.TabIndex = 1;
@@ -718,7 +718,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.topBorderPanel.BackColor = System.Drawing.Color.Transparent;
             this.topBorderPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.topBorderPanel.Location = new System.Drawing.Point(4, 0);
-            this.lockProvider.SetLockType(this.topBorderPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.topBorderPanel, BrivoNor.UIFramework.LockType.Default);
             this.topBorderPanel.Name = "topBorderPanel";
             this.topBorderPanel.Size = new System.Drawing.Size(1020, 8);
             this.topBorderPanel.TabIndex = 2;
@@ -728,7 +728,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.rightBorderPanel.BackColor = System.Drawing.Color.Transparent;
             this.rightBorderPanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.rightBorderPanel.Location = new System.Drawing.Point(1016, 8);
-            this.lockProvider.SetLockType(this.rightBorderPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.rightBorderPanel, BrivoNor.UIFramework.LockType.Default);
             this.rightBorderPanel.Name = "rightBorderPanel";
             this.rightBorderPanel.Size = new System.Drawing.Size(8, 628);
             this.rightBorderPanel.TabIndex = 2;
@@ -738,7 +738,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.bottomBorderPanel.BackColor = System.Drawing.Color.Transparent;
             this.bottomBorderPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bottomBorderPanel.Location = new System.Drawing.Point(0, 636);
-            this.lockProvider.SetLockType(this.bottomBorderPanel, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this.bottomBorderPanel, BrivoNor.UIFramework.LockType.Default);
             this.bottomBorderPanel.Name = "bottomBorderPanel";
             this.bottomBorderPanel.Size = new System.Drawing.Size(1024, 4);
             this.bottomBorderPanel.TabIndex = 3;
@@ -762,7 +762,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             this.Controls.Add(this.leftBorderPanel);
             this.Controls.Add(this.bottomBorderPanel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.EditPanel);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "DionysSysBorderlessEditBaseForm";
             this.Text = "";
             ((System.ComponentModel.ISupportInitialize)(this.cfgFormMappingEntityBindingSource)).EndInit();

@@ -634,17 +634,17 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             switch (e.LockTypeConfigurationContainer.LockType)
             {
-                case LockType.SaveButton:
+                case LockType.AlwaysEnabled:
                     e.Handled = true;
                     lockControl(e.LockTypeConfigurationContainer.Control, false);
                     break;
 
-                case LockType.DeleteButton:
+                case LockType.AlwaysLocked:
                     e.Handled = true;
                     lockControl(e.LockTypeConfigurationContainer.Control, true);
                     break;
 
-                case LockType.EditPanel:
+                case LockType.Default:
                     e.Handled = true;
                     // EditPanel locks apply only to controls nested somewhere under editPanel,
                     // walking up Parent. Header and toolbar controls carry the same lock type, but
@@ -658,7 +658,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                     }
                     break;
 
-                case LockType.Custom:
+                case LockType.CustomHandledByEvent:
 
                     this.lockControl(e.LockTypeConfigurationContainer);
                     e.Handled = true;
@@ -682,17 +682,17 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             {
                 state = true;
 
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsNew != TriState.UseDefault)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsNew != TriState.Undefined)
                 {
                     var compareValue = lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsNew == TriState.True;
                     state = state && compareValue == businessObject.IsNew;
                 }
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsSaved != TriState.UseDefault)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsSaved != TriState.Undefined)
                 {
                     var compareValue = lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsSaved == TriState.True;
                     state = state && compareValue == businessObject.IsSaved;
                 }
-                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsDeleted != TriState.UseDefault)
+                if (lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsDeleted != TriState.Undefined)
                 {
                     var compareValue = lockTypeConfigurationContainer.LockTypeCustomExpression.ObjectIsDeleted == TriState.True;
                     state = state && compareValue == businessObject.IsDeleted;
@@ -705,7 +705,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 //if this Control has not been locked yet (example LookupFields) the NewState has to be eged due to destructive Locking
                 if (!this._controlDict.ContainsKey(lockTypeConfigurationContainer.Control))
                 {
-                    this.lockControl(lockTypeConfigurationContainer.Control, state);
+                    lockControl(lockTypeConfigurationContainer.Control, state);
                 }
             }
 
@@ -1741,7 +1741,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                                                     // one finder of the form key = 4 OR key = 7 OR key =
                                                     // 9, so the whole list is refetched in one
                                                     // FindUntyped call.
-                                                    clf.AddSingleField(ELogicType.OR, DatabaseManager.Instance.Database.GetEncodedName(DatabaseManager.Instance.GetDACByType(curr.GetType()).TableName + "." + primkeyname), (entity as AbstractBusinessObject).PrimaryKey);
+                                                    clf.AddSingleField(ELogicType.Or, DatabaseManager.Instance.Database.GetEncodedName(DatabaseManager.Instance.GetDACByType(curr.GetType()).TableName + "." + primkeyname), (entity as AbstractBusinessObject).PrimaryKey);
                                                 }
                                             }
                                             DatabaseManager.Instance.GetDACByType(curr.GetType()).FindUntyped(clf);

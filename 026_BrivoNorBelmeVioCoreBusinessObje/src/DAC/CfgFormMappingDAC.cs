@@ -5,8 +5,6 @@ using System.ComponentModel;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.GF.Interfaces;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DirtyInfo;
-using BrivoNor.Businessobjects.Delete;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.Businessobjects.Sorter;
@@ -139,7 +137,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
         public List<CfgFormMappingEntity> FindAllSorted()
         {
             // Sorting by Title is done through GenericSorter, not by the database.
-            return Instance.Find(new ComplexFinder(), new GenericSorter("Title"));
+            return Instance.Find(new ComplexFinder(), new GenericSorter("Title", EOrderDirection.Asc));
         }    
    }
 }

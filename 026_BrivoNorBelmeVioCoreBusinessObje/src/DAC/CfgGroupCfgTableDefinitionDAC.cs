@@ -1,13 +1,9 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Metadata;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Library;
 using System.Windows.Forms;
-using BrivoNor.Library.BusinessValueExceptions;
-using BrivoNor.Datenbank.Info;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;

@@ -7,8 +7,6 @@ using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using System.Reflection;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
-using BrivoNor.Datenbank.SQLBuilder;
-using BrivoNor.Datenbank.TableDefinition;
 using BrivoNor.Datenbank.Util;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC {
@@ -224,7 +222,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC {
 
 		private void cfgDefEnt_BusinessObjectChanged(BusinessObjectChangedEventArgs e) {
 			// Only saves of new objects evict; other changes leave the cache entry in place.
-			if (e.BusinessObjectChangedType == BusinessObjectChangedType.Saved && e.BusinessObject.IsNew) {
+			if (e.BusinessObjectChangedType == BusinessObjectChangedType.Save && e.BusinessObject.IsNew) {
 				Type key = null;
 				foreach (KeyValuePair<Type, CfgTableDefinitionEntity> kvp in _typeTableCache) {
 					if (kvp.Value == e.BusinessObject) {

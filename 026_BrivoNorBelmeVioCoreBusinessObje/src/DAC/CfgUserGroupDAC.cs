@@ -11,7 +11,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
-using BrivoNor.BelmeVioCore.BusinessObjects.Info.Base;
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC { 
 	#region  BusinessObject DAC : CfgUserGroupDAC 
 

@@ -6,8 +6,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 using BrivoNor.Datenbank;
-using BrivoNor.Basics;
-using BrivoNor.Businessobjects.Util.SQLBuilder;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects.Exceptions;
 

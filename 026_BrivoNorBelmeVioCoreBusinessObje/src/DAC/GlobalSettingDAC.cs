@@ -8,7 +8,6 @@ using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
-using BrivoNor.BelmeVioCore.BusinessObjects.DACInterfaces;
 
 #endregion
 

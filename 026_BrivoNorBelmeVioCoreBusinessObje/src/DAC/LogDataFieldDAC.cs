@@ -11,8 +11,6 @@ using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Businessobjects.Sorter;
-using BrivoNor.Businessobjects.TypeSpecific;
-using BrivoNor.BelmeVioCore.BusinessObjects.Relations;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
@@ -111,8 +109,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
             // Table and column names come from the Info classes, so they follow the
             // database-specific table name instead of a hard-coded one.
             finder.JoinStatement = " INNER JOIN " + Info.LogDataRowEntityInfo.CLASSNAME + " ON " + Info.LogDataFieldEntityInfo.LOGDATAROWIDFULL + " = " + Info.LogDataRowEntityInfo.LOGDATAROWIDFULL;
-            finder.AddSingleField(ELogicType.AND, Info.LogDataRowEntityInfo.DATAROWIDFULL, ECompareType.Equal, dataRowID);
-            return base.Find(finder, new GenericSorter(Info.LogDataRowEntityInfo.LOGDATETIMEFULL, EOrderDirection.Descending));
+            finder.AddSingleField(ELogicType.And, Info.LogDataRowEntityInfo.DATAROWIDFULL, ECompareType.Equals, dataRowID);
+            return base.Find(finder, new GenericSorter(Info.LogDataRowEntityInfo.LOGDATETIMEFULL, EOrderDirection.Desc));
 
         }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.SearchExpression;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.Businessobjects.Sql;
 using BrivoNor.Businessobjects;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC

@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.MetadataEnums;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.BelmeVioCore.BusinessObjects.Helper;
 
 using BrivoNor.Datenbank;
 

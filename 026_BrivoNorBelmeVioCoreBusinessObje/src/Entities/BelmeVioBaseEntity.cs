@@ -6,7 +6,6 @@ using System.Security;
 using System.Collections;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DbHelper;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
@@ -211,7 +210,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
     /// </summary>
     public override void Save()
     {
-      if (this._objectState != EObjectState.UnChanged)
+      if (this._objectState != EObjectState.Saved)
       {
         BrivoNor.Datenbank.Database dbSession = this.Database.BeginTransaction();
         this.Database = dbSession;
@@ -312,19 +311,19 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
             #region Log DataRow TypeID... (keine "ITypeHandler" wegen Meta-Daten-Widerspruch! )
             if (deleteState == EDeleteState.Deleted)
             {
-              dataRow.CfgLogDataRowTypeID = (long)ELogDataRowTypes.ObjDeleted;
+              dataRow.CfgLogDataRowTypeID = (int)ECfgLogDataRowType.Delete;
             }
             else if (objectState == EObjectState.New)
             {
-              dataRow.CfgLogDataRowTypeID = (long)ELogDataRowTypes.New;
+              dataRow.CfgLogDataRowTypeID = (int)ECfgLogDataRowType.Insert;
             }
             else if (objectState == EObjectState.Changed)
             {
-              dataRow.CfgLogDataRowTypeID = (long)ELogDataRowTypes.Changed;
+              dataRow.CfgLogDataRowTypeID = (int)ECfgLogDataRowType.Update;
             }
             else
             {
-              dataRow.CfgLogDataRowTypeID = (long)ELogDataRowTypes.Undefined;
+              dataRow.CfgLogDataRowTypeID = (int)ECfgLogDataRowType.Unknown;
             }
             #endregion
 
@@ -432,7 +431,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
     public void SaveOnlyThisObject()
     {
       //Do nothing, if no changes done during this method
-      if (this._objectState == EObjectState.UnChanged)
+      if (this._objectState == EObjectState.Saved)
         return;
 
       DatabaseManager.Instance.Save(this);

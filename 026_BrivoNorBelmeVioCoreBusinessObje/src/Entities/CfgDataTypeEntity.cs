@@ -2,14 +2,9 @@ using System;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Datenbank;
-using BrivoNor.Result;
 
-using BrivoNor.BelmeVioCore.BusinessObjects.Enums;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Strategies;
-using BrivoNor.BelmeVioCore.BusinessObjects.Search;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 

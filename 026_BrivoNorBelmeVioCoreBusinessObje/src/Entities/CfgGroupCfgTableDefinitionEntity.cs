@@ -2,14 +2,10 @@ using System;
 
 using BrivoNor;
 using BrivoNor.Datenbank;
-using BrivoNor.Lib;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.Util;
-using BrivoNor.Zeitraum;
-using BrivoNor.Businessobjects.QueryInfrastructure;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.GF.Interfaces;

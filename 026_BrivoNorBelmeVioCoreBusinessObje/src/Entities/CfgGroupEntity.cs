@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.Menu.Interfaces;
 using BrivoNor.Businessobjects;
-using BrivoNor.BelmeVioCore.BusinessObjects.Util;
 using BrivoNor.BelmeVioCore.GF.Interfaces;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;

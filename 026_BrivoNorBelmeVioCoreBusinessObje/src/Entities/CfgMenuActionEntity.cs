@@ -14,7 +14,6 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
     using BrivoNor.BelmeVioCore.GF.Interfaces;
     using BrivoNor.BelmeVioCore.Menu.Actions;
     using BrivoNor.BelmeVioCore.Menu.Interfaces;
-    using BrivoNor.UIFramework.Base;
 
     /// <summary>
     /// Base class for a business objet </summary>

@@ -4,7 +4,6 @@ using System.Text;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.UIFramework.MenuManager.MenuItem;
 using BrivoNor.BelmeVioCore.Menu.Actions;
 using BrivoNor.BelmeVioCore.BusinessObjects.Interfaces;
 using System.Drawing;

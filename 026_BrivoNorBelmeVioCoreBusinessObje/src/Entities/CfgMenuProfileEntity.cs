@@ -2,7 +2,6 @@ using System;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.QueryParts;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects.Attributes;
 

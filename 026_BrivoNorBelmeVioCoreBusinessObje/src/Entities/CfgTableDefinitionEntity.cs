@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects;
 
@@ -146,7 +145,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities {
         }
         void dbSession_TransactionChanged(object sender, TransactionEventArgs e) {
             // Only a commit triggers the update. Other transaction actions are ignored.
-            if(e.TransactionAction == TransactionAction.Committed) {
+            if(e.TransactionAction == TransactionAction.Commit) {
+                // Once per SetChanged: later commits on the same session (the save below may log and commit) must not run it again.
+                ((Database)sender).TransactionChanged -= dbSession_TransactionChanged;
                 this.setChanged();
             }
         }

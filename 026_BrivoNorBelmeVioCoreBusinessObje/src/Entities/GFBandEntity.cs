@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Data.Common;
 
 using BrivoNor;
-using BrivoNor.Security;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
-using BrivoNor.BelmeVioCore.BusinessObjects.Info.Base;
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities { 
 	#region  GFBandEntity 
 

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.DAC;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
-using BrivoNor.BelmeVioCore.BusinessObjects.Methods;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities {
 	/// <summary>

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.BOC;
-using BrivoNor.Businessobjects.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;

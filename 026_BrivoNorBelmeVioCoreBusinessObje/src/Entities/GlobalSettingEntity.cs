@@ -2,7 +2,6 @@ using System;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Collections;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;

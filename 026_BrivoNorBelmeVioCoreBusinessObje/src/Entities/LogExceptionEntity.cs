@@ -6,7 +6,6 @@ using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions; 
-using BrivoNor.Businessobjects.Delegates;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 

@@ -1,6 +1,5 @@
 using System;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Sql;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 

@@ -3,12 +3,7 @@ using System;
 using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Dialogs;
-using BrivoNor.Datenbank.Parameters;
-using BrivoNor.Datenbank.QueryParts;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Security;
-using BrivoNor.Threading;
 
 // This class defines the names of the object's properties to be used
 // e.g. for LINQ

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.Datenbank.Query;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 // Business Object QueryInfo
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Info

@@ -1,13 +1,7 @@
-using BrivoNor.i18n;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Util;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Exceptions;
-using BrivoNor.Datenbank.Query;
-using BrivoNor.Datenbank.Query.QuerySupport;
-using BrivoNor.Datenbank.Parameter;
-using BrivoNor.Datenbank.Logging;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;

@@ -1,4 +1,5 @@
 using BrivoNor.Businessobjects;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Info

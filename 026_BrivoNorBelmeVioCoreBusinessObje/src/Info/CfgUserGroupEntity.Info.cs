@@ -2,7 +2,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 
-using BrivoNor.BelmeVioCore.BusinessObjects.Info.Base;
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Info { 
 	/// <summary>
 	/// Property names for the user-group entity, for building queries without literal strings.

@@ -1,7 +1,6 @@
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.MultiLanguages;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Info
 {

@@ -1,5 +1,4 @@
 using System.Data.Common;
-using System.EnterpriseServices;
 using BrivoNor;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;

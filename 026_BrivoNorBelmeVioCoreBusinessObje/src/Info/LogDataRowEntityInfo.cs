@@ -2,9 +2,6 @@ using System;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Queries;
-using BrivoNor.Businessobjects.Query;
-using BrivoNor.Businessobjects.Query.Cond;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Info
 {

@@ -1,5 +1,4 @@
 using System;
-using BrivoNor.BelmeVioCore.BusinessObjects.MetadataEnums;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects;

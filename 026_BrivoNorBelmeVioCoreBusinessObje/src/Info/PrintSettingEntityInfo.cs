@@ -16,7 +16,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Info
 			get { 
 				// Resolved on every access through the DAC registry, so it fails if the DAC is not
 				// yet registered.
-				IDAC dac = DatabaseManager.Instance.GetDAC<PrintSettingEntity>();
+				IBusinessObjectDAC dac = DatabaseManager.Instance.GetDAC<PrintSettingEntity>();
 				return dac.BusinessObjectMetaData.LastTypeSpecificMetaData.DbSpecificTableName;
 			}
 		}

@@ -4,12 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.BusinessObjects;
-using BrivoNor.Datenbank.BusinessObjects.Enums;
-using BrivoNor.Datenbank.Columns.Logging;
-using BrivoNor.Datenbank.Commands;
-using BrivoNor.Datenbank.Common;
-using BrivoNor.Datenbank.Joins;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
@@ -228,9 +222,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 						Boolean ObjectIsDeletedObj = testMockObj.ObjectIsDeleted;
 						// Timestamps are rounded to SQL Server precision because the values held
 						// after the save reflect the stored, rounded values.
-						DateTime ObjectCreatedDateTimeObj = testMockObj.ObjectCreatedDateTime.RoundToSqlServerDate();
+						DateTime ObjectCreatedDateTimeObj = DBTools.RoundToSqlServerDate(testMockObj.ObjectCreatedDateTime);
 						Guid ObjectCreatedUserIDObj = testMockObj.ObjectCreatedUserID;
-						DateTime ObjectChangedDateTimeObj = testMockObj.ObjectChangedDateTime.RoundToSqlServerDate();
+						DateTime ObjectChangedDateTimeObj = DBTools.RoundToSqlServerDate(testMockObj.ObjectChangedDateTime);
 						Guid ObjectChangedUserIDObj = testMockObj.ObjectChangedUserID;
 
                         FillMOCKObject(testMockObj, true);

@@ -4,7 +4,6 @@ using NUnit.Framework;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects;
-using BrivoNor.BelmeVioCore.BusinessObjects.Util;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.Businessobjects.TestCore;

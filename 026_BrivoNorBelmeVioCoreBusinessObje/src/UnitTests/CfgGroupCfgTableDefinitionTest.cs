@@ -4,8 +4,6 @@ using System.IO;
 using NUnit.Framework;
 using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Info;
-using BrivoNor.Library.BusinessValueExceptions;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using BrivoNor.Runtime.Logging;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Datenbank.Exceptions;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.SQLTools;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using NUnit.Framework;

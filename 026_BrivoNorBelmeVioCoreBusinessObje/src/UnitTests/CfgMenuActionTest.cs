@@ -9,6 +9,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -43,31 +44,31 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             if (alternative)
             {
-                boc.ActionName = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.ACTIONNAME, "1579325849");
-                boc.Parameter = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.PARAMETER, "1579325849");
-                boc.Title = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.TITLE, "1579325849");
-                boc.Picture = (Byte[])getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.PICTURE, null);
+                boc.ActionName = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.ACTIONNAME, "1579325849");
+                boc.Parameter = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.PARAMETER, "1579325849");
+                boc.Title = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.TITLE, "1579325849");
+                boc.Picture = (Byte[])getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.PICTURE, null);
                 // Both sets mark the mock as deleted, so a saved mock row carries the soft-delete
                 // flag.
-                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTISDELETED, true);
-                boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCREATEDDATETIME, new DateTime(1579325848));
-                boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCREATEDUSERID, Guid.NewGuid());
-                boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCHANGEDDATETIME, new DateTime(1579325848));
-                boc.ObjectChangedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCHANGEDUSERID, Guid.NewGuid());
+                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTISDELETED, true);
+                boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCREATEDDATETIME, new DateTime(1579325848));
+                boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCREATEDUSERID, Guid.NewGuid());
+                boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCHANGEDDATETIME, new DateTime(1579325848));
+                boc.ObjectChangedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCHANGEDUSERID, Guid.NewGuid());
             }
             else
             {
                 // Only the default set gives a new ID, making each mock a new row.
-                boc.CfgMenuActionID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.CFGMENUACTIONID, Guid.NewGuid());
-                boc.ActionName = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.ACTIONNAME, "TestString");
-                boc.Parameter = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.PARAMETER, "TestString");
-                boc.Title = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.TITLE, "TestString");
-                boc.Picture = (Byte[])getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.PICTURE, null);
-                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTISDELETED, true);
-                boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCREATEDDATETIME, DateTime.Now);
-                boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCREATEDUSERID, Guid.NewGuid());
-                boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCHANGEDDATETIME, DateTime.Now);
-                boc.ObjectChangedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntity.OBJECTCHANGEDUSERID, Guid.NewGuid());
+                boc.CfgMenuActionID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.CFGMENUACTIONID, Guid.NewGuid());
+                boc.ActionName = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.ACTIONNAME, "TestString");
+                boc.Parameter = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.PARAMETER, "TestString");
+                boc.Title = (String)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.TITLE, "TestString");
+                boc.Picture = (Byte[])getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.PICTURE, null);
+                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTISDELETED, true);
+                boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCREATEDDATETIME, DateTime.Now);
+                boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCREATEDUSERID, Guid.NewGuid());
+                boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCHANGEDDATETIME, DateTime.Now);
+                boc.ObjectChangedUserID = (Guid)getPropertyValueForMOCKObject(boc, CfgMenuActionEntityInfo.OBJECTCHANGEDUSERID, Guid.NewGuid());
             }
             modifyMockObject(boc, alternative);
         }

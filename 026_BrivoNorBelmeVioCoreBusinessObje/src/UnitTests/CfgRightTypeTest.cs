@@ -8,7 +8,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Datenbank.SchemaTools;
 using BrivoNor.Datenbank.Util;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests

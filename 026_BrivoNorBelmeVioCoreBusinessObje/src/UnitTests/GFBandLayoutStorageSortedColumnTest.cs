@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NUnit.Framework;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Filter;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Businessobjects;

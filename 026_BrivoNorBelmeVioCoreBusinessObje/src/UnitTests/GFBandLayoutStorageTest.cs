@@ -5,7 +5,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using BrivoNor.Datenbank.Caching;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 

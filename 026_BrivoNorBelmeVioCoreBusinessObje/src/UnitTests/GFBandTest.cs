@@ -11,7 +11,6 @@ using BrivoNor.Businessobjects.Exceptions;
 
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Util;
 using BrivoNor.Businessobjects.TestCore;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;

@@ -3,7 +3,6 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 	using System.IO;
 	using System.Collections.Generic;
 	using System.Runtime.Serialization.Formatters.Binary;
-	using System.EnterpriseServices;
 	using NUnit.Framework;
     using BrivoNor.Businessobjects.TestCore;
 	using BrivoNor.Datenbank;

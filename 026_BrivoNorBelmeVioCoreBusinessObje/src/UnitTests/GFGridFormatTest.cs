@@ -8,9 +8,7 @@ using NUnit.Framework;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.BOC;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Businessobjects.TestCore.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 

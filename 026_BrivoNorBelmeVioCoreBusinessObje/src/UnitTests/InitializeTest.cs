@@ -14,7 +14,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
     public class InitializeTest {
         [SetUp]
         public void DoInitialisation() {
-            GlobalDBEnvironment.Instance.Dbenvironments.Add(new DBEnvironment("Data Source=dbserver.example,3495;Initial Catalog=BelmeVioCore;User ID=sa;pwd=<password>;", EConnectionType.Default));
+            GlobalDBEnvironment.Instance.Dbenvironments.Add(new DBEnvironment("Data Source=dbserver.example,3495;Initial Catalog=BelmeVioCore;User ID=sa;pwd=<password>;", EConnectionType.SqlServer));
             DatabaseManager.Instance.ReloadCachedObjects = false;
             BelmeVioCoreOptions.UseCfgTableDefinitionRefreshing = false;
 

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using BrivoNor.Datenbank;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.TypeSpecific;
 using BrivoNor.Businessobjects.TestCore;
 using NUnit.Framework;
-using BrivoNor.BelmeVioCore.BusinessObjects.Relations;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 

@@ -7,9 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
-using BrivoNor.BelmeVioCore.BusinessObjects.Queries;
-using BrivoNor.Businessobjects.Query;
-using BrivoNor.Businessobjects.Query.Cond;
 using BrivoNor.Datenbank.Util;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests

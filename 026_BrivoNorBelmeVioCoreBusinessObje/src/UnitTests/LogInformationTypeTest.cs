@@ -4,7 +4,6 @@ using System.Data.Common;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.MetadataEnums;
 
 
 using BrivoNor.Businessobjects;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
 
-using BrivoNor.UIFramework.ExceptionHandling;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Businessobjects.Exceptions;

@@ -8,7 +8,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.UnitTest.Schema;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
     /// <summary>

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinCalcManager.FormulaBuilder;
 using Infragistics.Win.UltraWinCalcManager;
-using Infragistics.Win.CalcEngine;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls;
 using System.Reflection;
 

@@ -1,7 +1,6 @@
 using System;
 
 using BrivoNor;
-using BrivoNor.Reflection;
 using BrivoNor.Businessobjects;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Custom

@@ -1,6 +1,4 @@
 using BrivoNor;
-using BrivoNor.Reflection;
-using BrivoNor.Collections;
 using BrivoNor.Businessobjects.Finder;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Custom

@@ -7,7 +7,6 @@ using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC.Base;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DAC;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 {

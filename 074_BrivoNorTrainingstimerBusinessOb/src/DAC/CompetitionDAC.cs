@@ -4,11 +4,8 @@ using System.Windows;
 using System.Linq;
 
 using BrivoNor;
-using BrivoNor.Collections;
-using BrivoNor.Businessobjects.Database;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
-using BrivoNor.Reflection;
 
 using BrivoNor.Trainingstimer.BusinessObjects.DAC.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
@@ -103,8 +100,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
         public object FindAllCompetitionForCategory(CategoryEntity categoryEntity)
         {
             ComplexFinder f = new ComplexFinder()
-                .AddSingleField(BrivoNor.Businessobjects.Finder.ELogicType.OR, CompetitionEntityInfo.CATEGORYIDFULL, categoryEntity.CategoryID)
-                .AddSingleField(BrivoNor.Businessobjects.Finder.ELogicType.OR, CompetitionEntityInfo.CATEGORYIDFULL, BrivoNor.Businessobjects.Finder.ECompareType.IS_NULL, null);
+                .AddSingleField(BrivoNor.Businessobjects.Finder.ELogicType.Or, CompetitionEntityInfo.CATEGORYIDFULL, categoryEntity.CategoryID)
+                .AddSingleField(BrivoNor.Businessobjects.Finder.ELogicType.Or, CompetitionEntityInfo.CATEGORYIDFULL, BrivoNor.Businessobjects.Finder.ECompareType.Equals, null);
 
             return this.Find(f);
         }

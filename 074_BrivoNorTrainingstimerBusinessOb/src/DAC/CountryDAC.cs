@@ -120,7 +120,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
             // Looks the country up by an equality match on its full id column. No row and a null
             // result both count as "not in DB".
             ComplexFinder finder = new ComplexFinder();
-            finder.AddSingleField(ELogicType.None, CountryEntityInfo.COUNTRYIDFULL, ECompareType.Equal, countryID);
+            finder.AddSingleField(ELogicType.And, CountryEntityInfo.COUNTRYIDFULL, ECompareType.Equals, countryID);
             List<CountryEntity> lce = Find(finder);
             // A null list and an empty list are treated the same way. Any match at all, even a
             // duplicate, gives true.

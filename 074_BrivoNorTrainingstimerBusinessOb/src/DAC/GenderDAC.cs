@@ -3,11 +3,9 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using System.ComponentModel;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Attributes;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
-using BrivoNor.BelmeVioCore.BusinessObjects.Util;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 {

@@ -8,7 +8,6 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DAC;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Businessobjects.Sorter;
 
@@ -93,9 +92,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
                     " ON " + PersonSubGroupEntityInfo.PERSONIDFULL +
                     " = " + PersonEntityInfo.PERSONIDFULL + " ";
 
-            cf.AddSingleField(ELogicType.AND, PersonSubGroupEntityInfo.SUBGROUPIDFULL, subGroupID);
+            cf.AddSingleField(ELogicType.And, PersonSubGroupEntityInfo.SUBGROUPIDFULL, subGroupID);
 
-            return Find(cf, new GenericSorter(PersonEntityInfo.LASTNAMEFULL, EOrderDirection.ASCENDING));
+            return Find(cf, new GenericSorter(PersonEntityInfo.LASTNAMEFULL, EOrderDirection.Asc));
         }
 
         public List<PersonEntity> FindPersonsInSameSubGroups(PersonEntity person)
@@ -110,7 +109,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 
             foreach (PersonSubGroupEntity psge in person.PersonSubGroupLstObj)
             {
-                cf.AddSingleField(ELogicType.AND, PersonSubGroupEntityInfo.SUBGROUPIDFULL, psge.SubGroupID);
+                cf.AddSingleField(ELogicType.And, PersonSubGroupEntityInfo.SUBGROUPIDFULL, psge.SubGroupID);
             }
 
             return Find(cf);
@@ -131,13 +130,13 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
             ComplexFinder finder = new ComplexFinder();
 
             // KLANG-Suche nach Vor- und Nachnamen
-            finder.AddToken(new FinderSQLToken(ELogicType.AND, "LOWER(" + PersonEntityInfo.FIRSTNAMEFULL + ") = '" + firstName.Trim().ToLower().Replace("'", "''") + "'"));
-            finder.AddToken(new FinderSQLToken(ELogicType.AND, "LOWER(" + PersonEntityInfo.LASTNAMEFULL + ") = '" + lastName.Trim().ToLower().Replace("'", "''") + "'"));
+            finder.AddToken(new FinderSQLToken(ELogicType.And, "LOWER(" + PersonEntityInfo.FIRSTNAMEFULL + ") = '" + firstName.Trim().ToLower().Replace("'", "''") + "'"));
+            finder.AddToken(new FinderSQLToken(ELogicType.And, "LOWER(" + PersonEntityInfo.LASTNAMEFULL + ") = '" + lastName.Trim().ToLower().Replace("'", "''") + "'"));
 
             // Suche nach dem Geburtsdatum (ohne Uhrzeit)
             if (date.HasValue)
             {
-                finder.AddSingleField(ELogicType.AND, PersonEntityInfo.BIRTHDAYFULL, ECompareType.EQUAL, new DateTime(date.Value.Year, date.Value.Month, date.Value.Day));
+                finder.AddSingleField(ELogicType.And, PersonEntityInfo.BIRTHDAYFULL, ECompareType.Equals, new DateTime(date.Value.Year, date.Value.Month, date.Value.Day));
             }
 
             return Find(finder);
@@ -212,8 +211,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 		public List<PersonEntity> FindAllByName(string FirstName, string LastName)
 		{
             ComplexFinder finder = new ComplexFinder();
-			finder.AddSingleField(ELogicType.AND, PersonEntityInfo.FIRSTNAMEFULL, FirstName);
-			finder.AddSingleField(ELogicType.AND, PersonEntityInfo.LASTNAMEFULL, LastName);
+			finder.AddSingleField(ELogicType.And, PersonEntityInfo.FIRSTNAMEFULL, FirstName);
+			finder.AddSingleField(ELogicType.And, PersonEntityInfo.LASTNAMEFULL, LastName);
 
 			List<PersonEntity> result = Find(finder);
 			return result;

@@ -77,8 +77,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
         {
             ComplexFinder filter = new ComplexFinder();
             // Both tokens use AND, so a row must match the person and the subgroup.
-            filter.AddToken(new FinderSingleToken(ELogicType.AND, PersonSubGroupEntityInfo.PERSONIDFULL, personID));
-            filter.AddToken(new FinderSingleToken(ELogicType.AND, PersonSubGroupEntityInfo.SUBGROUPIDFULL, subgroupID));
+            filter.AddToken(new FinderSingleToken(ELogicType.And, PersonSubGroupEntityInfo.PERSONIDFULL, personID));
+            filter.AddToken(new FinderSingleToken(ELogicType.And, PersonSubGroupEntityInfo.SUBGROUPIDFULL, subgroupID));
 
             List<PersonSubGroupEntity> res = base.Find(filter);
             if (res.Count == 1)

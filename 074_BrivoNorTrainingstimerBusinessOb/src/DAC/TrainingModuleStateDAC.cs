@@ -3,11 +3,8 @@ using System.Windows;
 using System.Linq;
 
 using BrivoNor;
-using BrivoNor.Collections;
-using BrivoNor.Businessobjects.Database;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
-using BrivoNor.Reflection;
 
 using BrivoNor.Trainingstimer.BusinessObjects.DAC.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;

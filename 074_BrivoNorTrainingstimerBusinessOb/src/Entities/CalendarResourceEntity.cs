@@ -1,10 +1,6 @@
 #region Using
 using System;
 using BrivoNor.Datenbank;
-using BrivoNor.Businessobjects.Custom;
-using BrivoNor.Businessobjects.BusinessRules;
-using BrivoNor.Businessobjects.Entities;
-using BrivoNor.Businessobjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;

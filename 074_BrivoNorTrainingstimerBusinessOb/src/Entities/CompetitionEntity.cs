@@ -2,7 +2,6 @@ using System;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.ConfigMenus;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Entities {

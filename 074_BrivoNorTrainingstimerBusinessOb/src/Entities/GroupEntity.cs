@@ -5,12 +5,8 @@ using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Converter;
-using BrivoNor.Datenbank.Customization;
 using BrivoNor.Businessobjects;
-using BrivoNor.BelmeVioCore.Logger;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.CustomGV;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 {

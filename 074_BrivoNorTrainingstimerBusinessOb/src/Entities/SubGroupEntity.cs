@@ -7,8 +7,6 @@ using System.Collections;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Properties;
-using BrivoNor.Trainingstimer.BusinessObjects.Utils;
-using BrivoNor.Trainingstimer.BusinessObjects.Exceptions;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BrivoNor.BelmeVioCore.BusinessObjects.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
@@ -143,7 +142,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 
       // For a completed session, the own parameters count as done. The comparison value then comes
       // from the planned session, or, if there is none, from the module's original sum.
-      if ( TrainingModuleStateID == (int)TrainingModuleStateEnum.Abgeschlossen )
+      if ( TrainingModuleStateID == (int)TrainingModuleStateEnum.Done )
       {
         if ( PlannedTrainingModuleAppointmentObj != null )
         {
@@ -199,11 +198,11 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
       // other users start with planned.
       if ( TrtUserRightsManager.Instance.GetUserType( ) == EUserType.Athlete )
       {
-        TrainingModuleStateID = (int)TrainingModuleStateEnum.Abgeschlossen;
+        TrainingModuleStateID = (int)TrainingModuleStateEnum.Done;
       }
       else
       {
-        TrainingModuleStateID = (int)TrainingModuleStateEnum.Geplant;
+        TrainingModuleStateID = (int)TrainingModuleStateEnum.Planned;
       }
     }
 
@@ -431,7 +430,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
                   childTrainingModuleAppointment.TrainingModuleAppointmentID = childId;
                   // Marked as modified so that Save updates the existing row instead of inserting
                   // a new one.
-                  childTrainingModuleAppointment._objectState = EObjectState.Modified;
+                  childTrainingModuleAppointment._objectState = EObjectState.Changed;
                   // Marks the copy as part of a group save, so its own Save keeps the parent link.
                   childTrainingModuleAppointment._isGroupSaving = true;
                   //Entfernung der Bindungen der von TE kopierten Belastungsparameter
@@ -569,7 +568,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
       // A done session is a copy that points back to this planned session. It is not saved here.
       TrainingModuleAppointmentEntity doneTrainingModuleAppointmentEntity = new TrainingModuleAppointmentEntity( this );
       doneTrainingModuleAppointmentEntity.TrainingModuleAppointmentID = Guid.NewGuid( );
-      doneTrainingModuleAppointmentEntity.TrainingModuleStateID = (int)TrainingModuleStateEnum.Abgeschlossen;
+      doneTrainingModuleAppointmentEntity.TrainingModuleStateID = (int)TrainingModuleStateEnum.Done;
       doneTrainingModuleAppointmentEntity.PlannedTrainingModuleAppointmentID = this.TrainingModuleAppointmentID;
       doneTrainingModuleAppointmentEntity.CopyExerciseParameters( this, false );
       return doneTrainingModuleAppointmentEntity;

@@ -1,4 +1,5 @@
 using System;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using System.Collections.Generic;
 
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
@@ -309,6 +310,27 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
                 return _analyseableParameters;
             }
             set { _analyseableParameters = value; }
+        }
+
+        /// <summary>
+        /// Sum of the given parameter over the exercise parameters of this module.
+        /// </summary>
+        public virtual decimal GetPamaValue(AnalyseableParameterEnum analyseableParameter)
+        {
+            decimal sum = 0;
+            foreach (ExerciseParameterEntity exPar in ExerciseParameterLstObj)
+            {
+                switch (analyseableParameter)
+                {
+                    case AnalyseableParameterEnum.VALUEUNITS: sum += exPar.ValueUnit; break;
+                    case AnalyseableParameterEnum.ITERATIONS: sum += exPar.CommonIterations ?? 0; break;
+                    case AnalyseableParameterEnum.SERIES: sum += exPar.CommonSeries ?? 0; break;
+                    case AnalyseableParameterEnum.DURATION: sum += exPar.CommonDuration; break;
+                    case AnalyseableParameterEnum.DISTANCE:
+                    case AnalyseableParameterEnum.DISTANCEINMETER: sum += exPar.CommonDistance ?? 0; break;
+                }
+            }
+            return sum;
         }
 
         public AgeGroupEntity AgeGroup

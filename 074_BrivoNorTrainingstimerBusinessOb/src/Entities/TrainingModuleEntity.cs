@@ -1,12 +1,10 @@
 using System;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
-using BrivoNor.BusinessObjects.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
-using BrivoNor.Trainingstimer.BusinessObjects.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Exceptions;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Entities

@@ -1,7 +1,6 @@
 using System;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.ConfigMenus;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Info {

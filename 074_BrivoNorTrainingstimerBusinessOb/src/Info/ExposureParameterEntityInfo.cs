@@ -2,7 +2,6 @@ using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using BrivoNor;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.SystemCache;
 using BrivoNor.Businessobjects;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 

@@ -2,9 +2,6 @@ using System;
 using System.Windows;
 
 using BrivoNor;
-using BrivoNor.Reflection;
-using BrivoNor.Collections;
-using BrivoNor.Businessobjects.Database.Meta;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.Info
 {

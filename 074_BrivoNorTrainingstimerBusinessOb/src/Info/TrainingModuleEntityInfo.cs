@@ -1,13 +1,10 @@
 #region Using Directives
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Metadata;
-using BrivoNor.Businessobjects.Lobs;
 using BrivoNor.Datenbank;
 
 
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
-using BrivoNor.Trainingstimer.BusinessObjects.Interfaces;
 
 #endregion
 namespace BrivoNor.Trainingstimer.BusinessObjects.Info

@@ -1,5 +1,4 @@
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Entities;
 
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;

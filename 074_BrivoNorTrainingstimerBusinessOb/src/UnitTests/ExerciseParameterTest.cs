@@ -9,7 +9,6 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
     using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Businessobjects.TestCore;	
-    using BrivoNor.Businessobjects.DBSpecificDataAccessor;
     using BrivoNor.Datenbank;
     using BrivoNor.Datenbank.Util;
 

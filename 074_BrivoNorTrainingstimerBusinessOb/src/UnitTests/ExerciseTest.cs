@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NUnit.Framework;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Customization;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 

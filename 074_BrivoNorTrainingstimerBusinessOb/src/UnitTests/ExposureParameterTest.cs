@@ -32,33 +32,33 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 			if (alternative)
 			{
 
-				boc.PersonID = getPropertyValueForMOCKObject(boc, "PersonID", null);
+				boc.PersonID = (Guid?)getPropertyValueForMOCKObject(boc, "PersonID", null);
 				// A fixed tick count, unlike DateTime.Now in the other branch, so the alternative
 				// dates always differ from those of a freshly filled object.
-				boc.StartDate = getPropertyValueForMOCKObject(boc, "StartDate", new DateTime(764255624L));
-				boc.EndDate = getPropertyValueForMOCKObject(boc, "EndDate", new DateTime(764255624L));
+				boc.StartDate = (DateTime?)getPropertyValueForMOCKObject(boc, "StartDate", new DateTime(764255624L));
+				boc.EndDate = (DateTime?)getPropertyValueForMOCKObject(boc, "EndDate", new DateTime(764255624L));
 
-				boc.ObjectIsDeleted = getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
-				boc.ObjectCreatedDateTime = getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(764255624L));
-				boc.ObjectCreatedUserID = getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
-				boc.ObjectChangedDateTime = getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(764255624L));
-				boc.ObjectChangedUserID = getPropertyValueForMOCKObject(boc, "ObjectChangedUserID", Guid.NewGuid());
+				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
+				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(764255624L));
+				boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
+				boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(764255624L));
+				boc.ObjectChangedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectChangedUserID", Guid.NewGuid());
 			}
 			else
 			{
 
-				boc.ExposureParameterID = getPropertyValueForMOCKObject(boc, "ExposureParameterID", Guid.NewGuid());
-				boc.PersonID = getPropertyValueForMOCKObject(boc, "PersonID", null);
-				boc.StartDate = getPropertyValueForMOCKObject(boc, "StartDate", DateTime.Now);
-				boc.EndDate = getPropertyValueForMOCKObject(boc, "EndDate", DateTime.Now);
+				boc.ExposureParameterID = (Guid)getPropertyValueForMOCKObject(boc, "ExposureParameterID", Guid.NewGuid());
+				boc.PersonID = (Guid?)getPropertyValueForMOCKObject(boc, "PersonID", null);
+				boc.StartDate = (DateTime?)getPropertyValueForMOCKObject(boc, "StartDate", DateTime.Now);
+				boc.EndDate = (DateTime?)getPropertyValueForMOCKObject(boc, "EndDate", DateTime.Now);
 
 				// The primary fill marks the object deleted and the alternative fill marks it not
 				// deleted, so the flag also differs between the two sets.
-				boc.ObjectIsDeleted = getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
-				boc.ObjectCreatedDateTime = getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", DateTime.Now);
-				boc.ObjectCreatedUserID = getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
-				boc.ObjectChangedDateTime = getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", DateTime.Now);
-				boc.ObjectChangedUserID = getPropertyValueForMOCKObject(boc, "ObjectChangedUserID", Guid.NewGuid());
+				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", DateTime.Now);
+				boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
+				boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", DateTime.Now);
+				boc.ObjectChangedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectChangedUserID", Guid.NewGuid());
 			}
 
 			// Runs after every fill of either kind; it currently leaves the object unchanged.

@@ -5,14 +5,11 @@ using System.Runtime.Serialization.Formatters.Binary;
 using NUnit.Framework;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.BelmeVioCore.BusinessObjects.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.BusinessObjects.Util;
 using BrivoNor.Trainingstimer.BusinessObjects;
-using BrivoNor.Trainingstimer.BusinessObjects.Context;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 

@@ -8,10 +8,6 @@ using NUnit.Framework;
 using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Search;
-using BrivoNor.Businessobjects.Aspects;
-using BrivoNor.Businessobjects.Metadata;
-using BrivoNor.Businessobjects.Enums;
 using System.ComponentModel;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank.Util;
@@ -20,13 +16,18 @@ using BrivoNor.BelmeVioCore.BusinessObjects;
 
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
-using BrivoNor.Trainingstimer.BusinessObjects.Interfaces;
 #endregion
 namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
  { 
  [TestFixture()]
  public class PersonTest : UnitTestBase<PersonEntity>
  {
+    // Typed form of the base class's getPropertyValueForMOCKObject, as these tests call it.
+    private T getPropertyValueForMOCKObject<T>(PersonEntity boc, string fieldName, T val)
+    {
+        return (T)getPropertyValueForMOCKObject(boc, fieldName, (object)val);
+    }
+
  [TestFixtureSetUp()]
  protected new void SetUp()
  {

@@ -3,17 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BrivoNor.BelmeVioCore.BusinessObjects.UnitTests;
-using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base.StaticTables;
-using BrivoNor.BelmeVioCore.BusinessObjects.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base.StaticTables;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests

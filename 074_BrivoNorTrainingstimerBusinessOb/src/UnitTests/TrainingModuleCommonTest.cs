@@ -10,8 +10,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
-using BrivoNor.Trainingstimer.BusinessObjects.Searching;
-using BrivoNor.Trainingstimer.BusinessObjects.Restriction;
 using BrivoNor.Trainingstimer.BusinessObjects.Info;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
@@ -251,9 +249,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
                     System.Boolean objectisdeleted_v0 = boc.ObjectIsDeleted;
                     // Dates are rounded the way SQL Server stores them, because the object holds
                     // the rounded value once it has been saved.
-                    System.DateTime objectcreateddatetime_v0 = Util.DBTools.RoundToSqlServerDate(boc.ObjectCreatedDateTime);
+                    System.DateTime objectcreateddatetime_v0 = BrivoNor.Datenbank.Util.DBTools.RoundToSqlServerDate(boc.ObjectCreatedDateTime);
                     System.Guid objectcreateduserid_v0 = boc.ObjectCreatedUserID;
-                    System.DateTime objectchangeddatetime_v0 = Util.DBTools.RoundToSqlServerDate(boc.ObjectChangedDateTime);
+                    System.DateTime objectchangeddatetime_v0 = BrivoNor.Datenbank.Util.DBTools.RoundToSqlServerDate(boc.ObjectChangedDateTime);
                     System.Guid objectchangeduserid_v0 = boc.ObjectChangedUserID;
                     System.Boolean ischieftrainer_v0 = boc.IsChiefTrainer;
                     System.Guid? trainingtypeid_v0 = boc.TrainingTypeID;

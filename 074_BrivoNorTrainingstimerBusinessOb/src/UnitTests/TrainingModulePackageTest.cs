@@ -8,8 +8,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Test;
-using BrivoNor.Datenbank.Test.Pure;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.UnitTests;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;

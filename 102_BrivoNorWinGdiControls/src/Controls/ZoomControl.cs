@@ -65,6 +65,17 @@ namespace BrivoNor.Win.GdiControls.Controls {
             set { MINMAX = value; }
         }
 
+        private Image _stampTemplate;
+
+        /// <summary>
+        /// Stempelvorlage: ist sie gesetzt, behält die aufgezogene Auswahl deren Seitenverhältnis
+        /// ("Proportionen beibehalten"); null lässt die Auswahl frei.
+        /// </summary>
+        public Image StampTemplate {
+            get { return _stampTemplate; }
+            set { _stampTemplate = value; }
+        }
+
         #endregion Properties
 
         #region Constructors (1)
@@ -158,6 +169,7 @@ namespace BrivoNor.Win.GdiControls.Controls {
                         _mouseEndPoint.X = e.X;
                         _mouseEndPoint.Y = e.Y;
                         _mouseEndPointSetted = true;
+                        keepStampProportions();
                         drawRectangle();
                     } else if (_mouseStartPointSetted) {
                         if (e.X > _destinationRectangle.Right) {
@@ -171,6 +183,7 @@ namespace BrivoNor.Win.GdiControls.Controls {
                             _mouseEndPoint.Y = (int)_destinationRectangle.Top;
                         }
                         _mouseEndPointSetted = true;
+                        keepStampProportions();
                         drawRectangle();
                     }
                 }
@@ -417,6 +430,17 @@ namespace BrivoNor.Win.GdiControls.Controls {
             _isControlLocked = true;
             SetImage(errorImage);
             DrawImageToFillMaxControlSize();
+        }
+
+        /// <summary>
+        /// Passt die Höhe der Auswahl an das Seitenverhältnis der StampTemplate an (innerhalb des Bildes).
+        /// </summary>
+        private void keepStampProportions() {
+            if (_stampTemplate == null || _stampTemplate.Width == 0)
+                return;
+            int height = (int)System.Math.Round(System.Math.Abs(_mouseEndPoint.X - _mouseStartPoint.X) * (double)_stampTemplate.Height / _stampTemplate.Width);
+            int y = _mouseEndPoint.Y >= _mouseStartPoint.Y ? _mouseStartPoint.Y + height : _mouseStartPoint.Y - height;
+            _mouseEndPoint.Y = (int)System.Math.Max(_destinationRectangle.Top, System.Math.Min(_destinationRectangle.Bottom, y));
         }
 
         private void drawRectangle() {

@@ -53,10 +53,10 @@ namespace BrivoNor.Win.PdfControls
                 PdfDictionary page = pdf.GetPageN(pageNumber);
 
                 //holt die Ressourcen der Seite( enthalten alle in der Seite verwendeten Ressourcen wie z.B. fonts, images oder patterns)
-                PdfDictionary resources = (PdfDictionary)PdfReader.GetPdfObject(page.Get(PdfName.RESOURCES));
+                PdfDictionary resources = (PdfDictionary)PdfReader.GetPdfObject(page.Get(PdfName.Resources));
 
                 //holt alle in der Seite verwendeten XObjects( die images in der PDF Datei sind standardmäß in XObjects gespeichert) 
-                PdfDictionary xObjects = (PdfDictionary)PdfReader.GetPdfObject(resources.Get(PdfName.XOBJECT));
+                PdfDictionary xObjects = (PdfDictionary)PdfReader.GetPdfObject(resources.Get(PdfName.Xobject));
 
                 // A page without an XObject dictionary has no image resource, so the method
                 // returns null instead of throwing.
@@ -72,11 +72,11 @@ namespace BrivoNor.Win.PdfControls
                         {
                             PdfDictionary tg = (PdfDictionary)PdfReader.GetPdfObject(obj);
 
-                            PdfName subtype = (PdfName)PdfReader.GetPdfObject(tg.Get(PdfName.SUBTYPE));
+                            PdfName subtype = (PdfName)PdfReader.GetPdfObject(tg.Get(PdfName.Subtype));
 
                             // The first XObject with subtype Image wins; later images on the same
                             // page are never returned.
-                            if (PdfName.IMAGE.Equals(subtype))
+                            if (PdfName.Image.Equals(subtype))
                             {
                                 PdfObject imgObj = obj;
 

@@ -6,10 +6,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank.Util;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
-using BrivoNor.BelmeVioCore.ApplicationEvents;
-using BrivoNor.BelmeVioCore.ApplicationEvents.EventArgs;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.RF.BusinessObjects.Exceptions;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Info;
 
 

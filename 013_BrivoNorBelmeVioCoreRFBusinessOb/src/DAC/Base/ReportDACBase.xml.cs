@@ -8,8 +8,6 @@ using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Query;
-using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Query;
 
 namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Base
 {	

@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Collections;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.Utilities;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Query;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects;
-using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Query;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities;
 

@@ -87,9 +87,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Read);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Read);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
@@ -97,11 +97,11 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -109,21 +109,21 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             this.editPanel.Controls.Add(this.actionTitleLabel1);
             this.editPanel.Controls.Add(this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(684, 395);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(222, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -173,13 +173,13 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // actionTitleLabel
             // 
             actionTitleLabel.AutoSize = true;
             actionTitleLabel.Location = new System.Drawing.Point(9, 24);
-            this.lockProvider.SetLockType(actionTitleLabel, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(actionTitleLabel, BrivoNor.UIFramework.LockType.Default);
             actionTitleLabel.Name = "actionTitleLabel";
             actionTitleLabel.Size = new System.Drawing.Size(40, 13);
             actionTitleLabel.TabIndex = 11;
@@ -196,7 +196,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(12, 40);
             this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl.LstBindingSource = this.cfgGroupCfgMenuActionLstObjBindingSource;
             this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl.Name = "cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl";
-            this.lockProvider.SetLockType(this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl.ReadOnly = true;
             this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl.Size = new System.Drawing.Size(660, 343);
             this.cfgGroupCfgMenuActionBelmeVioEditBasicDataPopupControl.TabIndex = 8;
@@ -219,7 +219,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             this.actionTitleLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgMenuActionEntityBindingSource, "ActionTitle", true));
             this.actionTitleLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.actionTitleLabel1.Location = new System.Drawing.Point(59, 18);
-            this.lockProvider.SetLockType(this.actionTitleLabel1, BrivoNor.UIFramework.LockType.Read);
+            this.lockProvider.SetLockType(this.actionTitleLabel1, BrivoNor.UIFramework.LockType.Default);
             this.actionTitleLabel1.Name = "actionTitleLabel1";
             this.actionTitleLabel1.Size = new System.Drawing.Size(372, 23);
             this.actionTitleLabel1.TabIndex = 12;
@@ -232,8 +232,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms.Security
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(684, 462);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.EFormType.Single;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Read);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "MenuActionDetailForm";
             this.SecurityButtonVisible = true;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

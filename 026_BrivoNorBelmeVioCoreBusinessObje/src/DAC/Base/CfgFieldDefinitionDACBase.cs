@@ -1,12 +1,7 @@
 #define DEBUG
 using System;
 using BrivoNor.Businessobjects;
-using BrivoNor.Datenbank.BusinessObjects;
-using BrivoNor.Datenbank.BusinessObjects.Enums;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Columns.Logging;
-using BrivoNor.Datenbank.Common;
-using BrivoNor.Datenbank.Joins;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;

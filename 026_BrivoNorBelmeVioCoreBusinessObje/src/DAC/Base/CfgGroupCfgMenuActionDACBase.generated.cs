@@ -5,16 +5,9 @@ using System.Data;
 
 using BrivoNor;
 using BrivoNor.Datenbank;
-using BrivoNor.Lib;
-using BrivoNor.Lib.ChangeType;
-using BrivoNor.Zeitraum;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Util;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.QueryInfrastructure;
-using BrivoNor.Businessobjects.SearchAndFilter;
-using URMInterfaces = BrivoNor.BelmeVioCore.URMInterfaces;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;

@@ -4,6 +4,7 @@ using System.Text;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 using BrivoNor.Datenbank;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
@@ -96,7 +97,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         public virtual List<CfgMenuActionEntity> FindByActionName(Database database, String actionName)
         {
             // An exact match on the column; no match gives an empty list rather than null.
-            return FindByField(database, CfgMenuActionEntity.ACTIONNAME, actionName);
+            return FindByField(database, CfgMenuActionEntityInfo.ACTIONNAME, actionName);
         }
 
         /// <summary>
@@ -117,7 +118,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         /// <returns>A List of CfgMenuActionEntity (empty list if nothing was found)>
         public virtual List<CfgMenuActionEntity> FindByParameter(Database database, String parameter)
         {
-            return FindByField(database, CfgMenuActionEntity.PARAMETER, parameter);
+            return FindByField(database, CfgMenuActionEntityInfo.PARAMETER, parameter);
         }
 
         /// <summary>
@@ -138,7 +139,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         /// <returns>A List of CfgMenuActionEntity (empty list if nothing was found)>
         public virtual List<CfgMenuActionEntity> FindByTitle(Database database, String title)
         {
-            return FindByField(database, CfgMenuActionEntity.TITLE, title);
+            return FindByField(database, CfgMenuActionEntityInfo.TITLE, title);
         }
 
         /// <summary>
@@ -160,7 +161,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         public virtual List<CfgMenuActionEntity> FindByPicture(Database database, Byte[] picture)
         {
             // Compares the stored blob with the given bytes as one field value.
-            return FindByField(database, CfgMenuActionEntity.PICTURE, picture);
+            return FindByField(database, CfgMenuActionEntityInfo.PICTURE, picture);
         }
 
         /// <summary>
@@ -182,7 +183,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         public virtual List<CfgMenuActionEntity> FindByObjectIsDeleted(Database database, Boolean objectIsDeleted)
         {
             // Filters by the soft-delete flag, so deleted rows can be found as well.
-            return FindByField(database, CfgMenuActionEntity.OBJECTISDELETED, objectIsDeleted);
+            return FindByField(database, CfgMenuActionEntityInfo.OBJECTISDELETED, objectIsDeleted);
         }
 
         /// <summary>
@@ -205,7 +206,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         {
             // An exact value match, so the time must equal the stored, rounded value to find a
             // row.
-            return FindByField(database, CfgMenuActionEntity.OBJECTCREATEDDATETIME, objectCreatedDateTime);
+            return FindByField(database, CfgMenuActionEntityInfo.OBJECTCREATEDDATETIME, objectCreatedDateTime);
         }
 
         /// <summary>
@@ -226,7 +227,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         /// <returns>A List of CfgMenuActionEntity (empty list if nothing was found)>
         public virtual List<CfgMenuActionEntity> FindByObjectCreatedUserID(Database database, Guid objectCreatedUserID)
         {
-            return FindByField(database, CfgMenuActionEntity.OBJECTCREATEDUSERID, objectCreatedUserID);
+            return FindByField(database, CfgMenuActionEntityInfo.OBJECTCREATEDUSERID, objectCreatedUserID);
         }
 
         /// <summary>
@@ -247,7 +248,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         /// <returns>A List of CfgMenuActionEntity (empty list if nothing was found)>
         public virtual List<CfgMenuActionEntity> FindByObjectChangedDateTime(Database database, DateTime objectChangedDateTime)
         {
-            return FindByField(database, CfgMenuActionEntity.OBJECTCHANGEDDATETIME, objectChangedDateTime);
+            return FindByField(database, CfgMenuActionEntityInfo.OBJECTCHANGEDDATETIME, objectChangedDateTime);
         }
 
         /// <summary>
@@ -268,7 +269,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
         /// <returns>A List of CfgMenuActionEntity (empty list if nothing was found)>
         public virtual List<CfgMenuActionEntity> FindByObjectChangedUserID(Database database, Guid objectChangedUserID)
         {
-            return FindByField(database, CfgMenuActionEntity.OBJECTCHANGEDUSERID, objectChangedUserID);
+            return FindByField(database, CfgMenuActionEntityInfo.OBJECTCHANGEDUSERID, objectChangedUserID);
         }
     }
 }

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Parameters;
-using BrivoNor.Datenbank.QueryParts;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Businessobjects.PersistenceLayer;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 
 

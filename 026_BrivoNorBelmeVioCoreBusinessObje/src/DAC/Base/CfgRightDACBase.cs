@@ -6,13 +6,10 @@ using System.Data;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.UIFramework.AbstractForms;
-using BrivoNor.UIFramework.MDIClient;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
-using BrivoNor.Businessobjects.Logging;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank.Util;
 

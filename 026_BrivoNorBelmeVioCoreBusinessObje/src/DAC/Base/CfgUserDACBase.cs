@@ -2,7 +2,6 @@ using System;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;

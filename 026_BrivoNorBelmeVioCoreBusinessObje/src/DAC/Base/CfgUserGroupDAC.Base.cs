@@ -7,7 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank.Util;
 
-using BrivoNor.BelmeVioCore.BusinessObjects.Info.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base { 

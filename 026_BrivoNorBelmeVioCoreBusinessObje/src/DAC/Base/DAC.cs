@@ -6,8 +6,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using System.Collections.Generic;
-using BrivoNor.Businessobjects.Collections;
-using BrivoNor.Businessobjects.DBSearching;
 using System.Data;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;

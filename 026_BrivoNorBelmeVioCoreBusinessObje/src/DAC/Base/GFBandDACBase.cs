@@ -7,10 +7,7 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Query;
-using BrivoNor.Datenbank.Select;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Businessobjects.Util;
 using BrivoNor.Businessobjects.Attributes;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.Datenbank.Caching;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;

@@ -6,7 +6,6 @@ using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Filter;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DAC;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 

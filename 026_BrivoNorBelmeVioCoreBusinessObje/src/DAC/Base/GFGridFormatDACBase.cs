@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.BOC;
-using BrivoNor.Businessobjects.Conditions;
-using BrivoNor.Businessobjects.OperatorEnum;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 

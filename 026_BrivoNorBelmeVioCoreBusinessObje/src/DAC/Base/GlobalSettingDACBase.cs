@@ -11,7 +11,6 @@ using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.BusinessObjects.DACInterfaces;
 using BrivoNor.Businessobjects.Attributes;
 
 #endregion

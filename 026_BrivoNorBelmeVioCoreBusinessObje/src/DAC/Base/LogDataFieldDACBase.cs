@@ -10,7 +10,6 @@ using BrivoNor.Datenbank.Util;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Sorter;
-using BrivoNor.Businessobjects.TypeSpecific;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
 {

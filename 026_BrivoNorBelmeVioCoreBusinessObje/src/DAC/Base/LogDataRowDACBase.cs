@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using BrivoNor;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Database;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions; 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.Classes;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.SearchExpression;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Datenbank.Util;
 

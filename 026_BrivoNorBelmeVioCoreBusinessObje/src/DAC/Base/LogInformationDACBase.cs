@@ -1,5 +1,4 @@
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Sql;
 using BrivoNor.Datenbank.Util;
 using System;
 using System.Collections.Generic;

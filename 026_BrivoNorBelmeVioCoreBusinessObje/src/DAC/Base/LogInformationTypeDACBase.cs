@@ -7,8 +7,6 @@ using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
-using BrivoNor.BelmeVioCore.BusinessObjects.Helper;
-using BrivoNor.BelmeVioCore.BusinessObjects.MetadataEnums;
 
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Interface;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;

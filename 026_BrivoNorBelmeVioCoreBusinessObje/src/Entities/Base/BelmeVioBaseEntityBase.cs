@@ -1,9 +1,7 @@
 using System;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DbHelper;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Helper;
-using BrivoNor.Businessobjects.Log;
 using BrivoNor.BelmeVioCore.BusinessObjects.Interfaces;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;

@@ -4,13 +4,9 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
-using BrivoNor.Result;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Enums;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Strategies;
-using BrivoNor.BelmeVioCore.BusinessObjects.Search;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 {

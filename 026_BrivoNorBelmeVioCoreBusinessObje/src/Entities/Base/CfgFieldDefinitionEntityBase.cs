@@ -6,7 +6,6 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
     using BrivoNor.Businessobjects;
     using BrivoNor.Businessobjects.Attributes;
     using BrivoNor.Businessobjects.Resources;
-    using BrivoNor.Businessobjects.Utils;
     using BrivoNor.Businessobjects.Exceptions;
     using BrivoNor.Datenbank;
     

@@ -3,15 +3,11 @@ using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Search;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Util.Common;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Resources;
-using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base 

@@ -2,15 +2,11 @@ using System;
 using System.ComponentModel;
 
 using BrivoNor;
-using BrivoNor.Lib;
 using BrivoNor.Datenbank;
-using BrivoNor.Zeitraum;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.QueryInfrastructure;
-using BrivoNor.Businessobjects.Sync;
 
 using BrivoNor.BelmeVioCore.GF.Interfaces;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
-using BrivoNor.Util;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Decorator;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
 

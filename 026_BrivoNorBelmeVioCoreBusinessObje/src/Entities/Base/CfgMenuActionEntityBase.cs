@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Exceptions;

@@ -18,7 +18,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
     /// See also the documentation for CfgMenuNodeEntity.
     /// </summary>
     [Serializable]
-    [PersistToTable(schema="Core", dbName="CfgMenuNode", isUsedForSynchronization=true)]
+    [PersistToTable("Core", "CfgMenuNode", true)]
     public abstract class CfgMenuNodeEntityBase: BelmeVioBaseEntity, INotifyPropertyChanged {
         private Guid _cfgMenuNodeID = Guid.Empty;
         private Guid? _parentCfgMenuNodeID;

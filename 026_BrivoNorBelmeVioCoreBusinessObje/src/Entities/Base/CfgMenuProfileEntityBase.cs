@@ -8,7 +8,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects.Resources;

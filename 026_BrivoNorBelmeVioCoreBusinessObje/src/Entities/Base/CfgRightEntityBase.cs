@@ -8,8 +8,6 @@ using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Resources;
 using System.Collections.Generic;
-using BrivoNor.Businessobjects.Interfaces;
-using BrivoNor.UIFramework.ModelCommon.Factory;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
@@ -241,10 +239,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 				// appears on every column setter below.
 				if (value != _cfgRightID) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.CFGRIGHTID);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.CFGRIGHTID);
 					_cfgRightID = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.CFGRIGHTID);
+					propertyChanged(CfgRightEntityInfo.CFGRIGHTID);
 				}
 			}
 		}
@@ -270,10 +268,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 				// cleared, and Save later overwrites this key from that cached object.
 				if (value != _cfgRightTypeID) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.CFGRIGHTTYPEID);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.CFGRIGHTTYPEID);
 					_cfgRightTypeID = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.CFGRIGHTTYPEID);
+					propertyChanged(CfgRightEntityInfo.CFGRIGHTTYPEID);
 				}
 			}
 		}
@@ -297,10 +295,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 			set {
 				if (value != _isSystem) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.ISSYSTEM);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.ISSYSTEM);
 					_isSystem = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.ISSYSTEM);
+					propertyChanged(CfgRightEntityInfo.ISSYSTEM);
 				}
 			}
 		}
@@ -337,10 +335,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 				}
 				if (value != _name) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.NAME);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.NAME);
 					_name = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.NAME);
+					propertyChanged(CfgRightEntityInfo.NAME);
 				}
 			}
 		}
@@ -371,10 +369,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 				}
 				if (value != _description) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.DESCRIPTION);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.DESCRIPTION);
 					_description = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.DESCRIPTION);
+					propertyChanged(CfgRightEntityInfo.DESCRIPTION);
 				}
 			}
 		}
@@ -398,10 +396,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 			set {
 				if (value != _objectIsDeleted) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.OBJECTISDELETED);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.OBJECTISDELETED);
 					_objectIsDeleted = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.OBJECTISDELETED);
+					propertyChanged(CfgRightEntityInfo.OBJECTISDELETED);
 				}
 			}
 		}
@@ -428,10 +426,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 				// save may be replaced.
 				if (value != _objectCreatedDateTime) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.OBJECTCREATEDDATETIME);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.OBJECTCREATEDDATETIME);
 					_objectCreatedDateTime = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.OBJECTCREATEDDATETIME);
+					propertyChanged(CfgRightEntityInfo.OBJECTCREATEDDATETIME);
 				}
 			}
 		}
@@ -456,10 +454,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 			set {
 				if (value != _objectCreatedUserID) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.OBJECTCREATEDUSERID);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.OBJECTCREATEDUSERID);
 					_objectCreatedUserID = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.OBJECTCREATEDUSERID);
+					propertyChanged(CfgRightEntityInfo.OBJECTCREATEDUSERID);
 				}
 			}
 		}
@@ -487,10 +485,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 				// check. On every save the SaveValue calculator refreshes it.
 				if (value != _objectChangedDateTime) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.OBJECTCHANGEDDATETIME);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.OBJECTCHANGEDDATETIME);
 					_objectChangedDateTime = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.OBJECTCHANGEDDATETIME);
+					propertyChanged(CfgRightEntityInfo.OBJECTCHANGEDDATETIME);
 				}
 			}
 		}
@@ -516,10 +514,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 			set {
 				if (value != _objectChangedUserID) {
 					// Notify objects about new value, give them a chance to cancel
-					raiseBeforePropertyChanged(CfgRightEntity.OBJECTCHANGEDUSERID);
+					raiseBeforePropertyChanged(CfgRightEntityInfo.OBJECTCHANGEDUSERID);
 					_objectChangedUserID = value;
 					// everyone seems fine with this change so do it and notify everyone about value change
-					propertyChanged(CfgRightEntity.OBJECTCHANGEDUSERID);
+					propertyChanged(CfgRightEntityInfo.OBJECTCHANGEDUSERID);
 				}
 			}
 		}
@@ -707,7 +705,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 			cacheCfgGroupRightLstObj.IsLoaded = false;
 			// The false argument passes a flag to this notification call. Its exact effect depends
 			// on code in the base class.
-			propertyChanged(CfgRightEntity.CFGGROUPRIGHTLSTOBJ, false);
+			propertyChanged(CfgRightEntityInfo.CFGGROUPRIGHTLSTOBJ, false);
 
 			// If you override or reimplement this function you should contact base.SaveChilds(delete, recursiveDelete);
 			base.SaveChilds(delete, recursiveDelete);
@@ -736,7 +734,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
                 // sees the assigned type object.
                 cacheCfgRightTypeObj.ClearComplete();
                 cacheCfgRightTypeObj.IsLoaded = false;
-                propertyChanged(CfgRightEntity.CFGRIGHTTYPEOBJ, false);
+                propertyChanged(CfgRightEntityInfo.CFGRIGHTTYPEOBJ, false);
             }
 			
 			// The base Save runs after the foreign key is fixed, so the row is written with the

@@ -7,7 +7,6 @@ using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Drawing;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 

@@ -5,7 +5,6 @@ using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;
-using DD=BrivoNor.Datenbank.DatabaseDescription;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
@@ -66,7 +65,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 
 		public CfgTableDefinitionEntityBase(CfgTableDefinitionEntityBase _cfgTableDefinition) : base(_cfgTableDefinition)
 		{
-			BusinessObjectState objectState = _objectState;
+			EObjectState objectState = _objectState;
 		}
 
 		/// <summary>

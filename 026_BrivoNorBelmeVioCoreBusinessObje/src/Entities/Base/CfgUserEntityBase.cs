@@ -6,12 +6,9 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Exceptions;
 
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.DAC;
 using System.ComponentModel;
-using BrivoNor.BelmeVioCore.BusinessObjects.Attributes;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.Logging;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 {

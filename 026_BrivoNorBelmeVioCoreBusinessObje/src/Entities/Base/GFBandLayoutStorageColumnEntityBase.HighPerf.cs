@@ -15,7 +15,6 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 	using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 	using BrivoNor.BelmeVioCore.BusinessObjects;
 	using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-	using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Interface;
 
 	#region GFBandLayoutStorageColumnEntityBase
 

@@ -8,9 +8,7 @@ using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
 using BrivoNor.Datenbank;
-using BrivoNor.Useradministration;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Localisation;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base

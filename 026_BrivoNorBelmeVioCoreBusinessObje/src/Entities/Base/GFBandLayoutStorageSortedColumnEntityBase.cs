@@ -1,7 +1,6 @@
 using System;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Collections;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Search;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Exceptions;

@@ -8,7 +8,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Resources;
 using System.Reflection.Emit;
 using BrivoNor.URMInterfaces;
-using BrivoNor.Basics;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 {

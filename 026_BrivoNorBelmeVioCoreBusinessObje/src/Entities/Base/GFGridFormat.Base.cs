@@ -7,7 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects.Exceptions;
 
-using BrivoNor.BelmeVioCore.BusinessObjects.Methods;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 

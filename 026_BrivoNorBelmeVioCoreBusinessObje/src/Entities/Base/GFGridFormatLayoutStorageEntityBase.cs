@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
@@ -499,13 +498,13 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 
 		#region 1:1 Persistent Connections
 
-		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.GFGridFormatEntity> _cacheGFGridFormatObj;
+		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatEntity> _cacheGFGridFormatObj;
 		/// <summary>
 		/// The second argument names the matching list property on GFGridFormatEntity that holds
 		/// these records.
 		/// </summary>
-		[LinkedObjectProperty(typeof(BrivoNor.BelmeVioCore.BusinessObjects.GFGridFormatEntity), "GFGridFormatLayoutStorageLstObj")]
-		public virtual BrivoNor.BelmeVioCore.BusinessObjects.GFGridFormatEntity GFGridFormatObj
+		[LinkedObjectProperty(typeof(BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatEntity), "GFGridFormatLayoutStorageLstObj")]
+		public virtual BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatEntity GFGridFormatObj
 		{
 			get
 			{
@@ -528,12 +527,12 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 			}
 		}
 
-		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.GFGridFormatEntity> cacheGFGridFormatObj
+		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatEntity> cacheGFGridFormatObj
 		{
 			get
 			{
 				if (_cacheGFGridFormatObj == null)
-					_cacheGFGridFormatObj = new BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.GFGridFormatEntity>(this);
+					_cacheGFGridFormatObj = new BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatEntity>(this);
 				return _cacheGFGridFormatObj;
 			}
 		}
@@ -547,9 +546,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 			cacheGFGridFormatObj.IsLoaded = false;
 		}
 
-		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.GFLayoutStorageEntity> _cacheGFLayoutStorageObj;
-		[LinkedObjectProperty(typeof(BrivoNor.BelmeVioCore.BusinessObjects.GFLayoutStorageEntity), "GFGridFormatLayoutStorageLstObj")]
-		public virtual BrivoNor.BelmeVioCore.BusinessObjects.GFLayoutStorageEntity GFLayoutStorageObj
+		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFLayoutStorageEntity> _cacheGFLayoutStorageObj;
+		[LinkedObjectProperty(typeof(BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFLayoutStorageEntity), "GFGridFormatLayoutStorageLstObj")]
+		public virtual BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFLayoutStorageEntity GFLayoutStorageObj
 		{
 			get
 			{
@@ -572,12 +571,12 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 			}
 		}
 
-		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.GFLayoutStorageEntity> cacheGFLayoutStorageObj
+		private BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFLayoutStorageEntity> cacheGFLayoutStorageObj
 		{
 			get
 			{
 				if (_cacheGFLayoutStorageObj == null)
-					_cacheGFLayoutStorageObj = new BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.GFLayoutStorageEntity>(this);
+					_cacheGFLayoutStorageObj = new BusinessObjectsList<BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFLayoutStorageEntity>(this);
 				return _cacheGFLayoutStorageObj;
 			}
 		}

@@ -11,7 +11,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.BelmeVioCore.BusinessObjects.DACInterfaces;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
 #endregion

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Attributes;
-using BrivoNor.Datenbank.Util.Exceptions;
 using BrivoNor.Businessobjects.Attributes;
 using System.ComponentModel;
 using BrivoNor.Businessobjects.Exceptions;

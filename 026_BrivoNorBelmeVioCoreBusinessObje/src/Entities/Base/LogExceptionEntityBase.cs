@@ -4,12 +4,9 @@ using System.ComponentModel;
 using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Delegates;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Database;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.BelmeVioCore.Classes;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
@@ -57,7 +54,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base
 		/// </summary>
 		public LogExceptionEntityBase(LogExceptionEntityBase _logException) : base ((AbstractBusinessObject)_logException)
 		{
-			ObjectState _ = _objectState;
+			EObjectState _ = _objectState;
 		}
 		/// <summary>
 		/// Creating constructor; values go straight into the fields, so the null and length checks

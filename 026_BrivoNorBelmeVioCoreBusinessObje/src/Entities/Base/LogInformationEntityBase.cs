@@ -8,7 +8,6 @@ using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Info;
-using BrivoNor.BelmeVioCore.BusinessObjects.Rules;
 using System.ComponentModel;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Sql;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
@@ -61,7 +60,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
         {
             // Reads the copied state only; no field of this type is copied here, so the values
             // come from whatever the base copy constructor does.
-            IObjectState actualState = _objectState;
+            EObjectState actualState = _objectState;
         }        /// <summary>
         /// Konstruktor zum Befüllen aller Felder
         /// </summary>

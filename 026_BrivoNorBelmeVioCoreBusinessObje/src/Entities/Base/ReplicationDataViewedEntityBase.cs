@@ -4,10 +4,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.ClientServer;
 using BrivoNor.Datenbank;
-using BrivoNor.Tools;
-using BrivoNor.Validation;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 
 namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base

@@ -1,5 +1,4 @@
 using BrivoNor;
-using BrivoNor.Reflection;
 
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 

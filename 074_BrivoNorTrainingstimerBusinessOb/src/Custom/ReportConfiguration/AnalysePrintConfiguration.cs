@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
-using BrivoNor.BelmeVioCore.Util;
-using BrivoNor.Datenbank.NetworkHelper;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.Trainingstimer.BusinessObjects.Info;

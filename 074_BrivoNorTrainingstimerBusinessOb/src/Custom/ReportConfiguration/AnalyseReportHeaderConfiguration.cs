@@ -2,8 +2,6 @@ using System;
 using System.Reflection;
 using System.Globalization;
 using BrivoNor.Businessobjects;
-using BrivoNor.BusinessObjects.Util;
-using BrivoNor.Trainingstimer.BusinessObjects.Context;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;

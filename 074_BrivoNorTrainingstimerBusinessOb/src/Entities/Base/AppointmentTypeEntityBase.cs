@@ -4,7 +4,6 @@ using System.ComponentModel;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Validator;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank;
-using BrivoNor.Scripting;
 using Guid = System.Guid;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Businessobjects.Exceptions;

@@ -3,15 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.ObjectFactory;
-using BrivoNor.Businessobjects.ObjectCollection;
-using BrivoNor.Businessobjects.ObjectIdentity;
-using BrivoNor.Businessobjects.Controls;
-using BrivoNor.Businessobjects.Controls.Rule;
-using BrivoNor.Businessobjects.BrivoNorValidator;
-using BrivoNor.Businessobjects.Calculators;
-using BrivoNor.Businessobjects.ConcurrencyHandler;
-using BrivoNor.Businessobjects.StateMachine;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
 

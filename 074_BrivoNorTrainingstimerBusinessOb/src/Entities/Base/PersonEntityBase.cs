@@ -4,11 +4,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities.Base
     using System.Drawing;
     using System.ComponentModel;
     using BrivoNor.Businessobjects;
-    using BrivoNor.Businessobjects.Interfaces;
     using BrivoNor.Businessobjects.Exceptions;
     using BrivoNor.Businessobjects.Resources;
     using BrivoNor.Businessobjects.Attributes;
-    using BrivoNor.Businessobjects.EntityInterfaces;
     using BrivoNor.Datenbank;
     using BrivoNor.Trainingstimer.BusinessObjects.DAC;
     using BrivoNor.Trainingstimer.BusinessObjects.Entities;

@@ -5,7 +5,6 @@ using System.Linq;
 
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.BusinessRules;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Resources;

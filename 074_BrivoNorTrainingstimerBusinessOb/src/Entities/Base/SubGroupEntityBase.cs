@@ -4,7 +4,6 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities.Base
     using BrivoNor.Businessobjects.Attributes;
     using BrivoNor.Businessobjects.Exceptions;
     using BrivoNor.Businessobjects.Resources;
-	using BrivoNor.Businessobjects.Sync;
 	using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
     using BrivoNor.Datenbank;
     using System;

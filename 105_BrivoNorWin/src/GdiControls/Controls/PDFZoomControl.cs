@@ -5,7 +5,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BrivoNor.Win.PdfControls;
-using BrivoNor.Win.Util;
+using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
 
 namespace BrivoNor.Win.GdiControls.Controls
 {

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Threading;
 using System.Xml.Serialization;
-using ObraNex.BELVIREL.DriverBase.Attributes;
-using ObraNex.BELVIREL.DriverBase.Exceptions;
-using ObraNex.BELVIREL.DriverBase.Mapper;
+using ObraNex.MLD.DriverBase.Attributes;
+using ObraNex.MLD.DriverBase.Exceptions;
+using ObraNex.MLD.DriverBase.Mapper;
 
-namespace ObraNex.BELVIREL.DriverBase.AbstractAlgorithm
+namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 {
 	/// <summary>
 	/// Abstrakte Klasse die Grundlegende Funktionen zur Verarbeitung von Datenströmen in einen Thread zur Verfügung stellt.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace ObraNex.BELVIREL.DriverBase.Tools
+namespace ObraNex.MLD.DriverBase.Tools
 {
     /// <summary>
     /// Beinhaltet verschiedene Tools, mithilfe derer die aktuell anliegenden Eingangsdaten analysiert werden können

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace ObraNex.BELVIREL.DriverBase.Tools
+namespace ObraNex.MLD.DriverBase.Tools
 {
     /// <summary>
     /// Rohdaten Dateiformat

@@ -12,7 +12,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using ObraNex.MLD.DriverBase.AbstractAlgorithm;
-using ObraNex.MLD.DriverBase.AbstractAlgorithm.Evaluation;
 using ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg;
 using ObraNex.MLD.DriverBase.Attributes;
 using ObraNex.MLD.DriverBase.Config;
@@ -67,16 +66,16 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             long n;
             long dataReady = DataStreamTools.GetMaxFirst(WorkingDataStreamList);
             long dataDone = DataStreamTools.GetMinLast(WorkingDataStreamList);
-            if (currentPos < dataReady)
-                currentPos = dataReady;
+            if (_currentPosition < dataReady)
+                _currentPosition = dataReady;
 
-            if (dataDone < currentPos) //nothing to do
+            if (dataDone < _currentPosition) //nothing to do
                 return;
 
-            long von = currentPos;
+            long von = _currentPosition;
             long bis = dataDone;
             long dataAvailable = bis - von;
-            // Fewer than ten new samples are not worth a pass; currentPos stays put, so they are
+            // Fewer than ten new samples are not worth a pass; _currentPosition stays put, so they are
             // picked up on the next call.
             if (dataAvailable < 10)
                 return; // nicht genuegend Daten verfuegbar fuer anderer Operationen
@@ -95,30 +94,30 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 
             // The first call only records where usable data began and then carries on into the
             // search for a person on the platform.
-            if (State == ScannerStateType.none)
+            if (_scannerState == ScannerStateType.ready)
             {
-                State = ScannerStateType.waitTP;
-                _scannerTimeMarker.dataReady = von;
+                _scannerState = ScannerStateType.waitTP;
+                _timeScanMarker.dataReady = von;
             }
 
 
-            long pos = currentPos;
+            long pos = _currentPosition;
             // The threshold is a share of Vpload minus Weight. For example Vpload 800 and Weight
             // 670 give 0.5 * 130 = 65.
             double trigger = _jumpAlgorithmSystemParam.TriggerFactor * (Vpload - Weight);
             // Seconds become a sample count. At 1000 samples per second, 0.15 s gives 150 samples.
-            long CounterMovementTime = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.MaxCounterMovementTime);
-            if (State == ScannerStateType.waitTP)
+            long CounterMovementTime = (long)(_frequency * _jumpAlgorithmSystemParam.MaxCounterMovementTime);
+            if (_scannerState == ScannerStateType.waitTP)
             {
                 // Vpload is added back, so this compares the raw total force, not the zero-aligned
                 // one, with MinWeight.
                 while ((pos < bis) && (F[pos - von] + Vpload < _jumpAlgorithmSystemParam.MinWeight))
                     pos++;
-                currentPos = pos;
+                _currentPosition = pos;
                 if (pos < bis)
                 {
-                    State = ScannerStateType.TponPlatform;
-                    _scannerTimeMarker.TPonPlatform = pos;
+                    _scannerState = ScannerStateType.TponPlatform;
+                    _timeScanMarker.TPonPlatform = pos;
                 }
                 else
                 {
@@ -126,13 +125,13 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                 }
             }
 
-            if (State == ScannerStateType.TponPlatform)
+            if (_scannerState == ScannerStateType.TponPlatform)
             {
-                long ClearTime = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.ClearTime);
+                long ClearTime = (long)(_frequency * _jumpAlgorithmSystemParam.ClearTime);
                 // Once longer than ClearTime has passed on the platform, the raw mean over the
                 // last ClearTime samples is checked. If it is under MinWeight the person is taken
                 // as gone and the search starts over.
-                if ((pos - _scannerTimeMarker.TPonPlatform > ClearTime) && (ClearTime > 0))
+                if ((pos - _timeScanMarker.TPonPlatform > ClearTime) && (ClearTime > 0))
                 {
                     double avg = 0;
                     long endMean = pos;
@@ -149,17 +148,17 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                     avg /= ClearTime;
                     if (avg < _jumpAlgorithmSystemParam.MinWeight)
                     {
-                        State = ScannerStateType.waitTP;
+                        _scannerState = ScannerStateType.waitTP;
                         return;
                     }
                 }
                 while ((pos < bis) && (F[pos - von] < trigger))
                     pos++;
-                currentPos = pos;
+                _currentPosition = pos;
                 if (pos < bis)
                 {
-                    State = ScannerStateType.Forcetriggeron;
-                    _scannerTimeMarker.triggeron = pos;
+                    _scannerState = ScannerStateType.Forcetriggeron;
+                    _timeScanMarker.triggeron = pos;
                 }
                 else
                 {
@@ -168,17 +167,17 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             }
 
 
-            if (State == ScannerStateType.Forcetriggeron)
+            if (_scannerState == ScannerStateType.Forcetriggeron)
             {
                 // Force is not expected to fall back below the trigger straight away, so the
                 // search skips the counter-movement time after triggeron.
-                pos = _scannerTimeMarker.triggeron + CounterMovementTime;
+                pos = _timeScanMarker.triggeron + CounterMovementTime;
 
-                // If that skip reaches past the available data, currentPos moves to bis and the
+                // If that skip reaches past the available data, _currentPosition moves to bis and the
                 // state stays the same, so the next call resumes from triggeron.
                 if (pos >= bis)
                 {
-                    currentPos = bis;
+                    _currentPosition = bis;
                     return; // nicht genuegend Daten verfuegbar fuer anderer Operationen
                 }
                 // When triggeron lies well in the past, the search cannot start before von, since
@@ -187,22 +186,22 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                     pos = von;
                 while ((pos < bis) && (F[pos - von] > trigger))
                     pos++;
-                currentPos = pos;
+                _currentPosition = pos;
                 if (pos < bis)
                 {
-                    long MaxForcedOnCounterMovmentTime = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.MaxForcetriggerOn);
+                    long MaxForcedOnCounterMovmentTime = (long)(_frequency * _jumpAlgorithmSystemParam.MaxForcetriggerOn);
                     // If force stayed above the trigger longer than MaxForcetriggerOn, this is not
                     // a push. The state falls back to TponPlatform with a new platform start, so
                     // the ClearTime check runs again.
-                    if (pos - _scannerTimeMarker.triggeron > MaxForcedOnCounterMovmentTime)
+                    if (pos - _timeScanMarker.triggeron > MaxForcedOnCounterMovmentTime)
                     {
-                        State = ScannerStateType.TponPlatform;
-                        _scannerTimeMarker.TPonPlatform = pos;
+                        _scannerState = ScannerStateType.TponPlatform;
+                        _timeScanMarker.TPonPlatform = pos;
                     }
                     else
                     {
-                        State = ScannerStateType.Forcetriggeroff;
-                        _scannerTimeMarker.triggeroff = pos;
+                        _scannerState = ScannerStateType.Forcetriggeroff;
+                        _timeScanMarker.triggeroff = pos;
                     }
                 }
                 else
@@ -213,74 +212,74 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 
 
 
-            if (State == ScannerStateType.Forcetriggeroff)
+            if (_scannerState == ScannerStateType.Forcetriggeroff)
             {
                 // Take-off is the first sample below the Vpload baseline.
                 while ((pos < bis) && (F[pos - von] >= 0))
                     pos++;
-                currentPos = pos;
+                _currentPosition = pos;
                 if (pos < bis)
                 {
-                    State = ScannerStateType.Tpjumped;
-                    _scannerTimeMarker.jumped = pos;
+                    _scannerState = ScannerStateType.Tpjumped;
+                    _timeScanMarker.jumped = pos;
                 }
 
                 //Back to platform: keine Kraefte  _jumpAlgorithmSystemParam.BackDown2
-                long Backdown = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.BackDown2);
+                long Backdown = (long)(_frequency * _jumpAlgorithmSystemParam.BackDown2);
                 // If no take-off comes within BackDown2 after triggeroff, the scan restarts one
                 // sample after triggeroff. This runs even after Tpjumped was just set, so a late
                 // take-off is discarded as well.
-                if (pos > (Backdown + _scannerTimeMarker.triggeroff))
+                if (pos > (Backdown + _timeScanMarker.triggeroff))
                 {
-                    State = ScannerStateType.TponPlatform;
-                    currentPos = _scannerTimeMarker.triggeroff + 1;
+                    _scannerState = ScannerStateType.TponPlatform;
+                    _currentPosition = _timeScanMarker.triggeroff + 1;
                     return;
                 }
 
             }
 
-            if (State == ScannerStateType.Tpjumped)
+            if (_scannerState == ScannerStateType.Tpjumped)
             {
                 //prellen unterdrücken
                 //bin ich in der Luft?
-                CounterMovementTime = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.SettleTime);
-                long MaxFlightTime = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.MaxFlightTime);
+                CounterMovementTime = (long)(_frequency * _jumpAlgorithmSystemParam.SettleTime);
+                long MaxFlightTime = (long)(_frequency * _jumpAlgorithmSystemParam.MaxFlightTime);
                 // SettleTime is skipped after take-off so that ringing right after leaving the
                 // platform is not read as a landing.
-                pos = _scannerTimeMarker.jumped + CounterMovementTime;
+                pos = _timeScanMarker.jumped + CounterMovementTime;
                 if (pos >= bis)
                 {
-                    currentPos = bis;
+                    _currentPosition = bis;
                     return; // nicht genuegend Daten verfuegbar fuer anderer Operationen
                 }
                 if (pos < von)
                     pos = von;
                 while ((pos < bis) && (F[pos - von] < _jumpAlgorithmSystemParam.MinWeight))
                     pos++;
-                currentPos = pos;
+                _currentPosition = pos;
                 // Landing is also accepted when no contact shows up within MaxFlightTime. Then
                 // landed is set to bis, the end of the scanned data.
-                if ((pos < bis) || ((bis > (MaxFlightTime + _scannerTimeMarker.jumped))))
+                if ((pos < bis) || ((bis > (MaxFlightTime + _timeScanMarker.jumped))))
                 {
-                    State = ScannerStateType.Tplanded;
-                    _scannerTimeMarker.landed = pos;
+                    _scannerState = ScannerStateType.Tplanded;
+                    _timeScanMarker.landed = pos;
                 }
             }
-            if (State == ScannerStateType.Tplanded)
+            if (_scannerState == ScannerStateType.Tplanded)
             {
                 // The window ends JumpOverhang after take-off and starts MaxJumpLength before that
                 // end. At 1000 samples per second this is jumped + 500, with von 3000 samples
                 // earlier.
-                bis = _scannerTimeMarker.jumped + (long)(sensorSampleRate * _jumpAlgorithmSystemParam.JumpOverhang);
+                bis = _timeScanMarker.jumped + (long)(_frequency * _jumpAlgorithmSystemParam.JumpOverhang);
                 // The state stays Tplanded until the stream has passed the window end, so the
                 // check simply repeats on later calls.
                 if (bis >= dataDone)
                     return; // nicht genuegend Daten verfuegbar fuer Auswertung
-                long MaxJumpLength = (long)(sensorSampleRate * _jumpAlgorithmSystemParam.MaxJumpLength);
+                long MaxJumpLength = (long)(_frequency * _jumpAlgorithmSystemParam.MaxJumpLength);
                 von = bis - MaxJumpLength;
                 // Calculating is set before DoCalc, and Done is set even when DoCalc throws. This
                 // way the evaluation runs only once per test.
-                State = ScannerStateType.Calculating;
+                _scannerState = ScannerStateType.Calculating;
                 try
                 {
                     DoCalc(von, bis);
@@ -290,7 +289,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                     GlobalExceptionHandler.HandleException(this, e);
                 }
 
-                State = ScannerStateType.Done;
+                _scannerState = ScannerStateType.Done;
                 DoStop();
                 // onJumped runs on its own thread so that doWork returns at once. Its exceptions
                 // are caught inside the thread, because an unhandled exception on a plain Thread
@@ -356,9 +355,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 
             // Scanner markers are absolute sample numbers. They are turned into indexes within
             // this window.
-            _timeResultMarker.triggeron = _scannerTimeMarker.triggeron - von;
-            _timeResultMarker.jumped = _scannerTimeMarker.jumped - von;
-            _timeResultMarker.landed = _scannerTimeMarker.landed - von;
+            _timeResultMarker.triggeron = _timeScanMarker.triggeron - von;
+            _timeResultMarker.jumped = _timeScanMarker.jumped - von;
+            _timeResultMarker.landed = _timeScanMarker.landed - von;
 
 
 
@@ -370,7 +369,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             // The rest search looks for a 0.25 s stretch within the tolerance. At 1000 samples per
             // second that is 250 samples. The result becomes the point where v and s are set to
             // zero.
-            long searchruheTime = (long)(sensorSampleRate * 0.25);
+            long searchruheTime = (long)(_frequency * 0.25);
             ArrayTool.FindRuheGW(F, 0, Dim, searchruheTime, 0, ref searchruhe, ref myEpsilon, myEpsilon);
             _timeResultMarker.ruhePos = searchruhe;
 
@@ -379,7 +378,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             for (i = 0; i < F.Length; i++)
                 a[i] = F[i] * _jumpAlgorithmSystemParam.Gravitation / (Vpload - Weight);  //a(t) + g
             // res is the time per sample used as the integration step.
-            double res = 1d / sensorSampleRate;
+            double res = 1d / _frequency;
             ArrayTool.Integrate(a, 0, res, out integrated);
 
             // Velocity is shifted so that it is zero at the rest position, which removes the
@@ -568,21 +567,21 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             if (_timeResultMarker.v0 < _timeResultMarker.F110)
                 _timeResultMarker.v0 = _timeResultMarker.F110;
 
-            pos = _scannerTimeMarker.triggeroff - von;
-            long hilf = _scannerTimeMarker.jumped - von;
+            pos = _timeScanMarker.triggeroff - von;
+            long hilf = _timeScanMarker.jumped - von;
             // This walks forward from triggeroff while force stays at or above half of Vpload
             // minus Weight. It stops at take-off at the latest.
             while ((pos < hilf) & (F[pos] >= 0.5 * (Vpload - Weight)))
                 pos++;
             _timeResultMarker.FLastHalbe = pos;
 
-            long l = (long)(0.1 * sensorSampleRate);
+            long l = (long)(0.1 * _frequency);
             // If take-off comes more than 0.1 s after force fell below half, the end of the push
             // is the half-force point. Otherwise it is take-off.
-            if ((_scannerTimeMarker.jumped - von) > (_timeResultMarker.FLastHalbe + l))
+            if ((_timeScanMarker.jumped - von) > (_timeResultMarker.FLastHalbe + l))
                 _timeResultMarker.EndJump = _timeResultMarker.FLastHalbe;
            else
-                _timeResultMarker.EndJump = _scannerTimeMarker.jumped - von;
+                _timeResultMarker.EndJump = _timeScanMarker.jumped - von;
 
             #region search for v min
             searchFrom = _timeResultMarker.ruhePos;
@@ -605,7 +604,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             _timeResultMarker.vmin = iMin;
             #endregion
 
-            _timeResultMarker.JumpedTime = (_scannerTimeMarker.jumped - MeasurementStartTime) / sensorSampleRate;
+            _timeResultMarker.JumpedTime = (_timeScanMarker.jumped - MeasurementStartTime) / _frequency;
 
 
             JumpParameter[(int)JumpParameterDefinition.Fmaxglobal] = F[_timeResultMarker.Fmaxglobal];
@@ -615,16 +614,16 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
             JumpParameter[(int)JumpParameterDefinition.vmin] = v[_timeResultMarker.vmin];
 
             // Sample differences are divided by the sample rate to give seconds.
-            JumpParameter[(int)JumpParameterDefinition.StrokeTime] = (_timeResultMarker.jumped - _timeResultMarker.F110) / sensorSampleRate;
-            JumpParameter[(int)JumpParameterDefinition.tVoVmin] = (_timeResultMarker.v0 - _timeResultMarker.vmin) / sensorSampleRate;
-            JumpParameter[(int)JumpParameterDefinition.tVmaxVo] = (_timeResultMarker.vmax - _timeResultMarker.v0) / sensorSampleRate;
-            JumpParameter[(int)JumpParameterDefinition.tFmaxVo] = (_timeResultMarker.Fmax - _timeResultMarker.v0) / sensorSampleRate;
+            JumpParameter[(int)JumpParameterDefinition.StrokeTime] = (_timeResultMarker.jumped - _timeResultMarker.F110) / _frequency;
+            JumpParameter[(int)JumpParameterDefinition.tVoVmin] = (_timeResultMarker.v0 - _timeResultMarker.vmin) / _frequency;
+            JumpParameter[(int)JumpParameterDefinition.tVmaxVo] = (_timeResultMarker.vmax - _timeResultMarker.v0) / _frequency;
+            JumpParameter[(int)JumpParameterDefinition.tFmaxVo] = (_timeResultMarker.Fmax - _timeResultMarker.v0) / _frequency;
 
             // These windows are 0.02 s, 0.05 s and 0.1 s long. At 1000 samples per second they are
             // 20, 50 and 100 samples.
-            long lenCalc1 = (long)(0.02 * sensorSampleRate);
-            long lenCalc2 = (long)(0.05 * sensorSampleRate);
-            long lenCalc3 = (long)(0.1 * sensorSampleRate);
+            long lenCalc1 = (long)(0.02 * _frequency);
+            long lenCalc2 = (long)(0.05 * _frequency);
+            long lenCalc3 = (long)(0.1 * _frequency);
 
             // The range v0 to vmax is cut into thirds. For v0 100 and vmax 250, delta is 50, pos1
             // 150 and pos2 200. Integer division puts any remainder into the last third.
@@ -778,13 +777,13 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                 long pos6 = iMax;
                 ArrayTool.GetMinMax(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out vMin, out vMax, out iMin, out iMax);
                 JumpParameter[(int)JumpParameterDefinition.SetPminofsec] = vMax;
-                JumpParameter[(int)JumpParameterDefinition.MinPmaxDiff] = (pos6 - iMax) / sensorSampleRate;
+                JumpParameter[(int)JumpParameterDefinition.MinPmaxDiff] = (pos6 - iMax) / _frequency;
                 ArrayTool.GetMinMax(ResultCurves[4].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out vMin, out vMax, out iMin, out iMax);
                 JumpParameter[(int)JumpParameterDefinition.SetFmax1] = vMax;
                 pos6 = iMax;
                 ArrayTool.GetMinMax(ResultCurves[5].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out vMin, out vMax, out iMin, out iMax);
                 JumpParameter[(int)JumpParameterDefinition.SetFmax2] = vMax;
-                JumpParameter[(int)JumpParameterDefinition.Fmax1Fmax2Diff] = (pos6 - iMax) / sensorSampleRate;
+                JumpParameter[(int)JumpParameterDefinition.Fmax1Fmax2Diff] = (pos6 - iMax) / _frequency;
 
                 double pmean = 0;
                 for (long k = _timeResultMarker.v0; k < _timeResultMarker.vmax; k++)
@@ -799,19 +798,19 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                 // This is the share difference between the two channels in percent. For f1 40 and
                 // f2 60 it is 20 / 100 * 100 = 20.
                 JumpParameter[(int)JumpParameterDefinition.Cur1cur2atFmax] = (f2 - f1) / (f2 + f1) * 100;
-                ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0, 1d / sensorSampleRate, out integrated);
+                ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0, 1d / _frequency, out integrated);
                 f1 = integrated[_timeResultMarker.vmax - 1];
-                ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0, 1d / sensorSampleRate, out integrated);
+                ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0, 1d / _frequency, out integrated);
                 f2 = integrated[_timeResultMarker.vmax - 1];
                 // The ratios are only stored when their sum is not zero. Otherwise they stay null.
                 if ((f1 + f2) != 0)
                     JumpParameter[(int)JumpParameterDefinition.Cur1cur2ofwholepush] = (f2 - f1) / (f1 + f2) * 100;
-                l = (long)(0.02 * sensorSampleRate);
+                l = (long)(0.02 * _frequency);
                 // This integrates the 0.02 s just before v0. v0 must be at least that far into the
                 // window.
-                ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0 - l, _timeResultMarker.v0, 0, 1d / sensorSampleRate, out integrated);
+                ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0 - l, _timeResultMarker.v0, 0, 1d / _frequency, out integrated);
                 f1 = integrated[_timeResultMarker.v0 - 1];
-                ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0 - l, _timeResultMarker.v0, 0, 1d / sensorSampleRate, out integrated);
+                ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0 - l, _timeResultMarker.v0, 0, 1d / _frequency, out integrated);
                 f2 = integrated[_timeResultMarker.v0 - 1];
                 if ((f1 + f2) != 0)
                     JumpParameter[(int)JumpParameterDefinition.Cur1cur2beforev0] = (f2 - f1) / (f1 + f2) * 100;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using BrivoNor.MLD.DriverManager;
-using BrivoNor.MLD.ExcelTemplate;
 using ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg;
 using ObraNex.MLD.DriverBase.Attributes;
 using ObraNex.MLD.DriverBase.Tools;
@@ -43,15 +42,15 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			long hilf;
 			ThreadStart jumpedThreadDelegate = null;
 
-			// Only the range present in every stream is scanned. doworkpos carries over between
+			// Only the range present in every stream is scanned. _currentPosition carries over between
 			// calls, so each call resumes where the last one stopped.
 			long start = DataStreamTools.GetMaxFirst(WorkingDataStreamList);
 			long end = DataStreamTools.GetMinLast(WorkingDataStreamList);
-			if (doworkpos < start)
-				doworkpos = start;
-			if (end < doworkpos)
+			if (_currentPosition < start)
+				_currentPosition = start;
+			if (end < _currentPosition)
 				return;
-			fa = doworkpos;
+			fa = _currentPosition;
 			fz = end;
 			laenge = fz - fa;
 
@@ -70,41 +69,41 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 					sum[i] += fg[i];
 				}
 			}
-			if (stateMachine == ScannerStateType.stateIdle)
+			if (_scannerState == ScannerStateType.ready)
 			{
-				stateMachine = ScannerStateType.waitTP;
-				JumpMarker.dataReady = fa;
+				_scannerState = ScannerStateType.waitTP;
+				_timeScanMarker.dataReady = fa;
 
 			}
-			jl = doworkpos;
+			jl = _currentPosition;
 			// Trigger threshold on the summed force: body load plus a share of the weight. For
 			// example, a TriggerFactor of 0.1 with Weight and Vpload both 670 gives 0.1*670 + 670
 			// = 737.
 			qaoff = _jumpAlgorithmSystemParam.TriggerFactor * Weight + Vpload;
-			fh = (long)(freq * _jumpAlgorithmSystemParam.MaxCounterMovementTime);
-			if (stateMachine == ScannerStateType.waitTP)
+			fh = (long)(_frequency * _jumpAlgorithmSystemParam.MaxCounterMovementTime);
+			if (_scannerState == ScannerStateType.waitTP)
 			{
 				// Waits until the total force reaches MinWeight, which counts as stepping on. The
 				// position is saved even when nothing is found, so the next call does not rescan.
 				for (; jl < fz && sum[jl - fa] < _jumpAlgorithmSystemParam.MinWeight; jl++) ;
-				doworkpos = jl;
+				_currentPosition = jl;
 				if (jl < fz)
 				{
-					stateMachine = ScannerStateType.TponPlatform;
-					JumpMarker.TPonPlatform = jl;
+					_scannerState = ScannerStateType.TponPlatform;
+					_timeScanMarker.TPonPlatform = jl;
 				}
 				else
 				{
 					return;
 				}
 			}
-			if (stateMachine == ScannerStateType.TponPlatform)
+			if (_scannerState == ScannerStateType.TponPlatform)
 			{
 				// Once the person has been on the plate longer than ClearTime, the mean total
 				// force over the last ClearTime is checked. If it is below MinWeight, they stepped
 				// off and detection starts over.
-				hilf = (long)(freq * _jumpAlgorithmSystemParam.ClearTime);
-				if (hilf > 0 && jl - JumpMarker.TPonPlatform > hilf)
+				hilf = (long)(_frequency * _jumpAlgorithmSystemParam.ClearTime);
+				if (hilf > 0 && jl - _timeScanMarker.TPonPlatform > hilf)
 				{
 					maxv = 0;
 					start = jl - hilf;
@@ -120,114 +119,114 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 					maxv /= hilf;
 					if (maxv < _jumpAlgorithmSystemParam.MinWeight)
 					{
-						stateMachine = ScannerStateType.waitTP;
+						_scannerState = ScannerStateType.waitTP;
 						return;
 					}
 				}
 				// Searches for the first sample at or above the trigger threshold, which is the
 				// start of the movement.
 				for (; jl < fz && sum[jl - fa] < qaoff; jl++) ;
-				doworkpos = jl;
+				_currentPosition = jl;
 				if (jl < fz)
 				{
-					stateMachine = ScannerStateType.Forcetriggeron;
-					JumpMarker.triggeron = jl;
+					_scannerState = ScannerStateType.Forcetriggeron;
+					_timeScanMarker.triggeron = jl;
 				}
 				else
 				{
 					return;
 				}
 			}
-			if (stateMachine == ScannerStateType.Forcetriggeron)
+			if (_scannerState == ScannerStateType.Forcetriggeron)
 			{
 				// Skips MaxCounterMovementTime after the trigger before looking for the force to
 				// fall below the threshold again. If that point is not yet in the data, the whole
 				// block is marked as consumed and the state is kept.
-				jl = JumpMarker.triggeron + fh;
+				jl = _timeScanMarker.triggeron + fh;
 				if (jl >= fz)
 				{
-					doworkpos = fz;
+					_currentPosition = fz;
 					return;
 				}
 				if (jl < fa)
 					jl = fa;
 				for (; jl < fz && sum[jl - fa] > qaoff; jl++) ;
-				doworkpos = jl;
+				_currentPosition = jl;
 				if (jl < fz)
 				{
-					fohne = (long)(freq * _jumpAlgorithmSystemParam.MaxForcetriggerOn);
+					fohne = (long)(_frequency * _jumpAlgorithmSystemParam.MaxForcetriggerOn);
 					// If the force stayed above the threshold longer than MaxForcetriggerOn, this
 					// was not a jump. The drop point is treated as a fresh standing position.
-					if (jl - JumpMarker.triggeron > fohne)
+					if (jl - _timeScanMarker.triggeron > fohne)
 					{
-						stateMachine = ScannerStateType.TponPlatform;
-						JumpMarker.TPonPlatform = jl;
+						_scannerState = ScannerStateType.TponPlatform;
+						_timeScanMarker.TPonPlatform = jl;
 					}
 					else
 					{
-						stateMachine = ScannerStateType.Forcetriggeroff;
-						JumpMarker.triggeroff = jl;
+						_scannerState = ScannerStateType.Forcetriggeroff;
+						_timeScanMarker.triggeroff = jl;
 					}
 				}
 			}
-			if (stateMachine == ScannerStateType.Forcetriggeroff)
+			if (_scannerState == ScannerStateType.Forcetriggeroff)
 			{
 
 				// Take-off is the first sample below MinWeight after the trigger drops off.
 				for (; jl < fz && sum[jl - fa] >= _jumpAlgorithmSystemParam.MinWeight; jl++) ;
-				doworkpos = jl;
+				_currentPosition = jl;
 				if (jl < fz)
 				{
-					stateMachine = ScannerStateType.Tpjumped;
-					JumpMarker.jumped = jl;
+					_scannerState = ScannerStateType.Tpjumped;
+					_timeScanMarker.jumped = jl;
 				}
-				hilf = (long)(freq * _jumpAlgorithmSystemParam.BackDown2);
+				hilf = (long)(_frequency * _jumpAlgorithmSystemParam.BackDown2);
 				// If take-off does not come within BackDown2 after the trigger dropped off,
 				// scanning resumes one sample after triggeroff in the standing state.
-				if (jl > hilf + JumpMarker.triggeroff)
+				if (jl > hilf + _timeScanMarker.triggeroff)
 				{
-					stateMachine = ScannerStateType.TponPlatform;
-					doworkpos = JumpMarker.triggeroff + 1;
+					_scannerState = ScannerStateType.TponPlatform;
+					_currentPosition = _timeScanMarker.triggeroff + 1;
 					return;
 				}
 			}
-			if (stateMachine == ScannerStateType.Tpjumped)
+			if (_scannerState == ScannerStateType.Tpjumped)
 			{
-				hilf = (long)(freq * _jumpAlgorithmSystemParam.SettleTime);
-				fv = (long)(freq * _jumpAlgorithmSystemParam.MaxFlightTime);
+				hilf = (long)(_frequency * _jumpAlgorithmSystemParam.SettleTime);
+				fv = (long)(_frequency * _jumpAlgorithmSystemParam.MaxFlightTime);
 				// Landing is not looked for until SettleTime after take-off, so force ringing
 				// right after take-off cannot end the flight.
-				jl = JumpMarker.jumped + hilf;
+				jl = _timeScanMarker.jumped + hilf;
 				if (jl >= fz)
 				{
-					doworkpos = fz;
+					_currentPosition = fz;
 					return;
 				}
 				if (jl < fa)
 					jl = fa;
 				for (; jl < fz && sum[jl - fa] < _jumpAlgorithmSystemParam.MinWeight; jl++) ;
-				doworkpos = jl;
+				_currentPosition = jl;
 				// If flight lasts longer than MaxFlightTime, landing is forced at the current
 				// position even though no force has returned.
 				if (jl < fz ||
-					fz > fv + JumpMarker.jumped)
+					fz > fv + _timeScanMarker.jumped)
 				{
-					stateMachine = ScannerStateType.Tplanded;
-					JumpMarker.landed = jl;
+					_scannerState = ScannerStateType.Tplanded;
+					_timeScanMarker.landed = jl;
 				}
 			}
-			if (stateMachine == ScannerStateType.Tplanded)
+			if (_scannerState == ScannerStateType.Tplanded)
 			{
 				// The evaluation window ends JumpOverhang after take-off and starts MaxJumpLength
 				// before that. Nothing is done until the end of the window is in the data.
-				fz = JumpMarker.jumped + (long)(freq * _jumpAlgorithmSystemParam.JumpOverhang);
+				fz = _timeScanMarker.jumped + (long)(_frequency * _jumpAlgorithmSystemParam.JumpOverhang);
 				if (fz >= end)
 					return;
-				fm2 = (long)(freq * _jumpAlgorithmSystemParam.MaxJumpLength);
+				fm2 = (long)(_frequency * _jumpAlgorithmSystemParam.MaxJumpLength);
 				fa = fz - fm2;
 				// The state moves to Done whether or not DoCalc throws, so a failing jump is never
 				// evaluated again.
-				stateMachine = ScannerStateType.Calculating;
+				_scannerState = ScannerStateType.Calculating;
 				try
 				{
 					DoCalc(fa, fz);
@@ -236,7 +235,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				{
 					GlobalExceptionHandler.HandleException(this, ex);
 				}
-				stateMachine = ScannerStateType.Done;
+				_scannerState = ScannerStateType.Done;
 				DoStop();
 				if (jumpedThreadDelegate == null)
 				{
@@ -356,15 +355,15 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			{
 				gon = null;
 			}
-			_timeResultMarker.triggeron = JumpMarker.triggeron - von;
-			_timeResultMarker.jumped = JumpMarker.jumped - von;
-			_timeResultMarker.landed = JumpMarker.landed - von;
+			_timeResultMarker.triggeron = _timeScanMarker.triggeron - von;
+			_timeResultMarker.jumped = _timeScanMarker.jumped - von;
+			_timeResultMarker.landed = _timeScanMarker.landed - von;
 			// Tolerance used for rest detection. With Vpload 670 it is 5 + 670/40 = 21.75.
 			double ruheminaufstuetz = 5 + (Vpload / 40.0);
 
-			long ruhepos = JumpMarker.jumped - von;
+			long ruhepos = _timeScanMarker.jumped - von;
 			// Rest detection uses a 0.25 s window, e.g. 250 samples at 1000 Hz.
-			long von2 = (long)(freq * 0.25);
+			long von2 = (long)(_frequency * 0.25);
 			ArrayTool.FindRuheGW(kraft, 0, l, von2, Vpload, ref ruhepos, ref ruheminaufstuetz, ruheminaufstuetz);
 			_timeResultMarker.ruhePos = ruhepos;
 			// Resultatsreihen: Beschleunigung, Geschwindigkeit, Weg, Leistung
@@ -373,7 +372,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				// kraft ist Gesamtkraft, Erdbeschleunigung muss wieder abgezogen werden
 				beschl[j] = kraft[j] * _jumpAlgorithmSystemParam.Gravitation / Vpload - _jumpAlgorithmSystemParam.Gravitation;
 			}
-			double h = 1.0 / freq;
+			double h = 1.0 / _frequency;
 			double[] bogo, bsee;
 			ArrayTool.Integrate(beschl, 0.0, h, out bogo);
 			// Velocity is shifted so it is zero at the rest position. Distance below is zeroed at
@@ -478,15 +477,15 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			double minvalue, maxvalue;
 			long fm1, fm2, fm1max, fm2max, maxidx;
 			fm1 = 0;
-			fm2 = JumpMarker.jumped - von;
+			fm2 = _timeScanMarker.jumped - von;
 			// Global force maximum from the window start to take-off. Fmax below only counts from
 			// the trigger on.
 			ArrayTool.GetMinMax(kraft, fm1, fm2, out minvalue, out maxvalue, out fm1max, out fm2max);
 			_timeResultMarker.Fmaxglobal = fm2max;
-			fm1 = JumpMarker.triggeron - von;
+			fm1 = _timeScanMarker.triggeron - von;
 			if (fm1 < 0)
 				fm1 = 0;
-			fm2 = JumpMarker.jumped - von;
+			fm2 = _timeScanMarker.jumped - von;
 			ArrayTool.GetMinMax(kraft, fm1, fm2, out minvalue, out maxvalue, out fm1max, out fm2max);
 			_timeResultMarker.Fmax = fm2max;
 
@@ -495,7 +494,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			ArrayTool.GetMinMax(leist, fm1, fm2, out minvalue, out maxvalue, out fm1max, out fm2max);
 			_timeResultMarker.Pmax = fm2max;
 
-			fm2 = JumpMarker.landed - von;
+			fm2 = _timeScanMarker.landed - von;
 			if (fm2 > l)
 				fm2 = l;
 			ArrayTool.GetMinMax(d, fm1, fm2, out minvalue, out maxvalue, out fm1max, out fm2max);
@@ -522,8 +521,8 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				_timeResultMarker.v0 = _timeResultMarker.F110;
 			}
 
-			fm2max = JumpMarker.triggeroff - von;
-			maxidx = JumpMarker.jumped - von;
+			fm2max = _timeScanMarker.triggeroff - von;
+			maxidx = _timeScanMarker.jumped - von;
 			// First sample after the trigger drop-off where force falls below half body load,
 			// capped at take-off.
 			while (fm2max < maxidx && kraft[fm2max] >= 0.5 * Vpload)
@@ -535,16 +534,16 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			_timeResultMarker.FLastHalbe = fm2max;
 
 			// 0.1 s in samples, e.g. 100 at 1000 Hz.
-			maxidx = (long)(0.1 * freq);
+			maxidx = (long)(0.1 * _frequency);
 			// nur wenn mehr als 0,1 S nach FLastHalbe, endjump zeitpunkt muss neu berechnen
-			if (JumpMarker.jumped - von > (_timeResultMarker.FLastHalbe) + maxidx)
+			if (_timeScanMarker.jumped - von > (_timeResultMarker.FLastHalbe) + maxidx)
 			{
 				_timeResultMarker.EndJump = _timeResultMarker.FLastHalbe;
 
 			}
 			else
 			{
-				_timeResultMarker.EndJump = JumpMarker.jumped - von;
+				_timeResultMarker.EndJump = _timeScanMarker.jumped - von;
 			}
 			// The velocity minimum is searched between the rest position and v0, in whichever
 			// order they occur.
@@ -561,25 +560,25 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			ArrayTool.GetMinMax(sg, fm1, fm2, out minvalue, out maxvalue, out fm1max, out fm2max);
 			_timeResultMarker.vmin = fm1max;
 
-			_timeResultMarker.JumpedTime = ((JumpMarker.jumped) - MeasurementStartTime) / freq;
+			_timeResultMarker.JumpedTime = ((_timeScanMarker.jumped) - MeasurementStartTime) / _frequency;
 
 			JumpParameter[41] = kraft[_timeResultMarker.Fmaxglobal];
 			JumpParameter[32] = kraft[_timeResultMarker.Fmax];
 			JumpParameter[57] = sg[_timeResultMarker.vmax];
 			JumpParameter[17] = leist[_timeResultMarker.Pmax];
 			JumpParameter[51] = sg[_timeResultMarker.vmin];
-			JumpParameter[27] = (double)((_timeResultMarker.jumped - _timeResultMarker.F110) / freq);
-			JumpParameter[28] = (double)((_timeResultMarker.v0 - _timeResultMarker.vmin) / freq);
-			JumpParameter[29] = (double)((_timeResultMarker.vmax - _timeResultMarker.v0) / freq);
-			JumpParameter[34] = (double)((_timeResultMarker.Fmax - _timeResultMarker.v0) / freq);
+			JumpParameter[27] = (double)((_timeResultMarker.jumped - _timeResultMarker.F110) / _frequency);
+			JumpParameter[28] = (double)((_timeResultMarker.v0 - _timeResultMarker.vmin) / _frequency);
+			JumpParameter[29] = (double)((_timeResultMarker.vmax - _timeResultMarker.v0) / _frequency);
+			JumpParameter[34] = (double)((_timeResultMarker.Fmax - _timeResultMarker.v0) / _frequency);
 			double meanresult;
 			long debias, debis, uebis, hypermax2;
 
 			// Averaging spans of 0.02, 0.05 and 0.1 s. At 1000 Hz these are 20, 50 and 100
 			// samples.
-			debias = (long)(0.02 * freq);
-			debis = (long)(0.05 * freq);
-			uebis = (long)(0.1 * freq);
+			debias = (long)(0.02 * _frequency);
+			debis = (long)(0.05 * _frequency);
+			uebis = (long)(0.1 * _frequency);
 			// Splits v0..vmax into thirds. For example, v0 = 100 and vmax = 400 give 200 and 300.
 			long gesamtmax2 = _timeResultMarker.v0 + (_timeResultMarker.vmax - _timeResultMarker.v0) / 3;
 			hypermax2 = _timeResultMarker.v0 + 2 * (_timeResultMarker.vmax - _timeResultMarker.v0) / 3;
@@ -649,7 +648,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			if (gon != null)
 			{
 				fm1 = 0;
-				fm2 = JumpMarker.jumped - von;
+				fm2 = _timeScanMarker.jumped - von;
 				// The gonio block can be shorter than the window, so every index into it is
 				// bounded.
 				if (fm2 > gon.Length)
@@ -713,7 +712,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			}
 			if (fa < _timeResultMarker.triggeron)
 			{
-				fm2 = (long)(_jumpAlgorithmSystemParam.MinFlightTimeReaktiv * freq);
+				fm2 = (long)(_jumpAlgorithmSystemParam.MinFlightTimeReaktiv * _frequency);
 				// The first out value of CalcMean is the mean, so minvalue receives the mean force
 				// over MinFlightTimeReaktiv here.
 				ArrayTool.CalcMean(kraft, fa, fa + fm2, out minvalue, out meanresult, out maxvalue);
@@ -750,14 +749,14 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				ArrayTool.GetMinMax(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out minvalue, out maxvalue, out fm1max, out fm2max);
 				JumpParameter[78] = maxvalue;
 				// Time offset in seconds between the force peaks of the two sides.
-				JumpParameter[81] = (jh - fm2max) / freq;
+				JumpParameter[81] = (jh - fm2max) / _frequency;
 
 				ArrayTool.GetMinMax(ResultCurves[4].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out minvalue, out maxvalue, out fm1max, out fm2max);
 				JumpParameter[79] = maxvalue;
 				jh = fm2max;
 				ArrayTool.GetMinMax(ResultCurves[5].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out minvalue, out maxvalue, out fm1max, out fm2max);
 				JumpParameter[80] = maxvalue;
-				JumpParameter[82] = (jh - fm2max) / freq;
+				JumpParameter[82] = (jh - fm2max) / _frequency;
 
 				double integral = 0;
 				for (hilf = _timeResultMarker.v0; hilf < _timeResultMarker.vmax; hilf++)
@@ -771,9 +770,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				// = 20.
 				JumpParameter[66] = ((double)(j2 - j1) / (j2 + j1)) * 100;
 
-				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, (double)1.0 / freq, out bogo);
+				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, (double)1.0 / _frequency, out bogo);
 				j1 = bogo[_timeResultMarker.vmax - 1] - 0;
-				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, (double)1.0 / freq, out bogo);
+				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, (double)1.0 / _frequency, out bogo);
 				j2 = bogo[_timeResultMarker.vmax - 1] - 0;
 
 				if (j1 + j2 != 0)
@@ -781,12 +780,12 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 					JumpParameter[70] = (double)(j2 - j1) / (j1 + j2) * 100;
 				}
 
-				jh = (long)(0.02 * freq);
+				jh = (long)(0.02 * _frequency);
 
 				// Impulse of each side over the 0.02 s before v0.
-				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, (double)1.0 / freq, out bogo);
+				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, (double)1.0 / _frequency, out bogo);
 				j1 = (bogo[_timeResultMarker.v0 - 1] - 0);
-				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, (double)1.0 / freq, out bogo);
+				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, (double)1.0 / _frequency, out bogo);
 				j2 = (bogo[_timeResultMarker.v0 - 1] - 0);
 
 				if (j1 + j2 != 0)

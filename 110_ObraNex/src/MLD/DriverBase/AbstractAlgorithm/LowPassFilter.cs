@@ -71,7 +71,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			//construct new Data
 			this.lastpos=this.WorkingDataStreamList[0].First;
 
-			this.OutputDataStreamList.Add(new BrivoNor.Media.DataDescription.DataStream(Length));
+			this.OutputDataStreamList.Add(new DataStream(Length));
 			this.OutputDataStreamList[0].Frequenz=this.WorkingDataStreamList[0].Frequenz;
 			this.OutputDataStreamList[0].Messgroesse=this.WorkingDataStreamList[0].Messgroesse;
 			this.OutputDataStreamList[0].Startpos=this.lastpos;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using ObraNex.BELVIREL.DriverBase.Attributes;
+using ObraNex.MLD.DriverBase.Attributes;
 
-namespace ObraNex.BELVIREL.DriverBase.AbstractAlgorithm.EvaluationAlg
+namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 {
     /// <summary>
     /// Abtsrakte Klasse für Algorithmen, die mit Ergebniskurven als Datenquelle arbeiten

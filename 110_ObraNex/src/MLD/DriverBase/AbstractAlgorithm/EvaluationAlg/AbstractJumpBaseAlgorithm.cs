@@ -3,10 +3,8 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg;
-using ObraNex.MLD.DriverBase.AbstractAlgorithm.MeasurementAlg;
 using ObraNex.MLD.DriverBase.Attributes;
 using ObraNex.MLD.DriverBase.Tools;
-using ObraNex.MLD.InterfaceToBelmeVio.BusinessObjects;
 using System.Timers;
 using System.Threading;
 

@@ -184,13 +184,13 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 			// The trigger force is TriggerFactor times the weight plus the body load; for example,
 			// a factor of 0.1 with 670/670 gives 737.
 			scaner.FAusl = JumpAlgorithmSystemParam.TriggerFactor * Weight + Vpload;
-			scaner.SetScanPos(base.actScanPosition);
-			param.fallback1 = (long)(base.SamplingRate * 0.3); // schritt 1 wird wenigstens 300 ms einsinken
-			param.fallback3 = (long)(base.SamplingRate * 0.1); // ende des einpralles wenn für mindestens 100ms die werte ansteigen
-			param.meantime = (long)(base.SamplingRate * 0.02); // mittelwertberechnung für die mindestkraftabschätzung 
-			// Sample counts are derived from SamplingRate; for example, at 1000 Hz this gives 300,
+			scaner.SetScanPos(base._currentPosition);
+			param.fallback1 = (long)(base._frequency * 0.3); // schritt 1 wird wenigstens 300 ms einsinken
+			param.fallback3 = (long)(base._frequency * 0.1); // ende des einpralles wenn für mindestens 100ms die werte ansteigen
+			param.meantime = (long)(base._frequency * 0.02); // mittelwertberechnung für die mindestkraftabschätzung 
+			// Sample counts are derived from _frequency; for example, at 1000 Hz this gives 300,
 			// 100, 20 and 7000 samples.
-			param.maxJumpSamples = (long)(base.SamplingRate * 7); // max länger als 7 sec fliegt hat eine Person noch nicht geschaft
+			param.maxJumpSamples = (long)(base._frequency * 7); // max länger als 7 sec fliegt hat eine Person noch nicht geschaft
 			scaner.ScanParam = param;
 			base.ResultCurves.Clear();
 			base.DoStart(Startposition);
@@ -295,7 +295,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 				// The tolerance grows with the body load, for example 5 + 670/40 = 21.75 for the
 				// default Vpload; a double division, so nothing is truncated.
 				double err2 = 5 +  Vpload  /40; // robuste berechnung
-				if (ArrayTool.FindRuheGW(data, 0, data.Length, (long)(this.SamplingRate * 0.25), Vpload, ref pos,ref err2,err2))
+				if (ArrayTool.FindRuheGW(data, 0, data.Length, (long)(this._frequency * 0.25), Vpload, ref pos,ref err2,err2))
 				{
 					// die Ruheposition wurde gefunden
 					// ruhpositin ist im sprung
@@ -335,10 +335,10 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 						// verwende die Flugzeit aus dem letzten Sprung
 						// um an die Ruheposition zu kommen
 						long fft = actJump.tFminein - prevJump.tFminaus;
-						// SamplingRate must be a floating-point value here; otherwise the long
+						// _frequency must be a floating-point value here; otherwise the long
 						// division truncates ftime to whole seconds and the 0.9 s limit can never
 						// be hit.
-						double ftime = fft / this.SamplingRate;
+						double ftime = fft / this._frequency;
 						// nur bei kurzer Flugzeit
 						if (ftime < 0.9)
 						{
@@ -361,7 +361,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 						// verwende die Flugzeit aus dem neuen Sprung
 						// um an die Ruheposition zu kommen
 						long fft = nextJump.tFminein - actJump.tFminaus;
-						double ftime = fft / this.SamplingRate;
+						double ftime = fft / this._frequency;
 						// nur bei kurzer Flugzeit
 						if (ftime < 0.9)
 						{
@@ -422,7 +422,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 			// so ist der parameterbereich festgelegt
 
 
-			tstart = tend - (long)(JumpAlgorithmSystemParam.MaxJumpLength * SamplingRate);
+			tstart = tend - (long)(JumpAlgorithmSystemParam.MaxJumpLength * _frequency);
 			if (JumpDescr.t0 < tstart)
 				tstart = JumpDescr.t0;
 
@@ -464,7 +464,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 f[i] = f[i] * _jumpAlgorithmSystemParam.Gravitation / Vpload - _jumpAlgorithmSystemParam.Gravitation;
             }
 
-            double factor = 1.0f /SamplingRate;
+            double factor = 1.0f /_frequency;
 			ArrayTool.Integrate(f, 0.0, factor, out t);
             // Velocity is shifted so that it is exactly zero at t0; t0 must lie inside [tstart,
             // tend), which the two clamps above make sure of.
@@ -512,7 +512,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 resultendpos = JumpDescr.tEnd;
                 // For the next-action methods t0 may lie after this jump, so the shown section is
                 // limited to MaxJumpLength before tEnd instead of starting at t0.
-                resultstartpos = resultendpos - (long)(JumpAlgorithmSystemParam.MaxJumpLength * SamplingRate);
+                resultstartpos = resultendpos - (long)(JumpAlgorithmSystemParam.MaxJumpLength * _frequency);
                 if (resultstartpos < tstart)
                     resultstartpos = tstart;
             }
@@ -524,7 +524,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
             if (JumpDescr.Methode == JumpCalcMethodeType.flighttimeNextAction)
             {
                 resultendpos = JumpDescr.tEnd;
-                resultstartpos = resultendpos - (long)(JumpAlgorithmSystemParam.MaxJumpLength * SamplingRate);
+                resultstartpos = resultendpos - (long)(JumpAlgorithmSystemParam.MaxJumpLength * _frequency);
                 if (resultstartpos < tstart)
                     resultstartpos = tstart;
             }
@@ -660,7 +660,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
             cv.CurvePosition = CurvePosition.Two;
             ResultCurves.Add(cv);
 
-            _timeResultMarker.SampleRate = SamplingRate;
+            _timeResultMarker.SampleRate = _frequency;
 
             // The markers are relative to resultstartpos, the first sample of the result curves,
             // not absolute stream positions.
@@ -677,13 +677,13 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
             _timeResultMarker.EndJump = jumpDescr.tEnd - resultstartpos;
 
 
-            _timeResultMarker.JumpedTime = (jumpDescr.tFminaus - MeasurementStartTime) / SamplingRate;
+            _timeResultMarker.JumpedTime = (jumpDescr.tFminaus - MeasurementStartTime) / _frequency;
                     
             // Maximalkraftberechnung logisch lesbar
             long st;
             long end;
             double min, max, mean;
-            double factor = 1.0/SamplingRate;
+            double factor = 1.0/_frequency;
             long minpos, maxpos;
             long pos;
 
@@ -730,19 +730,19 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
             // v0 is never allowed to lie before F110.
             if (this._timeResultMarker.v0 < this._timeResultMarker.F110)
                 this._timeResultMarker.v0 = this._timeResultMarker.F110;
-            pos = _jumpMarker.triggeroff - resultstartpos;
+            pos = _timeScanMarker.triggeroff - resultstartpos;
             // Starting at the trigger-off marker, this walks forward while the force is still at
             // least half the body load.
-            for (end = (long)(_jumpMarker.jumped - resultstartpos); (pos < end) && (Kraft[pos] >= (0.5 * Vpload)); pos++) ;
+            for (end = (long)(_timeScanMarker.jumped - resultstartpos); (pos < end) && (Kraft[pos] >= (0.5 * Vpload)); pos++) ;
             _timeResultMarker.FLastHalbe = pos;
             
-            end = (long)(0.1 * SamplingRate);
+            end = (long)(0.1 * _frequency);
             // If the half-load crossing lies more than 100 ms before lift-off, EndJump is moved to
             // it; otherwise EndJump is set to the lift-off.
             if(_timeResultMarker.jumped > (_timeResultMarker.FLastHalbe + end))
                 _timeResultMarker.EndJump = _timeResultMarker.FLastHalbe;
             else
-                _timeResultMarker.EndJump = (long)(_jumpMarker.jumped - resultstartpos);
+                _timeResultMarker.EndJump = (long)(_timeScanMarker.jumped - resultstartpos);
 
 
 			// db: vmin für tag vmin
@@ -778,16 +778,16 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
             JumpParameter[(int)dsNachjump4Parameter.vmin] = Geschwindigkeit[this._timeResultMarker.vmin];
 
             // db: Global_Tf für abflugzeit
-            JumpParameter[(int)dsNachjump4Parameter.FlightTime] = (_timeResultMarker.jumped - _timeResultMarker.F110) / SamplingRate;
+            JumpParameter[(int)dsNachjump4Parameter.FlightTime] = (_timeResultMarker.jumped - _timeResultMarker.F110) / _frequency;
 
-            JumpParameter[(int)dsNachjump4Parameter.F110Dura] = (_timeResultMarker.v0 - _timeResultMarker.vmin) / SamplingRate;
-            JumpParameter[(int)dsNachjump4Parameter.V0Dura] = (_timeResultMarker.vmax - _timeResultMarker.v0) / SamplingRate;
-            JumpParameter[(int)dsNachjump4Parameter.FmaxDura] = (_timeResultMarker.Fmax - _timeResultMarker.v0) / SamplingRate;
+            JumpParameter[(int)dsNachjump4Parameter.F110Dura] = (_timeResultMarker.v0 - _timeResultMarker.vmin) / _frequency;
+            JumpParameter[(int)dsNachjump4Parameter.V0Dura] = (_timeResultMarker.vmax - _timeResultMarker.v0) / _frequency;
+            JumpParameter[(int)dsNachjump4Parameter.FmaxDura] = (_timeResultMarker.Fmax - _timeResultMarker.v0) / _frequency;
 
             // Zeiten für die Berechnungen sammeln
-			long t2s = (long)(0.02 * SamplingRate);	// 20ms nach dem Start der V0 Geschwindigkeit
-			long t5s = (long)(0.05 * SamplingRate); // 50 ms
-			long t10s = (long)(0.1 * SamplingRate); // 100 ms
+			long t2s = (long)(0.02 * _frequency);	// 20ms nach dem Start der V0 Geschwindigkeit
+			long t5s = (long)(0.05 * _frequency); // 50 ms
+			long t10s = (long)(0.1 * _frequency); // 100 ms
 			// tit and tis split v0..vmax into thirds using integer division; for example v0 = 100
 			// and vmax = 160 give 120 and 140.
 			long tit = _timeResultMarker.v0 + (_timeResultMarker.vmax - _timeResultMarker.v0) / 3;
@@ -954,7 +954,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
             if (st < end)
             {
                 // Kraft fiel vor dem Trigger unter FminReaktiv - Mittelwert danach prüfen
-                long st2 = (long)(_jumpAlgorithmSystemParam.MinFlightTimeReaktiv * SamplingRate);
+                long st2 = (long)(_jumpAlgorithmSystemParam.MinFlightTimeReaktiv * _frequency);
                 ArrayTool.CalcMean(Kraft, st, st + st2, out mean, out min, out max);
                 if (mean < _jumpAlgorithmSystemParam.FminReaktiv)
                     i = 3;
@@ -982,7 +982,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 ArrayTool.GetMinMax(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out min, out max, out minpos, out maxpos);
                 JumpParameter[(int)dsNachjump4Parameter.genuaDescrSig] = max;
                 // db ist das nicht die zeitasymetrie???
-                JumpParameter[(int)dsNachjump4Parameter.timesyma] = (resultendpos - maxpos) / SamplingRate;
+                JumpParameter[(int)dsNachjump4Parameter.timesyma] = (resultendpos - maxpos) / _frequency;
 
                 ArrayTool.GetMinMax(ResultCurves[4].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out min, out max, out minpos, out maxpos);
                 JumpParameter[(int)dsNachjump4Parameter.senkChSigFijA] = max;
@@ -990,7 +990,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 ArrayTool.GetMinMax(ResultCurves[5].Data, _timeResultMarker.v0, _timeResultMarker.vmax, out min, out max, out minpos, out maxpos);
                 JumpParameter[(int)dsNachjump4Parameter.genuaChSigFijB] = max;
                 // db ist für beide übereinstimmend
-                JumpParameter[(int)dsNachjump4Parameter.timesymb] = (resultendpos - maxpos) / SamplingRate;
+                JumpParameter[(int)dsNachjump4Parameter.timesymb] = (resultendpos - maxpos) / _frequency;
 
                 double d;
                 d = 0;
@@ -1009,18 +1009,18 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 // The balance is the difference over the sum in percent: d0 = 600 and dN = 400
                 // give 20.
                 JumpParameter[(int)dsNachjump4Parameter.balance_fmax] = (d0 - dN) / (d0 + dN) * 100;
-                ArrayTool.Integrate(ResultCurves[6].Data, this._timeResultMarker.v0, this._timeResultMarker.vmax, 0.0, 1.0 / SamplingRate, out ya);
+                ArrayTool.Integrate(ResultCurves[6].Data, this._timeResultMarker.v0, this._timeResultMarker.vmax, 0.0, 1.0 / _frequency, out ya);
                 dN = ya[this._timeResultMarker.vmax-1];
-                ArrayTool.Integrate(ResultCurves[7].Data, this._timeResultMarker.v0, this._timeResultMarker.vmax, 0.0, 1.0 / SamplingRate, out ya);
+                ArrayTool.Integrate(ResultCurves[7].Data, this._timeResultMarker.v0, this._timeResultMarker.vmax, 0.0, 1.0 / _frequency, out ya);
                 d0 = ya[this._timeResultMarker.vmax - 1];
                 if(dN+d0 != 0)
                     JumpParameter[(int)dsNachjump4Parameter.balance] = (d0 - dN) / (dN + d0) * 100;
 
                 // The ground balance integrates the 20 ms before v0.
-                resultstartpos = (long)(0.02 * SamplingRate);
-                ArrayTool.Integrate(ResultCurves[6].Data, this._timeResultMarker.v0-resultstartpos, this._timeResultMarker.v0, 0.0, 1.0 / SamplingRate, out ya);
+                resultstartpos = (long)(0.02 * _frequency);
+                ArrayTool.Integrate(ResultCurves[6].Data, this._timeResultMarker.v0-resultstartpos, this._timeResultMarker.v0, 0.0, 1.0 / _frequency, out ya);
                 dN = ya[this._timeResultMarker.v0-1];
-                ArrayTool.Integrate(ResultCurves[7].Data, this._timeResultMarker.v0 - resultstartpos, this._timeResultMarker.v0, 0.0, 1.0 / SamplingRate, out ya);
+                ArrayTool.Integrate(ResultCurves[7].Data, this._timeResultMarker.v0 - resultstartpos, this._timeResultMarker.v0, 0.0, 1.0 / _frequency, out ya);
                 d0 = ya[this._timeResultMarker.v0-1];
                 if (dN + d0 != 0)
                     JumpParameter[(int)dsNachjump4Parameter.balanceongrd] = (d0 - dN) / (dN + d0) * 100;
@@ -1053,9 +1053,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 			long pos;
 			// The sum is read from the current scan position onward; the scanner then decides
 			// where the next scan starts.
-			data = DataStreamTools.GetSumFrom(WorkingDataStreamList, this.actScanPosition, 20,out pos);
+			data = DataStreamTools.GetSumFrom(WorkingDataStreamList, this._currentPosition, 20,out pos);
 			SerialJumpScaner.ScanerStateType rt = scaner.DoScan(data, pos);
-			actScanPosition = scaner.ScanerInfo.lastscanpos;
+			_currentPosition = scaner.ScanerInfo.lastscanpos;
 			if (rt == SerialJumpScaner.ScanerStateType.JumpFound)
 			{
 				// The scanner is reset right after a jump is found, so the next doWork starts

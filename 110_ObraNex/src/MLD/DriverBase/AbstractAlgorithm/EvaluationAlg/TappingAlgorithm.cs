@@ -80,14 +80,14 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 
 
             // Averaging window of 15 ms, e.g. 15 samples at 1000 Hz.
-            sp.meantime = (long)(SAMPLINFREQUENCY * 0.015);
+            sp.meantime = (long)(_frequency * 0.015);
             scaner.ScanParam = sp;
             // Thresholds as percent of body weight: release below 80%, trigger above 110%, e.g.
             // 536 and 737 for 670.
             scaner.Fmin = (_triggerLow ?? 80) * Weight / 100;
             scaner.FAusl = (_triggerHigh ?? 110) * Weight / 100;
             // Must follow the parameter setup; SetScanPos ignores positions of 0 or less.
-            scaner.SetScanPos(scanpos);
+            scaner.SetScanPos(_currentPosition);
             base.DoStart(Startposition);
         }
         TapDescriptionType initTapDescriptionType()
@@ -103,9 +103,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
         {
             long fromPos;
             // Scans the summed force of all streams from the last scan position on.
-            double[] f12 = DataStreamTools.GetSumFrom(WorkingDataStreamList, (long)scanpos, 20, out fromPos);
+            double[] f12 = DataStreamTools.GetSumFrom(WorkingDataStreamList, (long)_currentPosition, 20, out fromPos);
             TappingScaner.ScanerStateType ret = scaner.DoScan(f12, fromPos);
-            scanpos = scaner.ScanerInfo.lastscanpos;
+            _currentPosition = scaner.ScanerInfo.lastscanpos;
             if (ret == TappingScaner.ScanerStateType.Tapfound)
             {
                 // Rearms the scanner to wait for the next rising edge, so measureStart and count
@@ -119,8 +119,8 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 TappingResultVO resultObj = new TappingResultVO();
                 // Integer sample differences divided by the sample rate; seconds since
                 // measureStart.
-                resultObj.TimeStartSEC = (t.TapStart - t.tStart) / SAMPLINFREQUENCY;
-                resultObj.TimeEndSEC = (t.TapStop - t.tStart) / SAMPLINFREQUENCY;
+                resultObj.TimeStartSEC = (t.TapStart - t.tStart) / _frequency;
+                resultObj.TimeEndSEC = (t.TapStop - t.tStart) / _frequency;
                 resultObj.TappedTimeSEC = resultObj.TimeStartSEC;
 
                 long last = 0;
@@ -135,9 +135,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                     last = tapList[tapList.Count - 1].TapStop;
                 }
 
-                resultObj.TimePauseSEC = ((double)(t.TapStart - last)) / SAMPLINFREQUENCY;
+                resultObj.TimePauseSEC = ((double)(t.TapStart - last)) / _frequency;
 
-                double conttime = (scaner.ScanerInfo.tnegtrigger - scaner.ScanerInfo.tpostrigger) / SAMPLINFREQUENCY;
+                double conttime = (scaner.ScanerInfo.tnegtrigger - scaner.ScanerInfo.tpostrigger) / _frequency;
                 resultObj.ContactTime = conttime;
                 if (conttime < this.minContactTime)
                 {
@@ -150,7 +150,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 {
                     // Single-tap frequency from stop-to-stop span, e.g. 250 samples at 1000 Hz
                     // gives 4 Hz.
-                    frq = SAMPLINFREQUENCY / stapd;
+                    frq = _frequency / stapd;
                 }
                 if (tapList.Count <= 2)
                 {
@@ -165,7 +165,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 double doubleFrq = 0;
                 if (stapd > 0)
                 {
-                    doubleFrq = 2 * SAMPLINFREQUENCY / (double)stapd;
+                    doubleFrq = 2 * _frequency / (double)stapd;
                 }
                 if (this.highestFrequency < frq)
                 {
@@ -181,7 +181,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
                 {
                     // Average over all taps found since measureStart: count taps per elapsed
                     // seconds.
-                    resultObj.MeanFrquency = (double)(SAMPLINFREQUENCY * (scaner.ScanerInfo.count)) / difftaping;
+                    resultObj.MeanFrquency = (double)(_frequency * (scaner.ScanerInfo.count)) / difftaping;
                 }
                 else
                 {

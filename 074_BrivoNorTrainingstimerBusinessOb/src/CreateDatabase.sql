@@ -1,0 +1,525 @@
+CREATE TABLE [Trt.AgeGroup] (
+    [AgeGroupID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NOT NULL,
+    [AgeFrom] int NOT NULL,
+    [AgeTo] int NULL,
+    [Picture] image NULL,
+    [SequenceNumber] tinyint NOT NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_AgeGroup] PRIMARY KEY ([AgeGroupID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Appointment] (
+    [AppointmentID] uniqueidentifier NOT NULL,
+    [AppointmentParentID] uniqueidentifier NULL,
+    [AppointmentTypeID] uniqueidentifier NOT NULL,
+    [CalendarResourceID] uniqueidentifier NULL,
+    [Name] nvarchar(50) NULL,
+    [StartDate] datetime NULL,
+    [EndDate] datetime NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Appointment] PRIMARY KEY ([AppointmentID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.AppointmentType] (
+    [AppointmentTypeID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(50) NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_AppointmentType] PRIMARY KEY ([AppointmentTypeID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.CalendarDayFreeText] (
+    [CalendarDayFreeTextID] uniqueidentifier NOT NULL,
+    [CalendarResourceID] uniqueidentifier NOT NULL,
+    [Date] datetime NOT NULL,
+    [Text] ntext NULL,
+    CONSTRAINT [PK_Trt_CalendarDayFreeText] PRIMARY KEY ([CalendarDayFreeTextID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.CalendarResource] (
+    [CalendarResourceID] uniqueidentifier NOT NULL,
+    [ResourceTypeID] int NOT NULL,
+    CONSTRAINT [PK_Trt_CalendarResource] PRIMARY KEY ([CalendarResourceID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.CalendarResourceWellBeing] (
+    [CalendarResourceWellBeingID] uniqueidentifier NOT NULL,
+    [CalendarResourceID] uniqueidentifier NOT NULL,
+    [Date] datetime NOT NULL,
+    [WellBeingStateID] int NOT NULL,
+    CONSTRAINT [PK_Trt_CalendarResourceWellBeing] PRIMARY KEY ([CalendarResourceWellBeingID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Category] (
+    [CategoryID] uniqueidentifier NOT NULL,
+    [ComputationTypeID] int NULL,
+    [IsSportSpecific] bit NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [Color] int NOT NULL,
+    [AssemblyName] nvarchar(255) NULL,
+    [Picture] image NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    [TitleDE] nvarchar(255) NULL,
+    [TitleIT] nvarchar(255) NULL,
+    [TitleEN] nvarchar(255) NULL,
+    [TitleFR] nvarchar(255) NULL,
+    [DescriptionDE] ntext NULL,
+    [DescriptionIT] ntext NULL,
+    [DescriptionEN] ntext NULL,
+    [DescriptionFR] ntext NULL,
+    CONSTRAINT [PK_Trt_Category] PRIMARY KEY ([CategoryID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.CategoryExecution] (
+    [CategoryExecutionID] uniqueidentifier NOT NULL,
+    [CategoryID] uniqueidentifier NOT NULL,
+    [ExecutionID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_CategoryExecution] PRIMARY KEY ([CategoryExecutionID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.CfgUserTrainingModule] (
+    [CfgUserTrainingModuleID] uniqueidentifier NOT NULL,
+    [CfgUserID] uniqueidentifier NOT NULL,
+    [TrainingModuleID] uniqueidentifier NOT NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_CfgUserTrainingModule] PRIMARY KEY ([CfgUserTrainingModuleID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Competition] (
+    [CompetitionID] uniqueidentifier NOT NULL,
+    [CategoryID] uniqueidentifier NULL,
+    [Name] nvarchar(100) NULL,
+    [Title] nvarchar(255) NULL,
+    CONSTRAINT [PK_Trt_Competition] PRIMARY KEY ([CompetitionID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.ComputationType] (
+    [ComputationTypeID] int NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [Shortcut] nvarchar(50) NULL,
+    CONSTRAINT [PK_Trt_ComputationType] PRIMARY KEY ([ComputationTypeID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Country] (
+    [CountryID] uniqueidentifier NOT NULL,
+    [Code] nvarchar(50) NULL,
+    [Name] nvarchar(50) NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Country] PRIMARY KEY ([CountryID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Execution] (
+    [ExecutionID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [Description] ntext NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Execution] PRIMARY KEY ([ExecutionID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Exercise] (
+    [ExerciseID] uniqueidentifier NOT NULL,
+    [CategoryID] uniqueidentifier NOT NULL,
+    [AgeGroupID] uniqueidentifier NULL,
+    [Name] nvarchar(100) NULL,
+    [Description] ntext NULL,
+    [Picture] image NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Exercise] PRIMARY KEY ([ExerciseID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.ExerciseParameter] (
+    [ExerciseParameterID] uniqueidentifier NOT NULL,
+    [ExerciseID] uniqueidentifier NOT NULL,
+    [TrainingModuleCommonID] uniqueidentifier NULL,
+    [CfgTableDefinitionID] uniqueidentifier NOT NULL,
+    [IsTemplate] bit NOT NULL,
+    [ExecutionID] uniqueidentifier NULL,
+    [MotorActivityID] uniqueidentifier NULL,
+    [SubCategoryID] uniqueidentifier NOT NULL,
+    [ValueUnit] numeric(19,4) NOT NULL,
+    [SequenceNr] int NOT NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_ExerciseParameter] PRIMARY KEY ([ExerciseParameterID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.ExposureParameter] (
+    [ExposureParameterID] uniqueidentifier NOT NULL,
+    [PersonID] uniqueidentifier NULL,
+    [StartDate] datetime NULL,
+    [EndDate] datetime NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_ExposureParameter] PRIMARY KEY ([ExposureParameterID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Gender] (
+    [GenderID] int NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Gender] PRIMARY KEY ([GenderID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.GroupCategory] (
+    [GroupCategoryID] uniqueidentifier NOT NULL,
+    [GroupID] uniqueidentifier NULL,
+    [CategoryID] uniqueidentifier NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_GroupCategory] PRIMARY KEY ([GroupCategoryID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Group] (
+    [GroupID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    [ReferenceValue] numeric(19,4) NOT NULL,
+    CONSTRAINT [PK_Trt_Group] PRIMARY KEY ([GroupID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.MotorActivity] (
+    [MotorActivityID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [Description] ntext NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_MotorActivity] PRIMARY KEY ([MotorActivityID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.PeriodAppointment] (
+    [PeriodAppointmentID] uniqueidentifier NOT NULL,
+    [PeriodAppointmentParentID] uniqueidentifier NULL,
+    [CalendarResourceID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(50) NOT NULL,
+    [Description] ntext NOT NULL,
+    [StartDate] datetime NOT NULL,
+    [EndDate] datetime NOT NULL,
+    [Color] int NOT NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_PeriodAppointment] PRIMARY KEY ([PeriodAppointmentID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Period] (
+    [PeriodID] uniqueidentifier NOT NULL,
+    [PeriodParentID] uniqueidentifier NULL,
+    [CalendarResourceID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(50) NOT NULL,
+    [Description] ntext NULL,
+    [StartDate] datetime NOT NULL,
+    [EndDate] datetime NOT NULL,
+    [Color] int NOT NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Period] PRIMARY KEY ([PeriodID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Person] (
+    [PersonID] uniqueidentifier NOT NULL,
+    [GenderID] int NULL,
+    [PlaceID] uniqueidentifier NULL,
+    [JumpConfigurationID] uniqueidentifier NULL,
+    [CountryID] uniqueidentifier NULL,
+    [LastName] nvarchar(50) NULL,
+    [FirstName] nvarchar(50) NULL,
+    [Birthday] datetime NULL,
+    [Street] nvarchar(100) NULL,
+    [Email] nvarchar(50) NULL,
+    [Description] nvarchar(4000) NULL,
+    [ComparisonSquad] int NULL,
+    [DomSite] nvarchar(20) NULL,
+    [Size] numeric(19,4) NULL,
+    [HeartRateMax] int NULL,
+    [Picture] image NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Person] PRIMARY KEY ([PersonID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.PersonSubGroup] (
+    [PersonSubGroupID] uniqueidentifier NOT NULL,
+    [PersonID] uniqueidentifier NOT NULL,
+    [SubGroupID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_PersonSubGroup] PRIMARY KEY ([PersonSubGroupID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.Place] (
+    [PlaceID] uniqueidentifier NOT NULL,
+    [CountryID] uniqueidentifier NULL,
+    [ZipCode] nvarchar(20) NULL,
+    [Name] nvarchar(50) NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_Place] PRIMARY KEY ([PlaceID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.SubCategory] (
+    [SubCategoryID] uniqueidentifier NOT NULL,
+    [CategoryID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [Description] ntext NULL,
+    [Picture] image NULL,
+    [SpecificParameterMin] numeric(19,4) NULL,
+    [SpecificParameterMax] numeric(19,4) NULL,
+    [QualityRating] int NULL,
+    [SequenceNumber] int NOT NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    [TitleDE] nvarchar(255) NULL,
+    [TitleIT] nvarchar(255) NULL,
+    [TitleEN] nvarchar(255) NULL,
+    [TitleFR] nvarchar(255) NULL,
+    [DescriptionDE] ntext NULL,
+    [DescriptionIT] ntext NULL,
+    [DescriptionEN] ntext NULL,
+    [DescriptionFR] ntext NULL,
+    CONSTRAINT [PK_Trt_SubCategory] PRIMARY KEY ([SubCategoryID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.SubGroup] (
+    [SubGroupID] uniqueidentifier NOT NULL,
+    [GroupID] uniqueidentifier NOT NULL,
+    [JumpConfigurationID] uniqueidentifier NULL,
+    [Name] nvarchar(100) NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_SubGroup] PRIMARY KEY ([SubGroupID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.TrainingModuleAppointment] (
+    [TrainingModuleAppointmentID] uniqueidentifier NOT NULL,
+    [ParentTrainingModuleAppointmentID] uniqueidentifier NULL,
+    [PlannedTrainingModuleAppointmentID] uniqueidentifier NULL,
+    [TrainingModuleID] uniqueidentifier NULL,
+    [CalendarResourceID] uniqueidentifier NOT NULL,
+    [TrainingModuleStateID] int NOT NULL,
+    [StartDate] datetime NOT NULL,
+    [EndDate] datetime NOT NULL,
+    [CompetitionStanding] int NULL,
+    CONSTRAINT [PK_Trt_TrainingModuleAppointment] PRIMARY KEY ([TrainingModuleAppointmentID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.TrainingModuleCommon] (
+    [TrainingModuleCommonID] uniqueidentifier NOT NULL,
+    [CfgTableDefinitionID] uniqueidentifier NOT NULL,
+    [IsDiagnosticModule] bit NOT NULL,
+    [IsCompetition] bit NOT NULL,
+    [CompetitionID] uniqueidentifier NULL,
+    [Description] ntext NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    [IsChiefTrainer] bit NOT NULL,
+    [TrainingTypeID] uniqueidentifier NULL,
+    CONSTRAINT [PK_Trt_TrainingModuleCommon] PRIMARY KEY ([TrainingModuleCommonID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.TrainingModule] (
+    [TrainingModuleID] uniqueidentifier NOT NULL,
+    [TrainingModuleParentID] uniqueidentifier NULL,
+    [CategoryID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [Picture] image NULL,
+    [TrainingModulePackageID] uniqueidentifier NULL,
+    CONSTRAINT [PK_Trt_TrainingModule] PRIMARY KEY ([TrainingModuleID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.TrainingModulePackage] (
+    [TrainingModulePackageID] uniqueidentifier NOT NULL,
+    [Commercial] bit NOT NULL,
+    [Name] nvarchar(50) NOT NULL,
+    [Description] ntext NOT NULL,
+    [OwnedUserID] uniqueidentifier NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Trt_TrainingModulePackage] PRIMARY KEY ([TrainingModulePackageID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.TrainingModuleState] (
+    [TrainingModuleStateID] int NOT NULL,
+    [Name] nvarchar(100) NULL,
+    CONSTRAINT [PK_Trt_TrainingModuleState] PRIMARY KEY ([TrainingModuleStateID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.TrainingType] (
+    [TrainingTypeID] uniqueidentifier NOT NULL,
+    [Name] nvarchar(100) NULL,
+    [TitleDE] nvarchar(255) NULL,
+    [TitleIT] nvarchar(255) NULL,
+    [TitleEN] nvarchar(255) NULL,
+    [TitleFR] nvarchar(255) NULL,
+    CONSTRAINT [PK_Trt_TrainingType] PRIMARY KEY ([TrainingTypeID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.ValueUnitDescription] (
+    [ValueUnitDesriptionID] int NOT NULL,
+    [ValueFrom] int NOT NULL,
+    [ValueTo] int NOT NULL,
+    [Name] nvarchar(50) NOT NULL,
+    [Color] int NOT NULL,
+    CONSTRAINT [PK_Trt_ValueUnitDescription] PRIMARY KEY ([ValueUnitDesriptionID])
+)
+@DELIMITER@
+
+CREATE TABLE [Trt.WellBeingState] (
+    [WellBeingStateID] int NOT NULL,
+    [Name] nvarchar(50) NOT NULL,
+    [Color] int NOT NULL,
+    CONSTRAINT [PK_Trt_WellBeingState] PRIMARY KEY ([WellBeingStateID])
+)
+@DELIMITER@
+
+INSERT INTO [Trt.Gender] ([GenderID], [Name], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (1, N'männlich', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.Gender] ([GenderID], [Name], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (2, N'weiblich', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.TrainingModuleState] ([TrainingModuleStateID], [Name]) VALUES (1, N'Geplant')
+@DELIMITER@
+INSERT INTO [Trt.TrainingModuleState] ([TrainingModuleStateID], [Name]) VALUES (2, N'Durchgeführt')
+@DELIMITER@
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (1, N'sehr schlecht', -65536)
+@DELIMITER@
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (2, N'schlecht', -23296)
+@DELIMITER@
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (3, N'mittel', -256)
+@DELIMITER@
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (4, N'gut', -6632142)
+@DELIMITER@
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (5, N'sehr gut', -16744448)
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('596ec996-1d0f-41e4-9944-d65e64424cbd', NULL, 1, N'Ausdauer', -16744193, N'BrivoNor.Trainingstimer.EnduranceTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Ausdauer', N'Endurance')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('20873778-6b86-43e4-816a-e508e2617879', NULL, 1, N'Ski', -16728065, N'BrivoNor.Trainingstimer.SkiingTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Ski', N'Skiing')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('9f6b3fd1-a5e6-477d-860e-2cabd9dbcbfc', NULL, 1, N'Skisprung', -8355585, N'BrivoNor.Trainingstimer.SkijumpingTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Skisprung', N'Ski jumping')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('c0ce62d1-d3a9-4c0c-9dd7-38f890326882', NULL, 1, N'Kraft', -65536, N'BrivoNor.Trainingstimer.PowerTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Kraft', N'Strength')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('08400661-10b6-4d52-836e-a9c106960408', NULL, 1, N'Kraftausdauer', -32640, N'BrivoNor.Trainingstimer.MuscularEndTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Kraftausdauer', N'Muscular endurance')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('35703cd4-c131-4a23-8d6e-4104895f8d7b', NULL, 1, N'Spiel', -16711936, N'BrivoNor.Trainingstimer.GameTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Spiel', N'Game')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('01c3b99e-d2a7-4c68-9a04-42e4db9e55e9', NULL, 1, N'Koordination, Mobilität, Balance', -256, N'BrivoNor.Trainingstimer.CooMobBalTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Koordination, Mobilität, Balance', N'Coordination, mobility, balance')
+@DELIMITER@
+INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('e812d0d0-0bdf-4ebc-aadb-76f0472bfc94', NULL, 1, N'Schwimmen', -16776961, N'BrivoNor.Trainingstimer.SwimmingTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Schwimmen', N'Swimming')
+@DELIMITER@
+INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('787fe7e5-feea-40db-9fe2-8c5c302ec0ca', N'CfgGroup')
+@DELIMITER@
+INSERT INTO [Core.CfgGroup] ([CfgGroupID], [Name], [IsSystem], [IsActive], [IsChangingLayoutAllowed], [IsAddingColumnsAllowed], [IsSavingLayoutForGroupAllowed], [IsSavingLayoutForMeAllowed], [IsSavingLayoutForDefaultAllowed], [IsChangingMenuAllowed], [IsAddingMenuActionAllowed], [IsDmsSupervisor], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('787fe7e5-feea-40db-9fe2-8c5c302ec0ca', N'Cheftrainer', 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('eba756ad-fd9c-49c6-b9fa-a318cc151694', N'CfgGroup')
+@DELIMITER@
+INSERT INTO [Core.CfgGroup] ([CfgGroupID], [Name], [IsSystem], [IsActive], [IsChangingLayoutAllowed], [IsAddingColumnsAllowed], [IsSavingLayoutForGroupAllowed], [IsSavingLayoutForMeAllowed], [IsSavingLayoutForDefaultAllowed], [IsChangingMenuAllowed], [IsAddingMenuActionAllowed], [IsDmsSupervisor], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('eba756ad-fd9c-49c6-b9fa-a318cc151694', N'Trainer', 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('e23e42af-c91b-479f-bf8e-9afe722a9c5d', N'CfgGroup')
+@DELIMITER@
+INSERT INTO [Core.CfgGroup] ([CfgGroupID], [Name], [IsSystem], [IsActive], [IsChangingLayoutAllowed], [IsAddingColumnsAllowed], [IsSavingLayoutForGroupAllowed], [IsSavingLayoutForMeAllowed], [IsSavingLayoutForDefaultAllowed], [IsChangingMenuAllowed], [IsAddingMenuActionAllowed], [IsDmsSupervisor], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e23e42af-c91b-479f-bf8e-9afe722a9c5d', N'Athlet', 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e9bda6dd-2451-483d-9fc1-00a2e672b065', NULL, NULL, 0, 1, 0, N'Gruppen', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')

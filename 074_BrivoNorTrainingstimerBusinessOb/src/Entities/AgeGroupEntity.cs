@@ -1,0 +1,40 @@
+using System;
+using BrivoNor.Datenbank;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
+
+namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
+{
+	/// <summary>
+	/// Entity of the table Trt.AgeGroup. Own logic goes here; AgeGroupEntityBase holds the generated part.
+	/// </summary>
+	[Serializable]
+	public class AgeGroupEntity : AgeGroupEntityBase
+	{
+		public AgeGroupEntity() : base()
+		{
+		}
+
+		public AgeGroupEntity(Database database) : base(database)
+		{
+		}
+
+		public AgeGroupEntity(bool loadingFromDatabase, Database database) : base(loadingFromDatabase, database)
+		{
+		}
+
+		public AgeGroupEntity(Database database, Guid ageGroupID, string name, int ageFrom, int? ageTo, byte[] picture, byte sequenceNumber, bool objectIsDeleted, DateTime objectCreatedDateTime, Guid objectCreatedUserID, DateTime objectChangedDateTime, Guid objectChangedUserID)
+			: base(database, ageGroupID, name, ageFrom, ageTo, picture, sequenceNumber, objectIsDeleted, objectCreatedDateTime, objectCreatedUserID, objectChangedDateTime, objectChangedUserID)
+		{
+		}
+
+		public AgeGroupEntity(bool loadingFromDatabase, Database database, Guid ageGroupID, string name, int ageFrom, int? ageTo, byte[] picture, byte sequenceNumber, bool objectIsDeleted, DateTime objectCreatedDateTime, Guid objectCreatedUserID, DateTime objectChangedDateTime, Guid objectChangedUserID)
+			: base(loadingFromDatabase, database, ageGroupID, name, ageFrom, ageTo, picture, sequenceNumber, objectIsDeleted, objectCreatedDateTime, objectCreatedUserID, objectChangedDateTime, objectChangedUserID)
+		{
+		}
+
+		public AgeGroupEntity(TrtBaseEntity _ageGroup) : base(_ageGroup)
+		{
+		}
+	}
+}

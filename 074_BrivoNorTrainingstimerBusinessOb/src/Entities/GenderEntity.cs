@@ -1,0 +1,40 @@
+using System;
+using BrivoNor.Datenbank;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
+
+namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
+{
+	/// <summary>
+	/// Entity of the table Trt.Gender. Own logic goes here; GenderEntityBase holds the generated part.
+	/// </summary>
+	[Serializable]
+	public class GenderEntity : GenderEntityBase
+	{
+		public GenderEntity() : base()
+		{
+		}
+
+		public GenderEntity(Database database) : base(database)
+		{
+		}
+
+		public GenderEntity(bool loadingFromDatabase, Database database) : base(loadingFromDatabase, database)
+		{
+		}
+
+		public GenderEntity(Database database, int genderID, string name, bool objectIsDeleted, DateTime objectCreatedDateTime, Guid objectCreatedUserID, DateTime objectChangedDateTime, Guid objectChangedUserID)
+			: base(database, genderID, name, objectIsDeleted, objectCreatedDateTime, objectCreatedUserID, objectChangedDateTime, objectChangedUserID)
+		{
+		}
+
+		public GenderEntity(bool loadingFromDatabase, Database database, int genderID, string name, bool objectIsDeleted, DateTime objectCreatedDateTime, Guid objectCreatedUserID, DateTime objectChangedDateTime, Guid objectChangedUserID)
+			: base(loadingFromDatabase, database, genderID, name, objectIsDeleted, objectCreatedDateTime, objectCreatedUserID, objectChangedDateTime, objectChangedUserID)
+		{
+		}
+
+		public GenderEntity(TrtBaseEntity _gender) : base(_gender)
+		{
+		}
+	}
+}

@@ -1,0 +1,46 @@
+namespace BrivoNor.Trainingstimer.BusinessObjects.Properties
+{
+    using System;
+
+    /// <summary>
+    /// Stark typisierte Ressourcenklasse (Bilder der Gruppen und Untergruppen im Navigationsbaum).
+    /// </summary>
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("BrivoNor.Trainingstimer.BusinessObjects.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static System.Drawing.Bitmap Group
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Group", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap SubGroup
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("SubGroup", resourceCulture))); }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BrivoNor.BelmeVioCore.Menu.Interfaces
+{
+    /// <summary>
+    /// A node of the menu tree, handed to the tree action that it runs.
+    /// </summary>
+    public interface IMenuNode
+    {
+    }
+}

@@ -1,0 +1,165 @@
+// Stand-in for Infragistics.Win.UltraWinDock (UltraDockManager): the manager holds its dock
+// areas and control panes and, once initialised, shows each dock area as a WinForms TabControl
+// docked on its host with one page per pane. Pin/unpin and flyouts have no counterpart.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinDock
+{
+    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
+    public enum CaptionStyle { Default, Normal, Small, VisualStudio, SmartTabs, None, VisualStudio2005, Office2003, WindowsVista }
+    public enum WindowStyle { Default, Standard, VisualStudio2005, VisualStudio2005ToolWindow, Office2007, WindowsVista }
+    public enum AnimationSpeed { StandardSpeed, Slow, Medium, Fast }
+
+    public abstract class DockablePaneBase
+    {
+        public string Key { get; set; }
+        public string Text { get; set; }
+        public Size Size { get; set; }
+        public DockAreaPane Parent { get; internal set; }
+        public UltraDockManager Manager { get; internal set; }
+        public PaneSettings Settings { get; } = new PaneSettings();
+        public bool Closed { get; set; }
+    }
+
+    public class PaneSettings
+    {
+        public DefaultableBoolean AllowClose { get; set; }
+        public bool ForceSerialization { get; set; }
+    }
+
+    /// <summary>A pane that holds one control.</summary>
+    public class DockableControlPane : DockablePaneBase
+    {
+        public DockableControlPane() { }
+        public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex) { }
+        public DockableControlPane(string key, string text, Control control) { Key = key; Text = text; Control = control; }
+        public Control Control { get; set; }
+        public Size FlyoutSize { get; set; }
+        public Rectangle OriginalControlBounds { get; set; }
+        public bool Pinned { get; set; } = true;
+        internal TabPage Page;
+        public bool IsVisible { get { return !Closed; } }
+        public void Pin() { Pinned = true; }
+        public void Unpin() { Pinned = false; }
+        public void Activate() { if (Page?.Parent is TabControl tc) tc.SelectedTab = Page; Control?.Focus(); }
+        public void Show() { Closed = false; Manager?.Relayout(); }
+        public void Close() { Closed = true; Manager?.Relayout(); }
+    }
+
+    /// <summary>A dock area with its panes.</summary>
+    public class DockAreaPane : DockablePaneBase
+    {
+        private Size size;
+        public DockAreaPane(DockedLocation location) { DockedLocation = location; }
+        public DockAreaPane(DockedLocation location, Guid id) { DockedLocation = location; }
+        public DockedLocation DockedLocation { get; set; }
+        public List<DockablePaneBase> Panes { get; } = new List<DockablePaneBase>();
+        public int SelectedTabIndex { get; set; }
+        public Guid DockedBefore { get; set; }
+        public Point FloatingLocation { get; set; }
+        internal TabControl View;
+        public new Size Size
+        {
+            get { return View != null ? View.Size : size; }
+            set { size = value; if (View != null) View.Size = value; }
+        }
+    }
+
+    public class DockAreasCollection : List<DockAreaPane> { }
+    public class ControlPanesCollection : List<DockableControlPane> { }
+
+    /// <summary>Control areas that the designer creates for the manager; the stand-in hides them.</summary>
+    public class DockingAreaControl : Control
+    {
+        private UltraDockManager owner;
+        public UltraDockManager Owner { get { return owner; } set { owner = value; value?.Register(this); } }
+    }
+    public class UnpinnedTabArea : DockingAreaControl { }
+    public class AutoHideControl : DockingAreaControl { }
+    public class WindowDockingArea : DockingAreaControl { }
+    public class DockableWindow : DockingAreaControl { }
+
+    public class CancelableControlPaneEventArgs : CancelEventArgs { public CancelableControlPaneEventArgs(DockableControlPane pane) { Pane = pane; } public DockableControlPane Pane { get; } }
+    public delegate void CancelableControlPaneEventHandler(object sender, CancelableControlPaneEventArgs e);
+
+    /// <summary>The dock manager.</summary>
+    public class UltraDockManager : Component, ISupportInitialize
+    {
+        private readonly List<DockingAreaControl> areas = new List<DockingAreaControl>();
+        private bool initializing;
+        public UltraDockManager() { }
+        public UltraDockManager(IContainer container) { container?.Add(this); }
+        public DockAreasCollection DockAreas { get; } = new DockAreasCollection();
+        public ControlPanesCollection ControlPanes
+        {
+            get { var c = new ControlPanesCollection(); foreach (var a in DockAreas) c.AddRange(a.Panes.OfType<DockableControlPane>()); return c; }
+        }
+        public Control HostControl { get; set; }
+        public bool AnimationEnabled { get; set; }
+        public AnimationSpeed AnimationSpeed { get; set; }
+        public int AutoHideDelay { get; set; }
+        public CaptionStyle CaptionStyle { get; set; }
+        public bool CompressUnpinnedTabs { get; set; }
+        public PaneSettings DefaultGroupSettings { get; } = new PaneSettings();
+        public PaneSettings DefaultPaneSettings { get; } = new PaneSettings();
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowDisabledButtons { get; set; }
+        public bool ShowPinButton { get; set; } = true;
+        public bool ShowToolTips { get; set; }
+        public Infragistics.Win.UltraWinTabs.TabStyle UnpinnedTabStyle { get; set; }
+        public WindowStyle WindowStyle { get; set; }
+        public bool UseAppStyling { get; set; }
+        public event Infragistics.Win.PropertyChangedEventHandler PropertyChanged;
+        public event CancelableControlPaneEventHandler BeforeShowFlyout;
+
+        internal void Register(DockingAreaControl area) { areas.Add(area); area.Visible = false; }
+
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; Relayout(); }
+
+        /// <summary>Shows every dock area as a tab control on the host, one page per open pane.</summary>
+        internal void Relayout()
+        {
+            if (initializing || HostControl == null) return;
+            foreach (var a in areas) a.Visible = false;
+            foreach (var area in DockAreas)
+            {
+                if (area.View == null)
+                {
+                    area.View = new TabControl { Size = area.Size };
+                    switch (area.DockedLocation)
+                    {
+                        case DockedLocation.DockedLeft: area.View.Dock = DockStyle.Left; break;
+                        case DockedLocation.DockedRight: area.View.Dock = DockStyle.Right; break;
+                        case DockedLocation.DockedTop: area.View.Dock = DockStyle.Top; break;
+                        case DockedLocation.DockedBottom: area.View.Dock = DockStyle.Bottom; break;
+                    }
+                    area.View.SizeChanged += (s, e) => PropertyChanged?.Invoke(this, new Infragistics.Win.PropertyChangedEventArgs());
+                    HostControl.Controls.Add(area.View);
+                    area.View.SendToBack();
+                }
+                area.View.TabPages.Clear();
+                foreach (var pane in area.Panes.OfType<DockableControlPane>())
+                {
+                    pane.Parent = area; pane.Manager = this;
+                    if (pane.Closed) continue;
+                    if (pane.Page == null)
+                    {
+                        pane.Page = new TabPage(pane.Text ?? pane.Key ?? "");
+                        if (pane.Control != null) { pane.Control.Dock = DockStyle.Fill; pane.Page.Controls.Add(pane.Control); }
+                    }
+                    area.View.TabPages.Add(pane.Page);
+                }
+                if (area.SelectedTabIndex >= 0 && area.SelectedTabIndex < area.View.TabPages.Count) area.View.SelectedIndex = area.SelectedTabIndex;
+                area.View.Visible = area.View.TabPages.Count > 0;
+            }
+        }
+    }
+}

@@ -1,0 +1,837 @@
+// Stand-in for Infragistics.Win.UltraWinGrid (UltraGrid): the grid is a Control holding a
+// WinForms DataGridView that shows the rows of its DataSource; bands, columns, rows and cells
+// are built from the bound list, and the grid raises its row and cell events from the view's.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public enum ViewStyle { SingleBand, MultiBand }
+    public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
+    public enum ScrollStyle { Deferred, Immediate }
+    public enum ScrollBounds { ScrollToLastItem, ScrollToFill, None }
+    public enum HeaderClickAction { Default, Select, SortSingle, SortMulti, ExternalSortSingle, ExternalSortMulti, ExtendFirstCell }
+    public enum CellClickAction { Default, Edit, RowSelect, CellSelect, EditAndSelectText }
+    public enum RowSelectorHeaderStyle { Default, None, ExtendFirstColumn, SeparateElement, ColumnChooserButton, ColumnChooserButtonFixedSize, WindowsVistaButton }
+    public enum RowSelectorNumberStyle { Default, None, RowIndex, VisibleIndex, ListIndex, VisibleRowIndex }
+    public enum SelectType { Default, None, Single, Extended, SingleAutoDrag, ExtendedAutoDrag }
+    public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
+    public enum ColumnStyle { Default, Edit, EditButton, CheckBox, TriStateCheckBox, DropDown, DropDownList, DropDownValidate, Button, DropDownCalendar, Date, DateTime, Image, URL, Integer, Double, Currency }
+    public enum ColumnAutoSizeMode { Default, None, VisibleRows, SiblingRowsOnly, AllRowsInBand }
+    public enum AutoFitStyle { None, ResizeAllColumns, ExtendLastColumn }
+    public enum AllowColSwapping { Default, NotAllowed, WithinBand, WithinGroup }
+    public enum AllowColSizing { Default, None, Free, Synchronized }
+    public enum AllowColMoving { Default, NotAllowed, WithinBand, WithinGroup }
+    public enum AllowAddNew { Default, No, Yes, TemplateOnBottom, TemplateOnTop, FixedAddRowOnTop, FixedAddRowOnBottom, TemplateOnTopWithTabRepeat }
+    public enum SortIndicator { Default, None, Ascending, Descending, Disabled }
+    public enum RefreshRow { FireInitializeRow, RefreshDisplay, ReloadData }
+    public enum RowLayoutStyle { None, ColumnLayout, GroupLayout }
+    public enum RowLayoutSizing { Default, None, Horizontal, Vertical, Both, Free, Width, Height }
+    public enum RowLayoutColumnInfoContext { Column, Group }
+    public enum RowSizing { Default, Fixed, Free, Sychronized, AutoFixed, AutoFree }
+    public enum RowSizingArea { Default, RowSelectorsOnly, RowBordersOnly, EntireRow }
+    public enum RowFilterMode { Default, AllRowsInBand, SiblingRowsOnly }
+    public enum SummaryDisplayAreas { None = 0, Top = 1, Bottom = 2, InGroupByRows = 4, GroupByRowsFooter = 8, RootRowsFootersOnly = 16, TopFixed = 32, BottomFixed = 64, HideDataRowFooters = 128 }
+    public enum SummaryType { Sum, Average, Minimum, Maximum, Count, Formula, Custom }
+    public enum AllowRowSummaries { Default, False, True, BasedOnDataType, SingleSummary, SingleSummaryBasedOnDataType }
+    public enum GroupByBoxStyle { Full, Compact }
+    public enum MultiCellSelectionMode { Default, Standard, Snaking, EntireRowOnly }
+    public enum ShowExpansionIndicator { Default, Always, Never, CheckOnExpand, CheckOnDisplay }
+    public enum Nullable { Automatic, Null, EmptyString, Nothing, Disallow }
+
+    /// <summary>Common base of the grid and its drop-downs.</summary>
+    public class UltraGridBase : Control, ISupportInitialize
+    {
+        internal readonly DataGridView View;
+        private object dataSource;
+        private string dataMember = "";
+        private bool binding;
+        private bool layoutPending;
+
+        public UltraGridBase()
+        {
+            DisplayLayout = new UltraGridLayout(this);
+            View = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = true };
+            Controls.Add(View);
+            View.DataBindingComplete += (s, e) => { if (!binding) BuildRows(); };
+            View.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellClicked(CellAt(e.RowIndex, e.ColumnIndex)); };
+            View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OnRowDoubleClicked(RowAt(e.RowIndex), e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null); };
+            View.SelectionChanged += (s, e) => OnViewSelectionChanged();
+            View.ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton && this is UltraGrid g) g.ShowColumnChooser(); };
+            View.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellUpdated(CellAt(e.RowIndex, e.ColumnIndex)); };
+            View.MouseDown += (s, e) => OnMouseDown(e);
+            View.MouseUp += (s, e) => OnMouseUp(e);
+            View.MouseMove += (s, e) => OnMouseMove(e);
+            View.KeyDown += (s, e) => OnKeyDown(e);
+            View.KeyPress += (s, e) => OnKeyPress(e);
+            View.KeyUp += (s, e) => OnKeyUp(e);
+            View.DoubleClick += (s, e) => OnDoubleClick(e);
+            View.Click += (s, e) => OnClick(e);
+            View.Enter += (s, e) => OnEnter(e);
+            View.Leave += (s, e) => OnLeave(e);
+        }
+
+        public UltraGridLayout DisplayLayout { get; }
+        public UltraGridLayout Layout { get { return DisplayLayout; } }
+
+        [DefaultValue(null), AttributeProvider(typeof(IListSource))]
+        public object DataSource { get { return dataSource; } set { SetDataBinding(value, dataMember); } }
+        [DefaultValue("")]
+        public string DataMember { get { return dataMember; } set { SetDataBinding(dataSource, value); } }
+
+        public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
+        public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
+        {
+            this.dataSource = dataSource;
+            this.dataMember = dataMember ?? "";
+            layoutPending = true;
+            binding = true;
+            try { View.DataMember = this.dataMember; View.DataSource = dataSource; }
+            finally { binding = false; }
+            BuildRows();
+        }
+
+        public RowsCollection Rows { get; } = new RowsCollection();
+        public UltraGridRow ActiveRow
+        {
+            get { var r = View.CurrentRow; return r == null ? null : RowAt(r.Index); }
+            set
+            {
+                if (!OnActiveRowChange(value, true)) return;
+                if (value == null || value.Index < 0 || value.Index >= View.Rows.Count || View.Columns.Count == 0) return;
+                var col = View.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (col != null) View.CurrentCell = View.Rows[value.Index].Cells[col.Index];
+            }
+        }
+        public UltraGridCell ActiveCell
+        {
+            get { var c = View.CurrentCell; return c == null ? null : CellAt(c.RowIndex, c.ColumnIndex); }
+            set { if (value != null && value.Row.Index >= 0 && value.Row.Index < View.Rows.Count && View.Columns.Contains(value.Column.Key)) View.CurrentCell = View.Rows[value.Row.Index].Cells[value.Column.Key]; }
+        }
+        public bool IsInEditMode { get { return View.IsCurrentCellInEditMode; } }
+        public bool UseAppStyling { get; set; }
+        public bool UseFlatMode { get; set; }
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public TextRenderingMode TextRenderingMode { get; set; }
+        public IUIElementDrawFilter DrawFilter { get; set; }
+        public IUIElementCreationFilter CreationFilter { get; set; }
+        public object ImageList { get; set; }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public object CalcManager { get; set; }
+        public RowScrollRegion ActiveRowScrollRegion { get { return DisplayLayout.RowScrollRegions[0]; } }
+        protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e) { InitializeLayout?.Invoke(this, e); }
+        protected virtual void OnInitializeRow(InitializeRowEventArgs e) { InitializeRow?.Invoke(this, e); }
+
+        internal UltraGridRow RowAt(int index) { return index >= 0 && index < Rows.Count ? Rows[index] : null; }
+        internal UltraGridCell CellAt(int row, int col)
+        {
+            var r = RowAt(row);
+            if (r == null) return null;
+            string key = View.Columns[col].DataPropertyName;
+            if (string.IsNullOrEmpty(key)) key = View.Columns[col].Name;
+            return r.Cells.Exists(key) ? r.Cells[key] : null;
+        }
+
+        /// <summary>Builds bands, columns and rows from the bound list and raises the initialize events.</summary>
+        internal void BuildRows()
+        {
+            var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1));
+            band.Layout = DisplayLayout;
+            IList list = null;
+            if (dataSource != null && BindingContext != null)
+            {
+                try { list = ((CurrencyManager)BindingContext[dataSource, dataMember]).List; } catch (ArgumentException) { }
+            }
+            if (list == null && dataSource != null) list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            if (list != null)
+            {
+                band.Key = ListBindingHelper.GetListName(list, null);
+                foreach (PropertyDescriptor pd in ListBindingHelper.GetListItemProperties(list))
+                {
+                    if (!band.Columns.Exists(pd.Name)) band.Columns.Add(pd.Name);
+                    band.Columns[pd.Name].DataType = pd.PropertyType;
+                    band.Columns[pd.Name].PropertyDescriptor = pd;
+                }
+            }
+            Rows.Clear();
+            if (list != null)
+                for (int i = 0; i < list.Count; i++) Rows.Add(new UltraGridRow(this, band, i, list[i]));
+            if (layoutPending) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
+            ApplyColumns(band);
+            foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
+        }
+
+        internal void ApplyColumns(UltraGridBand band)
+        {
+            foreach (DataGridViewColumn vc in View.Columns)
+            {
+                string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
+                if (!band.Columns.Exists(key)) continue;
+                var c = band.Columns[key];
+                vc.Visible = !c.Hidden && !band.Hidden;
+                if (!string.IsNullOrEmpty(c.Header.Caption)) vc.HeaderText = c.Header.Caption;
+                if (c.Width > 0) vc.Width = c.Width;
+                if (!string.IsNullOrEmpty(c.Format)) vc.DefaultCellStyle.Format = c.Format;
+                if (c.Header.VisiblePosition >= 0 && c.Header.VisiblePosition < View.Columns.Count) vc.DisplayIndex = c.Header.VisiblePosition;
+            }
+            View.ColumnHeadersVisible = band.ColHeadersVisible;
+        }
+
+        internal void ApplyRow(UltraGridRow row)
+        {
+            if (row.Index < 0 || row.Index >= View.Rows.Count) return;
+            var vr = View.Rows[row.Index];
+            try { vr.Visible = !row.Hidden; } catch (InvalidOperationException) { } // the current row of a bound view stays visible
+            if (row.Appearance.BackColor != Color.Empty) vr.DefaultCellStyle.BackColor = row.Appearance.BackColor;
+            if (row.Appearance.ForeColor != Color.Empty) vr.DefaultCellStyle.ForeColor = row.Appearance.ForeColor;
+        }
+
+        /// <summary>Called before the active row changes; false keeps the old row.</summary>
+        protected virtual bool OnActiveRowChange(UltraGridRow newActiveRow, bool scrollIntoView) { return true; }
+        /// <summary>Binds the grid anew to its data source.</summary>
+        public void DataBind() { layoutPending = true; BuildRows(); }
+        public void SuspendRowSynchronization() { }
+        public void ResumeRowSynchronization() { }
+        public UltraGridRow GetRow(ChildRow child)
+        {
+            var visible = Rows.Where(r => !r.Hidden).ToList();
+            if (visible.Count == 0) return null;
+            int i = ActiveRow == null ? -1 : visible.IndexOf(ActiveRow);
+            switch (child)
+            {
+                case ChildRow.First: return visible[0];
+                case ChildRow.Last: return visible[visible.Count - 1];
+                case ChildRow.Next: return i + 1 < visible.Count ? visible[i + 1] : null;
+                default: return i > 0 ? visible[i - 1] : null;
+            }
+        }
+        protected virtual void OnCellClicked(UltraGridCell cell) { }
+        protected virtual void OnRowDoubleClicked(UltraGridRow row, UltraGridCell cell) { }
+        protected virtual void OnViewSelectionChanged() { }
+        protected virtual void OnCellUpdated(UltraGridCell cell) { }
+
+        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); if (dataSource != null) BuildRows(); }
+
+        public void BeginUpdate() { View.SuspendLayout(); }
+        public void EndUpdate() { View.ResumeLayout(); View.Refresh(); }
+        public void EndUpdate(bool invalidate) { EndUpdate(); }
+        public void UpdateData() { View.EndEdit(); if (dataSource != null && BindingContext != null) try { BindingContext[dataSource, dataMember].EndCurrentEdit(); } catch (ArgumentException) { } }
+        public void Print() { }
+        public void PrintPreview() { }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public enum ExcludeFromColumnChooser { Default, True, False }
+    public enum ChildRow { First, Last, Next, Previous }
+
+    /// <summary>The grid.</summary>
+    public class UltraGrid : UltraGridBase
+    {
+        public SelectedUltraGridRows Selected { get; } = new SelectedUltraGridRows();
+
+        public event ClickCellEventHandler ClickCell;
+        public event CellEventHandler CellChange;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event InitializeGroupByRowEventHandler InitializeGroupByRow;
+
+        private UltraGridRow lastActive;
+
+        protected override void OnCellClicked(UltraGridCell cell)
+        {
+            if (cell == null) return;
+            ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+        }
+        protected override void OnRowDoubleClicked(UltraGridRow row, UltraGridCell cell)
+        {
+            if (row == null) return;
+            OnDoubleClickRow(new DoubleClickRowEventArgs(row, RowArea.Cell));
+        }
+        protected virtual void OnDoubleClickRow(DoubleClickRowEventArgs e) { DoubleClickRow?.Invoke(this, e); }
+        protected virtual void OnAfterSelectChange(AfterSelectChangeEventArgs e) { }
+        /// <summary>Shows the column chooser of the first band (a right click on the column headers opens it).</summary>
+        internal void ShowColumnChooser()
+        {
+            var dialog = new ColumnChooserDialog();
+            dialog.ColumnChooserControl.CurrentBand = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : null;
+            var e = new BeforeColumnChooserDisplayedEventArgs(dialog);
+            OnBeforeColumnChooserDisplayed(e);
+            if (e.Cancel) { dialog.Dispose(); return; }
+            dialog.Owner = FindForm();
+            dialog.Show();
+        }
+        protected virtual void OnBeforeColumnChooserDisplayed(BeforeColumnChooserDisplayedEventArgs e) { }
+        protected override void OnViewSelectionChanged()
+        {
+            Selected.Rows.Clear();
+            foreach (DataGridViewRow r in View.SelectedRows) { var row = RowAt(r.Index); if (row != null) Selected.Rows.Add(row); }
+            var active = ActiveRow;
+            if (active != lastActive) { OnActiveRowChange(active, false); lastActive = active; }
+            OnAfterSelectChange(new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+        }
+        protected override void OnCellUpdated(UltraGridCell cell)
+        {
+            if (cell == null) return;
+            CellChange?.Invoke(this, new CellEventArgs(cell));
+        }
+
+    }
+
+
+    public class UltraCombo : UltraGridBase
+    {
+        public int DropDownWidth { get; set; }
+        public string ValueMember { get; set; }
+        public string DisplayMember { get; set; }
+        public object Value { get; set; }
+        public event EventHandler ValueChanged;
+    }
+
+    public class UltraGridLayout
+    {
+        internal UltraGridLayout(UltraGridBase grid) { Grid = grid; Bands = new BandsCollection(this); BandsSerializer = Bands; UIElement = new UltraGridUIElement(grid); RowScrollRegions = new List<RowScrollRegion> { new RowScrollRegion { Grid = grid } }; }
+        public UltraGridBase Grid { get; }
+        public BandsCollection Bands { get; }
+        public BandsCollection BandsSerializer { get; }
+        public UltraGridOverride Override { get; } = new UltraGridOverride();
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public ValueListsCollection ValueLists { get; } = new ValueListsCollection();
+        public GroupByBox GroupByBox { get; } = new GroupByBox();
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public DefaultableBoolean CaptionVisible { get; set; }
+        public Image FilterDropDownButtonImage { get; set; }
+        public Image FilterDropDownButtonImageActive { get; set; }
+        public int MaxBandDepth { get; set; }
+        public int MaxColScrollRegions { get; set; }
+        public int MaxRowScrollRegions { get; set; }
+        public ScrollBounds ScrollBounds { get; set; }
+        public ScrollStyle ScrollStyle { get; set; }
+        public ViewStyle ViewStyle { get; set; }
+        public ViewStyleBand ViewStyleBand { get; set; }
+        public AutoFitStyle AutoFitStyle { get; set; }
+        public DefaultableBoolean ColumnChooserEnabled { get; set; }
+        public bool ActiveAppearancesEnabled { get; set; } = true;
+        public List<RowScrollRegion> RowScrollRegions { get; }
+        public UltraGridUIElement UIElement { get; }
+        public RowsCollection Rows { get { return Grid.Rows; } }
+        public void Load(System.IO.Stream stream) { }
+        public void Save(System.IO.Stream stream) { }
+    }
+    public enum PerformAutoSizeType { None, VisibleRows, AllRowsInBand }
+
+    public enum RowScrollAction { LineUp, LineDown, PageUp, PageDown, Top, Bottom, FirstRow, LastRow }
+    public class RowScrollRegion
+    {
+        internal UltraGridBase Grid;
+        public UltraGridRow FirstRow { get; set; }
+        public Rectangle Rect { get { return Grid == null ? Rectangle.Empty : Grid.View.ClientRectangle; } }
+        public int ScrollPosition { get { return Grid == null ? 0 : Math.Max(0, Grid.View.FirstDisplayedScrollingRowIndex); } set { if (Grid != null && value >= 0 && value < Grid.View.Rows.Count) Grid.View.FirstDisplayedScrollingRowIndex = value; } }
+        public void Scroll(RowScrollAction action)
+        {
+            if (Grid == null || Grid.View.Rows.Count == 0) return;
+            if (action == RowScrollAction.LastRow || action == RowScrollAction.Bottom) ScrollPosition = Grid.View.Rows.Count - 1;
+            else if (action == RowScrollAction.FirstRow || action == RowScrollAction.Top) ScrollPosition = 0;
+        }
+    }
+
+    public class UltraGridUIElement : UIElement
+    {
+        internal UltraGridUIElement(Control c) { Control = c; }
+    }
+    public class GroupByBoxUIElement : UIElement { }
+    public class RowUIElement : UIElement { public UltraGridRow Row { get; set; } }
+    public class RowColRegionIntersectionUIElement : UIElement { }
+    public class RowCellAreaUIElement : UIElement { }
+    public class RowSelectorUIElement : UIElement { }
+    public class HeaderUIElement : UIElement { }
+    public class ColumnChooserButtonUIElement : UIElement { }
+    public class GroupByButtonUIElement : UIElement { }
+    public class CellUIElementBase : UIElement { public UltraGridCell Cell { get; set; } public UltraGridRow Row { get { return Cell?.Row; } } }
+    public class CellUIElement : CellUIElementBase { }
+
+    public class GroupByBox
+    {
+        public UIElementBorderStyle BorderStyle { get; set; }
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public AppearanceBase BandLabelAppearance { get; set; } = new Appearance();
+        public AppearanceBase PromptAppearance { get; set; } = new Appearance();
+        public bool Hidden { get; set; }
+        public GroupByBoxStyle Style { get; set; }
+        public string Prompt { get; set; }
+    }
+
+    /// <summary>Settings that apply to the whole layout or one band.</summary>
+    public class UltraGridOverride
+    {
+        public AppearanceBase ActiveCellAppearance { get; set; } = new Appearance();
+        public AppearanceBase ActiveRowAppearance { get; set; } = new Appearance();
+        public AppearanceBase CardAreaAppearance { get; set; } = new Appearance();
+        public AppearanceBase CellAppearance { get; set; } = new Appearance();
+        public AppearanceBase GroupByRowAppearance { get; set; } = new Appearance();
+        public AppearanceBase HeaderAppearance { get; set; } = new Appearance();
+        public AppearanceBase RowAppearance { get; set; } = new Appearance();
+        public AppearanceBase RowPreviewAppearance { get; set; } = new Appearance();
+        public AppearanceBase SelectedRowAppearance { get; set; } = new Appearance();
+        public AppearanceBase SummaryValueAppearance { get; set; } = new Appearance();
+        public AppearanceBase TemplateAddRowAppearance { get; set; } = new Appearance();
+        public DefaultableBoolean AllowDelete { get; set; }
+        public DefaultableBoolean AllowUpdate { get; set; }
+        public DefaultableBoolean AllowRowFiltering { get; set; }
+        public AllowAddNew AllowAddNew { get; set; }
+        public AllowColMoving AllowColMoving { get; set; }
+        public AllowColSizing AllowColSizing { get; set; }
+        public AllowColSwapping AllowColSwapping { get; set; }
+        public RowLayoutSizing AllowRowLayoutCellSizing { get; set; }
+        public RowLayoutSizing AllowRowLayoutLabelSizing { get; set; }
+        public Infragistics.Win.Layout.GridBagLayoutAllowSpanSizing AllowRowLayoutCellSpanSizing { get; set; }
+        public Infragistics.Win.Layout.GridBagLayoutAllowMoving AllowRowLayoutColMoving { get; set; }
+        public AllowRowSummaries AllowRowSummaries { get; set; }
+        public UIElementBorderStyle BorderStyleCell { get; set; }
+        public UIElementBorderStyle BorderStyleRow { get; set; }
+        public UIElementBorderStyle BorderStyleSummaryFooter { get; set; }
+        public UIElementBorderStyle BorderStyleSummaryValue { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public DefaultableBoolean CellMultiLine { get; set; }
+        public int CellPadding { get; set; }
+        public ColumnAutoSizeMode ColumnAutoSizeMode { get; set; }
+        public int DefaultRowHeight { get; set; }
+        public int MinRowHeight { get; set; }
+        public HeaderClickAction HeaderClickAction { get; set; }
+        public HeaderStyle HeaderStyle { get; set; }
+        public MultiCellSelectionMode MultiCellSelectionMode { get; set; }
+        public RowFilterMode RowFilterMode { get; set; }
+        public RowSelectorHeaderStyle RowSelectorHeaderStyle { get; set; }
+        public RowSelectorNumberStyle RowSelectorNumberStyle { get; set; }
+        public DefaultableBoolean RowSelectors { get; set; }
+        public RowSizing RowSizing { get; set; }
+        public RowSizingArea RowSizingArea { get; set; }
+        public SelectType SelectTypeCell { get; set; }
+        public SelectType SelectTypeCol { get; set; }
+        public SelectType SelectTypeGroupByRow { get; set; }
+        public SelectType SelectTypeRow { get; set; }
+        public ShowExpansionIndicator ShowExpansionIndicator { get; set; }
+        public SummaryDisplayAreas SummaryDisplayArea { get; set; }
+        public DefaultableBoolean SummaryFooterCaptionVisible { get; set; }
+        public DefaultableBoolean WrapHeaderText { get; set; }
+    }
+
+    public class BandsCollection : IEnumerable<UltraGridBand>
+    {
+        private readonly List<UltraGridBand> bands = new List<UltraGridBand>();
+        private readonly UltraGridLayout layout;
+        internal BandsCollection(UltraGridLayout layout) { this.layout = layout; }
+        public int Count { get { return bands.Count; } }
+        public UltraGridBand this[int index] { get { return bands[index]; } }
+        public UltraGridBand this[string key] { get { var b = bands.FirstOrDefault(x => x.Key == key); if (b == null) throw new ArgumentException("Key not found", nameof(key)); return b; } }
+        public UltraGridBand Add(UltraGridBand band) { band.Layout = layout; band.Index = bands.Count; bands.Add(band); return band; }
+        public bool Exists(string key) { return bands.Any(b => b.Key == key); }
+        public int IndexOf(object band) { return band is string s ? bands.FindIndex(b => b.Key == s) : bands.IndexOf(band as UltraGridBand); }
+        public IEnumerator<UltraGridBand> GetEnumerator() { return bands.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class UltraGridBand
+    {
+        public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection(this); SortedColumns = new SortedColumnsCollection { Band = this }; }
+        public string Key { get; set; }
+        public int Index { get; internal set; }
+        public UltraGridLayout Layout { get; internal set; }
+        public ColumnsCollection Columns { get; }
+        public UltraGridOverride Override { get; } = new UltraGridOverride();
+        public SortedColumnsCollection SortedColumns { get; }
+        public SummarySettingsCollection Summaries { get; } = new SummarySettingsCollection();
+        public List<RowLayout> RowLayouts { get; } = new List<RowLayout>();
+        public bool ColHeadersVisible { get; set; } = true;
+        public bool Hidden { get; set; }
+        public bool Expandable { get; set; } = true;
+        public int Indentation { get; set; }
+        public bool AutoPreviewEnabled { get; set; }
+        public string AutoPreviewField { get; set; }
+        public int AutoPreviewIndentation { get; set; }
+        public int AutoPreviewMaxLines { get; set; }
+        public int CardLabelWidthResolved { get { return 0; } }
+        public RowLayoutStyle RowLayoutStyle { get; set; }
+        public UltraGridBand ParentBand { get { return null; } }
+    }
+
+    public class SortedColumnsCollection : List<UltraGridColumn>
+    {
+        internal UltraGridBand Band;
+        public void Add(string key, bool descending) { Add(key, descending, false); }
+        public void Add(string key, bool descending, bool groupBy) { if (Band != null && Band.Columns.Exists(key)) Add(Band.Columns[key], descending, groupBy); }
+        public void Add(UltraGridColumn column, bool descending) { Add(column, descending, false); }
+        public void Add(UltraGridColumn column, bool descending, bool groupBy) { if (Contains(column)) Remove(column); column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending; Add(column); RefreshSort(false); }
+        /// <summary>Sorts the view by the first sorted column (the view sorts one column).</summary>
+        public void RefreshSort(bool regroup)
+        {
+            var grid = Band?.Layout?.Grid;
+            if (grid == null || Count == 0) return;
+            var c = this[0];
+            foreach (DataGridViewColumn vc in grid.View.Columns)
+                if ((string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName) == c.Key && grid.View.DataSource is IBindingList bl && bl.SupportsSorting)
+                { grid.View.Sort(vc, c.SortIndicator == SortIndicator.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending); break; }
+        }
+    }
+
+
+    public class RowLayout
+    {
+        public RowLayout() { }
+        public RowLayout(string key) { Key = key; }
+        public string Key { get; set; }
+        public RowLayoutStyle RowLayoutStyle { get; set; }
+        public List<RowLayoutColumnInfo> ColumnInfos { get; } = new List<RowLayoutColumnInfo>();
+    }
+
+    public class ColumnsCollection : IEnumerable<UltraGridColumn>
+    {
+        private readonly List<UltraGridColumn> columns = new List<UltraGridColumn>();
+        internal ColumnsCollection(UltraGridBand band) { Band = band; }
+        public UltraGridBand Band { get; }
+        public int Count { get { return columns.Count; } }
+        public UltraGridColumn this[int index] { get { return columns[index]; } }
+        public UltraGridColumn this[string key] { get { var c = columns.FirstOrDefault(x => x.Key == key); if (c == null) throw new ArgumentException("Key not found: " + key, nameof(key)); return c; } }
+        public UltraGridColumn Add(string key) { return Add(new UltraGridColumn(key)); }
+        public UltraGridColumn Add(string key, string caption) { var c = Add(key); c.Header.Caption = caption; return c; }
+        public UltraGridColumn Insert(int index, string key) { var c = new UltraGridColumn(key) { Band = Band }; columns.Insert(index, c); for (int i = 0; i < columns.Count; i++) columns[i].Index = i; if (c.Header.VisiblePosition < 0) c.Header.VisiblePosition = index; return c; }
+        public UltraGridColumn Add(UltraGridColumn c)
+        {
+            c.Band = Band;
+            c.Index = columns.Count;
+            if (c.Header.VisiblePosition < 0) c.Header.VisiblePosition = columns.Count;
+            columns.Add(c);
+            return c;
+        }
+        public void AddRange(object[] columns) { foreach (UltraGridColumn c in columns) if (!Exists(c.Key)) Add(c); }
+        public bool Exists(string key) { return columns.Any(c => c.Key == key); }
+        public bool Contains(object column) { return column is string s ? Exists(s) : columns.Contains(column as UltraGridColumn); }
+        public void Remove(object column) { columns.Remove(column is string s ? this[s] : (UltraGridColumn)column); }
+        public void Clear() { columns.Clear(); }
+        public void CopyTo(UltraGridColumn[] array, int index) { columns.CopyTo(array, index); }
+        public IEnumerator<UltraGridColumn> GetEnumerator() { return columns.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class UltraGridColumn
+    {
+        public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
+        public UltraGridColumn(string key, int visiblePosition) : this(key) { Header.VisiblePosition = visiblePosition; }
+        public UltraGridColumn(string key, int visiblePosition, object valueList, int sortPosition, SortIndicator sortIndicator, bool hidden) : this(key, visiblePosition) { ValueList = valueList; SortIndicator = sortIndicator; Hidden = hidden; }
+        public UltraGridLayout Layout { get { return Band?.Layout; } }
+        public object Tag { get; set; }
+        public DefaultableBoolean AllowGroupBy { get; set; }
+        public DefaultableBoolean AllowRowFiltering { get; set; }
+        public CellClickAction CellClickAction { get; set; }
+        public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
+        public DefaultableBoolean HiddenWhenGroupBy { get; set; }
+        public bool IsGroupByColumn { get { return false; } }
+        public bool TabStop { get; set; } = true;
+        public string Formula { get; set; }
+        public IGroupByEvaluator GroupByEvaluator { get; set; }
+        public Size CellSizeResolved { get { return new Size(Width > 0 ? Width : 100, 20); } }
+        public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader) { int w = includeHeader ? TextRenderer.MeasureText(Header.Caption ?? Key, SystemFonts.DefaultFont).Width : 0; var rows = Band?.Layout?.Grid.Rows; if (rows != null) foreach (var r in rows) w = Math.Max(w, TextRenderer.MeasureText(r.Cells[Key].Text, SystemFonts.DefaultFont).Width); return w + 8; }
+        public string Key { get; set; }
+        public int Index { get; internal set; }
+        public UltraGridBand Band { get; internal set; }
+        public ColumnHeader Header { get; }
+        public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo(RowLayoutColumnInfoContext.Column);
+        public bool Hidden { get; set; }
+        public int Width { get; set; }
+        public int MinWidth { get; set; }
+        public int MaxWidth { get; set; }
+        public bool LockedWidth { get; set; }
+        public Activation CellActivation { get; set; }
+        public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
+        public ColumnStyle Style { get; set; }
+        public Type DataType { get; set; }
+        internal PropertyDescriptor PropertyDescriptor { get; set; }
+        public string Format { get; set; }
+        public AppearanceBase CellAppearance { get; set; } = new Appearance();
+        public ColumnAutoSizeMode AutoSizeMode { get; set; }
+        public object ValueList { get; set; }
+        public SortIndicator SortIndicator { get; set; }
+        public DefaultableBoolean CellMultiLine { get; set; }
+        public Nullable Nullable { get; set; }
+        public int VisiblePosition { get { return Header.VisiblePosition; } set { Header.VisiblePosition = value; } }
+        public void PerformAutoResize() { }
+        public void PerformAutoResize(PerformAutoSizeType type) { }
+    }
+
+    public class HeaderBase
+    {
+        public string Caption { get; set; }
+        public int VisiblePosition { get; set; } = -1;
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public int Height { get; set; }
+        public bool Enabled { get; set; } = true;
+        public string ToolTipText { get; set; }
+        public bool Fixed { get; set; }
+    }
+    public class ColumnHeader : HeaderBase
+    {
+        internal ColumnHeader(UltraGridColumn column) { Column = column; }
+        public UltraGridColumn Column { get; }
+    }
+
+    public class RowLayoutColumnInfo
+    {
+        public RowLayoutColumnInfo(RowLayoutColumnInfoContext context) { }
+        public RowLayoutColumnInfo(RowLayoutColumnInfoContext context, string key, int groupIndex, DefaultableBoolean hidden) { Key = key; }
+        public string Key { get; }
+        public int OriginX { get; set; } = -1;
+        public int OriginY { get; set; } = -1;
+        public int SpanX { get; set; } = 2;
+        public int SpanY { get; set; } = 2;
+        public int OriginXResolved { get { return OriginX; } }
+    }
+
+    public class SummarySettingsCollection : List<SummarySettings>
+    {
+        public SummarySettings Add(string key, SummaryType type, UltraGridColumn column) { var s = new SummarySettings { Key = key, SummaryType = type }; Add(s); return s; }
+        public bool Exists(string key) { return Exists(s => s.Key == key); }
+        public int IndexOf(string key) { return FindIndex(s => s.Key == key); }
+    }
+    public class SummarySettings
+    {
+        public string Key { get; set; }
+        public SummaryType SummaryType { get; set; }
+        public string DisplayFormat { get; set; }
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public SummaryDisplayAreas SummaryDisplayArea { get; set; }
+    }
+
+    public class RowsCollection : List<UltraGridRow>
+    {
+        public UltraGridRow[] All { get { return ToArray(); } }
+        public UltraGridRow GetRowWithListIndex(int listIndex) { return Find(r => r.ListIndex == listIndex); }
+        public void Refresh(RefreshRow action)
+        {
+            var grid = Count > 0 ? this[0].Grid : null;
+            if (grid == null) return;
+            if (action == RefreshRow.ReloadData) { var cm = grid.DataSource != null && grid.BindingContext != null ? grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager : null; cm?.Refresh(); grid.BuildRows(); }
+            else grid.View.Refresh();
+        }
+        public void Refresh(RefreshRow action, bool recursive) { Refresh(action); }
+        public void ExpandAll(bool recursive) { ForEach(r => r.Expanded = true); }
+        public void CollapseAll(bool recursive) { ForEach(r => r.Expanded = false); }
+    }
+
+    public class SelectedUltraGridRows
+    {
+        public SelectedRowsCollection Rows { get; } = new SelectedRowsCollection();
+        public List<UltraGridCell> Cells { get; } = new List<UltraGridCell>();
+        public List<UltraGridColumn> Columns { get; } = new List<UltraGridColumn>();
+    }
+    public class SelectedRowsCollection : List<UltraGridRow>
+    {
+        public UltraGridRow[] All { get { return ToArray(); } }
+    }
+
+    /// <summary>One row of the bound list.</summary>
+    public class UltraGridRow
+    {
+        private bool hidden;
+        internal UltraGridRow(UltraGridBase grid, UltraGridBand band, int index, object listObject)
+        {
+            Grid = grid; Band = band; Index = index; ListIndex = index; ListObject = listObject;
+            Cells = new CellsCollection(this);
+            Appearance.PropertyChangedHook = () => Grid.ApplyRow(this);
+        }
+        internal UltraGridRow() { Cells = new CellsCollection(this); }
+        internal UltraGridBase Grid { get; }
+        public UltraGridBand Band { get; }
+        public int Index { get; }
+        public int ListIndex { get; }
+        public object ListObject { get; }
+        public CellsCollection Cells { get; }
+        public RowAppearance Appearance { get; } = new RowAppearance();
+        public AppearanceBase CellAppearance { get; set; } = new Appearance();
+        public string Description { get; set; }
+        public bool Hidden { get { return hidden; } set { hidden = value; Grid?.ApplyRow(this); } }
+        public bool Expanded { get; set; }
+        public bool Selected
+        {
+            get { return Grid != null && Index < Grid.View.Rows.Count && Grid.View.Rows[Index].Selected; }
+            set { if (Grid != null && Index < Grid.View.Rows.Count) Grid.View.Rows[Index].Selected = value; }
+        }
+        public bool Activated { get { return Grid != null && Grid.ActiveRow == this; } }
+        public int Height { get { return Grid != null && Index < Grid.View.Rows.Count ? Grid.View.Rows[Index].Height : 0; } set { if (Grid != null && Index < Grid.View.Rows.Count) Grid.View.Rows[Index].Height = value; } }
+        public virtual bool IsGroupByRow { get { return false; } }
+        public UltraGridRow ParentRow { get { return null; } }
+        public void ExpandAll() { Expanded = true; }
+        public void CollapseAll() { Expanded = false; }
+        public void Activate() { if (Grid != null) Grid.ActiveRow = this; }
+        public void Refresh() { Grid?.View.InvalidateRow(Index); }
+        public void Refresh(RefreshRow action) { Refresh(); }
+        public bool Update() { Grid?.UpdateData(); return true; }
+        public bool Delete() { return Delete(true); }
+        public bool Delete(bool displayPrompt)
+        {
+            if (Grid?.DataSource == null) return false;
+            var list = ((CurrencyManager)Grid.BindingContext[Grid.DataSource, Grid.DataMember]).List;
+            list.RemoveAt(ListIndex);
+            return true;
+        }
+        public UIElement GetUIElement() { return new RowUIElement { Row = this, Control = Grid }; }
+    }
+
+    public class RowAppearance : Appearance
+    {
+        internal Action PropertyChangedHook;
+        public new Color BackColor { get { return base.BackColor; } set { base.BackColor = value; PropertyChangedHook?.Invoke(); } }
+        public new Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; PropertyChangedHook?.Invoke(); } }
+    }
+
+    /// <summary>A group-by row (the stand-in groups nothing; it exists for the callers' type tests).</summary>
+    public class UltraGridGroupByRow : UltraGridRow
+    {
+        public override bool IsGroupByRow { get { return true; } }
+        public object Value { get; set; }
+        public UltraGridColumn Column { get; set; }
+        public RowsCollection Rows { get; } = new RowsCollection();
+    }
+
+    public class CellsCollection : IEnumerable<UltraGridCell>
+    {
+        private readonly UltraGridRow row;
+        private readonly Dictionary<string, UltraGridCell> cells = new Dictionary<string, UltraGridCell>();
+        internal CellsCollection(UltraGridRow row) { this.row = row; }
+        public int Count { get { return row.Band == null ? 0 : row.Band.Columns.Count; } }
+        public UltraGridCell this[string key]
+        {
+            get
+            {
+                UltraGridCell c;
+                if (!cells.TryGetValue(key, out c)) { c = new UltraGridCell(row, row.Band.Columns[key]); cells[key] = c; }
+                return c;
+            }
+        }
+        public UltraGridCell this[int index] { get { return this[row.Band.Columns[index].Key]; } }
+        public UltraGridCell this[UltraGridColumn column] { get { return this[column.Key]; } }
+        public bool Exists(string key) { return row.Band != null && row.Band.Columns.Exists(key); }
+        public bool Contains(object cell) { return cell is string s ? Exists(s) : cells.ContainsValue(cell as UltraGridCell); }
+        public IEnumerator<UltraGridCell> GetEnumerator() { if (row.Band == null) yield break; foreach (var c in row.Band.Columns) yield return this[c.Key]; }
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    /// <summary>A cell: reads and writes the column's property of the row's list object.</summary>
+    public class UltraGridCell
+    {
+        private object unboundValue;
+        internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
+        public UltraGridRow Row { get; }
+        public UltraGridColumn Column { get; }
+        public UltraGridBand Band { get { return Row.Band; } }
+        public object Value
+        {
+            get { var pd = Column.PropertyDescriptor; return pd != null && Row.ListObject != null ? pd.GetValue(Row.ListObject) : unboundValue; }
+            set
+            {
+                var pd = Column.PropertyDescriptor;
+                if (pd != null && Row.ListObject != null && !pd.IsReadOnly) pd.SetValue(Row.ListObject, value); else unboundValue = value;
+                Row.Refresh();
+            }
+        }
+        public string Text { get { return Value == null || Value == DBNull.Value ? "" : (Value is IFormattable f && !string.IsNullOrEmpty(Column.Format) ? f.ToString(Column.Format, null) : Value.ToString()); } }
+        public AppearanceBase Appearance { get; set; } = new Appearance();
+        public Activation Activation { get; set; }
+        public object Tag { get; set; }
+        public string ToolTipText { get; set; }
+        public object ValueList { get; set; }
+        public ColumnStyle Style { get; set; }
+        public bool Selected { get; set; }
+        public bool Hidden { get; set; }
+        public bool IsInEditMode { get { return false; } }
+        public void Activate() { if (Row.Grid != null) Row.Grid.ActiveCell = this; }
+        public void Refresh() { Row.Refresh(); }
+        public UIElement GetUIElement() { return new CellUIElement { Cell = this, Control = Row.Grid }; }
+        public void SetValue(object value, bool storeInUndoStatck) { Value = value; }
+    }
+
+    // ---- events ----
+    public class InitializeLayoutEventArgs : EventArgs { public InitializeLayoutEventArgs(UltraGridLayout layout) { Layout = layout; } public UltraGridLayout Layout { get; } }
+    public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
+    public class InitializeRowEventArgs : EventArgs { public InitializeRowEventArgs(UltraGridRow row, bool reInitialize) { Row = row; } public UltraGridRow Row { get; } }
+    public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
+    public class InitializeGroupByRowEventArgs : EventArgs { public InitializeGroupByRowEventArgs(UltraGridGroupByRow row) { Row = row; } public UltraGridGroupByRow Row { get; } }
+    public delegate void InitializeGroupByRowEventHandler(object sender, InitializeGroupByRowEventArgs e);
+    public class CellEventArgs : EventArgs { public CellEventArgs(UltraGridCell cell) { Cell = cell; } public UltraGridCell Cell { get; } }
+    public delegate void CellEventHandler(object sender, CellEventArgs e);
+    public class ClickCellEventArgs : CellEventArgs { public ClickCellEventArgs(UltraGridCell cell) : base(cell) { } }
+    public delegate void ClickCellEventHandler(object sender, ClickCellEventArgs e);
+    public enum RowArea { Unknown, Cell, RowSelector, RowPreview }
+    public class DoubleClickRowEventArgs : EventArgs { public DoubleClickRowEventArgs(UltraGridRow row, RowArea area) { Row = row; RowArea = area; } public UltraGridRow Row { get; } public RowArea RowArea { get; } }
+    public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
+    public class AfterSelectChangeEventArgs : EventArgs { public AfterSelectChangeEventArgs(Type type) { Type = type; } public Type Type { get; } }
+    public class BeforeRowsDeletedEventArgs : CancelEventArgs
+    {
+        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
+        public UltraGridRow[] Rows { get; }
+        public bool DisplayPromptMsg { get; set; }
+    }
+    public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
+
+    /// <summary>The grid's texts that callers may replace (the filter dialog, the group-by box, ...).</summary>
+    public static class Resources
+    {
+        public static ResourceCustomizer Customizer { get; } = new ResourceCustomizer();
+    }
+    public class ResourceCustomizer
+    {
+        private readonly Dictionary<string, string> strings = new Dictionary<string, string>();
+        public void SetCustomizedString(string name, string value) { strings[name] = value; }
+    }
+
+    public enum ColumnChooserStyle { Default, AllColumnsInSingleList, AllColumnsWithCategory, TreeView }
+    /// <summary>The column chooser: a ListBox of the band's columns; checking shows a column.</summary>
+    public class UltraGridColumnChooser : CheckedListBox
+    {
+        private UltraGridBand band;
+        public ColumnChooserStyle Style { get; set; }
+        public UltraGridBand CurrentBand
+        {
+            get { return band; }
+            set
+            {
+                band = value;
+                Items.Clear();
+                if (band != null) foreach (var c in band.Columns) Items.Add(c.Header.Caption ?? c.Key, !c.Hidden);
+            }
+        }
+        protected override void OnItemCheck(ItemCheckEventArgs ice)
+        {
+            base.OnItemCheck(ice);
+            if (band == null || ice.Index >= band.Columns.Count) return;
+            band.Columns[ice.Index].Hidden = ice.NewValue != CheckState.Checked;
+            band.Layout?.Grid.ApplyColumns(band);
+        }
+    }
+    public class ColumnChooserDialog : Form
+    {
+        public ColumnChooserDialog() { ColumnChooserControl.Dock = DockStyle.Fill; Controls.Add(ColumnChooserControl); }
+        public UltraGridColumnChooser ColumnChooserControl { get; } = new UltraGridColumnChooser();
+    }
+    public class BeforeColumnChooserDisplayedEventArgs : CancelEventArgs
+    {
+        public BeforeColumnChooserDisplayedEventArgs(ColumnChooserDialog dialog) { Dialog = dialog; }
+        public ColumnChooserDialog Dialog { get; }
+    }
+
+    /// <summary>Compares group-by values (the callers implement it).</summary>
+    public interface IGroupByEvaluator
+    {
+        object GetGroupByValue(UltraGridGroupByRow groupByRow, UltraGridRow row);
+        bool DoesGroupContainRow(UltraGridGroupByRow groupByRow, UltraGridRow row);
+    }
+}

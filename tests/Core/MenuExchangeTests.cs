@@ -1,0 +1,81 @@
+using System.IO;
+using System.Linq;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
+using BrivoNor.BelmeVioCore.XmlExchange;
+using BrivoNor.Tests.Common;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.Core
+{
+    /// <summary>033: a menu exported as XML and imported into an empty database.</summary>
+    [TestFixture]
+    public class MenuExchangeTests : CoreSetUp
+    {
+        private static CfgMenuNodeEntity node(string title, int sequence, CfgMenuActionEntity action)
+        {
+            CfgMenuNodeEntity n = new CfgMenuNodeEntity();
+            n.Title = title;
+            n.SequenceNumber = sequence;
+            n.IsActive = true;
+            n.CfgMenuActionObj = action;
+            return n;
+        }
+
+        private static CfgMenuActionEntity action(string title, string parameter)
+        {
+            CfgMenuActionEntity a = new CfgMenuActionEntity();
+            a.ActionName = "ShowForm";
+            a.Parameter = parameter;
+            a.Title = title;
+            a.Save();
+            return a;
+        }
+
+        /// <summary>"parent/child: action title, action name, parameter" for every node.</summary>
+        private static string[] menu()
+        {
+            CfgMenuNodeDAC.Instance.ReloadCachedObjects = true;
+            try
+            {
+                return CfgMenuNodeDAC.Instance.FindAll().Select(n =>
+                    (n.CfgMenuNodeObj == null ? "" : n.CfgMenuNodeObj.Title) + "/" + n.Title + ": " +
+                    (n.CfgMenuActionObj == null ? "-" : n.CfgMenuActionObj.Title + ", " + n.CfgMenuActionObj.ActionName + ", " + n.CfgMenuActionObj.Parameter))
+                    .OrderBy(s => s).ToArray();
+            }
+            finally
+            {
+                CfgMenuNodeDAC.Instance.ReloadCachedObjects = false;
+            }
+        }
+
+        [Test]
+        public void ExportedMenuImportsIntoAnEmptyDatabaseWithTheSameNodesAndActions()
+        {
+            Assert.IsTrue(UserRightsManager.Instance.Login("admin", "admin123"));
+            CfgMenuNodeEntity root = node("Verwaltung", 0, null);
+            root.AddToCfgMenuNodeLstObj(node("Benutzer", 0, action("Benutzer verwalten", "CfgUserEntity")));
+            root.AddToCfgMenuNodeLstObj(node("Gruppen", 1, action("Gruppen verwalten", "CfgGroupEntity")));
+            root.Save();
+            string[] exported = menu();
+            Assert.AreEqual(3, exported.Length);
+            string file = Path.Combine(CoreSetUp.Db.Folder, "menu.xml");
+            ExchangeFacade.Instance.Serialize(CfgMenuNodeDAC.Instance.FindAll(), file);
+
+            TestDatabase empty = CoreDatabase.Create();
+            try
+            {
+                Assert.IsTrue(UserRightsManager.Instance.Login("admin", "admin123"));
+                Assert.AreEqual(0, menu().Length);
+                ExchangeFacade.Instance.DeserializeMenuNodesAndSave(file);
+                CollectionAssert.AreEqual(exported, menu());
+            }
+            finally
+            {
+                CoreDatabase.Drop(empty);
+                CoreDatabase.Use(CoreSetUp.Db);
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.Datenbank;
+using BrivoNor.Tests.Common;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.Core
+{
+    /// <summary>
+    /// Saving refreshes the CfgTableDefinition of the type and of its persisted base type; a base
+    /// type without a definition gets one (a fresh database of a part that has none seeded).
+    /// </summary>
+    [TestFixture]
+    public class TableDefinitionTests : CoreSetUp
+    {
+        [Test]
+        public void SavingASubtypeCreatesTheMissingDefinitionOfItsBaseType()
+        {
+            TestDatabase db = new TestDatabase().MakeGlobal();
+            try
+            {
+                db.Environment.DbNameGenerator = new BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators.CETableNameGenerator();
+                InitializeDAC.ConnectToDbAndCreateDbSchemaIfNotExists();
+                GlobalDBEnvironment.Instance.Database.ExecuteNonQuery("DELETE FROM [Core.CfgTableDefinition] WHERE Name = 'Core.GFLayoutStorage'");
+                CoreDatabase.Use(db);
+
+                GFDefaultLayoutStorageEntity layout = new GFDefaultLayoutStorageEntity();
+                layout.Name = "Standard";
+                layout.Save();
+
+                Assert.AreEqual(1, CfgTableDefinitionDAC.Instance.FindByEntityName("GFLayoutStorageEntity").Count);
+            }
+            finally
+            {
+                CoreDatabase.Drop(db);
+                CoreDatabase.Use(CoreSetUp.Db);
+            }
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Threading;
+using BrivoNor.MLD.DriverManager;
+using NUnit.Framework;
+using ObraNex.MLD.DriverBase;
+using ObraNex.MLD.DriverBase.Exceptions;
+using ObraNex.MLD.DriverBase.Tools;
+
+namespace BrivoNor.Tests.Drivers
+{
+    /// <summary>
+    /// The MLD measuring chain as the program builds it: a device XML read by DriverManagerFacade
+    /// (driver libraries by file name, algorithms by type name), replayed recordings.
+    /// </summary>
+    [TestFixture]
+    public class DriverChainTests
+    {
+        private static string TestDir
+        {
+            get { return TestContext.CurrentContext.TestDirectory; }
+        }
+
+        [TearDown]
+        public void StopChain()
+        {
+            DriverManagerFacade.Instance.ShutDown();
+        }
+
+        /// <summary>
+        /// The shipped demo device (MldDemoDevice.xml with Demodaten.dat: a person of 75 kg,
+        /// 735.75 N) gives that body weight, started as the program starts it.
+        /// </summary>
+        [Test]
+        public void DemoDeviceGivesBodyWeightOfRecording()
+        {
+            DriverManagerFacade dm = DriverManagerFacade.Instance;
+            dm.LoadFromXML(Path.Combine(TestDir, "MldDemoDevice.xml"));
+            ManualResetEvent measured = new ManualResetEvent(false);
+            dm.Gewichtmess.Measured += (s, e) => measured.Set();
+
+            dm.Gewichtmess.DoStart();
+
+            Assert.IsTrue(measured.WaitOne(5000), "no body weight measured");
+            Assert.IsTrue(dm.Gewichtmess.GewichtMessResult.Done);
+            Assert.AreEqual(735.75, dm.Gewichtmess.GewichtMessResult.Weight, 2.0);
+        }
+
+        /// <summary>
+        /// A recording of 800 N standing with two jumps of known take-off and landing:
+        /// take-off at 3.3 s, landing at 3.75 s; take-off at 4.3 s, landing at 4.7 s.
+        /// The jump algorithm finds the first, and after a restart the second.
+        /// </summary>
+        [Test]
+        public void JumpAlgorithmFindsTakeOffAndLanding()
+        {
+            string file = writeRecording(new double[][]
+            {
+                // start (s), end (s), total force (N)
+                new double[] { 0.0, 3.0, 800 },
+                new double[] { 3.0, 3.3, 1600 },   // push
+                new double[] { 3.3, 3.75, 0 },     // flight 0.45 s
+                new double[] { 3.75, 3.85, 1100 }, // landing
+                new double[] { 3.85, 4.0, 800 },
+                new double[] { 4.0, 4.3, 1600 },
+                new double[] { 4.3, 4.7, 0 },      // flight 0.4 s
+                new double[] { 4.7, 4.8, 1100 },
+                new double[] { 4.8, 7.0, 800 },
+            });
+            DriverManagerFacade dm = DriverManagerFacade.Instance;
+            dm.LoadFromXMLString(
+                "<Device><Library Path=\"ObraNex.MLD.DriverBase.dll\" /><Library Path=\"ObraNex.MLD.DemoDriver.dll\" />" +
+                "<Configuration><ReadDemoData DemoFileName=\"" + file + "\">" +
+                "<BasicSignalConditioner DefaultAmpSetting=\"1\" DefaultOffsetSetting=\"0\" UseFilter=\"true\">" +
+                "<JumpAlgorithm Vpload=\"800\" Weight=\"800\" />" +
+                "</BasicSignalConditioner></ReadDemoData></Configuration></Device>");
+            AutoResetEvent jumped = new AutoResetEvent(false);
+            dm.JumpAlgorithm.Jumped += (s, e) => jumped.Set();
+
+            Assert.IsTrue(jumped.WaitOne(6000), "first jump not found");
+            var marker = dm.JumpAlgorithm.TimeResultMarker;
+            Assert.AreEqual(450, marker.landed - marker.jumped, 2, "flight of the first jump (samples)");
+            Assert.AreEqual(3.3, marker.JumpedTime, 0.1, "take-off of the first jump (s)");
+
+            dm.JumpAlgorithm.DoStart();
+            Assert.IsTrue(jumped.WaitOne(4000), "second jump not found");
+            marker = dm.JumpAlgorithm.TimeResultMarker;
+            Assert.AreEqual(400, marker.landed - marker.jumped, 2, "flight of the second jump (samples)");
+        }
+
+        [Test]
+        public void DeviceXmlWithMissingLibraryFails()
+        {
+            Assert.Throws<FileNotFoundException>(() => DriverManagerFacade.Instance.LoadFromXMLString(
+                "<Device><Library Path=\"ObraNex.MLD.NoSuchDriver.dll\" />" +
+                "<Configuration><BasicSignalConditioner /></Configuration></Device>"));
+        }
+
+        /// <summary>
+        /// The plate device (MldPlateDevice.xml) finds the NI device but gets no samples: the
+        /// driver's thread reports a DoWorkException whose inner exception comes from
+        /// "NationalInstruments.DAQmx", which is what the program tells a lost plate by.
+        /// </summary>
+        [Test]
+        public void PlateWithoutSamplesReportsDaqError()
+        {
+            Exception reported = null;
+            ManualResetEvent seen = new ManualResetEvent(false);
+            EventHandler<ExceptionEventArgs> handler = (s, e) =>
+            {
+                DoWorkException dwe = e.ThrownException as DoWorkException;
+                if (dwe != null)
+                    dwe.ContinueRunning = false;
+                reported = e.ThrownException;
+                seen.Set();
+            };
+            GlobalExceptionHandler.GlobalException += handler;
+            try
+            {
+                DriverManagerFacade.Instance.LoadFromXML(Path.Combine(TestDir, "MldPlateDevice.xml"));
+
+                Assert.IsTrue(seen.WaitOne(5000), "no error reported");
+                Assert.IsInstanceOf<DoWorkException>(reported);
+                Assert.AreEqual("NationalInstruments.DAQmx", reported.InnerException.Source);
+            }
+            finally
+            {
+                GlobalExceptionHandler.GlobalException -= handler;
+            }
+        }
+
+        /// <summary>
+        /// Writes a 4-channel, 1000 Hz RawDataFile whose channels share the given total force.
+        /// </summary>
+        private static string writeRecording(double[][] segments)
+        {
+            int n = (int)Math.Round(segments[segments.Length - 1][1] * 1000);
+            double[][] data = new double[4][];
+            for (int c = 0; c < 4; c++)
+                data[c] = new double[n];
+            foreach (double[] seg in segments)
+                for (int i = (int)Math.Round(seg[0] * 1000); i < (int)Math.Round(seg[1] * 1000); i++)
+                    for (int c = 0; c < 4; c++)
+                        data[c][i] = seg[2] / 4;
+            string file = Path.Combine(Path.GetTempPath(), "mld_jumps_" + Guid.NewGuid().ToString("N") + ".dat");
+            using (FileStream fs = new FileStream(file, FileMode.Create))
+                new RawDataFile(fs).WriteAll(new int[] { 1, 1, 1, 1 }, new double[] { 1000, 1000, 1000, 1000 }, data, new byte[] { 1, 1, 1, 1 });
+            return file;
+        }
+    }
+}

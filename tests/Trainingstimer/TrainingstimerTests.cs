@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
+using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
+using BrivoNor.Tests.Common;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using NUnit.Framework;
+using CoreInitializeDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
+using TrtInitializeDAC = BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC;
+
+namespace BrivoNor.Tests.Trainingstimer
+{
+    /// <summary>
+    /// The Trainingstimer data model on a fresh database made from the BelmeVioCore and Trt schema
+    /// scripts, as the programs create theirs.
+    /// </summary>
+    [TestFixture]
+    public class TrainingstimerTests
+    {
+        private static TestDatabase _db;
+
+        [OneTimeSetUp]
+        public void CreateDatabase()
+        {
+            _db = new TestDatabase().MakeGlobal();
+            _db.Environment.DbNameGenerator = new CETableNameGenerator();
+            _db.Environment.CreateDbSchemaIfNotExists(CoreInitializeDAC.DbSchemaScript + "\n@DELIMITER@\n" + TrtInitializeDAC.DbSchemaScript, "@DELIMITER@");
+            CoreInitializeDAC.DoInitialisation();
+            TrtInitializeDAC.DoInitialisation();
+            Assert.IsTrue(UserRightsManager.Instance.Login("admin"), "the seeded user logs in");
+        }
+
+        [OneTimeTearDown]
+        public void DropDatabase()
+        {
+            _db.Environment.Database.CloseConnection();
+            _db.Dispose();
+        }
+
+        private static PersonEntity newPersonInNewSubGroup(string lastName, out SubGroupEntity subGroup)
+        {
+            GroupEntity group = new GroupEntity();
+            group.Name = "Kader " + lastName;
+            group.Save();
+
+            subGroup = new SubGroupEntity();
+            subGroup.GroupID = group.GroupID;
+            subGroup.Name = "Junioren " + lastName;
+            subGroup.Save();
+
+            PersonEntity person = new PersonEntity();
+            person.LastName = lastName;
+            person.FirstName = "Anna";
+            person.AddToPersonSubGroupLstObj(new PersonSubGroupEntity()).SubGroupID = subGroup.SubGroupID;
+            person.Save();
+            return person;
+        }
+
+        [Test]
+        public void PersonWithGroupAndSubGroupIsSavedAndFound()
+        {
+            SubGroupEntity subGroup;
+            PersonEntity person = newPersonInNewSubGroup("Huber", out subGroup);
+
+            PersonEntity found = PersonDAC.Instance.FindByName("Anna", "Huber");
+            Assert.IsNotNull(found);
+            Assert.AreEqual(person.PersonID, found.PersonID);
+            Assert.AreEqual(CalendarResourceTypes.Person, found.CalendarResourceType);
+            CollectionAssert.Contains(PersonDAC.Instance.FindPersonsInSubGroup(subGroup.SubGroupID).Select(p => p.PersonID), person.PersonID);
+            Assert.AreEqual(subGroup.GroupID, found.PersonSubGroupLstObj.Single().SubGroupObj.GroupID);
+        }
+
+        [Test]
+        public void NameSearchWithTwoMatchesIsNotUnique()
+        {
+            SubGroupEntity subGroup;
+            newPersonInNewSubGroup("Gruber", out subGroup);
+            newPersonInNewSubGroup("Gruber", out subGroup);
+
+            Assert.Throws<PersonNotUniqueException>(() => PersonDAC.Instance.FindByName("Anna", "Gruber"));
+            Assert.IsNull(PersonDAC.Instance.FindByName("Anna", "Niemand"));
+        }
+
+        [Test]
+        public void TrainingModulePlannedForAPersonLandsInThatWeeksSummary()
+        {
+            SubGroupEntity subGroup;
+            PersonEntity person = newPersonInNewSubGroup("Moser", out subGroup);
+            DateTime monday = new DateTime(2024, 3, 4);
+
+            TrainingModuleEntity module = new TrainingModuleEntity();
+            module.CategoryID = TrtConstants.Categories.ENDURANCE_CATEGORIES;
+            module.Name = "Dauerlauf";
+            module.Save();
+
+            TrainingModuleAppointmentEntity appointment = new TrainingModuleAppointmentEntity();
+            appointment.TrainingModuleID = module.TrainingModuleID;
+            appointment.CalendarResourceID = person.PersonID;
+            appointment.TrainingModuleStateID = (int)BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums.TrainingModuleStateEnum.Planned;
+            appointment.StartDate = monday.AddDays(2).AddHours(17);
+            appointment.EndDate = appointment.StartDate.AddHours(1);
+            appointment.Save();
+
+            List<TrainingModuleAppointmentEntity> appointments =
+                TrainingModuleAppointmentDAC.Instance.FindByCalendarResourceID(person, monday, monday.AddDays(14));
+            Assert.AreEqual(1, appointments.Count);
+
+            List<WeekSummary> weeks = WeekSummaryDAC.Instance.GetWeekSummaryList(person, _db.Environment.Database, appointments,
+                new List<CalendarResourceWellBeingEntity>(), monday, monday.AddDays(14), new MajorFormConfiguration());
+
+            Assert.AreEqual(2, weeks.Count);
+            Assert.IsTrue(weeks[0].CategoryValueUnitLst.Keys.Any(c => c.CategoryID == TrtConstants.Categories.ENDURANCE_CATEGORIES));
+            Assert.AreEqual(0, weeks[1].CategoryValueUnitLst.Count);
+        }
+
+        [Test]
+        public void UserTypeFollowsTheUsersGroup()
+        {
+            CfgUserEntity user = new CfgUserEntity();
+            Assert.IsNotNull(CfgGroupDAC.Instance.FindByCfgGroupID(TrtConstants.CfgGroup.CFGGROUP_TRAINER_GUID), "seeded group");
+
+            user.PrimaryCoreCfgGroupID = TrtConstants.CfgGroup.CFGGROUP_TRAINER_GUID;
+            Assert.AreEqual(EUserType.Trainer, TrtUserRightsManager.Instance.GetUserType(user));
+            user.PrimaryCoreCfgGroupID = TrtConstants.CfgGroup.CFGGROUP_ATHLET_GUID;
+            Assert.AreEqual(EUserType.Athlete, TrtUserRightsManager.Instance.GetUserType(user));
+            user.PrimaryCoreCfgGroupID = Guid.NewGuid();
+            Assert.AreEqual(EUserType.Admin, TrtUserRightsManager.Instance.GetUserType(user));
+        }
+
+        [Test]
+        public void CategoryNamesTheAssemblyOfItsModule()
+        {
+            CategoryEntity endurance = CategoryDAC.Instance.FindByCategoryID(TrtConstants.Categories.ENDURANCE_CATEGORIES);
+            Assert.AreEqual("BrivoNor.Trainingstimer.EnduranceTrainingUI", endurance.AssemblyName);
+            Assert.AreEqual(EAssemblyType.Endurance, TrtConstants.Category.GetAssemblyType(endurance.CategoryID));
+            Assert.AreEqual(EAssemblyType.Skijumping, TrtConstants.Category.GetAssemblyType(TrtConstants.Categories.SKIJUMPING_CATEGORIES));
+            Assert.AreEqual(EAssemblyType.Unknown, TrtConstants.Category.GetAssemblyType(Guid.NewGuid()));
+        }
+    }
+}
