@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.ServiceModel;
+using System.Transactions;
 using BrivoNor.LicenceManager.BusinessObjects.Custom;
 using BrivoNor.Stubs.LicenceServer;
 using BrivoNor.Utils.Registrierung;
@@ -11,6 +12,14 @@ namespace BrivoNor.Tests.Licence
     [TestFixture]
     public class ActivationTests
     {
+        /// <summary>Mono's WCF (transaction flow of WSHttpBinding) leaves its own transaction as the ambient
+        /// one of the thread that opened host and client; later tests' connections would enlist in it.</summary>
+        [TearDown]
+        public void DropAmbientTransaction()
+        {
+            Transaction.Current = null;
+        }
+
         [Test]
         public void OnlineActivationIsRefusedByTheLicenceServer()
         {
