@@ -61,24 +61,24 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.gridPanel, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.hSplitter, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.toolbarPanel, global::BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new global::System.Drawing.Size(692, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.subtitleLabel, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.headerLabel, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -87,21 +87,21 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Location = new global::System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.editPanel, global::BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new global::System.Drawing.Size(692, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.statusLabel, global::BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new global::System.Drawing.Point(296, 54);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.headerPictureBox, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -173,13 +173,13 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = global::Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = global::Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = global::Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, global::BrivoNor.UIFramework.LockType.Default);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new global::System.Drawing.Point(12, 16);
-            this.lockProvider.SetLockType(nameLabel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(nameLabel, global::BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new global::System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 0;
@@ -189,7 +189,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             valueLabel.AutoSize = true;
             valueLabel.Location = new global::System.Drawing.Point(12, 48);
-            this.lockProvider.SetLockType(valueLabel, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(valueLabel, global::BrivoNor.UIFramework.LockType.Default);
             valueLabel.Name = "valueLabel";
             valueLabel.Size = new global::System.Drawing.Size(37, 13);
             valueLabel.TabIndex = 2;
@@ -205,7 +205,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | global::System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.dfsControlPropertyEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new global::System.Drawing.Point(59, 16);
-            this.lockProvider.SetLockType(this.nameTextBox, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.nameTextBox, global::BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new global::System.Drawing.Size(621, 20);
@@ -218,7 +218,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | global::System.Windows.Forms.AnchorStyles.Right)));
             this.valueTextBox.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.dfsControlPropertyEntityBindingSource, "Value", true));
             this.valueTextBox.Location = new global::System.Drawing.Point(59, 45);
-            this.lockProvider.SetLockType(this.valueTextBox, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.lockProvider.SetLockType(this.valueTextBox, global::BrivoNor.UIFramework.LockType.Default);
             this.valueTextBox.Multiline = true;
             this.valueTextBox.Name = "valueTextBox";
             this.valueTextBox.ReadOnly = true;
@@ -232,8 +232,8 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new global::System.Drawing.Size(692, 373);
-            this.FormType = global::BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.None;
-            this.lockProvider.SetLockType(this, global::BrivoNor.UIFramework.LockType.DesignTime);
+            this.FormType = global::BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.lockProvider.SetLockType(this, global::BrivoNor.UIFramework.LockType.Default);
             this.Name = "ControlPropertyForm";
             this.SecurityButtonVisible = true;
             this.Text = "ControlPropertyForm";

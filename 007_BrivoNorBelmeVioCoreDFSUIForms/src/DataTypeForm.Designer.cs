@@ -83,23 +83,23 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -115,20 +115,20 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.isPrimitiveCheckBox);
             this.editPanel.Controls.Add(this.nameLabel2);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(620, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -200,7 +200,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // dfsDataTypeEntityBindingSource
             // 
@@ -213,7 +213,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsDataTypeEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(76, 18);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(554, 20);
@@ -227,7 +227,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.nameLabel2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsDataTypeEntityBindingSource, "DotNetType.Name", true));
             this.nameLabel2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.nameLabel2.Location = new System.Drawing.Point(246, 44);
-            this.lockProvider.SetLockType(this.nameLabel2, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.nameLabel2, BrivoNor.UIFramework.LockType.Default);
             this.nameLabel2.Name = "nameLabel2";
             this.nameLabel2.Size = new System.Drawing.Size(384, 23);
             this.nameLabel2.TabIndex = 11;
@@ -247,7 +247,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.dataBoundCheckedListBox1.ListBindingSource = null;
             this.dataBoundCheckedListBox1.ListSourceDisplayMember = "Name";
             this.dataBoundCheckedListBox1.Location = new System.Drawing.Point(448, 163);
-            this.lockProvider.SetLockType(this.dataBoundCheckedListBox1, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.dataBoundCheckedListBox1, BrivoNor.UIFramework.LockType.Default);
             this.dataBoundCheckedListBox1.Name = "dataBoundCheckedListBox1";
             this.dataBoundCheckedListBox1.ShownObject = "OperatorObj";
             this.dataBoundCheckedListBox1.Size = new System.Drawing.Size(182, 379);
@@ -263,7 +263,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.controlPropertyBelmeVioEditBasicDataPopupControl.HeaderCaption = "Displaycontrol properties";
             this.controlPropertyBelmeVioEditBasicDataPopupControl.LstBindingSource = this.dfsControlPropertyLstObjBindingSource;
             this.controlPropertyBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(11, 147);
-            this.lockProvider.SetLockType(this.controlPropertyBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.controlPropertyBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.controlPropertyBelmeVioEditBasicDataPopupControl.Name = "controlPropertyBelmeVioEditBasicDataPopupControl";
             this.controlPropertyBelmeVioEditBasicDataPopupControl.ReadOnly = true;
             this.controlPropertyBelmeVioEditBasicDataPopupControl.Size = new System.Drawing.Size(418, 395);
@@ -281,7 +281,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dataBoundControlPropertyTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsDataTypeEntityBindingSource, "DataBoundControlProperty", true));
             this.dataBoundControlPropertyTextBox.Location = new System.Drawing.Point(180, 110);
-            this.lockProvider.SetLockType(this.dataBoundControlPropertyTextBox, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.dataBoundControlPropertyTextBox, BrivoNor.UIFramework.LockType.Default);
             this.dataBoundControlPropertyTextBox.Name = "dataBoundControlPropertyTextBox";
             this.dataBoundControlPropertyTextBox.ReadOnly = true;
             this.dataBoundControlPropertyTextBox.Size = new System.Drawing.Size(450, 20);
@@ -293,7 +293,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.controlClassNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsDataTypeEntityBindingSource, "ControlClassName", true));
             this.controlClassNameTextBox.Location = new System.Drawing.Point(180, 84);
-            this.lockProvider.SetLockType(this.controlClassNameTextBox, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.controlClassNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.controlClassNameTextBox.Name = "controlClassNameTextBox";
             this.controlClassNameTextBox.ReadOnly = true;
             this.controlClassNameTextBox.Size = new System.Drawing.Size(450, 20);
@@ -304,7 +304,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.isPrimitiveCheckBox.AutoSize = true;
             this.isPrimitiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.dfsDataTypeEntityBindingSource, "IsPrimitive", true));
             this.isPrimitiveCheckBox.Location = new System.Drawing.Point(11, 48);
-            this.lockProvider.SetLockType(this.isPrimitiveCheckBox, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this.isPrimitiveCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isPrimitiveCheckBox.Name = "isPrimitiveCheckBox";
             this.isPrimitiveCheckBox.Size = new System.Drawing.Size(76, 17);
             this.isPrimitiveCheckBox.TabIndex = 1;
@@ -315,7 +315,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             label2.AutoSize = true;
             label2.Location = new System.Drawing.Point(534, 147);
-            this.lockProvider.SetLockType(label2, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(label2, BrivoNor.UIFramework.LockType.Default);
             label2.Name = "label2";
             label2.Size = new System.Drawing.Size(96, 13);
             label2.TabIndex = 13;
@@ -325,7 +325,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(8, 21);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 0;
@@ -335,7 +335,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             controlClassNameLabel.AutoSize = true;
             controlClassNameLabel.Location = new System.Drawing.Point(8, 87);
-            this.lockProvider.SetLockType(controlClassNameLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(controlClassNameLabel, BrivoNor.UIFramework.LockType.Default);
             controlClassNameLabel.Name = "controlClassNameLabel";
             controlClassNameLabel.Size = new System.Drawing.Size(131, 13);
             controlClassNameLabel.TabIndex = 4;
@@ -345,7 +345,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             dataBoundControlPropertyLabel.AutoSize = true;
             dataBoundControlPropertyLabel.Location = new System.Drawing.Point(8, 113);
-            this.lockProvider.SetLockType(dataBoundControlPropertyLabel, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(dataBoundControlPropertyLabel, BrivoNor.UIFramework.LockType.Default);
             dataBoundControlPropertyLabel.Name = "dataBoundControlPropertyLabel";
             dataBoundControlPropertyLabel.Size = new System.Drawing.Size(150, 13);
             dataBoundControlPropertyLabel.TabIndex = 6;
@@ -355,7 +355,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             nameLabel1.AutoSize = true;
             nameLabel1.Location = new System.Drawing.Point(164, 48);
-            this.lockProvider.SetLockType(nameLabel1, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(nameLabel1, BrivoNor.UIFramework.LockType.Default);
             nameLabel1.Name = "nameLabel1";
             nameLabel1.Size = new System.Drawing.Size(76, 13);
             nameLabel1.TabIndex = 10;
@@ -366,7 +366,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1016, 621);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.NotLocked);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "DataTypeForm";
             this.SecurityButtonVisible = true;
             this.Text = "DataTypeForm";

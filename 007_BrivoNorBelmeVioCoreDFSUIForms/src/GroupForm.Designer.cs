@@ -47,46 +47,46 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             // gridPanel
             // 
-            lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 206);
             // 
             // hSplitter
             // 
-            lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 206);
             // 
             // toolbarPanel
             // 
-            lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(892, 67);
             // 
             // subtitleLabel
             // 
-            lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
-            lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(518, 206);
             // 
             // objectStateInfoLabel
             // 
-            lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(496, 54);
-            lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -207,14 +207,14 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             ultraGridColumn22.Header.VisiblePosition = 6;
             ultraGridColumn23.Header.VisiblePosition = 7;
             ultraGridColumn24.Header.VisiblePosition = 8;
-            lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 206);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(8, 31);
-            lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 0;
@@ -225,7 +225,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.nameTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.nameTextBox.DataBindings.Add(new Binding("Text", this.dfsGroupEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(52, 28);
-            lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(454, 20);
@@ -240,7 +240,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(892, 273);
-            lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.InvisibleLocked);
+            lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "GroupForm";
             this.SecurityButtonVisible = true;
             this.Text = "GroupForm";

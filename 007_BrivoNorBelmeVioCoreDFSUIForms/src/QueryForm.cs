@@ -448,22 +448,22 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 554);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 554);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(1016, 67);
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.NotAvailable);
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Controls.Add(this.queryUltraTabControl);
             this.editPanel.Controls.Add(this.panel1);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(642, 554);
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(620, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.NotAvailable);
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -535,14 +535,14 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 554);
             // 
             // label4
             // 
             label4.AutoSize = true;
             label4.Location = new System.Drawing.Point(4, 13);
-            this.lockProvider.SetLockType(label4, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(label4, BrivoNor.UIFramework.LockType.Default);
             label4.Name = "nameLabel";
             label4.Size = new System.Drawing.Size(38, 13);
             label4.TabIndex = 0;
@@ -553,7 +553,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             label7.AutoSize = true;
             label7.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             label7.Location = new System.Drawing.Point(3, 37);
-            this.lockProvider.SetLockType(label7, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(label7, BrivoNor.UIFramework.LockType.Default);
             label7.Name = "titleLabel";
             label7.Size = new System.Drawing.Size(103, 16);
             label7.TabIndex = 2;
@@ -564,7 +564,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             label8.AutoSize = true;
             label8.BackColor = System.Drawing.Color.Transparent;
             label8.Location = new System.Drawing.Point(3, 51);
-            this.lockProvider.SetLockType(label8, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(label8, BrivoNor.UIFramework.LockType.Default);
             label8.Name = "actionNameLabel";
             label8.Size = new System.Drawing.Size(71, 13);
             label8.TabIndex = 6;
@@ -575,7 +575,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             label5.AutoSize = true;
             label5.BackColor = System.Drawing.Color.Transparent;
             label5.Location = new System.Drawing.Point(3, 77);
-            this.lockProvider.SetLockType(label5, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(label5, BrivoNor.UIFramework.LockType.Default);
             label5.Name = "actionParameterLabel";
             label5.Size = new System.Drawing.Size(91, 13);
             label5.TabIndex = 8;
@@ -587,7 +587,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             label6.BackColor = System.Drawing.Color.Transparent;
             label6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             label6.Location = new System.Drawing.Point(-2, 5);
-            this.lockProvider.SetLockType(label6, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(label6, BrivoNor.UIFramework.LockType.Default);
             label6.Name = "defaultDfsSavedIDLabel";
             label6.Size = new System.Drawing.Size(124, 13);
             label6.TabIndex = 14;
@@ -597,7 +597,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             labelID.AutoSize = true;
             labelID.Location = new System.Drawing.Point(3, 67);
-            this.lockProvider.SetLockType(labelID, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(labelID, BrivoNor.UIFramework.LockType.Default);
             labelID.Name = "dfsGroupIDLabel";
             labelID.Size = new System.Drawing.Size(39, 13);
             labelID.TabIndex = 11;
@@ -607,7 +607,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             label9.AutoSize = true;
             label9.Location = new System.Drawing.Point(3, 93);
-            this.lockProvider.SetLockType(label9, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(label9, BrivoNor.UIFramework.LockType.Default);
             label9.Name = "dfsDatabaseIDLabel";
             label9.Size = new System.Drawing.Size(56, 13);
             label9.TabIndex = 12;
@@ -617,7 +617,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.ultraTabPageControl9.Controls.Add(this.splitContainer2);
             this.ultraTabPageControl9.Location = new System.Drawing.Point(2, 24);
-            this.lockProvider.SetLockType(this.ultraTabPageControl9, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl9, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl9.Name = "ultraTabPageControl9";
             this.ultraTabPageControl9.Size = new System.Drawing.Size(638, 411);
             // 
@@ -626,21 +626,21 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.splitContainer2.BackColor = System.Drawing.Color.Transparent;
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.splitContainer2, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.splitContainer2, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
             // splitContainer2.Panel1
             // 
             this.splitContainer2.Panel1.Controls.Add(this.syntaxHighlightingTextBox1);
-            this.lockProvider.SetLockType(this.splitContainer2.Panel1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.splitContainer2.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // splitContainer2.Panel2
             // 
             this.splitContainer2.Panel2.Controls.Add(this.sortDownButton);
             this.splitContainer2.Panel2.Controls.Add(this.sortUpButton);
             this.splitContainer2.Panel2.Controls.Add(this.fieldBelmeVioEditBasicDataPopupControl);
-            this.lockProvider.SetLockType(this.splitContainer2.Panel2, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.splitContainer2.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer2.Size = new System.Drawing.Size(638, 411);
             this.splitContainer2.SplitterDistance = 183;
             this.splitContainer2.SplitterWidth = 8;
@@ -652,7 +652,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.syntaxHighlightingTextBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsQueryEntityBindingSource, "MainSQL", true));
             this.syntaxHighlightingTextBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.syntaxHighlightingTextBox1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.syntaxHighlightingTextBox1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.syntaxHighlightingTextBox1, BrivoNor.UIFramework.LockType.Default);
             this.syntaxHighlightingTextBox1.Name = "syntaxHighlightingTextBox1";
             this.syntaxHighlightingTextBox1.ReadOnly = true;
             this.syntaxHighlightingTextBox1.ReservatedWordsColor = System.Drawing.Color.Empty;
@@ -691,7 +691,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.sortDownButton.Image = global::BrivoNor.BelmeVioCore.DFS.UI.Properties.Resources.down16;
             this.sortDownButton.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.sortDownButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.sortDownButton, BrivoNor.UIFramework.LockType.Default);
             this.sortDownButton.Name = "sortDownButton";
             this.sortDownButton.Size = new System.Drawing.Size(23, 23);
             this.sortDownButton.TabIndex = 23;
@@ -702,7 +702,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.sortUpButton.Image = global::BrivoNor.BelmeVioCore.DFS.UI.Properties.Resources.up16;
             this.sortUpButton.Location = new System.Drawing.Point(23, 0);
-            this.lockProvider.SetLockType(this.sortUpButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.sortUpButton, BrivoNor.UIFramework.LockType.Default);
             this.sortUpButton.Name = "sortUpButton";
             this.sortUpButton.Size = new System.Drawing.Size(23, 23);
             this.sortUpButton.TabIndex = 22;
@@ -716,7 +716,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.fieldBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.fieldBelmeVioEditBasicDataPopupControl.HeaderCaption = "            Field\'s (@WHERABSCHNITT)";
             this.fieldBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.fieldBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.fieldBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.fieldBelmeVioEditBasicDataPopupControl.LstBindingSource = this.dfsFieldLstObjBindingSource;
             this.fieldBelmeVioEditBasicDataPopupControl.Name = "fieldBelmeVioEditBasicDataPopupControl";
             this.fieldBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -734,7 +734,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.ultraTabPageControl10.Controls.Add(this.syntaxHighlightingTextBox2);
             this.ultraTabPageControl10.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl10, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl10, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl10.Name = "ultraTabPageControl10";
             this.ultraTabPageControl10.Size = new System.Drawing.Size(638, 411);
             // 
@@ -744,7 +744,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.syntaxHighlightingTextBox2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsQueryEntityBindingSource, "FixedWhereConstraint", true));
             this.syntaxHighlightingTextBox2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.syntaxHighlightingTextBox2.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.syntaxHighlightingTextBox2, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.syntaxHighlightingTextBox2, BrivoNor.UIFramework.LockType.Default);
             this.syntaxHighlightingTextBox2.Name = "syntaxHighlightingTextBox2";
             this.syntaxHighlightingTextBox2.ReadOnly = true;
             this.syntaxHighlightingTextBox2.ReservatedWordsColor = System.Drawing.Color.Empty;
@@ -782,7 +782,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.ultraTabPageControl12.Controls.Add(this.defaultDfsSavedIDIBOFCombo);
             this.ultraTabPageControl12.Controls.Add(this.belmeVioEditBasicDataPopupControl2);
             this.ultraTabPageControl12.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl12, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl12, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl12.Name = "ultraTabPageControl12";
             this.ultraTabPageControl12.Size = new System.Drawing.Size(638, 411);
             // 
@@ -791,7 +791,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.clearDefaultFilterButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.clearDefaultFilterButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clearDefaultFilterButton.Location = new System.Drawing.Point(305, 0);
-            this.lockProvider.SetLockType(this.clearDefaultFilterButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.clearDefaultFilterButton, BrivoNor.UIFramework.LockType.Default);
             this.clearDefaultFilterButton.Name = "clearDefaultFilterButton";
             this.clearDefaultFilterButton.Size = new System.Drawing.Size(42, 23);
             this.clearDefaultFilterButton.TabIndex = 16;
@@ -815,7 +815,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.defaultDfsSavedIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.defaultDfsSavedIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.defaultDfsSavedIDIBOFCombo.Location = new System.Drawing.Point(128, 1);
-            this.lockProvider.SetLockType(this.defaultDfsSavedIDIBOFCombo, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.defaultDfsSavedIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.defaultDfsSavedIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.defaultDfsSavedIDIBOFCombo.Name = "defaultDfsSavedIDIBOFCombo";
             this.defaultDfsSavedIDIBOFCombo.NotInListAllowed = false;
@@ -843,7 +843,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioEditBasicDataPopupControl2.GridFormat = "Default";
             this.belmeVioEditBasicDataPopupControl2.HeaderCaption = "";
             this.belmeVioEditBasicDataPopupControl2.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.belmeVioEditBasicDataPopupControl2, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.belmeVioEditBasicDataPopupControl2, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioEditBasicDataPopupControl2.LstBindingSource = this.dfsSavedLstObjBindingSource;
             this.belmeVioEditBasicDataPopupControl2.Name = "belmeVioEditBasicDataPopupControl2";
             this.belmeVioEditBasicDataPopupControl2.ReadOnly = true;
@@ -862,14 +862,14 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.ultraTabPageControl13.Controls.Add(this.actionParameterTextBox);
             this.ultraTabPageControl13.Controls.Add(label8);
             this.ultraTabPageControl13.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl13, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl13, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl13.Name = "ultraTabPageControl13";
             this.ultraTabPageControl13.Size = new System.Drawing.Size(638, 411);
             // 
             // generateMenuActionButton
             // 
             this.generateMenuActionButton.Location = new System.Drawing.Point(352, 22);
-            this.lockProvider.SetLockType(this.generateMenuActionButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.generateMenuActionButton, BrivoNor.UIFramework.LockType.Default);
             this.generateMenuActionButton.Name = "generateMenuActionButton";
             this.generateMenuActionButton.Size = new System.Drawing.Size(65, 21);
             this.generateMenuActionButton.TabIndex = 14;
@@ -882,7 +882,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.label1.AutoSize = true;
             this.label1.BackColor = System.Drawing.Color.Transparent;
             this.label1.Location = new System.Drawing.Point(3, 6);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(343, 13);
             this.label1.TabIndex = 13;
@@ -894,7 +894,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.actionNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsQueryEntityBindingSource, "ActionName", true));
             this.actionNameTextBox.Location = new System.Drawing.Point(100, 48);
-            this.lockProvider.SetLockType(this.actionNameTextBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.actionNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.actionNameTextBox.Multiline = true;
             this.actionNameTextBox.Name = "actionNameTextBox";
             this.actionNameTextBox.ReadOnly = true;
@@ -914,7 +914,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.menuActionsIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.menuActionsIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.menuActionsIDIBOFCombo.Location = new System.Drawing.Point(6, 22);
-            this.lockProvider.SetLockType(this.menuActionsIDIBOFCombo, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.menuActionsIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.menuActionsIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.menuActionsIDIBOFCombo.Name = "menuActionsIDIBOFCombo";
             this.menuActionsIDIBOFCombo.NotInListAllowed = false;
@@ -941,7 +941,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.actionParameterTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsQueryEntityBindingSource, "ActionParameter", true));
             this.actionParameterTextBox.Location = new System.Drawing.Point(100, 74);
-            this.lockProvider.SetLockType(this.actionParameterTextBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.actionParameterTextBox, BrivoNor.UIFramework.LockType.Default);
             this.actionParameterTextBox.Multiline = true;
             this.actionParameterTextBox.Name = "actionParameterTextBox";
             this.actionParameterTextBox.ReadOnly = true;
@@ -956,7 +956,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.ultraTabPageControl15.Controls.Add(this.dfsSavedInfragistics1);
             this.ultraTabPageControl15.Controls.Add(this.searchBelmeVioUltraGrid);
             this.ultraTabPageControl15.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl15, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl15, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl15.Name = "ultraTabPageControl15";
             this.ultraTabPageControl15.Size = new System.Drawing.Size(638, 411);
             // 
@@ -964,7 +964,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.saveSchemaButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.saveSchemaButton.Location = new System.Drawing.Point(502, 125);
-            this.lockProvider.SetLockType(this.saveSchemaButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.saveSchemaButton, BrivoNor.UIFramework.LockType.Default);
             this.saveSchemaButton.Name = "saveSchemaButton";
             this.saveSchemaButton.Size = new System.Drawing.Size(131, 39);
             this.saveSchemaButton.TabIndex = 17;
@@ -980,7 +980,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.dfsCriteriaInfragistics.ControlSpacingY = 0;
             this.dfsCriteriaInfragistics.DfsBindingSource = this.mainDfsBindingSource;
             this.dfsCriteriaInfragistics.Location = new System.Drawing.Point(3, 3);
-            this.lockProvider.SetLockType(this.dfsCriteriaInfragistics, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.dfsCriteriaInfragistics, BrivoNor.UIFramework.LockType.Default);
             this.dfsCriteriaInfragistics.Name = "dfsCriteriaInfragistics";
             this.dfsCriteriaInfragistics.Size = new System.Drawing.Size(351, 161);
             this.dfsCriteriaInfragistics.TabIndex = 14;
@@ -997,7 +997,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.searchButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.searchButton.Image = ((System.Drawing.Image)(resources.GetObject("searchButton.Image")));
             this.searchButton.Location = new System.Drawing.Point(365, 125);
-            this.lockProvider.SetLockType(this.searchButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.searchButton, BrivoNor.UIFramework.LockType.Default);
             this.searchButton.Name = "searchButton";
             this.searchButton.Size = new System.Drawing.Size(131, 39);
             this.searchButton.TabIndex = 16;
@@ -1012,7 +1012,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.dfsSavedInfragistics1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dfsSavedInfragistics1.DfsBindingSource = this.mainDfsBindingSource;
             this.dfsSavedInfragistics1.Location = new System.Drawing.Point(365, 3);
-            this.lockProvider.SetLockType(this.dfsSavedInfragistics1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.dfsSavedInfragistics1, BrivoNor.UIFramework.LockType.Default);
             this.dfsSavedInfragistics1.Name = "dfsSavedInfragistics1";
             this.dfsSavedInfragistics1.OnlyPrivate = false;
             this.dfsSavedInfragistics1.Size = new System.Drawing.Size(270, 123);
@@ -1086,7 +1086,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.searchBelmeVioUltraGrid.GridFormat = "Default";
             this.searchBelmeVioUltraGrid.HideColHeaders = false;
             this.searchBelmeVioUltraGrid.Location = new System.Drawing.Point(-2, 170);
-            this.lockProvider.SetLockType(this.searchBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.searchBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.searchBelmeVioUltraGrid.Name = "searchBelmeVioUltraGrid";
             this.searchBelmeVioUltraGrid.ObjectBindingSource = null;
             this.searchBelmeVioUltraGrid.SelectOnChange = false;
@@ -1102,7 +1102,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.ultraTabPageControl1.Controls.Add(this.testResultLable);
             this.ultraTabPageControl1.Controls.Add(this.executeTestsButton);
             this.ultraTabPageControl1.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl1, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl1.Name = "ultraTabPageControl1";
             this.ultraTabPageControl1.Size = new System.Drawing.Size(638, 411);
             // 
@@ -1112,7 +1112,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.testRestultRichTextBox.Location = new System.Drawing.Point(5, 72);
-            this.lockProvider.SetLockType(this.testRestultRichTextBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.testRestultRichTextBox, BrivoNor.UIFramework.LockType.Default);
             this.testRestultRichTextBox.Name = "testRestultRichTextBox";
             this.testRestultRichTextBox.ReadOnly = true;
             this.testRestultRichTextBox.Size = new System.Drawing.Size(628, 336);
@@ -1122,7 +1122,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // testAllQueriesCheckBox
             // 
             this.testAllQueriesCheckBox.Location = new System.Drawing.Point(5, 3);
-            this.lockProvider.SetLockType(this.testAllQueriesCheckBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.testAllQueriesCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.testAllQueriesCheckBox.Name = "testAllQueriesCheckBox";
             this.testAllQueriesCheckBox.Size = new System.Drawing.Size(64, 40);
             this.testAllQueriesCheckBox.TabIndex = 9;
@@ -1135,7 +1135,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.testResultLable.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.testResultLable.Location = new System.Drawing.Point(4, 46);
-            this.lockProvider.SetLockType(this.testResultLable, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.testResultLable, BrivoNor.UIFramework.LockType.Default);
             this.testResultLable.Name = "testResultLable";
             this.testResultLable.Size = new System.Drawing.Size(629, 23);
             this.testResultLable.TabIndex = 8;
@@ -1147,7 +1147,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.executeTestsButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.executeTestsButton.Location = new System.Drawing.Point(75, 3);
-            this.lockProvider.SetLockType(this.executeTestsButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.executeTestsButton, BrivoNor.UIFramework.LockType.Default);
             this.executeTestsButton.Name = "executeTestsButton";
             this.executeTestsButton.Size = new System.Drawing.Size(558, 41);
             this.executeTestsButton.TabIndex = 7;
@@ -1159,7 +1159,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.ultraTabPageControl14.Controls.Add(this.splitContainer1);
             this.ultraTabPageControl14.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl14, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabPageControl14, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl14.Name = "ultraTabPageControl14";
             this.ultraTabPageControl14.Size = new System.Drawing.Size(638, 411);
             // 
@@ -1168,7 +1168,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.splitContainer1.BackColor = System.Drawing.Color.Transparent;
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.splitContainer1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.splitContainer1, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer1.Name = "splitContainer1";
             this.splitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
@@ -1177,12 +1177,12 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.splitContainer1.Panel1.BackColor = System.Drawing.Color.White;
             this.splitContainer1.Panel1.Controls.Add(this.executeSqlButton);
             this.splitContainer1.Panel1.Controls.Add(this.sqlRichTextBox);
-            this.lockProvider.SetLockType(this.splitContainer1.Panel1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.splitContainer1.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // splitContainer1.Panel2
             // 
             this.splitContainer1.Panel2.Controls.Add(this.sqlTestUltraGrid);
-            this.lockProvider.SetLockType(this.splitContainer1.Panel2, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.splitContainer1.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer1.Size = new System.Drawing.Size(638, 411);
             this.splitContainer1.SplitterDistance = 126;
             this.splitContainer1.SplitterWidth = 8;
@@ -1193,7 +1193,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.executeSqlButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.executeSqlButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.executeSqlButton.Location = new System.Drawing.Point(508, 97);
-            this.lockProvider.SetLockType(this.executeSqlButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.executeSqlButton, BrivoNor.UIFramework.LockType.Default);
             this.executeSqlButton.Name = "executeSqlButton";
             this.executeSqlButton.Size = new System.Drawing.Size(127, 23);
             this.executeSqlButton.TabIndex = 1;
@@ -1208,7 +1208,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.sqlRichTextBox.BackColor = System.Drawing.Color.White;
             this.sqlRichTextBox.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.sqlRichTextBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.sqlRichTextBox, BrivoNor.UIFramework.LockType.Default);
             this.sqlRichTextBox.Name = "sqlRichTextBox";
             this.sqlRichTextBox.ReadOnly = true;
             this.sqlRichTextBox.ReservatedWordsColor = System.Drawing.Color.Empty;
@@ -1298,7 +1298,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.sqlTestUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
             this.sqlTestUltraGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sqlTestUltraGrid.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.sqlTestUltraGrid, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.sqlTestUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.sqlTestUltraGrid.Name = "sqlTestUltraGrid";
             this.sqlTestUltraGrid.Size = new System.Drawing.Size(638, 277);
             this.sqlTestUltraGrid.TabIndex = 2;
@@ -1310,7 +1310,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsQueryEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(112, 10);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(518, 20);
@@ -1323,7 +1323,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsQueryEntityBindingSource, "Title", true));
             this.titleTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.titleTextBox.Location = new System.Drawing.Point(112, 36);
-            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.ReadOnly = true;
             this.titleTextBox.Size = new System.Drawing.Size(518, 22);
@@ -1344,7 +1344,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.panel1.Controls.Add(label7);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.Default);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(642, 117);
             this.panel1.TabIndex = 16;
@@ -1363,7 +1363,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.databaseIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.databaseIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.databaseIDIBOFCombo.Location = new System.Drawing.Point(65, 90);
-            this.lockProvider.SetLockType(this.databaseIDIBOFCombo, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.databaseIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.databaseIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.databaseIDIBOFCombo.Name = "databaseIDIBOFCombo";
             this.databaseIDIBOFCombo.NotInListAllowed = false;
@@ -1393,7 +1393,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.groupIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.groupIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.groupIDIBOFCombo.Location = new System.Drawing.Point(65, 64);
-            this.lockProvider.SetLockType(this.groupIDIBOFCombo, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.groupIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.groupIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.groupIDIBOFCombo.Name = "groupIDIBOFCombo";
             this.groupIDIBOFCombo.NotInListAllowed = false;
@@ -1415,7 +1415,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.importFromXMLButton.Image = ((System.Drawing.Image)(resources.GetObject("importFromXMLButton.Image")));
             this.importFromXMLButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.importFromXMLButton.Location = new System.Drawing.Point(525, 85);
-            this.lockProvider.SetLockType(this.importFromXMLButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.importFromXMLButton, BrivoNor.UIFramework.LockType.Default);
             this.importFromXMLButton.Name = "importFromXMLButton";
             this.importFromXMLButton.Size = new System.Drawing.Size(105, 25);
             this.importFromXMLButton.TabIndex = 21;
@@ -1430,7 +1430,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.exportToXMLButton.Image = ((System.Drawing.Image)(resources.GetObject("exportToXMLButton.Image")));
             this.exportToXMLButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.exportToXMLButton.Location = new System.Drawing.Point(414, 86);
-            this.lockProvider.SetLockType(this.exportToXMLButton, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.exportToXMLButton, BrivoNor.UIFramework.LockType.Default);
             this.exportToXMLButton.Name = "exportToXMLButton";
             this.exportToXMLButton.Size = new System.Drawing.Size(105, 25);
             this.exportToXMLButton.TabIndex = 20;
@@ -1455,7 +1455,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.queryUltraTabControl.Controls.Add(this.ultraTabPageControl1);
             this.queryUltraTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.queryUltraTabControl.Location = new System.Drawing.Point(0, 117);
-            this.lockProvider.SetLockType(this.queryUltraTabControl, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.queryUltraTabControl, BrivoNor.UIFramework.LockType.Default);
             this.queryUltraTabControl.Name = "queryUltraTabControl";
             this.queryUltraTabControl.SharedControlsPage = this.ultraTabSharedControlsPage2;
             this.queryUltraTabControl.Size = new System.Drawing.Size(642, 437);
@@ -1498,7 +1498,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // ultraTabSharedControlsPage2
             // 
             this.ultraTabSharedControlsPage2.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabSharedControlsPage2.Name = "ultraTabSharedControlsPage2";
             this.ultraTabSharedControlsPage2.Size = new System.Drawing.Size(638, 411);
             // 
@@ -1509,7 +1509,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioEditBasicDataPopupControl1.GridFormat = "Default";
             this.belmeVioEditBasicDataPopupControl1.HeaderCaption = "";
             this.belmeVioEditBasicDataPopupControl1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.belmeVioEditBasicDataPopupControl1, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this.belmeVioEditBasicDataPopupControl1, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioEditBasicDataPopupControl1.LstBindingSource = this.dfsFieldLstObjBindingSource;
             this.belmeVioEditBasicDataPopupControl1.Name = "belmeVioEditBasicDataPopupControl1";
             this.belmeVioEditBasicDataPopupControl1.ReadOnly = true;
@@ -1523,7 +1523,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1016, 621);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.NotAvailable);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "QueryForm";
             this.SecurityButtonVisible = true;
             this.Text = "QueryForm";

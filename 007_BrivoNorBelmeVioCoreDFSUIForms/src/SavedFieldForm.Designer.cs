@@ -96,12 +96,12 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             ((System.ComponentModel.ISupportInitialize)(this.dfsSavedFieldEntityBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dfsFieldOfOueryLstObjBindingSource)).BeginInit();
             this.SuspendLayout();
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.HideControl);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.HideControl);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(642, 67);
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.HideControl);
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Controls.Add(dfsFieldIDLabel);
             this.editPanel.Controls.Add(this.fieldIDIBOFCombo);
             this.editPanel.Controls.Add(dfsOperatorIDLabel);
@@ -114,12 +114,12 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.editPanel.Controls.Add(closingBracketsLabel);
             this.editPanel.Controls.Add(this.closingBracketsTextBox);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(642, 156);
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(246, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.HideControl);
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             appearance3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(250)))), ((int)(((byte)(240)))));
             appearance3.BorderColor = System.Drawing.SystemColors.InactiveCaption;
             this.belmeVioUltraGridMain.DisplayLayout.Appearance = appearance3;
@@ -188,10 +188,10 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             closingBracketsLabel.AutoSize = true;
             closingBracketsLabel.Location = new System.Drawing.Point(221, 122);
-            this.lockProvider.SetLockType(closingBracketsLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(closingBracketsLabel, BrivoNor.UIFramework.LockType.Default);
             closingBracketsLabel.Name = "closingBracketsLabel";
             closingBracketsLabel.Size = new System.Drawing.Size(89, 13);
             closingBracketsLabel.TabIndex = 0;
@@ -201,7 +201,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             openingBracketsLabel.AutoSize = true;
             openingBracketsLabel.Location = new System.Drawing.Point(10, 122);
-            this.lockProvider.SetLockType(openingBracketsLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(openingBracketsLabel, BrivoNor.UIFramework.LockType.Default);
             openingBracketsLabel.Name = "openingBracketsLabel";
             openingBracketsLabel.Size = new System.Drawing.Size(95, 13);
             openingBracketsLabel.TabIndex = 2;
@@ -211,7 +211,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             defaultValueLabel.AutoSize = true;
             defaultValueLabel.Location = new System.Drawing.Point(10, 84);
-            this.lockProvider.SetLockType(defaultValueLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(defaultValueLabel, BrivoNor.UIFramework.LockType.Default);
             defaultValueLabel.Name = "defaultValueLabel";
             defaultValueLabel.Size = new System.Drawing.Size(74, 13);
             defaultValueLabel.TabIndex = 6;
@@ -221,7 +221,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             dfsOperatorIDLabel.AutoSize = true;
             dfsOperatorIDLabel.Location = new System.Drawing.Point(10, 42);
-            this.lockProvider.SetLockType(dfsOperatorIDLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(dfsOperatorIDLabel, BrivoNor.UIFramework.LockType.Default);
             dfsOperatorIDLabel.Name = "dfsOperatorIDLabel";
             dfsOperatorIDLabel.Size = new System.Drawing.Size(51, 13);
             dfsOperatorIDLabel.TabIndex = 8;
@@ -231,7 +231,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             dfsFieldIDLabel.AutoSize = true;
             dfsFieldIDLabel.Location = new System.Drawing.Point(10, 16);
-            this.lockProvider.SetLockType(dfsFieldIDLabel, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(dfsFieldIDLabel, BrivoNor.UIFramework.LockType.Default);
             dfsFieldIDLabel.Name = "dfsFieldIDLabel";
             dfsFieldIDLabel.Size = new System.Drawing.Size(32, 13);
             dfsFieldIDLabel.TabIndex = 10;
@@ -245,7 +245,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.closingBracketsTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsSavedFieldEntityBindingSource, "ClosingBrackets", true));
             this.closingBracketsTextBox.Location = new System.Drawing.Point(320, 119);
-            this.lockProvider.SetLockType(this.closingBracketsTextBox, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.closingBracketsTextBox, BrivoNor.UIFramework.LockType.Default);
             this.closingBracketsTextBox.Name = "closingBracketsTextBox";
             this.closingBracketsTextBox.ReadOnly = true;
             this.closingBracketsTextBox.Size = new System.Drawing.Size(100, 20);
@@ -255,7 +255,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             this.openingBracketsTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsSavedFieldEntityBindingSource, "OpeningBrackets", true));
             this.openingBracketsTextBox.Location = new System.Drawing.Point(109, 119);
-            this.lockProvider.SetLockType(this.openingBracketsTextBox, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.openingBracketsTextBox, BrivoNor.UIFramework.LockType.Default);
             this.openingBracketsTextBox.Name = "openingBracketsTextBox";
             this.openingBracketsTextBox.ReadOnly = true;
             this.openingBracketsTextBox.Size = new System.Drawing.Size(100, 20);
@@ -267,7 +267,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.logicOrCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
             this.logicOrCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.dfsSavedFieldEntityBindingSource, "LogicOr", true));
             this.logicOrCheckBox.Location = new System.Drawing.Point(559, 121);
-            this.lockProvider.SetLockType(this.logicOrCheckBox, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.logicOrCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.logicOrCheckBox.Name = "logicOrCheckBox";
             this.logicOrCheckBox.Size = new System.Drawing.Size(71, 17);
             this.logicOrCheckBox.TabIndex = 5;
@@ -279,7 +279,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.defaultValueTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsSavedFieldEntityBindingSource, "DefaultValue", true));
             this.defaultValueTextBox.Location = new System.Drawing.Point(109, 81);
-            this.lockProvider.SetLockType(this.defaultValueTextBox, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.defaultValueTextBox, BrivoNor.UIFramework.LockType.Default);
             this.defaultValueTextBox.Name = "defaultValueTextBox";
             this.defaultValueTextBox.ReadOnly = true;
             this.defaultValueTextBox.Size = new System.Drawing.Size(521, 20);
@@ -299,7 +299,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.operatorIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.operatorIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.operatorIDIBOFCombo.Location = new System.Drawing.Point(109, 42);
-            this.lockProvider.SetLockType(this.operatorIDIBOFCombo, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.operatorIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.operatorIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.operatorIDIBOFCombo.Name = "operatorIDIBOFCombo";
             this.operatorIDIBOFCombo.NotInListAllowed = false;
@@ -329,7 +329,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.fieldIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.fieldIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.fieldIDIBOFCombo.Location = new System.Drawing.Point(109, 16);
-            this.lockProvider.SetLockType(this.fieldIDIBOFCombo, BrivoNor.UIFramework.LockType.HideControl);
+            this.lockProvider.SetLockType(this.fieldIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.fieldIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.fieldIDIBOFCombo.Name = "fieldIDIBOFCombo";
             this.fieldIDIBOFCombo.NotInListAllowed = false;
@@ -356,8 +356,8 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(642, 223);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.SingleSearchDetails;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.HideControl);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "SavedFieldForm";
             this.SecurityButtonVisible = true;
             this.Text = "DfsSavedFieldForm";

@@ -107,26 +107,26 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(400, 356);
             // 
             // hSplitter
             // 
             this.hSplitter.Location = new System.Drawing.Point(400, 67);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 356);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -141,21 +141,21 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Location = new System.Drawing.Point(411, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(605, 356);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(620, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -247,14 +247,14 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(400, 356);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(7, 15);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 0;
@@ -264,7 +264,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             valueLabel.AutoSize = true;
             valueLabel.Location = new System.Drawing.Point(7, 134);
-            this.lockProvider.SetLockType(valueLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(valueLabel, BrivoNor.UIFramework.LockType.Default);
             valueLabel.Name = "valueLabel";
             valueLabel.Size = new System.Drawing.Size(37, 13);
             valueLabel.TabIndex = 2;
@@ -274,7 +274,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             dfsValueListTypeIDLabel.AutoSize = true;
             dfsValueListTypeIDLabel.Location = new System.Drawing.Point(7, 41);
-            this.lockProvider.SetLockType(dfsValueListTypeIDLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(dfsValueListTypeIDLabel, BrivoNor.UIFramework.LockType.Default);
             dfsValueListTypeIDLabel.Name = "dfsValueListTypeIDLabel";
             dfsValueListTypeIDLabel.Size = new System.Drawing.Size(34, 13);
             dfsValueListTypeIDLabel.TabIndex = 4;
@@ -284,7 +284,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             dfsGroupIDLabel.AutoSize = true;
             dfsGroupIDLabel.Location = new System.Drawing.Point(7, 81);
-            this.lockProvider.SetLockType(dfsGroupIDLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(dfsGroupIDLabel, BrivoNor.UIFramework.LockType.Default);
             dfsGroupIDLabel.Name = "dfsGroupIDLabel";
             dfsGroupIDLabel.Size = new System.Drawing.Size(39, 13);
             dfsGroupIDLabel.TabIndex = 6;
@@ -294,7 +294,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             // 
             dfsDatabaseIDLabel.AutoSize = true;
             dfsDatabaseIDLabel.Location = new System.Drawing.Point(7, 105);
-            this.lockProvider.SetLockType(dfsDatabaseIDLabel, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(dfsDatabaseIDLabel, BrivoNor.UIFramework.LockType.Default);
             dfsDatabaseIDLabel.Name = "dfsDatabaseIDLabel";
             dfsDatabaseIDLabel.Size = new System.Drawing.Size(56, 13);
             dfsDatabaseIDLabel.TabIndex = 8;
@@ -306,7 +306,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsValueListEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(69, 12);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(523, 20);
@@ -330,7 +330,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.valueListTypeIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.valueListTypeIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.valueListTypeIDIBOFCombo.Location = new System.Drawing.Point(69, 38);
-            this.lockProvider.SetLockType(this.valueListTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.valueListTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.valueListTypeIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.valueListTypeIDIBOFCombo.Name = "valueListTypeIDIBOFCombo";
             this.valueListTypeIDIBOFCombo.NotInListAllowed = false;
@@ -360,7 +360,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.groupIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.groupIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.groupIDIBOFCombo.Location = new System.Drawing.Point(69, 76);
-            this.lockProvider.SetLockType(this.groupIDIBOFCombo, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.groupIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.groupIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.groupIDIBOFCombo.Name = "groupIDIBOFCombo";
             this.groupIDIBOFCombo.NotInListAllowed = false;
@@ -390,7 +390,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.databaseIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.databaseIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.databaseIDIBOFCombo.Location = new System.Drawing.Point(69, 102);
-            this.lockProvider.SetLockType(this.databaseIDIBOFCombo, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.databaseIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.databaseIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.databaseIDIBOFCombo.Name = "databaseIDIBOFCombo";
             this.databaseIDIBOFCombo.NotInListAllowed = false;
@@ -414,7 +414,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.syntaxHighlightingTextBox1.BackColor = System.Drawing.Color.White;
             this.syntaxHighlightingTextBox1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.dfsValueListEntityBindingSource, "Value", true));
             this.syntaxHighlightingTextBox1.Location = new System.Drawing.Point(10, 150);
-            this.lockProvider.SetLockType(this.syntaxHighlightingTextBox1, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this.syntaxHighlightingTextBox1, BrivoNor.UIFramework.LockType.Default);
             this.syntaxHighlightingTextBox1.Name = "syntaxHighlightingTextBox1";
             this.syntaxHighlightingTextBox1.ReadOnly = true;
             this.syntaxHighlightingTextBox1.ReservatedWordsColor = System.Drawing.Color.Empty;
@@ -450,7 +450,7 @@ namespace BrivoNor.BelmeVioCore.DFS.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1016, 423);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Auto);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "ValueListForm";
             this.SecurityButtonVisible = true;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

@@ -225,7 +225,7 @@ namespace BrivoNor.DynamicFilterSearch.UI
             // A string-typed "Sonstige" field takes its real key type from the control. For an
             // IBOFCombo this is the single primary key of its business object; otherwise it is the
             // first column of the list source's first table.
-            if (_dfsCriteria.DFSField.FieldDataType.Name == DfsDataTypeEnum.Sonstige.ToString() &&
+            if (_dfsCriteria.DFSField.FieldDataType.Name == DfsDataTypeEnum.COMBINED.ToString() &&
                 _dfsCriteria.DFSField.FieldDataType.DotNetType == typeof(string))
             {
                 if (c is IBOFCombo)

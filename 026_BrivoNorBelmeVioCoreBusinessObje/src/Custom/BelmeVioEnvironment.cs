@@ -32,7 +32,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
             {
                 if (this._BelmeVioCoreConfig == null)
                 {
-                    if (ApplicationDeployment.IsNetworkDeployed)
+                    if (ClickOnceDeployment.IsNetworkDeployed)
                     {
                         retrieveConfigFromWeb();
                     }

@@ -33,8 +33,19 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement
         private static int _counterForRemovingUnusedUserRightsManager=0;
         private static int _cycleToRemoveUnusedUserRightsManager=10;
 
-        private UserRightsManager()
+        protected UserRightsManager()
         {
+        }
+
+        /// <summary>
+        /// Creates the shared desktop instance when set, so that a program can use its own rights
+        /// manager (derived from this one); otherwise the plain manager is created.
+        /// </summary>
+        public static Func<UserRightsManager> CREATE_CUSTOM_USER_RIGHTS_MANAGER_FUNC_OBJ;
+
+        private static UserRightsManager createInstance()
+        {
+            return CREATE_CUSTOM_USER_RIGHTS_MANAGER_FUNC_OBJ != null ? CREATE_CUSTOM_USER_RIGHTS_MANAGER_FUNC_OBJ() : new UserRightsManager();
         }
 
         /// <summary>
@@ -62,7 +73,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement
                 {
                     if (_instance == null)
                     {
-                        _instance = new UserRightsManager();
+                        _instance = createInstance();
                     }
                     return _instance;
                 }
@@ -99,7 +110,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement
                         {
                             if (_instance == null)
                             {
-                                _instance = new UserRightsManager();
+                                _instance = createInstance();
                             }
                             return _instance;
                         }

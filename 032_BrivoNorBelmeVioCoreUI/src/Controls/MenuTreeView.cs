@@ -12,7 +12,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Interfaces;
 using BrivoNor.BelmeVioCore.UI.Forms.Menu;
 using BrivoNor.BelmeVioCore.XmlExchange;
 using BrivoNor.UIFramework;
-using BrivoNor.Win.IBOFListControls.Interface;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.BelmeVioCore.BaseUI.Forms.Security;
 using BrivoNor.BelmeVioCore.UI.Forms.Main;
@@ -455,7 +454,7 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
 
         private void securityToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MenuActionForm form = FormManager.Instance.GetForm(typeof(MenuActionForm)) as MenuActionForm;
+            MenuActionDetailForm form = FormManager.Instance.GetForm(typeof(MenuActionDetailForm)) as MenuActionDetailForm;
             CfgMenuNodeEntity node = selectedNode.Tag as CfgMenuNodeEntity;
             form.ShowDialog(node.CfgMenuActionObj);
         }

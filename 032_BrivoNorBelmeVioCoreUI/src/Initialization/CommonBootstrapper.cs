@@ -31,6 +31,13 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
                 InitialisationFinished(new object(), new ExceptionEventargs(ex));
         }
 
+        /// <summary>
+        /// Raised after the database environment is registered and before the schema step and the
+        /// DACs are initialised, so a program can still change the environment (e.g. its table
+        /// name generator).
+        /// </summary>
+        public static event EventHandler<EventArgs> BeforeInitBusinessObjects;
+
         public static event EventHandler<EventArgs> DatabaseConnected;
 
         private static void onDatabaseConnected(EventArgs e)
@@ -45,7 +52,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
         /// </summary>
         public static void InitializeIBOF(string connectionString)
         {
-            InitializeIBOF(connectionString, EConnectionType.msOldsqlOleDB, string.Empty);
+            InitializeIBOF(connectionString, EConnectionType.OleDb, string.Empty);
         }
 
         public static void DoMainInitialisation()
@@ -67,7 +74,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             // Gets the plugin assemblies loaded above, so plugin forms and actions are registered
             // too.
             Registration.RegisterActionsAndForms(true, assmblies);
-            FormManager.Instance.DataSourceUpdateModeType = DataSourceUpdateModeType.OnPropertyChangedWithValidationOnUpdate;
+            FormManager.Instance.DataSourceUpdateModeType = DataSourceUpdateModeType.OnPropertyChanged;
             Registration.RegisterIbofCombos();
             Registration.ConfigureFiltersearch();
         }
@@ -83,7 +90,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
 
                 // In web service mode ConnectionInformation is the service URL. No database is
                 // opened and DatabaseConnected is not raised.
-                if (conf.LogonMode == LogonMode.WebService)
+                if (conf.LogonMode == LogonMode.Webservice)
                     CoreWSEnvironment.Instance.WsURL = conf.ConnectionInformation;
                 else
                     InitializeIBOF(getConnectionInfo(conf), conf.ConnectionType, conf.DatabaseAssemblyName);
@@ -117,7 +124,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             DBEnvironment dbEnvironment = new DBEnvironment(connectionString, eConnectionType);
             dbEnvironment.DbAssemblyName = dbAssemblyName;
             // dbAssemblyName must not be null. Lowercasing makes the file name match ignore case.
-            if (eConnectionType == EConnectionType.ceOleDB && dbAssemblyName.ToLower() == "brivonor.databases.sqlservercedriver.dll")
+            if (eConnectionType == EConnectionType.Dynamic && dbAssemblyName.ToLower() == "brivonor.databases.sqlservercedriver.dll")
             {
                 dbEnvironment.DbNameGenerator = new CETableNameGenerator();
             }
@@ -132,6 +139,13 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             GlobalDBEnvironment.Instance.Dbenvironments.Clear();
             GlobalDBEnvironment.Instance.Dbenvironments.Add(dbEnvironment);
             DatabaseManager.Instance.ReloadCachedObjects = false;
+            if (BeforeInitBusinessObjects != null)
+                BeforeInitBusinessObjects(new object(), EventArgs.Empty);
+
+            // Neue Datenbank (z.B. erster Start auf einem neuen Rechner): Schema der initialisierten
+            // Business-Teile anlegen (Core und Filtersuche).
+            dbEnvironment.CreateDbSchemaIfNotExists(InitializeDAC.DbSchemaScript + "@DELIMITER@" + BrivoNor.DynamicFilterSearch.BL.DAC.InitializeDAC.DbSchemaScript, "@DELIMITER@");
+            dbEnvironment.Database.CloseConnection();
 
             try
             {

@@ -19,6 +19,7 @@ using BrivoNor.BelmeVioCore.UI.Forms.Main;
 using BrivoNor.BelmeVioCore.UI.Forms.Rights;
 using BrivoNor.BelmeVioCore.UI.Properties;
 using BrivoNor.UIFramework;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.Datenbank;
 using System.Diagnostics;
 
@@ -341,7 +342,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             try
             {
 
-                if (BelmeVioEnvironment.Instance.BelmeVioCoreConfig.LogonMode == LogonMode.WebService)
+                if (BelmeVioEnvironment.Instance.BelmeVioCoreConfig.LogonMode == LogonMode.Webservice)
                 {
                     DisplayStatusInformation("Benutzerdaten werden vom Webservice überprüft ...");
                     new Thread(() =>
@@ -416,7 +417,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             Settings.Default.Save();
             DisplayStatusInformation("Datenbankverbindung wird aufgebaut ...");
 
-            if (BelmeVioEnvironment.Instance.BelmeVioCoreConfig.LogonMode == LogonMode.WebService)
+            if (BelmeVioEnvironment.Instance.BelmeVioCoreConfig.LogonMode == LogonMode.Webservice)
             {
                 // The connection string comes from the web service only on first start. After a
                 // logout the framework is already initialised.

@@ -82,7 +82,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC
             // sorted by Name in ascending order, with one entry per mapping row.
             ComplexFinder cfinder = new ComplexFinder("DataTypeID", DataTypeID);
             cfinder.JoinStatement = "Inner Join Dfs.AllowedOperatorForDatatype On Dfs.Operator.OperatorID = Dfs.AllowedOperatorForDatatype.OperatorID";
-            return OperatorDAC.Instance.Find(cfinder, new GenericSorter("Name", EOrderDirection.Up));
+            return OperatorDAC.Instance.Find(cfinder, new GenericSorter("Name", EOrderDirection.Asc));
         }
 
         #endregion

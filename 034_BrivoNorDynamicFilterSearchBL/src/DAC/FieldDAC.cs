@@ -4,9 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Sql;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.GeneratedProperties;
 
 using BrivoNor.DynamicFilterSearch.BL.Entities;
 using BrivoNor.DynamicFilterSearch.BL.Info;

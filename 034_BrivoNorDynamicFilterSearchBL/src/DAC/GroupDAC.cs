@@ -12,7 +12,6 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC
    using BrivoNor.Businessobjects;
    using BrivoNor.Businessobjects.Exceptions;
 
-   using Base = BrivoNor.DynamicFilterSearch.BL.DAC.Base;
    using ENT   = BrivoNor.DynamicFilterSearch.BL.Entities;
    using INT = BrivoNor.DynamicFilterSearch.BL.Interfaces;
    #endregion

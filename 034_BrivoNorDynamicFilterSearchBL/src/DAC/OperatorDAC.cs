@@ -12,7 +12,6 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC
    using BrivoNor.Businessobjects;
    using BrivoNor.Businessobjects.Exceptions;
 
-   using Base = BrivoNor.DynamicFilterSearch.BL.DAC.Base;
    using BOENT   = BrivoNor.DynamicFilterSearch.BL.Entities;
    using BOINT = BrivoNor.DynamicFilterSearch.BL.Interfaces;
    #endregion

@@ -3,15 +3,11 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities
   using System;
 
   using BrivoNor.Businessobjects;
-  using BrivoNor.Businessobjects.Util;
-  using BrivoNor.Businessobjects.Types;
   using BrivoNor.Businessobjects.Attributes;
   using BrivoNor.Datenbank;
 
   using BrivoNor.DynamicFilterSearch.BL;
   using BrivoNor.DynamicFilterSearch.BL.Entities.Base;
-	using BrivoNor.DynamicFilterSearch.BL.Class;
-	using BrivoNor.DynamicFilterSearch.BL.Class.Structures;
   using BrivoNor.DynamicFilterSearch.BL.Interfaces;
   using BrivoNor.DynamicFilterSearch.BL.DAC;
   using BrivoNor.DynamicFilterSearch.BL.Info;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Util;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.DynamicFilterSearch.BL;

@@ -3,7 +3,6 @@ using BrivoNor.Businessobjects.TestCore;
 using NUnit.Framework;
 using L = BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.TestCore.Utilities;
 using System.Collections.Generic;
 using BrivoNor.DynamicFilterSearch.BL.Entities;
 using BrivoNor.DynamicFilterSearch.BL.DAC;

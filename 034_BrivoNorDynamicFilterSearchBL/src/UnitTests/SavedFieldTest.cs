@@ -8,7 +8,6 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests {
     using BrivoNor.Businessobjects;
     using System.Runtime.Serialization.Formatters.Binary;
     using System.IO;
-    using BrivoNor.Library.MetaData;
     using System.Collections.Generic;
 
     /// <summary>

@@ -8,7 +8,6 @@ using BrivoNor.DynamicFilterSearch.BL;
 using BrivoNor.DynamicFilterSearch.BL.DAC;
 using BrivoNor.DynamicFilterSearch.BL.Entities;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Businessobjects.TestCore.Attributes;
 
 namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 {

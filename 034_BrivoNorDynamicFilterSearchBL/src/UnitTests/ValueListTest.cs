@@ -6,7 +6,6 @@ using BrivoNor.DynamicFilterSearch.BL.Entities;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Businessobjects.UnitTestObjects;
 
 
 using NUnit.Framework;

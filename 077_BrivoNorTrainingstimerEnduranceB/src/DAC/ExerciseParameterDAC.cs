@@ -3,8 +3,6 @@ using System.Data;
 using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Identifier;
-using BrivoNor.Datenbank.LanguageStrategy;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Trainingstimer.EnduranceBusinessObjects.DAC.Base;
 using BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities;

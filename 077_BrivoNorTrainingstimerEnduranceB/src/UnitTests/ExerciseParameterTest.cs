@@ -1,6 +1,5 @@
 using System;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.LanguageStrategy;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;

@@ -27,7 +27,7 @@ namespace BrivoNor.Trainingstimer.GameBusinessObjects.Entities
 	///          Can be extended and changed.
 	/// </summary>
 	[Serializable] 
-	public class ExerciseParameterEntity : ExerciseParameterEntityBase
+	public class ExerciseParameterEntity : Base.ExerciseParameterEntityBase
 	{
 		#region Constructors
 		/// <summary>

@@ -8,7 +8,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Trainingstimer.GameBusinessObjects.Entities;
 using BrivoNor.Trainingstimer.GameBusinessObjects.DAC;
-using BrivoNor.Trainingstimer.GameBusinessObjects.QueryObjects;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
  
 namespace BrivoNor.Trainingstimer.GameBusinessObjects.UnitTests

@@ -51,9 +51,9 @@ namespace BrivoNor.Trainingstimer.PowerBusinessObjects.Entities
 					//gewünschte Parameter zur Analyse anlegen
 					this._analyseableParameter = new AnalyseableParameter[3];
 
-					this._analyseableParameter[0] = new AnalyseableParameter(AnalyseableParameterEnum.Iterations);
-					this._analyseableParameter[1] = new AnalyseableParameter(AnalyseableParameterEnum.Series);
-					this._analyseableParameter[2] = new AnalyseableParameter(AnalyseableParameterEnum.ValueUnit);
+					this._analyseableParameter[0] = new AnalyseableParameter(AnalyseableParameterEnum.ITERATIONS);
+					this._analyseableParameter[1] = new AnalyseableParameter(AnalyseableParameterEnum.SERIES);
+					this._analyseableParameter[2] = new AnalyseableParameter(AnalyseableParameterEnum.VALUEUNITS);
 				}
 				return this._analyseableParameter;
 			}

@@ -1,12 +1,9 @@
 using System.Data.Common;
 using System.Collections.Generic;
 using System.ComponentModel;
-using BrivoNor.Lang;
 using BrivoNor.Datenbank;
-using BrivoNor.ExceptionHandling;
 using BrivoNor.Businessobjects;
 using BrivoNor.Trainingstimer.SkijumpingBusinessObjects.Entities;
-using BrivoNor.Trainingstimer.SkijumpingBusinessObjects.Finders;
 using BrivoNor.Trainingstimer.SkijumpingBusinessObjects.DAC.Base;
 
 namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.DAC {

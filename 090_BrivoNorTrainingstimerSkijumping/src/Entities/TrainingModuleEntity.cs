@@ -44,7 +44,7 @@ public TrainingModuleEntity(BrivoNor.Trainingstimer.PowerBusinessObjects.Entitie
                 // same instance.
                 if (_analyseableParameterEntity == null)
                     _analyseableParameterEntity = new[] {                                                            
-                                                            new AnalyseableParameter(AnalyseableParameterEnum.Exercises)
+                                                            new AnalyseableParameter(AnalyseableParameterEnum.NUMBEROFEXERCISES)
                                                         };
                 return _analyseableParameterEntity;
             }

@@ -2,7 +2,6 @@ using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.Businessobjects;
 using System.Data.Common;
 using BrivoNor.Trainingstimer.SkijumpingBusinessObjects.Entities;
-using BrivoNor.Trainingstimer.Classes;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 
 namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.Info

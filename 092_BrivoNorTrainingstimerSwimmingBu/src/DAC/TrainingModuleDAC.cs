@@ -4,10 +4,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
-using BrivoNor.General;
 using BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities;
-using System.ComponentModel;
 using BrivoNor.Trainingstimer.SwimmingBusinessObjects.DAC.Base;
+using System.ComponentModel;
 #endregion
 
 namespace BrivoNor.Trainingstimer.SwimmingBusinessObjects.DAC

@@ -4,9 +4,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
-using BrivoNor.Trainingstimer.SwimmingBusinessObjects.Enum;
-using BrivoNor.Trainingstimer.Businessobjects.Interfaces;
-using BrivoNor.Trainingstimer.SwimmingBusinessObjects.Helper;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse;
@@ -65,9 +62,9 @@ namespace BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities
                 {
                     // Three values can be analysed: exercise count, exercise duration and WEH.
                     _analyseableParameter = new AnalyseableParameter[3];
-                    _analyseableParameter[0] = new AnalyseableParameter(AnalyseableParameterEnum.NumberOfExercises);
-                    _analyseableParameter[1] = new AnalyseableParameter(AnalyseableParameterEnum.ExerciseDuration);                    
-                    _analyseableParameter[2] = new AnalyseableParameter(AnalyseableParameterEnum.WEH);
+                    _analyseableParameter[0] = new AnalyseableParameter(AnalyseableParameterEnum.NUMBEROFEXERCISES);
+                    _analyseableParameter[1] = new AnalyseableParameter(AnalyseableParameterEnum.DURATION);                    
+                    _analyseableParameter[2] = new AnalyseableParameter(AnalyseableParameterEnum.VALUEUNITS);
                 }
 
                 return _analyseableParameter;

@@ -2,7 +2,6 @@ using NUnit.Framework;
 using System.Data.SqlClient;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.PersistenceMonitoring;
 using BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities;
 using BrivoNor.Trainingstimer.SwimmingBusinessObjects.DAC;
 

@@ -46,7 +46,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom.Configuration
                     {
                         _belmevioSettings = new BelmeVioSettings();
 
-                        if (ApplicationDeployment.IsNetworkDeployed)
+                        if (ClickOnceDeployment.IsNetworkDeployed)
                         {
                             // Only ClickOnce network deployments have a server location to
                             // download a seed file from.

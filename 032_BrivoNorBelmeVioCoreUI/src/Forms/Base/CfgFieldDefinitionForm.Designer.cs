@@ -109,26 +109,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         // gridPanel
         // 
-        this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
         this.gridPanel.Size = new System.Drawing.Size(363, 156);
         // 
         // hSplitter
         // 
-        this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
         this.hSplitter.Size = new System.Drawing.Size(11, 156);
         // 
         // toolbarPanel
         // 
-        this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
         this.toolbarPanel.Size = new System.Drawing.Size(842, 67);
         // 
         // subtitleLabel
         // 
-        this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
         // 
         // headerLabel
         // 
-        this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
         // 
         // editPanel
         // 
@@ -140,7 +140,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         this.editPanel.Controls.Add(this.nameTextBox);
         this.editPanel.Controls.Add(this.titleTextBox);
         this.editPanel.Controls.Add(titleLabel);
-        this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
         this.editPanel.Size = new System.Drawing.Size(468, 156);
         // 
         // belmeVioUltraGridMain
@@ -213,27 +213,27 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
         this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
         this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-        this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
         this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 156);
         // 
         // objectStateInfoLabel
         // 
-        this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
         // 
         // statusLabel
         // 
         this.statusLabel.Location = new System.Drawing.Point(446, 54);
-        this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
         // 
         // headerPictureBox
         // 
-        this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
         // 
         // nameLabel
         // 
         nameLabel.AutoSize = true;
         nameLabel.Location = new System.Drawing.Point(8, 16);
-        this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
         nameLabel.Name = "nameLabel";
         nameLabel.Size = new System.Drawing.Size(38, 13);
         nameLabel.TabIndex = 23;
@@ -243,7 +243,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         titleLabel.AutoSize = true;
         titleLabel.Location = new System.Drawing.Point(8, 42);
-        this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Default);
         titleLabel.Name = "titleLabel";
         titleLabel.Size = new System.Drawing.Size(75, 13);
         titleLabel.TabIndex = 21;
@@ -253,7 +253,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         this.coreCfgDataTypeIDLabel.AutoSize = true;
         this.coreCfgDataTypeIDLabel.Location = new System.Drawing.Point(8, 83);
-        this.lockProvider.SetLockType(this.coreCfgDataTypeIDLabel, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.coreCfgDataTypeIDLabel, BrivoNor.UIFramework.LockType.Default);
         this.coreCfgDataTypeIDLabel.Name = "coreCfgDataTypeIDLabel";
         this.coreCfgDataTypeIDLabel.Size = new System.Drawing.Size(53, 13);
         this.coreCfgDataTypeIDLabel.TabIndex = 29;
@@ -277,7 +277,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         this.coreCfgDataTypeIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         this.coreCfgDataTypeIDIBOFCombo.KeyStrokeQueryDelay = 200;
         this.coreCfgDataTypeIDIBOFCombo.Location = new System.Drawing.Point(92, 80);
-        this.lockProvider.SetLockType(this.coreCfgDataTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.coreCfgDataTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
         this.coreCfgDataTypeIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
         this.coreCfgDataTypeIDIBOFCombo.Name = "coreCfgDataTypeIDIBOFCombo";
         this.coreCfgDataTypeIDIBOFCombo.NotInListAllowed = false;
@@ -299,7 +299,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         this.isDatabaseFieldCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomLeft;
         this.isDatabaseFieldCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgFieldDefinitionEntityBindingSource, "IsDatabaseField", true));
         this.isDatabaseFieldCheckBox.Location = new System.Drawing.Point(11, 124);
-        this.lockProvider.SetLockType(this.isDatabaseFieldCheckBox, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.isDatabaseFieldCheckBox, BrivoNor.UIFramework.LockType.Default);
         this.isDatabaseFieldCheckBox.Name = "isDatabaseFieldCheckBox";
         this.isDatabaseFieldCheckBox.Size = new System.Drawing.Size(96, 17);
         this.isDatabaseFieldCheckBox.TabIndex = 3;
@@ -312,7 +312,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         this.isUserVisibleCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomLeft;
         this.isUserVisibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgFieldDefinitionEntityBindingSource, "IsUserVisible", true));
         this.isUserVisibleCheckBox.Location = new System.Drawing.Point(138, 124);
-        this.lockProvider.SetLockType(this.isUserVisibleCheckBox, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.isUserVisibleCheckBox, BrivoNor.UIFramework.LockType.Default);
         this.isUserVisibleCheckBox.Name = "isUserVisibleCheckBox";
         this.isUserVisibleCheckBox.Size = new System.Drawing.Size(86, 17);
         this.isUserVisibleCheckBox.TabIndex = 4;
@@ -323,7 +323,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgFieldDefinitionEntityBindingSource, "Name", true));
         this.nameTextBox.Location = new System.Drawing.Point(92, 13);
-        this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
         this.nameTextBox.Name = "nameTextBox";
         this.nameTextBox.ReadOnly = true;
         this.nameTextBox.Size = new System.Drawing.Size(364, 20);
@@ -333,7 +333,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgFieldDefinitionEntityBindingSource, "Title", true));
         this.titleTextBox.Location = new System.Drawing.Point(92, 39);
-        this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
         this.titleTextBox.Name = "titleTextBox";
         this.titleTextBox.ReadOnly = true;
         this.titleTextBox.Size = new System.Drawing.Size(364, 20);
@@ -344,7 +344,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(842, 223);
-        this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.editable);
+        this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
         this.Name = "CfgFieldDefinitionForm";
         this.SecurityButtonVisible = true;
         this.Text = "CfgFieldDefinitionForm";

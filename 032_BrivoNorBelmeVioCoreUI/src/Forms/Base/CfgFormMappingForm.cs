@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BrivoNor.UIFramework.Attributes;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
-using BrivoNor.BelmeVioCore.BusinessObjects.InfragisticsDatasource;
 using BrivoNor.Win.IBOFListControls;
 using BrivoNor.UIFramework;
 using BrivoNor.BelmeVioCore.BaseUI.Controls;
@@ -136,23 +135,23 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -168,20 +167,20 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             this.editPanel.Controls.Add(this.entityClassNameTextBox);
             this.editPanel.Controls.Add(label37);
             this.editPanel.Controls.Add(this.formClassNameTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.TabIndex = 0;
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -253,13 +252,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // label37
             // 
             label37.AutoSize = true;
             label37.Location = new System.Drawing.Point(10, 96);
-            this.lockProvider.SetLockType(label37, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(label37, BrivoNor.UIFramework.LockType.Default);
             label37.Name = "titleLabel";
             label37.Size = new System.Drawing.Size(30, 13);
             label37.TabIndex = 0;
@@ -269,7 +268,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             // 
             label36.AutoSize = true;
             label36.Location = new System.Drawing.Point(10, 122);
-            this.lockProvider.SetLockType(label36, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(label36, BrivoNor.UIFramework.LockType.Default);
             label36.Name = "subTitleLabel1";
             label36.Size = new System.Drawing.Size(52, 13);
             label36.TabIndex = 2;
@@ -279,7 +278,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             // 
             label35.AutoSize = true;
             label35.Location = new System.Drawing.Point(10, 23);
-            this.lockProvider.SetLockType(label35, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(label35, BrivoNor.UIFramework.LockType.Default);
             label35.Name = "formClassNameLabel";
             label35.Size = new System.Drawing.Size(33, 13);
             label35.TabIndex = 4;
@@ -289,7 +288,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             // 
             label34.AutoSize = true;
             label34.Location = new System.Drawing.Point(10, 49);
-            this.lockProvider.SetLockType(label34, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(label34, BrivoNor.UIFramework.LockType.Default);
             label34.Name = "entityClassNameLabel";
             label34.Size = new System.Drawing.Size(36, 13);
             label34.TabIndex = 6;
@@ -305,7 +304,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             | System.Windows.Forms.AnchorStyles.Right)));
             this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgFormMappingEntityBindingSource, "Title", true));
             this.titleTextBox.Location = new System.Drawing.Point(79, 93);
-            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.ReadOnly = true;
             this.titleTextBox.Size = new System.Drawing.Size(551, 20);
@@ -317,7 +316,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             | System.Windows.Forms.AnchorStyles.Right)));
             this.subTitleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgFormMappingEntityBindingSource, "SubTitle", true));
             this.subTitleTextBox.Location = new System.Drawing.Point(79, 119);
-            this.lockProvider.SetLockType(this.subTitleTextBox, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.subTitleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.subTitleTextBox.Name = "subTitleTextBox";
             this.subTitleTextBox.ReadOnly = true;
             this.subTitleTextBox.Size = new System.Drawing.Size(551, 20);
@@ -329,7 +328,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             | System.Windows.Forms.AnchorStyles.Right))); 
             this.formClassNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgFormMappingEntityBindingSource, "FormClassName", true));
             this.formClassNameTextBox.Location = new System.Drawing.Point(79, 20);
-            this.lockProvider.SetLockType(this.formClassNameTextBox, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.formClassNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.formClassNameTextBox.Name = "formClassNameTextBox";
             this.formClassNameTextBox.ReadOnly = true;
             this.formClassNameTextBox.Size = new System.Drawing.Size(551, 20);
@@ -341,7 +340,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             | System.Windows.Forms.AnchorStyles.Right)));
             this.entityClassNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgFormMappingEntityBindingSource, "EntityClassName", true));
             this.entityClassNameTextBox.Location = new System.Drawing.Point(79, 46);
-            this.lockProvider.SetLockType(this.entityClassNameTextBox, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.entityClassNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.entityClassNameTextBox.Name = "entityClassNameTextBox";
             this.entityClassNameTextBox.ReadOnly = true;
             this.entityClassNameTextBox.Size = new System.Drawing.Size(551, 20);
@@ -352,7 +351,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             this.originalImagePictureBoxEx.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.originalImagePictureBoxEx.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.CfgFormMappingEntityBindingSource, "OriginalImage", true));
             this.originalImagePictureBoxEx.Location = new System.Drawing.Point(79, 172);
-            this.lockProvider.SetLockType(this.originalImagePictureBoxEx, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.originalImagePictureBoxEx, BrivoNor.UIFramework.LockType.Default);
             this.originalImagePictureBoxEx.Name = "originalImagePictureBoxEx";
             this.originalImagePictureBoxEx.Size = new System.Drawing.Size(196, 186);
             this.originalImagePictureBoxEx.TabIndex = 9;
@@ -364,7 +363,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             this.importFromXml.Image = global::BrivoNor.BelmeVioCore.UI.Properties.Resources.Back_2_16x16_32;
             this.importFromXml.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.importFromXml.Location = new System.Drawing.Point(520, 172);
-            this.lockProvider.SetLockType(this.importFromXml, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.importFromXml, BrivoNor.UIFramework.LockType.Default);
             this.importFromXml.Name = "importFromXml";
             this.importFromXml.Size = new System.Drawing.Size(110, 23);
             this.importFromXml.TabIndex = 20;
@@ -379,7 +378,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             this.exportToXml.Image = global::BrivoNor.BelmeVioCore.UI.Properties.Resources.Forward_2_16x16_32;
             this.exportToXml.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.exportToXml.Location = new System.Drawing.Point(404, 172);
-            this.lockProvider.SetLockType(this.exportToXml, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this.exportToXml, BrivoNor.UIFramework.LockType.Default);
             this.exportToXml.Name = "exportToXml";
             this.exportToXml.Size = new System.Drawing.Size(110, 23);
             this.exportToXml.TabIndex = 21;
@@ -396,7 +395,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             // 
             label94.AutoSize = true;
             label94.Location = new System.Drawing.Point(10, 172);
-            this.lockProvider.SetLockType(label94, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(label94, BrivoNor.UIFramework.LockType.Default);
             label94.Name = "originalImageLabel";
             label94.Size = new System.Drawing.Size(39, 13);
             label94.TabIndex = 8;
@@ -407,7 +406,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1016, 621);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.NeverLock);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CfgFormMappingForm";
             this.SecurityButtonVisible = true;
             this.Text = "CfgFormMappingForm";

@@ -33,7 +33,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
         protected System.Windows.Forms.Button searchButton;
         private QueryEntity _dfsQueryObj;
         protected BrivoNor.BelmeVioCore.UI.Controls.SearchBelmeVioGFUltragrid searchBelmeVioUltraGrid;
-        protected BrivoNor.BelmeVioCore.UI.Controls.DFSSavedGFUltraGrid dfsSavedGFUltraGrid1;
+        protected BrivoNor.DynamicFilterSearch.UI.DFSSaved dfsSavedGFUltraGrid1;
         protected System.Windows.Forms.Button toSearchGridButton;
         protected System.Windows.Forms.Button excelExportButton;
         protected BrivoNor.DynamicFilterSearch.UI.DFSBindingSource mainDfsBindingSource;
@@ -102,7 +102,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.ultraGridExcelExporter = new Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter(this.components);
             this.excelExportButton = new System.Windows.Forms.Button();
-            this.dfsSavedGFUltraGrid1 = new BrivoNor.BelmeVioCore.UI.Controls.DFSSavedGFUltraGrid();
+            this.dfsSavedGFUltraGrid1 = new BrivoNor.DynamicFilterSearch.UI.DFSSaved();
             this.searchBelmeVioUltraGrid = new BrivoNor.BelmeVioCore.UI.Controls.SearchBelmeVioGFUltragrid();
             this.clearIbofCacheButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.errorProviderMain)).BeginInit();
@@ -116,16 +116,16 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.Controls.Add(this.clearIbofCacheButton);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Controls.SetChildIndex(this.headerPictureBox, 0);
             this.toolbarPanel.Controls.SetChildIndex(this.clearIbofCacheButton, 0);
             this.toolbarPanel.Controls.SetChildIndex(this.headerLabel, 0);
@@ -134,15 +134,15 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -214,19 +214,19 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // mainDfsBindingSource
             // 
@@ -241,7 +241,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.dfsCriteriaInfragistics.ControlSpacingY = 0;
             this.dfsCriteriaInfragistics.DfsBindingSource = this.mainDfsBindingSource;
             this.dfsCriteriaInfragistics.Location = new System.Drawing.Point(12, 70);
-            this.lockProvider.SetLockType(this.dfsCriteriaInfragistics, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.dfsCriteriaInfragistics, BrivoNor.UIFramework.LockType.Default);
             this.dfsCriteriaInfragistics.Name = "dfsCriteriaInfragistics";
             this.dfsCriteriaInfragistics.Size = new System.Drawing.Size(707, 178);
             this.dfsCriteriaInfragistics.TabIndex = 13;
@@ -252,7 +252,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.searchButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.searchButton.Image = ((System.Drawing.Image)(resources.GetObject("searchButton.Image")));
             this.searchButton.Location = new System.Drawing.Point(725, 212);
-            this.lockProvider.SetLockType(this.searchButton, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.searchButton, BrivoNor.UIFramework.LockType.Default);
             this.searchButton.Name = "searchButton";
             this.searchButton.Size = new System.Drawing.Size(135, 36);
             this.searchButton.TabIndex = 15;
@@ -268,7 +268,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.toSearchGridButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.toSearchGridButton.Image = ((System.Drawing.Image)(resources.GetObject("toSearchGridButton.Image")));
             this.toSearchGridButton.Location = new System.Drawing.Point(863, 212);
-            this.lockProvider.SetLockType(this.toSearchGridButton, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.toSearchGridButton, BrivoNor.UIFramework.LockType.Default);
             this.toSearchGridButton.Name = "toSearchGridButton";
             this.toSearchGridButton.Size = new System.Drawing.Size(69, 36);
             this.toSearchGridButton.TabIndex = 15;
@@ -284,7 +284,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.excelExportButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.excelExportButton.Image = ((System.Drawing.Image)(resources.GetObject("excelExportButton.Image")));
             this.excelExportButton.Location = new System.Drawing.Point(935, 212);
-            this.lockProvider.SetLockType(this.excelExportButton, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.excelExportButton, BrivoNor.UIFramework.LockType.Default);
             this.excelExportButton.Name = "excelExportButton";
             this.excelExportButton.Size = new System.Drawing.Size(69, 36);
             this.excelExportButton.TabIndex = 21;
@@ -298,7 +298,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.dfsSavedGFUltraGrid1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dfsSavedGFUltraGrid1.DfsBindingSource = this.mainDfsBindingSource;
             this.dfsSavedGFUltraGrid1.Location = new System.Drawing.Point(725, 70);
-            this.lockProvider.SetLockType(this.dfsSavedGFUltraGrid1, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.dfsSavedGFUltraGrid1, BrivoNor.UIFramework.LockType.Default);
             this.dfsSavedGFUltraGrid1.Name = "dfsSavedGFUltraGrid1";
             this.dfsSavedGFUltraGrid1.OnlyPrivate = false;
             this.dfsSavedGFUltraGrid1.Size = new System.Drawing.Size(279, 136);
@@ -371,7 +371,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.searchBelmeVioUltraGrid.GfGridFormat = null;
             this.searchBelmeVioUltraGrid.GridFormat = "Default";
             this.searchBelmeVioUltraGrid.Location = new System.Drawing.Point(12, 254);
-            this.lockProvider.SetLockType(this.searchBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.searchBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.searchBelmeVioUltraGrid.Name = "searchBelmeVioUltraGrid";
             this.searchBelmeVioUltraGrid.SelectOnChange = false;
             this.searchBelmeVioUltraGrid.Size = new System.Drawing.Size(992, 355);
@@ -382,7 +382,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             // 
             this.clearIbofCacheButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.clearIbofCacheButton.Location = new System.Drawing.Point(929, 25);
-            this.lockProvider.SetLockType(this.clearIbofCacheButton, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.lockProvider.SetLockType(this.clearIbofCacheButton, BrivoNor.UIFramework.LockType.Default);
             this.clearIbofCacheButton.Name = "clearIbofCacheButton";
             this.clearIbofCacheButton.Size = new System.Drawing.Size(75, 23);
             this.clearIbofCacheButton.TabIndex = 22;
@@ -403,8 +403,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Dfs
             this.Controls.Add(this.searchButton);
             this.Controls.Add(this.searchBelmeVioUltraGrid);
             this.Controls.Add(this.dfsCriteriaInfragistics);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.SafetyBelt;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Add | BrivoNor.UIFramework.LockType.Delete);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "DfsForm";
             this.Text = "DfsForm";
             this.Controls.SetChildIndex(this.statusLabel, 0);

@@ -166,17 +166,17 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.Controls.Add(this.ignoreButton);
             this.toolbarPanel.Controls.Add(this.exitButton);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(672, 67);
             this.toolbarPanel.Controls.SetChildIndex(this.exitButton, 0);
             this.toolbarPanel.Controls.SetChildIndex(this.ignoreButton, 0);
@@ -187,32 +187,32 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             this.subtitleLabel.Size = new System.Drawing.Size(354, 20);
             this.subtitleLabel.Text = "Ein unerwarteter Ausnahmefehler ist aufgetreten";
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             this.headerLabel.Size = new System.Drawing.Size(201, 25);
             this.headerLabel.Text = "Applikationsfehler";
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
             this.headerPictureBox.Image = BrivoNor.BelmeVioCore.UI.Properties.Resources.marienkaefer;
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             this.headerPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // belmeVioUltraGridMain
@@ -264,7 +264,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // exitButton
             // 
@@ -273,7 +273,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.exitButton.Image = BrivoNor.BelmeVioCore.UI.Properties.Resources.Esc_32x32;
             this.exitButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.exitButton.Location = new System.Drawing.Point(438, 8);
-            this.lockProvider.SetLockType(this.exitButton, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.exitButton, BrivoNor.UIFramework.LockType.Default);
             this.exitButton.Name = "exitButton";
             this.exitButton.Size = new System.Drawing.Size(101, 42);
             this.exitButton.TabIndex = 21;
@@ -289,7 +289,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.ignoreButton.Image = BrivoNor.BelmeVioCore.UI.Properties.Resources.Next_32x32;
             this.ignoreButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ignoreButton.Location = new System.Drawing.Point(545, 8);
-            this.lockProvider.SetLockType(this.ignoreButton, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.ignoreButton, BrivoNor.UIFramework.LockType.Default);
             this.ignoreButton.Name = "ignoreButton";
             this.ignoreButton.Size = new System.Drawing.Size(120, 42);
             this.ignoreButton.TabIndex = 21;
@@ -303,7 +303,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(12, 72);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(122, 13);
             this.label1.TabIndex = 21;
@@ -314,7 +314,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.errorInfoTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
             this.errorInfoTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.errorInfoTextBox.Location = new System.Drawing.Point(15, 88);
-            this.lockProvider.SetLockType(this.errorInfoTextBox, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.errorInfoTextBox, BrivoNor.UIFramework.LockType.Default);
             this.errorInfoTextBox.Multiline = true;
             this.errorInfoTextBox.Name = "errorInfoTextBox";
             this.errorInfoTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -329,7 +329,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.detailsCheckBox.Image = BrivoNor.BelmeVioCore.UI.Properties.Resources.Download_24x24_32;
             this.detailsCheckBox.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.detailsCheckBox.Location = new System.Drawing.Point(570, 195);
-            this.lockProvider.SetLockType(this.detailsCheckBox, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.detailsCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.detailsCheckBox.Name = "detailsCheckBox";
             this.detailsCheckBox.Size = new System.Drawing.Size(90, 29);
             this.detailsCheckBox.TabIndex = 23;
@@ -346,7 +346,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             | System.Windows.Forms.AnchorStyles.Right)));
             this.stacktraceTextBox.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.stacktraceTextBox.Location = new System.Drawing.Point(15, 226);
-            this.lockProvider.SetLockType(this.stacktraceTextBox, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.stacktraceTextBox, BrivoNor.UIFramework.LockType.Default);
             this.stacktraceTextBox.Multiline = true;
             this.stacktraceTextBox.Name = "stacktraceTextBox";
             this.stacktraceTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -358,7 +358,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.dateTimeStampVersionLabel.AutoSize = true;
             this.dateTimeStampVersionLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.dateTimeStampVersionLabel.Location = new System.Drawing.Point(12, 195);
-            this.lockProvider.SetLockType(this.dateTimeStampVersionLabel, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.lockProvider.SetLockType(this.dateTimeStampVersionLabel, BrivoNor.UIFramework.LockType.Default);
             this.dateTimeStampVersionLabel.Name = "dateTimeStampVersionLabel";
             this.dateTimeStampVersionLabel.Size = new System.Drawing.Size(142, 13);
             this.dateTimeStampVersionLabel.TabIndex = 25;
@@ -379,8 +379,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
             this.Controls.Add(this.stacktraceTextBox);
             this.Controls.Add(this.detailsCheckBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Exception;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.IgnoreReadOnly);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "GeneralExceptionForm";
             this.ShowIcon = false;
             this.Text = "Applikationsfehler";

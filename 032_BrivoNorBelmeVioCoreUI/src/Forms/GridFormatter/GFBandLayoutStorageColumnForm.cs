@@ -130,26 +130,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 295);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 295);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(784, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -168,21 +168,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.editPanel.Controls.Add(this.formatStringTextBox);
             this.editPanel.Controls.Add(this.widthTextBox);
             this.editPanel.Controls.Add(this.readOnlyCheckBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(410, 295);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(388, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -254,14 +254,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 295);
             // 
             // sequenceNumberLabel
             // 
             sequenceNumberLabel.AutoSize = true;
             sequenceNumberLabel.Location = new System.Drawing.Point(10, 80);
-            this.lockProvider.SetLockType(sequenceNumberLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(sequenceNumberLabel, BrivoNor.UIFramework.LockType.Default);
             sequenceNumberLabel.Name = "sequenceNumberLabel";
             sequenceNumberLabel.Size = new System.Drawing.Size(99, 13);
             sequenceNumberLabel.TabIndex = 21;
@@ -271,7 +271,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             widthLabel.AutoSize = true;
             widthLabel.Location = new System.Drawing.Point(247, 80);
-            this.lockProvider.SetLockType(widthLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(widthLabel, BrivoNor.UIFramework.LockType.Default);
             widthLabel.Name = "widthLabel";
             widthLabel.Size = new System.Drawing.Size(38, 13);
             widthLabel.TabIndex = 23;
@@ -281,7 +281,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             formatStringLabel.AutoSize = true;
             formatStringLabel.Location = new System.Drawing.Point(10, 106);
-            this.lockProvider.SetLockType(formatStringLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(formatStringLabel, BrivoNor.UIFramework.LockType.Default);
             formatStringLabel.Name = "formatStringLabel";
             formatStringLabel.Size = new System.Drawing.Size(72, 13);
             formatStringLabel.TabIndex = 24;
@@ -291,7 +291,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             captionLabel.AutoSize = true;
             captionLabel.Location = new System.Drawing.Point(11, 45);
-            this.lockProvider.SetLockType(captionLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(captionLabel, BrivoNor.UIFramework.LockType.Default);
             captionLabel.Name = "captionLabel";
             captionLabel.Size = new System.Drawing.Size(46, 13);
             captionLabel.TabIndex = 28;
@@ -301,7 +301,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             columnBackColorLabel.AutoSize = true;
             columnBackColorLabel.Location = new System.Drawing.Point(6, 26);
-            this.lockProvider.SetLockType(columnBackColorLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(columnBackColorLabel, BrivoNor.UIFramework.LockType.Default);
             columnBackColorLabel.Name = "columnBackColorLabel";
             columnBackColorLabel.Size = new System.Drawing.Size(62, 13);
             columnBackColorLabel.TabIndex = 32;
@@ -311,7 +311,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             columnForeColorLabel.AutoSize = true;
             columnForeColorLabel.Location = new System.Drawing.Point(6, 53);
-            this.lockProvider.SetLockType(columnForeColorLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(columnForeColorLabel, BrivoNor.UIFramework.LockType.Default);
             columnForeColorLabel.Name = "columnForeColorLabel";
             columnForeColorLabel.Size = new System.Drawing.Size(58, 13);
             columnForeColorLabel.TabIndex = 33;
@@ -321,7 +321,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             gFColumnIDLabel.AutoSize = true;
             gFColumnIDLabel.Location = new System.Drawing.Point(11, 17);
-            this.lockProvider.SetLockType(gFColumnIDLabel, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(gFColumnIDLabel, BrivoNor.UIFramework.LockType.Default);
             gFColumnIDLabel.Name = "gFColumnIDLabel";
             gFColumnIDLabel.Size = new System.Drawing.Size(45, 13);
             gFColumnIDLabel.TabIndex = 30;
@@ -335,7 +335,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.sequenceNumberTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageColumnEntityBindingSource, "SequenceNumber", true));
             this.sequenceNumberTextBox.Location = new System.Drawing.Point(115, 77);
-            this.lockProvider.SetLockType(this.sequenceNumberTextBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.sequenceNumberTextBox, BrivoNor.UIFramework.LockType.Default);
             this.sequenceNumberTextBox.Name = "sequenceNumberTextBox";
             this.sequenceNumberTextBox.ReadOnly = true;
             this.sequenceNumberTextBox.Size = new System.Drawing.Size(76, 20);
@@ -347,7 +347,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.visibleCheckBox.AutoSize = true;
             this.visibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "Visible", true));
             this.visibleCheckBox.Location = new System.Drawing.Point(14, 140);
-            this.lockProvider.SetLockType(this.visibleCheckBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.visibleCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.visibleCheckBox.Name = "visibleCheckBox";
             this.visibleCheckBox.Size = new System.Drawing.Size(56, 17);
             this.visibleCheckBox.TabIndex = 3;
@@ -357,7 +357,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.widthTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageColumnEntityBindingSource, "Width", true));
             this.widthTextBox.Location = new System.Drawing.Point(293, 77);
-            this.lockProvider.SetLockType(this.widthTextBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.widthTextBox, BrivoNor.UIFramework.LockType.Default);
             this.widthTextBox.Name = "widthTextBox";
             this.widthTextBox.ReadOnly = true;
             this.widthTextBox.Size = new System.Drawing.Size(105, 20);
@@ -368,7 +368,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.formatStringTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageColumnEntityBindingSource, "FormatString", true));
             this.formatStringTextBox.Location = new System.Drawing.Point(115, 103);
-            this.lockProvider.SetLockType(this.formatStringTextBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.formatStringTextBox, BrivoNor.UIFramework.LockType.Default);
             this.formatStringTextBox.Name = "formatStringTextBox";
             this.formatStringTextBox.ReadOnly = true;
             this.formatStringTextBox.Size = new System.Drawing.Size(201, 20);
@@ -383,7 +383,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.groupBox1.Controls.Add(columnBackColorLabel);
             this.groupBox1.Controls.Add(this.columnBackColorUltraColorPicker);
             this.groupBox1.Location = new System.Drawing.Point(14, 199);
-            this.lockProvider.SetLockType(this.groupBox1, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.groupBox1, BrivoNor.UIFramework.LockType.Default);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(384, 82);
             this.groupBox1.TabIndex = 27;
@@ -394,7 +394,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.columnForeColorUltraColorPicker.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageColumnEntityBindingSource, "ColumnForeColor", true));
             this.columnForeColorUltraColorPicker.Location = new System.Drawing.Point(74, 49);
-            this.lockProvider.SetLockType(this.columnForeColorUltraColorPicker, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.columnForeColorUltraColorPicker, BrivoNor.UIFramework.LockType.Default);
             this.columnForeColorUltraColorPicker.Name = "columnForeColorUltraColorPicker";
             this.columnForeColorUltraColorPicker.ReadOnly = true;
             this.columnForeColorUltraColorPicker.Size = new System.Drawing.Size(144, 21);
@@ -405,7 +405,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.columnBackColorUltraColorPicker.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageColumnEntityBindingSource, "ColumnBackColor", true));
             this.columnBackColorUltraColorPicker.Location = new System.Drawing.Point(74, 22);
-            this.lockProvider.SetLockType(this.columnBackColorUltraColorPicker, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.columnBackColorUltraColorPicker, BrivoNor.UIFramework.LockType.Default);
             this.columnBackColorUltraColorPicker.Name = "columnBackColorUltraColorPicker";
             this.columnBackColorUltraColorPicker.ReadOnly = true;
             this.columnBackColorUltraColorPicker.Size = new System.Drawing.Size(144, 21);
@@ -417,7 +417,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.readOnlyCheckBox.AutoSize = true;
             this.readOnlyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "ReadOnly", true));
             this.readOnlyCheckBox.Location = new System.Drawing.Point(95, 140);
-            this.lockProvider.SetLockType(this.readOnlyCheckBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.readOnlyCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.readOnlyCheckBox.Name = "readOnlyCheckBox";
             this.readOnlyCheckBox.Size = new System.Drawing.Size(76, 17);
             this.readOnlyCheckBox.TabIndex = 4;
@@ -429,7 +429,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             | System.Windows.Forms.AnchorStyles.Right)));
             this.captionTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageColumnEntityBindingSource, "Caption", true));
             this.captionTextBox.Location = new System.Drawing.Point(63, 41);
-            this.lockProvider.SetLockType(this.captionTextBox, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.captionTextBox, BrivoNor.UIFramework.LockType.Default);
             this.captionTextBox.Name = "captionTextBox";
             this.captionTextBox.ReadOnly = true;
             this.captionTextBox.Size = new System.Drawing.Size(335, 20);
@@ -440,7 +440,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.checkBox1.AutoSize = true;
             this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "AllowGroupBy", true));
             this.checkBox1.Location = new System.Drawing.Point(14, 162);
-            this.lockProvider.SetLockType(this.checkBox1, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.checkBox1, BrivoNor.UIFramework.LockType.Default);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(113, 17);
             this.checkBox1.TabIndex = 29;
@@ -451,7 +451,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.checkBox2.AutoSize = true;
             this.checkBox2.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "AllowRowFiltering", true));
             this.checkBox2.Location = new System.Drawing.Point(161, 162);
-            this.lockProvider.SetLockType(this.checkBox2, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.checkBox2, BrivoNor.UIFramework.LockType.Default);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.Size = new System.Drawing.Size(91, 17);
             this.checkBox2.TabIndex = 30;
@@ -473,7 +473,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFColumnIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.gFColumnIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.gFColumnIDIBOFCombo.Location = new System.Drawing.Point(63, 14);
-            this.lockProvider.SetLockType(this.gFColumnIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this.gFColumnIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.gFColumnIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.gFColumnIDIBOFCombo.Name = "gFColumnIDIBOFCombo";
             this.gFColumnIDIBOFCombo.NotInListAllowed = false;
@@ -499,7 +499,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(784, 362);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysReadOnly);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "GFBandLayoutStorageColumnForm";
             this.SecurityButtonVisible = true;
             this.Text = "CoreGFBandLayoutStorageColumnForm";

@@ -94,26 +94,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // 
       // gridPanel
       // 
-      this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
       this.gridPanel.Size = new System.Drawing.Size(363, 156);
       // 
       // hSplitter
       // 
-      this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
       this.hSplitter.Size = new System.Drawing.Size(11, 156);
       // 
       // toolbarPanel
       // 
-      this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
       this.toolbarPanel.Size = new System.Drawing.Size(792, 67);
       // 
       // subtitleLabel
       // 
-      this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // headerLabel
       // 
-      this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // editPanel
       // 
@@ -121,21 +121,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       this.editPanel.Controls.Add(this.rowHeightTextBox);
       this.editPanel.Controls.Add(groupBox1);
       this.editPanel.Controls.Add(this.visibleCheckBox);
-      this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
       this.editPanel.Size = new System.Drawing.Size(418, 156);
       // 
       // objectStateInfoLabel
       // 
-      this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // statusLabel
       // 
       this.statusLabel.Location = new System.Drawing.Point(396, 54);
-      this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // headerPictureBox
       // 
-      this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
       // 
       // belmeVioUltraGridMain
       // 
@@ -207,14 +207,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
       this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
       this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-      this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
       this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 156);
       // 
       // bandBackColorLabel
       // 
       bandBackColorLabel.AutoSize = true;
       bandBackColorLabel.Location = new System.Drawing.Point(6, 26);
-      this.lockProvider.SetLockType(bandBackColorLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(bandBackColorLabel, BrivoNor.UIFramework.LockType.Default);
       bandBackColorLabel.Name = "bandBackColorLabel";
       bandBackColorLabel.Size = new System.Drawing.Size(62, 13);
       bandBackColorLabel.TabIndex = 13;
@@ -224,7 +224,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // 
       bandForeColorLabel.AutoSize = true;
       bandForeColorLabel.Location = new System.Drawing.Point(6, 54);
-      this.lockProvider.SetLockType(bandForeColorLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(bandForeColorLabel, BrivoNor.UIFramework.LockType.Default);
       bandForeColorLabel.Name = "bandForeColorLabel";
       bandForeColorLabel.Size = new System.Drawing.Size(58, 13);
       bandForeColorLabel.TabIndex = 14;
@@ -234,7 +234,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // 
       rowHeightLabel.AutoSize = true;
       rowHeightLabel.Location = new System.Drawing.Point(125, 19);
-      this.lockProvider.SetLockType(rowHeightLabel, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(rowHeightLabel, BrivoNor.UIFramework.LockType.Default);
       rowHeightLabel.Name = "rowHeightLabel";
       rowHeightLabel.Size = new System.Drawing.Size(66, 13);
       rowHeightLabel.TabIndex = 23;
@@ -247,7 +247,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       groupBox1.Controls.Add(bandBackColorLabel);
       groupBox1.Controls.Add(bandBackColorUltraColorPicker);
       groupBox1.Location = new System.Drawing.Point(16, 43);
-      this.lockProvider.SetLockType(groupBox1, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(groupBox1, BrivoNor.UIFramework.LockType.Default);
       groupBox1.Name = "groupBox1";
       groupBox1.Size = new System.Drawing.Size(390, 84);
       groupBox1.TabIndex = 21;
@@ -258,7 +258,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // 
       bandForeColorUltraColorPicker.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageEntityBindingSource, "BandForeColor", true));
       bandForeColorUltraColorPicker.Location = new System.Drawing.Point(74, 50);
-      this.lockProvider.SetLockType(bandForeColorUltraColorPicker, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(bandForeColorUltraColorPicker, BrivoNor.UIFramework.LockType.Default);
       bandForeColorUltraColorPicker.Name = "bandForeColorUltraColorPicker";
       bandForeColorUltraColorPicker.ReadOnly = true;
       bandForeColorUltraColorPicker.Size = new System.Drawing.Size(144, 21);
@@ -273,7 +273,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // 
       bandBackColorUltraColorPicker.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageEntityBindingSource, "BandBackColor", true));
       bandBackColorUltraColorPicker.Location = new System.Drawing.Point(74, 23);
-      this.lockProvider.SetLockType(bandBackColorUltraColorPicker, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(bandBackColorUltraColorPicker, BrivoNor.UIFramework.LockType.Default);
       bandBackColorUltraColorPicker.Name = "bandBackColorUltraColorPicker";
       bandBackColorUltraColorPicker.ReadOnly = true;
       bandBackColorUltraColorPicker.Size = new System.Drawing.Size(144, 21);
@@ -285,7 +285,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       visibleCheckBox.AutoSize = true;
       visibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageEntityBindingSource, "Visible", true));
       visibleCheckBox.Location = new System.Drawing.Point(18, 19);
-      this.lockProvider.SetLockType(visibleCheckBox, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(visibleCheckBox, BrivoNor.UIFramework.LockType.Default);
       visibleCheckBox.Name = "visibleCheckBox";
       visibleCheckBox.Size = new System.Drawing.Size(56, 17);
       visibleCheckBox.TabIndex = 0;
@@ -295,7 +295,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // 
       rowHeightTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFBandLayoutStorageEntityBindingSource, "RowHeight", true));
       rowHeightTextBox.Location = new System.Drawing.Point(197, 17);
-      this.lockProvider.SetLockType(rowHeightTextBox, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(rowHeightTextBox, BrivoNor.UIFramework.LockType.Default);
       rowHeightTextBox.Name = "rowHeightTextBox";
       rowHeightTextBox.ReadOnly = true;
       rowHeightTextBox.Size = new System.Drawing.Size(89, 20);
@@ -306,7 +306,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(792, 223);
-      this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.DesignerLocked);
+      this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
       this.Name = "CoreGFBandLayoutStorageForm";
       this.SecurityButtonVisible = true;
       this.Text = "CoreGFBandLayoutStorageForm";

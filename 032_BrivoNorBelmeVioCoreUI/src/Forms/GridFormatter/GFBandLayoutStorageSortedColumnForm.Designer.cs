@@ -60,9 +60,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.NoLock);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.NoLock);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
@@ -70,11 +70,11 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -85,21 +85,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.editPanel.Controls.Add(this.isGroupedCheckBox);
             this.editPanel.Controls.Add(this.descendingCheckBox);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(514, 156);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(52, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -149,13 +149,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // sequenceNumberLabel
             // 
             sequenceNumberLabel.AutoSize = true;
             sequenceNumberLabel.Location = new System.Drawing.Point(16, 39);
-            this.lockProvider.SetLockType(sequenceNumberLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(sequenceNumberLabel, BrivoNor.UIFramework.LockType.Default);
             sequenceNumberLabel.Name = "sequenceNumberLabel";
             sequenceNumberLabel.Size = new System.Drawing.Size(99, 13);
             sequenceNumberLabel.TabIndex = 4;
@@ -165,7 +165,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             gFColumnIDLabel.AutoSize = true;
             gFColumnIDLabel.Location = new System.Drawing.Point(16, 13);
-            this.lockProvider.SetLockType(gFColumnIDLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(gFColumnIDLabel, BrivoNor.UIFramework.LockType.Default);
             gFColumnIDLabel.Name = "gFColumnIDLabel";
             gFColumnIDLabel.Size = new System.Drawing.Size(45, 13);
             gFColumnIDLabel.TabIndex = 6;
@@ -180,7 +180,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.descendingCheckBox.AutoSize = true;
             this.descendingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "Descending", true));
             this.descendingCheckBox.Location = new System.Drawing.Point(19, 80);
-            this.lockProvider.SetLockType(this.descendingCheckBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.descendingCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.descendingCheckBox.Name = "descendingCheckBox";
             this.descendingCheckBox.Size = new System.Drawing.Size(83, 17);
             this.descendingCheckBox.TabIndex = 1;
@@ -191,7 +191,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.isGroupedCheckBox.AutoSize = true;
             this.isGroupedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "IsGrouped", true));
             this.isGroupedCheckBox.Location = new System.Drawing.Point(138, 80);
-            this.lockProvider.SetLockType(this.isGroupedCheckBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.isGroupedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isGroupedCheckBox.Name = "isGroupedCheckBox";
             this.isGroupedCheckBox.Size = new System.Drawing.Size(67, 17);
             this.isGroupedCheckBox.TabIndex = 2;
@@ -201,7 +201,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.sequenceNumberTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "SequenceNumber", true));
             this.sequenceNumberTextBox.Location = new System.Drawing.Point(138, 36);
-            this.lockProvider.SetLockType(this.sequenceNumberTextBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.sequenceNumberTextBox, BrivoNor.UIFramework.LockType.Default);
             this.sequenceNumberTextBox.Name = "sequenceNumberTextBox";
             this.sequenceNumberTextBox.ReadOnly = true;
             this.sequenceNumberTextBox.Size = new System.Drawing.Size(100, 20);
@@ -221,7 +221,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFColumnIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.gFColumnIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.gFColumnIDIBOFCombo.Location = new System.Drawing.Point(67, 10);
-            this.lockProvider.SetLockType(this.gFColumnIDIBOFCombo, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.gFColumnIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.gFColumnIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.gFColumnIDIBOFCombo.Name = "gFColumnIDIBOFCombo";
             this.gFColumnIDIBOFCombo.NotInListAllowed = false;
@@ -248,8 +248,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(514, 223);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Detail;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.NoLock);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "GFBandLayoutStorageSortedColumnForm";
             this.SecurityButtonVisible = true;
             this.Text = "CoreGFBandLayoutStorageSortedColumnForm";

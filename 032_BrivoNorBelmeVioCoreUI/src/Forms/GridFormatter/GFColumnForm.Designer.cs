@@ -57,26 +57,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size=new global::System.Drawing.Size(363, 156);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size=new global::System.Drawing.Size(11, 156);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size=new global::System.Drawing.Size(792, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -84,21 +84,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             this.editPanel.Controls.Add(this.cfgFieldDefinitionIDIBOFCombo);
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size=new global::System.Drawing.Size(418, 156);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location=new global::System.Drawing.Point(396, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -161,14 +161,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle=Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle=Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand=Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size=new global::System.Drawing.Size(363, 156);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize=true;
             nameLabel.Location=new global::System.Drawing.Point(8, 23);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name="nameLabel";
             nameLabel.Size=new global::System.Drawing.Size(38, 13);
             nameLabel.TabIndex=2;
@@ -178,7 +178,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             // 
             cfgFieldDefinitionIDLabel.AutoSize=true;
             cfgFieldDefinitionIDLabel.Location=new global::System.Drawing.Point(8, 49);
-            this.lockProvider.SetLockType(cfgFieldDefinitionIDLabel, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(cfgFieldDefinitionIDLabel, BrivoNor.UIFramework.LockType.Default);
             cfgFieldDefinitionIDLabel.Name="cfgFieldDefinitionIDLabel";
             cfgFieldDefinitionIDLabel.Size=new global::System.Drawing.Size(56, 13);
             cfgFieldDefinitionIDLabel.TabIndex=4;
@@ -192,7 +192,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             // 
             this.nameTextBox.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.gFColumnEntityBindingSource, "Name", true));
             this.nameTextBox.Location=new global::System.Drawing.Point(70, 20);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name="nameTextBox";
             this.nameTextBox.ReadOnly=true;
             this.nameTextBox.Size=new global::System.Drawing.Size(336, 20);
@@ -212,7 +212,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             this.cfgFieldDefinitionIDIBOFCombo.IBOFBorderStyle=global::System.Windows.Forms.BorderStyle.Fixed3D;
             this.cfgFieldDefinitionIDIBOFCombo.KeyStrokeQueryDelay=200;
             this.cfgFieldDefinitionIDIBOFCombo.Location=new global::System.Drawing.Point(70, 46);
-            this.lockProvider.SetLockType(this.cfgFieldDefinitionIDIBOFCombo, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.cfgFieldDefinitionIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.cfgFieldDefinitionIDIBOFCombo.MillisecondsForDisplayingERRORMSG=5000;
             this.cfgFieldDefinitionIDIBOFCombo.Name="cfgFieldDefinitionIDIBOFCombo";
             this.cfgFieldDefinitionIDIBOFCombo.NotInListAllowed=false;
@@ -233,7 +233,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter {
             this.AutoScaleDimensions=new global::System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode=global::System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize=new global::System.Drawing.Size(792, 223);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name="GFColumnForm";
             this.SecurityButtonVisible=true;
             this.Text="CoreGFColumnForm";

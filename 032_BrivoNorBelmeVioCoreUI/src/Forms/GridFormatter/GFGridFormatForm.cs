@@ -19,32 +19,23 @@ using BrivoNor.BelmeVioCore.BaseUI.Controls;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.EntityCollections;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
 using BrivoNor.Win.IBOFListControls;
-using BrivoNor.Win.IBOFListControls.Grid.Templates;
 
 using BrivoNor.UIFramework;
 using BrivoNor.UIFramework.Attributes;
-using BrivoNor.UIFramework.Events;
 
 
 
-using BrivoNor.BelmeVioCore.UI.Forms.EntitySearch;
 using BrivoNor.BelmeVioCore.UI.Initialization;
 using BrivoNor.Win.IBOFListControlsInfragistics;
 
 
 using BrivoNor.BelmeVioCore.XmlExchange;
-using BrivoNor.BelmeVioCore.XmlExchange.XMLEntities;
-using BrivoNor.BelmeVioCore.UI.Forms.URMBase;
-using BrivoNor.Businessobjects.Querying;
 using BrivoNor.URMInterfaces;
-using BrivoNor.BelmeVio.MenuInterface;
 
 using MenuCodeGen = BrivoNor.BelmeVioCore.Menu.Actions;
-using EntityManager = BrivoNor.BelmeVioCore.BusinessObjects.Utils.EntityManager;
 using BrivoNor.BelmeVioCore.UI.Forms.Dialogs;
 using BrivoNor.BelmeVioCore.GF.Formatter.Objects;
 
@@ -405,23 +396,23 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -432,20 +423,20 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Controls.Add(this.exportGridFormatButton);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(538, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -517,13 +508,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(9, 15);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 5;
@@ -533,7 +524,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.ultraTabPageControl2.Controls.Add(this.columnSplitContainer);
             this.ultraTabPageControl2.Location = new System.Drawing.Point(24, 2);
-            this.lockProvider.SetLockType(this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl2.Name = "ultraTabPageControl2";
             this.ultraTabPageControl2.Size = new System.Drawing.Size(585, 436);
             // 
@@ -541,19 +532,19 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.columnSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.columnSplitContainer.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.columnSplitContainer, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.columnSplitContainer, BrivoNor.UIFramework.LockType.Default);
             this.columnSplitContainer.Name = "columnSplitContainer";
             this.columnSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
             // columnSplitContainer.Panel1
             // 
             this.columnSplitContainer.Panel1.Controls.Add(this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl);
-            this.lockProvider.SetLockType(this.columnSplitContainer.Panel1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.columnSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // columnSplitContainer.Panel2
             // 
             this.columnSplitContainer.Panel2.Controls.Add(this.layoutColumnSplitContainer);
-            this.lockProvider.SetLockType(this.columnSplitContainer.Panel2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.columnSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.columnSplitContainer.Size = new System.Drawing.Size(585, 436);
             this.columnSplitContainer.SplitterDistance = 150;
             this.columnSplitContainer.SplitterWidth = 6;
@@ -566,7 +557,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl.GridFormat = "Default";
             this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl.HeaderCaption = "Layout's";
             this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl, BrivoNor.UIFramework.LockType.Default);
             this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl.LstBindingSource = this.gFGridFormatLayoutStorageLstObjBindingSource;
             this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl.Name = "gfGridFormatLayoutStorageBelmeVioEditBasicDataControl";
             this.gfGridFormatLayoutStorageBelmeVioEditBasicDataControl.ReadOnly = true;
@@ -588,18 +579,18 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.layoutColumnSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutColumnSplitContainer.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.layoutColumnSplitContainer, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.layoutColumnSplitContainer, BrivoNor.UIFramework.LockType.Default);
             this.layoutColumnSplitContainer.Name = "layoutColumnSplitContainer";
             // 
             // layoutColumnSplitContainer.Panel1
             // 
             this.layoutColumnSplitContainer.Panel1.Controls.Add(this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl);
-            this.lockProvider.SetLockType(this.layoutColumnSplitContainer.Panel1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.layoutColumnSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // layoutColumnSplitContainer.Panel2
             // 
             this.layoutColumnSplitContainer.Panel2.Controls.Add(this.splitContainer2);
-            this.lockProvider.SetLockType(this.layoutColumnSplitContainer.Panel2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.layoutColumnSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.layoutColumnSplitContainer.Size = new System.Drawing.Size(585, 280);
             this.layoutColumnSplitContainer.SplitterDistance = 335;
             this.layoutColumnSplitContainer.SplitterWidth = 6;
@@ -612,7 +603,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl.HeaderCaption = "Band's";
             this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl.LstBindingSource = this.gFBandLayoutStorageLstObjBindingSource;
             this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl.Name = "gFBandLayoutStorageBelmeVioEditBasicDataPopupControl";
             this.gFBandLayoutStorageBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -630,19 +621,19 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.splitContainer2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer2.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.splitContainer2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.splitContainer2, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer2.Name = "splitContainer2";
             this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
             // 
             // splitContainer2.Panel1
             // 
             this.splitContainer2.Panel1.Controls.Add(this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl);
-            this.lockProvider.SetLockType(this.splitContainer2.Panel1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.splitContainer2.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // splitContainer2.Panel2
             // 
             this.splitContainer2.Panel2.Controls.Add(this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl);
-            this.lockProvider.SetLockType(this.splitContainer2.Panel2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.splitContainer2.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer2.Size = new System.Drawing.Size(244, 280);
             this.splitContainer2.SplitterDistance = 155;
             this.splitContainer2.SplitterWidth = 6;
@@ -656,7 +647,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl.HeaderCaption = "Column's";
             this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl.LstBindingSource = this.gFBandLayoutStorageColumnLstObjBindingSource;
             this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl.Name = "gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl";
             this.gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -677,7 +668,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl.HeaderCaption = "Sorted by";
             this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl.LstBindingSource = this.gFBandLayoutStorageSortedColumnLstObjBindingSource;
             this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl.Name = "gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl";
             this.gFBandLayoutStorageSortedColumnBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -695,7 +686,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.ultraTabPageControl1.Controls.Add(this.bandSplitContainer);
             this.ultraTabPageControl1.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabPageControl1, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabPageControl1.Name = "ultraTabPageControl1";
             this.ultraTabPageControl1.Size = new System.Drawing.Size(585, 436);
             // 
@@ -703,18 +694,18 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.bandSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.bandSplitContainer.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.bandSplitContainer, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.bandSplitContainer, BrivoNor.UIFramework.LockType.Default);
             this.bandSplitContainer.Name = "bandSplitContainer";
             // 
             // bandSplitContainer.Panel1
             // 
             this.bandSplitContainer.Panel1.Controls.Add(this.gFBandBelmeVioEditBasicDataControl);
-            this.lockProvider.SetLockType(this.bandSplitContainer.Panel1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.bandSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // bandSplitContainer.Panel2
             // 
             this.bandSplitContainer.Panel2.Controls.Add(this.gFColumnBelmeVioEditBasicDataPopupControl);
-            this.lockProvider.SetLockType(this.bandSplitContainer.Panel2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.bandSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.bandSplitContainer.Size = new System.Drawing.Size(585, 436);
             this.bandSplitContainer.SplitterDistance = 311;
             this.bandSplitContainer.SplitterWidth = 6;
@@ -727,7 +718,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFBandBelmeVioEditBasicDataControl.GridFormat = "Default";
             this.gFBandBelmeVioEditBasicDataControl.HeaderCaption = "Band's";
             this.gFBandBelmeVioEditBasicDataControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.gFBandBelmeVioEditBasicDataControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gFBandBelmeVioEditBasicDataControl, BrivoNor.UIFramework.LockType.Default);
             this.gFBandBelmeVioEditBasicDataControl.LstBindingSource = this.gFBandLstObjBindingSource;
             this.gFBandBelmeVioEditBasicDataControl.Name = "gFBandBelmeVioEditBasicDataControl";
             this.gFBandBelmeVioEditBasicDataControl.ReadOnly = true;
@@ -748,7 +739,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.gFColumnBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.gFColumnBelmeVioEditBasicDataPopupControl.HeaderCaption = "Column's";
             this.gFColumnBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.gFColumnBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gFColumnBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.gFColumnBelmeVioEditBasicDataPopupControl.LstBindingSource = this.gFColumnLstObjBindingSource;
             this.gFColumnBelmeVioEditBasicDataPopupControl.Name = "gFColumnBelmeVioEditBasicDataPopupControl";
             this.gFColumnBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -767,7 +758,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.exportGridFormatButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.exportGridFormatButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.exportGridFormatButton.Location = new System.Drawing.Point(208, 46);
-            this.lockProvider.SetLockType(this.exportGridFormatButton, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.exportGridFormatButton, BrivoNor.UIFramework.LockType.Default);
             this.exportGridFormatButton.Name = "exportGridFormatButton";
             this.exportGridFormatButton.Size = new System.Drawing.Size(110, 28);
             this.exportGridFormatButton.TabIndex = 1;
@@ -782,7 +773,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.gFGridFormatEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(53, 12);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(381, 20);
@@ -798,7 +789,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.importGridFormatButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.importGridFormatButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.importGridFormatButton.Location = new System.Drawing.Point(324, 46);
-            this.lockProvider.SetLockType(this.importGridFormatButton, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.importGridFormatButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.importGridFormatButton.Name = "importGridFormatButton";
             this.importGridFormatButton.Size = new System.Drawing.Size(110, 28);
             this.importGridFormatButton.TabIndex = 3;
@@ -817,7 +808,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.deleteNotReferenzedFieldsButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.deleteNotReferenzedFieldsButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.deleteNotReferenzedFieldsButton.Location = new System.Drawing.Point(512, 40);
-            this.lockProvider.SetLockType(this.deleteNotReferenzedFieldsButton, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.deleteNotReferenzedFieldsButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.deleteNotReferenzedFieldsButton.Name = "deleteNotReferenzedFieldsButton";
             this.deleteNotReferenzedFieldsButton.Size = new System.Drawing.Size(110, 34);
             this.deleteNotReferenzedFieldsButton.TabIndex = 4;
@@ -830,7 +821,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.reloadGridFormatButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.reloadGridFormatButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.reloadGridFormatButton.Location = new System.Drawing.Point(11, 46);
-            this.lockProvider.SetLockType(this.reloadGridFormatButton, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.reloadGridFormatButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.reloadGridFormatButton.Name = "reloadGridFormatButton";
             this.reloadGridFormatButton.Size = new System.Drawing.Size(141, 28);
             this.reloadGridFormatButton.TabIndex = 5;
@@ -844,7 +835,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.belmeVioEditBasicDataPopupControl1.GridFormat = "Default";
             this.belmeVioEditBasicDataPopupControl1.HeaderCaption = "headerLabel";
             this.belmeVioEditBasicDataPopupControl1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.belmeVioEditBasicDataPopupControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioEditBasicDataPopupControl1, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioEditBasicDataPopupControl1.LstBindingSource = null;
             this.belmeVioEditBasicDataPopupControl1.Name = "belmeVioEditBasicDataPopupControl1";
             this.belmeVioEditBasicDataPopupControl1.ReadOnly = false;
@@ -862,9 +853,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.ultraTabControl1.Controls.Add(this.ultraTabPageControl1);
             this.ultraTabControl1.Controls.Add(this.ultraTabPageControl2);
             this.ultraTabControl1.Location = new System.Drawing.Point(11, 91);
-            this.lockProvider.SetLockType(this.ultraTabControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabControl1, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabControl1.Name = "ultraTabControl1";
-            this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage1); // the tab control (stand-in) takes it as its shared page
             this.ultraTabControl1.Size = new System.Drawing.Size(611, 440);
             this.ultraTabControl1.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.PropertyPage;
             this.ultraTabControl1.TabIndex = 29;
@@ -886,7 +877,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // ultraTabSharedControlsPage1
             // 
             this.ultraTabSharedControlsPage1.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage1, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
             this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(585, 436);
             // 
@@ -896,7 +887,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1008, 610);
             this.Controls.Add(this.belmeVioEditBasicDataPopupControl1);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "GFGridFormatForm";
             this.SecurityButtonVisible = true;
             this.Text = "CoreGFGridFormatForm";

@@ -78,26 +78,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 206);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 206);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(792, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -113,21 +113,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.editPanel.Controls.Add(this.recordNavigatorVisibleCheckBox);
             this.editPanel.Controls.Add(this.allowFilteringCheckBox);
             this.editPanel.Controls.Add(this.autoAdjustToTableWidthCheckBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(418, 206);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(396, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -199,14 +199,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 206);
             // 
             // gridWidthLabel
             // 
             gridWidthLabel.AutoSize = true;
             gridWidthLabel.Location = new System.Drawing.Point(11, 43);
-            this.lockProvider.SetLockType(gridWidthLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(gridWidthLabel, BrivoNor.UIFramework.LockType.Default);
             gridWidthLabel.Name = "gridWidthLabel";
             gridWidthLabel.Size = new System.Drawing.Size(60, 13);
             gridWidthLabel.TabIndex = 57;
@@ -216,7 +216,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             gridHeightLabel.AutoSize = true;
             gridHeightLabel.Location = new System.Drawing.Point(11, 17);
-            this.lockProvider.SetLockType(gridHeightLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(gridHeightLabel, BrivoNor.UIFramework.LockType.Default);
             gridHeightLabel.Name = "gridHeightLabel";
             gridHeightLabel.Size = new System.Drawing.Size(63, 13);
             gridHeightLabel.TabIndex = 55;
@@ -226,7 +226,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             rowHeightLabel.AutoSize = true;
             rowHeightLabel.Location = new System.Drawing.Point(244, 17);
-            this.lockProvider.SetLockType(rowHeightLabel, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(rowHeightLabel, BrivoNor.UIFramework.LockType.Default);
             rowHeightLabel.Name = "rowHeightLabel";
             rowHeightLabel.Size = new System.Drawing.Size(66, 13);
             rowHeightLabel.TabIndex = 59;
@@ -240,7 +240,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.gridWidthTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFGridFormatLayoutStorageEntityBindingSource, "GridWidth", true));
             this.gridWidthTextBox.Location = new System.Drawing.Point(96, 40);
-            this.lockProvider.SetLockType(this.gridWidthTextBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.gridWidthTextBox, BrivoNor.UIFramework.LockType.Default);
             this.gridWidthTextBox.Name = "gridWidthTextBox";
             this.gridWidthTextBox.ReadOnly = true;
             this.gridWidthTextBox.Size = new System.Drawing.Size(100, 20);
@@ -250,7 +250,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.gridHeightTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFGridFormatLayoutStorageEntityBindingSource, "GridHeight", true));
             this.gridHeightTextBox.Location = new System.Drawing.Point(96, 14);
-            this.lockProvider.SetLockType(this.gridHeightTextBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.gridHeightTextBox, BrivoNor.UIFramework.LockType.Default);
             this.gridHeightTextBox.Name = "gridHeightTextBox";
             this.gridHeightTextBox.ReadOnly = true;
             this.gridHeightTextBox.Size = new System.Drawing.Size(100, 20);
@@ -261,7 +261,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.autoAdjustToTableWidthCheckBox.AutoSize = true;
             this.autoAdjustToTableWidthCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "AutoAdjustToTableWidth", true));
             this.autoAdjustToTableWidthCheckBox.Location = new System.Drawing.Point(14, 101);
-            this.lockProvider.SetLockType(this.autoAdjustToTableWidthCheckBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.autoAdjustToTableWidthCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.autoAdjustToTableWidthCheckBox.Name = "autoAdjustToTableWidthCheckBox";
             this.autoAdjustToTableWidthCheckBox.Size = new System.Drawing.Size(149, 17);
             this.autoAdjustToTableWidthCheckBox.TabIndex = 5;
@@ -272,7 +272,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.allowGroupByCheckBox.AutoSize = true;
             this.allowGroupByCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "AllowGroupBy", true));
             this.allowGroupByCheckBox.Location = new System.Drawing.Point(14, 78);
-            this.lockProvider.SetLockType(this.allowGroupByCheckBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.allowGroupByCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.allowGroupByCheckBox.Name = "allowGroupByCheckBox";
             this.allowGroupByCheckBox.Size = new System.Drawing.Size(98, 17);
             this.allowGroupByCheckBox.TabIndex = 3;
@@ -283,7 +283,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.allowFilteringCheckBox.AutoSize = true;
             this.allowFilteringCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "AllowFiltering", true));
             this.allowFilteringCheckBox.Location = new System.Drawing.Point(154, 78);
-            this.lockProvider.SetLockType(this.allowFilteringCheckBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.allowFilteringCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.allowFilteringCheckBox.Name = "allowFilteringCheckBox";
             this.allowFilteringCheckBox.Size = new System.Drawing.Size(90, 17);
             this.allowFilteringCheckBox.TabIndex = 4;
@@ -294,7 +294,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.recordNavigatorVisibleCheckBox.AutoSize = true;
             this.recordNavigatorVisibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "RecordNavigatorVisible", true));
             this.recordNavigatorVisibleCheckBox.Location = new System.Drawing.Point(14, 124);
-            this.lockProvider.SetLockType(this.recordNavigatorVisibleCheckBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.recordNavigatorVisibleCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.recordNavigatorVisibleCheckBox.Name = "recordNavigatorVisibleCheckBox";
             this.recordNavigatorVisibleCheckBox.Size = new System.Drawing.Size(142, 17);
             this.recordNavigatorVisibleCheckBox.TabIndex = 6;
@@ -305,7 +305,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.readOnlyCheckBox.AutoSize = true;
             this.readOnlyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "ReadOnly", true));
             this.readOnlyCheckBox.Location = new System.Drawing.Point(14, 170);
-            this.lockProvider.SetLockType(this.readOnlyCheckBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.readOnlyCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.readOnlyCheckBox.Name = "readOnlyCheckBox";
             this.readOnlyCheckBox.Size = new System.Drawing.Size(76, 17);
             this.readOnlyCheckBox.TabIndex = 8;
@@ -315,7 +315,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // 
             this.rowHeightTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.GFGridFormatLayoutStorageEntityBindingSource, "RowHeight", true));
             this.rowHeightTextBox.Location = new System.Drawing.Point(316, 14);
-            this.lockProvider.SetLockType(this.rowHeightTextBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.rowHeightTextBox, BrivoNor.UIFramework.LockType.Default);
             this.rowHeightTextBox.Name = "rowHeightTextBox";
             this.rowHeightTextBox.ReadOnly = true;
             this.rowHeightTextBox.Size = new System.Drawing.Size(90, 20);
@@ -326,7 +326,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.expandRowsCheckBox.AutoSize = true;
             this.expandRowsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "ExpandRows", true));
             this.expandRowsCheckBox.Location = new System.Drawing.Point(14, 147);
-            this.lockProvider.SetLockType(this.expandRowsCheckBox, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this.expandRowsCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.expandRowsCheckBox.Name = "expandRowsCheckBox";
             this.expandRowsCheckBox.Size = new System.Drawing.Size(92, 17);
             this.expandRowsCheckBox.TabIndex = 7;
@@ -338,7 +338,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(792, 273);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Operation);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CoreGFGridFormatLayoutStorageForm";
             this.SecurityButtonVisible = true;
             this.Text = "CoreGFGridFormatLayoutStorageForm";

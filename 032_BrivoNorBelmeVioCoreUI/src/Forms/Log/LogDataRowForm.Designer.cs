@@ -98,9 +98,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             // lockProvider (System.Windows.Forms.Control)
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Visible);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Visible);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
@@ -108,25 +108,25 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             // lockProvider (System.Windows.Forms.Label)
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // lockProvider (System.Windows.Forms.Label)
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // lockProvider (System.Windows.Forms.Panel)
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // lockProvider (System.Windows.Forms.Label)
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(330, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // lockProvider (System.Windows.Forms.PictureBox)
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             appearance69.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             appearance69.BorderColor = System.Drawing.SystemColors.InactiveCaption;
             this.belmeVioUltraGridMain.DisplayLayout.Appearance = appearance69;
@@ -174,13 +174,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // logDateTimeLabel
             // 
             logDateTimeLabel.AutoSize = true;
             logDateTimeLabel.Location = new System.Drawing.Point(12, 77);
-            this.lockProvider.SetLockType(logDateTimeLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(logDateTimeLabel, BrivoNor.UIFramework.LockType.Default);
             logDateTimeLabel.Name = "logDateTimeLabel";
             logDateTimeLabel.Size = new System.Drawing.Size(56, 13);
             logDateTimeLabel.TabIndex = 20;
@@ -190,7 +190,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             cpCfgLogDataRowTypeNameLabel.AutoSize = true;
             cpCfgLogDataRowTypeNameLabel.Location = new System.Drawing.Point(12, 103);
-            this.lockProvider.SetLockType(cpCfgLogDataRowTypeNameLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(cpCfgLogDataRowTypeNameLabel, BrivoNor.UIFramework.LockType.Default);
             cpCfgLogDataRowTypeNameLabel.Name = "cpCfgLogDataRowTypeNameLabel";
             cpCfgLogDataRowTypeNameLabel.Size = new System.Drawing.Size(34, 13);
             cpCfgLogDataRowTypeNameLabel.TabIndex = 21;
@@ -200,7 +200,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             cpCfgTableDefinitionEntityNameLabel.AutoSize = true;
             cpCfgTableDefinitionEntityNameLabel.Location = new System.Drawing.Point(12, 160);
-            this.lockProvider.SetLockType(cpCfgTableDefinitionEntityNameLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(cpCfgTableDefinitionEntityNameLabel, BrivoNor.UIFramework.LockType.Default);
             cpCfgTableDefinitionEntityNameLabel.Name = "cpCfgTableDefinitionEntityNameLabel";
             cpCfgTableDefinitionEntityNameLabel.Size = new System.Drawing.Size(36, 13);
             cpCfgTableDefinitionEntityNameLabel.TabIndex = 22;
@@ -210,7 +210,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             cpCfgTableDefinitionEntityNamespaceLabel.AutoSize = true;
             cpCfgTableDefinitionEntityNamespaceLabel.Location = new System.Drawing.Point(12, 186);
-            this.lockProvider.SetLockType(cpCfgTableDefinitionEntityNamespaceLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(cpCfgTableDefinitionEntityNamespaceLabel, BrivoNor.UIFramework.LockType.Default);
             cpCfgTableDefinitionEntityNamespaceLabel.Name = "cpCfgTableDefinitionEntityNamespaceLabel";
             cpCfgTableDefinitionEntityNamespaceLabel.Size = new System.Drawing.Size(67, 13);
             cpCfgTableDefinitionEntityNamespaceLabel.TabIndex = 23;
@@ -220,7 +220,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             cpCfgTableDefinitionNameLabel.AutoSize = true;
             cpCfgTableDefinitionNameLabel.Location = new System.Drawing.Point(12, 224);
-            this.lockProvider.SetLockType(cpCfgTableDefinitionNameLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(cpCfgTableDefinitionNameLabel, BrivoNor.UIFramework.LockType.Default);
             cpCfgTableDefinitionNameLabel.Name = "cpCfgTableDefinitionNameLabel";
             cpCfgTableDefinitionNameLabel.Size = new System.Drawing.Size(38, 13);
             cpCfgTableDefinitionNameLabel.TabIndex = 24;
@@ -230,7 +230,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             cpCfgTableDefinitionTitleLabel.AutoSize = true;
             cpCfgTableDefinitionTitleLabel.Location = new System.Drawing.Point(12, 250);
-            this.lockProvider.SetLockType(cpCfgTableDefinitionTitleLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(cpCfgTableDefinitionTitleLabel, BrivoNor.UIFramework.LockType.Default);
             cpCfgTableDefinitionTitleLabel.Name = "cpCfgTableDefinitionTitleLabel";
             cpCfgTableDefinitionTitleLabel.Size = new System.Drawing.Size(30, 13);
             cpCfgTableDefinitionTitleLabel.TabIndex = 25;
@@ -241,7 +241,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             dataRowIDLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             dataRowIDLabel.AutoSize = true;
             dataRowIDLabel.Location = new System.Drawing.Point(427, 77);
-            this.lockProvider.SetLockType(dataRowIDLabel, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(dataRowIDLabel, BrivoNor.UIFramework.LockType.Default);
             dataRowIDLabel.Name = "dataRowIDLabel";
             dataRowIDLabel.Size = new System.Drawing.Size(46, 13);
             dataRowIDLabel.TabIndex = 26;
@@ -252,7 +252,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             label1.AutoSize = true;
             label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             label1.Location = new System.Drawing.Point(12, 136);
-            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.Default);
             label1.Name = "label1";
             label1.Size = new System.Drawing.Size(95, 13);
             label1.TabIndex = 28;
@@ -267,7 +267,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.logDateTimeTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "LogDateTime", true));
             this.logDateTimeTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.logDateTimeTextBox.Location = new System.Drawing.Point(98, 74);
-            this.lockProvider.SetLockType(this.logDateTimeTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.logDateTimeTextBox, BrivoNor.UIFramework.LockType.Default);
             this.logDateTimeTextBox.Name = "logDateTimeTextBox";
             this.logDateTimeTextBox.ReadOnly = true;
             this.logDateTimeTextBox.Size = new System.Drawing.Size(171, 20);
@@ -279,7 +279,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.cpCfgLogDataRowTypeNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "CpCfgLogDataRowTypeName", true));
             this.cpCfgLogDataRowTypeNameTextBox.Location = new System.Drawing.Point(98, 100);
-            this.lockProvider.SetLockType(this.cpCfgLogDataRowTypeNameTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.cpCfgLogDataRowTypeNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.cpCfgLogDataRowTypeNameTextBox.Name = "cpCfgLogDataRowTypeNameTextBox";
             this.cpCfgLogDataRowTypeNameTextBox.ReadOnly = true;
             this.cpCfgLogDataRowTypeNameTextBox.Size = new System.Drawing.Size(682, 20);
@@ -291,7 +291,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.cpCfgTableDefinitionEntityNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "CpCfgTableDefinitionEntityName", true));
             this.cpCfgTableDefinitionEntityNameTextBox.Location = new System.Drawing.Point(98, 157);
-            this.lockProvider.SetLockType(this.cpCfgTableDefinitionEntityNameTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.cpCfgTableDefinitionEntityNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.cpCfgTableDefinitionEntityNameTextBox.Name = "cpCfgTableDefinitionEntityNameTextBox";
             this.cpCfgTableDefinitionEntityNameTextBox.ReadOnly = true;
             this.cpCfgTableDefinitionEntityNameTextBox.Size = new System.Drawing.Size(401, 20);
@@ -303,7 +303,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.cpCfgTableDefinitionEntityNamespaceTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "CpCfgTableDefinitionEntityNamespace", true));
             this.cpCfgTableDefinitionEntityNamespaceTextBox.Location = new System.Drawing.Point(98, 183);
-            this.lockProvider.SetLockType(this.cpCfgTableDefinitionEntityNamespaceTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.cpCfgTableDefinitionEntityNamespaceTextBox, BrivoNor.UIFramework.LockType.Default);
             this.cpCfgTableDefinitionEntityNamespaceTextBox.Name = "cpCfgTableDefinitionEntityNamespaceTextBox";
             this.cpCfgTableDefinitionEntityNamespaceTextBox.ReadOnly = true;
             this.cpCfgTableDefinitionEntityNamespaceTextBox.Size = new System.Drawing.Size(682, 20);
@@ -315,7 +315,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.cpCfgTableDefinitionNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "CpCfgTableDefinitionName", true));
             this.cpCfgTableDefinitionNameTextBox.Location = new System.Drawing.Point(98, 221);
-            this.lockProvider.SetLockType(this.cpCfgTableDefinitionNameTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.cpCfgTableDefinitionNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.cpCfgTableDefinitionNameTextBox.Name = "cpCfgTableDefinitionNameTextBox";
             this.cpCfgTableDefinitionNameTextBox.ReadOnly = true;
             this.cpCfgTableDefinitionNameTextBox.Size = new System.Drawing.Size(490, 20);
@@ -327,7 +327,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.cpCfgTableDefinitionTitleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "CpCfgTableDefinitionTitle", true));
             this.cpCfgTableDefinitionTitleTextBox.Location = new System.Drawing.Point(98, 247);
-            this.lockProvider.SetLockType(this.cpCfgTableDefinitionTitleTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.cpCfgTableDefinitionTitleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.cpCfgTableDefinitionTitleTextBox.Name = "cpCfgTableDefinitionTitleTextBox";
             this.cpCfgTableDefinitionTitleTextBox.ReadOnly = true;
             this.cpCfgTableDefinitionTitleTextBox.Size = new System.Drawing.Size(490, 20);
@@ -338,7 +338,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.dataRowIDTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.dataRowIDTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logDataRowEntityBindingSource, "DataRowID", true));
             this.dataRowIDTextBox.Location = new System.Drawing.Point(492, 74);
-            this.lockProvider.SetLockType(this.dataRowIDTextBox, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.dataRowIDTextBox, BrivoNor.UIFramework.LockType.Default);
             this.dataRowIDTextBox.Name = "dataRowIDTextBox";
             this.dataRowIDTextBox.ReadOnly = true;
             this.dataRowIDTextBox.Size = new System.Drawing.Size(288, 20);
@@ -411,7 +411,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.logDataFieldBelmeVioUltraGrid.GfGridFormat = null;
             this.logDataFieldBelmeVioUltraGrid.GridFormat = "Default";
             this.logDataFieldBelmeVioUltraGrid.Location = new System.Drawing.Point(12, 286);
-            this.lockProvider.SetLockType(this.logDataFieldBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Visible);
+            this.lockProvider.SetLockType(this.logDataFieldBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.logDataFieldBelmeVioUltraGrid.Name = "logDataFieldBelmeVioUltraGrid";
             this.logDataFieldBelmeVioUltraGrid.Size = new System.Drawing.Size(768, 260);
             this.logDataFieldBelmeVioUltraGrid.TabIndex = 29;
@@ -445,8 +445,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.Controls.Add(this.cpCfgLogDataRowTypeNameTextBox);
             this.Controls.Add(logDateTimeLabel);
             this.Controls.Add(this.logDateTimeTextBox);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.EditForm;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Visible);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "LogDataRowForm";
             this.Text = "LogDataRowForm";
             this.Controls.SetChildIndex(this.toolbarPanel, 0);

@@ -119,16 +119,16 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.Controls.Add(this.parentButton);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(942, 67);
             this.toolbarPanel.Controls.SetChildIndex(this.parentButton, 0);
             this.toolbarPanel.Controls.SetChildIndex(this.headerPictureBox, 0);
@@ -138,28 +138,28 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(480, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -210,13 +210,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // messageLabel
             // 
             messageLabel.AutoSize = true;
             messageLabel.Location = new System.Drawing.Point(8, 186);
-            this.lockProvider.SetLockType(messageLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(messageLabel, BrivoNor.UIFramework.LockType.Default);
             messageLabel.Name = "messageLabel";
             messageLabel.Size = new System.Drawing.Size(50, 13);
             messageLabel.TabIndex = 22;
@@ -226,7 +226,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             sourceLabel.AutoSize = true;
             sourceLabel.Location = new System.Drawing.Point(8, 150);
-            this.lockProvider.SetLockType(sourceLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(sourceLabel, BrivoNor.UIFramework.LockType.Default);
             sourceLabel.Name = "sourceLabel";
             sourceLabel.Size = new System.Drawing.Size(44, 13);
             sourceLabel.TabIndex = 23;
@@ -236,7 +236,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             stackTraceLabel.AutoSize = true;
             stackTraceLabel.Location = new System.Drawing.Point(8, 371);
-            this.lockProvider.SetLockType(stackTraceLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(stackTraceLabel, BrivoNor.UIFramework.LockType.Default);
             stackTraceLabel.Name = "stackTraceLabel";
             stackTraceLabel.Size = new System.Drawing.Size(66, 13);
             stackTraceLabel.TabIndex = 24;
@@ -246,7 +246,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             exceptionTypeLabel.AutoSize = true;
             exceptionTypeLabel.Location = new System.Drawing.Point(8, 112);
-            this.lockProvider.SetLockType(exceptionTypeLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(exceptionTypeLabel, BrivoNor.UIFramework.LockType.Default);
             exceptionTypeLabel.Name = "exceptionTypeLabel";
             exceptionTypeLabel.Size = new System.Drawing.Size(34, 13);
             exceptionTypeLabel.TabIndex = 27;
@@ -256,7 +256,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             insertDateTimeLabel.AutoSize = true;
             insertDateTimeLabel.Location = new System.Drawing.Point(8, 83);
-            this.lockProvider.SetLockType(insertDateTimeLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(insertDateTimeLabel, BrivoNor.UIFramework.LockType.Default);
             insertDateTimeLabel.Name = "insertDateTimeLabel";
             insertDateTimeLabel.Size = new System.Drawing.Size(33, 13);
             insertDateTimeLabel.TabIndex = 28;
@@ -267,7 +267,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             clientIPLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             clientIPLabel.AutoSize = true;
             clientIPLabel.Location = new System.Drawing.Point(730, 81);
-            this.lockProvider.SetLockType(clientIPLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(clientIPLabel, BrivoNor.UIFramework.LockType.Default);
             clientIPLabel.Name = "clientIPLabel";
             clientIPLabel.Size = new System.Drawing.Size(49, 13);
             clientIPLabel.TabIndex = 29;
@@ -278,7 +278,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             computerNameLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             computerNameLabel.AutoSize = true;
             computerNameLabel.Location = new System.Drawing.Point(641, 110);
-            this.lockProvider.SetLockType(computerNameLabel, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(computerNameLabel, BrivoNor.UIFramework.LockType.Default);
             computerNameLabel.Name = "computerNameLabel";
             computerNameLabel.Size = new System.Drawing.Size(86, 13);
             computerNameLabel.TabIndex = 30;
@@ -294,7 +294,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             | System.Windows.Forms.AnchorStyles.Right)));
             this.messageTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "Message", true));
             this.messageTextBox.Location = new System.Drawing.Point(11, 202);
-            this.lockProvider.SetLockType(this.messageTextBox, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.messageTextBox, BrivoNor.UIFramework.LockType.Default);
             this.messageTextBox.Multiline = true;
             this.messageTextBox.Name = "messageTextBox";
             this.messageTextBox.ReadOnly = true;
@@ -308,7 +308,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             | System.Windows.Forms.AnchorStyles.Right)));
             this.sourceTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "Source", true));
             this.sourceTextBox.Location = new System.Drawing.Point(62, 147);
-            this.lockProvider.SetLockType(this.sourceTextBox, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.sourceTextBox, BrivoNor.UIFramework.LockType.Default);
             this.sourceTextBox.Name = "sourceTextBox";
             this.sourceTextBox.ReadOnly = true;
             this.sourceTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -322,7 +322,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             | System.Windows.Forms.AnchorStyles.Right)));
             this.stackTraceTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "StackTrace", true));
             this.stackTraceTextBox.Location = new System.Drawing.Point(11, 387);
-            this.lockProvider.SetLockType(this.stackTraceTextBox, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.stackTraceTextBox, BrivoNor.UIFramework.LockType.Default);
             this.stackTraceTextBox.Multiline = true;
             this.stackTraceTextBox.Name = "stackTraceTextBox";
             this.stackTraceTextBox.ReadOnly = true;
@@ -337,7 +337,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.isInnerExceptionCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.logExceptionEntityBindingSource, "IsInnerException", true));
             this.isInnerExceptionCheckBox.Enabled = false;
             this.isInnerExceptionCheckBox.Location = new System.Drawing.Point(480, 79);
-            this.lockProvider.SetLockType(this.isInnerExceptionCheckBox, BrivoNor.UIFramework.LockType.Readonly);
+            this.lockProvider.SetLockType(this.isInnerExceptionCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.isInnerExceptionCheckBox.Name = "isInnerExceptionCheckBox";
             this.isInnerExceptionCheckBox.Size = new System.Drawing.Size(100, 17);
             this.isInnerExceptionCheckBox.TabIndex = 27;
@@ -347,7 +347,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             this.exceptionTypeTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "ExceptionType", true));
             this.exceptionTypeTextBox.Location = new System.Drawing.Point(62, 109);
-            this.lockProvider.SetLockType(this.exceptionTypeTextBox, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.exceptionTypeTextBox, BrivoNor.UIFramework.LockType.Default);
             this.exceptionTypeTextBox.Name = "exceptionTypeTextBox";
             this.exceptionTypeTextBox.ReadOnly = true;
             this.exceptionTypeTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -358,7 +358,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             this.parentButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.parentButton.Location = new System.Drawing.Point(845, 28);
-            this.lockProvider.SetLockType(this.parentButton, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.parentButton, BrivoNor.UIFramework.LockType.Default);
             this.parentButton.Name = "parentButton";
             this.parentButton.Size = new System.Drawing.Size(85, 23);
             this.parentButton.TabIndex = 29;
@@ -372,7 +372,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.insertDateTimeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "InsertDateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "G"));
             this.insertDateTimeLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.insertDateTimeLabel1.Location = new System.Drawing.Point(62, 77);
-            this.lockProvider.SetLockType(this.insertDateTimeLabel1, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.insertDateTimeLabel1, BrivoNor.UIFramework.LockType.Default);
             this.insertDateTimeLabel1.Name = "insertDateTimeLabel1";
             this.insertDateTimeLabel1.Size = new System.Drawing.Size(192, 23);
             this.insertDateTimeLabel1.TabIndex = 29;
@@ -384,7 +384,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.clientIPLabel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.clientIPLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "ClientIP", true));
             this.clientIPLabel1.Location = new System.Drawing.Point(785, 77);
-            this.lockProvider.SetLockType(this.clientIPLabel1, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.clientIPLabel1, BrivoNor.UIFramework.LockType.Default);
             this.clientIPLabel1.Name = "clientIPLabel1";
             this.clientIPLabel1.Size = new System.Drawing.Size(145, 20);
             this.clientIPLabel1.TabIndex = 30;
@@ -396,7 +396,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.computerNameLabel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.computerNameLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logExceptionEntityBindingSource, "ComputerName", true));
             this.computerNameLabel1.Location = new System.Drawing.Point(733, 106);
-            this.lockProvider.SetLockType(this.computerNameLabel1, BrivoNor.UIFramework.LockType.Enable);
+            this.lockProvider.SetLockType(this.computerNameLabel1, BrivoNor.UIFramework.LockType.Default);
             this.computerNameLabel1.Name = "computerNameLabel1";
             this.computerNameLabel1.Size = new System.Drawing.Size(197, 20);
             this.computerNameLabel1.TabIndex = 31;
@@ -423,8 +423,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             this.Controls.Add(this.sourceTextBox);
             this.Controls.Add(messageLabel);
             this.Controls.Add(this.messageTextBox);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.SingleEdit;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Enable);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "LogExceptionForm";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Text = "LogExceptionForm";

@@ -3,56 +3,17 @@ using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
 using BrivoNor.BelmeVioCore.Menu.Interfaces;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.Win.IBOFListControls.BaseControlEventArgs;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.Log;
-using BrivoNor.BelmeVioCore.Menu.Exceptions;
-using BrivoNor.BelmeVioCore.Menu.UIHelpers;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
 using Infragistics.Win;
 using BrivoNor.BelmeVioCore.GF.Formatter;
 using System.Drawing;
 using Infragistics.Win.UltraWinGrid;
-using BrivoNor.BelmeVioCore.UI.Forms.Taetigkeit;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.Taetigkeit;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.ESign;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.Freigabe;
-using BrivoNor.BelmeVioCore.BaseUI.Controls.UC;
-using BrivoNor.BelmeVioCore.BaseUI.Interfaces;
-using BrivoNor.BelmeVioCore.BusinessObjects.Lists;
-using BrivoNor.BelmeVioCore.Menu.Actions.Helpers;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.Folder;
-using BrivoNor.BelmeVioCore.UI.Forms.Folder;
-using BrivoNor.BelmeVioCore.BaseUI.Helpers;
-using BrivoNor.BelmeVioCore.Menu.Common;
-using BrivoNor.BelmeVioCore.Menu.Helpers;
-using BrivoNor.BelmeVioCore.Menu.Interfaces.IBO;
-using BrivoNor.BelmeVioCore.Menu.Interfaces.IBO.IBOProvider;
-using BrivoNor.BelmeVioCore.Menu.Actions.Report;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.LoineType;
-using BrivoNor.BelmeVioCore.UI.Forms.LoineType;
 using BrivoNor.Datenbank;
-using BrivoNor.BelmeVioCore.BusinessObjects.Enums;
-using BrivoNor.UIFramework.Business.IBO;
-using BrivoNor.BelmeVioCore.Menu.Interfaces.UILogic;
-using BrivoNor.BelmeVioCore.BaseUI.Forms.Print;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.Abrechnung;
-using BrivoNor.BelmeVioCore.UI.Forms.Abrechnung;
-using BrivoNor.BelmeVioCore.BaseUI.Misc;
 using BrivoNor.Win.IBOFListControls;
 using BrivoNor.BelmeVioCore.Menu.Actions;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.Person;
-using BrivoNor.BelmeVioCore.UI.Forms.Person;
 using BrivoNor.BelmeVioCore.BaseUI;
-using BrivoNor.BelmeVioCore.UI.Controls.UC.DynamicFilter;
 using BrivoNor.DynamicFilterSearch.BL.Entities;
-using BrivoNor.BelmeVioCore.UI.Misc;
-using BrivoNor.DynamicFilterSearch.UI.UserControls.Informations;
-using BrivoNor.BelmeVioCore.UI.Forms.Query;
-using BrivoNor.BelmeVioCore.BaseUI.Controls.UC.Hints;
 using BrivoNor.DynamicFilterSearch.BL.Interfaces;
-using BrivoNor.BelmeVioCore.XmlExchange.Reader;
-using BrivoNor.BelmeVioCore.XmlExchange.Writer;
-using BrivoNor.UIFramework.ErrorHandling.GlobalLogger;
 
 namespace BrivoNor.BelmeVioCore.UI.Forms.Log
 {
@@ -157,41 +118,41 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       // 
       // gridPanel
       // 
-      this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
       // 
       // hSplitter
       // 
-      this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
       // 
       // toolbarPanel
       // 
-      this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
       this.toolbarPanel.Size = new System.Drawing.Size(942, 67);
       // 
       // subtitleLabel
       // 
-      this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // headerLabel
       // 
-      this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // editPanel
       // 
-      this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
       // 
       // objectStateInfoLabel
       // 
-      this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // statusLabel
       // 
       this.statusLabel.Location = new System.Drawing.Point(480, 54);
-      this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // headerPictureBox
       // 
-      this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
       // 
       // belmeVioUltraGridMain
       // 
@@ -241,7 +202,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.None;
       this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
       this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-      this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
       // 
       // computerNameLabel1
       // 
@@ -249,7 +210,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       this.computerNameLabel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.computerNameLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logInformationEntityBindingSource, "ComputerName", true));
       this.computerNameLabel1.Location = new System.Drawing.Point(733, 107);
-      this.lockProvider.SetLockType(this.computerNameLabel1, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.computerNameLabel1, BrivoNor.UIFramework.LockType.Default);
       this.computerNameLabel1.Name = "computerNameLabel1";
       this.computerNameLabel1.Size = new System.Drawing.Size(197, 20);
       this.computerNameLabel1.TabIndex = 41;
@@ -264,7 +225,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       computerNameLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       computerNameLabel.AutoSize = true;
       computerNameLabel.Location = new System.Drawing.Point(641, 111);
-      this.lockProvider.SetLockType(computerNameLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(computerNameLabel, BrivoNor.UIFramework.LockType.Default);
       computerNameLabel.Name = "computerNameLabel";
       computerNameLabel.Size = new System.Drawing.Size(86, 13);
       computerNameLabel.TabIndex = 39;
@@ -276,7 +237,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       this.clientIPLabel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.clientIPLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logInformationEntityBindingSource, "ClientIP", true));
       this.clientIPLabel1.Location = new System.Drawing.Point(785, 78);
-      this.lockProvider.SetLockType(this.clientIPLabel1, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.clientIPLabel1, BrivoNor.UIFramework.LockType.Default);
       this.clientIPLabel1.Name = "clientIPLabel1";
       this.clientIPLabel1.Size = new System.Drawing.Size(145, 20);
       this.clientIPLabel1.TabIndex = 40;
@@ -287,7 +248,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       clientIPLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       clientIPLabel.AutoSize = true;
       clientIPLabel.Location = new System.Drawing.Point(730, 82);
-      this.lockProvider.SetLockType(clientIPLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(clientIPLabel, BrivoNor.UIFramework.LockType.Default);
       clientIPLabel.Name = "clientIPLabel";
       clientIPLabel.Size = new System.Drawing.Size(49, 13);
       clientIPLabel.TabIndex = 37;
@@ -299,7 +260,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       this.insertDateTimeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logInformationEntityBindingSource, "InsertDateTime", true));
       this.insertDateTimeLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.insertDateTimeLabel1.Location = new System.Drawing.Point(62, 76);
-      this.lockProvider.SetLockType(this.insertDateTimeLabel1, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.insertDateTimeLabel1, BrivoNor.UIFramework.LockType.Default);
       this.insertDateTimeLabel1.Name = "insertDateTimeLabel1";
       this.insertDateTimeLabel1.Size = new System.Drawing.Size(192, 23);
       this.insertDateTimeLabel1.TabIndex = 38;
@@ -309,7 +270,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       // 
       insertDateTimeLabel.AutoSize = true;
       insertDateTimeLabel.Location = new System.Drawing.Point(8, 82);
-      this.lockProvider.SetLockType(insertDateTimeLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(insertDateTimeLabel, BrivoNor.UIFramework.LockType.Default);
       insertDateTimeLabel.Name = "insertDateTimeLabel";
       insertDateTimeLabel.Size = new System.Drawing.Size(33, 13);
       insertDateTimeLabel.TabIndex = 36;
@@ -319,7 +280,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       // 
       this.exceptionTypeTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logInformationEntityBindingSource, "CpLogInformationTypeName", true));
       this.exceptionTypeTextBox.Location = new System.Drawing.Point(62, 108);
-      this.lockProvider.SetLockType(this.exceptionTypeTextBox, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.exceptionTypeTextBox, BrivoNor.UIFramework.LockType.Default);
       this.exceptionTypeTextBox.Name = "exceptionTypeTextBox";
       this.exceptionTypeTextBox.ReadOnly = true;
       this.exceptionTypeTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -330,7 +291,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       // 
       exceptionTypeLabel.AutoSize = true;
       exceptionTypeLabel.Location = new System.Drawing.Point(8, 111);
-      this.lockProvider.SetLockType(exceptionTypeLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(exceptionTypeLabel, BrivoNor.UIFramework.LockType.Default);
       exceptionTypeLabel.Name = "exceptionTypeLabel";
       exceptionTypeLabel.Size = new System.Drawing.Size(34, 13);
       exceptionTypeLabel.TabIndex = 34;
@@ -340,7 +301,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       // 
       messageLabel.AutoSize = true;
       messageLabel.Location = new System.Drawing.Point(8, 155);
-      this.lockProvider.SetLockType(messageLabel, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(messageLabel, BrivoNor.UIFramework.LockType.Default);
       messageLabel.Name = "messageLabel";
       messageLabel.Size = new System.Drawing.Size(50, 13);
       messageLabel.TabIndex = 42;
@@ -353,7 +314,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             | System.Windows.Forms.AnchorStyles.Right)));
       this.messageTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.logInformationEntityBindingSource, "Message", true));
       this.messageTextBox.Location = new System.Drawing.Point(11, 171);
-      this.lockProvider.SetLockType(this.messageTextBox, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.lockProvider.SetLockType(this.messageTextBox, BrivoNor.UIFramework.LockType.Default);
       this.messageTextBox.Multiline = true;
       this.messageTextBox.Name = "messageTextBox";
       this.messageTextBox.ReadOnly = true;
@@ -376,8 +337,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
       this.Controls.Add(insertDateTimeLabel);
       this.Controls.Add(exceptionTypeLabel);
       this.Controls.Add(this.exceptionTypeTextBox);
-      this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.View;
-      this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.ExcludeFromLock);
+      this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
+      this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
       this.Name = "LogInformationForm";
       this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
       this.Text = "LogInformationForm";

@@ -1,4 +1,5 @@
 using System;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabbedMdi;
@@ -27,12 +28,9 @@ using System.Security;
 using BrivoNor.Win.IBOFListControls;
 using BrivoNor.DynamicFilterSearch.UI;
 using BrivoNor.Businessobjects;
-using BrivoNor.DynamicFilterSearch.Facade;
 using System.Drawing.Design;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
-using BrivoNor.BelmeVioCore.XmlExchange.BusinessLogic;
 using BrivoNor.UIFramework;
-using BrivoNor.BelmeVioCore.XmlExchange.Windows;
 using BrivoNor.BelmeVioCore.UI.Forms;
 
 namespace BrivoNor.BelmeVioCore.UI.Forms.Main {
@@ -345,7 +343,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main {
 			// Only active menu nodes are shown.
 			this.mainMenuINodeUserControl.DataSource =
 			  CfgMenuNodeDAC.Instance.Find(new ComplexFinder().AddSingleField(
-				 ELogicType.AND, "IsActive", true)).ConvertAll<INode>(
+				 ELogicType.And, "IsActive", true)).ConvertAll<INode>(
 				delegate(CfgMenuNodeEntity kon) { return kon; });
 		}
 

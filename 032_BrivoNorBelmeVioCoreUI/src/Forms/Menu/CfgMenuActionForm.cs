@@ -189,26 +189,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, LockType.Editable);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 456);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, LockType.Editable);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 456);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, LockType.Editable);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(942, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, LockType.Editable);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, LockType.Editable);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -225,21 +225,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             editPanel.Controls.Add(parameterTextBox);
             editPanel.Controls.Add(actionNameLabel);
             editPanel.Controls.Add(actionNameTextBox);
-            this.lockProvider.SetLockType(editPanel, LockType.Editable);
+            this.lockProvider.SetLockType(editPanel, BrivoNor.UIFramework.LockType.Default);
             editPanel.Size = new System.Drawing.Size(568, 456);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(objectStateInfoLabel, LockType.Editable);
+            this.lockProvider.SetLockType(objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(480, 54);
-            this.lockProvider.SetLockType(this.statusLabel, LockType.Editable);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, LockType.Editable);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -311,14 +311,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, LockType.Editable);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 456);
             // 
             // actionNameLabel
             // 
             actionNameLabel.AutoSize = true;
             actionNameLabel.Location = new System.Drawing.Point(7, 42);
-            this.lockProvider.SetLockType(actionNameLabel, LockType.Editable);
+            this.lockProvider.SetLockType(actionNameLabel, BrivoNor.UIFramework.LockType.Default);
             actionNameLabel.Name = "actionNameLabel";
             actionNameLabel.Size = new System.Drawing.Size(40, 13);
             actionNameLabel.TabIndex = 0;
@@ -328,7 +328,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             parameterLabel.AutoSize = true;
             parameterLabel.Location = new System.Drawing.Point(7, 68);
-            this.lockProvider.SetLockType(parameterLabel, LockType.Editable);
+            this.lockProvider.SetLockType(parameterLabel, BrivoNor.UIFramework.LockType.Default);
             parameterLabel.Name = "parameterLabel";
             parameterLabel.Size = new System.Drawing.Size(58, 13);
             parameterLabel.TabIndex = 10;
@@ -338,7 +338,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             titleLabel.AutoSize = true;
             titleLabel.Location = new System.Drawing.Point(7, 16);
-            this.lockProvider.SetLockType(titleLabel, LockType.Editable);
+            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Default);
             titleLabel.Name = "titleLabel";
             titleLabel.Size = new System.Drawing.Size(30, 13);
             titleLabel.TabIndex = 14;
@@ -349,7 +349,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             actionPictureLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             actionPictureLabel.AutoSize = true;
             actionPictureLabel.Location = new System.Drawing.Point(421, 13);
-            this.lockProvider.SetLockType(actionPictureLabel, LockType.Editable);
+            this.lockProvider.SetLockType(actionPictureLabel, BrivoNor.UIFramework.LockType.Default);
             actionPictureLabel.Name = "actionPictureLabel";
             actionPictureLabel.Size = new System.Drawing.Size(39, 13);
             actionPictureLabel.TabIndex = 18;
@@ -359,7 +359,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             this.coreCfgMenuActionIDLabel.AutoSize = true;
             this.coreCfgMenuActionIDLabel.Location = new System.Drawing.Point(7, 154);
-            this.lockProvider.SetLockType(this.coreCfgMenuActionIDLabel, LockType.Editable);
+            this.lockProvider.SetLockType(this.coreCfgMenuActionIDLabel, BrivoNor.UIFramework.LockType.Default);
             this.coreCfgMenuActionIDLabel.Name = "coreCfgMenuActionIDLabel";
             this.coreCfgMenuActionIDLabel.Size = new System.Drawing.Size(54, 13);
             this.coreCfgMenuActionIDLabel.TabIndex = 13;
@@ -375,7 +375,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
                         | System.Windows.Forms.AnchorStyles.Right)));
             actionNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", cfgMenuActionEntityBindingSource, "ActionName", true));
             actionNameTextBox.Location = new System.Drawing.Point(68, 39);
-            this.lockProvider.SetLockType(actionNameTextBox, LockType.Editable);
+            this.lockProvider.SetLockType(actionNameTextBox, BrivoNor.UIFramework.LockType.Default);
             actionNameTextBox.Name = "actionNameTextBox";
             actionNameTextBox.ReadOnly = true;
             actionNameTextBox.Size = new System.Drawing.Size(290, 20);
@@ -387,7 +387,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
                         | System.Windows.Forms.AnchorStyles.Right)));
             parameterTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", cfgMenuActionEntityBindingSource, "Parameter", true));
             parameterTextBox.Location = new System.Drawing.Point(68, 65);
-            this.lockProvider.SetLockType(parameterTextBox, LockType.Editable);
+            this.lockProvider.SetLockType(parameterTextBox, BrivoNor.UIFramework.LockType.Default);
             parameterTextBox.Multiline = true;
             parameterTextBox.Name = "parameterTextBox";
             parameterTextBox.ReadOnly = true;
@@ -401,7 +401,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.coreCfgMenuActionIDTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgMenuActionEntityBindingSource, "CfgMenuActionID", true));
             this.coreCfgMenuActionIDTextBox.Location = new System.Drawing.Point(68, 151);
-            this.lockProvider.SetLockType(this.coreCfgMenuActionIDTextBox, LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.coreCfgMenuActionIDTextBox, LockType.AlwaysLocked);
             this.coreCfgMenuActionIDTextBox.Name = "coreCfgMenuActionIDTextBox";
             this.coreCfgMenuActionIDTextBox.ReadOnly = true;
             this.coreCfgMenuActionIDTextBox.Size = new System.Drawing.Size(290, 20);
@@ -413,7 +413,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
                       | System.Windows.Forms.AnchorStyles.Right)));
             titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", cfgMenuActionEntityBindingSource, "Title", true));
             titleTextBox.Location = new System.Drawing.Point(68, 13);
-            this.lockProvider.SetLockType(titleTextBox, LockType.Editable);
+            this.lockProvider.SetLockType(titleTextBox, BrivoNor.UIFramework.LockType.Default);
             titleTextBox.Name = "titleTextBox";
             titleTextBox.ReadOnly = true;
             titleTextBox.Size = new System.Drawing.Size(290, 20);
@@ -428,7 +428,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             cfgGroupCfgMenuActionDataBoundCheckedListBox.ListBindingSource = null;
             cfgGroupCfgMenuActionDataBoundCheckedListBox.ListSourceDisplayMember = "Name";
             cfgGroupCfgMenuActionDataBoundCheckedListBox.Location = new System.Drawing.Point(143, 202);
-            this.lockProvider.SetLockType(cfgGroupCfgMenuActionDataBoundCheckedListBox, LockType.Editable);
+            this.lockProvider.SetLockType(cfgGroupCfgMenuActionDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.Default);
             cfgGroupCfgMenuActionDataBoundCheckedListBox.Name = "cfgGroupCfgMenuActionDataBoundCheckedListBox";
             cfgGroupCfgMenuActionDataBoundCheckedListBox.ShownObject = "CfgGroupObj";
             cfgGroupCfgMenuActionDataBoundCheckedListBox.Size = new System.Drawing.Size(415, 119);
@@ -442,7 +442,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // label1
             // 
             label1.Location = new System.Drawing.Point(7, 202);
-            this.lockProvider.SetLockType(label1, LockType.Editable);
+            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.Default);
             label1.Name = "label1";
             label1.Size = new System.Drawing.Size(133, 34);
             label1.TabIndex = 17;
@@ -454,7 +454,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             actionPicturePictureBoxEx.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             actionPicturePictureBoxEx.DataBindings.Add(new System.Windows.Forms.Binding("Image", cfgMenuActionEntityBindingSource, "ActionPicture", true));
             actionPicturePictureBoxEx.Location = new System.Drawing.Point(424, 27);
-            this.lockProvider.SetLockType(actionPicturePictureBoxEx, LockType.Editable);
+            this.lockProvider.SetLockType(actionPicturePictureBoxEx, BrivoNor.UIFramework.LockType.Default);
             actionPicturePictureBoxEx.Name = "actionPicturePictureBoxEx";
             actionPicturePictureBoxEx.Size = new System.Drawing.Size(134, 113);
 
@@ -470,7 +470,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.cfgMenuNodeBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.cfgMenuNodeBelmeVioEditBasicDataPopupControl.HeaderCaption = "Node's";
             this.cfgMenuNodeBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(10, 327);
-            this.lockProvider.SetLockType(this.cfgMenuNodeBelmeVioEditBasicDataPopupControl, LockType.Editable);
+            this.lockProvider.SetLockType(this.cfgMenuNodeBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.cfgMenuNodeBelmeVioEditBasicDataPopupControl.LstBindingSource = this.cfgMenuNodeLstObjBindingSource;
             this.cfgMenuNodeBelmeVioEditBasicDataPopupControl.Name = "cfgMenuNodeBelmeVioEditBasicDataPopupControl";
             this.cfgMenuNodeBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -488,7 +488,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(942, 523);
-            this.lockProvider.SetLockType(this, LockType.Editable);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CfgMenuActionForm";
             this.SecurityButtonVisible = true;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

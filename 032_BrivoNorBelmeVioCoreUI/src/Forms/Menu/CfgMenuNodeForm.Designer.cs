@@ -124,26 +124,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 256);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 256);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(842, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -158,7 +158,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.editPanel.Controls.Add(this.titleTextBox);
             this.editPanel.Controls.Add(this.isActiveCheckBox);
             this.editPanel.Controls.Add(this.isExpandedCheckBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(468, 256);
             // 
             // belmeVioUltraGridMain
@@ -231,26 +231,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 256);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(380, 54);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // titleLabel
             // 
             titleLabel.AutoSize = true;
-            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Default);
             titleLabel.Location = new System.Drawing.Point(13, 19);
             titleLabel.Name = "titleLabel";
             titleLabel.Size = new System.Drawing.Size(30, 13);
@@ -260,7 +260,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // nodePictureLabel
             // 
             nodePictureLabel.AutoSize = true;
-            this.lockProvider.SetLockType(nodePictureLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(nodePictureLabel, BrivoNor.UIFramework.LockType.Default);
             nodePictureLabel.Location = new System.Drawing.Point(256, 83);
             nodePictureLabel.Name = "nodePictureLabel";
             nodePictureLabel.Size = new System.Drawing.Size(39, 13);
@@ -270,7 +270,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // cfgMenuActionIDLabel
             // 
             cfgMenuActionIDLabel.AutoSize = true;
-            this.lockProvider.SetLockType(cfgMenuActionIDLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(cfgMenuActionIDLabel, BrivoNor.UIFramework.LockType.Default);
             cfgMenuActionIDLabel.Location = new System.Drawing.Point(13, 45);
             cfgMenuActionIDLabel.Name = "cfgMenuActionIDLabel";
             cfgMenuActionIDLabel.Size = new System.Drawing.Size(70, 13);
@@ -280,7 +280,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // parentCfgMenuNodeIDLabel
             // 
             parentCfgMenuNodeIDLabel.AutoSize = true;
-            this.lockProvider.SetLockType(parentCfgMenuNodeIDLabel, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(parentCfgMenuNodeIDLabel, BrivoNor.UIFramework.LockType.Default);
             parentCfgMenuNodeIDLabel.Location = new System.Drawing.Point(13, 227);
             parentCfgMenuNodeIDLabel.Name = "parentCfgMenuNodeIDLabel";
             parentCfgMenuNodeIDLabel.Size = new System.Drawing.Size(70, 13);
@@ -295,7 +295,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             this.isExpandedCheckBox.AutoSize = true;
             this.isExpandedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgMenuNodeEntityBindingSource, "IsExpanded", true));
-            this.lockProvider.SetLockType(this.isExpandedCheckBox, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.isExpandedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isExpandedCheckBox.Location = new System.Drawing.Point(16, 128);
             this.isExpandedCheckBox.Name = "isExpandedCheckBox";
             this.isExpandedCheckBox.Size = new System.Drawing.Size(81, 17);
@@ -306,7 +306,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             this.isActiveCheckBox.AutoSize = true;
             this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgMenuNodeEntityBindingSource, "IsActive", true));
-            this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isActiveCheckBox.Location = new System.Drawing.Point(16, 105);
             this.isActiveCheckBox.Name = "isActiveCheckBox";
             this.isActiveCheckBox.Size = new System.Drawing.Size(49, 17);
@@ -316,7 +316,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // titleTextBox
             // 
             this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgMenuNodeEntityBindingSource, "Title", true));
-            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.titleTextBox.Location = new System.Drawing.Point(72, 16);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.ReadOnly = true;
@@ -327,7 +327,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             this.nodePicturePictureBoxEx.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.nodePicturePictureBoxEx.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.cfgMenuNodeEntityBindingSource, "NodePicture", true));
-            this.lockProvider.SetLockType(this.nodePicturePictureBoxEx, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.nodePicturePictureBoxEx, BrivoNor.UIFramework.LockType.Default);
             this.nodePicturePictureBoxEx.Location = new System.Drawing.Point(301, 83);
             this.nodePicturePictureBoxEx.Name = "nodePicturePictureBoxEx";
             this.nodePicturePictureBoxEx.Size = new System.Drawing.Size(155, 125);
@@ -338,7 +338,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // 
             this.isRootNodeCheckBox.AutoSize = true;
             this.isRootNodeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgMenuNodeEntityBindingSource, "IsRootNode", true));
-            this.lockProvider.SetLockType(this.isRootNodeCheckBox, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.isRootNodeCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isRootNodeCheckBox.Location = new System.Drawing.Point(16, 82);
             this.isRootNodeCheckBox.Name = "isRootNodeCheckBox";
             this.isRootNodeCheckBox.Size = new System.Drawing.Size(78, 17);
@@ -358,7 +358,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.cfgMenuActionIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.cfgMenuActionIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.cfgMenuActionIDIBOFCombo.Location = new System.Drawing.Point(99, 42);
-            this.lockProvider.SetLockType(this.cfgMenuActionIDIBOFCombo, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.cfgMenuActionIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.cfgMenuActionIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.cfgMenuActionIDIBOFCombo.Name = "cfgMenuActionIDIBOFCombo";
             this.cfgMenuActionIDIBOFCombo.NotInListAllowed = false;
@@ -388,7 +388,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.parentCfgMenuNodeIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.parentCfgMenuNodeIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.parentCfgMenuNodeIDIBOFCombo.Location = new System.Drawing.Point(89, 224);
-            this.lockProvider.SetLockType(this.parentCfgMenuNodeIDIBOFCombo, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this.parentCfgMenuNodeIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.parentCfgMenuNodeIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.parentCfgMenuNodeIDIBOFCombo.Name = "parentCfgMenuNodeIDIBOFCombo";
             this.parentCfgMenuNodeIDIBOFCombo.NotInListAllowed = false;
@@ -409,7 +409,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(842, 323);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Protect);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CfgMenuNodeForm";
             this.SecurityButtonVisible = true;
             this.Text = "CfgMenuNodeForm";

@@ -64,7 +64,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 				// table definition, which is what a group with no entries needs.
 				if( tmpRights.Length > 0 )
 				{
-					finder.AddToken( new FinderSQLToken( ELogicType.AND, 
+					finder.AddToken( new FinderSQLToken( ELogicType.And, 
 						"CfgTableDefinitionID NOT IN ("
 							+ string.Join( ",", tmpRights )
 							+ ")" ) ); //nur die, welche noch nicht vorhanden sind
@@ -170,7 +170,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 				// fully qualified right ID column.
 				if( tmpRights.Length > 0 )
 				{
-					finder.AddToken( new FinderSQLToken( ELogicType.AND, 
+					finder.AddToken( new FinderSQLToken( ELogicType.And, 
 						CfgRightEntityInfo.CFGRIGHTIDFULL + " NOT IN ("
 						+ string.Join(",", tmpRights ) + ")" ) ); //nur die, welche noch nicht vorhanden sind
 				}
@@ -402,23 +402,23 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// 
 			// gridPanel
 			// 
-			this.lockProvider.SetLockType( this.gridPanel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.gridPanel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// hSplitter
 			// 
-			this.lockProvider.SetLockType( this.hSplitter, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.hSplitter, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// toolbarPanel
 			// 
-			this.lockProvider.SetLockType( this.toolbarPanel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.toolbarPanel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// subtitleLabel
 			// 
-			this.lockProvider.SetLockType( this.subtitleLabel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.subtitleLabel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// headerLabel
 			// 
-			this.lockProvider.SetLockType( this.headerLabel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.headerLabel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// editPanel
 			// 
@@ -427,20 +427,20 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.editPanel.Controls.Add( this.isActiveCheckBox );
 			this.editPanel.Controls.Add( nameLabel );
 			this.editPanel.Controls.Add( this.nameTextBox );
-			this.lockProvider.SetLockType( this.editPanel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.editPanel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// objectStateInfoLabel
 			// 
-			this.lockProvider.SetLockType( this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// statusLabel
 			// 
 			this.statusLabel.Location = new System.Drawing.Point( 538, 54 );
-			this.lockProvider.SetLockType( this.statusLabel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.statusLabel, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// headerPictureBox
 			// 
-			this.lockProvider.SetLockType( this.headerPictureBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.headerPictureBox, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// belmeVioUltraGridMain
 			// 
@@ -512,13 +512,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Deferred;
 			this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
 			this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-			this.lockProvider.SetLockType( this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default );
 			// 
 			// nameLabel
 			// 
 			nameLabel.AutoSize = true;
 			nameLabel.Location = new System.Drawing.Point( 8, 19 );
-			this.lockProvider.SetLockType( nameLabel, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( nameLabel, BrivoNor.UIFramework.LockType.Default );
 			nameLabel.Name = "nameLabel";
 			nameLabel.Size = new System.Drawing.Size( 38, 13 );
 			nameLabel.TabIndex = 13;
@@ -528,7 +528,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// 
 			this.ultraTabPageControl4.Controls.Add( this.dataBoundCheckedListBox1 );
 			this.ultraTabPageControl4.Location = new System.Drawing.Point( -10000, -10000 );
-			this.lockProvider.SetLockType( this.ultraTabPageControl4, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.ultraTabPageControl4, BrivoNor.UIFramework.LockType.Default );
 			this.ultraTabPageControl4.Name = "ultraTabPageControl4";
 			this.ultraTabPageControl4.Size = new System.Drawing.Size( 607, 291 );
 			// 
@@ -540,7 +540,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.dataBoundCheckedListBox1.ListBindingSource = null;
 			this.dataBoundCheckedListBox1.ListSourceDisplayMember = "Title";
 			this.dataBoundCheckedListBox1.Location = new System.Drawing.Point( 0, 0 );
-			this.lockProvider.SetLockType( this.dataBoundCheckedListBox1, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.dataBoundCheckedListBox1, BrivoNor.UIFramework.LockType.Default );
 			this.dataBoundCheckedListBox1.Name = "dataBoundCheckedListBox1";
 			this.dataBoundCheckedListBox1.ShownObject = "CfgMenuActionObj";
 			this.dataBoundCheckedListBox1.Size = new System.Drawing.Size( 607, 291 );
@@ -560,7 +560,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.ultraTabPageControl5.Controls.Add( this.entityToolStrip );
 			this.ultraTabPageControl5.Controls.Add( this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl );
 			this.ultraTabPageControl5.Location = new System.Drawing.Point( 2, 24 );
-			this.lockProvider.SetLockType( this.ultraTabPageControl5, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.ultraTabPageControl5, BrivoNor.UIFramework.LockType.Default );
 			this.ultraTabPageControl5.Name = "ultraTabPageControl5";
 			this.ultraTabPageControl5.Size = new System.Drawing.Size( 607, 291 );
 			// 
@@ -577,7 +577,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.updateIsChangeAllowedToolStripButton,
             this.updateIsDeleteAllowedToolStripButton} );
 			this.entityToolStrip.Location = new System.Drawing.Point( 0, 0 );
-			this.lockProvider.SetLockType( this.entityToolStrip, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.entityToolStrip, BrivoNor.UIFramework.LockType.Default );
 			this.entityToolStrip.Name = "entityToolStrip";
 			this.entityToolStrip.Size = new System.Drawing.Size( 331, 25 );
 			this.entityToolStrip.TabIndex = 14;
@@ -647,7 +647,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
 			this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.HeaderCaption = "";
 			this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point( 0, 0 );
-			this.lockProvider.SetLockType( this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default );
 			this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.LstBindingSource = this.coreCfgGroupCfgTableDefinitionLstObjBindingSource;
 			this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.Name = "cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl";
 			this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -667,7 +667,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.ultraTabPageControl6.Controls.Add( this.rightsToolStrip );
 			this.ultraTabPageControl6.Controls.Add( this.cfgGroupRightBelmeVioEditBasicDataPopupControl );
 			this.ultraTabPageControl6.Location = new System.Drawing.Point( -10000, -10000 );
-			this.lockProvider.SetLockType( this.ultraTabPageControl6, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.ultraTabPageControl6, BrivoNor.UIFramework.LockType.Default );
 			this.ultraTabPageControl6.Name = "ultraTabPageControl6";
 			this.ultraTabPageControl6.Size = new System.Drawing.Size( 607, 291 );
 			// 
@@ -676,7 +676,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.cfgRightButton.Anchor=((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.cfgRightButton.Image = global::BrivoNor.BelmeVioCore.UI.Properties.Resources.Link_16x16_32;
 			this.cfgRightButton.Location = new System.Drawing.Point( 256, 0 );
-			this.lockProvider.SetLockType( this.cfgRightButton, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.cfgRightButton, BrivoNor.UIFramework.LockType.Default );
 			this.cfgRightButton.Name = "cfgRightButton";
 			this.cfgRightButton.Size = new System.Drawing.Size( 87, 23 );
 			this.cfgRightButton.TabIndex = 18;
@@ -699,7 +699,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.rightChangeToolStripButton,
             this.rightDeleteToolStripButton} );
 			this.rightsToolStrip.Location = new System.Drawing.Point( 1, 0 );
-			this.lockProvider.SetLockType( this.rightsToolStrip, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.rightsToolStrip, BrivoNor.UIFramework.LockType.Default );
 			this.rightsToolStrip.Name = "rightsToolStrip";
 			this.rightsToolStrip.Size = new System.Drawing.Size( 395, 25 );
 			this.rightsToolStrip.TabIndex = 15;
@@ -778,7 +778,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.cfgGroupRightBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
 			this.cfgGroupRightBelmeVioEditBasicDataPopupControl.HeaderCaption = "";
 			this.cfgGroupRightBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point( 0, 0 );
-			this.lockProvider.SetLockType( this.cfgGroupRightBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.cfgGroupRightBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default );
 			this.cfgGroupRightBelmeVioEditBasicDataPopupControl.LstBindingSource = this.cfgGroupRightLstObjBindingSource;
 			this.cfgGroupRightBelmeVioEditBasicDataPopupControl.Name = "cfgGroupRightBelmeVioEditBasicDataPopupControl";
 			this.cfgGroupRightBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -797,7 +797,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.label2.AutoSize = true;
 			this.label2.Font = new System.Drawing.Font( "Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ( ( byte )( 0 ) ) );
 			this.label2.Location = new System.Drawing.Point( 11, 34 );
-			this.lockProvider.SetLockType( this.label2, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.label2, BrivoNor.UIFramework.LockType.Default );
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size( 34, 13 );
 			this.label2.TabIndex = 15;
@@ -808,7 +808,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.label3.AutoSize = true;
 			this.label3.Font = new System.Drawing.Font( "Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ( ( byte )( 0 ) ) );
 			this.label3.Location = new System.Drawing.Point( 246, 34 );
-			this.lockProvider.SetLockType( this.label3, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.label3, BrivoNor.UIFramework.LockType.Default );
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size( 69, 13 );
 			this.label3.TabIndex = 16;
@@ -818,7 +818,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// 
 			this.label1.AutoSize = true;
 			this.label1.Location = new System.Drawing.Point( 257, 103 );
-			this.lockProvider.SetLockType( this.label1, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.label1, BrivoNor.UIFramework.LockType.Default );
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size( 73, 13 );
 			this.label1.TabIndex = 4;
@@ -829,7 +829,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isAddingColumnsAllowedCheckBox.AutoSize = true;
 			this.isAddingColumnsAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsChangingLayoutAllowed", true ) );
 			this.isAddingColumnsAllowedCheckBox.Location = new System.Drawing.Point( 260, 77 );
-			this.lockProvider.SetLockType( this.isAddingColumnsAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isAddingColumnsAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isAddingColumnsAllowedCheckBox.Name = "isAddingColumnsAllowedCheckBox";
 			this.isAddingColumnsAllowedCheckBox.Size = new System.Drawing.Size( 235, 17 );
 			this.isAddingColumnsAllowedCheckBox.TabIndex = 2;
@@ -840,7 +840,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isChangingLayoutAllowedCheckBox.AutoSize = true;
 			this.isChangingLayoutAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsAddingColumnsAllowed", true ) );
 			this.isChangingLayoutAllowedCheckBox.Location = new System.Drawing.Point( 260, 58 );
-			this.lockProvider.SetLockType( this.isChangingLayoutAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isChangingLayoutAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isChangingLayoutAllowedCheckBox.Name = "isChangingLayoutAllowedCheckBox";
 			this.isChangingLayoutAllowedCheckBox.Size = new System.Drawing.Size( 212, 17 );
 			this.isChangingLayoutAllowedCheckBox.TabIndex = 3;
@@ -851,7 +851,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isSavingLayoutForGroupAllowedCheckBox.AutoSize = true;
 			this.isSavingLayoutForGroupAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsSavingLayoutForGroupAllowed", true ) );
 			this.isSavingLayoutForGroupAllowedCheckBox.Location = new System.Drawing.Point( 412, 102 );
-			this.lockProvider.SetLockType( this.isSavingLayoutForGroupAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isSavingLayoutForGroupAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isSavingLayoutForGroupAllowedCheckBox.Name = "isSavingLayoutForGroupAllowedCheckBox";
 			this.isSavingLayoutForGroupAllowedCheckBox.Size = new System.Drawing.Size( 61, 17 );
 			this.isSavingLayoutForGroupAllowedCheckBox.TabIndex = 6;
@@ -862,7 +862,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isSavingLayoutForMeAllowedCheckBox.AutoSize = true;
 			this.isSavingLayoutForMeAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsSavingLayoutForMeAllowed", true ) );
 			this.isSavingLayoutForMeAllowedCheckBox.Location = new System.Drawing.Point( 491, 102 );
-			this.lockProvider.SetLockType( this.isSavingLayoutForMeAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isSavingLayoutForMeAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isSavingLayoutForMeAllowedCheckBox.Name = "isSavingLayoutForMeAllowedCheckBox";
 			this.isSavingLayoutForMeAllowedCheckBox.Size = new System.Drawing.Size( 47, 17 );
 			this.isSavingLayoutForMeAllowedCheckBox.TabIndex = 7;
@@ -873,7 +873,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isSavingLayoutForDefaultAllowedCheckBox.AutoSize = true;
 			this.isSavingLayoutForDefaultAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsSavingLayoutForDefaultAllowed", true ) );
 			this.isSavingLayoutForDefaultAllowedCheckBox.Location = new System.Drawing.Point( 343, 102 );
-			this.lockProvider.SetLockType( this.isSavingLayoutForDefaultAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isSavingLayoutForDefaultAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isSavingLayoutForDefaultAllowedCheckBox.Name = "isSavingLayoutForDefaultAllowedCheckBox";
 			this.isSavingLayoutForDefaultAllowedCheckBox.Size = new System.Drawing.Size( 43, 17 );
 			this.isSavingLayoutForDefaultAllowedCheckBox.TabIndex = 5;
@@ -885,7 +885,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
                         | System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.nameTextBox.DataBindings.Add( new System.Windows.Forms.Binding( "Text", this.CfgGroupEntityBindingSource, "Name", true ) );
 			this.nameTextBox.Location = new System.Drawing.Point( 52, 16 );
-			this.lockProvider.SetLockType( this.nameTextBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.nameTextBox, BrivoNor.UIFramework.LockType.Default );
 			this.nameTextBox.Name = "nameTextBox";
 			this.nameTextBox.ReadOnly = true;
 			this.nameTextBox.Size = new System.Drawing.Size( 382, 20 );
@@ -898,7 +898,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isActiveCheckBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.isActiveCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsActive", true ) );
 			this.isActiveCheckBox.Location = new System.Drawing.Point( 511, 18 );
-			this.lockProvider.SetLockType( this.isActiveCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isActiveCheckBox.Name = "isActiveCheckBox";
 			this.isActiveCheckBox.Size = new System.Drawing.Size( 111, 17 );
 			this.isActiveCheckBox.TabIndex = 1;
@@ -909,7 +909,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isAddingMenuActionAllowedCheckBox.AutoSize = true;
 			this.isAddingMenuActionAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsAddingMenuActionAllowed", true ) );
 			this.isAddingMenuActionAllowedCheckBox.Location = new System.Drawing.Point( 25, 77 );
-			this.lockProvider.SetLockType( this.isAddingMenuActionAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isAddingMenuActionAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isAddingMenuActionAllowedCheckBox.Name = "isAddingMenuActionAllowedCheckBox";
 			this.isAddingMenuActionAllowedCheckBox.Size = new System.Drawing.Size( 123, 17 );
 			this.isAddingMenuActionAllowedCheckBox.TabIndex = 1;
@@ -920,7 +920,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isChangingMenuAllowedCheckBox.AutoSize = true;
 			this.isChangingMenuAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsChangingMenuAllowed", true ) );
 			this.isChangingMenuAllowedCheckBox.Location = new System.Drawing.Point( 25, 58 );
-			this.lockProvider.SetLockType( this.isChangingMenuAllowedCheckBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.isChangingMenuAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isChangingMenuAllowedCheckBox.Name = "isChangingMenuAllowedCheckBox";
 			this.isChangingMenuAllowedCheckBox.Size = new System.Drawing.Size( 120, 17 );
 			this.isChangingMenuAllowedCheckBox.TabIndex = 0;
@@ -936,9 +936,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.ultraTabControl1.Controls.Add( this.ultraTabPageControl5 );
 			this.ultraTabControl1.Controls.Add( this.ultraTabPageControl6 );
 			this.ultraTabControl1.Location = new System.Drawing.Point( 11, 214 );
-			this.lockProvider.SetLockType( this.ultraTabControl1, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.ultraTabControl1, BrivoNor.UIFramework.LockType.Default );
 			this.ultraTabControl1.Name = "ultraTabControl1";
-			this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage2;
+			this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage2); // the tab control (stand-in) takes it as its shared page
 			this.ultraTabControl1.Size = new System.Drawing.Size( 611, 317 );
 			this.ultraTabControl1.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.ExcelWithColor;
 			this.ultraTabControl1.TabIndex = 18;
@@ -957,7 +957,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// ultraTabSharedControlsPage2
 			// 
 			this.ultraTabSharedControlsPage2.Location = new System.Drawing.Point( -10000, -10000 );
-			this.lockProvider.SetLockType( this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.Default );
 			this.ultraTabSharedControlsPage2.Name = "ultraTabSharedControlsPage2";
 			this.ultraTabSharedControlsPage2.Size = new System.Drawing.Size( 607, 291 );
 			// 
@@ -980,7 +980,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.cfgGroupUltraGroupBox.HeaderBorderStyle = Infragistics.Win.UIElementBorderStyle.RaisedSoft;
 			this.cfgGroupUltraGroupBox.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.TopOutsideBorder;
 			this.cfgGroupUltraGroupBox.Location = new System.Drawing.Point( 11, 60 );
-			this.lockProvider.SetLockType( this.cfgGroupUltraGroupBox, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this.cfgGroupUltraGroupBox, BrivoNor.UIFramework.LockType.Default );
 			this.cfgGroupUltraGroupBox.Name = "cfgGroupUltraGroupBox";
 			this.cfgGroupUltraGroupBox.Size = new System.Drawing.Size( 611, 132 );
 			this.cfgGroupUltraGroupBox.TabIndex = 19;
@@ -992,7 +992,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size( 1008, 610 );
-			this.lockProvider.SetLockType( this, BrivoNor.UIFramework.LockType.None );
+			this.lockProvider.SetLockType( this, BrivoNor.UIFramework.LockType.Default );
 			this.Name = "CfgGroupForm";
 			this.SecurityButtonVisible = true;
 			this.Text = "CfgGroupForm";

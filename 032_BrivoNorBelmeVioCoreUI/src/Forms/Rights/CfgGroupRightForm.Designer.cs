@@ -60,9 +60,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.None);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.None);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
@@ -70,11 +70,11 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -87,21 +87,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.editPanel.Controls.Add(this.isDeleteAllowedCheckBox);
             this.editPanel.Controls.Add(this.isChangeAllowedCheckBox);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(492, 162);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(30, 54);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -151,7 +151,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // cfgGroupRightEntityBindingSource
             // 
@@ -162,7 +162,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isChangeAllowedCheckBox.AutoSize = true;
             this.isChangeAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsChangeAllowed", true));
             this.isChangeAllowedCheckBox.Location = new System.Drawing.Point(244, 125);
-            this.lockProvider.SetLockType(this.isChangeAllowedCheckBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.isChangeAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isChangeAllowedCheckBox.Name = "isChangeAllowedCheckBox";
             this.isChangeAllowedCheckBox.Size = new System.Drawing.Size(60, 17);
             this.isChangeAllowedCheckBox.TabIndex = 1;
@@ -174,7 +174,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isDeleteAllowedCheckBox.AutoSize = true;
             this.isDeleteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsDeleteAllowed", true));
             this.isDeleteAllowedCheckBox.Location = new System.Drawing.Point(326, 125);
-            this.lockProvider.SetLockType(this.isDeleteAllowedCheckBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.isDeleteAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isDeleteAllowedCheckBox.Name = "isDeleteAllowedCheckBox";
             this.isDeleteAllowedCheckBox.Size = new System.Drawing.Size(67, 17);
             this.isDeleteAllowedCheckBox.TabIndex = 3;
@@ -186,7 +186,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isExecuteAllowedCheckBox.AutoSize = true;
             this.isExecuteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsExecuteAllowed", true));
             this.isExecuteAllowedCheckBox.Location = new System.Drawing.Point(77, 93);
-            this.lockProvider.SetLockType(this.isExecuteAllowedCheckBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.isExecuteAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isExecuteAllowedCheckBox.Name = "isExecuteAllowedCheckBox";
             this.isExecuteAllowedCheckBox.Size = new System.Drawing.Size(74, 17);
             this.isExecuteAllowedCheckBox.TabIndex = 5;
@@ -198,7 +198,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isNewAllowedCheckBox.AutoSize = true;
             this.isNewAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsNewAllowed", true));
             this.isNewAllowedCheckBox.Location = new System.Drawing.Point(77, 125);
-            this.lockProvider.SetLockType(this.isNewAllowedCheckBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.isNewAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isNewAllowedCheckBox.Name = "isNewAllowedCheckBox";
             this.isNewAllowedCheckBox.Size = new System.Drawing.Size(46, 17);
             this.isNewAllowedCheckBox.TabIndex = 7;
@@ -210,7 +210,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isReadAllowedCheckBox.AutoSize = true;
             this.isReadAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsReadAllowed", true));
             this.isReadAllowedCheckBox.Location = new System.Drawing.Point(166, 125);
-            this.lockProvider.SetLockType(this.isReadAllowedCheckBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.isReadAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isReadAllowedCheckBox.Name = "isReadAllowedCheckBox";
             this.isReadAllowedCheckBox.Size = new System.Drawing.Size(55, 17);
             this.isReadAllowedCheckBox.TabIndex = 9;
@@ -222,7 +222,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(12, 70);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(48, 13);
             this.label1.TabIndex = 30;
@@ -232,7 +232,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             cfgRightIDLabel.AutoSize = true;
             cfgRightIDLabel.Location = new System.Drawing.Point(12, 25);
-            this.lockProvider.SetLockType(cfgRightIDLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(cfgRightIDLabel, BrivoNor.UIFramework.LockType.Default);
             cfgRightIDLabel.Name = "cfgRightIDLabel";
             cfgRightIDLabel.Size = new System.Drawing.Size(39, 13);
             cfgRightIDLabel.TabIndex = 30;
@@ -252,7 +252,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.cfgRightIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.cfgRightIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.cfgRightIDIBOFCombo.Location = new System.Drawing.Point(77, 22);
-            this.lockProvider.SetLockType(this.cfgRightIDIBOFCombo, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.cfgRightIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.cfgRightIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.cfgRightIDIBOFCombo.Name = "cfgRightIDIBOFCombo";
             this.cfgRightIDIBOFCombo.NotInListAllowed = false;
@@ -274,8 +274,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(492, 229);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.CfgDesign;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.None);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CfgGroupRightForm";
             this.SecurityButtonVisible = true;
             this.Text = "CfgGroupRightForm";

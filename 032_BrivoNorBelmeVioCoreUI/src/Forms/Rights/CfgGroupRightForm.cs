@@ -4,27 +4,15 @@ using Infragistics.Win.UltraWinGrid;
 
 using BrivoNor;
 using BrivoNor.UIFramework;
-using BrivoNor.UIFramework.Interfaces;
 using BrivoNor.UIFramework.Attributes;
-using BrivoNor.UIFramework.Exceptions;
 
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.CBO;
-using BrivoNor.Datenbank.Interfaces;
 using BrivoNor.Businessobjects;
 
-using BrivoNor.BelmeVioCore.ClientWS.CoreClasses;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
-using BrivoNor.BelmeVioCore.BaseUI.BaseCore;
-using BrivoNor.BelmeVioCore.BaseUI.GridFormatter;
 using BrivoNor.BelmeVioCore.XmlExchange;
-using BrivoNor.BelmeVioCore.ClientWS.ClientAPI.Query;
-using BrivoNor.BelmeVioCore.UI.Forms.Pfleger;
-using BrivoNor.BelmeVioCore.BusinessObjects.Queries;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Win.IBOFListControls;
-using IBOFUserControl = BrivoNor.Win.IBOFListControls.IBOFUserControl;
-using BrivoNor.BelmeVioCore.UI.Forms.Ideeller;
 
 
 namespace BrivoNor.BelmeVioCore.UI.Forms.Rights

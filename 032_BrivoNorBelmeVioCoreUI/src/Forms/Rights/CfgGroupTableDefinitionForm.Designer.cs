@@ -71,15 +71,15 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.Size = new System.Drawing.Size(592, 67);
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -93,12 +93,12 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.editPanel.Controls.Add(this.coreCfgTableDefinitionIDLabel);
             this.editPanel.Controls.Add(this.isReadAllowedCheckBox);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(592, 156);
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(196, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -170,13 +170,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // coreCfgTableDefinitionIDLabel
             // 
             this.coreCfgTableDefinitionIDLabel.AutoSize = true;
             this.coreCfgTableDefinitionIDLabel.Location = new System.Drawing.Point(8, 45);
-            this.lockProvider.SetLockType(this.coreCfgTableDefinitionIDLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.coreCfgTableDefinitionIDLabel, BrivoNor.UIFramework.LockType.Default);
             this.coreCfgTableDefinitionIDLabel.Name = "coreCfgTableDefinitionIDLabel";
             this.coreCfgTableDefinitionIDLabel.Size = new System.Drawing.Size(36, 13);
             this.coreCfgTableDefinitionIDLabel.TabIndex = 21;
@@ -187,7 +187,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isChangeAllowedCheckBox.AutoSize = true;
             this.isChangeAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsChangeAllowed", true));
             this.isChangeAllowedCheckBox.Location = new System.Drawing.Point(262, 117);
-            this.lockProvider.SetLockType(this.isChangeAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.isChangeAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isChangeAllowedCheckBox.Name = "isChangeAllowedCheckBox";
             this.isChangeAllowedCheckBox.Size = new System.Drawing.Size(67, 17);
             this.isChangeAllowedCheckBox.TabIndex = 29;
@@ -202,7 +202,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isDeleteAllowedCheckBox.AutoSize = true;
             this.isDeleteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsDeleteAllowed", true));
             this.isDeleteAllowedCheckBox.Location = new System.Drawing.Point(361, 117);
-            this.lockProvider.SetLockType(this.isDeleteAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.isDeleteAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isDeleteAllowedCheckBox.Name = "isDeleteAllowedCheckBox";
             this.isDeleteAllowedCheckBox.Size = new System.Drawing.Size(67, 17);
             this.isDeleteAllowedCheckBox.TabIndex = 28;
@@ -213,7 +213,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isNewAllowedCheckBox.AutoSize = true;
             this.isNewAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsNewAllowed", true));
             this.isNewAllowedCheckBox.Location = new System.Drawing.Point(163, 117);
-            this.lockProvider.SetLockType(this.isNewAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.isNewAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isNewAllowedCheckBox.Name = "isNewAllowedCheckBox";
             this.isNewAllowedCheckBox.Size = new System.Drawing.Size(67, 17);
             this.isNewAllowedCheckBox.TabIndex = 27;
@@ -224,7 +224,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isReadAllowedCheckBox.AutoSize = true;
             this.isReadAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsReadAllowed", true));
             this.isReadAllowedCheckBox.Location = new System.Drawing.Point(73, 117);
-            this.lockProvider.SetLockType(this.isReadAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.isReadAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isReadAllowedCheckBox.Name = "isReadAllowedCheckBox";
             this.isReadAllowedCheckBox.Size = new System.Drawing.Size(55, 17);
             this.isReadAllowedCheckBox.TabIndex = 26;
@@ -245,7 +245,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.coreCfgTableDefinitionIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.coreCfgTableDefinitionIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.coreCfgTableDefinitionIDIBOFCombo.Location = new System.Drawing.Point(73, 42);
-            this.lockProvider.SetLockType(this.coreCfgTableDefinitionIDIBOFCombo, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.coreCfgTableDefinitionIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.coreCfgTableDefinitionIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.coreCfgTableDefinitionIDIBOFCombo.Name = "coreCfgTableDefinitionIDIBOFCombo";
             this.coreCfgTableDefinitionIDIBOFCombo.NotInListAllowed = false;
@@ -266,7 +266,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(70, 85);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(48, 13);
             this.label1.TabIndex = 29;
@@ -287,7 +287,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.cfgGroupIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.cfgGroupIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.cfgGroupIDIBOFCombo.Location = new System.Drawing.Point(73, 16);
-            this.lockProvider.SetLockType(this.cfgGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.cfgGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.cfgGroupIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.cfgGroupIDIBOFCombo.Name = "cfgGroupIDIBOFCombo";
             this.cfgGroupIDIBOFCombo.NotInListAllowed = false;
@@ -307,7 +307,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             cfgGroupIDLabel.AutoSize = true;
             cfgGroupIDLabel.Location = new System.Drawing.Point(8, 16);
-            this.lockProvider.SetLockType(cfgGroupIDLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(cfgGroupIDLabel, BrivoNor.UIFramework.LockType.Default);
             cfgGroupIDLabel.Name = "cfgGroupIDLabel";
             cfgGroupIDLabel.Size = new System.Drawing.Size(45, 13);
             cfgGroupIDLabel.TabIndex = 29;
@@ -319,8 +319,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(592, 223);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.BrowseEntities;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Invisible);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CfgGroupTableDefinitionForm";
             this.SecurityButtonVisible = true;
             this.Text = "CfgGroupTableDefinitionForm";

@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI;
 using BrivoNor.BelmeVioCore.BaseUI.Controls;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
-using BrivoNor.BelmeVioCore.BaseUI.Options;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.SearchObjects;
 using BrivoNor.BelmeVioCore.ClientWS;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
 using BrivoNor.BelmeVioCore.Menu.Interfaces;
@@ -12,7 +10,6 @@ using BrivoNor.BelmeVioCore.XmlExchange;
 using BrivoNor.UIFramework.Attributes;
 using BrivoNor.Win.IBOFListControls;
 using Infragistics.Win.UltraWinGrid;
-using BrivoNor.BelmeVioCore.BaseUI.Components;
 
 namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 {
@@ -91,26 +88,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 306);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 306);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(892, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -123,21 +120,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Controls.Add(cfgRightTypeIDLabel);
             this.editPanel.Controls.Add(this.cfgRightTypeIDIBOFCombo);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(518, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(430, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -187,14 +184,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 306);
             // 
             // cfgRightTypeIDLabel
             // 
             cfgRightTypeIDLabel.AutoSize = true;
             cfgRightTypeIDLabel.Location = new System.Drawing.Point(11, 78);
-            this.lockProvider.SetLockType(cfgRightTypeIDLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(cfgRightTypeIDLabel, BrivoNor.UIFramework.LockType.Default);
             cfgRightTypeIDLabel.Name = "cfgRightTypeIDLabel";
             cfgRightTypeIDLabel.Size = new System.Drawing.Size(28, 13);
             cfgRightTypeIDLabel.TabIndex = 0;
@@ -204,7 +201,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(11, 52);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 2;
@@ -214,7 +211,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             descriptionLabel.AutoSize = true;
             descriptionLabel.Location = new System.Drawing.Point(11, 123);
-            this.lockProvider.SetLockType(descriptionLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(descriptionLabel, BrivoNor.UIFramework.LockType.Default);
             descriptionLabel.Name = "descriptionLabel";
             descriptionLabel.Size = new System.Drawing.Size(75, 13);
             descriptionLabel.TabIndex = 4;
@@ -224,7 +221,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             cfgRightIDLabel.AutoSize = true;
             cfgRightIDLabel.Location = new System.Drawing.Point(11, 26);
-            this.lockProvider.SetLockType(cfgRightIDLabel, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(cfgRightIDLabel, BrivoNor.UIFramework.LockType.Default);
             cfgRightIDLabel.Name = "cfgRightIDLabel";
             cfgRightIDLabel.Size = new System.Drawing.Size(21, 13);
             cfgRightIDLabel.TabIndex = 6;
@@ -249,7 +246,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.cfgRightTypeIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.cfgRightTypeIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.cfgRightTypeIDIBOFCombo.Location = new System.Drawing.Point(56, 75);
-            this.lockProvider.SetLockType(this.cfgRightTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.cfgRightTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.cfgRightTypeIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.cfgRightTypeIDIBOFCombo.Name = "cfgRightTypeIDIBOFCombo";
             this.cfgRightTypeIDIBOFCombo.NotInListAllowed = false;
@@ -271,7 +268,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgRightEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(56, 49);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(450, 20);
@@ -284,7 +281,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.descriptionTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgRightEntityBindingSource, "Description", true));
             this.descriptionTextBox.Location = new System.Drawing.Point(14, 139);
-            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.Default);
             this.descriptionTextBox.Multiline = true;
             this.descriptionTextBox.Name = "descriptionTextBox";
             this.descriptionTextBox.ReadOnly = true;
@@ -297,7 +294,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.cfgRightIDTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.cfgRightEntityBindingSource, "CfgRightID", true));
             this.cfgRightIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cfgRightIDTextBox.Location = new System.Drawing.Point(56, 19);
-            this.lockProvider.SetLockType(this.cfgRightIDTextBox, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.cfgRightIDTextBox, BrivoNor.UIFramework.LockType.Default);
             this.cfgRightIDTextBox.Name = "cfgRightIDTextBox";
             this.cfgRightIDTextBox.ReadOnly = true;
             this.cfgRightIDTextBox.Size = new System.Drawing.Size(130, 24);
@@ -309,7 +306,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.isSystemCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
             this.isSystemCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgRightEntityBindingSource, "IsSystem", true));
             this.isSystemCheckBox.Location = new System.Drawing.Point(390, 21);
-            this.lockProvider.SetLockType(this.isSystemCheckBox, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this.isSystemCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isSystemCheckBox.Name = "isSystemCheckBox";
             this.isSystemCheckBox.Size = new System.Drawing.Size(60, 17);
             this.isSystemCheckBox.TabIndex = 9;
@@ -321,7 +318,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(892, 373);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Standard);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "CfgRightForm";
             this.SecurityButtonVisible = true;
             this.Text = "CfgRightForm";

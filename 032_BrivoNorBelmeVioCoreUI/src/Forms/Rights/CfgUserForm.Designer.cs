@@ -138,11 +138,11 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // errorProviderMain
       // 
       this.errorProviderMain.DataSource = this.cfgFormMappingBindingSource;
-      this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
       // 
       // editPanel
       // 
@@ -156,10 +156,10 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.editPanel.Controls.Add(this.lastNameTextBox);
       this.editPanel.Controls.Add(this.firstNameTextBox);
       this.editPanel.Controls.Add(this.firstNameLabel);
-      this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.LockAlways);
-      this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+      this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
       // 
       // belmeVioUltraGridMain
       // 
@@ -231,7 +231,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
       this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
       this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.Vertical;
-      this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
       // 
       // ultraTabPageControl2
       // 
@@ -242,7 +242,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.ultraTabPageControl2.Controls.Add(this.label3);
       this.ultraTabPageControl2.Controls.Add(this.label1);
       this.ultraTabPageControl2.Location = new System.Drawing.Point(2, 24);
-      this.lockProvider.SetLockType(this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.Default);
       this.ultraTabPageControl2.Name = "ultraTabPageControl2";
       this.ultraTabPageControl2.Size = new System.Drawing.Size(603, 171);
       // 
@@ -260,7 +260,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.primaryCfgGroupIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
       this.primaryCfgGroupIDIBOFCombo.KeyStrokeQueryDelay = 200;
       this.primaryCfgGroupIDIBOFCombo.Location = new System.Drawing.Point(96, 35);
-      this.lockProvider.SetLockType(this.primaryCfgGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.primaryCfgGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
       this.primaryCfgGroupIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
       this.primaryCfgGroupIDIBOFCombo.Name = "primaryCfgGroupIDIBOFCombo";
       this.primaryCfgGroupIDIBOFCombo.NotInListAllowed = false;
@@ -290,7 +290,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.coreCfgUserGroupDataBoundCheckedListBox.ListBindingSource = null;
       this.coreCfgUserGroupDataBoundCheckedListBox.ListSourceDisplayMember = "Name";
       this.coreCfgUserGroupDataBoundCheckedListBox.Location = new System.Drawing.Point(96, 85);
-      this.lockProvider.SetLockType(this.coreCfgUserGroupDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.coreCfgUserGroupDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.Default);
       this.coreCfgUserGroupDataBoundCheckedListBox.Name = "coreCfgUserGroupDataBoundCheckedListBox";
       this.coreCfgUserGroupDataBoundCheckedListBox.ShownObject = "CfgGroupObj";
       this.coreCfgUserGroupDataBoundCheckedListBox.Size = new System.Drawing.Size(496, 83);
@@ -307,7 +307,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.label2.BackColor = System.Drawing.Color.Transparent;
       this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.label2.Location = new System.Drawing.Point(94, 58);
-      this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.Default);
       this.label2.Name = "label2";
       this.label2.Size = new System.Drawing.Size(223, 12);
       this.label2.TabIndex = 13;
@@ -318,7 +318,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.primaryCfgGroupIDLabel.AutoSize = true;
       this.primaryCfgGroupIDLabel.BackColor = System.Drawing.Color.Transparent;
       this.primaryCfgGroupIDLabel.Location = new System.Drawing.Point(5, 38);
-      this.lockProvider.SetLockType(this.primaryCfgGroupIDLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.primaryCfgGroupIDLabel, BrivoNor.UIFramework.LockType.Default);
       this.primaryCfgGroupIDLabel.Name = "primaryCfgGroupIDLabel";
       this.primaryCfgGroupIDLabel.Size = new System.Drawing.Size(83, 13);
       this.primaryCfgGroupIDLabel.TabIndex = 11;
@@ -328,7 +328,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.label3.BackColor = System.Drawing.Color.Transparent;
       this.label3.Location = new System.Drawing.Point(5, 85);
-      this.lockProvider.SetLockType(this.label3, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.label3, BrivoNor.UIFramework.LockType.Default);
       this.label3.Name = "label3";
       this.label3.Size = new System.Drawing.Size(89, 30);
       this.label3.TabIndex = 14;
@@ -340,7 +340,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.label1.BackColor = System.Drawing.Color.Transparent;
       this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.label1.Location = new System.Drawing.Point(5, 8);
-      this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
       this.label1.Name = "label1";
       this.label1.Size = new System.Drawing.Size(105, 13);
       this.label1.TabIndex = 12;
@@ -350,7 +350,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.lastLoginLabel.AutoSize = true;
       this.lastLoginLabel.Location = new System.Drawing.Point(8, 125);
-      this.lockProvider.SetLockType(this.lastLoginLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.lastLoginLabel, BrivoNor.UIFramework.LockType.Default);
       this.lastLoginLabel.Name = "lastLoginLabel";
       this.lastLoginLabel.Size = new System.Drawing.Size(91, 13);
       this.lastLoginLabel.TabIndex = 14;
@@ -360,7 +360,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.firstNameLabel.AutoSize = true;
       this.firstNameLabel.Location = new System.Drawing.Point(15, 43);
-      this.lockProvider.SetLockType(this.firstNameLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.firstNameLabel, BrivoNor.UIFramework.LockType.Default);
       this.firstNameLabel.Name = "firstNameLabel";
       this.firstNameLabel.Size = new System.Drawing.Size(52, 13);
       this.firstNameLabel.TabIndex = 0;
@@ -370,7 +370,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.lastNameLabel.AutoSize = true;
       this.lastNameLabel.Location = new System.Drawing.Point(15, 17);
-      this.lockProvider.SetLockType(this.lastNameLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.lastNameLabel, BrivoNor.UIFramework.LockType.Default);
       this.lastNameLabel.Name = "lastNameLabel";
       this.lastNameLabel.Size = new System.Drawing.Size(62, 13);
       this.lastNameLabel.TabIndex = 2;
@@ -380,7 +380,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.passwordLabel.AutoSize = true;
       this.passwordLabel.Location = new System.Drawing.Point(8, 65);
-      this.lockProvider.SetLockType(this.passwordLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.passwordLabel, BrivoNor.UIFramework.LockType.Default);
       this.passwordLabel.Name = "passwordLabel";
       this.passwordLabel.Size = new System.Drawing.Size(56, 13);
       this.passwordLabel.TabIndex = 4;
@@ -390,7 +390,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.userNameLabel.AutoSize = true;
       this.userNameLabel.Location = new System.Drawing.Point(8, 38);
-      this.lockProvider.SetLockType(this.userNameLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.userNameLabel, BrivoNor.UIFramework.LockType.Default);
       this.userNameLabel.Name = "userNameLabel";
       this.userNameLabel.Size = new System.Drawing.Size(78, 13);
       this.userNameLabel.TabIndex = 6;
@@ -400,7 +400,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.titleLabel.AutoSize = true;
       this.titleLabel.Location = new System.Drawing.Point(15, 69);
-      this.lockProvider.SetLockType(this.titleLabel, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.titleLabel, BrivoNor.UIFramework.LockType.Default);
       this.titleLabel.Name = "titleLabel";
       this.titleLabel.Size = new System.Drawing.Size(30, 13);
       this.titleLabel.TabIndex = 4;
@@ -410,7 +410,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.firstNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgUserEntityBindingSource, "FirstName", true));
       this.firstNameTextBox.Location = new System.Drawing.Point(83, 40);
-      this.lockProvider.SetLockType(this.firstNameTextBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.firstNameTextBox, BrivoNor.UIFramework.LockType.Default);
       this.firstNameTextBox.Name = "firstNameTextBox";
       this.firstNameTextBox.ReadOnly = true;
       this.firstNameTextBox.Size = new System.Drawing.Size(285, 20);
@@ -420,7 +420,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.lastNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgUserEntityBindingSource, "LastName", true));
       this.lastNameTextBox.Location = new System.Drawing.Point(83, 14);
-      this.lockProvider.SetLockType(this.lastNameTextBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.lastNameTextBox, BrivoNor.UIFramework.LockType.Default);
       this.lockProvider.SetLockTypeCustomExpression(this.lastNameTextBox, null);
       this.lastNameTextBox.Name = "lastNameTextBox";
       this.lastNameTextBox.ReadOnly = true;
@@ -432,7 +432,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.passwordTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgUserEntityBindingSource, "Password", true));
       this.passwordTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.passwordTextBox.Location = new System.Drawing.Point(118, 62);
-      this.lockProvider.SetLockType(this.passwordTextBox, BrivoNor.UIFramework.LockType.LockDecentralized);
+      this.lockProvider.SetLockType(this.passwordTextBox, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
       this.lockProvider.SetLockTypeCustomExpression(this.passwordTextBox, this.passwordLockTypeCustomExpression);
       this.passwordTextBox.Name = "passwordTextBox";
       this.passwordTextBox.PasswordChar = '░';
@@ -444,7 +444,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.userNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgUserEntityBindingSource, "UserName", true));
       this.userNameTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.userNameTextBox.Location = new System.Drawing.Point(118, 30);
-      this.lockProvider.SetLockType(this.userNameTextBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.userNameTextBox, BrivoNor.UIFramework.LockType.Default);
       this.userNameTextBox.Name = "userNameTextBox";
       this.userNameTextBox.ReadOnly = true;
       this.userNameTextBox.Size = new System.Drawing.Size(309, 26);
@@ -453,23 +453,23 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // passwordLockTypeCustomExpression
       // 
       this.passwordLockTypeCustomExpression.IncludeCurrentState = false;
-      this.passwordLockTypeCustomExpression.NoObjectAvailable = BrivoNor.UIFramework.TriState.Ignored;
-      this.passwordLockTypeCustomExpression.ObjectIsDeleted = BrivoNor.UIFramework.TriState.Ignored;
+      this.passwordLockTypeCustomExpression.NoObjectAvailable = BrivoNor.UIFramework.TriState.Undefined;
+      this.passwordLockTypeCustomExpression.ObjectIsDeleted = BrivoNor.UIFramework.TriState.Undefined;
       this.passwordLockTypeCustomExpression.ObjectIsNew = BrivoNor.UIFramework.TriState.False;
-      this.passwordLockTypeCustomExpression.ObjectIsSaved = BrivoNor.UIFramework.TriState.Ignored;
+      this.passwordLockTypeCustomExpression.ObjectIsSaved = BrivoNor.UIFramework.TriState.Undefined;
       this.passwordLockTypeCustomExpression.Privilege = "";
-      this.passwordLockTypeCustomExpression.PrivilegeDelete = BrivoNor.UIFramework.TriState.Ignored;
-      this.passwordLockTypeCustomExpression.PrivilegeExecute = BrivoNor.UIFramework.TriState.Ignored;
-      this.passwordLockTypeCustomExpression.PrivilegeNew = BrivoNor.UIFramework.TriState.Ignored;
-      this.passwordLockTypeCustomExpression.PrivilegeRead = BrivoNor.UIFramework.TriState.Ignored;
-      this.passwordLockTypeCustomExpression.PrivilegeSave = BrivoNor.UIFramework.TriState.Ignored;
+      this.passwordLockTypeCustomExpression.PrivilegeDelete = BrivoNor.UIFramework.TriState.Undefined;
+      this.passwordLockTypeCustomExpression.PrivilegeExecute = BrivoNor.UIFramework.TriState.Undefined;
+      this.passwordLockTypeCustomExpression.PrivilegeNew = BrivoNor.UIFramework.TriState.Undefined;
+      this.passwordLockTypeCustomExpression.PrivilegeRead = BrivoNor.UIFramework.TriState.Undefined;
+      this.passwordLockTypeCustomExpression.PrivilegeSave = BrivoNor.UIFramework.TriState.Undefined;
       // 
       // resetPasswordButton
       // 
       this.resetPasswordButton.Image = BrivoNor.BelmeVioCore.UI.Properties.Resources.Link_16x16_32;
       this.resetPasswordButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
       this.resetPasswordButton.Location = new System.Drawing.Point(433, 62);
-      this.lockProvider.SetLockType(this.resetPasswordButton, BrivoNor.UIFramework.LockType.LockDecentralized);
+      this.lockProvider.SetLockType(this.resetPasswordButton, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
       this.lockProvider.SetLockTypeCustomExpression(this.resetPasswordButton, this.notPasswordLockTypeCustomExpression);
       this.resetPasswordButton.Name = "resetPasswordButton";
       this.resetPasswordButton.Size = new System.Drawing.Size(164, 22);
@@ -482,16 +482,16 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // notPasswordLockTypeCustomExpression
       // 
       this.notPasswordLockTypeCustomExpression.IncludeCurrentState = false;
-      this.notPasswordLockTypeCustomExpression.NoObjectAvailable = BrivoNor.UIFramework.TriState.Ignored;
-      this.notPasswordLockTypeCustomExpression.ObjectIsDeleted = BrivoNor.UIFramework.TriState.Ignored;
+      this.notPasswordLockTypeCustomExpression.NoObjectAvailable = BrivoNor.UIFramework.TriState.Undefined;
+      this.notPasswordLockTypeCustomExpression.ObjectIsDeleted = BrivoNor.UIFramework.TriState.Undefined;
       this.notPasswordLockTypeCustomExpression.ObjectIsNew = BrivoNor.UIFramework.TriState.True;
-      this.notPasswordLockTypeCustomExpression.ObjectIsSaved = BrivoNor.UIFramework.TriState.Ignored;
+      this.notPasswordLockTypeCustomExpression.ObjectIsSaved = BrivoNor.UIFramework.TriState.Undefined;
       this.notPasswordLockTypeCustomExpression.Privilege = "";
-      this.notPasswordLockTypeCustomExpression.PrivilegeDelete = BrivoNor.UIFramework.TriState.Ignored;
-      this.notPasswordLockTypeCustomExpression.PrivilegeExecute = BrivoNor.UIFramework.TriState.Ignored;
-      this.notPasswordLockTypeCustomExpression.PrivilegeNew = BrivoNor.UIFramework.TriState.Ignored;
-      this.notPasswordLockTypeCustomExpression.PrivilegeRead = BrivoNor.UIFramework.TriState.Ignored;
-      this.notPasswordLockTypeCustomExpression.PrivilegeSave = BrivoNor.UIFramework.TriState.Ignored;
+      this.notPasswordLockTypeCustomExpression.PrivilegeDelete = BrivoNor.UIFramework.TriState.Undefined;
+      this.notPasswordLockTypeCustomExpression.PrivilegeExecute = BrivoNor.UIFramework.TriState.Undefined;
+      this.notPasswordLockTypeCustomExpression.PrivilegeNew = BrivoNor.UIFramework.TriState.Undefined;
+      this.notPasswordLockTypeCustomExpression.PrivilegeRead = BrivoNor.UIFramework.TriState.Undefined;
+      this.notPasswordLockTypeCustomExpression.PrivilegeSave = BrivoNor.UIFramework.TriState.Undefined;
       // 
       // lastLoginLabel1
       // 
@@ -499,7 +499,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.lastLoginLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgUserEntityBindingSource, "LastLogin", true));
       this.lastLoginLabel1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
       this.lastLoginLabel1.Location = new System.Drawing.Point(118, 121);
-      this.lockProvider.SetLockType(this.lastLoginLabel1, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.lastLoginLabel1, BrivoNor.UIFramework.LockType.Default);
       this.lastLoginLabel1.Name = "lastLoginLabel1";
       this.lastLoginLabel1.Size = new System.Drawing.Size(188, 20);
       this.lastLoginLabel1.TabIndex = 15;
@@ -511,7 +511,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.changePasswordOnNextLoginCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
       this.changePasswordOnNextLoginCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "ChangePasswordOnNextLogin", true));
       this.changePasswordOnNextLoginCheckBox.Location = new System.Drawing.Point(6, 91);
-      this.lockProvider.SetLockType(this.changePasswordOnNextLoginCheckBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.changePasswordOnNextLoginCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.changePasswordOnNextLoginCheckBox.Name = "changePasswordOnNextLoginCheckBox";
       this.changePasswordOnNextLoginCheckBox.Size = new System.Drawing.Size(206, 17);
       this.changePasswordOnNextLoginCheckBox.TabIndex = 2;
@@ -523,7 +523,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.isActiveCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
       this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "IsActive", true));
       this.isActiveCheckBox.Location = new System.Drawing.Point(253, 68);
-      this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.isActiveCheckBox.Name = "isActiveCheckBox";
       this.isActiveCheckBox.Size = new System.Drawing.Size(115, 17);
       this.isActiveCheckBox.TabIndex = 3;
@@ -533,7 +533,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.CfgUserEntityBindingSource, "Title", true));
       this.titleTextBox.Location = new System.Drawing.Point(83, 66);
-      this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
       this.titleTextBox.Name = "titleTextBox";
       this.titleTextBox.ReadOnly = true;
       this.titleTextBox.Size = new System.Drawing.Size(153, 20);
@@ -547,9 +547,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.cfgUserUltraTabControl.Controls.Add(this.ultraTabSharedControlsPage2);
       this.cfgUserUltraTabControl.Controls.Add(this.ultraTabPageControl2);
       this.cfgUserUltraTabControl.Location = new System.Drawing.Point(15, 339);
-      this.lockProvider.SetLockType(this.cfgUserUltraTabControl, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.cfgUserUltraTabControl, BrivoNor.UIFramework.LockType.Default);
       this.cfgUserUltraTabControl.Name = "cfgUserUltraTabControl";
-      this.cfgUserUltraTabControl.SharedControlsPage = this.ultraTabSharedControlsPage2;
+      this.cfgUserUltraTabControl.Controls.Add(this.ultraTabSharedControlsPage2); // the tab control (stand-in) takes it as its shared page
       this.cfgUserUltraTabControl.Size = new System.Drawing.Size(607, 197);
       this.cfgUserUltraTabControl.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.VisualStudio2005;
       this.cfgUserUltraTabControl.TabIndex = 16;
@@ -562,7 +562,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // ultraTabSharedControlsPage2
       // 
       this.ultraTabSharedControlsPage2.Location = new System.Drawing.Point(-10000, -10000);
-      this.lockProvider.SetLockType(this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.Default);
       this.ultraTabSharedControlsPage2.Name = "ultraTabSharedControlsPage2";
       this.ultraTabSharedControlsPage2.Size = new System.Drawing.Size(603, 171);
       // 
@@ -583,7 +583,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.cfgUserUltraGroupBox.HeaderBorderStyle = Infragistics.Win.UIElementBorderStyle.RaisedSoft;
       this.cfgUserUltraGroupBox.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.TopOutsideBorder;
       this.cfgUserUltraGroupBox.Location = new System.Drawing.Point(15, 98);
-      this.lockProvider.SetLockType(this.cfgUserUltraGroupBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.cfgUserUltraGroupBox, BrivoNor.UIFramework.LockType.Default);
       this.cfgUserUltraGroupBox.Name = "cfgUserUltraGroupBox";
       this.cfgUserUltraGroupBox.Size = new System.Drawing.Size(607, 148);
       this.cfgUserUltraGroupBox.TabIndex = 17;
@@ -601,7 +601,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.ultraGroupBox1.HeaderBorderStyle = Infragistics.Win.UIElementBorderStyle.RaisedSoft;
       this.ultraGroupBox1.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.TopOutsideBorder;
       this.ultraGroupBox1.Location = new System.Drawing.Point(15, 252);
-      this.lockProvider.SetLockType(this.ultraGroupBox1, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.ultraGroupBox1, BrivoNor.UIFramework.LockType.Default);
       this.ultraGroupBox1.Name = "ultraGroupBox1";
       this.ultraGroupBox1.Size = new System.Drawing.Size(607, 81);
       this.ultraGroupBox1.TabIndex = 18;
@@ -613,7 +613,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.isThemiSysActiveCheckBox.AutoSize = true;
       this.isThemiSysActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "IsThemiSysActive", true));
       this.isThemiSysActiveCheckBox.Location = new System.Drawing.Point(16, 55);
-      this.lockProvider.SetLockType(this.isThemiSysActiveCheckBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.isThemiSysActiveCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.isThemiSysActiveCheckBox.Name = "isThemiSysActiveCheckBox";
       this.isThemiSysActiveCheckBox.Size = new System.Drawing.Size(119, 17);
       this.isThemiSysActiveCheckBox.TabIndex = 21;
@@ -625,7 +625,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.isDmsSupervisorCheckBox.AutoSize = true;
       this.isDmsSupervisorCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "IsDmsSupervisor", true));
       this.isDmsSupervisorCheckBox.Location = new System.Drawing.Point(16, 28);
-      this.lockProvider.SetLockType(this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.isDmsSupervisorCheckBox.Name = "isDmsSupervisorCheckBox";
       this.isDmsSupervisorCheckBox.Size = new System.Drawing.Size(117, 17);
       this.isDmsSupervisorCheckBox.TabIndex = 20;
@@ -636,7 +636,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.ClientSize = new System.Drawing.Size(1008, 610);
-      this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.LockAlways);
+      this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
       this.Name = "CfgUserForm";
       this.SecurityButtonVisible = true;
       ((System.ComponentModel.ISupportInitialize)(this.errorProviderMain)).EndInit();

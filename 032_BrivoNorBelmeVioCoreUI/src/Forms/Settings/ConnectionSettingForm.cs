@@ -78,7 +78,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
         private void showSettings()
         {
             BelmeVioCoreConfig config = BelmeVioEnvironment.Instance.BelmeVioCoreConfig;
-            if (config.LogonMode == LogonMode.WithWindowsUser)
+            if (config.LogonMode == LogonMode.Webservice)
             {
                 connectionSettingUltraTabControl.TabIndex = 3; // Webservice
             }
@@ -225,11 +225,11 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             
             if (this.connectionSettingUltraTabControl.TabIndex == 3)
             {
-                belmeVioCoreConfig.LogonMode = BelmeVioCore.BusinessObjects.Custom.LogonMode.WithWindowsUser;
+                belmeVioCoreConfig.LogonMode = BelmeVioCore.BusinessObjects.Custom.LogonMode.Webservice;
             }
             else
             {
-                belmeVioCoreConfig.LogonMode = BelmeVioCore.BusinessObjects.Custom.LogonMode.WithDefinedUser;
+                belmeVioCoreConfig.LogonMode = BelmeVioCore.BusinessObjects.Custom.LogonMode.Direct;
                 if (this.connectionSettingUltraTabControl.TabIndex == 0)
                 {
                     belmeVioCoreConfig.ConnectionType = BrivoNor.Datenbank.EConnectionType.SqlServer;
@@ -685,7 +685,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             this.testConnectionUltraButton,
             this.passwordTextBox,
             this.passwordLabel});
-            this.connectionSettingUltraTabControl.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.connectionSettingUltraTabControl.Controls.Add(this.ultraTabSharedControlsPage1); // the tab control (stand-in) takes it as its shared page
             this.connectionSettingUltraTabControl.Size = new System.Drawing.Size(430, 196);
             this.connectionSettingUltraTabControl.Style = (Infragistics.Win.UltraWinTabControl.UltraTabControlStyle)5;
             this.connectionSettingUltraTabControl.TabIndex = 12;

@@ -75,26 +75,26 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 306);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 306);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(892, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -102,21 +102,21 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             this.editPanel.Controls.Add(this.settingValueTextBox);
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(518, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(430, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -168,14 +168,14 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 306);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(8, 22);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 0;
@@ -185,7 +185,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             // 
             label1.AutoSize = true;
             label1.Location = new System.Drawing.Point(8, 48);
-            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.Default);
             label1.Name = "settingValueLabel";
             label1.Size = new System.Drawing.Size(33, 13);
             label1.TabIndex = 2;
@@ -201,7 +201,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.globalSettingEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(56, 19);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(450, 20);
@@ -214,7 +214,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             | System.Windows.Forms.AnchorStyles.Right)));
             this.settingValueTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.globalSettingEntityBindingSource, "SettingValue", true));
             this.settingValueTextBox.Location = new System.Drawing.Point(11, 64);
-            this.lockProvider.SetLockType(this.settingValueTextBox, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this.settingValueTextBox, BrivoNor.UIFramework.LockType.Default);
             this.settingValueTextBox.Multiline = true;
             this.settingValueTextBox.Name = "settingValueTextBox";
             this.settingValueTextBox.ReadOnly = true;
@@ -227,7 +227,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(892, 373);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.NoLock);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "GlobalSettingForm";
             this.SecurityButtonVisible = true;
             this.Text = "GlobalSettingForm";

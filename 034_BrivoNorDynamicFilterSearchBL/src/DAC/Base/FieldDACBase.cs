@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Sql;
-using BrivoNor.Datenbank.Sql.Expression;
-using BrivoNor.Datenbank.Sql.Exceptions;
 using BrivoNor.Businessobjects;
 using System.ComponentModel;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Filters;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.DynamicFilterSearch.BL.Entities;

@@ -7,7 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using System.Data;
 using System.Runtime.InteropServices;
-using BrivoNor.Businessobjects.BusinessRules;
 using BrivoNor.DynamicFilterSearch.BL.Entities;
 namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
 {

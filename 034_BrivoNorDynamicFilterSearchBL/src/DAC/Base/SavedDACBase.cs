@@ -1,6 +1,5 @@
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Query;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.DynamicFilterSearch.BL.Entities;
 using System;

@@ -8,7 +8,6 @@ using BrivoNor.Businessobjects.Attributes;
 using System.Windows.Forms;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Globals;
 using BrivoNor.DynamicFilterSearch.BL.DAC;
 
 namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base

@@ -8,7 +8,6 @@ using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
 using System.ComponentModel;
 using BrivoNor.URMInterfaces;
-using BrivoNor.Businessobjects.UserSegregation;
 
 using BrivoNor.DynamicFilterSearch.BL.Entities;
 using BrivoNor.DynamicFilterSearch.BL.DAC;

@@ -5,7 +5,7 @@ using System.Linq;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Filters;
+using Resources = BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.DynamicFilterSearch.BL.Core;

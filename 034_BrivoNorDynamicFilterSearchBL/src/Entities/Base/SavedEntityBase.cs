@@ -8,8 +8,6 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Businessobjects.Resources;
 	using BrivoNor.Businessobjects.Exceptions;
-	using BrivoNor.Businessobjects.Util;
-	using BrivoNor.Businessobjects.Types;
   using BrivoNor.Businessobjects.Attributes;
   using BrivoNor.DynamicFilterSearch.BL;
   using BrivoNor.DynamicFilterSearch.BL.Entities;

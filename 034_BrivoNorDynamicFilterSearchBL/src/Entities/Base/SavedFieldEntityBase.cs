@@ -1,11 +1,8 @@
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.TypeConverter;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Query;
 using BrivoNor.Datenbank.Util;
 using System;
 using System.ComponentModel;

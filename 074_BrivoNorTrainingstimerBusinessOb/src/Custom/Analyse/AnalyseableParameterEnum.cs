@@ -19,7 +19,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse
         DISTANCE,
         DURATION,
         CURVES,
-        DISTANCEINMETER, 
+        DISTANCEINMETER,
+        POWER,
+        NUMBEROFEXERCISES,
         UNDEFINED = 99
     }
 }

@@ -11,7 +11,7 @@ namespace BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.Base {
 	
 	[Serializable()]
 	[Businessobjects.Attributes.PersistToTable( "Endurance", "ExerciseParameter", true)]
-	public abstract class ExerciseParameterEntityBase : ExerciseParameterEntity, System.ComponentModel.INotifyPropertyChanged {
+	public abstract class ExerciseParameterEntityBase : BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity, System.ComponentModel.INotifyPropertyChanged {
 		#region Private members
 		/// <summary>
 		/// Nullable fields map to columns marked Nullable=true. The shared columns live in
@@ -46,7 +46,7 @@ namespace BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.Base {
 		/// ExerciseParameterEntity are read here, so the endurance fields of this class keep their
 		/// defaults.
 		/// </summary>
-		public ExerciseParameterEntityBase( ExerciseParameterEntity _exerciseParameter ) : base( _exerciseParameter ){
+		public ExerciseParameterEntityBase( BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity _exerciseParameter ) : base( _exerciseParameter ){
 			// base.CopyFrom can overwrite _objectState. Saving it first and restoring it
 			// afterwards means the new object keeps its own state, not the source's.
 			EObjectState saveState = _objectState;

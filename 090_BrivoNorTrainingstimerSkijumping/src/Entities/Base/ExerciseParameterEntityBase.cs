@@ -3,7 +3,6 @@ using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Helpers;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Resources;
 

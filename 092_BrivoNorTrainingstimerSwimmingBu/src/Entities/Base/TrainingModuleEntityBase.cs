@@ -2,7 +2,6 @@ using System;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Trainingstimer.Businessobjects;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
 using BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities;
