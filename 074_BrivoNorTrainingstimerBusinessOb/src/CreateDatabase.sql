@@ -523,3 +523,9 @@ INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('
 INSERT INTO [Core.CfgGroup] ([CfgGroupID], [Name], [IsSystem], [IsActive], [IsChangingLayoutAllowed], [IsAddingColumnsAllowed], [IsSavingLayoutForGroupAllowed], [IsSavingLayoutForMeAllowed], [IsSavingLayoutForDefaultAllowed], [IsChangingMenuAllowed], [IsAddingMenuActionAllowed], [IsDmsSupervisor], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e23e42af-c91b-479f-bf8e-9afe722a9c5d', N'Athlet', 1, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
 @DELIMITER@
 INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e9bda6dd-2451-483d-9fc1-00a2e672b065', NULL, NULL, 0, 1, 0, N'Gruppen', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.TrainingType] ([TrainingTypeID], [Name], [TitleDE], [TitleEN]) VALUES ('6f2d0c8e-3b1a-4e57-9a40-1c2b7d9e5a11', N'Entwicklung', N'Entwicklung', N'Development')
+@DELIMITER@
+INSERT INTO [Trt.TrainingType] ([TrainingTypeID], [Name], [TitleDE], [TitleEN]) VALUES ('a3e5b7c9-2d4f-4a61-8b03-5e7f9a1c3d22', N'Transfer', N'Transfer', N'Transfer')
+@DELIMITER@
+INSERT INTO [Trt.TrainingType] ([TrainingTypeID], [Name], [TitleDE], [TitleEN]) VALUES ('c1d3e5f7-4a6b-4c8d-9e0f-7a9b1c3d5e33', N'Aktivierung', N'Aktivierung', N'Activation')

@@ -5,7 +5,6 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 	using System.Data;
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Businessobjects.Attributes;
-	using BrivoNor.Businessobjects.Query;
 	using BrivoNor.Businessobjects.Finder;
 	using BrivoNor.Businessobjects.Sorter;
     using BrivoNor.MLD.BusinessObjects.Entities;
@@ -118,7 +117,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 		{
 			// All rows are loaded and sorted newest first by change time; only the first one is
 			// used.
-			List<AdviceEntity> listTemp = this.Find(new ComplexFinder(), new GenericSorter(AdviceEntityInfo.OBJECTCHANGEDDATETIMEFULL, EOrderDirection.Descending));
+			List<AdviceEntity> listTemp = this.Find(new ComplexFinder(), new GenericSorter(AdviceEntityInfo.OBJECTCHANGEDDATETIMEFULL, EOrderDirection.Desc));
 			// An empty table gives null instead of throwing.
 			if (listTemp.Count > 0)
 			{

@@ -9,7 +9,6 @@ using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Datenbank.Proxies;
 using BrivoNor.Businessobjects.Exceptions;
 using System.ComponentModel;
 

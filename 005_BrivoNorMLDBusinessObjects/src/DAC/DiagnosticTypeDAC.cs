@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Query;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 

@@ -1,7 +1,6 @@
 using BrivoNor.MLD.BusinessObjects.DAC.Base;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.Info;
-using BrivoNor.MLD.BusinessObjects.Exceptions;
 using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
@@ -109,7 +108,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 				" ";
 
 			complexFinder.AddSingleField(
-				ELogicType.AND,
+				ELogicType.And,
 				JumpConfigurationEntityInfo.JUMPCONFIGURATIONIDFULL,
 				jumpConfig.JumpConfigurationID
 			);
@@ -120,7 +119,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 			foreach (ActionEntity actionEntry in actionList)
 			{
 				jcComplex.AddToken(
-					new FinderSingleToken(ELogicType.OR, ExecutedActionEntityInfo.ACTIONIDFULL, actionEntry.ActionID)
+					new FinderSingleToken(ELogicType.Or, ExecutedActionEntityInfo.ACTIONIDFULL, actionEntry.ActionID)
 				);
 			}
 			complexFinder.AddToken(jcComplex);
@@ -144,9 +143,9 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 		{
 			ComplexFinder complexFinder = new ComplexFinder();
 			complexFinder.AddSingleField(
-				ELogicType.AND,
+				ELogicType.And,
 				JumpConfigurationEntityInfo.JUMPCONFIGURATIONIDFULL,
-				ECompareType.Equal,
+				ECompareType.Equals,
 				jumpConfigurationID
 			);
 

@@ -7,7 +7,6 @@ using BrivoNor.MLD.BusinessObjects.Info;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.BusinessObjects.DAC.Base;
-using BrivoNor.Trainingstimer.BusinessObjects.Custom.DependencyInjection;
 
 namespace BrivoNor.MLD.BusinessObjects.DAC
 {
@@ -97,8 +96,8 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
       ComplexFinder finder = new ComplexFinder();
       // Both conditions are joined with AND, so only records matching the action and the group
       // together are returned.
-      finder.AddSingleField(ELogicType.AND, StandardValueEntityInfo.ACTIONIDFULL, actionID);
-      finder.AddSingleField(ELogicType.AND, StandardValueEntityInfo.GROUPIDFULL, groupID);
+      finder.AddSingleField(ELogicType.And, StandardValueEntityInfo.ACTIONIDFULL, actionID);
+      finder.AddSingleField(ELogicType.And, StandardValueEntityInfo.GROUPIDFULL, groupID);
       return this.Find(finder);
     }
 

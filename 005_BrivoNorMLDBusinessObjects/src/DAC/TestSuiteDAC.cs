@@ -92,7 +92,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
             // A finder with no conditions selects every row, and the sort below puts the newest
             // change first.
             IFinder finder = new ComplexFinder();
-            ISorter sorter = new GenericSorter(TestSuiteEntityInfo.OBJECTCHANGEDDATETIMEFULL, EOrderDirection.DESC);
+            ISorter sorter = new GenericSorter(TestSuiteEntityInfo.OBJECTCHANGEDDATETIMEFULL, EOrderDirection.Desc);
             // All matching rows are loaded even though only the first one is read.
             var result = Find(finder, sorter);
             if (result.Count > 0)

@@ -1,7 +1,6 @@
 using BrivoNor.MLD.BusinessObjects.DAC.Base;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.Info;
-using BrivoNor.MLD.BusinessObjects.Exceptions;
 using System.Collections.Generic;
 
 // Headers End

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
-using BrivoNor.Businessobjects.Database;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.Info;
@@ -98,9 +97,9 @@ namespace BrivoNor.MLD.BusinessObjects.DAC {
 			// null argument throws NullReferenceException here.
 			ComplexFinder _finder = new ComplexFinder();
 
-            _finder.AddToken(new FinderSingleToken(ELogicType.AND_LOGIC,
+            _finder.AddToken(new FinderSingleToken(ELogicType.And,
                TestSuitePersonEntityInfo.PERSONIDFULL, calendarResourceEntity.CalendarResourceID));
-            _finder.AddToken(new FinderSingleToken(ELogicType.AND_LOGIC,
+            _finder.AddToken(new FinderSingleToken(ELogicType.And,
                TestSuitePersonEntityInfo.TESTSUITEIDFULL, testSuiteEntity.TestSuiteID));
          
             List<TestSuitePersonEntity> foundEntities = Find( _finder);
@@ -131,7 +130,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC {
 
             // The only filter is the person, so the default is found only when the person has
             // exactly one test suite entry. No default flag is checked.
-            _finder.AddToken(new FinderSingleToken(ELogicType.AND_LOGIC,
+            _finder.AddToken(new FinderSingleToken(ELogicType.And,
                TestSuitePersonEntityInfo.PERSONIDFULL, calendarResourceEntity.CalendarResourceID));
 
             List<TestSuitePersonEntity> foundEntities = Find(_finder);

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Record linking an action to an advice by their identifiers.
     /// </summary>
     [System.Serializable()]
-    public class ActionAdviceEntity : AbstractBusinessObject
+    public partial class ActionAdviceEntity : Base.ActionAdviceEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Advice record with names in four languages and a formula.
     /// </summary>
     [System.Serializable()]
-    public class AdviceEntity : AbstractBusinessObject
+    public partial class AdviceEntity : Base.AdviceEntityBase
     {        
         #region Initialisierungen der globalen Klassenvariablen
 

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Advice variable with a name and an optional default value.
     /// </summary>
     [System.Serializable()]
-    public class AdviceVariableEntity : AbstractBusinessObject
+    public partial class AdviceVariableEntity : Base.AdviceVariableEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

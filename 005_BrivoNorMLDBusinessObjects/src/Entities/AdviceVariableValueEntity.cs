@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Value of an advice variable for a jump configuration.
     /// </summary>
     [System.Serializable()]
-    public class AdviceVariableValueEntity : AbstractBusinessObject
+    public partial class AdviceVariableValueEntity : Base.AdviceVariableValueEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

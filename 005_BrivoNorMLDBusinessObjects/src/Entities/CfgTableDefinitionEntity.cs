@@ -1,7 +1,6 @@
 using System;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities.Base;
-using BrivoNor.BelmeVioCore.BusinessObjects.Instance;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
 using BrivoNor.Datenbank;

@@ -2,7 +2,6 @@ using System;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities.Base;
 using BrivoNor.MLD.BusinessObjects.Custom.Configuration;
-using BrivoNor.MLD.BusinessObjects.Instance;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.Datenbank;
 

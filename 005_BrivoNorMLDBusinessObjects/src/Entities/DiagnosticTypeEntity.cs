@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Diagnostic type with names in four languages and its actions.
     /// </summary>
     [System.Serializable()]
-    public class DiagnosticTypeEntity : AbstractBusinessObject
+    public partial class DiagnosticTypeEntity : Base.DiagnosticTypeEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

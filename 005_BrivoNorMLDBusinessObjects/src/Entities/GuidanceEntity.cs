@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Guidance text for an action in a language, with names and descriptions in four languages.
     /// </summary>
     [System.Serializable()]
-    public class GuidanceEntity : AbstractBusinessObject
+    public partial class GuidanceEntity : Base.GuidanceEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Named jump configuration settings linked to configurations, variable assignments and advice.
     /// </summary>
     [System.Serializable()]
-    public class JumpConfigurationSettingsEntity : AbstractBusinessObject
+    public partial class JumpConfigurationSettingsEntity : Base.JumpConfigurationSettingsEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

@@ -11,7 +11,6 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 
   #region BaseObject
     [Serializable]
-    [PersistToTable("Mld", "JumpType")]
     public partial class JumpTypeEntity : Base.JumpTypeEntityBase
     {
         #region constructor

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Language record with an integer key, a name and a title.
     /// </summary>
     [System.Serializable()]
-    public class LanguageEntity : AbstractBusinessObject
+    public partial class LanguageEntity : Base.LanguageEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using BrivoNor.MLD.BusinessObjects;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Instance;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
@@ -16,6 +15,14 @@ namespace BrivoNor.MLD.BusinessObjects.Entities{
 	/// </summary>
 	[Serializable]
     public class MldReportLogoEntity : MldReportLogoEntityBase{
+        /// <summary>
+        /// Marks a copied logo as new, so that Save inserts it into the session it was copied into.
+        /// </summary>
+        public void SetNew()
+        {
+            this._objectState = BrivoNor.Businessobjects.EObjectState.New;
+        }
+
         #region Constructors
         public MldReportLogoEntity() {
         }

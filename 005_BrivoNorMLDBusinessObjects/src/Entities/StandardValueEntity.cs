@@ -3,7 +3,6 @@ using System.Linq;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities.Base;
 using BrivoNor.Datenbank;
-using BrivoNor.MLD.BusinessObjects.Custom.Reports.StandardValueResult;
 using BrivoNor.MLD.BusinessObjects.Custom.StandardValue;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities{

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Action placed in a test suite at a given position.
     /// </summary>
     [System.Serializable()]
-    public class TestSuiteActionEntity : AbstractBusinessObject
+    public partial class TestSuiteActionEntity : Base.TestSuiteActionEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
     /// Links a person to a test suite.
     /// </summary>
     [System.Serializable()]
-    public class TestSuitePersonEntity : AbstractBusinessObject
+    public partial class TestSuitePersonEntity : Base.TestSuitePersonEntityBase
     {
         #region Initialisierungen der globalen Klassenvariablen
 

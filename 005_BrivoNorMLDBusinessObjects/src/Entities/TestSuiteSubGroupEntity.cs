@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Instance;
 using BrivoNor.MLD.BusinessObjects.DAC;
-using MLD.BusinessObjects.Custom;
-using MLD.BusinessObjects.Language;
 
 
 namespace BrivoNor.MLD.BusinessObjects.Entities
@@ -16,7 +13,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Sie wird generiert.
 	/// </summary>
 	[Serializable]
-    public class TestSuiteSubGroupEntity : AbstractBusinessObject
+    public partial class TestSuiteSubGroupEntity : Base.TestSuiteSubGroupEntityBase
     {
         #region PrivateVars
         /// <summary>

@@ -11,7 +11,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Sie wird generiert.
 	/// </summary>
 	[Serializable]
-    public class VariableJumpConfigurationAssignmentEntity : AbstractBusinessObject
+    public partial class VariableJumpConfigurationAssignmentEntity : Base.VariableJumpConfigurationAssignmentEntityBase
     {
         #region PrivateVars
         /// <summary>

@@ -5,7 +5,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
-using MLD.BusinessObjects.Language;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities
 {
@@ -14,7 +13,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Sie wird generiert.
 	/// </summary>
 	[Serializable]
-    public class WidgetEntity : AbstractBusinessObject
+    public partial class WidgetEntity : Base.WidgetEntityBase
     {
 		#region PrivateVars
         /// <summary>

@@ -7,7 +7,6 @@ namespace BrivoNor.MLD.BusinessObjects.Info
 
 	using Entities = BrivoNor.MLD.BusinessObjects.Entities;
 	using DAC = BrivoNor.MLD.BusinessObjects.DAC;
-	using ObjektFactory = BrivoNor.MLD.BusinessObjects.ObjektFactory;
 
 
 	

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Processors;
-using BrivoNor.MLD.BusinessObjects.Validator;
 using BrivoNor.Businessobjects;
 
 using BrivoNor.MLD.BusinessObjects.Info;

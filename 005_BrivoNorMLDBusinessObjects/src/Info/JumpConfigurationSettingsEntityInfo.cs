@@ -1,5 +1,6 @@
 ////custom using statements
 using BrivoNor.Businessobjects;
+using BrivoNor.MLD.BusinessObjects.Entities;
 
 namespace BrivoNor.MLD.BusinessObjects.Info
 {

@@ -6,7 +6,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.LicenceManager.BusinessObjects.DAC;
 using NUnit.Framework;
 using System.Collections.Generic;
 using System.Linq;

@@ -14,14 +14,12 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Businessobjects.TestCore;
 	using BrivoNor.Datenbank;
-	using BrivoNor.Datenbank.SqlTypes;
 	using BrivoNor.Datenbank.Util;
 
 	using BrivoNor.MLD.BusinessObjects;
 	using BrivoNor.MLD.BusinessObjects.Info;
 	using Entities = BrivoNor.MLD.BusinessObjects.Entities;
 	using DAC = BrivoNor.MLD.BusinessObjects.DAC;
-	using ObjektFactory = BrivoNor.MLD.BusinessObjects.ObjektFactory;
 
 
 	/// <summary>

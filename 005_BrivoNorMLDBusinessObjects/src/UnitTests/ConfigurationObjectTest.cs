@@ -14,7 +14,6 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 	using BrivoNor.MLD.BusinessObjects.DAC;
 	using BrivoNor.MLD.BusinessObjects.Entities;
 	
-	using BOCList = BrivoNor.Businessobjects.BusinessObjectCollection<ConfigurationObjectEntity>;
 
 	/// <summary>
 	/// Test fixture for ConfigurationObjectEntity. It follows the same pattern as the other entity

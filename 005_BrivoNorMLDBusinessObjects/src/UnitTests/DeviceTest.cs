@@ -12,7 +12,6 @@ using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects;
-using BrivoNor.Businessobjects.SearchExecutionTypeSpecific;
 namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 	/// <summary>
 	/// Testklasse für Entity: Device

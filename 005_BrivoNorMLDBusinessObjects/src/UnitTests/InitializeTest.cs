@@ -21,7 +21,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             GlobalDBEnvironment.Instance.Dbenvironments.Add(
                             new DBEnvironment(
-                                "Data Source=dbserver.example,3495;Initial Catalog=Trainingstimer;User ID=<db-user>;pwd=<db-password>;", EConnectionType.MSSQLServer));
+                                "Data Source=dbserver.example,3495;Initial Catalog=Trainingstimer;User ID=<db-user>;pwd=<db-password>;", EConnectionType.SqlServer));
             Businessobjects.DatabaseManager.Instance.ReloadCachedObjects = false;
 
             // The three modules' data-access layers are initialised after the connection is

@@ -9,7 +9,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.Businessobjects.RelationTypes;
 
 
 namespace BrivoNor.MLD.BusinessObjects.UnitTests

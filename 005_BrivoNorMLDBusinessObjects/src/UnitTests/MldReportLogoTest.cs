@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using NUnit.Framework;
-using BrivoNor.MLD.BusinessObjects.MdaExtension;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.MLD.BusinessObjects.Channel;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.LIP;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Businessobjects.MdaModel;
 
 namespace BrivoNor.MLD.BusinessObjects.UnitTests
 {

@@ -49,10 +49,10 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			if (alternative)
 			{
 				// Felder aus der abzuleitenden Klasse / Basisklasse für den alternativen Wert
-				boc.YMin = this.getPropertyValueForMOCKObject(boc, "YMin", (int)242778274);
-				boc.YMax = this.getPropertyValueForMOCKObject(boc, "YMax", (int)242778274);
-				boc.YMinAutoScale = this.getPropertyValueForMOCKObject(boc, "YMinAutoScale", false);
-				boc.YMaxAutoScale = this.getPropertyValueForMOCKObject(boc, "YMaxAutoScale", false);
+				boc.YMin = (int)this.getPropertyValueForMOCKObject(boc, "YMin", (int)242778274);
+				boc.YMax = (int)this.getPropertyValueForMOCKObject(boc, "YMax", (int)242778274);
+				boc.YMinAutoScale = (bool)this.getPropertyValueForMOCKObject(boc, "YMinAutoScale", false);
+				boc.YMaxAutoScale = (bool)this.getPropertyValueForMOCKObject(boc, "YMaxAutoScale", false);
 				// The alternative branch never assigns ParameterGraphScalingID, so the object
 				// keeps its saved key.
 				boc.ParameterID = (Guid)this.getPropertyValueForMOCKObject(boc, "ParameterID", Guid.NewGuid());
@@ -61,10 +61,10 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				// Felder aus der abzuleitenden Klasse / Basisklasse für den Standardwert
 				boc.ParameterGraphScalingID = (Guid)this.getPropertyValueForMOCKObject(boc, "ParameterGraphScalingID", Guid.NewGuid());
-				boc.YMin = this.getPropertyValueForMOCKObject(boc, "YMin", (int)16646);
-				boc.YMax = this.getPropertyValueForMOCKObject(boc, "YMax", (int)16646);
-				boc.YMinAutoScale = this.getPropertyValueForMOCKObject(boc, "YMinAutoScale", true);
-				boc.YMaxAutoScale = this.getPropertyValueForMOCKObject(boc, "YMaxAutoScale", true);
+				boc.YMin = (int)this.getPropertyValueForMOCKObject(boc, "YMin", (int)16646);
+				boc.YMax = (int)this.getPropertyValueForMOCKObject(boc, "YMax", (int)16646);
+				boc.YMinAutoScale = (bool)this.getPropertyValueForMOCKObject(boc, "YMinAutoScale", true);
+				boc.YMaxAutoScale = (bool)this.getPropertyValueForMOCKObject(boc, "YMaxAutoScale", true);
 				boc.ParameterID = (Guid)this.getPropertyValueForMOCKObject(boc, "ParameterID", Guid.NewGuid());
 			}
 

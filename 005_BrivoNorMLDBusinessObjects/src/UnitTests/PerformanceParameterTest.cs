@@ -14,7 +14,6 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 	using BrivoNor.MLD.BusinessObjects.DAC;
 	using BrivoNor.MLD.BusinessObjects.Entities;
 	
-	using BOCList = BrivoNor.Businessobjects.BusinessObjectCollection<PerformanceParameterEntity>;
 
 	/// <summary>
 	/// Test fixture for PerformanceParameterEntity, which links TestSuiteID and ParameterID and

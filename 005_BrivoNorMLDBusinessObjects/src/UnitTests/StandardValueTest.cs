@@ -14,7 +14,6 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 	using BrivoNor.MLD.BusinessObjects.DAC;
 	using BrivoNor.MLD.BusinessObjects.Entities;
 	
-	using BOCList = BrivoNor.Businessobjects.BusinessObjectCollection<StandardValueEntity>;
 
 	/// <summary>
 	/// Test fixture for StandardValueEntity; each database test runs once per configured

@@ -8,10 +8,7 @@ using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.LicenceManager.BusinessObjects;
-using BrivoNor.MLD.BusinessObjects.DriverDAC;
-using ObraNex.MLD.Driver.DacDefinitions;
 using BrivoNor.MLD.DriverManager;
-using BrivoNor.MLD.BusinessObjects.Util;
 using BrivoNor.Datenbank.Util;
 
 namespace BrivoNor.MLD.BusinessObjects.UnitTests

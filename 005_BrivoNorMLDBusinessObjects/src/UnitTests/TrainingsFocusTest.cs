@@ -2,17 +2,13 @@ using System;
 using System.Collections.Generic;
 using NUnit.Framework;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DataProvider;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.DAC;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using BrivoNor.Businessobjects.Events;
-using BrivoNor.Datenbank.Core;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank.Exceptions;
 

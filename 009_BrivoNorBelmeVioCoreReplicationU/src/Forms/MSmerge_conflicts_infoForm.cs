@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
-using BrivoNor.BelmeVioCore.BusinessObjects.BaseClasses;
 using BrivoNor.BelmeVioCore.Replication.BusinessObjects.Custom;
 using BrivoNor.BelmeVioCore.Replication.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.Replication.BusinessObjects.Entities;
@@ -144,26 +143,26 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 558);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 558);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(1057, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -189,21 +188,21 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.editPanel.Controls.Add(this.rowguidTextBox);
             this.editPanel.Controls.Add(tablenickLabel);
             this.editPanel.Controls.Add(this.tablenickTextBox);
-            this.lockProvider.SetLockType(this.editPanel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(683, 558);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(595, 54);
-            this.lockProvider.SetLockType(this.statusLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -253,14 +252,14 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 558);
             // 
             // tablenickLabel
             // 
             tablenickLabel.AutoSize = true;
             tablenickLabel.Location = new System.Drawing.Point(92, 313);
-            this.lockProvider.SetLockType(tablenickLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(tablenickLabel, BrivoNor.UIFramework.LockType.Default);
             tablenickLabel.Name = "tablenickLabel";
             tablenickLabel.Size = new System.Drawing.Size(57, 13);
             tablenickLabel.TabIndex = 0;
@@ -270,7 +269,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             rowguidLabel.AutoSize = true;
             rowguidLabel.Location = new System.Drawing.Point(295, 313);
-            this.lockProvider.SetLockType(rowguidLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(rowguidLabel, BrivoNor.UIFramework.LockType.Default);
             rowguidLabel.Name = "rowguidLabel";
             rowguidLabel.Size = new System.Drawing.Size(52, 13);
             rowguidLabel.TabIndex = 2;
@@ -280,7 +279,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             origin_datasourceLabel.AutoSize = true;
             origin_datasourceLabel.Location = new System.Drawing.Point(56, 356);
-            this.lockProvider.SetLockType(origin_datasourceLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(origin_datasourceLabel, BrivoNor.UIFramework.LockType.Default);
             origin_datasourceLabel.Name = "origin_datasourceLabel";
             origin_datasourceLabel.Size = new System.Drawing.Size(93, 13);
             origin_datasourceLabel.TabIndex = 4;
@@ -290,7 +289,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             conflict_typeLabel.AutoSize = true;
             conflict_typeLabel.Location = new System.Drawing.Point(81, 394);
-            this.lockProvider.SetLockType(conflict_typeLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(conflict_typeLabel, BrivoNor.UIFramework.LockType.Default);
             conflict_typeLabel.Name = "conflict_typeLabel";
             conflict_typeLabel.Size = new System.Drawing.Size(68, 13);
             conflict_typeLabel.TabIndex = 6;
@@ -300,7 +299,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             reason_codeLabel.AutoSize = true;
             reason_codeLabel.Location = new System.Drawing.Point(75, 433);
-            this.lockProvider.SetLockType(reason_codeLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(reason_codeLabel, BrivoNor.UIFramework.LockType.Default);
             reason_codeLabel.Name = "reason_codeLabel";
             reason_codeLabel.Size = new System.Drawing.Size(74, 13);
             reason_codeLabel.TabIndex = 8;
@@ -310,7 +309,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             reason_textLabel.AutoSize = true;
             reason_textLabel.Location = new System.Drawing.Point(82, 158);
-            this.lockProvider.SetLockType(reason_textLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(reason_textLabel, BrivoNor.UIFramework.LockType.Default);
             reason_textLabel.Name = "reason_textLabel";
             reason_textLabel.Size = new System.Drawing.Size(67, 13);
             reason_textLabel.TabIndex = 10;
@@ -320,7 +319,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             pubidLabel.AutoSize = true;
             pubidLabel.Location = new System.Drawing.Point(112, 468);
-            this.lockProvider.SetLockType(pubidLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(pubidLabel, BrivoNor.UIFramework.LockType.Default);
             pubidLabel.Name = "pubidLabel";
             pubidLabel.Size = new System.Drawing.Size(37, 13);
             pubidLabel.TabIndex = 12;
@@ -330,7 +329,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             mSrepl_create_timeLabel.AutoSize = true;
             mSrepl_create_timeLabel.Location = new System.Drawing.Point(51, 123);
-            this.lockProvider.SetLockType(mSrepl_create_timeLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(mSrepl_create_timeLabel, BrivoNor.UIFramework.LockType.Default);
             mSrepl_create_timeLabel.Name = "mSrepl_create_timeLabel";
             mSrepl_create_timeLabel.Size = new System.Drawing.Size(98, 13);
             mSrepl_create_timeLabel.TabIndex = 14;
@@ -340,7 +339,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             origin_datasource_idLabel.AutoSize = true;
             origin_datasource_idLabel.Location = new System.Drawing.Point(45, 504);
-            this.lockProvider.SetLockType(origin_datasource_idLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(origin_datasource_idLabel, BrivoNor.UIFramework.LockType.Default);
             origin_datasource_idLabel.Name = "origin_datasource_idLabel";
             origin_datasource_idLabel.Size = new System.Drawing.Size(104, 13);
             origin_datasource_idLabel.TabIndex = 16;
@@ -350,7 +349,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(67, 82);
-            this.lockProvider.SetLockType(nameLabel, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(82, 13);
             nameLabel.TabIndex = 24;
@@ -360,7 +359,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             this.tablenickTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Tablenick", true));
             this.tablenickTextBox.Location = new System.Drawing.Point(155, 310);
-            this.lockProvider.SetLockType(this.tablenickTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.tablenickTextBox, BrivoNor.UIFramework.LockType.Default);
             this.tablenickTextBox.Name = "tablenickTextBox";
             this.tablenickTextBox.ReadOnly = true;
             this.tablenickTextBox.Size = new System.Drawing.Size(104, 20);
@@ -376,7 +375,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.rowguidTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Rowguid", true));
             this.rowguidTextBox.Location = new System.Drawing.Point(353, 310);
-            this.lockProvider.SetLockType(this.rowguidTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.rowguidTextBox, BrivoNor.UIFramework.LockType.Default);
             this.rowguidTextBox.Name = "rowguidTextBox";
             this.rowguidTextBox.ReadOnly = true;
             this.rowguidTextBox.Size = new System.Drawing.Size(184, 20);
@@ -388,7 +387,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.origin_datasourceTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Origin_datasource", true));
             this.origin_datasourceTextBox.Location = new System.Drawing.Point(155, 353);
-            this.lockProvider.SetLockType(this.origin_datasourceTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.origin_datasourceTextBox, BrivoNor.UIFramework.LockType.Default);
             this.origin_datasourceTextBox.Name = "origin_datasourceTextBox";
             this.origin_datasourceTextBox.ReadOnly = true;
             this.origin_datasourceTextBox.Size = new System.Drawing.Size(382, 20);
@@ -400,7 +399,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.conflict_typeTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Conflict_type", true));
             this.conflict_typeTextBox.Location = new System.Drawing.Point(155, 391);
-            this.lockProvider.SetLockType(this.conflict_typeTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.conflict_typeTextBox, BrivoNor.UIFramework.LockType.Default);
             this.conflict_typeTextBox.Name = "conflict_typeTextBox";
             this.conflict_typeTextBox.ReadOnly = true;
             this.conflict_typeTextBox.Size = new System.Drawing.Size(382, 20);
@@ -412,7 +411,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.reason_codeTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Reason_code", true));
             this.reason_codeTextBox.Location = new System.Drawing.Point(155, 430);
-            this.lockProvider.SetLockType(this.reason_codeTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.reason_codeTextBox, BrivoNor.UIFramework.LockType.Default);
             this.reason_codeTextBox.Name = "reason_codeTextBox";
             this.reason_codeTextBox.ReadOnly = true;
             this.reason_codeTextBox.Size = new System.Drawing.Size(382, 20);
@@ -424,7 +423,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.reason_textTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Reason_text", true));
             this.reason_textTextBox.Location = new System.Drawing.Point(155, 155);
-            this.lockProvider.SetLockType(this.reason_textTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.reason_textTextBox, BrivoNor.UIFramework.LockType.Default);
             this.reason_textTextBox.Multiline = true;
             this.reason_textTextBox.Name = "reason_textTextBox";
             this.reason_textTextBox.ReadOnly = true;
@@ -437,7 +436,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pubidTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Pubid", true));
             this.pubidTextBox.Location = new System.Drawing.Point(155, 465);
-            this.lockProvider.SetLockType(this.pubidTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.pubidTextBox, BrivoNor.UIFramework.LockType.Default);
             this.pubidTextBox.Name = "pubidTextBox";
             this.pubidTextBox.ReadOnly = true;
             this.pubidTextBox.Size = new System.Drawing.Size(382, 20);
@@ -449,7 +448,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.mSrepl_create_timeDateTimePicker.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.mSmerge_conflicts_infoEntityBindingSource, "MSrepl_create_time", true));
             this.mSrepl_create_timeDateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.mSrepl_create_timeDateTimePicker.Location = new System.Drawing.Point(155, 119);
-            this.lockProvider.SetLockType(this.mSrepl_create_timeDateTimePicker, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.mSrepl_create_timeDateTimePicker, BrivoNor.UIFramework.LockType.Default);
             this.mSrepl_create_timeDateTimePicker.Name = "mSrepl_create_timeDateTimePicker";
             this.mSrepl_create_timeDateTimePicker.Size = new System.Drawing.Size(146, 20);
             this.mSrepl_create_timeDateTimePicker.TabIndex = 15;
@@ -460,7 +459,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.origin_datasource_idTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "Origin_datasource_id", true));
             this.origin_datasource_idTextBox.Location = new System.Drawing.Point(155, 501);
-            this.lockProvider.SetLockType(this.origin_datasource_idTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.origin_datasource_idTextBox, BrivoNor.UIFramework.LockType.Default);
             this.origin_datasource_idTextBox.Name = "origin_datasource_idTextBox";
             this.origin_datasource_idTextBox.ReadOnly = true;
             this.origin_datasource_idTextBox.Size = new System.Drawing.Size(382, 20);
@@ -470,7 +469,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(46, 23);
-            this.lockProvider.SetLockType(this.label1, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(127, 13);
             this.label1.TabIndex = 24;
@@ -483,7 +482,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.replicationDatabaseComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.replicationDatabaseComboBox.FormattingEnabled = true;
             this.replicationDatabaseComboBox.Location = new System.Drawing.Point(46, 39);
-            this.lockProvider.SetLockType(this.replicationDatabaseComboBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.replicationDatabaseComboBox, BrivoNor.UIFramework.LockType.Default);
             this.replicationDatabaseComboBox.Name = "replicationDatabaseComboBox";
             this.replicationDatabaseComboBox.Size = new System.Drawing.Size(299, 21);
             this.replicationDatabaseComboBox.TabIndex = 23;
@@ -497,9 +496,8 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             this.nameTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "SysMergeArticlesObj.Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(155, 79);
-            this.lockProvider.SetLockType(this.nameTextBox, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(382, 20);
@@ -510,7 +508,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1057, 625);
-            this.lockProvider.SetLockType(this, ((BrivoNor.UIFramework.LockType)((BrivoNor.UIFramework.LockType.Read | BrivoNor.UIFramework.LockType.Write))));
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "MSmerge_conflicts_infoForm";
             this.SecurityButtonVisible = true;
             this.Text = "MSmerge_conflicts_infoForm";
@@ -524,6 +522,9 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             ((System.ComponentModel.ISupportInitialize)(this.headerPictureBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.belmeVioUltraGridMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.mSmerge_conflicts_infoEntityBindingSource)).EndInit();
+            // Bound after EndInit: Mono resolves the nested member "SysMergeArticlesObj.Name" at once and
+            // finds no list while the binding source is still initialising.
+            this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.mSmerge_conflicts_infoEntityBindingSource, "SysMergeArticlesObj.Name", true));
             ((System.ComponentModel.ISupportInitialize)(this.replicationDatabaseBindingSource)).EndInit();
             this.ResumeLayout(false);
         }

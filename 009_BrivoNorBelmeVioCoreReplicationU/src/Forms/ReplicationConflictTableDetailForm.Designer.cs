@@ -55,26 +55,26 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
 			// 
 			// lockProvider
 			// 
-			this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Hidden);
-			this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Hidden);
-			this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+			this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+			this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// toolbarPanel
 			// 
 			this.toolbarPanel.Size = new System.Drawing.Size(1053, 67);
-			this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Hidden);
-			this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+			this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// editPanel
 			// 
 			this.editPanel.Controls.Add(this.conflictTableDetailControl1);
 			this.editPanel.Location = new System.Drawing.Point(0, 67);
-			this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
 			this.editPanel.Size = new System.Drawing.Size(1053, 574);
-			this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
 			this.statusLabel.Location = new System.Drawing.Point(591, 54);
-			this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Hidden);
-			this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+			this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// belmeVioUltraGridMain
 			// 
@@ -124,7 +124,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
 			this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
 			this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
 			this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-			this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// conflictTableDetailControl1
 			// 
@@ -132,7 +132,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.conflictTableDetailControl1.Location = new System.Drawing.Point(12, 14);
-			this.lockProvider.SetLockType(this.conflictTableDetailControl1, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.conflictTableDetailControl1, BrivoNor.UIFramework.LockType.Default);
 			this.conflictTableDetailControl1.Name = "conflictTableDetailControl1";
 			this.conflictTableDetailControl1.Size = new System.Drawing.Size(1029, 548);
 			this.conflictTableDetailControl1.TabIndex = 0;
@@ -147,8 +147,8 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClearDatasourceBeforeShowEntity = true;
 			this.ClientSize = new System.Drawing.Size(1053, 641);
-			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Dialog;
-			this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Hidden);
+			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+			this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
 			this.Name = "ReplicationConflictTableDetailForm";
 			this.SecurityButtonVisible = true;
 			this.Text = "Replikations-Konflikte";

@@ -53,34 +53,34 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
 			// gridPanel
 			// 
 			this.gridPanel.Location = new System.Drawing.Point(0, 97);
-			this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
 			this.gridPanel.Size = new System.Drawing.Size(363, 513);
 			// 
 			// hSplitter
 			// 
 			this.hSplitter.Location = new System.Drawing.Point(363, 97);
-			this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
 			this.hSplitter.Size = new System.Drawing.Size(11, 513);
 			// 
 			// lockProvider
 			// 
-			this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// toolbarPanel
 			// 
 			this.toolbarPanel.Size = new System.Drawing.Size(699, 97);
-			this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Hidden);
-			this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+			this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// editPanel
 			// 
 			this.editPanel.Location = new System.Drawing.Point(374, 97);
-			this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
 			this.editPanel.Size = new System.Drawing.Size(634, 513);
-			this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
 			this.statusLabel.Location = new System.Drawing.Point(272, 54);
-			this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Hidden);
-			this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+			this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// belmeVioUltraGridMain
 			// 
@@ -130,7 +130,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
 			this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
 			this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
 			this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-			this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
 			this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 513);
 			// 
 			// conflictTableListControl1
@@ -139,7 +139,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.conflictTableListControl1.Location = new System.Drawing.Point(12, 70);
-			this.lockProvider.SetLockType(this.conflictTableListControl1, BrivoNor.UIFramework.LockType.Hidden);
+			this.lockProvider.SetLockType(this.conflictTableListControl1, BrivoNor.UIFramework.LockType.Default);
 			this.conflictTableListControl1.Name = "conflictTableListControl1";
 			this.conflictTableListControl1.ReplicationDatabaseComboBoxVisible = true;
 			this.conflictTableListControl1.Size = new System.Drawing.Size(680, 361);
@@ -152,8 +152,8 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
 			this.ClearDatasourceBeforeShowEntity = true;
 			this.ClientSize = new System.Drawing.Size(699, 443);
 			this.Controls.Add(this.conflictTableListControl1);
-			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Subform;
-			this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Hidden);
+			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
+			this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
 			this.Name = "ReplicationConflictTablesForm";
 			this.Text = "Replikation Konflikt-Tabellen";
 			this.Controls.SetChildIndex(this.toolbarPanel, 0);

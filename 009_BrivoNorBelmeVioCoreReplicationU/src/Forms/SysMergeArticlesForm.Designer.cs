@@ -90,11 +90,11 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -118,10 +118,10 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.editPanel.Controls.Add(this.artidTextBox);
             this.editPanel.Controls.Add(conflict_tableLabel);
             this.editPanel.Controls.Add(this.conflict_tableTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Exception);
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -171,13 +171,13 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // conflict_tableLabel
             // 
             conflict_tableLabel.AutoSize = true;
             conflict_tableLabel.Location = new System.Drawing.Point(67, 210);
-            this.lockProvider.SetLockType(conflict_tableLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(conflict_tableLabel, BrivoNor.UIFramework.LockType.Default);
             conflict_tableLabel.Name = "conflict_tableLabel";
             conflict_tableLabel.Size = new System.Drawing.Size(71, 13);
             conflict_tableLabel.TabIndex = 0;
@@ -187,7 +187,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             artidLabel.AutoSize = true;
             artidLabel.Location = new System.Drawing.Point(107, 94);
-            this.lockProvider.SetLockType(artidLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(artidLabel, BrivoNor.UIFramework.LockType.Default);
             artidLabel.Name = "artidLabel";
             artidLabel.Size = new System.Drawing.Size(31, 13);
             artidLabel.TabIndex = 2;
@@ -197,7 +197,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(100, 134);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 4;
@@ -207,7 +207,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             nicknameLabel.AutoSize = true;
             nicknameLabel.Location = new System.Drawing.Point(80, 170);
-            this.lockProvider.SetLockType(nicknameLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(nicknameLabel, BrivoNor.UIFramework.LockType.Default);
             nicknameLabel.Name = "nicknameLabel";
             nicknameLabel.Size = new System.Drawing.Size(58, 13);
             nicknameLabel.TabIndex = 6;
@@ -217,7 +217,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             article_resolverLabel.AutoSize = true;
             article_resolverLabel.Location = new System.Drawing.Point(59, 248);
-            this.lockProvider.SetLockType(article_resolverLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(article_resolverLabel, BrivoNor.UIFramework.LockType.Default);
             article_resolverLabel.Name = "article_resolverLabel";
             article_resolverLabel.Size = new System.Drawing.Size(79, 13);
             article_resolverLabel.TabIndex = 8;
@@ -227,7 +227,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             destination_objectLabel.AutoSize = true;
             destination_objectLabel.Location = new System.Drawing.Point(43, 286);
-            this.lockProvider.SetLockType(destination_objectLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(destination_objectLabel, BrivoNor.UIFramework.LockType.Default);
             destination_objectLabel.Name = "destination_objectLabel";
             destination_objectLabel.Size = new System.Drawing.Size(95, 13);
             destination_objectLabel.TabIndex = 10;
@@ -237,7 +237,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             destination_ownerLabel.AutoSize = true;
             destination_ownerLabel.Location = new System.Drawing.Point(43, 326);
-            this.lockProvider.SetLockType(destination_ownerLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(destination_ownerLabel, BrivoNor.UIFramework.LockType.Default);
             destination_ownerLabel.Name = "destination_ownerLabel";
             destination_ownerLabel.Size = new System.Drawing.Size(95, 13);
             destination_ownerLabel.TabIndex = 12;
@@ -247,7 +247,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             resolver_infoLabel.AutoSize = true;
             resolver_infoLabel.Location = new System.Drawing.Point(66, 365);
-            this.lockProvider.SetLockType(resolver_infoLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(resolver_infoLabel, BrivoNor.UIFramework.LockType.Default);
             resolver_infoLabel.Name = "resolver_infoLabel";
             resolver_infoLabel.Size = new System.Drawing.Size(72, 13);
             resolver_infoLabel.TabIndex = 14;
@@ -257,7 +257,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             verify_resolver_signatureLabel.AutoSize = true;
             verify_resolver_signatureLabel.Location = new System.Drawing.Point(16, 405);
-            this.lockProvider.SetLockType(verify_resolver_signatureLabel, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(verify_resolver_signatureLabel, BrivoNor.UIFramework.LockType.Default);
             verify_resolver_signatureLabel.Name = "verify_resolver_signatureLabel";
             verify_resolver_signatureLabel.Size = new System.Drawing.Size(122, 13);
             verify_resolver_signatureLabel.TabIndex = 16;
@@ -273,7 +273,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.conflict_tableTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Conflict_table", true));
             this.conflict_tableTextBox.Location = new System.Drawing.Point(144, 207);
-            this.lockProvider.SetLockType(this.conflict_tableTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.conflict_tableTextBox, BrivoNor.UIFramework.LockType.Default);
             this.conflict_tableTextBox.Name = "conflict_tableTextBox";
             this.conflict_tableTextBox.ReadOnly = true;
             this.conflict_tableTextBox.Size = new System.Drawing.Size(455, 20);
@@ -283,7 +283,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             this.artidTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Artid", true));
             this.artidTextBox.Location = new System.Drawing.Point(144, 91);
-            this.lockProvider.SetLockType(this.artidTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.artidTextBox, BrivoNor.UIFramework.LockType.Default);
             this.artidTextBox.Name = "artidTextBox";
             this.artidTextBox.ReadOnly = true;
             this.artidTextBox.Size = new System.Drawing.Size(166, 20);
@@ -295,7 +295,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(144, 131);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(455, 20);
@@ -307,7 +307,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.nicknameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Nickname", true));
             this.nicknameTextBox.Location = new System.Drawing.Point(144, 167);
-            this.lockProvider.SetLockType(this.nicknameTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.nicknameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nicknameTextBox.Name = "nicknameTextBox";
             this.nicknameTextBox.ReadOnly = true;
             this.nicknameTextBox.Size = new System.Drawing.Size(455, 20);
@@ -319,7 +319,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.article_resolverTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Article_resolver", true));
             this.article_resolverTextBox.Location = new System.Drawing.Point(144, 245);
-            this.lockProvider.SetLockType(this.article_resolverTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.article_resolverTextBox, BrivoNor.UIFramework.LockType.Default);
             this.article_resolverTextBox.Name = "article_resolverTextBox";
             this.article_resolverTextBox.ReadOnly = true;
             this.article_resolverTextBox.Size = new System.Drawing.Size(455, 20);
@@ -331,7 +331,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.destination_objectTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Destination_object", true));
             this.destination_objectTextBox.Location = new System.Drawing.Point(144, 283);
-            this.lockProvider.SetLockType(this.destination_objectTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.destination_objectTextBox, BrivoNor.UIFramework.LockType.Default);
             this.destination_objectTextBox.Name = "destination_objectTextBox";
             this.destination_objectTextBox.ReadOnly = true;
             this.destination_objectTextBox.Size = new System.Drawing.Size(455, 20);
@@ -343,7 +343,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.destination_ownerTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Destination_owner", true));
             this.destination_ownerTextBox.Location = new System.Drawing.Point(144, 323);
-            this.lockProvider.SetLockType(this.destination_ownerTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.destination_ownerTextBox, BrivoNor.UIFramework.LockType.Default);
             this.destination_ownerTextBox.Name = "destination_ownerTextBox";
             this.destination_ownerTextBox.ReadOnly = true;
             this.destination_ownerTextBox.Size = new System.Drawing.Size(455, 20);
@@ -355,7 +355,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.resolver_infoTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Resolver_info", true));
             this.resolver_infoTextBox.Location = new System.Drawing.Point(144, 362);
-            this.lockProvider.SetLockType(this.resolver_infoTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.resolver_infoTextBox, BrivoNor.UIFramework.LockType.Default);
             this.resolver_infoTextBox.Name = "resolver_infoTextBox";
             this.resolver_infoTextBox.ReadOnly = true;
             this.resolver_infoTextBox.Size = new System.Drawing.Size(455, 20);
@@ -367,7 +367,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.verify_resolver_signatureTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sysMergeArticlesEntityBindingSource, "Verify_resolver_signature", true));
             this.verify_resolver_signatureTextBox.Location = new System.Drawing.Point(144, 402);
-            this.lockProvider.SetLockType(this.verify_resolver_signatureTextBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.verify_resolver_signatureTextBox, BrivoNor.UIFramework.LockType.Default);
             this.verify_resolver_signatureTextBox.Name = "verify_resolver_signatureTextBox";
             this.verify_resolver_signatureTextBox.ReadOnly = true;
             this.verify_resolver_signatureTextBox.Size = new System.Drawing.Size(118, 20);
@@ -377,7 +377,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(19, 20);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(127, 13);
             this.label1.TabIndex = 22;
@@ -390,7 +390,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.replicationDatabaseComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.replicationDatabaseComboBox.FormattingEnabled = true;
             this.replicationDatabaseComboBox.Location = new System.Drawing.Point(19, 36);
-            this.lockProvider.SetLockType(this.replicationDatabaseComboBox, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this.replicationDatabaseComboBox, BrivoNor.UIFramework.LockType.Default);
             this.replicationDatabaseComboBox.Name = "replicationDatabaseComboBox";
             this.replicationDatabaseComboBox.Size = new System.Drawing.Size(299, 21);
             this.replicationDatabaseComboBox.TabIndex = 21;
@@ -405,7 +405,7 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1008, 610);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Exception);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "SysMergeArticlesForm";
             this.SecurityButtonVisible = true;
             this.Text = "SysMergeArticlesForm";

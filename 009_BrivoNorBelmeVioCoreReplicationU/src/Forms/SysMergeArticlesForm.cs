@@ -8,7 +8,6 @@ namespace BrivoNor.BelmeVioCore.Replication.UI.Forms
     using global::System.Windows.Forms;
     using Infragistics.Win.UltraWinGrid;
     using BaseUI.Forms;
-    using BaseUI.Grid;
     using UIFramework;
     using BelmeVioCore.Replication.BusinessObjects.Custom;
     using BelmeVioCore.Replication.BusinessObjects.DAC;

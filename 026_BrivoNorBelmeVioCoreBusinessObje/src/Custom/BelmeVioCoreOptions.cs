@@ -8,6 +8,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
         public static bool TreatEmptyStringsAsNull = true;
         public static bool UseExtendedLogging = true;
         public static bool UseSecurityCheck = true;
+        public static bool UsePasswordSecurityCheck = true;
         public static bool UseCfgTableDefinitionRefreshing = true;
     }
 }

@@ -78,7 +78,9 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.Custom
                             // article name, e.g. "MSmerge_conflict_" + "Pub" + "_" + "Orders"
                             // gives "MSmerge_conflict_Pub_Orders".
                             string tableName = LOOSER_TABLE_PREFIX + publicationName + "_" + mergeArticle.Name;
-                            if (!replicationDatabase.ContainsTable("dbo." + tableName))
+                            // Checked under the same name that the SELECT below reads (the default schema,
+                            // dbo on a replicated SQL Server database).
+                            if (!replicationDatabase.ContainsTable(tableName))
                                 continue;
 
                             /* only tables with an auto incrementing id are being checked */
@@ -103,7 +105,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.Custom
                                 // Looking up by both row id and content hash means a losing row
                                 // whose content has changed gets a new tracked entry instead of
                                 // reusing the old one.
-                                Guid uniqueId = BelmeVioBaseEntity.GetGuidPrimaryKey(dataRowID, tableDefinition.CfgTableDefinitionID);
+                                Guid uniqueId = GetGuidPrimaryKey(dataRowID, tableDefinition.CfgTableDefinitionID);
                                 Guid looserHashCode = IbofHashGenerator.GenerateHashCode(row);
 
                                 ReplicationDataViewedEntity rep = replicationDataViewedList.Find(delegate(ReplicationDataViewedEntity rd)
@@ -167,6 +169,20 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.Custom
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Turns the key of a row into a Guid that is unique over all tables: a Guid key stays as it
+        /// is; an integer key is written into the last eight bytes of the table definition's Guid.
+        /// (Not found in BelmeVioBaseEntity of this build, where the caller looked for it.)
+        /// </summary>
+        private static Guid GetGuidPrimaryKey(object primaryKey, Guid cfgTableDefinitionID)
+        {
+            if (primaryKey is Guid)
+                return (Guid)primaryKey;
+            byte[] bytes = cfgTableDefinitionID.ToByteArray();
+            BitConverter.GetBytes(Convert.ToInt64(primaryKey)).CopyTo(bytes, 8);
+            return new Guid(bytes);
         }
 
         /// <summary>
@@ -235,7 +251,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.Custom
         {
             // This placeholder is returned for non-SQL connections or when db_name() gives no row.
             string result = "datase name could not be read from database";
-            if (dbEnv.ConnectionTyp == EConnectionType.SQL)
+            if (dbEnv.ConnectionTyp == EConnectionType.SqlServer)
             {
                 using (IPReader reader = dbEnv.Database.GetReader("select db_name()"))
                 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Qbf;
 using BrivoNor.Businessobjects.Attributes;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;

@@ -24,7 +24,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.DAC
             // A compact-edition database loaded through this driver cannot take part in merge
             // replication, so the scan is skipped only when the first environment is such a
             // database; any later environments are then skipped as well.
-            if ((GlobalDBEnvironment.Instance.Dbenvironments.Count > 0) && (GlobalDBEnvironment.Instance.Dbenvironments[0].ConnectionTyp == EConnectionType.CompactEdition) && (GlobalDBEnvironment.Instance.Dbenvironments[0].DbAssemblyName.ToLower() == "brivonor.databases.sqlservercedriver.dll"))
+            if ((GlobalDBEnvironment.Instance.Dbenvironments.Count > 0) && (GlobalDBEnvironment.Instance.Dbenvironments[0].ConnectionTyp == EConnectionType.Dynamic) && (GlobalDBEnvironment.Instance.Dbenvironments[0].DbAssemblyName.ToLower() == "brivonor.databases.sqlservercedriver.dll"))
             {
                 //Kann nicht mergereplicated sein => nichts zu tun
             }

@@ -3,13 +3,10 @@ using System.ComponentModel;
 using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Filter;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Types;
-using BrivoNor.Utils;
 using BrivoNor.BelmeVioCore.Replication.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.Replication.BusinessObjects.Info;
 

@@ -208,7 +208,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.UnitTests
 					Nullable<Guid> Pubid = mSmerge_conflicts_info.Pubid;
 					// The time is rounded to SQL Server precision because the saved value after
 					// undo is the one stored in the database.
-					System.DateTime MSrepl_create_time = mSmerge_conflicts_info.MSrepl_create_time.RoundToSqlServerDate();
+					System.DateTime MSrepl_create_time = DBTools.RoundToSqlServerDate(mSmerge_conflicts_info.MSrepl_create_time);
 					Nullable<Guid> Origin_datasource_id = mSmerge_conflicts_info.Origin_datasource_id;
 
 

@@ -5,7 +5,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Serialization;
 using NUnit.Framework;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Filter;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Businessobjects.Cache;

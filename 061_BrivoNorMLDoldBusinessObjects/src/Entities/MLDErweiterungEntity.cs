@@ -1,6 +1,5 @@
 using System;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Enumerations;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.MLD_old.BusinessObjects.Entities.Base;

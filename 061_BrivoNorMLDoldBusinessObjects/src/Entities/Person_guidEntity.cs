@@ -7,8 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
-using BrivoNor.Businessobjects.Reading;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Trainingstimer.BusinessObjects;
 

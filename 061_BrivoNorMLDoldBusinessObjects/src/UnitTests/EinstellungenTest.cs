@@ -14,6 +14,9 @@ namespace BrivoNor.MLD_old.BusinessObjects.UnitTests
     [TestFixture]
     public class EinstellungenTest : UnitTestBase<EinstellungenEntity>
     {
+		// typed form of the mock helper of the TestCore base class, which these calls use
+		private T getPropertyValueForMOCKObject<T>(EinstellungenEntity boc, string fieldName, object val) { return (T)getPropertyValueForMOCKObject(boc, fieldName, val); }
+
         [TestFixtureSetUp]
         protected void SetUp()
         {

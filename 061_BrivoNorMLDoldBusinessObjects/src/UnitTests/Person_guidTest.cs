@@ -9,8 +9,6 @@ using NUnit.Framework;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Evaluation;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.TestCore;
 
 using BrivoNor.Datenbank;
@@ -18,7 +16,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.MLD_old.BusinessObjects;
 using BrivoNor.MLD_old.BusinessObjects.Entities;
 using BrivoNor.MLD_old.BusinessObjects.UnitTests;
-using nUnitExtension = BrivoNor.Businessobjects.TestCore.Extension.NUnit;
 
 using BrivoNor.MLD_old.BusinessObjects.DAC;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using NUnit.Framework;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.DBAbstraction;
 using BrivoNor.Businessobjects;
 using System.IO;
 using BrivoNor.MLD_old.BusinessObjects.DAC;

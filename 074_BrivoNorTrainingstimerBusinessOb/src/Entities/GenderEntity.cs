@@ -11,6 +11,16 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 	[Serializable]
 	public class GenderEntity : GenderEntityBase
 	{
+		/// <summary>
+		/// The gender as the MLD norm values use it: the GenderID of the seed rows, All (0) for either.
+		/// </summary>
+		public enum EGenderType
+		{
+			All = 0,
+			Male = 1,
+			Female = 2
+		}
+
 		public GenderEntity() : base()
 		{
 		}

@@ -5,7 +5,6 @@ using BrivoNor.MLD.BusinessObjects.Custom.Model;
 using BrivoNor.MLD.BusinessObjects.Custom.Const;
 using BrivoNor.MLD.BusinessObjects.Custom.Advice;
 using System.Drawing;
-using BrivoNor.MLD.BusinessObjects.Custom.Model.VideoStreaming;
 
 namespace BrivoNor.MLD.BusinessObjects.Custom.Advice
 {

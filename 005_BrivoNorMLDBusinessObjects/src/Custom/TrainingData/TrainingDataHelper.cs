@@ -58,13 +58,13 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingData
         {
             var finder = new ComplexFinder();
 
-            finder.AddJoin(BrivoNor.Businessobjects.Finder.JoinType.INNER_JOIN, TrainingModuleAppointmentEntityInfo.CLASSNAME, ExerciseParameterEntityInfo.TRAININGMODULECOMMONIDFULL, TrainingModuleAppointmentEntityInfo.TRAININGMODULEAPPOINTMENTIDFULL);
-            finder.AddJoin(BrivoNor.Businessobjects.Finder.JoinType.INNER_JOIN, TrainingModuleEntityInfo.CLASSNAME, TrainingModuleAppointmentEntityInfo.TRAININGMODULEIDFULL, TrainingModuleEntityInfo.TRAININGMODULEIDFULL);
+            finder.AddJoin(BrivoNor.Businessobjects.Finder.JoinType.InnerJoin, TrainingModuleAppointmentEntityInfo.CLASSNAME, ExerciseParameterEntityInfo.TRAININGMODULECOMMONIDFULL, TrainingModuleAppointmentEntityInfo.TRAININGMODULEAPPOINTMENTIDFULL);
+            finder.AddJoin(BrivoNor.Businessobjects.Finder.JoinType.InnerJoin, TrainingModuleEntityInfo.CLASSNAME, TrainingModuleAppointmentEntityInfo.TRAININGMODULEIDFULL, TrainingModuleEntityInfo.TRAININGMODULEIDFULL);
 
             var complexTokenOrForCategorySubCatMotorAct = new FinderComplexToken();
 
             var dateBeforeEndDateFilter =
-                new FinderSingleToken(ELogicType.AND_WITH_BRACKETS, TrainingModuleAppointmentEntityInfo.ENDDATEFULL, ECompareType.GREATER_EQUAL_THAN, MLDEnvironmentModel.GetCalcFromDate());
+                new FinderSingleToken(ELogicType.And, TrainingModuleAppointmentEntityInfo.ENDDATEFULL, ECompareType.GreaterOrEqual, MLDEnvironmentModel.GetCalcFromDate());
             
             complexTokenOrForCategorySubCatMotorAct.TokenList.Add(dateBeforeEndDateFilter);
 
@@ -72,27 +72,27 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingData
             {
                 if (dataFilterObj.CategoryObj != null)
                 {
-                    var categorySingleToken = new FinderSingleToken(ELogicType.AND_WITH_BRACKETS, TrainingModuleEntityInfo.CATEGORYIDFULL, dataFilterObj.CategoryObj.CategoryID);
+                    var categorySingleToken = new FinderSingleToken(ELogicType.And, TrainingModuleEntityInfo.CATEGORYIDFULL, dataFilterObj.CategoryObj.CategoryID);
                     complexTokenOrForCategorySubCatMotorAct.TokenList.Add(categorySingleToken);
                 }
 
                 if (dataFilterObj.SubCategoryObj != null)
                 {
-                    complexTokenOrForCategorySubCatMotorAct.AddToken(new FinderSingleToken(ELogicType.AND_WITH_BRACKETS, ExerciseParameterEntityInfo.SUBCATEGORYIDFULL, dataFilterObj.SubCategoryObj.SubCategoryID));
+                    complexTokenOrForCategorySubCatMotorAct.AddToken(new FinderSingleToken(ELogicType.And, ExerciseParameterEntityInfo.SUBCATEGORYIDFULL, dataFilterObj.SubCategoryObj.SubCategoryID));
                 }
 
                 if (dataFilterObj.MotorActivityObj != null)
                 {
                     var singleTokenWithMotorActivity =
-                        new FinderSingleToken(ELogicType.AND_WITH_BRACKETS, ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL, dataFilterObj.MotorActivityObj.MotorActivityID);
+                        new FinderSingleToken(ELogicType.And, ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL, dataFilterObj.MotorActivityObj.MotorActivityID);
 
                     complexTokenOrForCategorySubCatMotorAct.TokenList.Add(singleTokenWithMotorActivity);
                 }
             }
 
-            complexTokenOrForCategorySubCatMotorAct.AddToken(new FinderSingleToken(ELogicType.AND_WITH_BRACKETS, TrainingModuleAppointmentEntityInfo.TRAININGMODULESTATEIDFULL, 1));
+            complexTokenOrForCategorySubCatMotorAct.AddToken(new FinderSingleToken(ELogicType.And, TrainingModuleAppointmentEntityInfo.TRAININGMODULESTATEIDFULL, 1));
 
-            complexTokenOrForCategorySubCatMotorAct.AddToken(new FinderSingleToken(ELogicType.AND_WITH_BRACKETS, TrainingModuleAppointmentEntityInfo.CALENDARRESOURCEIDFULL, calendarResourceID));
+            complexTokenOrForCategorySubCatMotorAct.AddToken(new FinderSingleToken(ELogicType.And, TrainingModuleAppointmentEntityInfo.CALENDARRESOURCEIDFULL, calendarResourceID));
 
             finder.ComplexToken.AddToken(complexTokenOrForCategorySubCatMotorAct);
 
@@ -120,7 +120,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingData
                 //----------------------------------------------------------------
                 // Gruppiere nun alle aufsummierten calculated ValueUnits pro Tag
                 //----------------------------------------------------------------
-                if (hm.AnalyseableParameters.Any(x => x.AnalyseableParameterType == BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.ValueUnit))
+                if (hm.AnalyseableParameters.Any(x => x.AnalyseableParameterType == BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.VALUEUNITS))
                 {
                     foreach (var ep in exerciseParams)
                     {

@@ -1,6 +1,5 @@
 using BrivoNor.MLD.BusinessObjects.Custom.Const;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Repository;
 using System;
 using System.Collections.Generic;
 using System.Linq;

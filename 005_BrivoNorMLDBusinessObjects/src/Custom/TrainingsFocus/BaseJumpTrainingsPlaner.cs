@@ -33,7 +33,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingsFocus
                 );
 
 
-                Base.TestExecutedCollectionBase LST =p.GetMLDEnvironmentModel(TestSuiteEntity.BASE_JUMP_TEST_SUITE).GetAllValidTestExecutedOrderedByDateTimeDESC();
+                IEnumerable<TestExecutedEntity> LST =p.GetMLDEnvironmentModel(TestSuiteEntity.BASE_JUMP_TEST_SUITE).GetAllValidTestExecutedOrderedByDateTimeDESC();
 
 
                 DateTime toDate = te.DateTime;

@@ -32,7 +32,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingsFocus
                 );
 
 
-                Base.TestExecutedCollectionBase LST = p.GetMLDEnvironmentModel(TestSuiteEntity.LOADED_JUMP_TEST_SUITE).GetAllValidTestExecutedOrderedByDateTimeDESC();
+                IEnumerable<TestExecutedEntity> LST = p.GetMLDEnvironmentModel(TestSuiteEntity.LOADED_JUMP_TEST_SUITE).GetAllValidTestExecutedOrderedByDateTimeDESC();
 
 
                 DateTime toDate = te.DateTime;

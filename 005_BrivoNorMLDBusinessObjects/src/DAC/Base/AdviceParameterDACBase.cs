@@ -9,7 +9,6 @@ using BrivoNor.Datenbank.Util;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Datenbank.Proxies;
 using BrivoNor.Businessobjects.Exceptions;
 
 #endregion

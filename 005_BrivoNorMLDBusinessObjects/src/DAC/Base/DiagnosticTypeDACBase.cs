@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Query;
 
 using BrivoNor.MLD.BusinessObjects.Entities;
 

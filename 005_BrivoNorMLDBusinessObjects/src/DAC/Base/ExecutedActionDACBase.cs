@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Db;
 using BrivoNor.Datenbank.Util;
 
 namespace BrivoNor.MLD.BusinessObjects.DAC.Base

@@ -72,7 +72,8 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 				ipr.GetBool("ElastoJumpEnabled"),
 				ipr.GetBool("StatoJumpEnabled"),
 				ipr.GetBool("Jump200PercentEnabled"),
-				ipr.GetInt("AcceptedAngle")
+				ipr.GetInt("AcceptedAngle"),
+				ipr.GetNullableGuid("JumpConfigurationSettingsID")
 			);
 			
 			// The entity is returned as built. No check on the values read is done here.
@@ -310,6 +311,12 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 	}
 	public virtual List<JumpConfigurationEntity> FindByTestSuiteID(Database database, System.Nullable<System.Guid> testSuiteID) {
 		return base.FindByField(database, "TestSuiteID", testSuiteID);
+	}
+	public virtual List<JumpConfigurationEntity> FindByJumpConfigurationSettingsID(System.Nullable<System.Guid> jumpConfigurationSettingsID) {
+		return base.FindByField(base.DefaultDBEnvironment.Database, "JumpConfigurationSettingsID", jumpConfigurationSettingsID);
+	}
+	public virtual List<JumpConfigurationEntity> FindByJumpConfigurationSettingsID(Database database, System.Nullable<System.Guid> jumpConfigurationSettingsID) {
+		return base.FindByField(database, "JumpConfigurationSettingsID", jumpConfigurationSettingsID);
 	}
 	public virtual List<JumpConfigurationEntity> FindByIntervalDuration(System.Nullable<System.Double> intervalDuration) {
 		return FindByIntervalDuration(base.DefaultDBEnvironment.Database, intervalDuration);

@@ -4,7 +4,6 @@ using BrivoNor.Businessobjects;
 using System;
 using BrivoNor.Datenbank;
 using System.Collections.Generic;
-using BrivoNor.Datenbank.MetaData.Base;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.MLD.BusinessObjects.Entities;
 

@@ -6,7 +6,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.DBCommand;
 using BrivoNor.MLD.BusinessObjects.DAC;
 
 namespace BrivoNor.MLD.BusinessObjects.DAC.Base

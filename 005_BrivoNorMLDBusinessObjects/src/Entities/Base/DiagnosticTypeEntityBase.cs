@@ -5,14 +5,11 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 	using System.Collections.Generic;
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Businessobjects.Finder;
-	using BrivoNor.Exceptions;
 	using BrivoNor.Businessobjects.Sorter;
 	using BrivoNor.Businessobjects.Attributes;
 	using BrivoNor.Businessobjects.Exceptions;
 	using BrivoNor.Businessobjects.Resources;
 	#region includes for custom code
-		using NVelocity;
-		using NVelocity.App;
 		using Microsoft.Win32;
 	#endregion includes for custom code
 

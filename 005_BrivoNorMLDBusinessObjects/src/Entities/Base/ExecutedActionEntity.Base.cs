@@ -5,14 +5,8 @@ using System.ComponentModel.DataAnnotations;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank;
-using BrivoNor.BelmeVioCore.DataLayers;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.Managers.License;
-using BrivoNor.BelmeVioCore.Data.DataManagerBaseClasses;
-using BrivoNor.BelmeVioCore.Data.DataArchivBaseClasses;
-using BrivoNor.MLD.DriverBase;
-using C = BrivoNor.MLD.DriverBase.Constants;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 {

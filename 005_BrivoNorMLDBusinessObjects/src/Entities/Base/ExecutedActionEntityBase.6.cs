@@ -1,10 +1,8 @@
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.MLD.BusinessObjects.Datenbankspezifisches;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 {
     using System;
-    using BrivoNor.Businessobjects.Helpers;
 
     using System.ComponentModel;
 

@@ -3,8 +3,6 @@ using System.Linq;
 using System.ComponentModel;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank;
-using PropertyChangingEventHandler = BrivoNor.Businessobjects.PropertyChangingEventHandler;
-using PropertyChangingEventArgs = BrivoNor.Businessobjects.PropertyChangingEventArgs;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 {
@@ -20,7 +18,6 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
     /// Consider editing the XML file, not this code, since your changes will be overwritten.
     /// </remarks>
     /// <generatedDoc />
-    [Serializable(), PersistToTableAttribute("Mld", "ExecutedAction")]
     public abstract partial class ExecutedActionEntityBase : MldBaseEntity, INotifyPropertyChanged
     {
 

@@ -3,15 +3,10 @@ using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Entities.ListEntities;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Entities.ListEntities;
-using BrivoNor.Properties;
-using BrivoNor.BelmeVioCore.BusinessObjects.Values;
 using BrivoNor.MLD.BusinessObjects.Entities.Base;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
-using BrivoNor.BelmeVioCore.BusinessObjects.Core;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 {

@@ -4,11 +4,9 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Validation;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.MLD.BusinessObjects;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Resources;
 
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base

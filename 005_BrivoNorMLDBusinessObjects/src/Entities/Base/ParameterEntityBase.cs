@@ -5,7 +5,6 @@ using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;
 #endregion

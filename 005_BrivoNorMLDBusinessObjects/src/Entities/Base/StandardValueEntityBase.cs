@@ -10,8 +10,6 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 	using Attributes = BrivoNor.Businessobjects.Attributes;
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Businessobjects.Exceptions;
-	using BrivoNor.Businessobjects.Attributes.Indizes;
-	using BrivoNor.Businessobjects.Collections;
 	using BrivoNor.Businessobjects.Resources;
 	
 	using BrivoNor.Datenbank;

@@ -7,10 +7,8 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.Query.SearchCriterias;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Datenbank.System;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base

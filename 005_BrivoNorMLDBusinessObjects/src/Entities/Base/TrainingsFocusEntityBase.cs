@@ -15,7 +15,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 /// Class for managing the data of TrainingsFocusEntityBase
 /// </summary>
 [Serializable()]
-[PersistToTable(SchemaName = "Mld", TableName = "TrainingsFocus")]
+[PersistToTable("Mld", "TrainingsFocus")]
 public abstract class TrainingsFocusEntityBase : BrivoNor.MLD.BusinessObjects.Entities.MldBaseEntity, System.ComponentModel.INotifyPropertyChanged
 {
 private System.Guid _trainingsFocusID;
@@ -32,14 +32,14 @@ private System.Guid _objectCreatedUserID;
 private System.DateTime _objectChangedDateTime;
 private System.Guid _objectChangedUserID;
 private Nullable<System.Guid> _trainingTypeID;
-private BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.Base.TestExecutedEntity> _cacheTestExecutedLstObj = null;
+private BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity> _cacheTestExecutedLstObj = null;
 
-private BrivoNor.Businessobjects.BusinessObjectsList<MLD.BusinessObjects.Entities.Base.TestExecutedEntity> cacheTestExecutedLstObj
+private BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity> cacheTestExecutedLstObj
 {
 	get
 	{
 		if (_cacheTestExecutedLstObj == null)
-			_cacheTestExecutedLstObj = new BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.Base.TestExecutedEntity>(this);
+			_cacheTestExecutedLstObj = new BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>(this);
 		return _cacheTestExecutedLstObj;
 	}
 }
@@ -361,7 +361,7 @@ public virtual bool ObjectIsDeleted
 	}
 }
 [Persist(FieldLength=0, Nullable=false, IsUsedForSyncHashGeneration=false)]
-[InsertValue(ValueCalculator="NowCalculator")]
+[InsertValue("NowCalculator")]
 public virtual System.DateTime ObjectCreatedDateTime
 {
 	get
@@ -379,7 +379,7 @@ public virtual System.DateTime ObjectCreatedDateTime
 	}
 }
 [Persist(FieldLength=0, Nullable=false, IsUsedForSyncHashGeneration=false)]
-[InsertValue(ValueCalculator="CurrentUserCalculator")]
+[InsertValue("CurrentUserCalculator")]
 public virtual System.Guid ObjectCreatedUserID
 {
 	get
@@ -401,7 +401,7 @@ public virtual System.Guid ObjectCreatedUserID
 /// of the concurrency check, so changes to them alone do not cause a conflict.
 /// </summary>
 [Persist(FieldLength=0, Nullable=false, IgnoreForOptimisticConcurrency=true, IsUsedForSyncHashGeneration=false)]
-[InsertValue(ValueCalculator="NowCalculator"), SaveValue(ValueCalculator="NowCalculator")]
+[InsertValue("NowCalculator"), SaveValue("NowCalculator")]
 public virtual System.DateTime ObjectChangedDateTime
 {
 	get
@@ -419,7 +419,7 @@ public virtual System.DateTime ObjectChangedDateTime
 	}
 }
 [Persist(FieldLength=0, Nullable=false, IgnoreForOptimisticConcurrency=true, IsUsedForSyncHashGeneration=false)]
-[InsertValue(ValueCalculator="CurrentUserCalculator"), SaveValue(ValueCalculator="CurrentUserCalculator")]
+[InsertValue("CurrentUserCalculator"), SaveValue("CurrentUserCalculator")]
 public virtual System.Guid ObjectChangedUserID
 {
 	get
@@ -490,7 +490,7 @@ public virtual Trainingstimer.BusinessObjects.Entities.TrainingTypeEntity Traini
 	}
 }
 [LinkedObjectProperty(typeof(TestExecutedEntity), "TrainingsFocusObj")]
-public virtual BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.Base.TestExecutedEntity> TestExecutedLstObj
+public virtual BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity> TestExecutedLstObj
 {
 	get
 	{
@@ -498,7 +498,7 @@ public virtual BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.Busines
 		// be empty or hold only added entries.
 		if ( this.Database != null && ! cacheTestExecutedLstObj.IsLoaded)
 		{
-			System.Collections.Generic.List<BrivoNor.MLD.BusinessObjects.Entities.Base.TestExecutedEntity> l = new System.Collections.Generic.List<BrivoNor.MLD.BusinessObjects.Entities.Base.TestExecutedEntity>();
+			System.Collections.Generic.List<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity> l = new System.Collections.Generic.List<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>();
 			// The list created above is discarded and replaced by the query result.
 			l = TestExecutedDAC.Instance.FindByTrainingsFocusID(this.Database, this.TrainingsFocusID );
 			cacheTestExecutedLstObj.LoadList (l);		
@@ -508,7 +508,7 @@ public virtual BrivoNor.Businessobjects.BusinessObjectsList<BrivoNor.MLD.Busines
 }
 
  
-public virtual MLD.BusinessObjects.Entities.Base.TestExecutedEntity AddToTestExecutedLstObj(BrivoNor.MLD.BusinessObjects.Entities.Base.TestExecutedEntity _testExecuted)
+public virtual BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity AddToTestExecutedLstObj(BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity _testExecuted)
 {
 	// Binds the child to this record's current ID; if the ID changes before saving, SaveChilds
 	// stamps it again.
@@ -524,7 +524,7 @@ protected override void SaveChilds(bool delete, bool recursiveDelete)
 {
 	// Iterates over a snapshot array because saving or deleting a child may change the work list
 	// during the loop.
-	foreach (MLD.BusinessObjects.Entities.Base.TestExecutedEntity o in cacheTestExecutedLstObj.WorkList.ToArray())
+	foreach (BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity o in cacheTestExecutedLstObj.WorkList.ToArray())
 	{
 		// Re-stamps the key on every child, so children added before this record got its final ID
 		// are still written with the current one.

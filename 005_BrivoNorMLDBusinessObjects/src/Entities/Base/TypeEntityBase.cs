@@ -6,7 +6,6 @@ using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.Validation;
 
 namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 {

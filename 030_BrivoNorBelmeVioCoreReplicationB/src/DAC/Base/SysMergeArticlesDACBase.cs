@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Exceptions;
-using BrivoNor.Datenbank.Exceptions.Translators;
 using BrivoNor.Datenbank.Util;
 
 namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.DAC.Base 

@@ -10,11 +10,8 @@ using System.Data.SqlClient;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Reading;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Trainingstimer.BusinessObjects;
-using BrivoNor.Trainingstimer.BusinessObjects.Interfaces;
-using BrivoNor.Datenbank.DALGeneration;
 
 using BrivoNor.MLD_old.BusinessObjects;
 using BrivoNor.MLD_old.BusinessObjects.DAC;

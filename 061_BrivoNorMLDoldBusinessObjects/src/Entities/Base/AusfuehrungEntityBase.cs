@@ -6,7 +6,6 @@ using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Resources;
 using System.ComponentModel;
-using BrivoNor.Businessobjects.RelationHelper;
 using BrivoNor.MLD_old.BusinessObjects.DAC;
 
 namespace BrivoNor.MLD_old.BusinessObjects.Entities.Base {

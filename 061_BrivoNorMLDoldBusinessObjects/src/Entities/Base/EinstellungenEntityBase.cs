@@ -11,7 +11,6 @@ using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Datenbank;
 using System.ComponentModel;
  
-using BrivoNor.MLD_old.BusinessObjects.BaseDAC;
  
 using BrivoNor.MLD_old.BusinessObjects.DAC;  
 

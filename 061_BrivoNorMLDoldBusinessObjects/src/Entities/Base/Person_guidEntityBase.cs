@@ -4,11 +4,8 @@ using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Interfaces;
-using BrivoNor.Businessobjects.Reading;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Trainingstimer.BusinessObjects;
-using BrivoNor.Trainingstimer.BusinessObjects.Derived;
 using BrivoNor.Datenbank;
 
 namespace BrivoNor.MLD_old.BusinessObjects.Entities.Base {

@@ -9,7 +9,6 @@ using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Datenbank;
 
-using BrivoNor.Businessobjects.Queries;
 using BrivoNor.MLD_old.BusinessObjects.DAC;
 
 namespace BrivoNor.MLD_old.BusinessObjects.Entities.Base

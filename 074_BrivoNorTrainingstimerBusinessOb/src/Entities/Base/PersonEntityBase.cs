@@ -995,6 +995,19 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities.Base
 		}
 
 		[LinkedObjectProperty(typeof(PersonSubGroupEntity), "PersonObj")]
+		/// <summary>
+		/// The first subgroup the person belongs to, null when there is none.
+		/// </summary>
+		public virtual SubGroupEntity SubGroupObj
+		{
+			get
+			{
+				foreach (PersonSubGroupEntity personSubGroup in PersonSubGroupLstObj)
+					if (personSubGroup.SubGroupObj != null) return personSubGroup.SubGroupObj;
+				return null;
+			}
+		}
+
 		public virtual BusinessObjectsList<PersonSubGroupEntity> PersonSubGroupLstObj
 		{
 			get

@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
+using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
+using BrivoNor.Businessobjects;
+using BrivoNor.MLD.BusinessObjects.Custom;
+using BrivoNor.MLD.BusinessObjects.Custom.Advice;
+using BrivoNor.MLD.BusinessObjects.Custom.Const;
+using BrivoNor.MLD.BusinessObjects.Custom.Jump;
+using BrivoNor.MLD.BusinessObjects.DAC;
+using BrivoNor.MLD.BusinessObjects.Entities;
+using BrivoNor.Tests.Common;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using NUnit.Framework;
+using CoreInitializeDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
+using TrtInitializeDAC = BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC;
+using MldInitializeDAC = BrivoNor.MLD.BusinessObjects.DAC.InitializeDAC;
+
+namespace BrivoNor.Tests.MLD
+{
+    /// <summary>
+    /// The MLD data model on a fresh database made from the BelmeVioCore, Trt and Mld schema scripts,
+    /// as the MLD program creates its database.
+    /// </summary>
+    [TestFixture]
+    public class MldTests
+    {
+        private TestDatabase _db;
+
+        [OneTimeSetUp]
+        public void CreateDatabase()
+        {
+            _db = new TestDatabase().MakeGlobal();
+            _db.Environment.DbNameGenerator = new CETableNameGenerator();
+            DatabaseManager.Instance.ClearObjectCache();
+            _db.Environment.CreateDbSchemaIfNotExists(CoreInitializeDAC.DbSchemaScript + "\n@DELIMITER@\n" + TrtInitializeDAC.DbSchemaScript
+                + "\n@DELIMITER@\n" + MldInitializeDAC.DbSchemaScript, "@DELIMITER@");
+            CoreInitializeDAC.DoInitialisation();
+            TrtInitializeDAC.DoInitialisation();
+            MldInitializeDAC.DoInitialisation();
+            Assert.IsTrue(UserRightsManager.Instance.Login("admin"), "the seeded user logs in");
+        }
+
+        [OneTimeTearDown]
+        public void DropDatabase()
+        {
+            _db.Environment.Database.CloseConnection();
+            _db.Dispose();
+            DatabaseManager.Instance.ClearObjectCache();
+        }
+
+        private static PersonEntity newPerson(string lastName)
+        {
+            PersonEntity person = new PersonEntity();
+            person.LastName = lastName;
+            person.FirstName = "Lena";
+            person.Save();
+            return person;
+        }
+
+        private static ExecutedActionEntity newAction(TestExecutedEntity test, Guid actionID, decimal? spos, decimal? p200Rel, bool valid)
+        {
+            ExecutedActionEntity action = test.AddToExecutedActionLstObj(new ExecutedActionEntity());
+            action.ActionID = actionID;
+            action.IsSelectedAsValid = valid;
+            action.SetPropertyValue("P" + MldConstants.Parameter.PARAMETER_SPOS.Number, spos);
+            action.SetPropertyValue("P" + MldConstants.Parameter.PARAMETER_P200_REL.Number, p200Rel);
+            return action;
+        }
+
+        [Test]
+        public void ATestSuiteExecutedForAPersonStoresItsActionsAndParameters()
+        {
+            PersonEntity person = newPerson("Moser");
+            TestExecutedEntity test = new TestExecutedEntity();
+            test.TestSuiteID = TestSuiteEntity.LOADED_JUMP_TEST_SUITE;
+            test.PersonID = person.PersonID;
+            test.DateTime = new DateTime(2026, 3, 2, 10, 0, 0);
+            test.Weight = 71.5m;
+            newAction(test, MldConstants.MldGuids.ActionGuids.ELASTO_100, 31.25m, 9.5m, true);
+            newAction(test, MldConstants.MldGuids.ActionGuids.STATO_100, 28m, 0.5m, true);
+            newAction(test, MldConstants.MldGuids.ActionGuids.STATO_100, 12m, 4m, false);
+            test.Save();
+
+            DatabaseManager.Instance.ClearObjectCache();
+            TestExecutedEntity read = TestExecutedDAC.Instance.FindByPersonAndTestSuite(person, MldConstants.TestSuites.LOADED_JUMP_ENTITY).Single();
+            Assert.AreEqual(test.TestExecutedID, read.TestExecutedID);
+            Assert.AreEqual(71.5m, read.Weight);
+            Assert.AreEqual(3, read.ExecutedActionLstObj.Count);
+            // only the actions chosen as valid count
+            ExecutedActionEntity elasto = read.ValidExecutedActionLstObj.Single(x => ActionEntity.IsElastoAction(x.ActionObj));
+            Assert.AreEqual(31.25m, elasto.GetParameterValue(MldConstants.Parameter.PARAMETER_SPOS.Number));
+            Assert.AreEqual(9.5m, elasto.GetParameterValue(MldConstants.Parameter.PARAMETER_P200_REL.Number));
+            Assert.AreEqual(0.5m, read.ValidExecutedActionLstObj.Single(x => ActionEntity.IsStatoAction(x.ActionObj)).GetParameterValue(MldConstants.Parameter.PARAMETER_P200_REL.Number));
+            // the person's model sees the valid actions of the test
+            MldPerson mldPerson = MldPerson.GetMldPerson(person);
+            Assert.AreEqual(2, ExecutedActionDAC.Instance.FindExecutedActions(new TestExecutedFilter { PersonEntity = mldPerson, TestSuite = read.TestSuiteObj }, new DateTime(2026, 1, 1)).Count());
+        }
+
+        [Test]
+        public void TheStrikeOutAdviceFollowsThePowerOfTheFirst200Milliseconds()
+        {
+            PersonEntity person = newPerson("Gruber");
+            TestExecutedEntity test = new TestExecutedEntity();
+            test.TestSuiteID = TestSuiteEntity.LOADED_JUMP_TEST_SUITE;
+            test.PersonID = person.PersonID;
+            test.DateTime = new DateTime(2026, 3, 3, 10, 0, 0);
+            ExecutedActionEntity slowElasto = newAction(test, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, 3m, true);
+            ExecutedActionEntity fastElasto = newAction(test, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, 12m, true);
+            ExecutedActionEntity restlessStato = newAction(test, MldConstants.MldGuids.ActionGuids.STATO_100, null, 3m, true);
+            test.Save();
+
+            var model = MldPerson.GetMldPerson(person).GetMLDEnvironmentModel(test.TestSuiteID);
+            CollectionAssert.AreEqual(new[] { AdviceCalculationFacade.P74_STRIKE_OUT_FASTER }, AdviceCalculationFacade.Instance.CalculateAdvices(model, slowElasto).ToArray());
+            CollectionAssert.IsEmpty(AdviceCalculationFacade.Instance.CalculateAdvices(model, fastElasto));
+            CollectionAssert.AreEqual(new[] { AdviceCalculationFacade.P74_REMAIN_CALM }, AdviceCalculationFacade.Instance.CalculateAdvices(model, restlessStato).ToArray());
+        }
+
+        [Test]
+        public void TheDevicesShipWithTheirConfigurationFiles()
+        {
+            DeviceEntity demo = DeviceDAC.Instance.FindAll().Single(x => x.IsDemoDevice);
+            Assert.AreEqual("MldDemoDevice.xml", demo.XMLConfigFile);
+            Assert.AreEqual("MldPlateDevice.xml", DeviceDAC.Instance.FindByPrimaryKey(new Guid("5b7121ac-5dfc-42cc-9855-60beb9edb107")).XMLConfigFile);
+        }
+    }
+}
