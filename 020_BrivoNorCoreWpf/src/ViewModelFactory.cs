@@ -269,6 +269,14 @@ namespace BrivoNor.Core.Wpf
             }
         }
 
+        /// <summary>
+        /// Modal dialog of the view model's registered view, without a closed handler.
+        /// </summary>
+        public virtual bool? ShowDialog(AbstractCoreViewModel viewModel)
+        {
+            return ShowDialog(viewModel, null);
+        }
+
         public virtual bool? ShowDialog(DefaultDialogViewModel viewModel)
         {
             return DefaultDialogFactory.Implementation.CreateAndShowDialog(viewModel);

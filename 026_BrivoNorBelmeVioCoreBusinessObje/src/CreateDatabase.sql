@@ -790,3 +790,251 @@ INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityNa
 @DELIMITER@
 
 INSERT INTO [Core.CfgGroupCfgTableDefinition] ([CfgGroupCfgTableDefinitionID], [CfgGroupID], [CfgTableDefinitionID], [IsReadAllowed], [IsNewAllowed], [IsChangeAllowed], [IsDeleteAllowed], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('c6e91474-6f2a-553e-5088-a6b67a3a462e', '0a000000-0000-0000-0000-000000000002', 'd0604681-5d25-5965-dfb8-efb630bed261', 1, 1, 1, 1, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+-- Menübaum der Administration (Aktionen mit dem Recht der Administratoren) und Formular-Zuordnungen
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000001', NULL, NULL, 0, 1, 1, N'Administration', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000001', N'ShowFormAndFindAll', N'CfgUserEntity', N'Benutzer', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000001', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000001', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000002', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000001', 0, 1, 0, N'Benutzer', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000001', N'CfgUserForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgUserEntity', N'Benutzer', N'Benutzer, Passwörter und Gruppen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000002', N'ShowFormAndFindAll', N'CfgGroupEntity', N'Gruppen und Rechte', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000002', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000002', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000003', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000002', 1, 1, 0, N'Gruppen und Rechte', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000002', N'CfgGroupForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgGroupEntity', N'Gruppen und Rechte', N'Gruppen mit ihren Rechten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000003', N'ShowFormAndFindAll', N'CfgRightEntity', N'Rechte', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000003', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000003', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000004', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000003', 2, 1, 0, N'Rechte', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000003', N'CfgRightForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgRightEntity', N'Rechte', N'Rechte und ihre Gruppen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000004', N'ShowFormAndFindAll', N'CfgGroupRightEntity', N'Gruppenrechte', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000004', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000004', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000005', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000004', 3, 1, 0, N'Gruppenrechte', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000004', N'CfgGroupRightForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgGroupRightEntity', N'Gruppenrechte', N'Rechte je Gruppe', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000005', N'ShowFormAndFindAll', N'CfgGroupCfgTableDefinitionEntity', N'Tabellenrechte der Gruppen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000005', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000005', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000006', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000005', 4, 1, 0, N'Tabellenrechte der Gruppen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000005', N'CfgGroupTableDefinitionForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgGroupCfgTableDefinitionEntity', N'Tabellenrechte der Gruppen', N'Tabellendefinitionen je Gruppe', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000006', N'ShowFormAndFindAll', N'CfgMenuNodeEntity', N'Menüknoten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000006', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000006', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000007', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000006', 5, 1, 0, N'Menüknoten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000006', N'CfgMenuNodeForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgMenuNodeEntity', N'Menüknoten', N'Knoten des Menübaums', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000007', N'ShowFormAndFindAll', N'CfgMenuActionEntity', N'Menüaktionen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000007', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000007', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000008', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000007', 6, 1, 0, N'Menüaktionen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000007', N'CfgMenuActionForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgMenuActionEntity', N'Menüaktionen', N'Aktionen der Menüknoten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000008', N'ShowFormAndFindAll', N'CfgFormMappingEntity', N'Formular-Zuordnungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000008', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000008', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000009', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000008', 7, 1, 0, N'Formular-Zuordnungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000008', N'CfgFormMappingForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgFormMappingEntity', N'Formular-Zuordnungen', N'Titel und Business-Objekt je Formular', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000009', N'ShowFormAndFindAll', N'CfgFieldDefinitionEntity', N'Felddefinitionen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000009', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000009', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000010', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000009', 8, 1, 0, N'Felddefinitionen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000009', N'CfgFieldDefinitionForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgFieldDefinitionEntity', N'Felddefinitionen', N'Felder der Tabellen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000010', N'ShowFormAndFindAll', N'GlobalSettingEntity', N'Globale Einstellungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000010', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000010', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000011', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000010', 9, 1, 0, N'Globale Einstellungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000010', N'GlobalSettingForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GlobalSettingEntity', N'Globale Einstellungen', N'Einstellungen der Anwendung', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000011', N'ShowDialogForm', N'ConnectionSettingForm', N'Verbindungseinstellungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000011', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000011', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000012', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000011', 10, 1, 0, N'Verbindungseinstellungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000013', '0c000000-0000-0000-0000-000000000001', NULL, 11, 1, 0, N'Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000012', N'ShowFormAndFindAll', N'GFGridFormatEntity', N'Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000012', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000012', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000014', '0c000000-0000-0000-0000-000000000013', '0d000000-0000-0000-0000-000000000012', 0, 1, 0, N'Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000011', N'GFGridFormatForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatEntity', N'Grid-Formate', N'Formate der Tabellenansichten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000013', N'ShowFormAndFindAll', N'GFColumnEntity', N'Spalten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000013', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000013', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000015', '0c000000-0000-0000-0000-000000000013', '0d000000-0000-0000-0000-000000000013', 1, 1, 0, N'Spalten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000012', N'GFColumnForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFColumnEntity', N'Spalten', N'Spalten der Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000014', N'ShowFormAndFindAll', N'GFBandLayoutStorageEntity', N'Layout-Speicher der Bänder', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000014', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000014', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000016', '0c000000-0000-0000-0000-000000000013', '0d000000-0000-0000-0000-000000000014', 2, 1, 0, N'Layout-Speicher der Bänder', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000013', N'GFBandLayoutStorageForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFBandLayoutStorageEntity', N'Layout-Speicher der Bänder', N'Gespeicherte Layouts je Band', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000015', N'ShowFormAndFindAll', N'GFBandLayoutStorageColumnEntity', N'Spalten-Layouts', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000015', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000015', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000017', '0c000000-0000-0000-0000-000000000013', '0d000000-0000-0000-0000-000000000015', 3, 1, 0, N'Spalten-Layouts', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000014', N'GFBandLayoutStorageColumnForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFBandLayoutStorageColumnEntity', N'Spalten-Layouts', N'Gespeicherte Spalten je Band', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000016', N'ShowFormAndFindAll', N'GFBandLayoutStorageSortedColumnEntity', N'Sortierte Spalten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000016', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000016', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000018', '0c000000-0000-0000-0000-000000000013', '0d000000-0000-0000-0000-000000000016', 4, 1, 0, N'Sortierte Spalten', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000015', N'GFBandLayoutStorageSortedColumnForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFBandLayoutStorageSortedColumnEntity', N'Sortierte Spalten', N'Gespeicherte Sortierung je Band', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000017', N'ShowFormAndFindAll', N'GFGridFormatLayoutStorageEntity', N'Layout-Speicher der Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000017', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000017', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000019', '0c000000-0000-0000-0000-000000000013', '0d000000-0000-0000-0000-000000000017', 5, 1, 0, N'Layout-Speicher der Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000016', N'GFGridFormatLayoutStorageForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFGridFormatLayoutStorageEntity', N'Layout-Speicher der Grid-Formate', N'Gespeicherte Layouts je Grid-Format', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000020', '0c000000-0000-0000-0000-000000000001', NULL, 12, 1, 0, N'Protokolle', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000018', N'ShowFormAndFindAll', N'LogDataRowEntity', N'Datenänderungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000018', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000018', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000021', '0c000000-0000-0000-0000-000000000020', '0d000000-0000-0000-0000-000000000018', 0, 1, 0, N'Datenänderungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000017', N'LogDataRowForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.LogDataRowEntity', N'Datenänderungen', N'Protokoll der geänderten Datensätze', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000019', N'ShowFormAndFindAll', N'LogExceptionEntity', N'Fehler', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000019', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000019', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000022', '0c000000-0000-0000-0000-000000000020', '0d000000-0000-0000-0000-000000000019', 1, 1, 0, N'Fehler', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000018', N'LogExceptionForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.LogExceptionEntity', N'Fehler', N'Protokoll der Ausnahmen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000020', N'ShowFormAndFindAll', N'LogInformationEntity', N'Informationen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000020', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000020', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000023', '0c000000-0000-0000-0000-000000000020', '0d000000-0000-0000-0000-000000000020', 2, 1, 0, N'Informationen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000019', N'LogInformationForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.LogInformationEntity', N'Informationen', N'Protokoll der Informationen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@

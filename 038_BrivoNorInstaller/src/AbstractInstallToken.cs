@@ -8,11 +8,6 @@ using BrivoNor.Installer.CustomEventArgs;
 namespace BrivoNor.Installer
 {
     /// <summary>
-    /// Type of installation.
-    /// </summary>
-    public enum EInstallType { Advanced, Typical, Uninstall };
-
-    /// <summary>
     /// Base for one installable component. It owns an ordered list of wizard slides and a cursor
     /// into that list, and it passes on the action, failure and progress events of its
     /// configuration object as its own events.

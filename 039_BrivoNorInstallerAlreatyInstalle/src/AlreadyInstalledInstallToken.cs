@@ -49,11 +49,11 @@ namespace BrivoNor.Installer.AlreatyInstalled
         public override string GetButtonText(EControlButton butt)
         {
             // Only the first two buttons are renamed; every other button keeps the base text.
-            if (butt == EControlButton.BUTTON1)
+            if (butt == EControlButton.Next)
             {
                 return "Reinstall";
             }
-            if (butt == EControlButton.BUTTON2)
+            if (butt == EControlButton.Previous)
             {
                 return "Uninstall";
             }

@@ -192,10 +192,11 @@ namespace BrivoNor.Installer.FileCopy {
 			if (_isPermanent) { return; }
 			DirectoryInfo destinationDirectory_if_directory = new DirectoryInfo(_relativeDestinationPath);
 			if (!String.IsNullOrEmpty(_destination)) {
-				destinationDirectory_if_directory = new DirectoryInfo(_relativeDestinationPath + "\\" + _destination);
+				// Copy stores the destination as a full path; only a relative one lies below the folder.
+				destinationDirectory_if_directory = new DirectoryInfo(Directories.IsRelativePath(_destination) ? _relativeDestinationPath + "\\" + _destination : _destination);
 			}
 			if (String.IsNullOrEmpty(destinationDirectory_if_directory.Extension)) {
-				destinationDirectory_if_directory.Delete();
+				destinationDirectory_if_directory.Delete(_recursive);
 			} else {
 				FileInfo destinationDirectory_if_file = new FileInfo(_destination);
 				destinationDirectory_if_file.IsReadOnly = false;

@@ -93,7 +93,7 @@ namespace BrivoNor.Installer.InstallDir
             switch (butt)
             {
                 // Only the Next caption is replaced; every other button keeps the base text.
-                case EControlButton.NEXT:
+                case EControlButton.Next:
                     {
                         return "Next";
                     }

@@ -1,5 +1,4 @@
 using System;
-using BrivoNor.Installer.ConfigEditors;
 using BrivoNor.Utils.Logger;
 using System.Configuration;
 

@@ -53,11 +53,9 @@ namespace BrivoNor.Installer.Licence
 
 			switch (this.InstallType)
 			{
-				// Client installs get only the base slides, so no key can be entered there.
-				case EInstallType.Client:
+				// An uninstall gets only the base slides, so no key can be entered there.
+				case EInstallType.Uninstall:
 					break;
-				case EInstallType.Service:
-				case EInstallType.Full:
 				default:
 					SlideList.Add(new LicenceSlide((LicenceConfigurator)AbstractInstallTokenConfig));
 					break;
@@ -90,7 +88,7 @@ namespace BrivoNor.Installer.Licence
 		/// <returns></returns>
 		public override string GetButtonText(EControlButton butt)
 		{
-			if (butt == EControlButton.NextButton)
+			if (butt == EControlButton.Next)
 			{
 				return "Next";
 			}

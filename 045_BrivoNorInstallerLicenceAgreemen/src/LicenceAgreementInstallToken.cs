@@ -78,7 +78,7 @@ namespace BrivoNor.Installer.LicenceAgreement
             switch (butt)
             {
                 // Only this button is relabelled; all others keep the base text.
-                case EControlButton.Ok_Save:
+                case EControlButton.Next:
                     return "Next";
             }
             return base.GetButtonText(butt);

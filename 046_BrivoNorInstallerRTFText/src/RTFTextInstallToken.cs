@@ -27,8 +27,8 @@ namespace BrivoNor.Installer.RTFText
         public override string GetButtonText(EControlButton butt)
         {
             // The back button shows the next button's label instead of its own.
-            if (butt == EControlButton.EBBACK)
-                return base.GetButtonText(EControlButton.EBNEXT);
+            if (butt == EControlButton.Previous)
+                return base.GetButtonText(EControlButton.Next);
             else
                 return base.GetButtonText(butt);
         } 

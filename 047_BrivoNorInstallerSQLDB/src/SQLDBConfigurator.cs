@@ -1471,8 +1471,8 @@ namespace BrivoNor.Installer.SQLDB
             }
 
             // Environment variables in both paths are expanded before any existence check.
-            FileInfo from = new FileInfo(Files.Files.ReplaceEnvironmentVariables(source));
-            FileInfo to = new FileInfo(Files.Files.ReplaceEnvironmentVariables(destination));
+            FileInfo from = new FileInfo(BrivoNor.Utils.Files.Files.ReplaceEnvironmentVariables(source));
+            FileInfo to = new FileInfo(BrivoNor.Utils.Files.Files.ReplaceEnvironmentVariables(destination));
 
             if (!from.Exists)
             {
@@ -1635,7 +1635,7 @@ namespace BrivoNor.Installer.SQLDB
             base.Logger.LogText("Executing sql skript.", "SQLDB", "install");
             // The expanded path is stored back into the field. A missing file throws
             // FileNotFoundException, which Install ignores.
-            _sqlSkriptPath = Files.Files.ReplaceEnvironmentVariables(_sqlSkriptPath);
+            _sqlSkriptPath = BrivoNor.Utils.Files.Files.ReplaceEnvironmentVariables(_sqlSkriptPath);
             FileInfo sqlSkript = new FileInfo(_sqlSkriptPath);
 
             if (!sqlSkript.Exists)
@@ -1726,7 +1726,7 @@ namespace BrivoNor.Installer.SQLDB
                 _dBEnvironment.Database.CloseConnection();
             }
 
-            _dBEnvironment = new DBEnvironment(connectionString, EConnectionType.SqlClient);
+            _dBEnvironment = new DBEnvironment(connectionString, EConnectionType.SqlServer);
 
             _dBEnvironment.EstablishConnectionWhileCreating = false;
 
@@ -1753,7 +1753,7 @@ namespace BrivoNor.Installer.SQLDB
                 //connect to database
                 connectionString = connectionString.Replace("master", this._mainDBName);
                 _dBEnvironment.Database.CloseConnection();
-                _dBEnvironment = new DBEnvironment(connectionString, EConnectionType.SqlClient);
+                _dBEnvironment = new DBEnvironment(connectionString, EConnectionType.SqlServer);
             }
 
         }

@@ -58,7 +58,7 @@ namespace BrivoNor.Installer.SQLDB
             {
                 // Only UNINSTALL takes the uninstall name; every other install type uses the
                 // install name.
-                case EInstallType.UNINSTALL:
+                case EInstallType.Uninstall:
                     TokenName = sQLDBConfigurator.UninstallTokenName;
                     break;
                 default:
@@ -138,7 +138,7 @@ namespace BrivoNor.Installer.SQLDB
             // none here. The order is paths, then the optional index/data page, then security.
             switch (InstallType)
             {
-                case EInstallType.INSTALL:
+                case EInstallType.Advanced:
                     // Frontendseiten hinzufügen.
                     if (_expertMode)
                     {
@@ -240,7 +240,7 @@ namespace BrivoNor.Installer.SQLDB
         {
             // Back is always labelled "Next" for this token, whatever the phase. All other buttons
             // keep the base text.
-            if (butt == EControlButton.Back)
+            if (butt == EControlButton.Previous)
             {
                 return "Next";
             }

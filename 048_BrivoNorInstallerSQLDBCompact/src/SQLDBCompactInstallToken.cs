@@ -23,9 +23,9 @@ namespace BrivoNor.Installer.SQLDBCompact
             AbstractInstallTokenConfig = sQLDBCompactConfigurator;
             _sqlDBCompactConfigurator = sQLDBCompactConfigurator;
 
-            // Only UNINSTALL takes the uninstall name; INSTALL, UPDATE and RE_INSTALL all show the
+            // Only Uninstall takes the uninstall name; every install type shows the
             // install name.
-            if (installType == EInstallType.UNINSTALL)
+            if (installType == EInstallType.Uninstall)
             {
                 TokenName = sQLDBCompactConfigurator.UninstallTokenName;
             }
@@ -48,16 +48,10 @@ namespace BrivoNor.Installer.SQLDBCompact
             // Every install type adds nothing beyond the base slides.
             switch (InstallType)
             {
-                case EInstallType.INSTALL:
+                case EInstallType.LocalDemo:
                     break;
 
-                case EInstallType.UPDATE:
-                    break;
-
-                case EInstallType.RE_INSTALL:
-                    break;
-
-                case EInstallType.UNINSTALL:
+                case EInstallType.Uninstall:
                     break;
             }
 

@@ -117,7 +117,7 @@ namespace BrivoNor.Installer.SQLServer
 
             switch (InstallType)
             {
-                case EInstallType.Install:
+                case EInstallType.Advanced:
                     // initSlides runs inside the constructor, so only the default of ExpertMode
                     // counts here. Changing ExpertMode afterwards does not add or remove the
                     // slide.
@@ -127,8 +127,6 @@ namespace BrivoNor.Installer.SQLServer
                     }
                     break;
                 case EInstallType.Uninstall:
-                    break;
-                case EInstallType.Upgrade:
                     break;
                 default:
                     break;

@@ -35,14 +35,12 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
 using BrivoNor.Common;
-using BrivoNor.Common.Classes;
 using System.Data;
 using System.Reflection;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.LicenceManager.Cryptography;
-using BrivoNor.Datenbank.DbValueObjects;
 using BrivoNor.Installer.Starter.Slides;
 using BrivoNor.Installer.Finish.Slides;
 using BrivoNor.Utils.SQLHelper;
@@ -1205,7 +1203,7 @@ namespace BrivoNor.Installer.Starter
             }
             // Keep these settings equal to the LocalDemo block in writeLicenceInfoToDatabase. Both
             // describe the same compact database.
-            DBEnvironment dbe = new DBEnvironment(_sqlDBCompactConfigurator.MainDBConnectionString, EConnectionType.MicrosoftSQLServerCE);
+            DBEnvironment dbe = new DBEnvironment(_sqlDBCompactConfigurator.MainDBConnectionString, EConnectionType.Dynamic);
             
             dbe.DbAssemblyName = "BrivoNor.Databases.SQLServerCEDriver.dll";
             dbe.DbNameGenerator = new CETableNameGenerator();
@@ -1523,7 +1521,7 @@ namespace BrivoNor.Installer.Starter
             // Unlike the compact path, the list is not cleared first. Any environment registered
             // earlier stays at index 0.
             GlobalDBEnvironment.Instance.Dbenvironments.Add(
-                new DBEnvironment(_sqlDBConfigurator.MainDBConnectionString, EConnectionType.MicrosoftSQLServer));
+                new DBEnvironment(_sqlDBConfigurator.MainDBConnectionString, EConnectionType.SqlServer));
             try
             {
                 InitializeDAC.DoInitialisation();
@@ -2238,7 +2236,7 @@ namespace BrivoNor.Installer.Starter
                             // registered.
                             if (this.InstallType == EInstallType.LocalDemo)
                             {
-                                dbe = new DBEnvironment(this._sqlDBCompactConfigurator.MainDBConnectionString, EConnectionType.MicrosoftSQLServerCE);
+                                dbe = new DBEnvironment(this._sqlDBCompactConfigurator.MainDBConnectionString, EConnectionType.Dynamic);
                                 dbe.DbAssemblyName = "BrivoNor.Databases.SQLServerCEDriver.dll";
                                 dbe.DbNameGenerator = new CETableNameGenerator();
                                 dbe.EstablishConnectionWhileCreating = false;
@@ -2256,7 +2254,7 @@ namespace BrivoNor.Installer.Starter
                             {
                                 
                                 GlobalDBEnvironment.Instance.Dbenvironments.Add(
-                                    new DBEnvironment(this._sqlDBConfigurator.MainDBConnectionString, EConnectionType.MicrosoftSQLServer));
+                                    new DBEnvironment(this._sqlDBConfigurator.MainDBConnectionString, EConnectionType.SqlServer));
                             }
 
                             InitializeDAC.DoInitialisation();

@@ -8,7 +8,7 @@ namespace BrivoNor.Installer.Starter {
     /// UIIdentifierConfigurator passed in, so changing a caption means switching which property a
     /// button binds to.
     /// </summary>
-    public class WizardForm : BrivoNor.Installer.Starter.WizardView {
+    public class WizardForm : BrivoNor.Installer.WizardView {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.PictureBox topTitlePictureBox;
         private System.Windows.Forms.Label estimatedTimeLabel;
@@ -28,7 +28,7 @@ namespace BrivoNor.Installer.Starter {
             InitializeComponent();
             // The designer bindings only know the configurator's type; they show its texts once
             // this instance is added to the binding source.
-            this.uiIdentifierConfiguratorBindingSource.Add(uiIdentifierConfigurator);
+            this.uiIdentifierConfiguratorBindingSource.DataSource = uiIdentifierConfigurator;
         }
 
         #region PUBLIC PROPERTIES
@@ -235,7 +235,8 @@ namespace BrivoNor.Installer.Starter {
             // 
             // _listViewImageList16
             // 
-            this._listViewImageList16.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("_listViewImageList16.ImageStream")));
+            // The three list images come one by one from the resources: Mono reads no ImageListStreamer.
+            this._listViewImageList16.Images.AddRange(new System.Drawing.Image[] { ((System.Drawing.Image)(resources.GetObject("empty16"))), ((System.Drawing.Image)(resources.GetObject("rightarrow-16"))), ((System.Drawing.Image)(resources.GetObject("check_16"))) });
             this._listViewImageList16.Images.SetKeyName(0, "empty16.png");
             this._listViewImageList16.Images.SetKeyName(1, "rightarrow-16.png");
             this._listViewImageList16.Images.SetKeyName(2, "check_16.png");

@@ -289,15 +289,15 @@ namespace BrivoNor.Installer.SystemCheck
         {
             // Continue and OK both read "Install" because this step leads straight into
             // installation.
-            if (butt == EControlButton.CommandContinue)
+            if (butt == EControlButton.Next)
             {
                 return "Install";
             }
-            else if (butt == EControlButton.CommandOK)
+            else if (butt == EControlButton.Install)
             {
                 return "Install";
             }
-            else if (butt == EControlButton.CommandAbort)
+            else if (butt == EControlButton.Abort)
             {
                 return "Abort Check";
             }
@@ -329,10 +329,6 @@ namespace BrivoNor.Installer.SystemCheck
 
             switch (InstallType)
             {
-                // Update installs get no slide, so _systemCheckSlide stays null and every UI
-                // update in this class is skipped.
-                case EInstallType.ET_Update:
-                    break;
                 default:                    
                     _systemCheckSlide = new SystemCheckSlide((AbstractInstallTokenConfig as SystemCheckConfigurator));
                     _systemCheckSlide.systemRequirementsLinkLabel.LinkClicked += new LinkLabelLinkClickedEventHandler(systemRequirementsLinkLabel_LinkClicked);

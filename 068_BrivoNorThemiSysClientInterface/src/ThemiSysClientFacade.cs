@@ -10,18 +10,14 @@ using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Info;
 using BrivoNor.Datenbank;
 using System.Diagnostics;
-using BrivoNor.Businessobjects.BackgroundTask.Synchronization;
 using System.ServiceModel;
 using BrivoNor.ThemiSys.Facade.Custom;
-using BrivoNor.ThemiSys.Facade.Facades;
 using BrivoNor.ThemiSys.Facade.FacadeManager;
-using BrivoNor.ThemiSys.Facade.Interfaces;
 using BrivoNor.DigitalSignature.DigiSigLibrary;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Enums;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Search;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.MetaDataSearch;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.ThemiSys.BusinessObjects.Interfaces;
 using BrivoNor.ThemiSys.BusinessObjects.Custom;
 using BrivoNor.ThemiSys.WcfServiceClient.FileService;
 using BrivoNor.Businessobjects.Finder;
@@ -62,7 +58,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
 
             if (IsThemiSysActive)
             {
-                InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = FacadeManager.ThemiSysFacade.GetIndexDBEnvironment();
+                BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = FacadeManager.ThemiSysFacade.GetIndexDBEnvironment();
             }
         }
 
@@ -72,7 +68,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
 
             if (IsThemiSysActive)
             {
-                InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = FacadeManager.ThemiSysFacade.GetIndexDBEnvironment();
+                BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = FacadeManager.ThemiSysFacade.GetIndexDBEnvironment();
             }
         }
 
@@ -81,7 +77,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
         {
             get
             {
-                if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.Light)
+                if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.SMALL)
                     return false;
 
                 return _showDocumentDetailFormForAddingFiles;
@@ -128,11 +124,11 @@ namespace BrivoNor.ThemiSys.ClientInterface
         {
             get
             {
-                if (string.IsNullOrEmpty(InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString) && IsThemiSysActive)
+                if (string.IsNullOrEmpty(BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString) && IsThemiSysActive)
                 {
-                    InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = FacadeManager.ThemiSysFacade.GetIndexDBEnvironment();
+                    BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = FacadeManager.ThemiSysFacade.GetIndexDBEnvironment();
                 }
-                return InitializeDAC.ThemiSysIndexDBEnvironment;
+                return BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment;
             }
         }
 
@@ -240,7 +236,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
 
             if (folder == null)
             {
-                List<INode> roots = RootFolderDAC.Instance.CopyDefaultStructure(tabDef, abstractBusinessObject, IndexDBEnvironment.Database, true);
+                List<BrivoNor.BelmeVioCore.BusinessObjects.Interfaces.INode> roots = RootFolderDAC.Instance.CopyDefaultStructure(tabDef, abstractBusinessObject, IndexDBEnvironment.Database, true);
                 if (roots.Count > 0)
                 {
                     folder = roots[0] as RootFolderEntity;
@@ -447,7 +443,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 {
                     var buffer = new byte[40000];
 
-                    if (docVers.Database.Dbenvironment.ConnectionTyp == EConnectionType.MsSQL)
+                    if (docVers.Database.Dbenvironment.ConnectionTyp == EConnectionType.SqlServer)
                         {
                             int n = 0;
                             n = str.Read(buffer, 0, buffer.Length);
@@ -483,7 +479,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
 
                 var buffer = new byte[40000];
 
-                if (docVers.Database.Dbenvironment.ConnectionTyp == EConnectionType.MsSQL)
+                if (docVers.Database.Dbenvironment.ConnectionTyp == EConnectionType.SqlServer)
                 {
                     int n = 0;
                     n = fileStream.Read(buffer, 0, buffer.Length);
@@ -525,7 +521,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 cFinder.AddSingleField(ELogicType.And, "DocumentFileTypeID", dmsSearchConfiguration.DocumentFileType);
             }
 
-            if (dmsSearchConfiguration.TimeCategoryEnum != TimeCategoryEnum.NotInRelationToChangedDate)
+            if (dmsSearchConfiguration.TimeCategoryEnum != TimeCategoryEnum.NotUsed)
             {
                 if (!documentVersionJoined)
                 {
@@ -536,9 +532,9 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 FinderSingleToken sToken = null;
                 switch (dmsSearchConfiguration.TimeCategoryEnum)
                 {
-                    case TimeCategoryEnum.ChangedBeforeDate: sToken = new FinderSingleToken(ELogicType.And, tsSQL, ECompareType.Less, dmsSearchConfiguration.ChangedDate.Date); break;
-                    case TimeCategoryEnum.ChangedAfterDate: sToken = new FinderSingleToken(ELogicType.And, tsSQL, ECompareType.More, dmsSearchConfiguration.ChangedDate.Date); break;
-                    case TimeCategoryEnum.ExactChangedDate: sToken = new FinderSingleToken(ELogicType.And, tsSQL, dmsSearchConfiguration.ChangedDate.Date); break;
+                    case TimeCategoryEnum.Before: sToken = new FinderSingleToken(ELogicType.And, tsSQL, ECompareType.LessThan, dmsSearchConfiguration.ChangedDate.Date); break;
+                    case TimeCategoryEnum.After: sToken = new FinderSingleToken(ELogicType.And, tsSQL, ECompareType.GreaterThan, dmsSearchConfiguration.ChangedDate.Date); break;
+                    case TimeCategoryEnum.Exact: sToken = new FinderSingleToken(ELogicType.And, tsSQL, dmsSearchConfiguration.ChangedDate.Date); break;
                 }
                 sToken.LeaveBrackets = true;
                 cFinder.AddToken(sToken);
@@ -614,7 +610,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 {
                     if (dmsSearchConfiguration.FileSizeCategory.MinSizeKb >= 0 && dmsSearchConfiguration.FileSizeCategory.MinSizeKb != null)
                     {
-                        cFinder.AddToken(new FinderSingleToken(ELogicType.And, "dms.documentversion.FileSize", ECompareType.More, dmsSearchConfiguration.FileSizeCategory.MinSizeKb));
+                        cFinder.AddToken(new FinderSingleToken(ELogicType.And, "dms.documentversion.FileSize", ECompareType.GreaterThan, dmsSearchConfiguration.FileSizeCategory.MinSizeKb));
                     }
 
                 }
@@ -623,7 +619,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 {
                     if (dmsSearchConfiguration.FileSizeCategory.MaxSizeKb >= 0 && dmsSearchConfiguration.FileSizeCategory.MaxSizeKb != null)
                     {
-                        cFinder.AddToken(new FinderSingleToken(ELogicType.And, "dms.documentversion.FileSize", ECompareType.Less, dmsSearchConfiguration.FileSizeCategory.MaxSizeKb));
+                        cFinder.AddToken(new FinderSingleToken(ELogicType.And, "dms.documentversion.FileSize", ECompareType.LessThan, dmsSearchConfiguration.FileSizeCategory.MaxSizeKb));
                     }
                 }
             }
@@ -639,7 +635,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
             {
                 result = FacadeManager.ThemiSysFacade.FindFreeText(dmsSearchConfiguration.Content); //Find the search terms in full-text index
             }
-            result.MergeFoundDocuments(documentGuids, FreeTextClientResultContainer.MergeTypeEnum.Intersection, !string.IsNullOrEmpty(dmsSearchConfiguration.Content));   //Merge both searches (intersection), with consideration that only using document properties can also lead to full SearchResult
+            result.MergeFoundDocuments(documentGuids, FreeTextClientResultContainer.MergeTypeEnum.AND, !string.IsNullOrEmpty(dmsSearchConfiguration.Content));   //Merge both searches (intersection), with consideration that only using document properties can also lead to full SearchResult
 
             StringBuilder foundDocumentIDs = new StringBuilder(string.Join(",", result.FoundDocumentGuids.ConvertAll<string>(delegate(Guid g) { return "'" + g.ToString() + "'"; }).ToArray()));
             if (foundDocumentIDs.Length == 0) { foundDocumentIDs.Append("'" + Guid.NewGuid().ToString() + "'"); } //if no result was found
@@ -980,7 +976,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
             }
             catch (Exception ex)
             {
-                DBExceptionLogger.LogException(ex);
+                BrivoNor.BelmeVioCore.BusinessObjects.DBExceptionLogger.LogException(ex);
                 throw new ThemiSys.BusinessObjects.Custom.Exceptions.ThemiSysDocumentVersionNotFoundException("Es trat ein Fehler beim Öffnen der Datei auf!\n\n" + ex.Message, ex);
             }
         }
@@ -1041,7 +1037,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                                 isSameFile = true;
                                 byte[] buffer = new byte[40000];
                                 byte[] buffer2 = new byte[40000];
-                                if (doc.Database.Dbenvironment.ConnectionTyp == EConnectionType.MsSQL)
+                                if (doc.Database.Dbenvironment.ConnectionTyp == EConnectionType.SqlServer)
                                 {
                                     int n = 0;
                                     n = tmp.Read(buffer, 0, buffer.Length);
@@ -1318,7 +1314,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
             List<LicenceManager.BusinessObjects.Entities.LicenceNumberEntity> result = FacadeManager.ThemiSysFacade.GetValidLicenceNumberList();
             foreach (LicenceManager.BusinessObjects.Entities.LicenceNumberEntity lic in result)
             {
-                lic.Database = InitializeDAC.ThemiSysIndexDBEnvironment.Database;
+                lic.Database = BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database;
             }
             return result;
         }
@@ -1345,7 +1341,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                     _hasValidThemiSysLicence = true;
                     _themiSysLicenceException = null;
                 }
-                catch (FaultException<ThemiSysLicenceExceptionVO> ex)
+                catch (FaultException<BrivoNor.ThemiSys.WcfServiceClient.FileService.ThemiSysLicenceExceptionVO> ex)
                 {
                     _hasValidThemiSysLicence = false;
                     _themiSysLicenceException = new ThemiSysLicenceException(ex.Message);

@@ -7,7 +7,6 @@ using BrivoNor.ThemiSys.FileDataBusinessObjects.Custom.Enums;
 using System.IO;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Exceptions;
-using BrivoNor.ThemiSys.BusinessObjects.Interfaces;
 using BrivoNor.ThemiSys.LicenceManager.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Search;
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;

@@ -43,7 +43,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects
             {
                 businessObject = ToAbstractBusinessObject(dbSession);
                 businessObject.Database = dbSession;
-                businessObject = ((Trainingstimer.BusinessObjects.Custom.IImportDAC)businessObjectDAC).Import(dbSession, businessObject, ref wasImported);
+                businessObject = ((Trainingstimer.BusinessObjects.Custom.IImportDAC)businessObjectDAC).Import(dbSession, businessObject, out wasImported);
                 //if the primarykey has changed(sql_identity) - transfer it to the valueobject
                 SetPropertyValue(primaryKeyName, businessObject.GetPropertyValue(primaryKeyName));
             }

@@ -54,22 +54,24 @@ namespace BrivoNor.Tests.Core
         public void ExportedMenuImportsIntoAnEmptyDatabaseWithTheSameNodesAndActions()
         {
             Assert.IsTrue(UserRightsManager.Instance.Login("admin", "admin123"));
-            CfgMenuNodeEntity root = node("Verwaltung", 0, null);
-            root.AddToCfgMenuNodeLstObj(node("Benutzer", 0, action("Benutzer verwalten", "CfgUserEntity")));
-            root.AddToCfgMenuNodeLstObj(node("Gruppen", 1, action("Gruppen verwalten", "CfgGroupEntity")));
+            CfgMenuNodeEntity root = node("Testverwaltung", 0, null);
+            root.AddToCfgMenuNodeLstObj(node("Testbenutzer", 0, action("Testbenutzer verwalten", "CfgUserEntity")));
+            root.AddToCfgMenuNodeLstObj(node("Testgruppen", 1, action("Testgruppen verwalten", "CfgGroupEntity")));
             root.Save();
-            string[] exported = menu();
+            // The schema seeds the program's own menu; the test exports only the nodes it made.
+            string[] exported = menu().Where(s => s.Contains("Test")).ToArray();
             Assert.AreEqual(3, exported.Length);
             string file = Path.Combine(CoreSetUp.Db.Folder, "menu.xml");
-            ExchangeFacade.Instance.Serialize(CfgMenuNodeDAC.Instance.FindAll(), file);
+            ExchangeFacade.Instance.Serialize(CfgMenuNodeDAC.Instance.FindAll().Where(n => n.Title.StartsWith("Test")).ToList(), file);
 
             TestDatabase empty = CoreDatabase.Create();
             try
             {
                 Assert.IsTrue(UserRightsManager.Instance.Login("admin", "admin123"));
-                Assert.AreEqual(0, menu().Length);
+                string[] seeded = menu();
+                Assert.IsFalse(seeded.Any(s => s.Contains("Test")));
                 ExchangeFacade.Instance.DeserializeMenuNodesAndSave(file);
-                CollectionAssert.AreEqual(exported, menu());
+                CollectionAssert.AreEquivalent(seeded.Concat(exported), menu());
             }
             finally
             {

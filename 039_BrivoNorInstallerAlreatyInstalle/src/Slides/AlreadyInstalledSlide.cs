@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BrivoNor.Utils.Logger;
 using BrivoNor.Installer;
 using BrivoNor.Installer.Slides;
-using BrivoNor.Installer.OSCheckers;
 
 
 namespace BrivoNor.Installer.AlreatyInstalled.Slides
@@ -30,7 +29,7 @@ namespace BrivoNor.Installer.AlreatyInstalled.Slides
 
 			// The labels are bound to the configurator type at design time; adding this instance
 			// makes them show its texts.
-			alreadyInstalledConfiguratorBindingSource.Add( configurator );
+			alreadyInstalledConfiguratorBindingSource.DataSource = configurator;
 
 			// This must come after InitializeComponent, which sets ProgressBarVisible to true.
 			ProgressBarVisible = false;

@@ -20,7 +20,7 @@ namespace BrivoNor.Installer.InstallType
         private string _slideHeaderText = "";
         private string _tokenName = "Installation Type";
         private bool _expertMode = false;
-        private EInstallType _installType = EInstallType.BASIC;
+        private EInstallType _installType = EInstallType.Basic;
 
         public EInstallType InstallType
         {

@@ -54,17 +54,17 @@ namespace BrivoNor.Installer.InstallTypeToken
 
         private void setRadioButtons()
         {
-            _installTypeSlide.quickInstallCheckBox.Checked = (base.InstallType == EInstallType.QUICK);
+            _installTypeSlide.quickInstallCheckBox.Checked = (base.InstallType == EInstallType.Quick);
             // Quick is a variant of basic, so quick keeps the basic option checked as well.
-            _installTypeSlide.basicRadioButton.Checked = (base.InstallType == EInstallType.BASIC || base.InstallType == EInstallType.QUICK);
-            _installTypeSlide.advancedRadioButton.Checked = (base.InstallType == EInstallType.ADVANCED);
-            _installTypeSlide.localDemoButton.Checked = (base.InstallType == EInstallType.LOCAL_DEMO);
+            _installTypeSlide.basicRadioButton.Checked = (base.InstallType == EInstallType.Basic || base.InstallType == EInstallType.Quick);
+            _installTypeSlide.advancedRadioButton.Checked = (base.InstallType == EInstallType.Advanced);
+            _installTypeSlide.localDemoButton.Checked = (base.InstallType == EInstallType.LocalDemo);
         }
 
         private void _quickInstallCheckBox_Click(object sender, EventArgs e)
         {
             
-            EInstallType i = EInstallType.QUICK;
+            EInstallType i = EInstallType.Quick;
 
             base.OnActionEvent(i);
         }
@@ -72,23 +72,23 @@ namespace BrivoNor.Installer.InstallTypeToken
         private void _radioButton_Click(object sender, EventArgs e)
         {
             // Stays BASIC if none of the three options is checked.
-            EInstallType i = _installTypeSlide.advancedRadioButton.Checked ? EInstallType.ADVANCED : EInstallType.BASIC;
+            EInstallType i = _installTypeSlide.advancedRadioButton.Checked ? EInstallType.Advanced : EInstallType.Basic;
 
             if (_installTypeSlide.advancedRadioButton.Checked)
             {
-                i = EInstallType.ADVANCED;
+                i = EInstallType.Advanced;
             }
             else  if (_installTypeSlide.basicRadioButton.Checked)
             {
-                i = EInstallType.BASIC;
+                i = EInstallType.Basic;
             }
             else if (_installTypeSlide.localDemoButton.Checked)
             {
-                i = EInstallType.LOCAL_DEMO;
+                i = EInstallType.LocalDemo;
             }
 
             // Quick install is only offered while basic is selected.
-            _installTypeSlide.EnableQuickInstall = i == EInstallType.BASIC;
+            _installTypeSlide.EnableQuickInstall = i == EInstallType.Basic;
 
             base.OnActionEvent(i);
         }
@@ -98,7 +98,7 @@ namespace BrivoNor.Installer.InstallTypeToken
             switch (butt)
             {
                 // Only the Next label is set here. Every other button uses the base text.
-                case EControlButton.NEXT:
+                case EControlButton.Next:
                     return "Next";
                 default:
                     return base.GetButtonText(butt);

@@ -66,7 +66,7 @@ namespace BrivoNor.Installer.SQLDB.Slides
         public SQLDBPathsSlide(SQLDBConfigurator sqlDBConfigurator)
 		{
 			InitializeComponent();
-            sQLDBBindingSource.Add(sqlDBConfigurator);
+            sQLDBBindingSource.DataSource = sqlDBConfigurator;
 		}
 
         internal void initServerListCombo()
@@ -356,7 +356,7 @@ namespace BrivoNor.Installer.SQLDB.Slides
             // overwriteDBsCheckBox
             // 
             this.overwriteDBsCheckBox.AutoSize = true;
-            this.overwriteDBsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLDBBindingSource, "OverwriteExistingDBs", true));
+            this.overwriteDBsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLDBBindingSource, "OverwriteExistingDBs", true));
             this.overwriteDBsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.sQLDBBindingSource, "OverwriteExistingDBCheckBoxText", true));
             this.overwriteDBsCheckBox.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.overwriteDBsCheckBox.Location = new System.Drawing.Point(33, 118);

@@ -186,7 +186,7 @@ namespace BrivoNor.Installer.SQLDB.Slides {
             // 
             // userWindowsAuthenticationForInstallationCheckBox
             // 
-            this.userWindowsAuthenticationForInstallationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLDBBindingSource, "UseWindowsAuthenticationForInstallation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.userWindowsAuthenticationForInstallationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLDBBindingSource, "UseWindowsAuthenticationForInstallation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.userWindowsAuthenticationForInstallationCheckBox.Location = new System.Drawing.Point(12, 68);
             this.userWindowsAuthenticationForInstallationCheckBox.Name = "userWindowsAuthenticationForInstallationCheckBox";
             this.userWindowsAuthenticationForInstallationCheckBox.Size = new System.Drawing.Size(23, 24);
@@ -218,7 +218,7 @@ namespace BrivoNor.Installer.SQLDB.Slides {
             // 
             // useWindowsAuthenticationCheckBox
             // 
-            this.useWindowsAuthenticationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLDBBindingSource, "UseWindowsAuthentication", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.useWindowsAuthenticationCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLDBBindingSource, "UseWindowsAuthentication", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.useWindowsAuthenticationCheckBox.Location = new System.Drawing.Point(12, 184);
             this.useWindowsAuthenticationCheckBox.Name = "useWindowsAuthenticationCheckBox";
             this.useWindowsAuthenticationCheckBox.Size = new System.Drawing.Size(23, 24);

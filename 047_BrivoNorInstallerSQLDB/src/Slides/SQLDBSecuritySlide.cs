@@ -20,7 +20,7 @@ namespace BrivoNor.Installer.SQLDB.Slides
 			initIcons();
 			// The designer binds to the configurator type only, so the controls show and write
 			// this instance's values only after it is added here.
-			sQLDBBindingSource.Add(sqlDBConfigurator);
+			sQLDBBindingSource.DataSource = sqlDBConfigurator;
 		}
 		private void initIcons()
 		{
@@ -55,7 +55,7 @@ namespace BrivoNor.Installer.SQLDB.Slides
 					conStr = builder.ConnectionString;
 				}
 
-				DBEnvironment dBEnvironment = new DBEnvironment(conStr, EConnectionType.CustomDBConnection);
+				DBEnvironment dBEnvironment = new DBEnvironment(conStr, EConnectionType.SqlServer);
 				// Opening is deferred so any connection failure happens inside the try below and
 				// its message reaches the catch.
 				dBEnvironment.EstablishConnectionWhileCreating = false;

@@ -328,7 +328,7 @@ namespace BrivoNor.Installer.SQLDB.Slides
             // configurator makes it the current item, so the bound text boxes read and write its
             // database names and copy-to paths, and the labels and caption take their texts from
             // it.
-            sqlDBBindingSource.Add(sqlDBConfigurator);
+            sqlDBBindingSource.DataSource = sqlDBConfigurator;
         }
 
         #endregion

@@ -210,7 +210,7 @@ namespace BrivoNor.Installer.SQLDBCompact.Slides
 
             // The click handler reads this instance back through Current, so it must be added
             // before any button can be clicked.
-            sqlDBCompactBindingSource.Add(sqlDBCompactConfigurator);
+            sqlDBCompactBindingSource.DataSource = sqlDBCompactConfigurator;
 
             // Without ThemiSys only the main database path can be chosen.
             if (!sqlDBCompactConfigurator.UseThemiSys)

@@ -227,7 +227,7 @@ namespace BrivoNor.Installer.SQLServer.Slides
 			// 
 			// isLocalInstallCheckBox
 			// 
-			this.isLocalInstallCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLServerBindingSource, "NoAccessViaNetwork", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.isLocalInstallCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLServerBindingSource, "NoAccessViaNetwork", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.isLocalInstallCheckBox.Location = new System.Drawing.Point(329, 87);
 			this.isLocalInstallCheckBox.Name = "isLocalInstallCheckBox";
 			this.isLocalInstallCheckBox.Size = new System.Drawing.Size(43, 26);
@@ -235,7 +235,7 @@ namespace BrivoNor.Installer.SQLServer.Slides
 			// 
 			// sqlServerAutostartCheckBox
 			// 
-			this.sqlServerAutostartCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLServerBindingSource, "SqlServerAutostart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.sqlServerAutostartCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLServerBindingSource, "SqlServerAutostart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.sqlServerAutostartCheckBox.Location = new System.Drawing.Point(81, 266);
 			this.sqlServerAutostartCheckBox.Name = "sqlServerAutostartCheckBox";
 			this.sqlServerAutostartCheckBox.Size = new System.Drawing.Size(21, 26);
@@ -243,7 +243,7 @@ namespace BrivoNor.Installer.SQLServer.Slides
 			// 
 			// sqlBrowserAutostartCheckBox
 			// 
-			this.sqlBrowserAutostartCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLServerBindingSource, "SqlBrowserAutostart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.sqlBrowserAutostartCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLServerBindingSource, "SqlBrowserAutostart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.sqlBrowserAutostartCheckBox.Location = new System.Drawing.Point(199, 266);
 			this.sqlBrowserAutostartCheckBox.Name = "sqlBrowserAutostartCheckBox";
 			this.sqlBrowserAutostartCheckBox.Size = new System.Drawing.Size(21, 26);
@@ -251,7 +251,7 @@ namespace BrivoNor.Installer.SQLServer.Slides
 			// 
 			// sqlAgentAutostartCheckBox
 			// 
-			this.sqlAgentAutostartCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLServerBindingSource, "SqlAgentAutostart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.sqlAgentAutostartCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLServerBindingSource, "SqlAgentAutostart", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.sqlAgentAutostartCheckBox.Location = new System.Drawing.Point(311, 266);
 			this.sqlAgentAutostartCheckBox.Name = "sqlAgentAutostartCheckBox";
 			this.sqlAgentAutostartCheckBox.Size = new System.Drawing.Size(21, 26);
@@ -275,7 +275,7 @@ namespace BrivoNor.Installer.SQLServer.Slides
 			// 
 			// mixedModeCheckBox
 			// 
-			this.mixedModeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.sQLServerBindingSource, "MixedMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.mixedModeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.sQLServerBindingSource, "MixedMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.mixedModeCheckBox.Location = new System.Drawing.Point(329, 65);
 			this.mixedModeCheckBox.Name = "mixedModeCheckBox";
 			this.mixedModeCheckBox.Size = new System.Drawing.Size(21, 26);
@@ -349,7 +349,7 @@ namespace BrivoNor.Installer.SQLServer.Slides
             // The binding source is typed to SQLServerConfigurator at design time but holds no
             // item until this call, so the bound captions, fields and error provider show nothing
             // before it. Adding must follow InitializeComponent, which creates the binding source.
-            sQLServerBindingSource.Add(sqlServerObj);
+            sQLServerBindingSource.DataSource = sqlServerObj;
 		}
 	}
 }

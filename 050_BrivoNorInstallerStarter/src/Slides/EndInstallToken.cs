@@ -28,7 +28,7 @@ namespace BrivoNor.Installer.Starter.Slides
 
             if (base.TokenSummarySlide != null)
             {
-                if (base.InstallType == EInstallType.UnInstall)
+                if (base.InstallType == EInstallType.Uninstall)
                 {
                     base.TokenSummarySlide.Title = "Uninstallatinon ended.";
                     base.TokenSummarySlide.Description = Environment.NewLine + "Log:" + Environment.NewLine;

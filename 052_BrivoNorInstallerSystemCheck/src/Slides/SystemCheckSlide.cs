@@ -46,7 +46,7 @@ namespace BrivoNor.Installer.SystemCheck.Slides
             // Must follow InitializeComponent, which creates the binding source typed to
             // SystemCheckConfigurator; adding the instance makes it the current item, so bound
             // labels show its text.
-            this.systemCheckBindingSource.Add(systemCheckConfigurator);
+            this.systemCheckBindingSource.DataSource = systemCheckConfigurator;
             base.ProgressBarVisible = true;
         }
 

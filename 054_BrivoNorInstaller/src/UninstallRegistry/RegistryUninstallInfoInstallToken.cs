@@ -1,6 +1,5 @@
 using BrivoNor.Installer;
 using BrivoNor.Installer.CustomEventArgs;
-using BrivoNor.Installer.InputSlides;
 using BrivoNor.Installer.RegistryUninstall;
 using BrivoNor.Utils.Logger;
 

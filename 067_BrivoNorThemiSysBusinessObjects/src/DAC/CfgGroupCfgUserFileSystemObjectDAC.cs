@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BrivoNor.Datenbank.SQL;
 using BrivoNor.Businessobjects;
 using System.ComponentModel;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;

@@ -137,10 +137,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                 // The flags ask for the small icon, and UseFileAttributes lets the shell answer
                 // from the extension and the attribute value 128 without any real file existing.
                 Shell32.SHFILEINFO shfi = new Shell32.SHFILEINFO();
-                Shell32.SHGetFileInfo(fileExtension, 128, ref shfi, Marshal.SizeOf(shfi), (uint)(Shell32.SHGFI.Icon | Shell32.SHGFI.SmallIcon | Shell32.SHGFI.UseFileAttributes));
+                Shell32.SHGetFileInfo(fileExtension, 128, ref shfi, Marshal.SizeOf(shfi), Shell32.SHGFI_ICON | Shell32.SHGFI_SMALLICON | Shell32.SHGFI_USEFILEATTRIBUTES);
                 // The icon comes from the shell's returned handle, which is turned into a bitmap
                 // and stored as bytes in Picture.
-                Icon icon = Icon.FromHandle(shfi.hIcon);
+                Icon icon = Icon.FromHandle((System.IntPtr)shfi.hIcon);
                 documentFileType.Picture = ImageUtil.GetBytes(icon.ToBitmap());
 
                 // Saved before returning, so the next call with the same extension finds this row

@@ -4,10 +4,6 @@ using System.Data;
 using System.ComponentModel;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Util.Mapping;
-using BrivoNor.Datenbank.Util.Query.Filter;
-using BrivoNor.Datenbank.Util.Query.Filter.Comparison;
-using BrivoNor.Datenbank.Util.Query.Filter.Conjunction;
 
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects;

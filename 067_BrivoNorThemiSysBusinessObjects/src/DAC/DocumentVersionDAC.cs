@@ -7,7 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Businessobjects.Sorter;
-using BrivoNor.Businessobjects.Agent;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
@@ -141,7 +140,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             // Filters on DatabaseID only, so versions of every document in that database compete
             // for latest.
             ComplexFinder complexFinder = new ComplexFinder();
-            complexFinder.AddSingleField(ELogicType.AND_WITH_BRACKET, 
+            complexFinder.AddSingleField(ELogicType.And, 
                 DocumentVersionEntityInfo.DATABASEIDFULL, 
                 databaseEntity.DatabaseID);
             // Newest first by ObjectCreatedDateTime, not by VersionDateTime or VersionNumber; the
@@ -149,7 +148,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             List<DocumentVersionEntity> curEntities = 
                 Find(complexFinder, new GenericSorter(
                     DocumentVersionEntityInfo.OBJECTCREATEDDATETIMEFULL, 
-                    EOrderDirection.DESC), 
+                    EOrderDirection.Desc), 
                     (uint)1);
             // An empty result means the database has no version yet, and null is returned instead
             // of throwing.

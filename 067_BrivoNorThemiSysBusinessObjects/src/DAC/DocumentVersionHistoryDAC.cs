@@ -12,7 +12,6 @@ using System.Linq;
 using BrivoNor.ThemiSys.BusinessObjects.Info;
 using BrivoNor.ThemiSys.BusinessObjects.Custom;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
-using BrivoNor.BelmeVioCore.BusinessObjects.Audits;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.DAC
 {
@@ -316,18 +315,18 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                         // Object_Viewed entry with the same version, user, PC and details, and it
                         // must run before Save so that the new row does not match itself.
                         ComplexFinder compFind = new ComplexFinder();
-                        compFind.AddSingleField(ELogicType.AND, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONIDFULL, result.DocumentVersionID);
-                        compFind.AddSingleField(ELogicType.AND, DocumentVersionHistoryEntityInfo.CFGUSERIDFULL, result.CfgUserID);
-                        compFind.AddSingleField(ELogicType.AND, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONHISTORYTYPEIDFULL, DocumentVersionHistoryTypeEnum.Object_Viewed);
-                        compFind.AddSingleField(ELogicType.AND, DocumentVersionHistoryEntityInfo.PCNAMEFULL, result.PCName);
-                        compFind.AddSingleField(ELogicType.AND, DocumentVersionHistoryEntityInfo.DETAILS1FULL, result.Details1);
-                        compFind.AddSingleField(ELogicType.AND, DocumentVersionHistoryEntityInfo.DETAILS2FULL, result.Details2);
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONIDFULL, result.DocumentVersionID);
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.CFGUSERIDFULL, result.CfgUserID);
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONHISTORYTYPEIDFULL, DocumentVersionHistoryTypeEnum.Object_Viewed);
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.PCNAMEFULL, result.PCName);
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DETAILS1FULL, result.Details1);
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DETAILS2FULL, result.Details2);
                         // The time window is built from T >= now and T <= now minus 1 second. As
                         // written, these two bounds cannot both hold, so the date filter limits
                         // which rows can match.
-                        FinderComplexToken tokendatetime = new FinderComplexToken(ELogicType.AND);
-                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.AND, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.GreaterThanEqualTo, result.ObjectCreatedDateTime));
-                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.AND, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.LesserThanEqualTo, result.ObjectCreatedDateTime.AddSeconds(-1)));
+                        FinderComplexToken tokendatetime = new FinderComplexToken(ELogicType.And);
+                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.And, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.GreaterOrEqual, result.ObjectCreatedDateTime));
+                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.And, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.LessOrEqual, result.ObjectCreatedDateTime.AddSeconds(-1)));
                         compFind.AddToken(tokendatetime);
 
                         if (DocumentVersionHistoryDAC.Instance.Find(dbSession, compFind).Count > 0)
@@ -492,11 +491,11 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             ComplexFinder finder = new ComplexFinder();
             finder.AddJoin(DocumentVersionEntityInfo.CLASSNAME,
                 DocumentVersionEntityInfo.DOCUMENTVERSIONIDFULL, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONIDFULL);
-            finder.AddSingleField(ELogicType.AND, DocumentVersionEntityInfo.DOCUMENTIDFULL, doc.DocumentID);
+            finder.AddSingleField(ELogicType.And, DocumentVersionEntityInfo.DOCUMENTIDFULL, doc.DocumentID);
 
             // Newest first. A null result from the base Find becomes an empty list, so callers
             // never get null from this overload.
-            List<DocumentVersionHistoryEntity> res = base.Find(database, finder, new GenericSorter(DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, EOrderDirection.DESC));
+            List<DocumentVersionHistoryEntity> res = base.Find(database, finder, new GenericSorter(DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, EOrderDirection.Desc));
             return res == null ? new List<DocumentVersionHistoryEntity>() : res;
         }
 
@@ -508,11 +507,11 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             ComplexFinder finder = new ComplexFinder();
             finder.AddJoin(DocumentVersionEntityInfo.CLASSNAME,
                 DocumentVersionEntityInfo.DOCUMENTVERSIONIDFULL, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONIDFULL);
-            finder.AddSingleField(ELogicType.AND, DocumentVersionEntityInfo.DOCUMENTIDFULL, documentID);
+            finder.AddSingleField(ELogicType.And, DocumentVersionEntityInfo.DOCUMENTIDFULL, documentID);
 
             // Unlike the other overload, this one sorts oldest first and passes on the base result
             // as it is, without replacing null.
-            return base.Find(finder, new GenericSorter(DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, EOrderDirection.ASC));
+            return base.Find(finder, new GenericSorter(DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, EOrderDirection.Asc));
         }
 
         #endregion

@@ -3,21 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using BrivoNor.Exceptions;
-using BrivoNor.Datenbank.Connection;
-using BrivoNor.Datenbank.Const;
-using BrivoNor.Datenbank.Desc;
-using BrivoNor.Datenbank.Error;
-using BrivoNor.Datenbank.Functional;
-using BrivoNor.Datenbank.Trace;
 using BrivoNor.Datenbank.Util;
 
 using BrivoNor.Datenbank; 
 using BrivoNor.Businessobjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.UnitTests;
-using BrivoNor.Datenbank.Const.Entities;
-using BrivoNor.Libraries.Dataset;
 
 using BrivoNor.ThemiSys.BusinessObjects.DAC.Base; 
 using Microsoft.Office.Interop.Outlook;
@@ -25,9 +16,6 @@ using System.DirectoryServices;
 using System.Windows.Forms;
 using System.Management;
 using System.Linq;
-using BrivoNor.ThemiSys.BusinessObjectsCommon.ClientInfo; 
-using BrivoNor.EasySurveyUtilities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Session;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using eThemiSys=BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Manager;

@@ -10,8 +10,6 @@ using System.Data;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC.Base;
-using BrivoNor.ThemiSys.BusinessObjects.Entities.Custom;
-using BrivoNor.Cache;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.DocumentVersionHistory;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.DAC

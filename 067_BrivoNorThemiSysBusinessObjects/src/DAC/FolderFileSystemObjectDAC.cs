@@ -126,7 +126,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                 // On MsSql a stored procedure returns every link id under the root in one call; on
                 // Oracle the tree is walked level by level. Any other connection type finds
                 // nothing and returns an empty list.
-                if (dbsession.Dbenvironment.ConnectionTyp == EConnectionType.MsSql)
+                if (dbsession.Dbenvironment.ConnectionTyp == EConnectionType.SqlServer)
                 {
                     using (IPReader _IPReader = dbsession.GetReader(
                         "exec DMS.GetAllRecursiveFolderFileSystemObjects @rootfolderid"))
@@ -182,10 +182,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
 
                 ComplexFinder _cf = new ComplexFinder();
                 // build IN() sql (faster Union is not possible because folder could be a file at the same time)
-                _cf.AddToken(new FinderSQLToken(ELogicType.AND, "FolderFileSystemObjectID IN (" + _folderids + ")"));
+                _cf.AddToken(new FinderSQLToken(ELogicType.And, "FolderFileSystemObjectID IN (" + _folderids + ")"));
                 // FolderFileSystemOject should not be deleted
                 _cf.AddToken(
-                    new FinderSingleToken(ELogicType.AND, FolderFileSystemObjectEntityInfo.OBJECTISDELETEDFULL, false));
+                    new FinderSingleToken(ELogicType.And, FolderFileSystemObjectEntityInfo.OBJECTISDELETEDFULL, false));
 
 
                 // An empty id list would make "IN ()", which is invalid SQL, so the query only
@@ -211,23 +211,23 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                          * Documents which are not inherited never deny the access right.
                          */
                         //build filter for denied accessrights = user has no rights
-                        FinderComplexToken _deniedAccessRightFilter = new FinderComplexToken(ELogicType.AND);
+                        FinderComplexToken _deniedAccessRightFilter = new FinderComplexToken(ELogicType.And);
                         // A rights row counts only if it allows reading.
                         _deniedAccessRightFilter.AddToken(
                             new FinderSingleToken(
-                                ELogicType.AND,
+                                ELogicType.And,
                                 CfgGroupCfgUserFileSystemObjectEntityInfo.ISREADALLOWEDFULL, true
                                 )
                             );
                         //check if user is allowed to be read by one of his groups
-                        FinderComplexToken _userGrpAccessRightFilter = new FinderComplexToken(ELogicType.AND);
+                        FinderComplexToken _userGrpAccessRightFilter = new FinderComplexToken(ELogicType.And);
                         // The group and user conditions are ORed together, so the current user's
                         // own rights row or any one of their groups' rows is enough.
                         foreach (CfgUserGroupEntity grp in UserRightsManager.Instance.CurrentCfgUser.CfgUserGroupLstObj)
                         {
                             _userGrpAccessRightFilter.AddToken(
                                 new FinderSingleToken(
-                                    ELogicType.OR,
+                                    ELogicType.Or,
                                     CfgGroupCfgUserFileSystemObjectEntityInfo.CFGGROUPIDFULL, grp.CfgGroupID
                                     )
                                 );
@@ -235,7 +235,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                         //check if user is allowed to be read by him self
                         _userGrpAccessRightFilter.AddToken(
                             new FinderSingleToken(
-                                ELogicType.OR,
+                                ELogicType.Or,
                                 CfgGroupCfgUserFileSystemObjectEntityInfo.CFGUSERIDFULL, UserRightsManager.Instance.CurrentCfgUser.CfgUserID
                                 )
                             );
@@ -245,7 +245,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                         //Filter is only for inherited Objects, which have to use this filter. Also refer to Documentation
                         _deniedAccessRightFilter.AddToken(
                             new FinderSingleToken(
-                                ELogicType.OR,
+                                ELogicType.Or,
                                 FileSystemObjectEntityInfo.ISINHERITEDFULL, true
                                 )
                             );
@@ -279,7 +279,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                     }
                     // Results are sorted by SequenceNumber across all levels, not grouped by
                     // parent folder.
-                    _returnLst = base.Find(dbsession, _cf, new GenericSorter("SequenceNumber", EOrderDirection.ASC));
+                    _returnLst = base.Find(dbsession, _cf, new GenericSorter("SequenceNumber", EOrderDirection.Asc));
                 }
             }
             finally
@@ -320,7 +320,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             // Get all Folder - Documents with parent id From list (_referencedFolderLst)
             ComplexFinder _cf = new ComplexFinder();
             _cf.AddToken(
-                new FinderSQLToken(ELogicType.AND, $"ParentFolderID IN ({_folderids})"));
+                new FinderSQLToken(ELogicType.And, $"ParentFolderID IN ({_folderids})"));
 
             //removed duplicates
             List<FolderFileSystemObjectEntity> actualHierachyStepLst = FolderFileSystemObjectDAC.Instance.Find(_cf);

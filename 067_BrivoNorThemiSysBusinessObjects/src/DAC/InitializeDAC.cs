@@ -17,7 +17,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
         /// <summary>
         /// DBEnvironment of ThemiSys
         /// </summary>
-        public static DBEnvironment ThemiSysIndexDBEnvironment = new DBEnvironment("", EConnectionType.conMSSqlServer);
+        public static DBEnvironment ThemiSysIndexDBEnvironment = new DBEnvironment("", EConnectionType.SqlServer);
 
         /// <summary>
         /// Cached after the first successful read; stays null if no embedded resource name contains

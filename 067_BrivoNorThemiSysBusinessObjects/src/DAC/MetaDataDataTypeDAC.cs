@@ -134,7 +134,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                 metaDataDataTypeList[0].ControlClassName = "System.Windows.Forms.TextBox";
                 metaDataDataTypeList[0].DataBoundControlProperty = "Text";
                 // Saved at once so that later calls find the row and do not create a duplicate.
-                metaDataDataTypeList[0].Save(InitializeDAC.ThemiSysIndexDBEnvironment.Database);
+                metaDataDataTypeList[0].Save(BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database);
             }
             return metaDataDataTypeList[0];
         }

@@ -150,7 +150,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Info
   {
    get
    {
-    return DatabaseManager.Instance.GetDAC<DmsBaseEntity>().BusinessObjectMetaData.LastTypeSpecificMetaData.DbSpecificTableName;
+    return DatabaseManager.Instance.GetDAC<BrivoNor.ThemiSys.BusinessObjects.Entities.DmsBaseEntity>().BusinessObjectMetaData.LastTypeSpecificMetaData.DbSpecificTableName;
    }
   }
  }

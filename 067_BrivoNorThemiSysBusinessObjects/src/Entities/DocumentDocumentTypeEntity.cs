@@ -4,7 +4,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
 {
 	using System;
 
-	using BrivoNor.ThemiSys.BusinessObjects.Linq;
 
 	using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
 	using BrivoNor.ThemiSys.BusinessObjects.DAC;

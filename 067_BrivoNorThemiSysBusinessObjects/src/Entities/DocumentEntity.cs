@@ -6,9 +6,7 @@ using BrivoNor.Datenbank;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.ThemiSys.BusinessObjects.Exceptions;
-using BrivoNor.Businessobjects.CustomExcel;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Finder.SearchProperties;
 using System.Windows.Forms;
 using System.Drawing;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
@@ -69,7 +67,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
                 }
                 if (String.IsNullOrEmpty(metaDataFieldName)) return;
 
-                List<MetaDataEntity> metaDataFields = DAC.MetaDataDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentTypeID", documentType.DocumentTypeID).AddSingleField(ELogicType.AND, "FieldName", metaDataFieldName));
+                List<MetaDataEntity> metaDataFields = DAC.MetaDataDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentTypeID", documentType.DocumentTypeID).AddSingleField(ELogicType.And, "FieldName", metaDataFieldName));
                 MetaDataEntity metaDataField = null;
                 if (metaDataFields.Count == 0) {
                     metaDataField = new MetaDataEntity();
@@ -104,7 +102,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
                 DocumentTypeEntity documentType = documentTypes[0];
 
 
-                List<DocumentDocumentTypeEntity> docDocType = DAC.DocumentDocumentTypeDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentID", DocumentID).AddSingleField(ELogicType.AND, "DocumentTypeID", documentType.DocumentTypeID));
+                List<DocumentDocumentTypeEntity> docDocType = DAC.DocumentDocumentTypeDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentID", DocumentID).AddSingleField(ELogicType.And, "DocumentTypeID", documentType.DocumentTypeID));
                 DocumentDocumentTypeEntity docDocTypeObj = null;
                 // The document-to-type link is created before the field check. A missing field can
                 // therefore still leave a saved link behind.
@@ -119,7 +117,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
                 // lookup, unlike CreateDocumentTypeIfNotExists.
                 if (metaDataFieldName == null) return;
 
-                List<MetaDataEntity> metaDataFields = DAC.MetaDataDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentTypeID", documentType.DocumentTypeID).AddSingleField(ELogicType.AND, "FieldName", metaDataFieldName));
+                List<MetaDataEntity> metaDataFields = DAC.MetaDataDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentTypeID", documentType.DocumentTypeID).AddSingleField(ELogicType.And, "FieldName", metaDataFieldName));
                 if (metaDataFields.Count == 0) {
                     if (igNoreIfFieldDoesNotExists) return;
                     throw new MetaDataFieldNotFoundException("Metadatafield '" + metaDataFieldName + "' not found for documenttype '" + documentTypeName + "'");
@@ -127,7 +125,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
 
                 // One value row per document and field. An existing row is overwritten; otherwise
                 // a new row is created.
-                List<DocumentMetaDataValueEntity> docMetaData = DAC.DocumentMetaDataValueDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentID", DocumentID).AddSingleField(ELogicType.AND, "MetaDataID", metaDataFields[0].MetaDataID));
+                List<DocumentMetaDataValueEntity> docMetaData = DAC.DocumentMetaDataValueDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentID", DocumentID).AddSingleField(ELogicType.And, "MetaDataID", metaDataFields[0].MetaDataID));
                 DocumentMetaDataValueEntity docMetaDataObj = null;
                 if (docMetaData.Count == 0) {
                     docMetaDataObj = new DocumentMetaDataValueEntity();
@@ -265,19 +263,19 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
                 DocumentTypeEntity documentType = documentTypes[0];
 
 
-                List<DocumentDocumentTypeEntity> docDocType = DAC.DocumentDocumentTypeDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentID", DocumentID).AddSingleField(ELogicType.AND, "DocumentTypeID", documentType.DocumentTypeID));
+                List<DocumentDocumentTypeEntity> docDocType = DAC.DocumentDocumentTypeDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentID", DocumentID).AddSingleField(ELogicType.And, "DocumentTypeID", documentType.DocumentTypeID));
                 // Not linked to this type counts as "no value", not as an error.
                 if (docDocType.Count == 0) {
                     return null;
                 }
 
 
-                List<MetaDataEntity> metaDataFields = DAC.MetaDataDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentTypeID", documentType.DocumentTypeID).AddSingleField(ELogicType.AND, "FieldName", metaDataFieldName));
+                List<MetaDataEntity> metaDataFields = DAC.MetaDataDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentTypeID", documentType.DocumentTypeID).AddSingleField(ELogicType.And, "FieldName", metaDataFieldName));
                 if (metaDataFields.Count == 0) {
                     throw new MetaDataFieldNotFoundException("Metadatafield '" + metaDataFieldName + "' not found for documenttype '" + documentTypeName + "'");
                 }
 
-                List<DocumentMetaDataValueEntity> docMetaData = DAC.DocumentMetaDataValueDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.AND, "DocumentID", DocumentID).AddSingleField(ELogicType.AND, "MetaDataID", metaDataFields[0].MetaDataID));
+                List<DocumentMetaDataValueEntity> docMetaData = DAC.DocumentMetaDataValueDAC.Instance.Find(DAC.InitializeDAC.ThemiSysIndexDBEnvironment.Database, new ComplexFinder().AddSingleField(ELogicType.And, "DocumentID", DocumentID).AddSingleField(ELogicType.And, "MetaDataID", metaDataFields[0].MetaDataID));
                 if (docMetaData.Count == 0) {
                     return null;
                 }

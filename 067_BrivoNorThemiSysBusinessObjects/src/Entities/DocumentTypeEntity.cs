@@ -3,11 +3,6 @@ using System;
 using BrivoNor;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Util.Mapping;
-using BrivoNor.Datenbank.Util.Query.Filter;
-using BrivoNor.Datenbank.Util.Query.Filter.Comparison;
-using BrivoNor.Datenbank.Util.Query.Filter.Conjunction;
-using BrivoNor.Datenbank.Util.Query.Filter.Simple;
 
 using BrivoNor.ThemiSys.BusinessObjects;
 

@@ -1,6 +1,5 @@
 using System;
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
-using BrivoNor.ThemiSys.BusinessObjects.Util;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.Datenbank;
 using System.Windows.Forms;
@@ -8,8 +7,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.ThemiSys.BusinessObjects.Integration;
-using BrivoNor.ThemiSys.BusinessObjects.Integration.Zugferd1;
 
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Entities
@@ -109,6 +106,38 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
         {
             base.Save();
         }
+			private BusinessObjectsList<DocumentVersionHistoryEntity> _cacheDocumentVersionHistoryLstObj;
+
+		/// <summary>
+		/// The history entries of this version, read from the database on first access.
+		/// </summary>
+		public BusinessObjectsList<DocumentVersionHistoryEntity> DocumentVersionHistoryLstObj
+		{
+			get
+			{
+				if (_cacheDocumentVersionHistoryLstObj == null)
+				{
+					_cacheDocumentVersionHistoryLstObj = new BusinessObjectsList<DocumentVersionHistoryEntity>(this);
+				}
+				if (this.Database != null && !_cacheDocumentVersionHistoryLstObj.IsLoaded) // lazy loading attempt
+				{
+					_cacheDocumentVersionHistoryLstObj.LoadList(DocumentVersionHistoryDAC.Instance.FindByDocumentVersionID(this.Database, DocumentVersionID));
+				}
+				return _cacheDocumentVersionHistoryLstObj;
+			}
+		}
+
+		/// <summary>
+		/// Clears the cache and marks it as not loaded.
+		/// </summary>
+		public void ClearCacheDocumentVersionHistoryLstObj()
+		{
+			if (_cacheDocumentVersionHistoryLstObj != null)
+			{
+				_cacheDocumentVersionHistoryLstObj.Clear();
+				_cacheDocumentVersionHistoryLstObj.IsLoaded = false;
+			}
+		}
 	}
 
 }

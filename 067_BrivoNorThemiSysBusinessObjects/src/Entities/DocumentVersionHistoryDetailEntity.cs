@@ -7,14 +7,13 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
 
   using BrivoNor.ThemiSys.BusinessObjects;
   using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
-  using BrivoNor.ThemiSys.BusinessObjects.DAO;
   using BrivoNor.ThemiSys.BusinessObjects.DAC;
-  using BrivoNor.ThemiSys.BusinessObjects.CRUD;
   using BrivoNor.ThemiSys.BusinessObjects.Custom;
   using BrivoNor.ThemiSys.BusinessObjects.Custom.Search;
   using BrivoNor.ThemiSys.BusinessObjects.Custom.MetaDataSearch;
   using System.IO;
   using System.Runtime.Serialization;
+  using BrivoNor.BelmeVioCore.BusinessObjects;
 
   /// <summary>
   /// Holds the generated entity's constructors, plus static helpers that turn saved search settings

@@ -120,14 +120,14 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
             {
                 // For these two types the text is built from the detail rows, and Details1 and
                 // Details2 are ignored.
-                if (DocumentVersionHistoryTypeID == (short)Custom.DocumentVersionHistory.DocumentVersionHistoryTypeEnum.Metadata_changed
+                if (DocumentVersionHistoryTypeID == (short)Custom.DocumentVersionHistory.DocumentVersionHistoryTypeEnum.MetaData_Changed
                     || DocumentVersionHistoryTypeID == (short)Custom.DocumentVersionHistory.DocumentVersionHistoryTypeEnum.Document_Workflow_State_Changed)
                 {
                     // For example, one row with Field "A", old value "x" and new value "y" gives
                     // "A: OldValue=[x] NewValue=[y]"; several rows are joined with "; ".
                     return String.Join("; ", DocumentVersionHistoryDetailLstObj.InnerList.ConvertAll<string>(hd =>
                     {
-                        if (DocumentVersionHistoryTypeID == (short)Custom.DocumentVersionHistory.DocumentVersionHistoryTypeEnum.Metadata_changed)
+                        if (DocumentVersionHistoryTypeID == (short)Custom.DocumentVersionHistory.DocumentVersionHistoryTypeEnum.MetaData_Changed)
                         {
                             return hd.Field + ": OldValue=[" + hd.OldValue + "] NewValue=[" + hd.NewValue + "]";
                         }

@@ -4,9 +4,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.ThemiSys.BusinessObjects.Custom;
-using BrivoNor.Global.Util;
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
-using BrivoNor.Global;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Entities

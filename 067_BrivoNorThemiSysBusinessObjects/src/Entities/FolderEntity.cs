@@ -6,8 +6,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
-using BrivoNor.Businessobjects.Searching.QueryBuilding;
-using BrivoNor.Businessobjects.Enumerations;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Enums;

@@ -9,9 +9,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.SQL;
-using BrivoNor.Datenbank.Util.Base;
-using BrivoNor.Businessobjects.Finder.Operations;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
 
 

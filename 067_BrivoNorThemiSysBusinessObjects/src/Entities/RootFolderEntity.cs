@@ -8,8 +8,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
-using BrivoNor.Businessobjects.Searching.QueryBuilding;
-using BrivoNor.Businessobjects.Enumerations;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Interfaces;

@@ -2,7 +2,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.MetaData;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Info
 {

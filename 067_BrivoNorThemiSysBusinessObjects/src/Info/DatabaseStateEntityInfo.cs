@@ -1,7 +1,6 @@
 using System;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Meta.WhereCondition;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Info
 {

@@ -1,8 +1,6 @@
 using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.Interfaces.Generics;
-using BrivoNor.Misc;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 

@@ -1,7 +1,6 @@
 using BrivoNor.Businessobjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.Businessobjects.Query;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Info
 {

@@ -202,9 +202,9 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 						bool objectIsDeletedBefore = obj.ObjectIsDeleted;
 						// Rounded to SQL Server datetime precision, because the values restored by
 						// undo come from the saved row and not from the in-memory ticks.
-						DateTime objectCreatedDateTimeBefore = obj.ObjectCreatedDateTime.RoundToSqlServerDate();
+						DateTime objectCreatedDateTimeBefore = DBTools.RoundToSqlServerDate(obj.ObjectCreatedDateTime);
 						Guid objectCreatedUserIDBefore = obj.ObjectCreatedUserID;
-						DateTime objectChangedDateTimeBefore = obj.ObjectChangedDateTime.RoundToSqlServerDate();
+						DateTime objectChangedDateTimeBefore = DBTools.RoundToSqlServerDate(obj.ObjectChangedDateTime);
 						Guid objectChangedUserIDBefore = obj.ObjectChangedUserID;
 						
 						// Set other test object values

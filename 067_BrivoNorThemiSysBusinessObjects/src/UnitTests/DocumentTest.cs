@@ -7,7 +7,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Businessobjects.DataInterfaces;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 {

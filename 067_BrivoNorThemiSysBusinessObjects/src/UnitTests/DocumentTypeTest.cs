@@ -8,7 +8,6 @@ using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.ThemiSys.BusinessObjects.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests

@@ -8,14 +8,8 @@ using BrivoNor.Datenbank.Util;
 using nDatenbank = BrivoNor.Datenbank; 
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Libraries.Dataset;
-using BrivoNor.Libraries.Dataset.Entities;
-using BrivoNor.DynamicFilterSearch.BL.Representation;
-using BrivoNor.Datenbank.DbSchema;
-using BrivoNor.Businessobjects.BOStaticEditor.Util;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
-using BrivoNor.Exceptions;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 {

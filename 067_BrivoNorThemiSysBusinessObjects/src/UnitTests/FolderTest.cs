@@ -5,7 +5,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Query;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
@@ -197,9 +196,9 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 						// The date fields are rounded to SQL Server precision because, after the
 						// Save, the entity is expected to hold the rounded value that UndoChanges
 						// restores.
-						DateTime oldObjectCreatedDateTime = boc.ObjectCreatedDateTime.RoundToSqlServerDate();
+						DateTime oldObjectCreatedDateTime = DBTools.RoundToSqlServerDate(boc.ObjectCreatedDateTime);
 						Guid oldObjectCreatedUserID = boc.ObjectCreatedUserID;
-						DateTime oldObjectChangedDateTime = boc.ObjectChangedDateTime.RoundToSqlServerDate();
+						DateTime oldObjectChangedDateTime = DBTools.RoundToSqlServerDate(boc.ObjectChangedDateTime);
 						Guid oldObjectChangedUserID = boc.ObjectChangedUserID;
 
                         // The alternative fill changes every field except the two key-like IDs,

@@ -21,7 +21,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
                 // The first entry added here becomes Dbenvironments[0], which initDAC copies from
                 // when the index connection string is empty and which the CfgTableDefinitionDAC
                 // default below points at.
-                GlobalDBEnvironment.Instance.Dbenvironments.Add(new DBEnvironment("Data Source=dbserver.example,3495;Initial Catalog=ThemiSysExample;User ID=sa;pwd=<password>;", EConnectionType.conMSSqlServer));
+                GlobalDBEnvironment.Instance.Dbenvironments.Add(new DBEnvironment("Data Source=dbserver.example,3495;Initial Catalog=ThemiSysExample;User ID=sa;pwd=<password>;", EConnectionType.SqlServer));
                 BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.ThemiSysIndexDBEnvironment.DBConnectionString = "Data Source=dbserver.example,3495;Initial Catalog=ThemiSysIndex;User ID=sa;pwd=<password>;";
 
                 BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC.DoInitialisation();

@@ -6,7 +6,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Misc;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using NUnit.Framework;

@@ -9,7 +9,6 @@ using BrivoNor.Businessobjects;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.ThemiSys.BusinessObjects.Tests;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 {

@@ -7,7 +7,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Info;
 using BrivoNor.Businessobjects.TestCore;
-using BrivoNor.Datenbank.Query;
 using System.IO;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;

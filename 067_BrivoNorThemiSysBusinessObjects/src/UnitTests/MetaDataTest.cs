@@ -15,7 +15,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.TestCore;
 
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
-using BrivoNor.ThemiSys.BusinessObjects.Builder;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 
 

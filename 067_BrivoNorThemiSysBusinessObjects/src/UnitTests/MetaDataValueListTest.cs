@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using NUnit.Framework;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Runtime.Serialization;
 using BrivoNor;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;

@@ -203,7 +203,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom {
 				DatabaseEntity dbObj = getDatabaseObj(dbEnvironment);
 				if (dbObj == null) {
 					dbObj = new DatabaseEntity(this._indexDBEnvironment.Database) {Name = dbEnvironment.Name};
-					dbObj.DatabaseStateID = (int) EDatabaseStateEntity.Active;
+					dbObj.DatabaseStateID = (int) BrivoNor.ThemiSys.BusinessObjects.Custom.Enums.DatabaseStateEnum.Active;
 					dbObj.PhysicalPath = "[Unknown]";
 					dbObj.Save();
 				}
@@ -280,7 +280,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom {
 		public long GetDBSize(Guid databaseId) {
 			foreach (var de in _dbEnvironments) {
 				if (de.Value.DatabaseID == databaseId) {
-					if (de.Value.DBEnvironment.ConnectionTyp == EConnectionType.SqlServer2005) {
+					if (de.Value.DBEnvironment.ConnectionTyp == EConnectionType.SqlServer) {
 						string dbSizeInKbForMsSql = "select sum( " +
 												" CASE When a.type <> 1" +
 												" Then a.used_pages" +
@@ -297,7 +297,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom {
 								return reader.GetLong(0);
 							}
 						}
-					} else if (de.Value.DBEnvironment.ConnectionTyp == EConnectionType.SqlServerCE35) {
+					} else if (de.Value.DBEnvironment.ConnectionTyp == EConnectionType.Dynamic) {
 						string cnStr = de.Value.DBEnvironment.Database.Dbenvironment.DBConnectionString;
 						string dbFile;
 						if (cnStr.Contains(";")) {

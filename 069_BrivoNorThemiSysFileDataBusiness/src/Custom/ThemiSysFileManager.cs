@@ -278,6 +278,34 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom
             return foundFileIDs;
         }
 
+        /// <summary>
+        /// Server side of the document search: the content of the search configuration is looked
+        /// up in the full-text data of every data database (as FindFreeText); the other criteria
+        /// are applied by the client on the index database.
+        /// </summary>
+        public List<Guid> SearchDocuments(BrivoNor.ThemiSys.BusinessObjects.Custom.Search.DmsSearchConfiguration dmsSearchConfiguration, out bool foundMore)
+        {
+            foundMore = false;
+            if (string.IsNullOrEmpty(dmsSearchConfiguration.Content))
+            {
+                return new List<Guid>();
+            }
+            return FindFreeText(dmsSearchConfiguration.Content, out foundMore);
+        }
+
+        /// <summary>
+        /// Settings the clients take from the server: the index database and the logging verbosity
+        /// of the document version history.
+        /// </summary>
+        public BrivoNor.ThemiSys.Facade.Custom.ThemiSysSettingsContainer GetThemiSysSettings()
+        {
+            return new BrivoNor.ThemiSys.Facade.Custom.ThemiSysSettingsContainer()
+            {
+                IndexDBConnectionString = GetIndexDBConnectionString(),
+                DocumentVersionHistoryLoggingVerbosity = DocumentVersionHistoryDAC.ActualLoggingVerbosity
+            };
+        }
+
         public List<DocumentVersionEntity> GetUnidexedFileIDs()
         {
             // Limits both the IDs read from each data database and the versions returned for them.
@@ -298,8 +326,8 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom
 
                 List<DocumentVersionEntity> fileVersLst = DocumentVersionDAC.Instance.Find(
                     (new ComplexFinder())
-                    .AddToken(new FinderSQLToken(ELogicType.AND, "DocumentVersionID IN (" + fileVersionIDs + ")"))
-                    .AddSingleField(ELogicType.AND, "DatabaseID", ECompareType.Equal, null)
+                    .AddToken(new FinderSQLToken(ELogicType.And, "DocumentVersionID IN (" + fileVersionIDs + ")"))
+                    .AddSingleField(ELogicType.And, "DatabaseID", ECompareType.Equals, null)
 
 
                     , maxCnt);

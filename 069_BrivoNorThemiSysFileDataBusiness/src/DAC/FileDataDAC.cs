@@ -118,7 +118,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.DAC
                             {
                                 database.ExecuteNonQuery("INSERT INTO " + getDocumentFileTableName(db) + " (DocumentFileID,Data) values (@pk,@bindata)", paras);
                             }
-                            else if (database.Dbenvironment.ConnectionTyp == EConnectionType.SqlCe)
+                            else if (database.Dbenvironment.ConnectionTyp == EConnectionType.Dynamic)
                             {
                                 database.ExecuteNonQuery("INSERT INTO " + getDocumentFileTableName(db) + " (DocumentFileID,Data) values (@pk,@bindata)", paras);
 
@@ -150,7 +150,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.DAC
                                 // of the existing value.
                                 database.ExecuteNonQuery("UPDATE DMS.DocumentFile SET Data .WRITE (@bindata,null,null) where DocumentFileID=@pk", paras);
                             }
-                            else if (database.Dbenvironment.ConnectionTyp == EConnectionType.SqlCe)
+                            else if (database.Dbenvironment.ConnectionTyp == EConnectionType.Dynamic)
                             {
                                 // The offset is the byte count stored before this chunk. Example:
                                 // the second 4 MB chunk starts at 4194304.

@@ -221,8 +221,8 @@ namespace BrivoNor.ThemiSys.LicenceManager.BusinessObjects.Entities
         /// </summary>
         public void SetSaved()
         {
-            _objectState = EObjectState.SAVED;
-            _deleteState = EDeleteState.UNDELETED;
+            _objectState = EObjectState.Saved;
+            _deleteState = EDeleteState.Active;
         }
         #endregion properties
 

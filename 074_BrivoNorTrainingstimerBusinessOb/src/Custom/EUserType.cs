@@ -14,6 +14,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom
         Admin,
         ChiefTrainer,
         Trainer,
-        Athlete
+        Athlete,
+        None
     }
 }

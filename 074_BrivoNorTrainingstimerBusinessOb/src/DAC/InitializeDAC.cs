@@ -164,6 +164,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 
             TrainingModuleCommonDAC.CreateInstanceWithoutInitialization();
             initDAC(TrainingModuleCommonDAC.Instance);
+            // Rows are also written through the derived DACs of the modules, so this cache reloads.
+            TrainingModuleCommonDAC.Instance.ReloadCachedObjects = true;
 
             TrainingModuleDAC.CreateInstanceWithoutInitialization();
             initDAC(TrainingModuleDAC.Instance);
@@ -173,6 +175,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 
             ExerciseParameterDAC.CreateInstanceWithoutInitialization();
             initDAC(ExerciseParameterDAC.Instance);
+            // Rows are also written through the derived DACs of the modules, so this cache reloads.
+            ExerciseParameterDAC.Instance.ReloadCachedObjects = true;
 
             CfgUserTrainingModuleDAC.CreateInstanceWithoutInitialization();
             initDAC(CfgUserTrainingModuleDAC.Instance);

@@ -9,7 +9,6 @@ using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance;
 
 
 using BrivoNor.Trainingstimer.CooMobBalBusinessObjects;
-using BrivoNor.Trainingstimer.CooMobBalBusinessObjects.DAO;
 using BrivoNor.Trainingstimer.CooMobBalBusinessObjects.DAC;
 using BrivoNor.Trainingstimer.CooMobBalBusinessObjects.Entities;
 
@@ -206,7 +205,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal
             _objectCreatedUserID = obj.ObjectCreatedUserID;
             _objectChangedDateTime = obj.ObjectChangedDateTime;
             _objectChangedUserID = obj.ObjectChangedUserID;
-            _description = obj.Description;
 
 
             // The linked execution is converted only on request and only if the entity has one
@@ -308,8 +306,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal
             obj.ObjectChangedDateTime = _objectChangedDateTime;
             bret = bret || !objectsEqual(obj.ObjectChangedUserID, _objectChangedUserID);
             obj.ObjectChangedUserID = _objectChangedUserID;
-            bret = bret || !objectsEqual(obj.Description, _description);
-            obj.Description = _description;
             // True if any field of the entity differed from this object before being overwritten.
             return bret;
 
@@ -561,7 +557,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal
             obj.ObjectCreatedUserID = _objectCreatedUserID;
             obj.ObjectChangedDateTime = _objectChangedDateTime;
             obj.ObjectChangedUserID = _objectChangedUserID;
-            obj.Description = _description;
             return obj;
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DynamicEnums;
 
 using BrivoNor.Datenbank;
 
@@ -240,8 +239,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core
             this._objectCreatedUserID = businessObject.ObjectCreatedUserID;
             this._objectChangedDateTime = businessObject.ObjectChangedDateTime;
             this._objectChangedUserID = businessObject.ObjectChangedUserID;
-            this._executeOnStartUp = businessObject.ExecuteOnStartUp;
-            this._showOnQuickStartBar = businessObject.ShowOnQuickStartBar;
 
         }
 
@@ -283,10 +280,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core
             businessObjectInternal.ObjectChangedDateTime = this.ObjectChangedDateTime;
             anythingDifferent = anythingDifferent || ! objectsEqual(businessObjectInternal.ObjectChangedUserID, this.ObjectChangedUserID);
             businessObjectInternal.ObjectChangedUserID = this.ObjectChangedUserID;
-            anythingDifferent = anythingDifferent || ! objectsEqual(businessObjectInternal.ExecuteOnStartUp, this.ExecuteOnStartUp);
-            businessObjectInternal.ExecuteOnStartUp = this.ExecuteOnStartUp;
-            anythingDifferent = anythingDifferent || ! objectsEqual(businessObjectInternal.ShowOnQuickStartBar, this.ShowOnQuickStartBar);
-            businessObjectInternal.ShowOnQuickStartBar = this.ShowOnQuickStartBar;
 
             return anythingDifferent;
         }
@@ -449,8 +442,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core
             businessObject.ObjectCreatedUserID = this.ObjectCreatedUserID;
             businessObject.ObjectChangedDateTime = this.ObjectChangedDateTime;
             businessObject.ObjectChangedUserID = this.ObjectChangedUserID;
-            businessObject.ExecuteOnStartUp = this.ExecuteOnStartUp;
-            businessObject.ShowOnQuickStartBar = this.ShowOnQuickStartBar;
             return businessObject;
         }
 

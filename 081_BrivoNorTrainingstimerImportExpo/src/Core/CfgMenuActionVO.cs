@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DynamicEnums;
 
 using BrivoNor.Datenbank;
 

@@ -3,11 +3,9 @@ using System.Linq;
 using System.Runtime.Serialization;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using BrivoNor.BelmeVioCore.BusinessObjects.DTO;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.BusinessObjects.Entities.DM;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core {
 	/// <summary>

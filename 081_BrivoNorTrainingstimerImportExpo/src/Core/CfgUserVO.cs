@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 
 
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbank.Sql;
 using BrivoNor.Datenbank.Exceptions;
 
 using BrivoNor.Businessobjects;
@@ -13,11 +12,8 @@ using BrivoNor.Businessobjects.Exceptions;
 
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Search;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Support;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core

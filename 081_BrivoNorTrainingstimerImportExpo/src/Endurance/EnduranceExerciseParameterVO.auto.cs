@@ -413,7 +413,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			this._objectCreatedUserID = unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID;
 			this._objectChangedDateTime = unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime;
 			this._objectChangedUserID = unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID;
-			this._description = unw_temp_exerciseParameterEntity_cast.Description;
 		}
 		/// <summary>
 		/// Aktualisiert die Werte des mitgegebenen Objektes vom Typ 
@@ -490,8 +489,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime = this._objectChangedDateTime;
 			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID, this._objectChangedUserID));
 			unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID = this._objectChangedUserID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Description, this._description));
-			unw_temp_exerciseParameterEntity_cast.Description = this._description;
 			return anyValueChanged;
 		}
 		/// <summary>
@@ -720,7 +717,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			unw_temp_toReturn_7.ObjectCreatedUserID = this._objectCreatedUserID;
 			unw_temp_toReturn_7.ObjectChangedDateTime = this._objectChangedDateTime;
 			unw_temp_toReturn_7.ObjectChangedUserID = this._objectChangedUserID;
-			unw_temp_toReturn_7.Description = this._description;
 			return unw_temp_toReturn_7;
 		}
 		/// <summary>

@@ -5,14 +5,10 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Game
     using System.Runtime.Serialization;
     using BrivoNor.Businessobjects;
     using BrivoNor.Datenbank;
-    using BrivoNor.Trainingstimer.BusinessObjects.Entities.Common;
-    using BrivoNor.Trainingstimer.BusinessObjects.General;
     using BrivoNor.Trainingstimer.GameBusinessObjects.DAC;
     using BrivoNor.Trainingstimer.GameBusinessObjects.Entities;
     using BrivoNor.Trainingstimer.ImportExport;
     using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance;
-    using BrivoNor.Trainingstimer.ImportExport.ValueObjects.General;
-    using BrivoNor.Trainingstimer.ImportExport.ValueObjects.TrainingModuleCommons;
     
     /// <summary>
     /// IsReference makes the serializer write a shared instance once and refer back to it, so
@@ -133,7 +129,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Game
             this._objectCreatedUserID = castedObj.ObjectCreatedUserID;
             this._objectChangedDateTime = castedObj.ObjectChangedDateTime;
             this._objectChangedUserID = castedObj.ObjectChangedUserID;
-            this._description = castedObj.Description;
         }
         
         /// <summary>
@@ -340,12 +335,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Game
 
             castedObj.ObjectChangedUserID = this._objectChangedUserID;
 
-            if (!AbstractVO.objectsEqual(castedObj.Description, this._description))
-            {
-                hasChanges = true;
-            }
 
-            castedObj.Description = this._description;
 
             return hasChanges;
         }
@@ -568,7 +558,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Game
             res.ObjectCreatedUserID = this._objectCreatedUserID;
             res.ObjectChangedDateTime = this._objectChangedDateTime;
             res.ObjectChangedUserID = this._objectChangedUserID;
-            res.Description = this._description;
 
             return res;
         }

@@ -7,7 +7,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 
 using BrivoNor.Trainingstimer.MuscularEndBusinessObjects;
-using BrivoNor.Trainingstimer.MuscularEndBusinessObjects.HelperClasses;
 using BrivoNor.Trainingstimer.MuscularEndBusinessObjects.DAC;
 using BrivoNor.Trainingstimer.MuscularEndBusinessObjects.Entities;
 
@@ -180,7 +179,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEnd {
                 _objectCreatedUserID = exerciseParameterEty.ObjectCreatedUserID;
                 _objectChangedDateTime = exerciseParameterEty.ObjectChangedDateTime;
                 _objectChangedUserID = exerciseParameterEty.ObjectChangedUserID;
-                _description = exerciseParameterEty.Description;
             }
 
             /// <summary>
@@ -265,8 +263,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEnd {
                 exerciseParameterEty.ObjectChangedDateTime = _objectChangedDateTime;
                 result |= !objectsEqual(exerciseParameterEty.ObjectChangedUserID, _objectChangedUserID);
                 exerciseParameterEty.ObjectChangedUserID = _objectChangedUserID;
-                result |= !objectsEqual(exerciseParameterEty.Description, _description);
-                exerciseParameterEty.Description = _description;
 			    return result;
 		    }
 
@@ -543,7 +539,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEnd {
                 exerciseParameterEty.ObjectCreatedUserID = _objectCreatedUserID;
                 exerciseParameterEty.ObjectChangedDateTime = _objectChangedDateTime;
                 exerciseParameterEty.ObjectChangedUserID = _objectChangedUserID;
-                exerciseParameterEty.Description = _description;
                 return exerciseParameterEty;
             }
 

@@ -172,7 +172,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Power
 			this._objectCreatedUserID = entity.ObjectCreatedUserID;
 			this._objectChangedDateTime = entity.ObjectChangedDateTime;
 			this._objectChangedUserID = entity.ObjectChangedUserID;
-			this._description = entity.Description;
 		}
 
 		/// <summary>
@@ -209,7 +208,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Power
 			changed = changed || !AbstractVO.objectsEqual(entity.ObjectCreatedUserID, _objectCreatedUserID); entity.ObjectCreatedUserID = _objectCreatedUserID;
 			changed = changed || !AbstractVO.objectsEqual(entity.ObjectChangedDateTime, _objectChangedDateTime); entity.ObjectChangedDateTime = _objectChangedDateTime;
 			changed = changed || !AbstractVO.objectsEqual(entity.ObjectChangedUserID, _objectChangedUserID); entity.ObjectChangedUserID = _objectChangedUserID;
-			changed = changed || !AbstractVO.objectsEqual(entity.Description, _description); entity.Description = _description;
 			// True when the base reported a change or any field differed before it was
 			// overwritten; false only when all values already matched.
 			return changed;
@@ -408,7 +406,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Power
 			exerciseParameterEntity.ObjectCreatedUserID = this._objectCreatedUserID;
 			exerciseParameterEntity.ObjectChangedDateTime = this._objectChangedDateTime;
 			exerciseParameterEntity.ObjectChangedUserID = this._objectChangedUserID;
-			exerciseParameterEntity.Description = this._description;
 			return exerciseParameterEntity;
 		}
 

@@ -8,7 +8,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.SkiJumping {
 	
 	using BrivoNor;
 	using BrivoNor.Businessobjects;
-	using BrivoNor.BelmeVioCore.ValueObjects;
 	using System.Runtime.Serialization;
 	
 	using Trainingstimer;
@@ -216,7 +215,6 @@ this._objectCreatedDateTime = instanceObj.ObjectCreatedDateTime;
 this._objectCreatedUserID = instanceObj.ObjectCreatedUserID;
 this._objectChangedDateTime = instanceObj.ObjectChangedDateTime;
 this._objectChangedUserID = instanceObj.ObjectChangedUserID;
-this._description = instanceObj.Description;
 			if (includeDependingObjects) {
 				if (instanceObj.JumpObj != null) {
 				
@@ -277,7 +275,6 @@ isUpdated |= !AbstractVO.objectsEqual(instanceObj.ObjectCreatedDateTime, this._o
 isUpdated |= !AbstractVO.objectsEqual(instanceObj.ObjectCreatedUserID, this._objectCreatedUserID); instanceObj.ObjectCreatedUserID = this._objectCreatedUserID;
 isUpdated |= !AbstractVO.objectsEqual(instanceObj.ObjectChangedDateTime, this._objectChangedDateTime); instanceObj.ObjectChangedDateTime = this._objectChangedDateTime;
 isUpdated |= !AbstractVO.objectsEqual(instanceObj.ObjectChangedUserID, this._objectChangedUserID); instanceObj.ObjectChangedUserID = this._objectChangedUserID;
-isUpdated |= !AbstractVO.objectsEqual(instanceObj.Description, this._description); instanceObj.Description = this._description;
 			return isUpdated;
 		}
 		
@@ -541,7 +538,6 @@ businessObject.ObjectCreatedDateTime = this._objectCreatedDateTime; // DateTime
 businessObject.ObjectCreatedUserID = this._objectCreatedUserID; // Guid
 businessObject.ObjectChangedDateTime = this._objectChangedDateTime; // DateTime
 businessObject.ObjectChangedUserID = this._objectChangedUserID; // Guid
-businessObject.Description = this._description; // String
 			return businessObject;
 		}
 		#endregion Methods

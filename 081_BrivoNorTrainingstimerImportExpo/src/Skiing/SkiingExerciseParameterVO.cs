@@ -328,7 +328,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
     this._objectCreatedUserID = businessObject.ObjectCreatedUserID;
     this._objectChangedDateTime = businessObject.ObjectChangedDateTime;
     this._objectChangedUserID = businessObject.ObjectChangedUserID;
-    this._description = businessObject.Description;
 
     // The linked lookup objects are exported only on request. Without the flag, only their ID
     // fields travel, taken from the copies above.
@@ -475,7 +474,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
       changes = changes || !AbstractVO.objectsEqual(businessObjectObj.ObjectCreatedUserID, this._objectCreatedUserID); businessObjectObj.ObjectCreatedUserID = this._objectCreatedUserID;
       changes = changes || !AbstractVO.objectsEqual(businessObjectObj.ObjectChangedDateTime, this._objectChangedDateTime); businessObjectObj.ObjectChangedDateTime = this._objectChangedDateTime;
       changes = changes || !AbstractVO.objectsEqual(businessObjectObj.ObjectChangedUserID, this._objectChangedUserID); businessObjectObj.ObjectChangedUserID = this._objectChangedUserID;
-      changes = changes || !AbstractVO.objectsEqual(businessObjectObj.Description, this._description); businessObjectObj.Description = this._description;
 
       // True means at least one compared value differed in this class or in the base. False means
       // every value already matched, although each was still reassigned.
@@ -830,7 +828,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
       businessObject.ObjectCreatedUserID = this._objectCreatedUserID;
       businessObject.ObjectChangedDateTime = this._objectChangedDateTime;
       businessObject.ObjectChangedUserID = this._objectChangedUserID;
-      businessObject.Description = this._description;
 
       /* Do not export/import depending objects more than one way to avoid recursion. */
 

@@ -5,10 +5,8 @@ using System.Runtime.Serialization;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects;
-using BrivoNor.Trainingstimer.SkiingBusinessObjects.BOL;
 using BrivoNor.Trainingstimer.SkiingBusinessObjects.DAC;
 using BrivoNor.Trainingstimer.SkiingBusinessObjects.Entities;
-using BrivoNor.Trainingstimer.SkiingBusinessObjects.Util;
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
 {
 	/// <summary>

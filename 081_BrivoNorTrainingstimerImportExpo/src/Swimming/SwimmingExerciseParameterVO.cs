@@ -153,7 +153,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming
             this._objectCreatedUserID = businessObject.ObjectCreatedUserID;
             this._objectChangedDateTime = businessObject.ObjectChangedDateTime;
             this._objectChangedUserID = businessObject.ObjectChangedUserID;
-            this._description = businessObject.Description;
 
         }
 
@@ -176,7 +175,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming
             somethingWasUpdated |= !objectsEqual(swimmingExerciseParameter.ExerciseParameterID, this._exerciseParameterID);
             swimmingExerciseParameter.ExerciseParameterID = this._exerciseParameterID;
             somethingWasUpdated |= !objectsEqual(swimmingExerciseParameter.Pause, this._pause);
-            swimmingExerciseParameter.Pause = this._pause;
+            swimmingExerciseParameter.Pause = this._pause ?? 0;
             somethingWasUpdated |= !objectsEqual(swimmingExerciseParameter.ExerciseParameterID, this._exerciseParameterID);
             swimmingExerciseParameter.ExerciseParameterID = this._exerciseParameterID;
             somethingWasUpdated |= !objectsEqual(swimmingExerciseParameter.HeartRateMin, this._heartRateMin);
@@ -229,8 +228,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming
             swimmingExerciseParameter.ObjectChangedDateTime = this._objectChangedDateTime;
             somethingWasUpdated |= !objectsEqual(swimmingExerciseParameter.ObjectChangedUserID, this._objectChangedUserID);
             swimmingExerciseParameter.ObjectChangedUserID = this._objectChangedUserID;
-            somethingWasUpdated |= !objectsEqual(swimmingExerciseParameter.Description, this._description);
-            swimmingExerciseParameter.Description = this._description;
 
             return somethingWasUpdated;
         }
@@ -441,7 +438,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming
             // below are the only values it receives from this object.
             businessObject.UndoChanges();
             businessObject.ExerciseParameterID = this._exerciseParameterID;
-            businessObject.Pause = this._pause;
+            businessObject.Pause = this._pause ?? 0;
             businessObject.ExerciseParameterID = this._exerciseParameterID;
             businessObject.HeartRateMin = this._heartRateMin;
             businessObject.HeartRateMax = this._heartRateMax;
@@ -468,7 +465,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swimming
             businessObject.ObjectCreatedUserID = this._objectCreatedUserID;
             businessObject.ObjectChangedDateTime = this._objectChangedDateTime;
             businessObject.ObjectChangedUserID = this._objectChangedUserID;
-            businessObject.Description = this._description;
 
             return businessObject;
         }

@@ -2,26 +2,14 @@ using System;
 using System.Runtime.Serialization;
 using System.Drawing.Imaging;
 using BrivoNor;
-using BrivoNor.DataAccessLayer;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
-using BrivoNor.Trainingstimer.BusinessObjects.Filters.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.BusinessObjects.SearchObjects;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Bal;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Cmb;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Com;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Gms;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Job;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Spd;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Sprn;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swm;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Vlb;
 using BrivoNor.Trainingstimer.ImportExport;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt

@@ -4,30 +4,18 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using BrivoNor;
-using BrivoNor.DataAccessLayer;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
-using BrivoNor.Trainingstimer.BusinessObjects.Filters.Base;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.BusinessObjects.SearchObjects;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Gms;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Job;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Org;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Sprn;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Swm;
 using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt;
 using BrivoNor.BelmeVioCore;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.BusinessObjects.Filters.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.SearchObjects;
-using BrivoNor.BelmeVioCore.ImportExport;
-using BrivoNor.BelmeVioCore.ImportExport.ValueObjects;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 {
@@ -170,8 +158,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			CalendarResourceEntity entity = (CalendarResourceEntity)abstractBusinessObjectObj;
 			_calendarResourceID = entity.CalendarResourceID;
 			_resourceTypeID = entity.ResourceTypeID;
-			_lastUsedDateTime = entity.LastUsedDateTime;
-			_favorizedDateTime = entity.FavorizedDateTime;
 			_cfgMenuActionID = entity.CfgMenuActionID;
 			_actionName = entity.ActionName;
 			_parameter = entity.Parameter;
@@ -201,10 +187,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			entity.CalendarResourceID = _calendarResourceID;
 			hasChanged = hasChanged || !AbstractVO.objectsEqual(entity.ResourceTypeID, _resourceTypeID);
 			entity.ResourceTypeID = _resourceTypeID;
-			hasChanged = hasChanged || !AbstractVO.objectsEqual(entity.LastUsedDateTime, _lastUsedDateTime);
-			entity.LastUsedDateTime = _lastUsedDateTime;
-			hasChanged = hasChanged || !AbstractVO.objectsEqual(entity.FavorizedDateTime, _favorizedDateTime);
-			entity.FavorizedDateTime = _favorizedDateTime;
 			hasChanged = hasChanged || !AbstractVO.objectsEqual(entity.CfgMenuActionID, _cfgMenuActionID);
 			entity.CfgMenuActionID = _cfgMenuActionID;
 			hasChanged = hasChanged || !AbstractVO.objectsEqual(entity.ActionName, _actionName);
@@ -298,8 +280,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 
 			obj.CalendarResourceID = _calendarResourceID;
 			obj.ResourceTypeID = _resourceTypeID;
-			obj.LastUsedDateTime = _lastUsedDateTime;
-			obj.FavorizedDateTime = _favorizedDateTime;
 			obj.CfgMenuActionID = _cfgMenuActionID;
 			obj.ActionName = _actionName;
 			obj.Parameter = _parameter;

@@ -4,7 +4,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
    using BrivoNor;
    using BrivoNor.Datenbank;
    using BrivoNor.Businessobjects;
-   using BrivoNor.Setup;
    using System.Runtime.Serialization;
    using BrivoNor.Trainingstimer.BusinessObjects.Entities;
    using BrivoNor.Trainingstimer.BusinessObjects.DAC;

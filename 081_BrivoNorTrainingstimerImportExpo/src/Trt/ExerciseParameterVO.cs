@@ -571,7 +571,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			_objectCreatedUserID = businessObject.ObjectCreatedUserID;
 			_objectChangedDateTime = businessObject.ObjectChangedDateTime;
 			_objectChangedUserID = businessObject.ObjectChangedUserID;
-			_description = businessObject.Description;
 			// includeDependingObjects is passed on to every linked copy. A single true therefore
 			// pulls in the whole reachable graph.
 			if(includeDependingObjects)
@@ -744,8 +743,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			businessObjectTemp.ObjectChangedDateTime = this._objectChangedDateTime;
 			updated = updated || !AbstractVO.objectsEqual(businessObjectTemp.ObjectChangedUserID, this._objectChangedUserID);
 			businessObjectTemp.ObjectChangedUserID = this._objectChangedUserID;
-			updated = updated || !AbstractVO.objectsEqual(businessObjectTemp.Description, this._description);
-			businessObjectTemp.Description = this._description;
 			return updated;
 		}
 
@@ -1007,7 +1004,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			businessObject.ObjectCreatedUserID = this._objectCreatedUserID;
 			businessObject.ObjectChangedDateTime = this._objectChangedDateTime;
 			businessObject.ObjectChangedUserID = this._objectChangedUserID;
-			businessObject.Description = this._description;
 			return businessObject;
 		}				
 	

@@ -2,13 +2,12 @@ using System;
 using System.Runtime.Serialization;
 
 
-using BrivoNor.ImportExport;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using Trt = BrivoNor.Trainingstimer.BusinessObjects;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 {
+	using Trt = BrivoNor.Trainingstimer.BusinessObjects;
 	/// <summary>
 	/// IsReference makes DataContractSerializer keep object identity, so a PersonVO reached from
 	/// several records is written once and shared again after reading.

@@ -4,13 +4,12 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 
-using BrivoNor.ImportExport;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
-using Trt = BrivoNor.Trainingstimer.BusinessObjects;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 {
+	using Trt = BrivoNor.Trainingstimer.BusinessObjects;
 	/// <summary>
 	/// IsReference keeps object identity during serialization, so PersonVO instances shared with
 	/// other VOs are not duplicated in the output.

@@ -249,7 +249,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 		/// <param name="exportConfiguration">Export configuration.</param>
 		/// <param name="abstractBusinessObjectObj">Object to copy from.</param>
 		/// <param name="includeDependingObjects">Copy relations (only exportable ones), too?</param>
-        public override void CopyFrom(ImportExport.ExportConfiguration exportConfiguration, Businessobjects.AbstractBusinessObject abstractBusinessObjectObj, bool includeDependingObjects = false)
+        public override void CopyFrom(ImportExport.ValueObjects.ExportConfiguration exportConfiguration, Businessobjects.AbstractBusinessObject abstractBusinessObjectObj, bool includeDependingObjects = false)
 		{
             base.CopyFrom(exportConfiguration, abstractBusinessObjectObj, includeDependingObjects);
             // The cast throws InvalidCastException unless the source is a PersonSubGroupEntity,
@@ -428,7 +428,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 		/// <param name="importConfigurationObj">Configuration parameter.</param>
 		/// <param name="wasImported">Was the object imported or used from preload?</param>
 		/// <returns>Imported business object.</returns>
-        public override Businessobjects.AbstractBusinessObject Import(Datenbank.Database dbSession, ImportExport.ImportConfiguration importConfigurationObj, out bool wasImported)
+        public override Businessobjects.AbstractBusinessObject Import(Datenbank.Database dbSession, ImportExport.ValueObjects.ImportConfiguration importConfigurationObj, out bool wasImported)
 		{
 			// Without ImportDependingObjects, PersonID and SubGroupID are used exactly as they
 			// were stored in this value object.

@@ -402,15 +402,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			
 			_objectChangedUserID = source.ObjectChangedUserID; 
 			
-			_subGroupID = source.SubGroupID; 
 			
 			_calendarResourceID = source.CalendarResourceID; 
 			
 			_resourceTypeID = source.ResourceTypeID; 
 			
-			_lastUsedDateTime = source.LastUsedDateTime; 
 			
-			_favorizedDateTime = source.FavorizedDateTime; 
 			
 			_cfgMenuActionID = source.CfgMenuActionID; 
 			
@@ -495,23 +492,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					PlaceObj = (PlaceVO)PlaceObjVO;
 				}
 				
-				if (source.SubGroupObj != null)
-				{
-					Type genericTypeForIndex = typeof(SubGroupVO);
-					
-					AbstractVO SubGroupObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.PrimaryKey);
-					
-					if (SubGroupObjVO == null) 
-					{
-						SubGroupObjVO = new SubGroupVO();
-
-						SubGroupObjVO.CopyFrom(exportConfiguration, source.SubGroupObj, includeDependingObjects);
-						
-						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.PrimaryKey, SubGroupObjVO);
-					}
-					
-					SubGroupObj = (SubGroupVO)SubGroupObjVO;
-				}
 			}
 		}
 		
@@ -587,8 +567,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			isUpdated |= !AbstractVO.objectsEqual(source.ObjectChangedUserID, _objectChangedUserID);
 			source.ObjectChangedUserID = _objectChangedUserID; 
 			
-			isUpdated |= !AbstractVO.objectsEqual(source.SubGroupID, _subGroupID);
-			source.SubGroupID = _subGroupID; 
 			
 			isUpdated |= !AbstractVO.objectsEqual(source.CalendarResourceID, _calendarResourceID);
 			source.CalendarResourceID = _calendarResourceID; 
@@ -596,11 +574,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			isUpdated |= !AbstractVO.objectsEqual(source.ResourceTypeID, _resourceTypeID);
 			source.ResourceTypeID = _resourceTypeID; 
 			
-			isUpdated |= !AbstractVO.objectsEqual(source.LastUsedDateTime, _lastUsedDateTime);
-			source.LastUsedDateTime = _lastUsedDateTime; 
 			
-			isUpdated |= !AbstractVO.objectsEqual(source.FavorizedDateTime, _favorizedDateTime);
-			source.FavorizedDateTime = _favorizedDateTime; 
 			
 			isUpdated |= !AbstractVO.objectsEqual(source.CfgMenuActionID, _cfgMenuActionID);
 			source.CfgMenuActionID = _cfgMenuActionID; 
@@ -824,15 +798,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			
 			source.ObjectChangedUserID = this.ObjectChangedUserID; 
 			
-			source.SubGroupID = this.SubGroupID; 
 			
 			source.CalendarResourceID = this.CalendarResourceID; 
 			
 			source.ResourceTypeID = this.ResourceTypeID; 
 			
-			source.LastUsedDateTime = this.LastUsedDateTime; 
 			
-			source.FavorizedDateTime = this.FavorizedDateTime; 
 			
 			source.CfgMenuActionID = this.CfgMenuActionID; 
 			

@@ -204,8 +204,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			//parent elements
             this._calendarResourceID = SubGroupEntityObj.CalendarResourceID;
             this._resourceTypeID = SubGroupEntityObj.ResourceTypeID;
-            this._lastUsedDateTime = SubGroupEntityObj.LastUsedDateTime;
-            this._favorizedDateTime = SubGroupEntityObj.FavorizedDateTime;
             this._cfgMenuActionID = SubGroupEntityObj.CfgMenuActionID;
             this._actionName = SubGroupEntityObj.ActionName;
             this._parameter = SubGroupEntityObj.Parameter;
@@ -283,10 +281,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			SubGroupEntityObj.CalendarResourceID = this._calendarResourceID;
 			dataChanged |= !objectsEqual(SubGroupEntityObj.ResourceTypeID, this._resourceTypeID);
 			SubGroupEntityObj.ResourceTypeID = this._resourceTypeID;
-			dataChanged |= !objectsEqual(SubGroupEntityObj.LastUsedDateTime, this._lastUsedDateTime);
-			SubGroupEntityObj.LastUsedDateTime = this._lastUsedDateTime;
-			dataChanged |= !objectsEqual(SubGroupEntityObj.FavorizedDateTime, this._favorizedDateTime);
-			SubGroupEntityObj.FavorizedDateTime = this._favorizedDateTime;
 
 			//update only if changed
 			dataChanged |= !objectsEqual(SubGroupEntityObj.CfgMenuActionID, this._cfgMenuActionID);
@@ -450,8 +444,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			SubGroupEntityObj.Name = this._name;
 			SubGroupEntityObj.CalendarResourceID = this._calendarResourceID;
 			SubGroupEntityObj.ResourceTypeID = this._resourceTypeID;
-			SubGroupEntityObj.LastUsedDateTime = this._lastUsedDateTime;
-			SubGroupEntityObj.FavorizedDateTime = this._favorizedDateTime;
 			SubGroupEntityObj.CfgMenuActionID = this._cfgMenuActionID;
 			SubGroupEntityObj.ActionName = this._actionName;
 			SubGroupEntityObj.Parameter = this._parameter;

@@ -4,18 +4,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
-using BrivoNor.Trainingstimer.BusinessObjects.Filter;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.GameModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.EnduranceModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEndModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.PowerModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.SkiingModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.SkijumpingModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.SwimmingModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBalModule;
-using BrivoNor.Trainingstimer.ImportExport.ValueObjects.PlusCard;
 
 namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 {

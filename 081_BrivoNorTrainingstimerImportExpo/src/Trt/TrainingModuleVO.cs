@@ -255,7 +255,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			_name = entityObj.Name;
 			// The picture array is taken by reference from the entity.
 			_picture = entityObj.Picture;
-			_isTemplate = entityObj.IsTemplate;
+			_isTemplate = true; // the TrainingModule table holds the templates only (no IsTemplate column)
 
 			// base class
 			_trainingModuleCommonID = entityObj.TrainingModuleCommonID;
@@ -326,8 +326,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			// objectsEqual.
 			changed |= !objectsEqual(entityObj.Picture, _picture);
 			entityObj.Picture = _picture;
-			changed |= !objectsEqual(entityObj.IsTemplate, _isTemplate);
-			entityObj.IsTemplate = _isTemplate;
 			// base class
 			changed |= !objectsEqual(entityObj.TrainingModuleCommonID, _trainingModuleCommonID);
 			entityObj.TrainingModuleCommonID = _trainingModuleCommonID;
@@ -551,7 +549,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			entityObj.Name = _name;
 			// The picture array is handed to the entity by reference.
 			entityObj.Picture = _picture;
-			entityObj.IsTemplate = _isTemplate;
 
 			// base class TrainingModuleCommon
 			entityObj.TrainingModuleCommonID = _trainingModuleCommonID;

@@ -143,10 +143,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			_valueTo = entityObj.ValueTo;
 			_name = entityObj.Name;
 			_color = entityObj.Color;
-			_titleDE = entityObj.TitleDE;
-			_titleIT = entityObj.TitleIT;
-			_titleEN = entityObj.TitleEN;
-			_titleFR = entityObj.TitleFR;
 		}
 
 		/// <summary>
@@ -169,14 +165,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			entityObj.Name = _name;
 			hasChanged |= !objectsEqual(entityObj.Color, _color);
 			entityObj.Color = _color;
-			hasChanged |= !objectsEqual(entityObj.TitleDE, _titleDE);
-			entityObj.TitleDE = _titleDE;
-			hasChanged |= !objectsEqual(entityObj.TitleIT, _titleIT);
-			entityObj.TitleIT = _titleIT;
-			hasChanged |= !objectsEqual(entityObj.TitleEN, _titleEN);
-			entityObj.TitleEN = _titleEN;
-			hasChanged |= !objectsEqual(entityObj.TitleFR, _titleFR);
-			entityObj.TitleFR = _titleFR;
 			
 			return hasChanged;
 		}
@@ -276,10 +264,6 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			entityObj.ValueTo = _valueTo;
 			entityObj.Name = _name;
 			entityObj.Color = _color;
-			entityObj.TitleDE = _titleDE;
-			entityObj.TitleIT = _titleIT;
-			entityObj.TitleEN = _titleEN;
-			entityObj.TitleFR = _titleFR;
 			return entityObj;
 		}
 

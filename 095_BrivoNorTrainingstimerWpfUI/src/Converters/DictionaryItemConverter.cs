@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Data;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Custom.Constants;
 using BrivoNor.Core.Localization;
 
 namespace BrivoNor.Trainingstimer.WpfUI.Converters

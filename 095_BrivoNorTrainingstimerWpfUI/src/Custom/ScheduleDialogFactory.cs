@@ -1,5 +1,4 @@
 using Infragistics.Controls.Schedules;
-using Infragistics.Controls.Schedules.Primitives;
 using System.Windows;
 
 namespace BrivoNor.Trainingstimer.WpfUI.Custom

@@ -1,7 +1,6 @@
 using BrivoNor.Core;
 using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.Trainingstimer.WpfUI.Controls;
-using BrivoNor.Trainingstimer.WpfUI.Settings;
 using System.Resources;
 using System.Windows;
 using System.Windows.Controls;

@@ -297,7 +297,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         this.isDatabaseFieldCheckBox.AutoSize = true;
         this.isDatabaseFieldCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomLeft;
-        this.isDatabaseFieldCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgFieldDefinitionEntityBindingSource, "IsDatabaseField", true));
+        this.isDatabaseFieldCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgFieldDefinitionEntityBindingSource, "IsDatabaseField", true));
         this.isDatabaseFieldCheckBox.Location = new System.Drawing.Point(11, 124);
         this.lockProvider.SetLockType(this.isDatabaseFieldCheckBox, BrivoNor.UIFramework.LockType.Default);
         this.isDatabaseFieldCheckBox.Name = "isDatabaseFieldCheckBox";
@@ -310,7 +310,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Base
         // 
         this.isUserVisibleCheckBox.AutoSize = true;
         this.isUserVisibleCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomLeft;
-        this.isUserVisibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgFieldDefinitionEntityBindingSource, "IsUserVisible", true));
+        this.isUserVisibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgFieldDefinitionEntityBindingSource, "IsUserVisible", true));
         this.isUserVisibleCheckBox.Location = new System.Drawing.Point(138, 124);
         this.lockProvider.SetLockType(this.isUserVisibleCheckBox, BrivoNor.UIFramework.LockType.Default);
         this.isUserVisibleCheckBox.Name = "isUserVisibleCheckBox";

@@ -345,7 +345,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // visibleCheckBox
             // 
             this.visibleCheckBox.AutoSize = true;
-            this.visibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "Visible", true));
+            this.visibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFBandLayoutStorageColumnEntityBindingSource, "Visible", true));
             this.visibleCheckBox.Location = new System.Drawing.Point(14, 140);
             this.lockProvider.SetLockType(this.visibleCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.visibleCheckBox.Name = "visibleCheckBox";
@@ -415,7 +415,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // readOnlyCheckBox
             // 
             this.readOnlyCheckBox.AutoSize = true;
-            this.readOnlyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "ReadOnly", true));
+            this.readOnlyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFBandLayoutStorageColumnEntityBindingSource, "ReadOnly", true));
             this.readOnlyCheckBox.Location = new System.Drawing.Point(95, 140);
             this.lockProvider.SetLockType(this.readOnlyCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.readOnlyCheckBox.Name = "readOnlyCheckBox";
@@ -438,7 +438,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // checkBox1
             // 
             this.checkBox1.AutoSize = true;
-            this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "AllowGroupBy", true));
+            this.checkBox1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFBandLayoutStorageColumnEntityBindingSource, "AllowGroupBy", true));
             this.checkBox1.Location = new System.Drawing.Point(14, 162);
             this.lockProvider.SetLockType(this.checkBox1, BrivoNor.UIFramework.LockType.Default);
             this.checkBox1.Name = "checkBox1";
@@ -449,7 +449,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // checkBox2
             // 
             this.checkBox2.AutoSize = true;
-            this.checkBox2.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageColumnEntityBindingSource, "AllowRowFiltering", true));
+            this.checkBox2.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFBandLayoutStorageColumnEntityBindingSource, "AllowRowFiltering", true));
             this.checkBox2.Location = new System.Drawing.Point(161, 162);
             this.lockProvider.SetLockType(this.checkBox2, BrivoNor.UIFramework.LockType.Default);
             this.checkBox2.Name = "checkBox2";

@@ -283,7 +283,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
       // visibleCheckBox
       // 
       visibleCheckBox.AutoSize = true;
-      visibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFBandLayoutStorageEntityBindingSource, "Visible", true));
+      visibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFBandLayoutStorageEntityBindingSource, "Visible", true));
       visibleCheckBox.Location = new System.Drawing.Point(18, 19);
       this.lockProvider.SetLockType(visibleCheckBox, BrivoNor.UIFramework.LockType.Default);
       visibleCheckBox.Name = "visibleCheckBox";

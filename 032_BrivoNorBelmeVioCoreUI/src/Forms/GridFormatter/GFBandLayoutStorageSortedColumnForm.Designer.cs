@@ -178,7 +178,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // descendingCheckBox
             // 
             this.descendingCheckBox.AutoSize = true;
-            this.descendingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "Descending", true));
+            this.descendingCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "Descending", true));
             this.descendingCheckBox.Location = new System.Drawing.Point(19, 80);
             this.lockProvider.SetLockType(this.descendingCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.descendingCheckBox.Name = "descendingCheckBox";
@@ -189,7 +189,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // isGroupedCheckBox
             // 
             this.isGroupedCheckBox.AutoSize = true;
-            this.isGroupedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "IsGrouped", true));
+            this.isGroupedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.gFBandLayoutStorageSortedColumnEntityBindingSource, "IsGrouped", true));
             this.isGroupedCheckBox.Location = new System.Drawing.Point(138, 80);
             this.lockProvider.SetLockType(this.isGroupedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isGroupedCheckBox.Name = "isGroupedCheckBox";

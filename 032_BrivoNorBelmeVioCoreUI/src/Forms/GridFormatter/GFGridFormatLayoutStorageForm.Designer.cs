@@ -259,7 +259,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // autoAdjustToTableWidthCheckBox
             // 
             this.autoAdjustToTableWidthCheckBox.AutoSize = true;
-            this.autoAdjustToTableWidthCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "AutoAdjustToTableWidth", true));
+            this.autoAdjustToTableWidthCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFGridFormatLayoutStorageEntityBindingSource, "AutoAdjustToTableWidth", true));
             this.autoAdjustToTableWidthCheckBox.Location = new System.Drawing.Point(14, 101);
             this.lockProvider.SetLockType(this.autoAdjustToTableWidthCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.autoAdjustToTableWidthCheckBox.Name = "autoAdjustToTableWidthCheckBox";
@@ -270,7 +270,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // allowGroupByCheckBox
             // 
             this.allowGroupByCheckBox.AutoSize = true;
-            this.allowGroupByCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "AllowGroupBy", true));
+            this.allowGroupByCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFGridFormatLayoutStorageEntityBindingSource, "AllowGroupBy", true));
             this.allowGroupByCheckBox.Location = new System.Drawing.Point(14, 78);
             this.lockProvider.SetLockType(this.allowGroupByCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.allowGroupByCheckBox.Name = "allowGroupByCheckBox";
@@ -281,7 +281,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // allowFilteringCheckBox
             // 
             this.allowFilteringCheckBox.AutoSize = true;
-            this.allowFilteringCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "AllowFiltering", true));
+            this.allowFilteringCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFGridFormatLayoutStorageEntityBindingSource, "AllowFiltering", true));
             this.allowFilteringCheckBox.Location = new System.Drawing.Point(154, 78);
             this.lockProvider.SetLockType(this.allowFilteringCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.allowFilteringCheckBox.Name = "allowFilteringCheckBox";
@@ -292,7 +292,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // recordNavigatorVisibleCheckBox
             // 
             this.recordNavigatorVisibleCheckBox.AutoSize = true;
-            this.recordNavigatorVisibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "RecordNavigatorVisible", true));
+            this.recordNavigatorVisibleCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFGridFormatLayoutStorageEntityBindingSource, "RecordNavigatorVisible", true));
             this.recordNavigatorVisibleCheckBox.Location = new System.Drawing.Point(14, 124);
             this.lockProvider.SetLockType(this.recordNavigatorVisibleCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.recordNavigatorVisibleCheckBox.Name = "recordNavigatorVisibleCheckBox";
@@ -303,7 +303,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // readOnlyCheckBox
             // 
             this.readOnlyCheckBox.AutoSize = true;
-            this.readOnlyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "ReadOnly", true));
+            this.readOnlyCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFGridFormatLayoutStorageEntityBindingSource, "ReadOnly", true));
             this.readOnlyCheckBox.Location = new System.Drawing.Point(14, 170);
             this.lockProvider.SetLockType(this.readOnlyCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.readOnlyCheckBox.Name = "readOnlyCheckBox";
@@ -324,7 +324,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             // expandRowsCheckBox
             // 
             this.expandRowsCheckBox.AutoSize = true;
-            this.expandRowsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.GFGridFormatLayoutStorageEntityBindingSource, "ExpandRows", true));
+            this.expandRowsCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.GFGridFormatLayoutStorageEntityBindingSource, "ExpandRows", true));
             this.expandRowsCheckBox.Location = new System.Drawing.Point(14, 147);
             this.lockProvider.SetLockType(this.expandRowsCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.expandRowsCheckBox.Name = "expandRowsCheckBox";

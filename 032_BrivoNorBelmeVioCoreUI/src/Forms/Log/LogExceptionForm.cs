@@ -334,7 +334,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Log
             // 
             this.isInnerExceptionCheckBox.AutoSize = true;
             this.isInnerExceptionCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
-            this.isInnerExceptionCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.logExceptionEntityBindingSource, "IsInnerException", true));
+            this.isInnerExceptionCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.logExceptionEntityBindingSource, "IsInnerException", true));
             this.isInnerExceptionCheckBox.Enabled = false;
             this.isInnerExceptionCheckBox.Location = new System.Drawing.Point(480, 79);
             this.lockProvider.SetLockType(this.isInnerExceptionCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);

@@ -294,7 +294,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // isExpandedCheckBox
             // 
             this.isExpandedCheckBox.AutoSize = true;
-            this.isExpandedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgMenuNodeEntityBindingSource, "IsExpanded", true));
+            this.isExpandedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgMenuNodeEntityBindingSource, "IsExpanded", true));
             this.lockProvider.SetLockType(this.isExpandedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isExpandedCheckBox.Location = new System.Drawing.Point(16, 128);
             this.isExpandedCheckBox.Name = "isExpandedCheckBox";
@@ -305,7 +305,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // isActiveCheckBox
             // 
             this.isActiveCheckBox.AutoSize = true;
-            this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgMenuNodeEntityBindingSource, "IsActive", true));
+            this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgMenuNodeEntityBindingSource, "IsActive", true));
             this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isActiveCheckBox.Location = new System.Drawing.Point(16, 105);
             this.isActiveCheckBox.Name = "isActiveCheckBox";
@@ -337,7 +337,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             // isRootNodeCheckBox
             // 
             this.isRootNodeCheckBox.AutoSize = true;
-            this.isRootNodeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgMenuNodeEntityBindingSource, "IsRootNode", true));
+            this.isRootNodeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgMenuNodeEntityBindingSource, "IsRootNode", true));
             this.lockProvider.SetLockType(this.isRootNodeCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isRootNodeCheckBox.Location = new System.Drawing.Point(16, 82);
             this.isRootNodeCheckBox.Name = "isRootNodeCheckBox";

@@ -160,7 +160,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isChangeAllowedCheckBox
             // 
             this.isChangeAllowedCheckBox.AutoSize = true;
-            this.isChangeAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsChangeAllowed", true));
+            this.isChangeAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgGroupRightEntityBindingSource, "IsChangeAllowed", true));
             this.isChangeAllowedCheckBox.Location = new System.Drawing.Point(244, 125);
             this.lockProvider.SetLockType(this.isChangeAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isChangeAllowedCheckBox.Name = "isChangeAllowedCheckBox";
@@ -172,7 +172,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isDeleteAllowedCheckBox
             // 
             this.isDeleteAllowedCheckBox.AutoSize = true;
-            this.isDeleteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsDeleteAllowed", true));
+            this.isDeleteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgGroupRightEntityBindingSource, "IsDeleteAllowed", true));
             this.isDeleteAllowedCheckBox.Location = new System.Drawing.Point(326, 125);
             this.lockProvider.SetLockType(this.isDeleteAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isDeleteAllowedCheckBox.Name = "isDeleteAllowedCheckBox";
@@ -184,7 +184,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isExecuteAllowedCheckBox
             // 
             this.isExecuteAllowedCheckBox.AutoSize = true;
-            this.isExecuteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsExecuteAllowed", true));
+            this.isExecuteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgGroupRightEntityBindingSource, "IsExecuteAllowed", true));
             this.isExecuteAllowedCheckBox.Location = new System.Drawing.Point(77, 93);
             this.lockProvider.SetLockType(this.isExecuteAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isExecuteAllowedCheckBox.Name = "isExecuteAllowedCheckBox";
@@ -196,7 +196,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isNewAllowedCheckBox
             // 
             this.isNewAllowedCheckBox.AutoSize = true;
-            this.isNewAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsNewAllowed", true));
+            this.isNewAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgGroupRightEntityBindingSource, "IsNewAllowed", true));
             this.isNewAllowedCheckBox.Location = new System.Drawing.Point(77, 125);
             this.lockProvider.SetLockType(this.isNewAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isNewAllowedCheckBox.Name = "isNewAllowedCheckBox";
@@ -208,7 +208,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isReadAllowedCheckBox
             // 
             this.isReadAllowedCheckBox.AutoSize = true;
-            this.isReadAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgGroupRightEntityBindingSource, "IsReadAllowed", true));
+            this.isReadAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgGroupRightEntityBindingSource, "IsReadAllowed", true));
             this.isReadAllowedCheckBox.Location = new System.Drawing.Point(166, 125);
             this.lockProvider.SetLockType(this.isReadAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isReadAllowedCheckBox.Name = "isReadAllowedCheckBox";

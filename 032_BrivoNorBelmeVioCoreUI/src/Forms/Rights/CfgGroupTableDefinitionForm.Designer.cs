@@ -185,7 +185,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isChangeAllowedCheckBox
             // 
             this.isChangeAllowedCheckBox.AutoSize = true;
-            this.isChangeAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsChangeAllowed", true));
+            this.isChangeAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsChangeAllowed", true));
             this.isChangeAllowedCheckBox.Location = new System.Drawing.Point(262, 117);
             this.lockProvider.SetLockType(this.isChangeAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isChangeAllowedCheckBox.Name = "isChangeAllowedCheckBox";
@@ -200,7 +200,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isDeleteAllowedCheckBox
             // 
             this.isDeleteAllowedCheckBox.AutoSize = true;
-            this.isDeleteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsDeleteAllowed", true));
+            this.isDeleteAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsDeleteAllowed", true));
             this.isDeleteAllowedCheckBox.Location = new System.Drawing.Point(361, 117);
             this.lockProvider.SetLockType(this.isDeleteAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isDeleteAllowedCheckBox.Name = "isDeleteAllowedCheckBox";
@@ -211,7 +211,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isNewAllowedCheckBox
             // 
             this.isNewAllowedCheckBox.AutoSize = true;
-            this.isNewAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsNewAllowed", true));
+            this.isNewAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsNewAllowed", true));
             this.isNewAllowedCheckBox.Location = new System.Drawing.Point(163, 117);
             this.lockProvider.SetLockType(this.isNewAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isNewAllowedCheckBox.Name = "isNewAllowedCheckBox";
@@ -222,7 +222,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // isReadAllowedCheckBox
             // 
             this.isReadAllowedCheckBox.AutoSize = true;
-            this.isReadAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsReadAllowed", true));
+            this.isReadAllowedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgGroupCfgTableDefinitionEntityBindingSource, "IsReadAllowed", true));
             this.isReadAllowedCheckBox.Location = new System.Drawing.Point(73, 117);
             this.lockProvider.SetLockType(this.isReadAllowedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isReadAllowedCheckBox.Name = "isReadAllowedCheckBox";

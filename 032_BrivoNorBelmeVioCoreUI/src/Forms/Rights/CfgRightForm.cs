@@ -304,7 +304,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
             // 
             this.isSystemCheckBox.AutoSize = true;
             this.isSystemCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
-            this.isSystemCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.cfgRightEntityBindingSource, "IsSystem", true));
+            this.isSystemCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.cfgRightEntityBindingSource, "IsSystem", true));
             this.isSystemCheckBox.Location = new System.Drawing.Point(390, 21);
             this.lockProvider.SetLockType(this.isSystemCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isSystemCheckBox.Name = "isSystemCheckBox";

@@ -509,7 +509,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.changePasswordOnNextLoginCheckBox.AutoSize = true;
       this.changePasswordOnNextLoginCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
-      this.changePasswordOnNextLoginCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "ChangePasswordOnNextLogin", true));
+      this.changePasswordOnNextLoginCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgUserEntityBindingSource, "ChangePasswordOnNextLogin", true));
       this.changePasswordOnNextLoginCheckBox.Location = new System.Drawing.Point(6, 91);
       this.lockProvider.SetLockType(this.changePasswordOnNextLoginCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.changePasswordOnNextLoginCheckBox.Name = "changePasswordOnNextLoginCheckBox";
@@ -521,7 +521,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // 
       this.isActiveCheckBox.AutoSize = true;
       this.isActiveCheckBox.CheckAlign = System.Drawing.ContentAlignment.BottomRight;
-      this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "IsActive", true));
+      this.isActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgUserEntityBindingSource, "IsActive", true));
       this.isActiveCheckBox.Location = new System.Drawing.Point(253, 68);
       this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.isActiveCheckBox.Name = "isActiveCheckBox";
@@ -611,7 +611,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // isThemiSysActiveCheckBox
       // 
       this.isThemiSysActiveCheckBox.AutoSize = true;
-      this.isThemiSysActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "IsThemiSysActive", true));
+      this.isThemiSysActiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgUserEntityBindingSource, "IsThemiSysActive", true));
       this.isThemiSysActiveCheckBox.Location = new System.Drawing.Point(16, 55);
       this.lockProvider.SetLockType(this.isThemiSysActiveCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.isThemiSysActiveCheckBox.Name = "isThemiSysActiveCheckBox";
@@ -623,7 +623,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       // isDmsSupervisorCheckBox
       // 
       this.isDmsSupervisorCheckBox.AutoSize = true;
-      this.isDmsSupervisorCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.CfgUserEntityBindingSource, "IsDmsSupervisor", true));
+      this.isDmsSupervisorCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgUserEntityBindingSource, "IsDmsSupervisor", true));
       this.isDmsSupervisorCheckBox.Location = new System.Drawing.Point(16, 28);
       this.lockProvider.SetLockType(this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.Default);
       this.isDmsSupervisorCheckBox.Name = "isDmsSupervisorCheckBox";

@@ -5,7 +5,7 @@ using BrivoNor.Installer.InstallType;
 
 namespace BrivoNor.Installer.InstallTypeToken.Slides
 {
-    public class InstallTypeSlide : InstallerSlide
+    public partial class InstallTypeSlide : InstallerSlide
     {
         private EInstallType _installType;
 
@@ -21,7 +21,7 @@ namespace BrivoNor.Installer.InstallTypeToken.Slides
                 installTypeConfiguratorBindingSource_CurrentItemChanged;
 
             // Adding the configurator replaces the designer texts with the bound ones.
-            installTypeConfiguratorBindingSource.Add(installTypeConfigurator);
+            installTypeConfiguratorBindingSource.DataSource = installTypeConfigurator;
 
             // Must follow InitializeComponent, which sets this to true.
             ProgressBarVisible = false;

@@ -1,4 +1,4 @@
-namespace BrivoNor.ThemiSys.BusinessObjects.Custom.DocumentVersionHistory
+﻿namespace BrivoNor.ThemiSys.BusinessObjects.Custom.DocumentVersionHistory
 {
     /// <summary>
     /// Values are probably stored as history type IDs, so existing numbers must not shift.
@@ -30,6 +30,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Custom.DocumentVersionHistory
         Metadata_Searched,
         UserRights_Changed,
         MetaData_Changed,
-        Object_Viewed
+        Object_Viewed,
+        Document_Workflow_State_Changed
     }
 }

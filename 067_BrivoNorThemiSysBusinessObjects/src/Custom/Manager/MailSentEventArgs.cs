@@ -1,16 +1,11 @@
 using System;
 using System.Collections.Generic;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.Businessobjects.BOStaticEditor.Util;
 using System.Windows.Forms;
-using BrivoNor.Libraries.Dataset;
 using Microsoft.Office.Interop.Outlook;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
-using BrivoNor.ThemiSys.BusinessObjects.VersionsInformation;
-using BrivoNor.BelmeVioCore.BusinessObjectsSL.Representation;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Session;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Custom.Manager
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BrivoNor.Businessobjects.Base;
-using BrivoNor.Businessobjects.Criteria;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;

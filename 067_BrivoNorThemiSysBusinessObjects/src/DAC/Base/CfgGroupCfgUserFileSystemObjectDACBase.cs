@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
-using BrivoNor.Datenbank.SQL;
 using BrivoNor.Businessobjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Finder;
-using BrivoNor.Datenbank.Util.Base;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Businessobjects.Converter;
-using BrivoNor.Datenbank.Util.Attributes;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 {

@@ -9,7 +9,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
 using System.Collections.Generic;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.Businessobjects.Finder.SearchProperties;
 using System.Data.SqlTypes;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base {

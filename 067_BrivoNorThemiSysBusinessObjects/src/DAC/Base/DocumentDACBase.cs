@@ -12,7 +12,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 	using BrivoNor.Businessobjects;
 	using BrivoNor.Datenbank;
 	using BrivoNor.Datenbank.Util;
-	using BrivoNor.Datenbank.SqlBuilder;
 
 	/// <summary>
 	/// Data access for DocumentEntity. It builds entities from reader rows and offers one finder

@@ -5,7 +5,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Uilts;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base

@@ -5,12 +5,6 @@ using System.Data;
 using BrivoNor;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.Util.Mapping;
-using BrivoNor.Datenbank.Util.Query;
-using BrivoNor.Datenbank.Util.Query.Filter;
-using BrivoNor.Datenbank.Util.Query.Filter.Comparison;
-using BrivoNor.Datenbank.Util.Query.Filter.Conjunction;
-using BrivoNor.Datenbank.Util.Query.Filter.Simple;
 
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects;

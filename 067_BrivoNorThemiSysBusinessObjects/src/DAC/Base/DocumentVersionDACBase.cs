@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BrivoNor.Datenbank;
-using BrivoNor.Datenbankaktualisierung;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;

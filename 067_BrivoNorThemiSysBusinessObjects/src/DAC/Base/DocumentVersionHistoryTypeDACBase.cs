@@ -7,9 +7,7 @@ using System.Collections.Generic;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
-using BrivoNor.ThemiSys.BusinessObjects.Entities.Custom;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.Cache;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 {

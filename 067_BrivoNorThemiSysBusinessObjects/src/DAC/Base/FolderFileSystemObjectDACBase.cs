@@ -3,14 +3,10 @@ using System.Collections.Generic;
 
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.QueryObjects;
 
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Finder;
-using BrivoNor.Businessobjects.FormularProps;
-using BrivoNor.Businessobjects.BOFView;
 using BrivoNor.Businessobjects.Sorter;
-using BrivoNor.Businessobjects.LeftJoinFinder;
 
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.Query;
-using BrivoNor.Businessobjects.Query.ConditionalQueries;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Datenbank.Util;

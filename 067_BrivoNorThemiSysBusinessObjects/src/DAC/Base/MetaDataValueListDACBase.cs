@@ -9,7 +9,6 @@ using BrivoNor;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
-using BrivoNor.Datenbank.SpoolOperations;
 
 using BrivoNor.ThemiSys.BusinessObjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;

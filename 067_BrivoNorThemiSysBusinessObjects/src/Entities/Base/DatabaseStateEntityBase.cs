@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Meta;
-using BrivoNor.Businessobjects.Meta.WhereCondition;
 
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;

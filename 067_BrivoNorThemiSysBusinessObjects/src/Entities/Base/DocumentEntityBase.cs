@@ -833,7 +833,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base
                         // one child exists in the database and is not already marked deleted. New
                         // or deleted children pass and are still saved below. Children saved
                         // before the throw stay saved.
-                        if (!_document.ObjectState.IsNew && !_document.ObjectState.IsDeleted)
+                        if (!_document.IsNew && !_document.IsDeleted)
                         {
                             throw new DeleteNotAllowedException(this, ResourceManagerFactory.ResourceManager["DELETENOTALLOWEXCEPTION"]);
                         }
@@ -867,7 +867,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base
                     {
                         // Only new or already deleted type links may stay when this document is
                         // deleted without recursion.
-                        if (!_documentDocumentType.ObjectState.IsNew && !_documentDocumentType.ObjectState.IsDeleted)
+                        if (!_documentDocumentType.IsNew && !_documentDocumentType.IsDeleted)
                         {
                             throw new DeleteNotAllowedException(this, ResourceManagerFactory.ResourceManager["DELETENOTALLOWEXCEPTION"]);
                         }
@@ -896,7 +896,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base
                     }
                     else
                     {
-                        if (!_documentMetaDataValue.ObjectState.IsNew && !_documentMetaDataValue.ObjectState.IsDeleted)
+                        if (!_documentMetaDataValue.IsNew && !_documentMetaDataValue.IsDeleted)
                         {
                             throw new DeleteNotAllowedException(this, ResourceManagerFactory.ResourceManager["DELETENOTALLOWEXCEPTION"]);
                         }
@@ -925,7 +925,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base
                     }
                     else
                     {
-                        if (!_documentVersion.ObjectState.IsNew && !_documentVersion.ObjectState.IsDeleted)
+                        if (!_documentVersion.IsNew && !_documentVersion.IsDeleted)
                         {
                             throw new DeleteNotAllowedException(this, ResourceManagerFactory.ResourceManager["DELETENOTALLOWEXCEPTION"]);
                         }

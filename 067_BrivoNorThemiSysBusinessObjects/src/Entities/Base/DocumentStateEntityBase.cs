@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BrivoNor.Businessobjects;
-using BrivoNor.Businessobjects.Util;
 using System.ComponentModel;
-using BrivoNor.Datenbank.MetaData;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
@@ -11,7 +9,6 @@ using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Info;
 using BrivoNor.Datenbank;
 using BrivoNor.DynamicFilterSearch.BL;
-using BrivoNor.ThemiSys.BusinessObjects.Util;
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base
 {

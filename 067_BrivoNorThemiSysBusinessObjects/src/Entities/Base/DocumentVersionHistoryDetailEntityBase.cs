@@ -8,7 +8,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base {
   using BrivoNor.Datenbank;
   using BrivoNor.Businessobjects;
   using BrivoNor.Businessobjects.Attributes;
-  using BrivoNor.ThemiSys.BusinessObjects.DAO;
 
   /// <summary>
   /// Entity for one changed field of a version history entry. Field and NewValue may not be null,

@@ -8,8 +8,6 @@ using BrivoNor;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Enumerations;
-using BrivoNor.Businessobjects.Searching.QueryBuilding;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;

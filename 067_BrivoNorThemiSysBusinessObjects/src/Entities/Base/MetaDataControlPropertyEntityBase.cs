@@ -4,8 +4,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Util;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.Query;
-using BrivoNor.Businessobjects.Query.ConditionalQueries;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using System.Transactions;

@@ -4,9 +4,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.ThemiSys.BusinessObjects.Entities.LovMasters;
-using BrivoNor.ThemiSys.BusinessObjects.Entities.Erp;
-using BrivoNor.ThemiSys.BusinessObjects.Entities.Pps;
 
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base

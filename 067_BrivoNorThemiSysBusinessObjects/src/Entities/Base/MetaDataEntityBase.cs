@@ -12,7 +12,6 @@ using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.Businessobjects.Exceptions;
-using BrivoNor.Businessobjects.ValueCalculator;
 
 
 namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base

@@ -8,16 +8,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BrivoNor.Datenbank;
 using BrivoNor.Businessobjects.Attributes;
-using BrivoNor.Businessobjects.EventArguments;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base;
-using BrivoNor.BelmeVioCore.BusinessObjects.Resources.Events;
 using NUnit.Framework;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
-using BrivoNor.BelmeVioCore.BusinessObjects.Resources;
 
 #endregion
 

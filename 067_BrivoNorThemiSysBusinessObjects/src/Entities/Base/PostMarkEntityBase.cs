@@ -3,7 +3,6 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using BrivoNor.Businessobjects.Query;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.Datenbank;
 

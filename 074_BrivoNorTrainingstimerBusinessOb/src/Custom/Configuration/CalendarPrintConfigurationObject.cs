@@ -78,7 +78,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Configuration
             return date.AddDays(addDays);
         }
 
-        public enum PrintTypeEnum{CALENDAR = 0, ANALYSE = 1, TRAININGMODULELST = 2, UNDEFINED = 3};
+        public enum PrintTypeEnum{CALENDAR = 0, ANALYSE = 1, TRAININGMODULELST = 2, UNDEFINED = 3, Quarter = 4};
         /// <summary>
         /// Any PrintChoose outside 0 to 2 maps to UNDEFINED.
         /// </summary>

@@ -175,8 +175,7 @@ namespace BrivoNor.Trainingstimer.ImportExport
 
             foreach (TrainingModuleEntity child in trainingModuleLstObj)
             {
-                if (!child.IsTemplate)
-                    throw new Exception("Only templates are allowed");
+                // every TrainingModuleEntity is a template (the table has no IsTemplate column)
 
                 TrainingModuleVO trModuleTplVO = new TrainingModuleVO();
                 trModuleTplVO.CopyFrom(exportConfiguration, child, true);
@@ -225,57 +224,57 @@ namespace BrivoNor.Trainingstimer.ImportExport
             // type drives the switch and the copy.
             ExerciseParameterEntity childExercise = exPaEntity.RealExerciseParameter;
 
-            switch (childExercise.ExerciseParameterType)
+            switch (childExercise.GetExerciseParameterType())
             {
-                case ExerciseParameterEntity.EExerciseParameterType.SkiJumping:
+                case EExerciseParameterType.SkiJumping:
                     {
                         SkiJumpingExerciseParameterVO sjVO = new SkiJumpingExerciseParameterVO();
                         sjVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return sjVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.Power:
+                case EExerciseParameterType.Power:
                     {
                         PowerExerciseParameterVO pwVO = new PowerExerciseParameterVO();
                         pwVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return pwVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.CooMobBal:
+                case EExerciseParameterType.CooMobBal:
                     {
                         CooMobBalExerciseParameterVO cmbVO = new CooMobBalExerciseParameterVO();
                         cmbVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return cmbVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.MuscularEnd:
+                case EExerciseParameterType.MuscularEnd:
                     {
                         MuscularEndExerciseParameterVO meVO = new MuscularEndExerciseParameterVO();
                         meVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return meVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.Skiing:
+                case EExerciseParameterType.Skiing:
                     {
                         SkiingExerciseParameterVO skiVO = new SkiingExerciseParameterVO();
                         skiVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return skiVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.Swimming:
+                case EExerciseParameterType.Swimming:
                     {
                         SwimmingExerciseParameterVO swimmVO = new SwimmingExerciseParameterVO();
                         swimmVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return swimmVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.Endurance:
+                case EExerciseParameterType.Endurance:
                     {
                         EnduranceExerciseParameterVO ederVO = new EnduranceExerciseParameterVO();
                         ederVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return ederVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.Training:
+                case EExerciseParameterType.Training:
                     {
                         ExerciseParameterVO trVO = new ExerciseParameterVO();
                         trVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
                         return trVO;
                     }
-                case ExerciseParameterEntity.EExerciseParameterType.Game:
+                case EExerciseParameterType.Game:
                     {
                         GameExerciseParameterVO gameVO = new GameExerciseParameterVO();
                         gameVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);

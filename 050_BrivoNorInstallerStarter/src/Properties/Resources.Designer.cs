@@ -1,0 +1,46 @@
+namespace BrivoNor.Installer.Starter.Properties
+{
+    using System;
+
+    /// <summary>
+    /// Strongly typed access to the images of Resources.resx.
+    /// </summary>
+    internal class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal Resources()
+        {
+        }
+
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("BrivoNor.Installer.Starter.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get { return resourceCulture; }
+            set { resourceCulture = value; }
+        }
+
+        internal static System.Drawing.Bitmap wizardView
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("wizardView", resourceCulture))); }
+        }
+
+        internal static System.Drawing.Bitmap installerBG
+        {
+            get { return ((System.Drawing.Bitmap)(ResourceManager.GetObject("installerBG", resourceCulture))); }
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using BrivoNor.Installer;
+using BrivoNor.Installer.FileCopy;
+using BrivoNor.Utils.Logger;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.Installer
+{
+    /// <summary>
+    /// The installer (parts 038 to 054, 010, started by 050): the page queue of each install type,
+    /// the configurator files and the file copy step.
+    /// </summary>
+    [TestFixture]
+    public class InstallerTests
+    {
+        private string _temp;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _temp = Path.Combine(Path.GetTempPath(), "brivonor-installer-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_temp);
+            // The programs list of the system, which Windows always has and the installer reads
+            // before anything else; Mono's registry starts empty.
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall").Close();
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            if (Directory.Exists(_temp)) Directory.Delete(_temp, true);
+        }
+
+        private static readonly string[] InstallQueue =
+        {
+            "SystemCheckInstallToken", "RTFTextInstallToken", "LicenceAgreementInstallToken", "LicenceInstallToken",
+            "InstallTypeInstallToken", "InstallDirInstallToken", "FileCopyInstallToken", "SQLDBInstallToken",
+            "RegistryUninstallInfoInstallToken", "BatchInstallToken", "StartMenuGeneratorInstallToken", "FinishInstallToken"
+        };
+
+        /// <summary>
+        /// The installer's process object with the configurator files shipped in its Config
+        /// folder. It is made with its window but without the constructor, which reads the
+        /// Config folder beside the running program: here the test host); only the fields the queue needs are set.
+        /// </summary>
+        private static object newInstallProcess(EInstallType installType)
+        {
+            Assembly starter = typeof(BrivoNor.Installer.Starter.UIIdentifierConfigurator).Assembly;
+            string config = Path.Combine(Path.GetDirectoryName(starter.Location), "Config") + Path.DirectorySeparatorChar;
+            Type type = starter.GetType("BrivoNor.Installer.Starter.InstallProcess");
+            object process = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            type.GetField("_configPath", all).SetValue(process, config);
+            type.GetField("_expertMode", all).SetValue(process, true);
+            typeof(AbstractInstallProcess).GetField("_abstractInstallTokenLinkedList", all).SetValue(process, new LinkedList<AbstractInstallToken>());
+            typeof(AbstractInstallProcess).GetField("_logger", all).SetValue(process, new TextLogger());
+            var texts = new BrivoNor.Installer.Starter.UIIdentifierConfigurator();
+            var form = new BrivoNor.Installer.Starter.WizardForm(texts);
+            type.GetField("_uiIdentifierConfigurator", all).SetValue(process, texts);
+            type.GetField("_wizardForm", all).SetValue(process, form);
+            typeof(AbstractInstallProcess).GetField("_wizardViewOfProcess", all).SetValue(process, form);
+            type.GetProperty("InstallType").SetValue(process, installType, null);
+            return process;
+        }
+
+        private static List<string> queueOf(object process, EInstallType installType)
+        {
+            Type type = process.GetType();
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            type.GetMethod("initializeInstallTokens", all).Invoke(process, null);
+            var list = (LinkedList<AbstractInstallToken>)typeof(AbstractInstallProcess)
+                .GetProperty("AbstractInstallTokenLinkedList", all).GetValue(process, null);
+            // As the start of the wizard does: the first page is the current one.
+            typeof(AbstractInstallProcess).GetField("_currentLinkedListNode", all).SetValue(process, list.First);
+            type.GetProperty("InstallType").SetValue(process, installType, null);
+            type.GetMethod("initializeTokenList", all).Invoke(process, null);
+            return list.Select(t => t.GetType().Name).ToList();
+        }
+
+        [TestCase(EInstallType.Basic)]
+        [TestCase(EInstallType.Quick)]
+        [TestCase(EInstallType.Advanced)]
+        public void InstallQueueHoldsThePagesInOrder(EInstallType installType)
+        {
+            CollectionAssert.AreEqual(InstallQueue, queueOf(newInstallProcess(EInstallType.Basic), installType));
+        }
+
+        [Test]
+        public void LocalDemoQueueTakesTheCompactDatabase()
+        {
+            var expected = InstallQueue.Select(n => n == "SQLDBInstallToken" ? "SQLDBCompactInstallToken" : n).ToList();
+            CollectionAssert.AreEqual(expected, queueOf(newInstallProcess(EInstallType.Basic), EInstallType.LocalDemo));
+        }
+
+        [Test]
+        public void UninstallQueueMirrorsTheInstall()
+        {
+            CollectionAssert.AreEqual(new[] { "SQLDBCompactInstallToken", "FileCopyInstallToken", "StartMenuGeneratorInstallToken",
+                "RegistryUninstallInfoInstallToken", "BatchUnInstallToken", "UnInstallFinishInstallToken" },
+                queueOf(newInstallProcess(EInstallType.Uninstall), EInstallType.Uninstall));
+        }
+
+        [Test]
+        public void ConfiguratorWrittenBySaveToXMLReadsBackTheSame()
+        {
+            var saved = new FileCopyConfigurator();
+            saved.InstallerPath = "\\Setup";
+            saved.FilesAndDirectories.Add(new FileOrDirectory { Source = "Programm", Destination = "App", Recursive = true, Overwrite = true });
+            string file = Path.Combine(_temp, "FileCopyConfigurator.xml");
+            saved.SaveToXML(file, true);
+
+            FileCopyConfigurator read = FileCopyConfigurator.LoadFromXML(file);
+
+            Assert.AreEqual("\\Setup", read.InstallerPath);
+            Assert.AreEqual(1, read.FilesAndDirectories.Count);
+            Assert.AreEqual("Programm", read.FilesAndDirectories[0].Source);
+            Assert.AreEqual("App", read.FilesAndDirectories[0].Destination);
+            Assert.IsTrue(read.FilesAndDirectories[0].Recursive);
+            Assert.AreEqual(File.ReadAllText(file), serialize(read));
+        }
+
+        private string serialize(AbstractInstallTokenConfiguration configurator)
+        {
+            string again = Path.Combine(_temp, "again.xml");
+            configurator.SaveToXML(again, true);
+            return File.ReadAllText(again);
+        }
+
+        [Test]
+        public void FileCopyStepCopiesAFolderAndItsUndoRemovesIt()
+        {
+            string source = Path.Combine(_temp, "source");
+            Directory.CreateDirectory(Path.Combine(source, "sub"));
+            File.WriteAllText(Path.Combine(source, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(source, "sub", "b.txt"), "b");
+            string installDir = Path.Combine(_temp, "install");
+
+            var configurator = new FileCopyConfigurator();
+            configurator.FilesAndDirectories.Add(new FileOrDirectory { Source = source, Destination = "App", Recursive = true, Overwrite = true });
+            configurator.RelativeDestinationPath = installDir;
+            configurator.InstallDir = installDir;
+            var token = new FileCopyInstallToken(configurator, new TextLogger(), EInstallType.Basic);
+
+            token.Install();
+            Assert.IsFalse(token.HasInstallationErrors);
+            Assert.AreEqual("b", File.ReadAllText(Path.Combine(installDir, "App", "sub", "b.txt")));
+
+            token.Uninstall();
+            Assert.IsFalse(Directory.Exists(Path.Combine(installDir, "App")));
+        }
+    }
+}
