@@ -1,8 +1,7 @@
-// Stands in for the updatable result set of SQL Server Compact (SqlCeResultSet,
-// SqlCeCommand.ExecuteResultSet, ResultSetOptions), which the System.Data.SqlServerCe stand-in
-// does not have: the first row of a "SELECT ... FROM <table> WHERE <condition>" is read into
-// memory, SetBytes changes a binary column there, and Update writes the changed columns back with
-// the same condition and parameters.
+// Part of the SQL Server Compact stand-in: the updatable result set (SqlCeResultSet,
+// SqlCeCommand.ExecuteResultSet, ResultSetOptions) of 069's chunked upload: the first row of a
+// "SELECT ... FROM <table> WHERE <condition>" is read into memory, SetBytes changes a binary
+// column there, and Update writes the changed columns back with the same condition and parameters.
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
