@@ -855,7 +855,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             this.ultraTabControl1.Location = new System.Drawing.Point(11, 91);
             this.lockProvider.SetLockType(this.ultraTabControl1, BrivoNor.UIFramework.LockType.Default);
             this.ultraTabControl1.Name = "ultraTabControl1";
-            this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage1); // the tab control (stand-in) takes it as its shared page
+            this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
             this.ultraTabControl1.Size = new System.Drawing.Size(611, 440);
             this.ultraTabControl1.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.PropertyPage;
             this.ultraTabControl1.TabIndex = 29;

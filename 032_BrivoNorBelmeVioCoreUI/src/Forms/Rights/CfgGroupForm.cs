@@ -827,7 +827,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isAddingColumnsAllowedCheckBox
 			// 
 			this.isAddingColumnsAllowedCheckBox.AutoSize = true;
-			this.isAddingColumnsAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsChangingLayoutAllowed", true ) );
+			this.isAddingColumnsAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsChangingLayoutAllowed", true ) );
 			this.isAddingColumnsAllowedCheckBox.Location = new System.Drawing.Point( 260, 77 );
 			this.lockProvider.SetLockType( this.isAddingColumnsAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isAddingColumnsAllowedCheckBox.Name = "isAddingColumnsAllowedCheckBox";
@@ -838,7 +838,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isChangingLayoutAllowedCheckBox
 			// 
 			this.isChangingLayoutAllowedCheckBox.AutoSize = true;
-			this.isChangingLayoutAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsAddingColumnsAllowed", true ) );
+			this.isChangingLayoutAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsAddingColumnsAllowed", true ) );
 			this.isChangingLayoutAllowedCheckBox.Location = new System.Drawing.Point( 260, 58 );
 			this.lockProvider.SetLockType( this.isChangingLayoutAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isChangingLayoutAllowedCheckBox.Name = "isChangingLayoutAllowedCheckBox";
@@ -849,7 +849,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isSavingLayoutForGroupAllowedCheckBox
 			// 
 			this.isSavingLayoutForGroupAllowedCheckBox.AutoSize = true;
-			this.isSavingLayoutForGroupAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsSavingLayoutForGroupAllowed", true ) );
+			this.isSavingLayoutForGroupAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsSavingLayoutForGroupAllowed", true ) );
 			this.isSavingLayoutForGroupAllowedCheckBox.Location = new System.Drawing.Point( 412, 102 );
 			this.lockProvider.SetLockType( this.isSavingLayoutForGroupAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isSavingLayoutForGroupAllowedCheckBox.Name = "isSavingLayoutForGroupAllowedCheckBox";
@@ -860,7 +860,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isSavingLayoutForMeAllowedCheckBox
 			// 
 			this.isSavingLayoutForMeAllowedCheckBox.AutoSize = true;
-			this.isSavingLayoutForMeAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsSavingLayoutForMeAllowed", true ) );
+			this.isSavingLayoutForMeAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsSavingLayoutForMeAllowed", true ) );
 			this.isSavingLayoutForMeAllowedCheckBox.Location = new System.Drawing.Point( 491, 102 );
 			this.lockProvider.SetLockType( this.isSavingLayoutForMeAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isSavingLayoutForMeAllowedCheckBox.Name = "isSavingLayoutForMeAllowedCheckBox";
@@ -871,7 +871,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isSavingLayoutForDefaultAllowedCheckBox
 			// 
 			this.isSavingLayoutForDefaultAllowedCheckBox.AutoSize = true;
-			this.isSavingLayoutForDefaultAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsSavingLayoutForDefaultAllowed", true ) );
+			this.isSavingLayoutForDefaultAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsSavingLayoutForDefaultAllowed", true ) );
 			this.isSavingLayoutForDefaultAllowedCheckBox.Location = new System.Drawing.Point( 343, 102 );
 			this.lockProvider.SetLockType( this.isSavingLayoutForDefaultAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isSavingLayoutForDefaultAllowedCheckBox.Name = "isSavingLayoutForDefaultAllowedCheckBox";
@@ -896,7 +896,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.isActiveCheckBox.Anchor = ( ( System.Windows.Forms.AnchorStyles )( ( System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right ) ) );
 			this.isActiveCheckBox.AutoSize = true;
 			this.isActiveCheckBox.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.isActiveCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsActive", true ) );
+			this.isActiveCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsActive", true ) );
 			this.isActiveCheckBox.Location = new System.Drawing.Point( 511, 18 );
 			this.lockProvider.SetLockType( this.isActiveCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isActiveCheckBox.Name = "isActiveCheckBox";
@@ -907,7 +907,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isAddingMenuActionAllowedCheckBox
 			// 
 			this.isAddingMenuActionAllowedCheckBox.AutoSize = true;
-			this.isAddingMenuActionAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsAddingMenuActionAllowed", true ) );
+			this.isAddingMenuActionAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsAddingMenuActionAllowed", true ) );
 			this.isAddingMenuActionAllowedCheckBox.Location = new System.Drawing.Point( 25, 77 );
 			this.lockProvider.SetLockType( this.isAddingMenuActionAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isAddingMenuActionAllowedCheckBox.Name = "isAddingMenuActionAllowedCheckBox";
@@ -918,7 +918,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			// isChangingMenuAllowedCheckBox
 			// 
 			this.isChangingMenuAllowedCheckBox.AutoSize = true;
-			this.isChangingMenuAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "CheckState", this.CfgGroupEntityBindingSource, "IsChangingMenuAllowed", true ) );
+			this.isChangingMenuAllowedCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgGroupEntityBindingSource, "IsChangingMenuAllowed", true ) );
 			this.isChangingMenuAllowedCheckBox.Location = new System.Drawing.Point( 25, 58 );
 			this.lockProvider.SetLockType( this.isChangingMenuAllowedCheckBox, BrivoNor.UIFramework.LockType.Default );
 			this.isChangingMenuAllowedCheckBox.Name = "isChangingMenuAllowedCheckBox";
@@ -938,7 +938,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 			this.ultraTabControl1.Location = new System.Drawing.Point( 11, 214 );
 			this.lockProvider.SetLockType( this.ultraTabControl1, BrivoNor.UIFramework.LockType.Default );
 			this.ultraTabControl1.Name = "ultraTabControl1";
-			this.ultraTabControl1.Controls.Add(this.ultraTabSharedControlsPage2); // the tab control (stand-in) takes it as its shared page
+			this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage2;
 			this.ultraTabControl1.Size = new System.Drawing.Size( 611, 317 );
 			this.ultraTabControl1.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.ExcelWithColor;
 			this.ultraTabControl1.TabIndex = 18;

@@ -549,7 +549,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
       this.cfgUserUltraTabControl.Location = new System.Drawing.Point(15, 339);
       this.lockProvider.SetLockType(this.cfgUserUltraTabControl, BrivoNor.UIFramework.LockType.Default);
       this.cfgUserUltraTabControl.Name = "cfgUserUltraTabControl";
-      this.cfgUserUltraTabControl.Controls.Add(this.ultraTabSharedControlsPage2); // the tab control (stand-in) takes it as its shared page
+      this.cfgUserUltraTabControl.SharedControlsPage = this.ultraTabSharedControlsPage2;
       this.cfgUserUltraTabControl.Size = new System.Drawing.Size(607, 197);
       this.cfgUserUltraTabControl.Style = Infragistics.Win.UltraWinTabControl.UltraTabControlStyle.VisualStudio2005;
       this.cfgUserUltraTabControl.TabIndex = 16;

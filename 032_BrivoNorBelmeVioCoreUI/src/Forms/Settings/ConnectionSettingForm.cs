@@ -685,7 +685,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             this.testConnectionUltraButton,
             this.passwordTextBox,
             this.passwordLabel});
-            this.connectionSettingUltraTabControl.Controls.Add(this.ultraTabSharedControlsPage1); // the tab control (stand-in) takes it as its shared page
+            this.connectionSettingUltraTabControl.SharedControlsPage = this.ultraTabSharedControlsPage1;
             this.connectionSettingUltraTabControl.Size = new System.Drawing.Size(430, 196);
             this.connectionSettingUltraTabControl.Style = (Infragistics.Win.UltraWinTabControl.UltraTabControlStyle)5;
             this.connectionSettingUltraTabControl.TabIndex = 12;
