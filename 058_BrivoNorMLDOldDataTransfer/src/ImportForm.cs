@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD_old.BusinessObjects.Custom;
@@ -20,6 +21,8 @@ namespace BrivoNor.MLD.OldDataTransfer
     {
         private readonly TextBox _oldDbTextBox = new TextBox();
         private readonly TextBox _newDbTextBox = new TextBox();
+        private readonly TextBox _userTextBox = new TextBox();
+        private readonly TextBox _passwordTextBox = new TextBox();
         private readonly Button _importButton = new Button();
         private readonly TextBox _logTextBox = new TextBox();
 
@@ -35,7 +38,12 @@ namespace BrivoNor.MLD.OldDataTransfer
             Label newLabel = new Label { Text = "Neue MLD-Datenbank:", Left = 10, Top = 44, Width = 150 };
             _newDbTextBox.SetBounds(170, 40, 440, 24);
             _newDbTextBox.Text = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MldDatabaseCe.sdf");
-            _importButton.SetBounds(170, 72, 150, 28);
+            Label userLabel = new Label { Text = "Benutzer / Passwort:", Left = 10, Top = 74, Width = 150 };
+            _userTextBox.SetBounds(170, 70, 150, 24);
+            _userTextBox.Text = "admin";
+            _passwordTextBox.SetBounds(330, 70, 150, 24);
+            _passwordTextBox.UseSystemPasswordChar = true;
+            _importButton.SetBounds(490, 68, 120, 28);
             _importButton.Text = "Importieren";
             _importButton.Click += (s, e) => runImport();
             _logTextBox.SetBounds(10, 110, 600, 260);
@@ -43,7 +51,7 @@ namespace BrivoNor.MLD.OldDataTransfer
             _logTextBox.ReadOnly = true;
             _logTextBox.ScrollBars = ScrollBars.Vertical;
 
-            Controls.AddRange(new Control[] { oldLabel, _oldDbTextBox, newLabel, _newDbTextBox, _importButton, _logTextBox });
+            Controls.AddRange(new Control[] { oldLabel, _oldDbTextBox, newLabel, _newDbTextBox, userLabel, _userTextBox, _passwordTextBox, _importButton, _logTextBox });
         }
 
         /// <summary>
@@ -61,6 +69,21 @@ namespace BrivoNor.MLD.OldDataTransfer
         {
             get { return _newDbTextBox.Text; }
             set { _newDbTextBox.Text = value; }
+        }
+
+        /// <summary>
+        /// Benutzer der neuen MLD-Datenbank: neu angelegte Gruppen erhalten die Rechte seiner Gruppe.
+        /// </summary>
+        public string UserName
+        {
+            get { return _userTextBox.Text; }
+            set { _userTextBox.Text = value; }
+        }
+
+        public string Password
+        {
+            get { return _passwordTextBox.Text; }
+            set { _passwordTextBox.Text = value; }
         }
 
         private void log(string line)
@@ -102,6 +125,8 @@ namespace BrivoNor.MLD.OldDataTransfer
             TrtInitializeDAC.DoInitialisation();
             MldInitializeDAC.DoInitialisation();
             InitializeDAC.DoInitialisation();
+            if (!UserRightsManager.Instance.Login(UserName, Password))
+                throw new UnauthorizedAccessException("Anmeldung an der neuen MLD-Datenbank fehlgeschlagen.");
 
             ImportedTests = 0;
             int skipped = 0;

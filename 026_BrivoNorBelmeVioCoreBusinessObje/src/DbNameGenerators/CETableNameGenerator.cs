@@ -13,6 +13,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators
     {
         public override string GetDBSpecificName(BrivoNor.Datenbank.Database database, string schema, string tableName)
         {
+            // Tables without a schema (the old MLD database) keep their plain name, e.g. "[Test]".
+            if (string.IsNullOrEmpty(schema))
+                return "[" + tableName + "]";
             return "[" + schema + "." + tableName + "]";
         }
     }

@@ -1,13 +1,32 @@
 using System;
+using System.IO;
+using System.Reflection;
 using BrivoNor.Businessobjects;
 
 namespace BrivoNor.MLD_old.BusinessObjects.DAC
 {
     /// <summary>
-    /// Startet die DACs der Tabellen der alten MLD-Datenbank.
+    /// Startet die DACs der Tabellen der alten MLD-Datenbank; DbSchemaScript ist ihr Schema (eingebettetes CreateDatabase.sql).
     /// </summary>
     public static class InitializeDAC
     {
+        private static String _dbSchemaScript;
+
+        public static String DbSchemaScript
+        {
+            get
+            {
+                if (_dbSchemaScript == null)
+                {
+                    using (StreamReader sr = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("BrivoNor.MLD_old.BusinessObjects.src.CreateDatabase.sql")))
+                    {
+                        _dbSchemaScript = sr.ReadToEnd();
+                    }
+                }
+                return _dbSchemaScript;
+            }
+        }
+
         private static void initDAC(IBusinessObjectDAC businessobjectDAC)
         {
             try
