@@ -168,6 +168,10 @@ CREATE TABLE [Dms.DocumentFileType] (
     [Description] ntext NULL,
     [Picture] image NULL,
     [ObjectIsDeleted] bit NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
     CONSTRAINT [PK_Dms_DocumentFileType] PRIMARY KEY ([DocumentFileTypeID])
 )
 @DELIMITER@
@@ -196,6 +200,10 @@ CREATE TABLE [Dms.FolderFileSystemObject] (
     [FileSystemObjectID] uniqueidentifier NOT NULL,
     [SequenceNumber] int NOT NULL,
     [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
     CONSTRAINT [PK_Dms_FolderFileSystemObject] PRIMARY KEY ([FolderFileSystemObjectID])
 )
 @DELIMITER@
@@ -376,6 +384,22 @@ INSERT INTO [Dms.DocumentVersionHistoryType] ([DocumentVersionHistoryTypeID], [N
 INSERT INTO [Dms.DocumentVersionHistoryType] ([DocumentVersionHistoryTypeID], [Name], [LoggingVerbosity], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (24, 'Object_Viewed', 1, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 INSERT INTO [Dms.DocumentVersionHistoryType] ([DocumentVersionHistoryTypeID], [Name], [LoggingVerbosity], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (25, 'Document_Workflow_State_Changed', 1, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000001', '.txt', '.txt', 0, '.txt', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000002', '.pdf', '.pdf', 0, '.pdf', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000003', '.doc', '.doc', 0, '.doc', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000004', '.docx', '.docx', 0, '.docx', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000005', '.xls', '.xls', 0, '.xls', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000006', '.xlsx', '.xlsx', 0, '.xlsx', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000007', '.msg', '.msg', 0, '.msg', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000008', '.jpg', '.jpg', 0, '.jpg', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 CREATE TABLE [DMS.DocumentFile] (
     [DocumentFileID] uniqueidentifier NOT NULL,

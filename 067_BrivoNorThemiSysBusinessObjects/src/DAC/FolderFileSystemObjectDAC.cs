@@ -124,7 +124,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             try
             {
                 // On MsSql a stored procedure returns every link id under the root in one call; on
-                // Oracle the tree is walked level by level. Any other connection type finds
+                // Oracle and SQL Server Compact the tree is walked level by level. Any other connection type finds
                 // nothing and returns an empty list.
                 if (dbsession.Dbenvironment.ConnectionTyp == EConnectionType.SqlServer)
                 {
@@ -138,7 +138,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                         }
                     }
                 }
-                else if (dbsession.Dbenvironment.ConnectionTyp == EConnectionType.OracleDotNet)
+                else if (dbsession.Dbenvironment.ConnectionTyp == EConnectionType.OracleDotNet || dbsession.Dbenvironment.ConnectionTyp == EConnectionType.Dynamic)
                 {
                     List<Guid> _actualHierachyStepFolderLst = new List<Guid>();
                     _actualHierachyStepFolderLst.Add(rootFolderID);

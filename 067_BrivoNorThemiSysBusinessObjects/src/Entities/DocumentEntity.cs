@@ -215,9 +215,9 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
             // linked to the document. count only advances when nothing is removed, because Remove
             // shifts the next item into the same index.
             for (int count = 0; count < DocumentMetaDataValueLstObj.Count; ) {
-                // Types are compared by reference, so both sides must yield the same
-                // DocumentTypeObj instance for a match.
-                if (new List<DocumentDocumentTypeEntity>(DocumentDocumentTypeLstObj).Exists(delegate(DocumentDocumentTypeEntity d) { return this.DocumentMetaDataValueLstObj[count].MetaDataObj.DocumentTypeObj == d.DocumentTypeObj; }) == false) {
+                // Types are compared by their ID: without the object cache (the file manager
+                // switches it off) the two sides are different instances of the same row.
+                if (new List<DocumentDocumentTypeEntity>(DocumentDocumentTypeLstObj).Exists(delegate(DocumentDocumentTypeEntity d) { return this.DocumentMetaDataValueLstObj[count].MetaDataObj.DocumentTypeID == d.DocumentTypeID; }) == false) {
                     DocumentMetaDataValueLstObj.Remove(DocumentMetaDataValueLstObj[count]);
                 }
                 else {

@@ -108,7 +108,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom
                                     toAdressList.Add(recipient.DisplayName);
                                 }
                             }
-                            document.AddOrUpdateMetaDataField("EMail", "To", String.Join(";", toAdressList.ToArray()), false);
+                            document.AddOrUpdateMetaDataField("Email", "To", String.Join(";", toAdressList.ToArray()), false);
                         }
                     }
                     catch
@@ -327,7 +327,7 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom
                 List<DocumentVersionEntity> fileVersLst = DocumentVersionDAC.Instance.Find(
                     (new ComplexFinder())
                     .AddToken(new FinderSQLToken(ELogicType.And, "DocumentVersionID IN (" + fileVersionIDs + ")"))
-                    .AddSingleField(ELogicType.And, "DatabaseID", ECompareType.Equals, null)
+                    .AddSingleField(ELogicType.And, "DatabaseID", ECompareType.Equals, ThemiSysEnvironment.Instance.GetDatabaseObj(dbenv).DatabaseID)
 
 
                     , maxCnt);

@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Text;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.ThemiSys
+{
+    /// <summary>
+    /// The client facade in local mode (no service URL): the in-process server with the file
+    /// manager behind it, on a fresh index and data database.
+    /// </summary>
+    [TestFixture]
+    public class ClientFacadeTests
+    {
+        private string _folder;
+        private AppDomain _domain;
+        private LocalThemiSys _themiSys;
+
+        [OneTimeSetUp]
+        public void Install()
+        {
+            _folder = Path.Combine(Path.GetTempPath(), "themisys-local-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_folder);
+            _themiSys = LocalThemiSys.Create(_folder, out _domain);
+        }
+
+        [OneTimeTearDown]
+        public void Uninstall()
+        {
+            AppDomain.Unload(_domain);
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
+        }
+
+        [Test]
+        public void UploadedFileIsFoundCheckedOutAndInAndDownloadedUnchanged()
+        {
+            byte[] first = Encoding.UTF8.GetBytes("Angebot Nr. 4711 fuer die Halle");
+            byte[] second = Encoding.UTF8.GetBytes("Angebot Nr. 4711 fuer die Halle, zweite Fassung");
+            Guid documentID = _themiSys.UploadToNewProject("angebot.txt", first);
+            Assert.IsTrue(_themiSys.IsLinkedToProject(documentID));
+
+            _themiSys.IndexNewFiles();
+            CollectionAssert.Contains(_themiSys.Search("4711"), documentID);
+            CollectionAssert.DoesNotContain(_themiSys.Search("4712"), documentID);
+
+            string checkedOut = _themiSys.CheckOut(documentID);
+            CollectionAssert.AreEqual(first, File.ReadAllBytes(checkedOut));
+            File.WriteAllBytes(checkedOut, second);
+            _themiSys.CheckIn(documentID);
+
+            CollectionAssert.AreEquivalent(new[] { 2, 1, 2 }, _themiSys.Versions(documentID));
+            CollectionAssert.AreEqual(second, _themiSys.Download(documentID, 2));
+            CollectionAssert.AreEqual(first, _themiSys.Download(documentID, 1));
+        }
+
+        [Test]
+        public void UploadedMailGetsSenderSubjectAndRecipientAsMetaData()
+        {
+            Guid documentID = _themiSys.UploadToNewProject("anfrage.msg", OutlookMessage("Anfrage Hallenbelegung", "trainer@verein.example", "halle@stadt.example"));
+            Assert.AreEqual("Anfrage Hallenbelegung", _themiSys.MetaData(documentID, "Email", "Subject"));
+            Assert.AreEqual("trainer@verein.example", _themiSys.MetaData(documentID, "Email", "From"));
+            Assert.AreEqual("halle@stadt.example", _themiSys.MetaData(documentID, "Email", "To"));
+        }
+
+        /// <summary>A minimal Outlook message file: a compound file with the MAPI property streams.</summary>
+        private static byte[] OutlookMessage(string subject, string from, string to)
+        {
+            MemoryStream result = new MemoryStream();
+            using (OpenMcdf.RootStorage root = OpenMcdf.RootStorage.Create(result, OpenMcdf.Version.V3, OpenMcdf.StorageModeFlags.LeaveOpen))
+            {
+                // property stream headers: 32 bytes for the message, 8 for a recipient
+                writeStream(root.CreateStream("__properties_version1.0"), new byte[32]);
+                writeStream(root.CreateStream("__substg1.0_001A001F"), Encoding.Unicode.GetBytes("IPM.Note"));
+                writeStream(root.CreateStream("__substg1.0_0037001F"), Encoding.Unicode.GetBytes(subject));
+                writeStream(root.CreateStream("__substg1.0_0C1F001F"), Encoding.Unicode.GetBytes(from));
+                writeStream(root.CreateStream("__substg1.0_0C1A001F"), Encoding.Unicode.GetBytes(from));
+                OpenMcdf.Storage recipient = root.CreateStorage("__recip_version1.0_#00000000");
+                writeStream(recipient.CreateStream("__properties_version1.0"), new byte[8]);
+                writeStream(recipient.CreateStream("__substg1.0_3003001F"), Encoding.Unicode.GetBytes(to));
+                writeStream(recipient.CreateStream("__substg1.0_3001001F"), Encoding.Unicode.GetBytes(to));
+            }
+            return result.ToArray();
+        }
+
+        private static void writeStream(Stream stream, byte[] data)
+        {
+            using (stream)
+            {
+                stream.Write(data, 0, data.Length);
+            }
+        }
+
+        [Test]
+        public void CheckInOfAnUnchangedFileMakesNoNewVersion()
+        {
+            Guid documentID = _themiSys.UploadToNewProject("notiz.txt", Encoding.UTF8.GetBytes("Notiz"));
+            string checkedOut = _themiSys.CheckOut(documentID);
+            _themiSys.CheckIn(documentID);
+            CollectionAssert.AreEqual(new[] { 1, 1 }, _themiSys.Versions(documentID));
+            Assert.IsFalse(File.Exists(checkedOut));
+        }
+
+        [Test]
+        public void DocumentCheckedOutByOneUserRefusesCheckInByAnother()
+        {
+            Guid documentID = _themiSys.UploadToNewProject("plan.txt", Encoding.UTF8.GetBytes("Plan"));
+            _themiSys.CheckOut(documentID);
+            Assert.AreEqual("CheckedOutByAnotherUserException", _themiSys.CheckInAsOtherUser(documentID));
+        }
+
+        [Test]
+        public void UserWithoutRightOnTheDocumentCannotDownloadIt()
+        {
+            Guid documentID = _themiSys.UploadToNewProject("vertrag.txt", Encoding.UTF8.GetBytes("Vertrag"));
+            string target = Path.Combine(_folder, "vertrag-gast.txt");
+            Assert.AreEqual("SecurityException", _themiSys.DownloadAsGuest(documentID, target));
+            Assert.IsFalse(File.Exists(target));
+        }
+
+        [Test]
+        public void LocalModeRegistersNoLicence()
+        {
+            // without the service there is no licence management: any key is refused
+            Assert.AreEqual("ThemiSysLicenceException", _themiSys.VerifyLicence("ABCDE-FGHIJ-KLMNO-PQRST-UVWXY"));
+        }
+    }
+}
