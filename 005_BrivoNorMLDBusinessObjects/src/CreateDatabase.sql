@@ -683,53 +683,107 @@ INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (2, N'cm')
 @DELIMITER@
 INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (3, N'W/kg')
 @DELIMITER@
+INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (4, N'W')
+@DELIMITER@
+INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (5, N's')
+@DELIMITER@
+INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (6, N'N')
+@DELIMITER@
+INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (7, N'N/kg')
+@DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('eb112844-6bab-4254-bd50-73df330076c8', 2, 4, N'Ausholweg', N'Strike out path')
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('7e398b7c-12c4-436b-ab4a-7113ed7fa664', 1, 74, N'Leistung 200 ms relativ', N'Power 200 ms relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('146891a7-f64b-465e-947d-61ba134b0462', 3, 10, N'Maximalleistung relativ', N'Maximum power relative')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('146891a7-f64b-465e-947d-61ba134b0462', 3, 25, N'Maximalleistung relativ', N'Maximum power relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('936cf0e2-2bf0-44ad-a197-2740e1060669', 3, 11, N'Positive Leistung relativ', N'Positive power relative')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('936cf0e2-2bf0-44ad-a197-2740e1060669', 3, 19, N'Positive Leistung relativ', N'Positive power relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('daece490-559a-46c8-95b3-e66113d1e83c', 3, 12, N'Leistung 1. Drittel relativ', N'Power 1st third relative')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('daece490-559a-46c8-95b3-e66113d1e83c', 3, 22, N'Leistung 1. Drittel relativ', N'Power 1st third relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('dc7461f4-8107-4db9-b58a-6f747117b694', 3, 13, N'Leistung 3. Drittel relativ', N'Power 3rd third relative')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('dc7461f4-8107-4db9-b58a-6f747117b694', 3, 24, N'Leistung 3. Drittel relativ', N'Power 3rd third relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('c7186903-dd33-498a-9c97-84b90f634c75', 1, 14, N'Last in Prozent', N'Load percent')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('c7186903-dd33-498a-9c97-84b90f634c75', 1, 1, N'Last in Prozent', N'Load percent')
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('113cd90a-8c5d-450b-9970-721159e39148', 1, 15, N'Kraft-Geschwindigkeit', N'Force velocity')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3dcc694f-3538-46e2-8f0c-44ab5636cbb3', N'Elasto 100 %', N'Counter movement jump 100 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('9da2add5-f769-40b6-afd0-eb62433f0c8f', 4, 11, N'Positive Leistung absolut', N'Positive power absolute')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('ebbb4438-5192-4127-ba9c-9895a4672bde', N'Elasto 120 %', N'Counter movement jump 120 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('1d16aaf4-3cfb-4f0e-a512-dc0a5e15049b', NULL, 60, N'Reaktivkraftindex 1', N'Reactive strength index 1')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e60f7439-b27f-4b26-b72a-342df8327cd0', N'Elasto 140 %', N'Counter movement jump 140 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('da363a2c-866c-4cf5-bc05-79136ebe8454', NULL, 61, N'Reaktivkraftindex 2', N'Reactive strength index 2')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('573d637e-01a6-4215-81e4-414c935a3634', N'Elasto 160 %', N'Counter movement jump 160 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('2e6f55be-8450-4460-a302-0debeae8db0d', 5, 29, N'Beschleunigungszeit', N'Acceleration time')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('53bb5b2c-e1f1-4aa1-81ff-9bb4ee79646c', N'Elasto 180 %', N'Counter movement jump 180 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('e00e65aa-1ff4-4c25-8b39-9c90b9f822c7', 6, 32, N'Maximalkraft isometrisch', N'Maximum isometric force')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3e1e46e8-b573-4aa7-8714-3e936532af98', N'Elasto 200 %', N'Counter movement jump 200 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('a1f1da36-13c3-4d2f-854b-95265a831e86', 7, 33, N'Maximalkraft isometrisch relativ', N'Maximum isometric force relative')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('6bcec37d-8e9c-4ffc-ba03-d0d253c7f5f6', N'Stato 100 %', N'Squat jump 100 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('7eb32b5d-dea2-4879-ad18-b2c3f368fd1c', 2, 63, N'Sprunghöhe', N'Jump height')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('6ea2b2c5-18dc-4aa6-816b-7fa928362e77', N'Stato 120 %', N'Squat jump 120 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.JumpType] ([JumpTypeID], [Name], [Name_en]) VALUES (1, N'Beidbeinig', N'Both legs')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e5023ba7-c2b6-40c6-af80-5671dbdf4106', N'Stato 140 %', N'Squat jump 140 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.JumpType] ([JumpTypeID], [Name], [Name_en]) VALUES (2, N'Einbeinig links', N'Single leg left')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('035aeda9-72bf-4f90-aff7-7ecd6ae44cd3', N'Stato 160 %', N'Squat jump 160 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.JumpType] ([JumpTypeID], [Name], [Name_en]) VALUES (3, N'Einbeinig rechts', N'Single leg right')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d98fc9f3-ca77-44a7-a5a0-033cedcd2816', N'Stato 180 %', N'Squat jump 180 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.JumpType] ([JumpTypeID], [Name], [Name_en]) VALUES (4, N'Bankdrücken', N'Bench press')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('c9e3e583-3111-4412-bd75-51a8a8263286', N'Stato 200 %', N'Squat jump 200 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.ExecutionType] ([ExecutionTypeID], [Name], [Name_en]) VALUES (1, N'Elasto', N'Counter movement')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1236e377-fa85-49cf-89ff-3de96f10c960', N'Einbeinig links', N'Single leg left', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.ExecutionType] ([ExecutionTypeID], [Name], [Name_en]) VALUES (2, N'Stato', N'Squat')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1e287266-9311-4df7-b061-862bc359a931', N'Einbeinig rechts', N'Single leg right', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.ExecutionType] ([ExecutionTypeID], [Name], [Name_en]) VALUES (4, N'Sonstige', N'Other')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('24ed462b-2ab3-4a67-82cb-abf56639d82e', N'Reaktivsprung 20 cm', N'Drop jump 20 cm', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3dcc694f-3538-46e2-8f0c-44ab5636cbb3', 1, 1, N'Elasto 100 %', N'Counter movement jump 100 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
 @DELIMITER@
-INSERT INTO [Mld.Action] ([ActionID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('12707a8c-cca0-4e44-b685-17f9df999cc7', N'Reaktivsprung 40 cm', N'Drop jump 40 cm', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('ebbb4438-5192-4127-ba9c-9895a4672bde', 1, 1, N'Elasto 120 %', N'Counter movement jump 120 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e60f7439-b27f-4b26-b72a-342df8327cd0', 1, 1, N'Elasto 140 %', N'Counter movement jump 140 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('573d637e-01a6-4215-81e4-414c935a3634', 1, 1, N'Elasto 160 %', N'Counter movement jump 160 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('53bb5b2c-e1f1-4aa1-81ff-9bb4ee79646c', 1, 1, N'Elasto 180 %', N'Counter movement jump 180 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3e1e46e8-b573-4aa7-8714-3e936532af98', 1, 1, N'Elasto 200 %', N'Counter movement jump 200 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('6bcec37d-8e9c-4ffc-ba03-d0d253c7f5f6', 1, 2, N'Stato 100 %', N'Squat jump 100 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('6ea2b2c5-18dc-4aa6-816b-7fa928362e77', 1, 2, N'Stato 120 %', N'Squat jump 120 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e5023ba7-c2b6-40c6-af80-5671dbdf4106', 1, 2, N'Stato 140 %', N'Squat jump 140 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('035aeda9-72bf-4f90-aff7-7ecd6ae44cd3', 1, 2, N'Stato 160 %', N'Squat jump 160 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d98fc9f3-ca77-44a7-a5a0-033cedcd2816', 1, 2, N'Stato 180 %', N'Squat jump 180 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('c9e3e583-3111-4412-bd75-51a8a8263286', 1, 2, N'Stato 200 %', N'Squat jump 200 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1236e377-fa85-49cf-89ff-3de96f10c960', 2, 1, N'Einbeinig links', N'Single leg left', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1e287266-9311-4df7-b061-862bc359a931', 3, 1, N'Einbeinig rechts', N'Single leg right', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('24ed462b-2ab3-4a67-82cb-abf56639d82e', 1, 4, N'Reaktivsprung 20 cm', N'Drop jump 20 cm', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('12707a8c-cca0-4e44-b685-17f9df999cc7', 1, 4, N'Reaktivsprung 40 cm', N'Drop jump 40 cm', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('e6aa6ebf-e70e-4b47-862e-b8f271eee926', 1, 4, N'Reaktivsprung 60 cm', N'Drop jump 60 cm', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3ac96963-9b64-4547-9a7a-092487e4b794', 4, 4, N'Bankdrücken Druck 0 %', N'Bench press push 0 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d78d6517-9f44-4c7f-9beb-9ba337050619', 4, 4, N'Bankdrücken Zug 0 %', N'Bench press pull 0 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('00ee9e66-88d9-4328-a5d8-64e36995089e', 4, 4, N'Bankdrücken Druck 20 %', N'Bench press push 20 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('5a9e4e20-9a4e-453f-a017-7f9c22209124', 4, 4, N'Bankdrücken Zug 20 %', N'Bench press pull 20 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3bf582d7-6f00-435e-94a7-f2741a047698', 4, 4, N'Bankdrücken Druck 40 %', N'Bench press push 40 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('9841a354-46d6-4e84-8d49-c8c430bc28f2', 4, 4, N'Bankdrücken Zug 40 %', N'Bench press pull 40 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('ae73df49-9ccc-4073-9e4e-732f0980dd41', 4, 4, N'Bankdrücken Druck 60 %', N'Bench press push 60 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Mld.Action] ([ActionID], [JumpTypeID], [ExecutionTypeID], [Name], [Name_en], [NumOfActionsToDo], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('eaf8de25-c17f-4190-bd99-ace428e236b5', 4, 4, N'Bankdrücken Zug 60 %', N'Bench press pull 60 %', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
 @DELIMITER@
 INSERT INTO [Mld.TestSuite] ([TestSuiteID], [Name], [Name_en], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d509c69e-4315-4c4a-b6f8-0869b29b9d1b', N'Basissprung', N'Base jump', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
 @DELIMITER@
@@ -750,3 +804,69 @@ INSERT INTO [Mld.JumpConfiguration] ([JumpConfigurationID], [Name], [Name_en], [
 INSERT INTO [Mld.Widget] ([WidgetID], [Name], [HorizontalIndicator]) VALUES (1, N'Fitnessfaktor', 0)
 @DELIMITER@
 INSERT INTO [Mld.Widget] ([WidgetID], [Name], [HorizontalIndicator]) VALUES (2, N'Verletzungsrisiko', 0)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('4948a960-e4ad-5660-8817-aca4b0bf028a', 'd509c69e-4315-4c4a-b6f8-0869b29b9d1b', '3dcc694f-3538-46e2-8f0c-44ab5636cbb3', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('abef4286-fdb0-541b-a123-26beff3f308e', 'd509c69e-4315-4c4a-b6f8-0869b29b9d1b', '6bcec37d-8e9c-4ffc-ba03-d0d253c7f5f6', 2)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('b16023d4-e1aa-5d49-83f1-17b799783a0b', 'd509c69e-4315-4c4a-b6f8-0869b29b9d1b', '1236e377-fa85-49cf-89ff-3de96f10c960', 3)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('23359be1-deed-5654-8d09-eb60bedd5428', 'd509c69e-4315-4c4a-b6f8-0869b29b9d1b', '1e287266-9311-4df7-b061-862bc359a931', 4)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('c4a21229-9241-5d5d-a60e-5b76dca6a5d6', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '3dcc694f-3538-46e2-8f0c-44ab5636cbb3', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('1d79f4e8-e300-5306-b97c-5fbdc5779363', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '6bcec37d-8e9c-4ffc-ba03-d0d253c7f5f6', 2)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('41c6dbfa-dbc2-525d-95c9-af115d86ed2c', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 'ebbb4438-5192-4127-ba9c-9895a4672bde', 3)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('80bf9816-69b9-52f8-bc85-44591e1e59f5', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '6ea2b2c5-18dc-4aa6-816b-7fa928362e77', 4)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('ac3229a0-3b3b-593d-90a3-ae371833d98e', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 'e60f7439-b27f-4b26-b72a-342df8327cd0', 5)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('9bfede06-2385-5d30-a9a6-f8de4f4b33d5', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 'e5023ba7-c2b6-40c6-af80-5671dbdf4106', 6)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('5196f0d2-8437-5ba6-a1c5-6377ccc8c1d0', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '573d637e-01a6-4215-81e4-414c935a3634', 7)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('726503ca-7cd5-5f4e-8169-240074375a99', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '035aeda9-72bf-4f90-aff7-7ecd6ae44cd3', 8)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('26a3ce75-664f-5a79-98c0-7917561cb055', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '53bb5b2c-e1f1-4aa1-81ff-9bb4ee79646c', 9)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('91533f06-3127-58b8-9aea-a6f5f6dd1470', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 'd98fc9f3-ca77-44a7-a5a0-033cedcd2816', 10)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('2ad07a4d-3791-5808-b612-351e8f6cf487', 'f50a83c9-23b8-476a-b935-f90ac26946fc', '3e1e46e8-b573-4aa7-8714-3e936532af98', 11)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('da3436d1-279b-59bc-a41e-c894292a1882', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 'c9e3e583-3111-4412-bd75-51a8a8263286', 12)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('b8dcff84-1c95-5720-bb1e-b9033a9b17bd', '1d5263e0-d8e8-4db1-ac1c-c3e2885db756', '24ed462b-2ab3-4a67-82cb-abf56639d82e', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('f79d381e-8b2d-5530-b602-51e10e7be852', '1d5263e0-d8e8-4db1-ac1c-c3e2885db756', '12707a8c-cca0-4e44-b685-17f9df999cc7', 2)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('d7c91194-4c06-5391-a389-cec413c79d22', '1d5263e0-d8e8-4db1-ac1c-c3e2885db756', 'e6aa6ebf-e70e-4b47-862e-b8f271eee926', 3)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('b6d0747f-1504-52f0-a146-411b9d068182', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', '3ac96963-9b64-4547-9a7a-092487e4b794', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('e7a3011a-0fb0-51c8-9d68-9b328dbb5d9d', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', 'd78d6517-9f44-4c7f-9beb-9ba337050619', 2)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('3e4144b0-f945-5e6c-8368-c32a8f551fe3', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', '00ee9e66-88d9-4328-a5d8-64e36995089e', 3)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('bf3698a9-a14b-55af-a001-5e50aea8cd4a', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', '5a9e4e20-9a4e-453f-a017-7f9c22209124', 4)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('b74e620f-9636-5cd3-9cc0-27a43323ea77', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', '3bf582d7-6f00-435e-94a7-f2741a047698', 5)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('4661dce8-8d72-522e-853a-c35613e49664', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', '9841a354-46d6-4e84-8d49-c8c430bc28f2', 6)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('31dbc436-a38f-5ecc-b14a-1b148579b9a6', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', 'ae73df49-9ccc-4073-9e4e-732f0980dd41', 7)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteAction] ([TestSuiteActionID], [TestSuiteID], [ActionID], [SequenceNumber]) VALUES ('13f0c01f-9bcc-58e2-a2dc-6e8e016c8e06', '1e8a00c3-51ce-4ef5-95df-14b4ba696144', 'eaf8de25-c17f-4190-bd99-ace428e236b5', 8)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteWidget] ([TestSuiteWidgetID], [TestSuiteID], [WidgetID]) VALUES ('d33774f2-ac6d-54ac-be6a-7f085e4ba860', 'd509c69e-4315-4c4a-b6f8-0869b29b9d1b', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteWidget] ([TestSuiteWidgetID], [TestSuiteID], [WidgetID]) VALUES ('d4a2d37e-07c4-51b9-8cd7-38a249aba962', 'd509c69e-4315-4c4a-b6f8-0869b29b9d1b', 2)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteWidget] ([TestSuiteWidgetID], [TestSuiteID], [WidgetID]) VALUES ('fb92ec3c-cb52-5df6-b7a0-d31ea0c8ca16', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteWidget] ([TestSuiteWidgetID], [TestSuiteID], [WidgetID]) VALUES ('4815e6fe-c33d-57b8-8c33-b36014a35855', 'f50a83c9-23b8-476a-b935-f90ac26946fc', 2)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteWidget] ([TestSuiteWidgetID], [TestSuiteID], [WidgetID]) VALUES ('8d029832-d9eb-5c3a-95a3-64da555405fc', '1d5263e0-d8e8-4db1-ac1c-c3e2885db756', 1)
+@DELIMITER@
+INSERT INTO [Mld.TestSuiteWidget] ([TestSuiteWidgetID], [TestSuiteID], [WidgetID]) VALUES ('32a2665f-4535-5829-b734-1d0a9dd1a2de', '1d5263e0-d8e8-4db1-ac1c-c3e2885db756', 2)

@@ -277,6 +277,16 @@ namespace BrivoNor.Core.Wpf
             return ShowDialog(viewModel, null);
         }
 
+        /// <summary>
+        /// Modal dialog as ShowDialog(viewModel); with onlySaveChanges only a save by the view model
+        /// (its DialogResult set to true) counts as true, closing the window any other way as false.
+        /// </summary>
+        public virtual bool? ShowDialog(AbstractCoreViewModel viewModel, bool onlySaveChanges)
+        {
+            bool? result = ShowDialog(viewModel, null);
+            return onlySaveChanges ? viewModel.DialogResult == true : result;
+        }
+
         public virtual bool? ShowDialog(DefaultDialogViewModel viewModel)
         {
             return DefaultDialogFactory.Implementation.CreateAndShowDialog(viewModel);

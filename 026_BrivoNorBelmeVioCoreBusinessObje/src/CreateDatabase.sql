@@ -916,7 +916,7 @@ INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenu
 INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000010', N'GlobalSettingForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GlobalSettingEntity', N'Globale Einstellungen', N'Einstellungen der Anwendung', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 
-INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000011', N'ShowDialogForm', N'ConnectionSettingForm', N'Verbindungseinstellungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000011', N'ShowForm', N'ConnectionSettingForm', N'Verbindungseinstellungen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 
 INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000011', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000011', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
@@ -1037,4 +1037,13 @@ INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenu
 @DELIMITER@
 
 INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000019', N'LogInformationForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.LogInformationEntity', N'Informationen', N'Protokoll der Informationen', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000021', N'ShowDfsForm', N'Benutzersuche', N'Benutzersuche', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e000000-0000-0000-0000-000000000021', '0a000000-0000-0000-0000-000000000002', '0d000000-0000-0000-0000-000000000021', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000024', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000021', 13, 1, 0, N'Benutzersuche', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@

@@ -20,5 +20,9 @@ public enum EAssemblyType
     MuscularEndurance, 
     CooMobBal, 
     Swimming,
-    Unknown
+    Unknown,
+    // Planning modules with MLD physical tests (with and without assignment); no assembly of
+    // them is in this edition, so GetAssemblyType does not return them.
+    PlanningMldPhysical,
+    PlanningMldPhysicalNoAssign
 }

@@ -210,7 +210,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
             {
               // The error is shown rather than rethrown, and the code below still runs.
               db.RollBackTransaction();
-              DialogServiceFacade.AlertDialog(ex.Message);
+              DialogServiceFacade.AlertDialog(ex.Message, null);
             }
             // A template edited on its own returns to the chooser instead of closing, so the user
             // can plan it afterwards.
@@ -289,7 +289,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                 result = TrainingModuleObj.CreateNewTrainingModuleTemplate(newTitle.TrainingModuleName);
               }
               result.Save();
-              DialogServiceFacade.PromptDialog(string.Format(LocalizationManager.Instance.Translate("MessageSavedAsTemplate"), newTitle.TrainingModuleName));
+              DialogServiceFacade.PromptDialog(string.Format(LocalizationManager.Instance.Translate("MessageSavedAsTemplate"), newTitle.TrainingModuleName), null);
               if (TrainingModuleAppointmentObj != null)
               {
                 _trainingModuleEditViewModel.TrainingModuleCommonObj = TrainingModuleAppointmentObj;

@@ -12,9 +12,7 @@ using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.BusinessObjects.Interface;
 using BrivoNor.Trainingstimer.WpfViewModel.Custom;
-using BrivoNor.Trainingstimer.WpfViewModel.Locator;
 
 namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
 {
@@ -175,7 +173,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                     if (valueUnitDescriptionObj != null)
                     {
                         return LocalizationManager.Instance.Translate("LabelOverallLoad") + ": " + valueUnitsSumWeek.ToString("n1") + " " +
-                            LocalizationManager.Instance.Translate("LabelValueUnitShort") + " = " + valueUnitDescriptionObj.Title;
+                            LocalizationManager.Instance.Translate("LabelValueUnitShort") + " = " + valueUnitDescriptionObj.Name;
                     }
                     else
                     {
@@ -341,7 +339,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                         analyseCategoryVOObj.ValueUnitsSum = kvp.Value;
                         analyseCategoryVOObj.CategoryName = kvp.Key.Title;
                         // A category without a color is shown transparent.
-                        analyseCategoryVOObj.CategoryColor = kvp.Key.ColorColor.HasValue ? kvp.Key.ColorColor.Value : Colors.Transparent;
+                        analyseCategoryVOObj.CategoryColor = ColorHelper.FromArgb(kvp.Key.Color);
                         analyseCategoryVOObj.CategoryID = kvp.Key.CategoryID;
                         analyseCategoryVOObj.SecondaryAnalyseParamUnit = kvp.Key.SecondaryParamUnit;
                         analyseCategoryVOObj.SecondaryAnalyseParam = categoryOtherValue[kvp.Key];
@@ -397,7 +395,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
 
                 // The calculated shares from the test are shown only when the analysis licence is
                 // enabled; otherwise they stay at 0.
-                bool showCalculatedValues = MLDInstalledLicenceFacade.Instance.IsAnalyseEnabled;
+                bool showCalculatedValues = MldLicence.Instance.IsAnalyseToolEnabled;
                 TrainingFocusChartDataLstObj = new ObservableCollection<TrainingFocusChartData>();
                 // One chart entry per strength type in fixed order, each paired with the matching
                 // focus value of the test: LoadFocus100, 120, 140, 160 and 180 in turn.

@@ -414,7 +414,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                 FinderComplexToken c = new FinderComplexToken();
                 // Either the parameter description or the exercise name may contain the text,
                 // since both tokens are OR-ed inside one group.
-                c.AddToken(new FinderSingleToken(ELogicType.Or, ExerciseParameterEntityInfo.DESCRIPTIONFULL, ECompareType.Like, "%" + FullTextContent + "%"));
+                c.AddToken(new FinderSingleToken(ELogicType.Or, ExerciseEntityInfo.DESCRIPTIONFULL, ECompareType.Like, "%" + FullTextContent + "%"));
                 c.AddToken(new FinderSingleToken(ELogicType.Or, ExerciseEntityInfo.NAMEFULL, ECompareType.Like, "%" + FullTextContent + "%"));
                 finder.AddToken(c);
             }

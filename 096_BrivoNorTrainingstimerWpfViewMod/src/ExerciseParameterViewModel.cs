@@ -101,7 +101,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
 							{
 								dbTransaction.RollBackTransaction();
 
-								DialogServiceFacade.AlertDialog(ex.Message);
+								DialogServiceFacade.AlertDialog(ex.Message, null);
 							}
 						},
 

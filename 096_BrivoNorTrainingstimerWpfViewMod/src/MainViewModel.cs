@@ -18,7 +18,6 @@ using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
-using BrivoNor.Trainingstimer.BusinessObjects.Modules;
 using BrivoNor.Trainingstimer.WpfViewModel.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.ReportConfiguration;
 using BrivoNor.BelmeVioCore.RF;
@@ -193,7 +192,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
 
             if (SelectedCalendarResourceObj.CalendarResourceType == CalendarResourceTypes.Person)
             {
-                var testInView = TestExecutedDAC.Instance.FindCompletedTestsByPersonInTimeSpan(this._selectedCalendarResourceObj.RealCalendarResource as PersonEntity, DateRangeInView.Value.Start, DateRangeInView.Value.End);
+                var testInView = TestExecutedDAC.Instance.FindCompletedTestsByPerson(this._selectedCalendarResourceObj.RealCalendarResource as PersonEntity).Where(p => p.DateTime >= DateRangeInView.Value.Start && p.DateTime <= DateRangeInView.Value.End).ToList();
                 var daysWithTest = new Dictionary<DateTime, TestExecutedEntity>();
 
                 // Only the first completed test found on each calendar day is kept as that day's
@@ -385,7 +384,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                                 // changed end moves to the following midnight: an end of 10th
                                 // 15:30 becomes 11th 00:00.
                                 e.Activity.Start = e.Activity.Start.Date;
-                                if ((e.Activity.DataItem as PeriodEntity).WasEndDateChanged)
+                                if ((e.Activity.DataItem as PeriodEntity).GetCurrentChangedValues().ContainsKey("EndDate"))
                                     e.Activity.End = e.Activity.End.AddDays(1).Date;
 
                                 (e.Activity.DataItem as PeriodEntity).Save(database);
@@ -748,7 +747,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                                 appointment.EndDate = appointment.StartDate.AddHours(1);
                             }
 
-                            appointment.ColorColor = System.Windows.Media.Colors.Teal;
+                            appointment.Color = ColorHelper.ToArgb(System.Windows.Media.Colors.Teal);
 
                             var vm = new PeriodAppointmentViewModel(appointment);
                             ViewModelFactory.Instance.ShowDialog(vm);
@@ -789,7 +788,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                             else
                                 period.EndDate = e.Value.End.Date.AddDays(1).AddSeconds(-1);
 
-                            period.ColorColor = System.Windows.Media.Colors.MediumSeaGreen;
+                            period.Color = ColorHelper.ToArgb(System.Windows.Media.Colors.MediumSeaGreen);
 
                             var vm = new PeriodAppointmentViewModel(period);
                             ViewModelFactory.Instance.ShowDialog(vm);
@@ -845,7 +844,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                     {
                         // Suggestions are calculated for a single resource, so the command is
                         // disabled for groups and when nothing is selected.
-                        return this.SelectedCalendarResourceObj != null && this.SelectedCalendarResourceObj.CalendarResourceType != CalendarResourceTypes.Group;
+                        return this.SelectedCalendarResourceObj != null && this.SelectedCalendarResourceObj.CalendarResourceType != CalendarResourceTypes.SubGroup;
                     });
                 return _createModulesFromSuggestionCommand;
             }

@@ -256,7 +256,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
             // default type.
             TrainingTypeLstObj.Insert(0, new TrainingTypeEntity
             {
-                Title = LocalizationManager.Instance.Translate("LabelAll"),
+                TitleDE = LocalizationManager.Instance.Translate("LabelAll"),
                 TrainingTypeID = TRAININGTYPE_ALL_GUID
             });
 

@@ -1,6 +1,5 @@
 using BrivoNor.Core.Wpf;
 using BrivoNor.Core.Wpf.Commands;
-using BrivoNor.Core.Wpf.ViewModelInterfaces;
 using BrivoNor.Core.Wpf.ViewModels;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;

@@ -1,9 +1,134 @@
 // Stands in for the Outlook COM interop assembly (Microsoft.Office.Interop.Outlook), which no
-// registry serves and which needs Outlook installed: only the application type its callers hold.
+// registry serves and which needs Outlook installed: only the types and members its callers use.
+// Outlook is a host program that is not here: starting it (new ApplicationClass()) fails as it does
+// on a machine where Outlook is not installed (class not registered).
+using System.Collections;
+using System.Runtime.InteropServices;
+
 namespace Microsoft.Office.Interop.Outlook
 {
-    public interface Application
+    public interface _Application
     {
+        NameSpace Session { get; }
+        NameSpace GetNamespace(string type);
         void Quit();
+    }
+
+    public interface Application : _Application
+    {
+    }
+
+    public class ApplicationClass : Application
+    {
+        public ApplicationClass()
+        {
+            // REGDB_E_CLASSNOTREG, as COM reports it where Outlook is not installed.
+            throw new COMException("Outlook ist nicht installiert (Klasse nicht registriert).", unchecked((int)0x80040154));
+        }
+
+        public virtual NameSpace Session { get { return null; } }
+        public virtual NameSpace GetNamespace(string type) { return null; }
+        public virtual void Quit() { }
+    }
+
+    public interface _NameSpace
+    {
+        Recipient CurrentUser { get; }
+        object Parent { get; }
+        Stores Stores { get; }
+        object GetItemFromID(string entryIDItem, object entryIDStore);
+    }
+
+    public interface NameSpace : _NameSpace
+    {
+    }
+
+    public interface MAPIFolder
+    {
+        string Name { get; }
+        string FullFolderPath { get; }
+        string StoreID { get; }
+        OlItemType DefaultItemType { get; }
+        Folders Folders { get; }
+        Items Items { get; }
+        NameSpace Session { get; }
+    }
+
+    public interface Folders : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface Items : IEnumerable
+    {
+        int Count { get; }
+        object this[object index] { get; }
+        void Sort(string property, object descending);
+    }
+
+    public interface MailItem
+    {
+        string EntryID { get; }
+        string Subject { get; }
+        string SenderName { get; }
+        string Body { get; }
+        System.DateTime ReceivedTime { get; }
+        bool UnRead { get; }
+        OlImportance Importance { get; }
+        Recipients Recipients { get; }
+        void SaveAs(string path, object type);
+    }
+
+    public interface Recipients : IEnumerable
+    {
+        int Count { get; }
+        Recipient this[object index] { get; }
+    }
+
+    public interface Recipient
+    {
+        string Name { get; }
+    }
+
+    public interface Stores : IEnumerable
+    {
+        int Count { get; }
+    }
+
+    public interface Store
+    {
+        string DisplayName { get; }
+        string StoreID { get; }
+        string FilePath { get; }
+        MAPIFolder GetRootFolder();
+    }
+
+    public enum OlItemType
+    {
+        olMailItem = 0,
+        olAppointmentItem = 1,
+        olContactItem = 2,
+        olTaskItem = 3,
+        olJournalItem = 4,
+        olNoteItem = 5,
+        olPostItem = 6,
+        olDistributionListItem = 7
+    }
+
+    public enum OlImportance
+    {
+        olImportanceLow = 0,
+        olImportanceNormal = 1,
+        olImportanceHigh = 2
+    }
+
+    public enum OlSaveAsType
+    {
+        olTXT = 0,
+        olRTF = 1,
+        olTemplate = 2,
+        olMSG = 3,
+        olDoc = 4,
+        olHTML = 5
     }
 }

@@ -116,6 +116,110 @@ namespace BrivoNor.Tests.MLD
             CollectionAssert.AreEqual(new[] { AdviceCalculationFacade.P74_REMAIN_CALM }, AdviceCalculationFacade.Instance.CalculateAdvices(model, restlessStato).ToArray());
         }
 
+        private static TestExecutedEntity newLoadedJumpTest(PersonEntity person, DateTime dateTime)
+        {
+            TestExecutedEntity test = new TestExecutedEntity();
+            test.TestSuiteID = TestSuiteEntity.LOADED_JUMP_TEST_SUITE;
+            test.PersonID = person.PersonID;
+            test.DateTime = dateTime;
+            return test;
+        }
+
+        private static void setPmaxRel(ExecutedActionEntity action, decimal? value)
+        {
+            action.SetParameterValue(value, MldConstants.Parameter.PARAMETER_PMAX_REL.Number);
+        }
+
+        [Test]
+        public void TheDevelopmentGraphScalesTheAveragedActionValuesOfEachTestThroughTheBestValue()
+        {
+            PersonEntity person = newPerson("Huber");
+            TestExecutedEntity first = newLoadedJumpTest(person, new DateTime(2026, 4, 1, 9, 0, 0));
+            setPmaxRel(newAction(first, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, null, true), 40m);
+            setPmaxRel(newAction(first, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, null, true), 50m);
+            setPmaxRel(newAction(first, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, null, false), 100m);
+            first.Save();
+            TestExecutedEntity second = newLoadedJumpTest(person, new DateTime(2026, 4, 8, 9, 0, 0));
+            setPmaxRel(newAction(second, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, null, true), 60m);
+            setPmaxRel(newAction(second, MldConstants.MldGuids.ActionGuids.STATO_100, null, null, true), 30m);
+            second.Save();
+            DatabaseManager.Instance.ClearObjectCache();
+
+            ParameterEntity pmaxRel = MldConstants.Parameter.PARAMETER_PMAX_REL;
+            TestExecutedFilter filter = new TestExecutedFilter(null, false, MldConstants.TestSuites.LOADED_JUMP_ENTITY);
+            MldPerson mldPerson = MldPerson.GetMldPerson(person);
+            // one best value per parameter: the average of the valid elasto jumps of the first test (45) against 60
+            var tests = mldPerson.GetActionValuesScaledThroughBestValue(filter, new System.Collections.Generic.List<ParameterEntity> { pmaxRel });
+            CollectionAssert.AreEqual(new[] { first.TestExecutedID, second.TestExecutedID }, tests.Select(x => x.TestExecutedID).ToArray());
+            Assert.AreEqual(0.75m, tests[0].ScaledActionValuesGroupedByParameter[pmaxRel.ParameterID][MldConstants.Actions.ACTION_ELASTO_100]);
+            Assert.AreEqual(0.5m, tests[1].ScaledActionValuesGroupedByParameter[pmaxRel.ParameterID][MldConstants.Actions.ACTION_STATO_100]);
+            Assert.AreEqual(45d, tests[0].CalculateAverageValueOfAction(MldConstants.Actions.ACTION_ELASTO_100, pmaxRel));
+            // scaled per action, the only stato jump is its own best value
+            var bestValues = new System.Collections.Generic.Dictionary<ParameterEntity, System.Collections.Generic.Dictionary<ActionEntity, decimal>>();
+            tests = mldPerson.GetActionValuesScaledThroughBestValueNew(ref bestValues, filter, new System.Collections.Generic.List<ParameterEntity> { pmaxRel });
+            Assert.AreEqual(1m, tests[1].ScaledActionValuesGroupedByParameter[pmaxRel.ParameterID][MldConstants.Actions.ACTION_STATO_100]);
+            Assert.AreEqual(60m, bestValues[pmaxRel][MldConstants.Actions.ACTION_ELASTO_100]);
+        }
+
+        [Test]
+        public void TheLoadedJumpSuitePairsItsElastoAndStatoJumpsByLoad()
+        {
+            var pairs = TestSuiteEntity.LoadedJumpElastoStatoActionPairListFull;
+            CollectionAssert.AreEqual(new[] { 100, 120, 140, 160, 180, 200 }, pairs.Select(x => x.LoadLevel).ToArray());
+            Assert.IsTrue(pairs.All(x => ActionEntity.IsElastoAction(x.ElastoAction) && ActionEntity.IsStatoAction(x.StatoAction) && x.StatoAction.LoadLevel == x.LoadLevel));
+            Assert.AreEqual(MldConstants.MldGuids.ActionGuids.STATO_100, TestSuiteEntity.ElastoStatoActionPairBase.StatoAction.ActionID);
+            Assert.AreEqual(120, TestSuiteEntity.LoadedJumpElastoStatoActionPairListLoad.First().LoadLevel);
+            // a jump of the suite is done once, a jump of another suite not at all
+            Assert.AreEqual(1, MldConstants.Actions.ACTION_ELASTO_160.GetNumOfActionsToDo(TestSuiteEntity.LOADED_JUMP_TEST_SUITE));
+            Assert.AreEqual(0, MldConstants.Actions.ACTION_SINGLE_LEFT.GetNumOfActionsToDo(TestSuiteEntity.LOADED_JUMP_TEST_SUITE));
+        }
+
+        [Test]
+        public void AMeasuredJumpKeepsTheAlgorithmResultsThatAreNumbers()
+        {
+            ExecutedActionEntity action = new ExecutedActionEntity();
+            double?[] jumpParameter = new double?[200];
+            jumpParameter[0] = 4;
+            action.Load(jumpParameter);
+            Assert.IsFalse(action.HasCorrectValues, "only the quality code");
+            jumpParameter[MldConstants.Parameter.PARAMETER_SPOS.Number] = 31.2345678;
+            jumpParameter[MldConstants.Parameter.PARAMETER_PMAX_REL.Number] = double.NaN;
+            action.Load(jumpParameter);
+            Assert.IsTrue(action.HasCorrectValues);
+            Assert.AreEqual(31.234568m, action.GetParameterValue(MldConstants.Parameter.PARAMETER_SPOS.Number));
+            Assert.IsNull(action.GetParameterValue(MldConstants.Parameter.PARAMETER_PMAX_REL.Number));
+        }
+
+        [Test]
+        public void ExportedTestsAreImportedWithTheirActionsOnce()
+        {
+            PersonEntity person = newPerson("Wagner");
+            TestExecutedEntity test = newLoadedJumpTest(person, new DateTime(2026, 5, 4, 9, 0, 0));
+            setPmaxRel(newAction(test, MldConstants.MldGuids.ActionGuids.ELASTO_120, null, null, true), 42m);
+            test.Save();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mld");
+            try
+            {
+                TestExecutedDAC.Instance.ExportToFile(new System.Collections.Generic.List<TestExecutedEntity> { test }, file);
+                Assert.AreEqual(0, TestExecutedDAC.Instance.ImportFromFile(file), "a test that is there already");
+                ExecutedActionDAC.Instance.FindByTestExecutedID(test.TestExecutedID).ForEach(x => { x.Delete(); x.Save(); });
+                TestExecutedEntity stored = TestExecutedDAC.Instance.FindByPrimaryKey(test.TestExecutedID);
+                stored.Delete();
+                stored.Save();
+                DatabaseManager.Instance.ClearObjectCache();
+
+                Assert.AreEqual(1, TestExecutedDAC.Instance.ImportFromFile(file));
+                DatabaseManager.Instance.ClearObjectCache();
+                TestExecutedEntity imported = TestExecutedDAC.Instance.FindByPrimaryKey(test.TestExecutedID);
+                Assert.AreEqual(person.PersonID, imported.PersonID);
+                Assert.AreEqual(42m, imported.ValidExecutedActionLstObj.Single().GetParameterValue(MldConstants.Parameter.PARAMETER_PMAX_REL.Number));
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
         [Test]
         public void TheDevicesShipWithTheirConfigurationFiles()
         {

@@ -30,6 +30,15 @@ namespace BrivoNor.MLD.BusinessObjects.Custom
                 SPdurchSportart = (double)((GroupEntityBase)((SubGroupEntityBase)((PersonEntityBase)te.PersonObj).SubGroupObj).GroupObj).ReferenceValue;
             }
 
+            return Planer(te, SPdurchSportart);
+        }
+
+        /// <summary>
+        /// Wie Planer(te), mit dem gegebenen Sportartfaktor statt dem Referenzwert der Gruppe der Person
+        /// (1 = neutral).
+        /// </summary>
+        public static TrainingsFocusEntity Planer(TestExecutedEntity te, double SPdurchSportart)
+        {
             // The loaded-jump suite is checked first; only these two suite IDs produce a non-zero
             // focus.
             if (te.TestSuiteID == TestSuiteEntity.LOADED_JUMP_TEST_SUITE)

@@ -62,5 +62,13 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 		{
 			return Instance.FindAll();
 		}
+
+		/// <summary>
+		/// The advice variables with the name (e.g. "P4", the variable of the strike-out path advice).
+		/// </summary>
+		public List<AdviceVariableEntity> FindByName(string name)
+		{
+			return FindByField(DefaultDBEnvironment.Database, "Name", name);
+		}
 	}
 }

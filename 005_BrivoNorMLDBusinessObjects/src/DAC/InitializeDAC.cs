@@ -99,6 +99,9 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
             ActionDAC.CreateInstanceWithoutInitialization();
             initDAC(ActionDAC.Instance);
 
+            GuidanceDAC.CreateInstanceWithoutInitialization();
+            initDAC(GuidanceDAC.Instance);
+
             TestSuiteDAC.CreateInstanceWithoutInitialization();
             initDAC(TestSuiteDAC.Instance);
 

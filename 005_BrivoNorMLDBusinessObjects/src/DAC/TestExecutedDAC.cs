@@ -133,5 +133,47 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 				new BinaryFormatter().Serialize(stream, testExecutedEntityLst);
 			}
 		}
+
+		/// <summary>
+		/// Reads an MLD export file (ExportToFile) and inserts its tests with their executed actions; tests
+		/// already in the database (same key) are left as they are. Every person of the file must exist,
+		/// otherwise nothing is imported. Returns the number of imported tests.
+		/// </summary>
+		public int ImportFromFile(string fileName)
+		{
+			List<TestExecutedEntity> testExecutedEntityLst;
+			using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+			{
+				testExecutedEntityLst = (List<TestExecutedEntity>)new BinaryFormatter().Deserialize(stream);
+			}
+			Database database = DefaultDBEnvironment.Database;
+			foreach (TestExecutedEntity test in testExecutedEntityLst)
+			{
+				if (BrivoNor.Trainingstimer.BusinessObjects.DAC.PersonDAC.Instance.FindByPrimaryKey(database, test.PersonID) == null)
+					throw new InvalidOperationException("The person " + test.PersonID + " of the test of " + test.DateTime + " does not exist in this database.");
+			}
+			int imported = 0;
+			foreach (TestExecutedEntity test in testExecutedEntityLst)
+			{
+				if (FindByPrimaryKey(database, test.TestExecutedID) != null)
+					continue;
+				List<ExecutedActionEntity> executedActions = test.ExecutedActionLstObj.ToList();
+				CopyToNewDatabase(test, database);
+				foreach (ExecutedActionEntity executedAction in executedActions)
+					ExecutedActionDAC.Instance.CopyToNewDatabase(executedAction, database);
+				imported++;
+			}
+			return imported;
+		}
+
+		/// <summary>
+		/// The tests of the person that have a training focus, newest first.
+		/// </summary>
+		public List<TestExecutedEntity> FindTestsWithTrainingFocusSorted(PersonEntity person)
+		{
+			if (person == null)
+				return new List<TestExecutedEntity>();
+			return FindByPersonID(person.PersonID).Where(x => x.TrainingsFocusID.HasValue).OrderByDescending(x => x.DateTime).ToList();
+		}
 	}
 }

@@ -9,7 +9,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Entity of the table Mld.Device. Own logic goes here; DeviceEntityBase holds the generated part.
 	/// </summary>
 	[Serializable]
-	public class DeviceEntity : DeviceEntityBase
+	public partial class DeviceEntity : DeviceEntityBase
 	{
 		/// <summary>
 		/// Marks an imported copy as new, so that Save inserts it into the session it was copied into.

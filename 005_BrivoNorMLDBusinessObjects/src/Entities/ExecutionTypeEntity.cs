@@ -9,7 +9,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Entity of the table Mld.ExecutionType. Own logic goes here; ExecutionTypeEntityBase holds the generated part.
 	/// </summary>
 	[Serializable]
-	public class ExecutionTypeEntity : ExecutionTypeEntityBase
+	public partial class ExecutionTypeEntity : ExecutionTypeEntityBase
 	{
 		public ExecutionTypeEntity() : base()
 		{

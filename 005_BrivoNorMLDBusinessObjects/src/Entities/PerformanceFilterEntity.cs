@@ -9,7 +9,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Entity of the table Mld.PerformanceFilter. Own logic goes here; PerformanceFilterEntityBase holds the generated part.
 	/// </summary>
 	[Serializable]
-	public class PerformanceFilterEntity : PerformanceFilterEntityBase
+	public partial class PerformanceFilterEntity : PerformanceFilterEntityBase
 	{
 		/// <summary>
 		/// The filters "perfectly fit", "restricted" and "rehabilitation" (seed rows of CreateDatabase.sql).

@@ -28,6 +28,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
                     return null;
                 return ExecutedActionDAC.Instance.FindByPrimaryKey(ReferenceExecutedActionID.Value);
             }
+            set { ReferenceExecutedActionID = value == null ? (Guid?)null : value.ExecutedActionID; }
         }
 
         /// <summary>
@@ -42,11 +43,16 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
         /// Abfall der Leistungskurve der Elastosprünge über die Last: Rückgang der relativen Maximalleistung
         /// (PARAMETER_PMAX_REL) in Prozent des Werts bei der kleinsten Last je 100 % zusätzlicher Last
         /// (Ausgleichsgerade über die gültigen Sprünge); null bei weniger als zwei Laststufen.
+        /// Die Auswertung der belasteten Sprünge setzt den Abfall, den sie zeichnet; der gilt dann.
         /// </summary>
         public double? CurveGradientElasto
         {
-            get { return curveGradient(ValidExecutedActionLstObj.Where(x => ActionEntity.IsElastoAction(x.ActionObj))); }
+            get { return _curveGradientElasto ?? curveGradient(ValidExecutedActionLstObj.Where(x => ActionEntity.IsElastoAction(x.ActionObj))); }
+            set { _curveGradientElasto = value; }
         }
+
+        [NonSerialized]
+        private double? _curveGradientElasto;
 
         /// <summary>
         /// Mittel der Kurvenabfälle der Elasto- und der Statosprünge (siehe CurveGradientElasto).
@@ -56,7 +62,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
             get
             {
                 double? elasto = CurveGradientElasto;
-                double? stato = curveGradient(ValidExecutedActionLstObj.Where(x => ActionEntity.IsStatoAction(x.ActionObj)));
+                double? stato = CurveGradientStato;
                 if (!elasto.HasValue || !stato.HasValue)
                     return null;
                 return Math.Round((decimal)((elasto.Value + stato.Value) / 2), 2);

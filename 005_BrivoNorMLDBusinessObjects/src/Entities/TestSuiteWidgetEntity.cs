@@ -9,7 +9,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities
 	/// Entity of the table Mld.TestSuiteWidget. Own logic goes here; TestSuiteWidgetEntityBase holds the generated part.
 	/// </summary>
 	[Serializable]
-	public class TestSuiteWidgetEntity : TestSuiteWidgetEntityBase
+	public partial class TestSuiteWidgetEntity : TestSuiteWidgetEntityBase
 	{
 		public TestSuiteWidgetEntity() : base()
 		{

@@ -309,7 +309,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement
         /// Returns true if the current user has the rights to use this menu action
         /// </summary>
         /// <param name="menuAction"></param>
-        public bool HasRight(CfgMenuActionEntity menuAction)
+        public virtual bool HasRight(CfgMenuActionEntity menuAction)
         {
             foreach (CfgGroupCfgMenuActionEntity groupMenuAction in menuAction.CfgGroupCfgMenuActionLstObj)
             {

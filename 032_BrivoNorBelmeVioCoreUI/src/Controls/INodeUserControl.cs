@@ -110,6 +110,15 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
             set { _rebuildTreeOnListChangedEvent = value; }
         }
 
+        /// <summary>
+        /// Unterklassen, die Änderungen an ihren Objekten selbst in den Baum übernehmen (statt ihn
+        /// neu aufzubauen), melden hier true.
+        /// </summary>
+        protected virtual bool UseUpdateingMechanism
+        {
+            get { return false; }
+        }
+
         public bool SaveImmediatly
         {
             get { return _saveImmediatly; }
@@ -183,13 +192,22 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
                         }
                     }
                 }
-                List<INode> roots = all.FindAll(delegate(INode n) { return n.Parent == null || !all.Contains(n.Parent); });
+                List<INode> roots = all.FindAll(delegate(INode n) { return n.Parent == null || !all.Exists(delegate(INode p) { return sameNode(p, n.Parent); }); });
                 addNodes(roots, all, ultraTree.Nodes);
             }
             finally
             {
                 ultraTree.EndUpdate();
             }
+        }
+
+        /// <summary>
+        /// Derselbe Knoten: dasselbe Objekt oder derselbe Schlüssel (Key); Business-Objekte liefern
+        /// ihren Parent oft als eigene, frisch geladene Instanz.
+        /// </summary>
+        private static bool sameNode(INode a, INode b)
+        {
+            return a == b || (a != null && b != null && a.Key != null && a.Key == b.Key);
         }
 
         private void addNodes(List<INode> nodes, List<INode> all, TreeNodesCollection target)
@@ -204,7 +222,7 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
                     continue;
                 }
                 INode parent = node;
-                addNodes(all.FindAll(delegate(INode n) { return n.Parent == parent; }), all, children);
+                addNodes(all.FindAll(delegate(INode n) { return sameNode(n.Parent, parent); }), all, children);
                 if (node.IsExpanded && children.ParentNode != null)
                 {
                     children.ParentNode.Expanded = true;
@@ -451,6 +469,15 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
         {
         }
 
+        /// <summary>
+        /// Fremde Daten (Dateien, Mails) wurden mit dieser Wirkung (Kopieren, Verschieben) auf den
+        /// Knoten gezogen; ohne Überschreibung wie die Variante ohne Wirkung.
+        /// </summary>
+        protected virtual void otherDataDragDrop(object sender, IDataObject iDataObject, DragDropEffects effect, UltraTreeNode node)
+        {
+            otherDataDragDrop(sender, iDataObject, node);
+        }
+
         private UltraTreeNode nodeAt(int x, int y)
         {
             Point p = ultraTree.PointToClient(new Point(x, y));
@@ -475,7 +502,7 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
             UltraTreeNode dragged = e.Data.GetData(typeof(UltraTreeNode)) as UltraTreeNode;
             if (dragged == null)
             {
-                otherDataDragDrop(sender, e.Data, target);
+                otherDataDragDrop(sender, e.Data, e.Effect, target);
                 return;
             }
             if (target != null && isSelectedDragAble(dragged, target))

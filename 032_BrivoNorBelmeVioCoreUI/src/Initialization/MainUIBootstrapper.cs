@@ -230,16 +230,6 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
         /// </summary>
         public static void CreateSplashScreen()
         {
-            // The login form runs its own message loop on a separate STA thread. This keeps it
-            // responsive while the main thread is busy with initialisation. Because the thread is
-            // a background thread, it does not keep the process alive once the main loop ends.
-            _splashThread = new Thread(new ThreadStart(splashScreenThread));
-            _splashThread.Name = "Login Splash Screen";
-            _splashThread.IsBackground = true;
-            _splashThread.SetApartmentState(ApartmentState.STA);
-            _splashThread.Start();
-            Thread.Sleep(0);
-
             // UI-Thread verwaltet die MainForm 
             _threadInMainMsgLoop = new Form();
             _threadInMainMsgLoop.StartPosition = FormStartPosition.Manual;
@@ -251,6 +241,18 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             _threadInMainMsgLoop.Text = _bootStrapperconfiguration.SplashScreenTitle;
             _threadInMainMsgLoop.ControlBox = false;
             _threadInMainMsgLoop.Show();
+
+            // The login form runs its own message loop on a separate STA thread. This keeps it
+            // responsive while the main thread is busy with initialisation. Because the thread is
+            // a background thread, it does not keep the process alive once the main loop ends.
+            // Erst danach der Anmelde-Thread: Mono's Schriftcode (libgdiplus/pango) verträgt keine
+            // zwei Threads, die gleichzeitig ihr erstes Fenster anlegen.
+            _splashThread = new Thread(new ThreadStart(splashScreenThread));
+            _splashThread.Name = "Login Splash Screen";
+            _splashThread.IsBackground = true;
+            _splashThread.SetApartmentState(ApartmentState.STA);
+            _splashThread.Start();
+            Thread.Sleep(0);
         }
 
         
@@ -633,6 +635,9 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
         {
             foreach (Control ctl in startingControl.Controls)
             {
+                // Mono gibt einen leeren Wert (DBNull) unverändert an die Datenquelle zurück, .NET
+                // als null (z.B. ein leerer Fremdschlüssel Guid? aus einer Combobox).
+                foreach (Binding binding in ctl.DataBindings) binding.Parse += (s, e) => { if (e.Value == DBNull.Value) e.Value = null; };
                 // Only CheckBox and TextBox controls get the focus highlight.
                 if (ctl is CheckBox || ctl is TextBox || ctl is CheckBox)
                 {

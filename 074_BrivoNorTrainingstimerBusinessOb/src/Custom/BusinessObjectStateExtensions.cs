@@ -7,12 +7,12 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
     /// AbstractBusinessObject.SetNew (016) is internal, while the copy functions of the entities
     /// here call it to turn a copy into a new object. Until 016 makes it public, this calls it.
     /// </summary>
-    internal static class BusinessObjectStateExtensions
+    public static class BusinessObjectStateExtensions
     {
         private static readonly MethodInfo _setNew =
             typeof(AbstractBusinessObject).GetMethod("SetNew", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
 
-        internal static void SetNew(this AbstractBusinessObject businessObject)
+        public static void SetNew(this AbstractBusinessObject businessObject)
         {
             _setNew.Invoke(businessObject, null);
         }

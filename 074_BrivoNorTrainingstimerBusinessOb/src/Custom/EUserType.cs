@@ -15,6 +15,12 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom
         ChiefTrainer,
         Trainer,
         Athlete,
-        None
+        None,
+        // Types of other editions; GetUserType does not return them.
+        Poster,
+        TeamTrainer,
+        ForceTrainer,
+        BasicUser,
+        External
     }
 }

@@ -76,5 +76,18 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 			}
 			return null;
 		}
+
+		/// <summary>
+		/// The user's favourite link of a template chosen from the common list (same ID as its module).
+		/// </summary>
+		public CfgUserTrainingModuleEntity findbyCfgUserAndTrainingModule(CfgUserEntity cfgUser, TrainingModuleCommonEntity trainingModule)
+		{
+			foreach (CfgUserTrainingModuleEntity cfgUserTrainingModule in FindByCfgUserID(cfgUser.CfgUserID))
+			{
+				if (cfgUserTrainingModule.TrainingModuleID == trainingModule.TrainingModuleCommonID)
+					return cfgUserTrainingModule;
+			}
+			return null;
+		}
 	}
 }

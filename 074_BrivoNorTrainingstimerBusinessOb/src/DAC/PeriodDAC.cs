@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using BrivoNor.Businessobjects;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Businessobjects.Finder;
+using BrivoNor.Trainingstimer.BusinessObjects.Info;
 
 namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 {
@@ -61,6 +63,18 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
 		public static List<PeriodEntity> FindAllStatic()
 		{
 			return Instance.FindAll();
+		}
+
+		/// <summary>
+		/// The periods of the calendar resource that overlap [from, to).
+		/// </summary>
+		public List<PeriodEntity> FindByCalendarResourceID(CalendarResourceEntity calendarResource, DateTime from, DateTime to)
+		{
+			ComplexFinder finder = new ComplexFinder();
+			finder.AddSingleField(ELogicType.And, PeriodEntityInfo.CALENDARRESOURCEIDFULL, calendarResource.CalendarResourceID);
+			finder.AddSingleField(ELogicType.And, PeriodEntityInfo.STARTDATEFULL, ECompareType.LessThan, to);
+			finder.AddSingleField(ELogicType.And, PeriodEntityInfo.ENDDATEFULL, ECompareType.GreaterOrEqual, from);
+			return Find(finder);
 		}
 	}
 }

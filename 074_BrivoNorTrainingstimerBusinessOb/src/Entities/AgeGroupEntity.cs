@@ -36,5 +36,31 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		public AgeGroupEntity(TrtBaseEntity _ageGroup) : base(_ageGroup)
 		{
 		}
+
+		/// <summary>
+		/// Name and age range, e.g. "Jugend (14 - 17 Jahre)" or "Erwachsene (ab 18 Jahre)".
+		/// </summary>
+		public string ToolTipText
+		{
+			get
+			{
+				return Name + (AgeTo.HasValue ? " (" + AgeFrom + " - " + AgeTo.Value + " Jahre)" : " (ab " + AgeFrom + " Jahre)");
+			}
+		}
+
+		/// <summary>
+		/// The stored Picture as image, or null when there is none.
+		/// </summary>
+		public System.Drawing.Image AgeGroupPicture
+		{
+			get
+			{
+				if (Picture == null || Picture.Length == 0) return null;
+				using (System.IO.MemoryStream ms = new System.IO.MemoryStream(Picture))
+				{
+					return new System.Drawing.Bitmap(System.Drawing.Image.FromStream(ms));
+				}
+			}
+		}
 	}
 }

@@ -166,6 +166,11 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
             get { return _printConfiguration; }
             set { _printConfiguration = value; }
         }
+
+        /// <summary>
+        /// The prepared calendar report of this resource (read by the report); not persisted.
+        /// </summary>
+        public BrivoNor.Trainingstimer.BusinessObjects.Custom.ReportConfiguration.TrtReportContainer TrtReportContainerObj { get; set; }
         #endregion
 
         #region Private/Internal Methods

@@ -56,6 +56,31 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		}
 
 		/// <summary>
+		/// The loader of the module's exercise choice, set by the UI from the same assembly; not
+		/// persisted.
+		/// </summary>
+		public object ExerciseParameterFormLoader { get; set; }
+
+		/// <summary>
+		/// ID of the power category (always shown first in the planning assistant).
+		/// </summary>
+		public static readonly Guid POWER_CATEGORY_ID = BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants.TrtConstants.Categories.POWER_CATEGORIES;
+
+		/// <summary>
+		/// The executions assigned to this category (through Trt.CategoryExecution).
+		/// </summary>
+		public System.Collections.Generic.List<ExecutionEntity> ExecutionList
+		{
+			get
+			{
+				System.Collections.Generic.List<ExecutionEntity> list = new System.Collections.Generic.List<ExecutionEntity>();
+				foreach (CategoryExecutionEntity categoryExecution in CategoryExecutionLstObj)
+					if (categoryExecution.ExecutionObj != null) list.Add(categoryExecution.ExecutionObj);
+				return list;
+			}
+		}
+
+		/// <summary>
 		/// The title in the language of the user interface (DE, IT, EN, FR; German otherwise).
 		/// </summary>
 		public string Title
@@ -127,6 +152,39 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		/// <summary>
 		/// The parameters by which the training modules of this category are summed up.
 		/// </summary>
+		/// <summary>
+		/// The second parameter that the analysis shows for this category's module.
+		/// </summary>
+		public AnalyseableParameterEnum SecondaryParamUnit
+		{
+			get { return analyseParameters()[0]; }
+		}
+
+		/// <summary>
+		/// The third parameter that the analysis shows for this category's module.
+		/// </summary>
+		public AnalyseableParameterEnum ThirdParamUnit
+		{
+			get { return analyseParameters()[1]; }
+		}
+
+		/// <summary>
+		/// The module is found from AssemblyName as in TrtConstants.Category.GetAssemblyType
+		/// (MuscularEndurance before Endurance).
+		/// </summary>
+		private AnalyseableParameterEnum[] analyseParameters()
+		{
+			string assemblyName = AssemblyName ?? "";
+			if (assemblyName.Contains(EAssemblyType.CooMobBal.ToString())) return new[] { AnalyseableParameterEnum.DURATION, AnalyseableParameterEnum.ITERATIONS };
+			if (assemblyName.Contains("MuscularEnd")) return new[] { AnalyseableParameterEnum.ITERATIONS, AnalyseableParameterEnum.DURATION };
+			if (assemblyName.Contains(EAssemblyType.Endurance.ToString())) return new[] { AnalyseableParameterEnum.DISTANCE, AnalyseableParameterEnum.DURATION };
+			if (assemblyName.Contains(EAssemblyType.Power.ToString())) return new[] { AnalyseableParameterEnum.ITERATIONS, AnalyseableParameterEnum.SERIES };
+			if (assemblyName.Contains(EAssemblyType.Skijumping.ToString())) return new[] { AnalyseableParameterEnum.ITERATIONS, AnalyseableParameterEnum.UNDEFINED };
+			if (assemblyName.Contains(EAssemblyType.Skiing.ToString())) return new[] { AnalyseableParameterEnum.CURVES, AnalyseableParameterEnum.DISTANCE };
+			if (assemblyName.Contains(EAssemblyType.Swimming.ToString())) return new[] { AnalyseableParameterEnum.DISTANCE, AnalyseableParameterEnum.DURATION };
+			return new[] { AnalyseableParameterEnum.UNDEFINED, AnalyseableParameterEnum.UNDEFINED };
+		}
+
 		public AnalyseableParameter[] GetAnalyseableParameters()
 		{
 			return new AnalyseableParameter[] { new AnalyseableParameter(AnalyseableParameterEnum.VALUEUNITS) };

@@ -395,6 +395,31 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 			}
 		}
 
+		/// <summary>The value for the category's second analysis parameter (0 if none).</summary>
+		public int SecondaryParamValue
+		{
+			get { return paramValue(SubCategoryObj != null && SubCategoryObj.CategoryObj != null ? SubCategoryObj.CategoryObj.SecondaryParamUnit : BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.UNDEFINED); }
+		}
+
+		/// <summary>The value for the category's third analysis parameter (0 if none).</summary>
+		public int ThirdParamValue
+		{
+			get { return paramValue(SubCategoryObj != null && SubCategoryObj.CategoryObj != null ? SubCategoryObj.CategoryObj.ThirdParamUnit : BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.UNDEFINED); }
+		}
+
+		private int paramValue(BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum unit)
+		{
+			switch (unit)
+			{
+				case BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.ITERATIONS: return CommonIterations ?? 0;
+				case BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.SERIES: return CommonSeries ?? 0;
+				case BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.DISTANCE: return (int)(CommonDistance ?? 0);
+				case BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.DURATION: return CommonDuration;
+				case BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse.AnalyseableParameterEnum.CURVES: return CommonCurves ?? 0;
+				default: return 0;
+			}
+		}
+
 	    /// <summary>
 	    /// Save calls this for every derived type to refresh ValueUnit, so each derived class must
 	    /// override it or saving throws.

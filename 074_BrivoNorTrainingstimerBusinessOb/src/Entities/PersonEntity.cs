@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
@@ -76,6 +77,31 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		public override string ToString()
 		{
 			return FullName;
+		}
+
+		/// <summary>
+		/// Gruppe und Untergruppe der Person ("Gruppe - Untergruppe"), leer ohne Untergruppe.
+		/// </summary>
+		public string PersonGroup
+		{
+			get { return SubGroupObj != null ? SubGroupObj.GroupSubGroupFullName : ""; }
+		}
+
+		/// <summary>
+		/// Ermittelt ob der aktuelle User Rechte für diese Person besitzt: über die Menüaktion der
+		/// Person ("opencalendarresouce" mit der PersonID als Parameter) oder über ihre Untergruppe.
+		/// </summary>
+		public bool CurrentCfgUserHasRightsForPerson
+		{
+			get
+			{
+				foreach (BelmeVioCore.BusinessObjects.Entities.CfgMenuActionEntity cfgMenuActionEntity in BelmeVioCore.BusinessObjects.DAC.CfgMenuActionDAC.Instance.FindByParameter(PersonID.ToString()).Where(x => x.ActionName != null && x.ActionName.ToLower() == "opencalendarresouce"))
+				{
+					if (cfgMenuActionEntity.CfgGroupCfgMenuActionLstObj.Select(x => x.CfgGroupObj).SelectMany(x => x.CfgUserLstObj).Contains(BelmeVioCore.BusinessObjects.RightsManagement.UserRightsManager.Instance.CurrentCfgUser))
+						return true;
+				}
+				return SubGroupObj != null && SubGroupObj.CurrentCfgUserHasRightsForSubGroup;
+			}
 		}
 	}
 }

@@ -36,5 +36,22 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		public SubCategoryEntity(TrtBaseEntity _subCategory) : base(_subCategory)
 		{
 		}
+
+		/// <summary>
+		/// The title in the language of the user interface (DE, IT, EN, FR; German otherwise).
+		/// </summary>
+		public string Title
+		{
+			get
+			{
+				switch (System.Globalization.CultureInfo.CurrentUICulture.TwoLetterISOLanguageName)
+				{
+					case "it": return TitleIT;
+					case "en": return TitleEN;
+					case "fr": return TitleFR;
+					default: return TitleDE;
+				}
+			}
+		}
 	}
 }

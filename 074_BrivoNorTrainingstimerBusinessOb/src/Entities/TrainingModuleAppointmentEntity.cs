@@ -546,7 +546,24 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
       CopyExerciseParameters( trainingModuleCommonEntity, false );
     }
 
+    /// <summary>
+    /// As the base; an appointment also shows its planned value units.
+    /// </summary>
+    public override void RecalculateExerciseParameterStatistics( )
+    {
+      base.RecalculateExerciseParameterStatistics( );
+      propertyChanged( "ValueUnitSumPlanned", false );
+    }
+
     public TrainingModuleEntity CreateNewTrainingModuleTemplate( String newTrainingModuleName )
+    {
+      return CreateNewTrainingModuleTemplate( newTrainingModuleName, false );
+    }
+
+    /// <summary>
+    /// As CreateNewTrainingModuleTemplate(name); the copied exercise parameters get the template flag.
+    /// </summary>
+    public TrainingModuleEntity CreateNewTrainingModuleTemplate( String newTrainingModuleName, bool exerciseParameterIsTemplate )
     {
       TrainingModuleEntity trainingModuleEntity = DatabaseManager.Instance.GetDACByType( TrainingModuleObj.RealTrainingModule.GetType( ) ).CreateNewObjectUntyped( ) as TrainingModuleEntity;
       trainingModuleEntity.CopyFrom( TrainingModuleObj.RealTrainingModule );
@@ -559,7 +576,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
       if ( TrainingModuleObj != null )
         trainingModuleEntity.CfgTableDefinitionObj = TrainingModuleObj.CfgTableDefinitionObj;
 
-      trainingModuleEntity.CopyExerciseParameters( this, false );
+      trainingModuleEntity.CopyExerciseParameters( this, exerciseParameterIsTemplate );
       return trainingModuleEntity;
     }
 

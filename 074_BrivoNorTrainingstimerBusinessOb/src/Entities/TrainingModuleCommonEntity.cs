@@ -296,6 +296,16 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
         }
 
         /// <summary>
+        /// Tells bound views that the statistics computed from the exercise parameters changed
+        /// (after a parameter was added, removed or changed). The object state stays as it is.
+        /// </summary>
+        public virtual void RecalculateExerciseParameterStatistics()
+        {
+            foreach (string name in new string[] { "NumCountainingExercises", "NumContainingSeries", "NumContainingIterations", "DistanceSum", "CurvesSum", "DurationSum", "DurationSumString", "TrainingModuleWithNumExercises" })
+                propertyChanged(name, false);
+        }
+
+        /// <summary>
         /// Analyseable ParameterValueUnits of Detail Object's
         /// </summary>
         public virtual AnalyseableParameter[] AnalyseableParameters

@@ -84,6 +84,19 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
         /// </summary>
         /// <param name="newTrainingModuleName"></param>
         /// <returns></returns>
+        /// <summary>
+        /// A module is a template when one of its exercise parameters is a template.
+        /// </summary>
+        public bool IsTemplate
+        {
+            get
+            {
+                foreach (ExerciseParameterEntity exerciseParameter in ExerciseParameterLstObj)
+                    if (exerciseParameter.IsTemplate) return true;
+                return false;
+            }
+        }
+
         public TrainingModuleEntity CreateNewTrainingModuleTemplate(string newTrainingModuleName)
         {
             // Copying requires a saved template; unsaved edits would otherwise be silently missing

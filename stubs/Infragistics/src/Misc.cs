@@ -69,6 +69,7 @@ namespace Infragistics.Win.Misc
         public DefaultableBoolean UseOsThemes { get; set; }
         public TextRenderingMode TextRenderingMode { get; set; }
         public Size ImageSize { get; set; }
+        public new Size Padding { get { return new Size(base.Padding.Left, base.Padding.Top); } set { base.Padding = new Padding(value.Width, value.Height, value.Width, value.Height); } }
         protected override void OnPaint(PaintEventArgs e)
         {
             if (Appearance != null)

@@ -65,7 +65,7 @@ namespace Infragistics.Win.Misc
     public class UltraNavigationBarLocation
     {
         public UltraNavigationBarLocation(string key, string text) { Key = key; Text = text; Locations = new UltraNavigationBarLocationsCollection(this); }
-        public string Key { get; }
+        public string Key { get; set; }
         public string Text { get; set; }
         public string DisplayText { get; set; }
         public object Tag { get; set; }

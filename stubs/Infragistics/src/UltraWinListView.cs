@@ -279,6 +279,7 @@ namespace Infragistics.Win.UltraWinListView
         public void EndUpdate(bool invalidate) { base.EndUpdate(); }
         public UltraListViewItem ItemFromPoint(Point point) { return GetItemAt(point.X, point.Y)?.Tag as UltraListViewItem; }
         public UltraListViewItem ItemFromPoint(int x, int y) { return GetItemAt(x, y)?.Tag as UltraListViewItem; }
+        public UltraListViewItem ItemFromPoint(Point point, bool ignoreItemArea) { return ItemFromPoint(point); }
 
         public event ItemActivatedEventHandler ItemActivated;
         public event ItemDoubleClickEventHandler ItemDoubleClick;

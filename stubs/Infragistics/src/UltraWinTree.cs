@@ -62,6 +62,8 @@ namespace Infragistics.Win.UltraWinTree
             set { if (ViewNode.TreeView != null) { if (value) ViewNode.TreeView.SelectedNode = ViewNode; else if (ViewNode.TreeView.SelectedNode == ViewNode) ViewNode.TreeView.SelectedNode = null; } }
         }
         public bool IsActive { get { return Selected; } }
+        public bool IsEditing { get { return ViewNode.IsEditing; } }
+        public UltraTreeNode RootNode { get { UltraTreeNode n = this; while (n.Parent != null) n = n.Parent; return n; } }
         public void Remove() { ViewNode.Remove(); ParentNodes?.RemoveOnly(this); }
         internal TreeNodesCollection ParentNodes { get; set; }
         public void ExpandAll() { ViewNode.ExpandAll(); }
@@ -115,11 +117,11 @@ namespace Infragistics.Win.UltraWinTree
         }
         public new TreeNodesCollection Nodes { get; }
         public TreeEventManager EventManager { get; } = new TreeEventManager();
-        public Override Override { get; } = new Override();
+        public Override Override { get; set; } = new Override();
         public AppearanceBase Appearance { get; set; } = new Infragistics.Win.Appearance();
         public new UIElementBorderStyle BorderStyle { get; set; }
         public Size LeftImagesSize { get; set; }
-        public new ShowLines ShowLines { get; set; }
+        public new bool ShowLines { get { return base.ShowLines; } set { base.ShowLines = value; } }
         public new bool ShowRootLines { get { return base.ShowRootLines; } set { base.ShowRootLines = value; } }
         public ScrollBounds ScrollBounds { get; set; }
         public UltraTreeDisplayStyle DisplayStyle { get; set; }
@@ -147,7 +149,7 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public new event AfterNodeSelectEventHandler AfterSelect;
-        public event NodeEventHandler AfterActivate;
+        public event AfterNodeChangedEventHandler AfterActivate;
         public new event BeforeNodeChangedEventHandler BeforeExpand;
         public event EventHandler SelectionDragStart;
 

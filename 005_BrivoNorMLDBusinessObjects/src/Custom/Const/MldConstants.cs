@@ -37,6 +37,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Const
                 public static readonly Guid STATO_160 = new Guid("035aeda9-72bf-4f90-aff7-7ecd6ae44cd3");
                 public static readonly Guid REACTIVE_20 = new Guid("24ed462b-2ab3-4a67-82cb-abf56639d82e");
                 public static readonly Guid REACTIVE_40 = new Guid("12707a8c-cca0-4e44-b685-17f9df999cc7");
+                public static readonly Guid REACTIVE_60 = new Guid("e6aa6ebf-e70e-4b47-862e-b8f271eee926");
             }
 
             public static class ParameterGuids

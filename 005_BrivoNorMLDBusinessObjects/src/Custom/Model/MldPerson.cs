@@ -90,6 +90,130 @@ namespace BrivoNor.MLD.BusinessObjects.Custom
         }
 
         /// <summary>
+        /// Verwirft die zwischengespeicherten Modelle (gültige Tests, Bestwerte, gruppierte Werte) aller
+        /// Testsuiten; die nächste Auswertung rechnet ihre Formeln aus den aktuellen Daten neu.
+        /// </summary>
+        public void ClearFormulaCaches()
+        {
+            if (_models != null)
+                _models.Clear();
+        }
+
+        /// <summary>
+        /// Die Tests im Filter (älteste zuerst); in jedem ist ScaledActionValuesGroupedByParameter gefüllt: je
+        /// Parameter und Aktion der Mittelwert der gültigen Ausführungen geteilt durch den Bestwert des
+        /// Parameters über alle Tests und Aktionen (1 = Bestwert).
+        /// </summary>
+        public List<TestExecutedEntity> GetActionValuesScaledThroughBestValue(TestExecutedFilter filter, List<ParameterEntity> parameters)
+        {
+            Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>> bestValues;
+            return getTestsScaledThroughBestValue(filter, parameters, false, out bestValues);
+        }
+
+        /// <summary>
+        /// Wie GetActionValuesScaledThroughBestValue, aber jede Aktion wird auf ihren eigenen Bestwert
+        /// skaliert; bestValuesForParameterDict erhält die Bestwerte je Parameter und Aktion.
+        /// </summary>
+        public List<TestExecutedEntity> GetActionValuesScaledThroughBestValueNew(ref Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>> bestValuesForParameterDict, TestExecutedFilter filter, List<ParameterEntity> parameters)
+        {
+            return getTestsScaledThroughBestValue(filter, parameters, true, out bestValuesForParameterDict);
+        }
+
+        /// <summary>
+        /// Die Tests für den Entwicklungsgraphen: skaliert auf den Bestwert des Parameters über alle Aktionen
+        /// (die Kurven der Aktionen bleiben vergleichbar); bestValuesForParameterDict erhält die Bestwerte
+        /// je Parameter und Aktion.
+        /// </summary>
+        public List<TestExecutedEntity> GetTestExecutedListPreparedForDevGraph(TestExecutedFilter filter, List<ParameterEntity> parameters, ref Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>> bestValuesForParameterDict)
+        {
+            return getTestsScaledThroughBestValue(filter, parameters, false, out bestValuesForParameterDict);
+        }
+
+        /// <summary>
+        /// Skaliert die Mittelwerte der Tests im Filter auf den Bestwert (je Aktion oder je Parameter über alle
+        /// Aktionen). Ein Bestwert, der nicht positiv ist, skaliert nicht: diese Werte fehlen.
+        /// </summary>
+        private List<TestExecutedEntity> getTestsScaledThroughBestValue(TestExecutedFilter filter, List<ParameterEntity> parameters, bool bestValuePerAction,
+            out Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>> bestValues)
+        {
+            List<TestExecutedEntity> tests = GetTestExecutedListForFitnessFactor(filter);
+            bestValues = new Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>>();
+            List<ParameterEntity> usedParameters = (parameters ?? new List<ParameterEntity>()).Where(x => x != null).ToList();
+
+            Dictionary<TestExecutedEntity, Dictionary<Guid, Dictionary<ActionEntity, decimal>>> averages = new Dictionary<TestExecutedEntity, Dictionary<Guid, Dictionary<ActionEntity, decimal>>>();
+            foreach (TestExecutedEntity test in tests)
+                averages[test] = averageValues(test, usedParameters);
+
+            foreach (ParameterEntity parameter in usedParameters)
+            {
+                if (bestValues.ContainsKey(parameter))
+                    continue;
+                Dictionary<ActionEntity, decimal> bestPerAction = new Dictionary<ActionEntity, decimal>(ActionEntity.IdComparer);
+                foreach (Dictionary<Guid, Dictionary<ActionEntity, decimal>> testValues in averages.Values)
+                {
+                    Dictionary<ActionEntity, decimal> values;
+                    if (!testValues.TryGetValue(parameter.ParameterID, out values))
+                        continue;
+                    foreach (KeyValuePair<ActionEntity, decimal> value in values)
+                    {
+                        decimal best;
+                        if (!bestPerAction.TryGetValue(value.Key, out best) || value.Value > best)
+                            bestPerAction[value.Key] = value.Value;
+                    }
+                }
+                bestValues.Add(parameter, bestPerAction);
+            }
+
+            foreach (TestExecutedEntity test in tests)
+            {
+                Dictionary<Guid, Dictionary<ActionEntity, decimal>> scaled = new Dictionary<Guid, Dictionary<ActionEntity, decimal>>();
+                foreach (KeyValuePair<ParameterEntity, Dictionary<ActionEntity, decimal>> best in bestValues)
+                {
+                    Dictionary<ActionEntity, decimal> values;
+                    if (!averages[test].TryGetValue(best.Key.ParameterID, out values))
+                        continue;
+                    decimal bestOfParameter = best.Value.Count == 0 ? 0 : best.Value.Values.Max();
+                    Dictionary<ActionEntity, decimal> scaledValues = new Dictionary<ActionEntity, decimal>(ActionEntity.IdComparer);
+                    foreach (KeyValuePair<ActionEntity, decimal> value in values)
+                    {
+                        decimal divisor = bestValuePerAction ? best.Value[value.Key] : bestOfParameter;
+                        if (divisor > 0)
+                            scaledValues.Add(value.Key, value.Value / divisor);
+                    }
+                    if (scaledValues.Count > 0)
+                        scaled[best.Key.ParameterID] = scaledValues;
+                }
+                test.ScaledActionValuesGroupedByParameter = scaled;
+            }
+            return tests;
+        }
+
+        /// <summary>
+        /// Je Parameter (ParameterID) und Aktion der Mittelwert der gültigen Ausführungen des Tests, die einen
+        /// Wert haben; Parameter und Aktionen ohne Wert fehlen.
+        /// </summary>
+        private static Dictionary<Guid, Dictionary<ActionEntity, decimal>> averageValues(TestExecutedEntity test, List<ParameterEntity> parameters)
+        {
+            Dictionary<Guid, Dictionary<ActionEntity, decimal>> result = new Dictionary<Guid, Dictionary<ActionEntity, decimal>>();
+            List<ExecutedActionEntity> validActions = test.ValidExecutedActionLstObj.Where(x => x.ActionObj != null).ToList();
+            foreach (ParameterEntity parameter in parameters)
+            {
+                if (result.ContainsKey(parameter.ParameterID))
+                    continue;
+                Dictionary<ActionEntity, decimal> perAction = new Dictionary<ActionEntity, decimal>(ActionEntity.IdComparer);
+                foreach (IGrouping<Guid, ExecutedActionEntity> group in validActions.GroupBy(x => x.ActionID))
+                {
+                    List<decimal> values = group.Select(x => x.GetParameterValue(parameter.Number)).Where(x => x.HasValue).Select(x => x.Value).ToList();
+                    if (values.Count > 0)
+                        perAction.Add(group.First().ActionObj, values.Average());
+                }
+                if (perAction.Count > 0)
+                    result.Add(parameter.ParameterID, perAction);
+            }
+            return result;
+        }
+
+        /// <summary>
         /// Mittelwerte der Gruppe je Parameter, Leistungsfilter und Aktion: alle gültigen Aktionen der
         /// Tests aller Personen, die im Filter liegen (Testsuite, Profil, abgeschlossen, Leistungsfilter
         /// wenn gesetzt), gruppiert nach dem Leistungsfilter ihres Tests; Tests ohne Leistungsfilter

@@ -46,6 +46,12 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization
         }
         #endregion
 
+        /// <summary>
+        /// Die Übersetzungstabelle kommt aus der eingebetteten Ressource des Programms
+        /// (EntryAssemblyName.Localization.csv); diese Version kennt keine andere Quelle.
+        /// </summary>
+        public static bool UseEmbeddedResource { get; set; } = true;
+
         private LocalizationManager()
         {
             try

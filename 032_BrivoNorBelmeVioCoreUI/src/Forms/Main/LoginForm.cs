@@ -202,7 +202,9 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main
         /// </summary>
         public void ShowInformation(string information)
         {
-            onUiThread(delegate { informationLabel.Text = information; });
+            // sofort zeichnen: der Aufrufer arbeitet danach weiter, ohne dass dieser Thread
+            // gleichzeitig mit ihm zeichnet
+            onUiThread(delegate { informationLabel.Text = information; Application.DoEvents(); });
         }
 
         /// <summary>

@@ -22,6 +22,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Analyse
         DISTANCEINMETER,
         POWER,
         NUMBEROFEXERCISES,
+        Effort,
+        KILOPONDMETER,
+        JUMPHEIGHT,
         UNDEFINED = 99
     }
 }

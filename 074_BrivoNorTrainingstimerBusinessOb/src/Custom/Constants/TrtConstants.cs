@@ -26,6 +26,21 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants
         }
         #endregion
 
+        #region SubCategories
+        /// <summary>
+        /// The five subcategories of the power category that pair with the MLD test's load focus
+        /// values LoadFocus100 to LoadFocus180 (in SequenceNumber order 1 to 5).
+        /// </summary>
+        public static class SubCategories
+        {
+            public readonly static Guid SK_POWER_ID = new Guid("c9815dd4-9f7a-439f-a4c6-fcf2a46b5064");
+            public readonly static Guid EK_POWER_ID = new Guid("6a547c35-a171-4b04-8b01-99968d2f53d9");
+            public readonly static Guid KDYN_POWER_ID = new Guid("484865ed-1175-47e8-8bf7-902d0bda893c");
+            public readonly static Guid KPOT_POWER_ID = new Guid("ec820aec-ad60-4f91-b5e4-846cb790b6e5");
+            public readonly static Guid KMAX_POWER_ID = new Guid("ea4d8c8d-8963-411c-83e9-d46c268f21cb");
+        }
+        #endregion
+
         #region Categories
         public static class Categories
         {

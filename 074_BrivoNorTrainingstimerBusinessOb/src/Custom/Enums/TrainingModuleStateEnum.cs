@@ -9,6 +9,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums
         /// Starts at 1, so a default value of 0 matches no named state.
         /// </summary>
         Planned = 1,
-        Done = 2
+        Done = 2,
+        // Mode of the calendar form in which planned modules are adapted; no module has it.
+        AdaptMode = 3
     }
 }

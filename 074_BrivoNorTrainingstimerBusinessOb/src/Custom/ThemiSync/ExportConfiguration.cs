@@ -21,7 +21,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
             ImportTab = 0,
             ExportTrainingDataTab = 1,
             ExportTemplatesTab = 2,
-            ExportFavorites = 3
+            ExportFavorites = 3,
+            PartialSync = 4
         }
         #endregion
 

@@ -31,5 +31,11 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
 
         /// <summary>Bewertung der Belastungssumme</summary>
         public ValueUnitDescriptionEntity ValueUnitDescriptionObj { get; set; }
+
+        /// <summary>Gesamtdauer der Woche als Stunden:Minuten:Sekunden</summary>
+        public string DurationString
+        {
+            get { return (DurationInSeconds / 3600).ToString("00") + ":" + ((DurationInSeconds % 3600) / 60).ToString("00") + ":" + (DurationInSeconds % 60).ToString("00"); }
+        }
     }
 }

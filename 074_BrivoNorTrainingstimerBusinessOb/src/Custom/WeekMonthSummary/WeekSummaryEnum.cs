@@ -17,6 +17,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
         /// </summary>
         WeekSummaryWellBeing = 0,
         WeekSummaryCategory = 1,
-        WeekSummaryMld = 2
+        WeekSummaryMld = 2,
+        // No summary type chosen.
+        Team = 3
     }
 }

@@ -23,9 +23,9 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.Custom
         /// Both extra units start as NONE, so their display strings are null until a unit is
         /// assigned.
         /// </summary>
-        private AnalyseableParameterEnum _secondaryAnalyseParamUnit = AnalyseableParameterEnum.NONE;
+        private AnalyseableParameterEnum _secondaryAnalyseParamUnit = AnalyseableParameterEnum.UNDEFINED;
         private int _secondaryAnalyseParam;
-        private AnalyseableParameterEnum _thirdAnalyseParamUnit = AnalyseableParameterEnum.NONE;
+        private AnalyseableParameterEnum _thirdAnalyseParamUnit = AnalyseableParameterEnum.UNDEFINED;
         private int _thirdAnalyseParam;
         private ObservableCollection<AnalyseCategoryVO> _subCategoryLstObj = new ObservableCollection<AnalyseCategoryVO>();
         private Guid _categoryID = Guid.Empty;
@@ -57,17 +57,17 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.Custom
             {
                 switch (_thirdAnalyseParamUnit)
                 {
-                    case AnalyseableParameterEnum.REPETITION: return ThirdAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelCurves");
+                    case AnalyseableParameterEnum.ITERATIONS: return ThirdAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelCurves");
                     case AnalyseableParameterEnum.DISTANCE: return ThirdAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelDistance");
                     // Seconds are formatted the same way as the secondary value, but without
                     // spaces before the units.
-                    case AnalyseableParameterEnum.TIME:
+                    case AnalyseableParameterEnum.DURATION:
                         {
                             TimeSpan ts = TimeSpan.FromSeconds(ThirdAnalyseParam);
                             return ts.Hours + "h " + ts.Minutes + "min " + ts.Seconds + "sec";
                         }
                     case AnalyseableParameterEnum.KILOPONDMETER: return ThirdAnalyseParam + " WH";
-                    case AnalyseableParameterEnum.WATT: return ThirdAnalyseParam + " S";
+                    case AnalyseableParameterEnum.POWER: return ThirdAnalyseParam + " S";
                     case AnalyseableParameterEnum.JUMPHEIGHT: return ThirdAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelJumps");
                     default: return null;
                 }
@@ -93,18 +93,18 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.Custom
                 // either one also raise this property's change.
                 switch (_secondaryAnalyseParamUnit)
                 {
-                    case AnalyseableParameterEnum.REPETITION: return SecondaryAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelCurves");
+                    case AnalyseableParameterEnum.ITERATIONS: return SecondaryAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelCurves");
                     case AnalyseableParameterEnum.DISTANCE: return SecondaryAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelDistance");
                     // The value is read as seconds, so 3725 shows as "1 h 2 min 5 sec". Hours is
                     // the hour within a day, so whole days are dropped: 90000 shows "1 h 0 min 0
                     // sec".
-                    case AnalyseableParameterEnum.TIME:
+                    case AnalyseableParameterEnum.DURATION:
                         {
                             TimeSpan ts = TimeSpan.FromSeconds(SecondaryAnalyseParam);
                             return ts.Hours + " h " + ts.Minutes + " min " + ts.Seconds + " sec";
                         }
                     case AnalyseableParameterEnum.KILOPONDMETER: return SecondaryAnalyseParam + " WH";
-                    case AnalyseableParameterEnum.WATT: return SecondaryAnalyseParam + " S";
+                    case AnalyseableParameterEnum.POWER: return SecondaryAnalyseParam + " S";
                     case AnalyseableParameterEnum.JUMPHEIGHT: return SecondaryAnalyseParam + " " + LocalizationManager.Instance.Translate("LabelJumps");
                     // NONE and any unlisted unit yield null rather than an empty string.
                     default: return null;

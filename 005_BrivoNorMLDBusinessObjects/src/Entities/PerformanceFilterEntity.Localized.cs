@@ -1,0 +1,16 @@
+using System;
+using BrivoNor.MLD.BusinessObjects.Custom;
+
+namespace BrivoNor.MLD.BusinessObjects.Entities
+{
+    public partial class PerformanceFilterEntity
+    {
+        /// <summary>
+        /// Name in der Sprache der Oberfläche.
+        /// </summary>
+        public string LocalizedName
+        {
+            get { return LocalizedNames.Get(Name, Name_en, Name_fr, Name_it); }
+        }
+    }
+}
