@@ -1,7 +1,7 @@
 using System;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
     /// <summary>
     /// Hands the activated Outlook folder to handlers, stored as given, unchecked.

@@ -1,4 +1,4 @@
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
     /// <summary>
     /// Handler signature receiving the activated folder through FolderActivatedEventArgs.

@@ -1,4 +1,4 @@
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
 	/// <summary>
 	/// Explicit values fix each member's number regardless of declaration order.

@@ -1,6 +1,6 @@
 using Outlook = Microsoft.Office.Interop.Outlook;
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
     /// <summary>
     /// Read state and importance for one listed message; both are fixed at construction and have no

@@ -1,7 +1,7 @@
 using System;
 using Outlook = Microsoft.Office.Interop.Outlook;
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
     public class MailItemRetrievedEventArgs : EventArgs
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using Infragistics.Win.UltraWinGrid;
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
 	/// <summary>
 	/// This class defines custom grouping behavior. Here are the changes:

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
 }

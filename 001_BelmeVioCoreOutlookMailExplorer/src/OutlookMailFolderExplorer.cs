@@ -9,10 +9,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 
-using Outlook;
+using Microsoft.Office.Interop.Outlook;
 
 using Infragistics.Win;
-using Infragistics.Shared;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using Microsoft.Win32;
@@ -22,7 +21,7 @@ using Microsoft.Win32;
 #endregion
 // Using directives
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
     public class OutlookMailFolderExplorer : System.Windows.Forms.UserControl
     {
@@ -622,7 +621,7 @@ namespace BelmeVio.Core.OutlookMailExplorer
             this.treeAllMail.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
             this.treeAllMail.ContextMenu = this.contextMenu1;
             this.treeAllMail.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.treeAllMail.FolderExplorerType = BelmeVio.Core.OutlookMailExplorer.FolderExplorerType.AllMailFolders;
+            this.treeAllMail.FolderExplorerType = BrivoNor.BelmeVioCore.OutlookMailExplorer.FolderExplorerType.AllMailFolders;
             this.treeAllMail.HideSelection = false;
             this.treeAllMail.Location = new System.Drawing.Point(0, 123);
             this.treeAllMail.Name = "treeAllMail";
@@ -641,7 +640,7 @@ namespace BelmeVio.Core.OutlookMailExplorer
             // 
             this.treeFavorites.ContextMenu = this.contextMenu1;
             this.treeFavorites.Dock = System.Windows.Forms.DockStyle.Top;
-            this.treeFavorites.FolderExplorerType = BelmeVio.Core.OutlookMailExplorer.FolderExplorerType.FavoriteFolders;
+            this.treeFavorites.FolderExplorerType = BrivoNor.BelmeVioCore.OutlookMailExplorer.FolderExplorerType.FavoriteFolders;
             this.treeFavorites.HideSelection = false;
             this.treeFavorites.Location = new System.Drawing.Point(0, 67);
             this.treeFavorites.Name = "treeFavorites";

@@ -1,6 +1,6 @@
 using System;
 
-namespace BelmeVio.Core.OutlookMailExplorer
+namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 {
     /// <summary>
     /// Carries the store a change notification refers to; it is fixed at construction and passed

@@ -10,7 +10,6 @@ using BrivoNor.Win.IBOFListControls;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.UI.Forms;
-using BrivoNor.ThemiSys.BusinessObjects.Reader;
 using BrivoNor.Datenbank.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
 using BrivoNor.ThemiSys.UI.Forms.Settings;
@@ -20,9 +19,7 @@ using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Forms.DigiSig;
 using BrivoNor.ThemiSys.ServerInterface;
 using BrivoNor.ThemiSys.WcfServiceClient;
-using SignatureEntitiesNameSpace = DigiSigDialogForm.DigiSigEntities;
 using BrivoNor.BelmeVioCore.BusinessObjects.Interfaces;
-using BrivoNor.ThemiSys.UI.Forms.Dialogs;
 
 namespace BrivoNor.ThemiSys.UI
 {

@@ -13,7 +13,6 @@ using BrivoNor.ThemiSys.BusinessObjects.Custom.Search;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
-using BrivoNor.ThemiSys.UI.Core;
 using BrivoNor.ThemiSys.UI.Forms.LicenceViolation;
 using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
@@ -335,7 +334,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
             // The "Always" category needs no date, so the date picker is enabled only for the
             // other categories.
             changedDateDateTimePicker.Enabled = searchTimeTypeComboBox.SelectedItem != null
-                && ((TimeCategory)searchTimeTypeComboBox.SelectedItem).TimeCategoryEnum != TimeCategoryEnum.Always;
+                && ((TimeCategory)searchTimeTypeComboBox.SelectedItem).TimeCategoryEnum != TimeCategoryEnum.NotUsed;
         }
 
         protected override void Dispose(bool disposing)
@@ -472,7 +471,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
             // 
             // fileNameExactCheckBox
             // 
-            this.fileNameExactCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.dmsSearchConfigurationBindingSource, "FileNameExact", true));
+            this.fileNameExactCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dmsSearchConfigurationBindingSource, "FileNameExact", true));
             this.fileNameExactCheckBox.Location = new System.Drawing.Point(315, 42);
             this.fileNameExactCheckBox.Name = "fileNameExactCheckBox";
             this.fileNameExactCheckBox.Size = new System.Drawing.Size(54, 24);
@@ -523,8 +522,9 @@ namespace BrivoNor.ThemiSys.UI.Controls
             // 
             // fileSizeCategoryLstBindingSource
             // 
-            this.fileSizeCategoryLstBindingSource.DataMember = "FileSizeCategoryLst";
-            this.fileSizeCategoryLstBindingSource.DataSource = this.dmsSearchConfigurationBindingSource;
+            // The list that FileSizeCategoryLst returns; Mono leaves a BindingSource chained by
+            // DataMember to the BindingSource of a type empty.
+            this.fileSizeCategoryLstBindingSource.DataSource = BrivoNor.ThemiSys.BusinessObjects.Custom.Search.DmsSearchConfiguration.FileSizeCategories;
             // 
             // DocumentEntityBindingSource
             // 
@@ -657,7 +657,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
             // dfsGraphicalCheckboxEx1
             // 
             this.dfsGraphicalCheckboxEx1.Appearance = System.Windows.Forms.Appearance.Button;
-            this.dfsGraphicalCheckboxEx1.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.dmsSearchConfigurationBindingSource, "IsSigned", true));
+            this.dfsGraphicalCheckboxEx1.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.dmsSearchConfigurationBindingSource, "IsSigned", true));
             this.dfsGraphicalCheckboxEx1.Location = new System.Drawing.Point(105, 115);
             this.dfsGraphicalCheckboxEx1.Name = "dfsGraphicalCheckboxEx1";
             this.dfsGraphicalCheckboxEx1.Size = new System.Drawing.Size(217, 24);

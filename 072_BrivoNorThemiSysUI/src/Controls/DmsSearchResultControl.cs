@@ -1,4 +1,5 @@
 using System;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -6,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Controls;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
-using BrivoNor.BelmeVioCore.UI.Helper;
 using BrivoNor.ThemiSys.BusinessObjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;

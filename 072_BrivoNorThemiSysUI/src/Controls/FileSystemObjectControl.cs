@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinEditors;
 using BrivoNor.Win.PdfControls;
-using BrivoNor.BelmeVioCore.UI.GF.Controls;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 
 namespace BrivoNor.ThemiSys.UI.Controls

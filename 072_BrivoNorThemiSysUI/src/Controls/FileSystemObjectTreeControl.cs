@@ -1,4 +1,5 @@
 using System;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -505,9 +506,9 @@ namespace BrivoNor.ThemiSys.UI.Controls
                     id = RootFolderEntity.GetPrimaryKeyForThemiSys(currentSelected, _mainCfgTableDefinition.CfgTableDefinitionID);
                     rootFolders = RootFolderDAC.Instance.Find(
                         ThemiSysClientFacade.Instance.IndexDBEnvironment.Database,
-                        new ComplexFinder().AddSingleField(ELogicType.AND, "DataRowID", id)
-                        .AddSingleField(ELogicType.AND, "ReferencedCfgTableDefinitionID", _mainCfgTableDefinition.CfgTableDefinitionID),
-                        new GenericSorter("Name", EOrderDirection.ASC));
+                        new ComplexFinder().AddSingleField(ELogicType.And, "DataRowID", id)
+                        .AddSingleField(ELogicType.And, "ReferencedCfgTableDefinitionID", _mainCfgTableDefinition.CfgTableDefinitionID),
+                        new GenericSorter("Name", EOrderDirection.Asc));
                 }
                 else
                 {
@@ -1023,7 +1024,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
 
                         DocumentEntity doc
                                 = folderFileSystemObject.ReferencedFileSystemObjectObj as DocumentEntity;
-                        doc.DocumentStateEnum = DocumentStateEnum.Original;
+                        doc.DocumentStateEnum = DocumentStateEnum.CheckedIn;
                         doc.ReferencedFolderFileSystemObjectLstObj.Add(folderFileSystemObject);
 
                         //Archived File wird schonmal vorgehalten...
@@ -1629,7 +1630,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
                     {
                         switch (document.DocumentStateEnum)
                         {
-                            case DocumentStateEnum.Original:
+                            case DocumentStateEnum.CheckedIn:
                                 if (document.CurrentDocumentVersionObj.IsSigned)
                                 {
                                     selectedNode.LeftImages.Add(document.DocumentFileTypeObj.SignedImage);
@@ -1648,7 +1649,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
                         }
                     }
 
-                    documentScToolStripMenuItem.Text = document.DocumentStateEnum == DocumentStateEnum.Original
+                    documentScToolStripMenuItem.Text = document.DocumentStateEnum == DocumentStateEnum.CheckedIn
                         ? "Auschecken und Bearbeiten"
                         : "Einchecken";
 
@@ -2286,7 +2287,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
                 if (document != null)
                 {
                     document.Reload();
-                    if (document.DocumentStateEnum == DocumentStateEnum.Original)
+                    if (document.DocumentStateEnum == DocumentStateEnum.CheckedIn)
                     {
                         ThemiSysClientFacade.Instance.CheckOutDocument(document.DocumentID);
                     }
@@ -2521,7 +2522,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
         private void securityToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // In der Basisversion nicht verfügbar...
-            if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.ThemiSysBaseVersion)
+            if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.SMALL)
             {
                 MessageBox.Show(@"Die aktuelle ThemiSys Version bietet dieses Feature nicht an.",
                     @"ThemiSys Upgrade benötigt...",
@@ -2778,7 +2779,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
         private void copyLinkToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // In der Basisversion nicht verfügbar...
-            if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.ThemiSysBaseVersion)
+            if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.SMALL)
             {
                 MessageBox.Show(@"Die aktuelle ThemiSys Version bietet dieses Feature nicht an.",
                     @"ThemiSys Upgrade benötigt...",
@@ -2814,7 +2815,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
         private void pasteLinkToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // In der Basisversion nicht verfügbar...
-            if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.ThemiSysBaseVersion)
+            if (VersionManager.Instance.ThemiSysVersion == VersionManager.ThemiSysVersionEnum.SMALL)
             {
                 MessageBox.Show(@"Die aktuelle ThemiSys Version bietet dieses Feature nicht an.",
                     @"ThemiSys Upgrade benötigt...",

@@ -32,6 +32,26 @@ namespace BrivoNor.ThemiSys.UI.Properties {
             }
         }
         
+        internal static System.Drawing.Bitmap archivate_merge {
+            get {
+                object obj = ResourceManager.GetObject("archivate_merge", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap archivate_single {
+            get {
+                object obj = ResourceManager.GetObject("archivate_single", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static string SecurityExceptionReadRight {
+            get {
+                return ResourceManager.GetString("SecurityExceptionReadRight", resourceCulture);
+            }
+        }
+        
         internal static System.Drawing.Bitmap arrowgreen11 {
             get {
                 object obj = ResourceManager.GetObject("arrowgreen11", resourceCulture);

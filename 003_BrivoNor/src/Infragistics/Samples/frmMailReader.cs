@@ -11,7 +11,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinProgressBar;
-using Infragistics.Shared;
 
 using MSO = Microsoft.Office.Interop.Outlook;  
 using System.Runtime.InteropServices;
@@ -20,6 +19,7 @@ using System.Diagnostics;
 using System.Globalization;
 using Microsoft.Office.Interop.Outlook;
 using BrivoNor.NorbeVel.OutlookMailExplorer;
+using BrivoNor.BelmeVioCore.OutlookMailExplorer;
 
 namespace Infragistics.Samples
 {
@@ -230,7 +230,7 @@ namespace Infragistics.Samples
             // 
             // mailObjectBindingSource
             // 
-            this.mailObjectBindingSource.DataSource = typeof(BrivoNor.NorbeVel.OutlookMailExplorer.MailObject);
+            this.mailObjectBindingSource.DataSource = typeof(BrivoNor.BelmeVioCore.OutlookMailExplorer.MailObject);
             // 
             // frmMailReader
             // 

@@ -776,7 +776,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
                             icon = this.IconManager.GetBitmap(IconName.LocalDisc);
                             break;
 
-                        case DriveType.Remote:
+                        case DriveType.Network:
                             icon = this.IconManager.GetBitmap(IconName.NetworkDrive);
                             break;
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using Infragistics.Win;
-using Infragistics.Win.AppStyling;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;

@@ -299,7 +299,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 				}
 
 				// Datei löschen gewünscht??
-				if (!cea.Cancel && ThemiSysClientFacade.Instance.DeleteFilesFromDiskAfterArchivation)
+				if (!cea.Cancel && ThemiSysClientFacade.Instance.DeleteFilesFromDiskAfterDragAndDrop)
 				{
 					// There are at most ten one-second waits in total, shared by all selected
 					// files.

@@ -76,27 +76,27 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, LockType.Visible);
+            this.lockProvider.SetLockType(this.gridPanel, LockType.Default);
             this.gridPanel.Size = new Size(363, 306);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, LockType.Visible);
+            this.lockProvider.SetLockType(this.hSplitter, LockType.Default);
             this.hSplitter.Size = new Size(11, 306);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((Image) (Resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, LockType.Visible);
+            this.lockProvider.SetLockType(this.toolbarPanel, LockType.Default);
             this.toolbarPanel.Size = new Size(892, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, LockType.Visible);
+            this.lockProvider.SetLockType(this.subtitleLabel, LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, LockType.Visible);
+            this.lockProvider.SetLockType(this.headerLabel, LockType.Default);
             // 
             // editPanel
             // 
@@ -111,21 +111,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             this.editPanel.Controls.Add(this.databaseStateIDIBOFCombo);
             this.editPanel.Controls.Add(nameLabel);
             this.editPanel.Controls.Add(this.nameTextBox);
-            this.lockProvider.SetLockType(this.editPanel, LockType.Visible);
+            this.lockProvider.SetLockType(this.editPanel, LockType.Default);
             this.editPanel.Size = new Size(518, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, LockType.Visible);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new Point(430, 54);
-            this.lockProvider.SetLockType(this.statusLabel, LockType.Visible);
+            this.lockProvider.SetLockType(this.statusLabel, LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, LockType.Visible);
+            this.lockProvider.SetLockType(this.headerPictureBox, LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -176,14 +176,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, LockType.Visible);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, LockType.Default);
             this.belmeVioUltraGridMain.Size = new Size(363, 306);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new Point(8, 40);
-            this.lockProvider.SetLockType(nameLabel, LockType.Visible);
+            this.lockProvider.SetLockType(nameLabel, LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new Size(38, 13);
             nameLabel.TabIndex = 0;
@@ -193,7 +193,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             databaseStateIDLabel.AutoSize = true;
             databaseStateIDLabel.Location = new Point(8, 103);
-            this.lockProvider.SetLockType(databaseStateIDLabel, LockType.Visible);
+            this.lockProvider.SetLockType(databaseStateIDLabel, LockType.Default);
             databaseStateIDLabel.Name = "databaseStateIDLabel";
             databaseStateIDLabel.Size = new Size(40, 13);
             databaseStateIDLabel.TabIndex = 3;
@@ -203,7 +203,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             titleLabel.AutoSize = true;
             titleLabel.Location = new Point(8, 66);
-            this.lockProvider.SetLockType(titleLabel, LockType.Visible);
+            this.lockProvider.SetLockType(titleLabel, LockType.Default);
             titleLabel.Name = "titleLabel";
             titleLabel.Size = new Size(30, 13);
             titleLabel.TabIndex = 4;
@@ -213,7 +213,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             maxSizeLabel.AutoSize = true;
             maxSizeLabel.Location = new Point(8, 174);
-            this.lockProvider.SetLockType(maxSizeLabel, LockType.Visible);
+            this.lockProvider.SetLockType(maxSizeLabel, LockType.Default);
             maxSizeLabel.Name = "maxSizeLabel";
             maxSizeLabel.Size = new Size(86, 13);
             maxSizeLabel.TabIndex = 6;
@@ -223,7 +223,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             physicalPathLabel.AutoSize = true;
             physicalPathLabel.Location = new Point(8, 200);
-            this.lockProvider.SetLockType(physicalPathLabel, LockType.Visible);
+            this.lockProvider.SetLockType(physicalPathLabel, LockType.Default);
             physicalPathLabel.Name = "physicalPathLabel";
             physicalPathLabel.Size = new Size(102, 13);
             physicalPathLabel.TabIndex = 8;
@@ -239,7 +239,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
                         | AnchorStyles.Right);
             this.nameTextBox.DataBindings.Add(new Binding("Text", this.databaseEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new Point(52, 37);
-            this.lockProvider.SetLockType(this.nameTextBox, LockType.Visible);
+            this.lockProvider.SetLockType(this.nameTextBox, LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new Size(454, 20);
@@ -259,7 +259,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             this.databaseStateIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.databaseStateIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.databaseStateIDIBOFCombo.Location = new Point(52, 100);
-            this.lockProvider.SetLockType(this.databaseStateIDIBOFCombo, LockType.Visible);
+            this.lockProvider.SetLockType(this.databaseStateIDIBOFCombo, LockType.Default);
             this.databaseStateIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.databaseStateIDIBOFCombo.Name = "databaseStateIDIBOFCombo";
             this.databaseStateIDIBOFCombo.NotInListAllowed = false;
@@ -281,7 +281,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
                         | AnchorStyles.Right);
             this.titleTextBox.DataBindings.Add(new Binding("Text", this.databaseEntityBindingSource, "Title", true));
             this.titleTextBox.Location = new Point(52, 63);
-            this.lockProvider.SetLockType(this.titleTextBox, LockType.Visible);
+            this.lockProvider.SetLockType(this.titleTextBox, LockType.Default);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.ReadOnly = true;
             this.titleTextBox.Size = new Size(454, 20);
@@ -291,7 +291,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             this.maxSizeTextBox.DataBindings.Add(new Binding("Text", this.databaseEntityBindingSource, "MaxSize", true, DataSourceUpdateMode.OnValidation, null, "N0"));
             this.maxSizeTextBox.Location = new Point(116, 171);
-            this.lockProvider.SetLockType(this.maxSizeTextBox, LockType.Visible);
+            this.lockProvider.SetLockType(this.maxSizeTextBox, LockType.Default);
             this.maxSizeTextBox.Name = "maxSizeTextBox";
             this.maxSizeTextBox.ReadOnly = true;
             this.maxSizeTextBox.Size = new Size(97, 20);
@@ -304,7 +304,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
                         | AnchorStyles.Right);
             this.physicalPathTextBox.DataBindings.Add(new Binding("Text", this.databaseEntityBindingSource, "PhysicalPath", true));
             this.physicalPathTextBox.Location = new Point(116, 197);
-            this.lockProvider.SetLockType(this.physicalPathTextBox, LockType.Visible);
+            this.lockProvider.SetLockType(this.physicalPathTextBox, LockType.Default);
             this.physicalPathTextBox.Multiline = true;
             this.physicalPathTextBox.Name = "physicalPathTextBox";
             this.physicalPathTextBox.ReadOnly = true;
@@ -316,7 +316,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             // 
             label1.AutoSize = true;
             label1.Location = new Point(213, 174);
-            this.lockProvider.SetLockType(label1, LockType.Visible);
+            this.lockProvider.SetLockType(label1, LockType.Default);
             label1.Name = "label1";
             label1.Size = new Size(21, 13);
             label1.TabIndex = 10;
@@ -327,7 +327,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms {
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new Size(892, 373);
-            this.lockProvider.SetLockType(this, LockType.Visible);
+            this.lockProvider.SetLockType(this, LockType.Default);
             this.Name = "DatabaseForm";
             this.SecurityButtonVisible = true;
             this.Text = "DatabaseForm";

@@ -96,27 +96,27 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 306);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 306);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(892, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -126,21 +126,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Controls.Add(titleLabel);
             this.editPanel.Controls.Add(this.titleTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(518, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(430, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -191,14 +191,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 306);
             // 
             // titleLabel
             // 
             titleLabel.AutoSize = true;
             titleLabel.Location = new System.Drawing.Point(8, 48);
-            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Default);
             titleLabel.Name = "titleLabel";
             titleLabel.Size = new System.Drawing.Size(30, 13);
             titleLabel.TabIndex = 0;
@@ -208,7 +208,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(8, 20);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 2;
@@ -218,7 +218,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             // 
             pictureLabel.AutoSize = true;
             pictureLabel.Location = new System.Drawing.Point(367, 17);
-            this.lockProvider.SetLockType(pictureLabel, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(pictureLabel, BrivoNor.UIFramework.LockType.Default);
             pictureLabel.Name = "pictureLabel";
             pictureLabel.Size = new System.Drawing.Size(27, 13);
             pictureLabel.TabIndex = 4;
@@ -232,7 +232,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             // 
             this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.postMarkEntityBindingSource, "Title", true));
             this.titleTextBox.Location = new System.Drawing.Point(52, 45);
-            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.ReadOnly = true;
             this.titleTextBox.Size = new System.Drawing.Size(280, 20);
@@ -242,7 +242,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             // 
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.postMarkEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(52, 17);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(280, 20);
@@ -255,7 +255,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             this.picturePictureBoxEx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.picturePictureBoxEx.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.postMarkEntityBindingSource, "PostMarkPicture", true));
             this.picturePictureBoxEx.Location = new System.Drawing.Point(400, 17);
-            this.lockProvider.SetLockType(this.picturePictureBoxEx, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this.picturePictureBoxEx, BrivoNor.UIFramework.LockType.Default);
             this.picturePictureBoxEx.Name = "picturePictureBoxEx";
             this.picturePictureBoxEx.Size = new System.Drawing.Size(90, 80);
             this.picturePictureBoxEx.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -267,7 +267,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BaseForms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(892, 373);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Entry);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "PostMarkForm";
             this.SecurityButtonVisible = true;
             this.Text = "PostMarkForm";

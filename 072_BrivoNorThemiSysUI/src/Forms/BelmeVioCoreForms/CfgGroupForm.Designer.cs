@@ -97,45 +97,45 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms{
             // 
             // dataBoundCheckedListBox1
             // 
-            this.lockProvider.SetLockType(this.dataBoundCheckedListBox1, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.dataBoundCheckedListBox1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl
             // 
-            this.lockProvider.SetLockType(this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // cfgGroupRightBelmeVioEditBasicDataPopupControl
             // 
-            this.lockProvider.SetLockType(this.cfgGroupRightBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.cfgGroupRightBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // cfgRightButton
             // 
-            this.lockProvider.SetLockType(this.cfgRightButton, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.cfgRightButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // ultraTabControl1
             // 
-            this.lockProvider.SetLockType(this.ultraTabControl1, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.ultraTabControl1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.ultraTabControl1.TabPageMargins.ForceSerialization = true;
             // 
             // ultraTabSharedControlsPage2
             // 
-            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // ultraTabPageControl4
             // 
-            this.lockProvider.SetLockType(this.ultraTabPageControl4, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.ultraTabPageControl4, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // ultraTabPageControl5
             // 
-            this.lockProvider.SetLockType(this.ultraTabPageControl5, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.ultraTabPageControl5, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // ultraTabPageControl6
             // 
-            this.lockProvider.SetLockType(this.ultraTabPageControl6, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.ultraTabPageControl6, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // cfgGroupUltraGroupBox
             // 
             this.cfgGroupUltraGroupBox.Controls.Add(this.isDmsSupervisorCheckBox);
-            this.lockProvider.SetLockType(this.cfgGroupUltraGroupBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.cfgGroupUltraGroupBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.cfgGroupUltraGroupBox.Controls.SetChildIndex(this.isDmsSupervisorCheckBox, 0);
             this.cfgGroupUltraGroupBox.Controls.SetChildIndex(this.isChangingLayoutAllowedCheckBox, 0);
             this.cfgGroupUltraGroupBox.Controls.SetChildIndex(this.isSavingLayoutForDefaultAllowedCheckBox, 0);
@@ -147,54 +147,54 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms{
             this.cfgGroupUltraGroupBox.Controls.SetChildIndex(this.isAddingColumnsAllowedCheckBox, 0);
             this.cfgGroupUltraGroupBox.Controls.SetChildIndex(this.label3, 0);
             this.cfgGroupUltraGroupBox.Controls.SetChildIndex(this.label1, 0);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.label3, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isSavingLayoutForGroupAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isChangingLayoutAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isAddingColumnsAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isSavingLayoutForMeAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isSavingLayoutForDefaultAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isAddingMenuActionAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
-            this.lockProvider.SetLockType(this.isChangingMenuAllowedCheckBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.label3, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isSavingLayoutForGroupAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isChangingLayoutAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isAddingColumnsAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isSavingLayoutForMeAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isSavingLayoutForDefaultAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isAddingMenuActionAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType(this.isChangingMenuAllowedCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.editPanel.Controls.SetChildIndex(this.ultraTabControl1, 0);
             this.editPanel.Controls.SetChildIndex(this.cfgGroupUltraGroupBox, 0);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
 
             appearance1.BackColor = System.Drawing.Color.White;
             appearance1.BorderColor = System.Drawing.Color.White;
@@ -264,7 +264,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms{
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // isDmsSupervisorCheckBox
             // 
@@ -272,7 +272,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms{
             this.isDmsSupervisorCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.CfgGroupEntityBindingSource, "IsDmsSupervisor", true));
             this.isDmsSupervisorCheckBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.isDmsSupervisorCheckBox.Location = new System.Drawing.Point(25, 102);
-            this.lockProvider.SetLockType(this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.isDmsSupervisorCheckBox.Name = "isDmsSupervisorCheckBox";
             this.isDmsSupervisorCheckBox.Size = new System.Drawing.Size(114, 17);
             this.isDmsSupervisorCheckBox.TabIndex = 17;
@@ -284,7 +284,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms{
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1016, 621);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Invisible);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.Name = "CfgGroupForm";
             this.SecurityButtonVisible = true;
             ((System.ComponentModel.ISupportInitialize)(this.CfgGroupEntityBindingSource)).EndInit();

@@ -62,44 +62,44 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType( this.lastLoginLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.titleLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.lastNameLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.firstNameLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.passwordLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.userNameLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.primaryCfgGroupIDLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.firstNameTextBox, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.lastNameTextBox, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.lastLoginLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.titleLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.lastNameLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.firstNameLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.passwordLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.userNameLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.primaryCfgGroupIDLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.firstNameTextBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.lastNameTextBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
             this.lockProvider.SetLockTypeCustomExpression( this.lastNameTextBox, null );
-            this.lockProvider.SetLockType( this.resetPasswordButton, BrivoNor.UIFramework.LockType.CustomExpressionDependent );
+            this.lockProvider.SetLockType( this.resetPasswordButton, BrivoNor.UIFramework.LockType.ExpressionDependent );
             this.lockProvider.SetLockTypeCustomExpression( this.resetPasswordButton, this.notPasswordLockTypeCustomExpression );
-            this.lockProvider.SetLockType( this.coreCfgUserGroupDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.primaryCfgGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.SetToLocked);
-            this.lockProvider.SetLockType( this.changePasswordOnNextLoginCheckBox, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.titleTextBox, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.coreCfgUserGroupDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.primaryCfgGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType(this.isActiveCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
+            this.lockProvider.SetLockType( this.changePasswordOnNextLoginCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.titleTextBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
             this.titleTextBox.Size = new System.Drawing.Size( 124, 20 );
-            this.lockProvider.SetLockType( this.label2, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.label1, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.label3, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.lastLoginLabel1, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.cfgUserUltraTabControl, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.label2, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.label1, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.label3, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.lastLoginLabel1, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.cfgUserUltraTabControl, BrivoNor.UIFramework.LockType.AlwaysLocked );
             this.cfgUserUltraTabControl.TabPageMargins.ForceSerialization = true;
-            this.lockProvider.SetLockType( this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.cfgUserUltraGroupBox, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.passwordTextBox, BrivoNor.UIFramework.LockType.CustomExpressionDependent );
+            this.lockProvider.SetLockType( this.ultraTabSharedControlsPage2, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.cfgUserUltraGroupBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.passwordTextBox, BrivoNor.UIFramework.LockType.ExpressionDependent );
             this.lockProvider.SetLockTypeCustomExpression( this.passwordTextBox, this.passwordLockTypeCustomExpression );
-            this.lockProvider.SetLockType( this.userNameTextBox, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.gridPanel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.hSplitter, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.toolbarPanel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.subtitleLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.headerLabel, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.userNameTextBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
 
             this.editPanel.Controls.Add( this.isDmsSupervisorCheckBox );
-            this.lockProvider.SetLockType( this.editPanel, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.editPanel, BrivoNor.UIFramework.LockType.AlwaysLocked );
             this.editPanel.Controls.SetChildIndex( this.isDmsSupervisorCheckBox, 0 );
             this.editPanel.Controls.SetChildIndex( this.firstNameLabel, 0 );
             this.editPanel.Controls.SetChildIndex( this.firstNameTextBox, 0 );
@@ -111,9 +111,9 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms
             this.editPanel.Controls.SetChildIndex( this.cfgUserUltraTabControl, 0 );
             this.editPanel.Controls.SetChildIndex( this.cfgUserUltraGroupBox, 0 );
 
-            this.lockProvider.SetLockType( this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.statusLabel, BrivoNor.UIFramework.LockType.SetToLocked );
-            this.lockProvider.SetLockType( this.headerPictureBox, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysLocked );
+            this.lockProvider.SetLockType( this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
             // 
             // belmeVioUltraGridMain
             //
@@ -186,14 +186,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType( this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysLocked );
             // 
             // isDmsSupervisorCheckBox
             this.isDmsSupervisorCheckBox.AutoSize = true;
             this.isDmsSupervisorCheckBox.DataBindings.Add( new System.Windows.Forms.Binding( "Checked", this.CfgUserEntityBindingSource, "IsDmsSupervisor", true ) );
             this.isDmsSupervisorCheckBox.Font = new System.Drawing.Font( "Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ( (byte)( 0 ) ) );
             this.isDmsSupervisorCheckBox.Location = new System.Drawing.Point( 246, 69 );
-            this.lockProvider.SetLockType( this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this.isDmsSupervisorCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked );
             this.isDmsSupervisorCheckBox.Name = "isDmsSupervisorCheckBox";
             this.isDmsSupervisorCheckBox.Size = new System.Drawing.Size( 114, 17 );
             this.isDmsSupervisorCheckBox.TabIndex = 18;
@@ -205,7 +205,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.BelmeVioCoreForms
             this.AutoScaleDimensions = new System.Drawing.SizeF( 6F, 13F );
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size( 1016, 621 );
-            this.lockProvider.SetLockType( this, BrivoNor.UIFramework.LockType.SetToLocked );
+            this.lockProvider.SetLockType( this, BrivoNor.UIFramework.LockType.AlwaysLocked );
             this.Name = "CfgUserForm";
             this.SecurityButtonVisible = true;
             this.Text = "CfgUserForm";

@@ -6,10 +6,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
-using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement.Enums;
-using BrivoNor.Businessobjects.MessageBox;
-using BrivoNor.Businessobjects.Pdf;
-using BrivoNor.BelmeVioCore.CoreMetaData;
 using BrivoNor.BelmeVioCore.UI;
 using BrivoNor.BelmeVioCore.UI.Forms.Dialogs;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
@@ -18,13 +14,11 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinListView;
 using BrivoNor.ThemiSys.UI.Controls;
 using Infragistics.Win.UltraWinGrid;
-using BrivoNor.ThemiSys.UI.Controls.AccessRights;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Custom;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Enums;
-using BrivoNor.ThemiSys.BusinessObjects.Enums;
 
 namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
 {
@@ -151,14 +145,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
                 CfgTableDefinitionEntity baseFileTableDefinition = bs.Current as CfgTableDefinitionEntity;
                 // AddMissing is the fallback when neither radio button is checked, so Replace is
                 // used only on an explicit choice.
-                RightsModificationTypeEnum rightsModificationTypeEnum = RightsModificationTypeEnum.AddMissing;
+                RightsModificationTypeEnum rightsModificationTypeEnum = RightsModificationTypeEnum.AddRights;
                 if (addRightsRadioButton.Checked)
                 {
-                    rightsModificationTypeEnum = RightsModificationTypeEnum.AddMissing;
+                    rightsModificationTypeEnum = RightsModificationTypeEnum.AddRights;
                 }
                 else if (replaceRightsRadioButton.Checked)
                 {
-                    rightsModificationTypeEnum = RightsModificationTypeEnum.Replace;
+                    rightsModificationTypeEnum = RightsModificationTypeEnum.ReplaceRights;
                 }
                 RootFolderDAC.Instance.UpdateDefaultStructure(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database, baseFileTableDefinition, rightsModificationTypeEnum, this.assignAccessRightsToSubfoldersAndSubfilesCheckBox.Checked);
                 // Set only when UpdateDefaultStructure returns without an exception. Callers read
@@ -325,8 +319,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // defaultLockTypeCustomExpression
             // 
@@ -335,36 +329,36 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.toolbarPanel.Size = new System.Drawing.Size(580, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // editPanel
             // 
             this.editPanel.Controls.Add(this.panel1);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.editPanel.Size = new System.Drawing.Size(580, 487);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(118, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.headerPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // belmeVioUltraGridMain
@@ -416,7 +410,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             //
             // cfgTableDefinitionEntityBindingSource
             // 
@@ -429,7 +423,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.fileSystemObjectTreeControl1.DataSource = null;
             this.fileSystemObjectTreeControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fileSystemObjectTreeControl1.Location = new System.Drawing.Point(0, 31);
-            this.lockProvider.SetLockType(this.fileSystemObjectTreeControl1, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.fileSystemObjectTreeControl1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.fileSystemObjectTreeControl1.MainDataSource = null;
             this.fileSystemObjectTreeControl1.Name = "fileSystemObjectTreeControl1";
             this.fileSystemObjectTreeControl1.OpenWithOneClick = true;
@@ -446,7 +440,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.ultraExpandableGroupBox1.Dock = System.Windows.Forms.DockStyle.Top;
             this.ultraExpandableGroupBox1.ExpandedSize = new System.Drawing.Size(580, 104);
             this.ultraExpandableGroupBox1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.ultraExpandableGroupBox1.Name = "ultraExpandableGroupBox1";
             this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(580, 104);
             this.ultraExpandableGroupBox1.TabIndex = 27;
@@ -460,7 +454,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.ultraExpandableGroupBoxPanel1.Controls.Add(this.addRightsRadioButton);
             this.ultraExpandableGroupBoxPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ultraExpandableGroupBoxPanel1.Location = new System.Drawing.Point(3, 19);
-            this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.ultraExpandableGroupBoxPanel1.Name = "ultraExpandableGroupBoxPanel1";
             this.ultraExpandableGroupBoxPanel1.Size = new System.Drawing.Size(574, 82);
             this.ultraExpandableGroupBoxPanel1.TabIndex = 0;
@@ -469,7 +463,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // 
             this.assignAccessRightsToSubfoldersAndSubfilesCheckBox.AutoSize = true;
             this.assignAccessRightsToSubfoldersAndSubfilesCheckBox.Location = new System.Drawing.Point(19, 59);
-            this.lockProvider.SetLockType(this.assignAccessRightsToSubfoldersAndSubfilesCheckBox, BrivoNor.UIFramework.LockType.Disabled);
+            this.lockProvider.SetLockType(this.assignAccessRightsToSubfoldersAndSubfilesCheckBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.lockProvider.SetLockTypeCustomExpression(this.assignAccessRightsToSubfoldersAndSubfilesCheckBox, this.lockWhenNoUserRight1000LockTypeCustomExpression);
             this.assignAccessRightsToSubfoldersAndSubfilesCheckBox.Name = "assignAccessRightsToSubfoldersAndSubfilesCheckBox";
             this.assignAccessRightsToSubfoldersAndSubfilesCheckBox.Size = new System.Drawing.Size(292, 17);
@@ -480,7 +474,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // updateDefaultStructureButton
             // 
             this.updateDefaultStructureButton.Location = new System.Drawing.Point(181, 10);
-            this.lockProvider.SetLockType(this.updateDefaultStructureButton, BrivoNor.UIFramework.LockType.Disabled);
+            this.lockProvider.SetLockType(this.updateDefaultStructureButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.lockProvider.SetLockTypeCustomExpression(this.updateDefaultStructureButton, this.lockWhenNoUserRight1000LockTypeCustomExpression);
             this.updateDefaultStructureButton.Name = "updateDefaultStructureButton";
             this.updateDefaultStructureButton.Size = new System.Drawing.Size(98, 42);
@@ -493,7 +487,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // 
             this.replaceRightsRadioButton.AutoSize = true;
             this.replaceRightsRadioButton.Location = new System.Drawing.Point(19, 35);
-            this.lockProvider.SetLockType(this.replaceRightsRadioButton, BrivoNor.UIFramework.LockType.Disabled);
+            this.lockProvider.SetLockType(this.replaceRightsRadioButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.lockProvider.SetLockTypeCustomExpression(this.replaceRightsRadioButton, this.lockWhenNoUserRight1000LockTypeCustomExpression);
             this.replaceRightsRadioButton.Name = "replaceRightsRadioButton";
             this.replaceRightsRadioButton.Size = new System.Drawing.Size(103, 17);
@@ -506,7 +500,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.addRightsRadioButton.AutoSize = true;
             this.addRightsRadioButton.Checked = true;
             this.addRightsRadioButton.Location = new System.Drawing.Point(19, 12);
-            this.lockProvider.SetLockType(this.addRightsRadioButton, BrivoNor.UIFramework.LockType.Disabled);
+            this.lockProvider.SetLockType(this.addRightsRadioButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.lockProvider.SetLockTypeCustomExpression(this.addRightsRadioButton, this.lockWhenNoUserRight1000LockTypeCustomExpression);
             this.addRightsRadioButton.Name = "addRightsRadioButton";
             this.addRightsRadioButton.Size = new System.Drawing.Size(107, 17);
@@ -521,7 +515,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.panel1.Controls.Add(this.ultraExpandableGroupBox1);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(580, 487);
             this.panel1.TabIndex = 28;
@@ -532,7 +526,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.panel2.Controls.Add(this.panel3);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(0, 104);
-            this.lockProvider.SetLockType(this.panel2, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.panel2, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(580, 383);
             this.panel2.TabIndex = 28;
@@ -542,7 +536,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.panel3.Controls.Add(this.label1);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.panel3, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.panel3, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(580, 31);
             this.panel3.TabIndex = 1;
@@ -552,7 +546,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(3, 14);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(159, 16);
             this.label1.TabIndex = 0;
@@ -579,8 +573,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.CancelButton = null;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(580, 554);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Dialog;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.VisibleAndEnabled);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.Name = "FileSystemBaseStructureForm";
             this.SecurityButtonVisible = true;
             this.Text = "FileSystemBaseStructureForm";

@@ -124,17 +124,17 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
           ((ISupportInitialize)headerPictureBox).BeginInit();
           ((ISupportInitialize)belmeVioUltraGridMain).BeginInit();
           SuspendLayout();
-          lockProvider.SetLockType(gridPanel, BrivoNor.UIFramework.LockType.Safe);
-          lockProvider.SetLockType(hSplitter, BrivoNor.UIFramework.LockType.Safe);
-          lockProvider.SetLockType(toolbarPanel, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           toolbarPanel.Size = new Size(271, 67);
-          lockProvider.SetLockType(subtitleLabel, BrivoNor.UIFramework.LockType.Safe);
-          lockProvider.SetLockType(headerLabel, BrivoNor.UIFramework.LockType.Safe);
-          lockProvider.SetLockType(editPanel, BrivoNor.UIFramework.LockType.Safe);
-          lockProvider.SetLockType(objectStateInfoLabel, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           statusLabel.Location = new Point(-191, 54);
-          lockProvider.SetLockType(statusLabel, BrivoNor.UIFramework.LockType.Safe);
-          lockProvider.SetLockType(headerPictureBox, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           layoutAppearance.BackColor = Color.FromArgb(255, 255, 255);
           layoutAppearance.BorderColor = SystemColors.InactiveCaption;
           belmeVioUltraGridMain.DisplayLayout.Appearance = layoutAppearance;
@@ -181,11 +181,11 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
           belmeVioUltraGridMain.DisplayLayout.ScrollBounds = ScrollBounds.ScrollToFill;
           belmeVioUltraGridMain.DisplayLayout.ScrollStyle = ScrollStyle.Immediate;
           belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
-          lockProvider.SetLockType(belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
 
           initAllButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           initAllButton.Location = new Point(7, 79);
-          lockProvider.SetLockType(initAllButton, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(initAllButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           initAllButton.Name = "initAllButton";
           initAllButton.Size = new Size(256, 23);
           initAllButton.TabIndex = 21;
@@ -195,7 +195,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             
           initMODIButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           initMODIButton.Location = new Point(7, 108);
-          lockProvider.SetLockType(initMODIButton, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(initMODIButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           initMODIButton.Name = "initMODIButton";
           initMODIButton.Size = new Size(256, 23);
           initMODIButton.TabIndex = 22;
@@ -205,7 +205,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
 
           filesizeButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           filesizeButton.Location = new Point(7, 138);
-          lockProvider.SetLockType(filesizeButton, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(filesizeButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           filesizeButton.Name = "filesizeButton";
           filesizeButton.Size = new Size(256, 23);
           filesizeButton.TabIndex = 23;
@@ -215,7 +215,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
 
           fileTypeButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           fileTypeButton.Location = new Point(7, 168);
-          lockProvider.SetLockType(fileTypeButton, BrivoNor.UIFramework.LockType.Safe);
+          lockProvider.SetLockType(fileTypeButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           fileTypeButton.Name = "fileTypeButton";
           fileTypeButton.Size = new Size(256, 23);
           fileTypeButton.TabIndex = 24;
@@ -230,8 +230,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
           Controls.Add(filesizeButton);
           Controls.Add(initMODIButton);
           Controls.Add(initAllButton);
-          base.FormType = EFormType.Undefined;
-          lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Safe);
+          base.FormType = EFormType.Full;
+          lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
           Name = "IndexingServiceSettingsForm";
           Text = "IndexingServiceSettingsForm";
           Controls.SetChildIndex(initAllButton, 0);

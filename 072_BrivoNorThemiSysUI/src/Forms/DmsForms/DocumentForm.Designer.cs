@@ -118,19 +118,19 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.gridPanel.Size = new System.Drawing.Size(363, 562);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.hSplitter.Size = new System.Drawing.Size(11, 562);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
             this.toolbarPanel.Controls.Add(this.cancelButton2);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.toolbarPanel.Size = new System.Drawing.Size(1024, 67);
             this.toolbarPanel.Controls.SetChildIndex(this.cancelButton2, 0);
             this.toolbarPanel.Controls.SetChildIndex(this.headerPictureBox, 0);
@@ -140,11 +140,11 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // editPanel
             // 
@@ -163,21 +163,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Controls.Add(documentFileTypeIDLabel);
             this.editPanel.Controls.Add(this.documentFileTypeIDIBOFCombo);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.editPanel.Size = new System.Drawing.Size(650, 562);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(562, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // belmeVioUltraGridMain
             // 
@@ -228,14 +228,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 562);
             // 
             // documentFileTypeIDLabel
             // 
             documentFileTypeIDLabel.AutoSize = true;
             documentFileTypeIDLabel.Location = new System.Drawing.Point(297, 45);
-            this.lockProvider.SetLockType(documentFileTypeIDLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(documentFileTypeIDLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             documentFileTypeIDLabel.Name = "documentFileTypeIDLabel";
             documentFileTypeIDLabel.Size = new System.Drawing.Size(40, 13);
             documentFileTypeIDLabel.TabIndex = 0;
@@ -245,7 +245,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(10, 19);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 2;
@@ -255,7 +255,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             editDateTimeLabel.AutoSize = true;
             editDateTimeLabel.Location = new System.Drawing.Point(249, 181);
-            this.lockProvider.SetLockType(editDateTimeLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(editDateTimeLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             editDateTimeLabel.Name = "editDateTimeLabel";
             editDateTimeLabel.Size = new System.Drawing.Size(88, 13);
             editDateTimeLabel.TabIndex = 4;
@@ -265,7 +265,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             objectCreatedDateTimeLabel.AutoSize = true;
             objectCreatedDateTimeLabel.Location = new System.Drawing.Point(10, 181);
-            this.lockProvider.SetLockType(objectCreatedDateTimeLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(objectCreatedDateTimeLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             objectCreatedDateTimeLabel.Name = "objectCreatedDateTimeLabel";
             objectCreatedDateTimeLabel.Size = new System.Drawing.Size(58, 13);
             objectCreatedDateTimeLabel.TabIndex = 6;
@@ -275,7 +275,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             documentStateIDLabel.AutoSize = true;
             documentStateIDLabel.Location = new System.Drawing.Point(10, 45);
-            this.lockProvider.SetLockType(documentStateIDLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(documentStateIDLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             documentStateIDLabel.Name = "documentStateIDLabel";
             documentStateIDLabel.Size = new System.Drawing.Size(40, 13);
             documentStateIDLabel.TabIndex = 8;
@@ -285,7 +285,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             descriptionLabel.AutoSize = true;
             descriptionLabel.Location = new System.Drawing.Point(10, 79);
-            this.lockProvider.SetLockType(descriptionLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(descriptionLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             descriptionLabel.Name = "descriptionLabel";
             descriptionLabel.Size = new System.Drawing.Size(75, 13);
             descriptionLabel.TabIndex = 11;
@@ -297,7 +297,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.ultraTabPageControl1.Controls.Add(label1);
             this.ultraTabPageControl1.Controls.Add(this.documentTypeDataBoundCheckedListBox);
             this.ultraTabPageControl1.Location = new System.Drawing.Point(2, 24);
-            this.lockProvider.SetLockType(this.ultraTabPageControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabPageControl1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.ultraTabPageControl1.Name = "ultraTabPageControl1";
             this.ultraTabPageControl1.Size = new System.Drawing.Size(621, 314);
             // 
@@ -311,7 +311,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.mdControl1.DataSource = this.documentEntityBindingSource;
             this.mdControl1.DocumentEntity = null;
             this.mdControl1.Location = new System.Drawing.Point(250, 5);
-            this.lockProvider.SetLockType(this.mdControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.mdControl1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.mdControl1.Name = "mdControl1";
             this.mdControl1.Size = new System.Drawing.Size(366, 306);
             this.mdControl1.TabIndex = 16;
@@ -330,7 +330,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentTypeDataBoundCheckedListBox.ListBindingSource = null;
             this.documentTypeDataBoundCheckedListBox.ListSourceDisplayMember = "Title";
             this.documentTypeDataBoundCheckedListBox.Location = new System.Drawing.Point(3, 15);
-            this.lockProvider.SetLockType(this.documentTypeDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.documentTypeDataBoundCheckedListBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.documentTypeDataBoundCheckedListBox.Name = "documentTypeDataBoundCheckedListBox";
             this.documentTypeDataBoundCheckedListBox.ShownObject = "DocumentTypeObj";
             this.documentTypeDataBoundCheckedListBox.Size = new System.Drawing.Size(243, 297);
@@ -345,7 +345,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             this.ultraTabPageControl2.Controls.Add(this.documentVersionBelmeVioEditBasicDataPopupControl);
             this.ultraTabPageControl2.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabPageControl2, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.ultraTabPageControl2.Name = "ultraTabPageControl2";
             this.ultraTabPageControl2.Size = new System.Drawing.Size(621, 314);
             // 
@@ -356,7 +356,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentVersionBelmeVioEditBasicDataPopupControl.GridFormat = "documentVersionBelmeVioEditBasicDataPopupControl";
             this.documentVersionBelmeVioEditBasicDataPopupControl.HeaderCaption = "";
             this.documentVersionBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.documentVersionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.documentVersionBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.documentVersionBelmeVioEditBasicDataPopupControl.LstBindingSource = this.documentVersionLstObjBindingSource;
             this.documentVersionBelmeVioEditBasicDataPopupControl.Name = "documentVersionBelmeVioEditBasicDataPopupControl";
             this.documentVersionBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -373,7 +373,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             this.ultraTabPageControl3.Controls.Add(this.documentMetaDataValueBelmeVioEditBasicDataPopupControl);
             this.ultraTabPageControl3.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl3, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabPageControl3, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.ultraTabPageControl3.Name = "ultraTabPageControl3";
             this.ultraTabPageControl3.Size = new System.Drawing.Size(621, 314);
             // 
@@ -384,7 +384,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentMetaDataValueBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.documentMetaDataValueBelmeVioEditBasicDataPopupControl.HeaderCaption = "Metadaten";
             this.documentMetaDataValueBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.documentMetaDataValueBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.documentMetaDataValueBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.documentMetaDataValueBelmeVioEditBasicDataPopupControl.LstBindingSource = this.documentMetaDataValueLstObjBindingSource;
             this.documentMetaDataValueBelmeVioEditBasicDataPopupControl.Name = "documentMetaDataValueBelmeVioEditBasicDataPopupControl";
             this.documentMetaDataValueBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -401,7 +401,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             this.ultraTabPageControl4.Controls.Add(this.referencedBelmeVioUltraGrid);
             this.ultraTabPageControl4.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabPageControl4, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabPageControl4, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.ultraTabPageControl4.Name = "ultraTabPageControl4";
             this.ultraTabPageControl4.Size = new System.Drawing.Size(621, 314);
             // 
@@ -472,7 +472,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.referencedBelmeVioUltraGrid.GridFormat = "Default";
             this.referencedBelmeVioUltraGrid.HideColHeaders = false;
             this.referencedBelmeVioUltraGrid.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.referencedBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.referencedBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.referencedBelmeVioUltraGrid.Name = "referencedBelmeVioUltraGrid";
             this.referencedBelmeVioUltraGrid.Size = new System.Drawing.Size(621, 314);
             this.referencedBelmeVioUltraGrid.TabIndex = 2;
@@ -498,7 +498,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentFileTypeIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.documentFileTypeIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.documentFileTypeIDIBOFCombo.Location = new System.Drawing.Point(343, 42);
-            this.lockProvider.SetLockType(this.documentFileTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.ReadWrite);
+            this.lockProvider.SetLockType(this.documentFileTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.documentFileTypeIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.documentFileTypeIDIBOFCombo.Name = "documentFileTypeIDIBOFCombo";
             this.documentFileTypeIDIBOFCombo.NotInListAllowed = false;
@@ -519,7 +519,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.nameTextBox.BackColor = System.Drawing.SystemColors.Window;
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(62, 16);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(494, 20);
@@ -531,7 +531,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.editDateTimeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentEntityBindingSource, "EditDateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "G"));
             this.editDateTimeLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.editDateTimeLabel1.Location = new System.Drawing.Point(340, 181);
-            this.lockProvider.SetLockType(this.editDateTimeLabel1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.editDateTimeLabel1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.editDateTimeLabel1.Name = "editDateTimeLabel1";
             this.editDateTimeLabel1.Size = new System.Drawing.Size(113, 13);
             this.editDateTimeLabel1.TabIndex = 5;
@@ -543,7 +543,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.objectCreatedDateTimeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentEntityBindingSource, "ObjectCreatedDateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "G"));
             this.objectCreatedDateTimeLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.objectCreatedDateTimeLabel1.Location = new System.Drawing.Point(74, 181);
-            this.lockProvider.SetLockType(this.objectCreatedDateTimeLabel1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.objectCreatedDateTimeLabel1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.objectCreatedDateTimeLabel1.Name = "objectCreatedDateTimeLabel1";
             this.objectCreatedDateTimeLabel1.Size = new System.Drawing.Size(171, 13);
             this.objectCreatedDateTimeLabel1.TabIndex = 7;
@@ -563,7 +563,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentStateIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.documentStateIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.documentStateIDIBOFCombo.Location = new System.Drawing.Point(62, 42);
-            this.lockProvider.SetLockType(this.documentStateIDIBOFCombo, BrivoNor.UIFramework.LockType.ReadWrite);
+            this.lockProvider.SetLockType(this.documentStateIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.documentStateIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.documentStateIDIBOFCombo.Name = "documentStateIDIBOFCombo";
             this.documentStateIDIBOFCombo.NotInListAllowed = false;
@@ -584,7 +584,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentFileTypeImagePictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.documentFileTypeImagePictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.documentEntityBindingSource, "DocumentFileTypeImage", true));
             this.documentFileTypeImagePictureBox.Location = new System.Drawing.Point(585, 16);
-            this.lockProvider.SetLockType(this.documentFileTypeImagePictureBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.documentFileTypeImagePictureBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.documentFileTypeImagePictureBox.Name = "documentFileTypeImagePictureBox";
             this.documentFileTypeImagePictureBox.Size = new System.Drawing.Size(51, 51);
             this.documentFileTypeImagePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -597,7 +597,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.descriptionTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentEntityBindingSource, "Description", true));
             this.descriptionTextBox.Location = new System.Drawing.Point(11, 95);
-            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.descriptionTextBox.Multiline = true;
             this.descriptionTextBox.Name = "descriptionTextBox";
             this.descriptionTextBox.ReadOnly = true;
@@ -616,7 +616,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentUltraTabControl.Controls.Add(this.ultraTabPageControl3);
             this.documentUltraTabControl.Controls.Add(this.ultraTabPageControl4);
             this.documentUltraTabControl.Location = new System.Drawing.Point(13, 210);
-            this.lockProvider.SetLockType(this.documentUltraTabControl, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.documentUltraTabControl, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.documentUltraTabControl.Name = "documentUltraTabControl";
             this.documentUltraTabControl.SharedControlsPage = this.ultraTabSharedControlsPage1;
             this.documentUltraTabControl.Size = new System.Drawing.Size(625, 340);
@@ -641,7 +641,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // ultraTabSharedControlsPage1
             // 
             this.ultraTabSharedControlsPage1.Location = new System.Drawing.Point(-10000, -10000);
-            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.ultraTabSharedControlsPage1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
             this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(621, 314);
             // 
@@ -651,7 +651,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.saveCurrentVersionToFileButton.Image = global::BrivoNor.ThemiSys.UI.Properties.Resources.down16;
             this.saveCurrentVersionToFileButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.saveCurrentVersionToFileButton.Location = new System.Drawing.Point(530, 173);
-            this.lockProvider.SetLockType(this.saveCurrentVersionToFileButton, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.saveCurrentVersionToFileButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.saveCurrentVersionToFileButton.Name = "saveCurrentVersionToFileButton";
             this.saveCurrentVersionToFileButton.Size = new System.Drawing.Size(108, 34);
             this.saveCurrentVersionToFileButton.TabIndex = 12;
@@ -665,7 +665,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.cancelButton2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.cancelButton2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6.75F);
             this.cancelButton2.Location = new System.Drawing.Point(957, 3);
-            this.lockProvider.SetLockType(this.cancelButton2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.cancelButton2, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.cancelButton2.Name = "cancelButton2";
             this.cancelButton2.Size = new System.Drawing.Size(64, 50);
             this.cancelButton2.TabIndex = 13;
@@ -679,7 +679,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             label1.AutoSize = true;
             label1.BackColor = System.Drawing.Color.Transparent;
             label1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             label1.Name = "label1";
             label1.Size = new System.Drawing.Size(80, 13);
             label1.TabIndex = 14;
@@ -690,7 +690,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1024, 629);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.Name = "DocumentForm";
             this.SecurityButtonVisible = true;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

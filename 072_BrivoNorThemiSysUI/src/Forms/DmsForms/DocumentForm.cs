@@ -1,11 +1,10 @@
 #region Using
 
 using System;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using System.Collections.Generic;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 
-using BrivoNor.ThemiSys.BusinessObjects.ImportExport.Base;
-using BrivoNor.ThemiSys.ServerInterface.ServerFacades;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -184,7 +183,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
         {
             // Builds without this feature disable every control except the cancel button and
             // toolbar, and then tell the user.
-            if (BusinessObjects.Custom.VersionManager.Instance.ThemiSysVersion == BusinessObjects.Custom.VersionManager.ThemiSysVersionEnum.Libdigi)
+            if (BusinessObjects.Custom.VersionManager.Instance.ThemiSysVersion == BusinessObjects.Custom.VersionManager.ThemiSysVersionEnum.SMALL)
             {
                 UIHelper.Instance.DisableAllControls(this, new List<Control>() { cancelButton, toolbarPanel });
                 MessageBox.Show("Die aktuelle ThemiSys Version bietet dieses Feature nicht an.", "ThemiSys Upgrade benötigt...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

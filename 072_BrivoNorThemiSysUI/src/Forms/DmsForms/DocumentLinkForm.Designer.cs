@@ -58,16 +58,16 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.Controls.Add(this.dataRowIBOFCombo);
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(742, 67);
             this.toolbarPanel.Controls.SetChildIndex(this.headerPictureBox, 0);
             this.toolbarPanel.Controls.SetChildIndex(this.headerLabel, 0);
@@ -77,15 +77,15 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -136,20 +136,20 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(280, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // closeButton
             // 
@@ -159,7 +159,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.closeButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.closeButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.closeButton.Location = new System.Drawing.Point(615, 374);
-            this.lockProvider.SetLockType(this.closeButton, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.closeButton, BrivoNor.UIFramework.LockType.Default);
             this.closeButton.Name = "closeButton";
             this.closeButton.Size = new System.Drawing.Size(115, 37);
             this.closeButton.TabIndex = 2;
@@ -175,7 +175,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.linkButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.linkButton.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.linkButton.Location = new System.Drawing.Point(375, 374);
-            this.lockProvider.SetLockType(this.linkButton, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.linkButton, BrivoNor.UIFramework.LockType.Default);
             this.linkButton.Name = "linkButton";
             this.linkButton.Size = new System.Drawing.Size(234, 37);
             this.linkButton.TabIndex = 1;
@@ -199,7 +199,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.dataRowIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.dataRowIBOFCombo.KeyStrokeQueryDelay = 200;
             this.dataRowIBOFCombo.Location = new System.Drawing.Point(314, 28);
-            this.lockProvider.SetLockType(this.dataRowIBOFCombo, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.dataRowIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.dataRowIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.dataRowIBOFCombo.Name = "dataRowIBOFCombo";
             this.dataRowIBOFCombo.NotInListAllowed = false;
@@ -223,7 +223,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.fileSystemObjectControl.BackColor = System.Drawing.Color.Transparent;
             this.fileSystemObjectControl.DataSource = null;
             this.fileSystemObjectControl.Location = new System.Drawing.Point(12, 80);
-            this.lockProvider.SetLockType(this.fileSystemObjectControl, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.lockProvider.SetLockType(this.fileSystemObjectControl, BrivoNor.UIFramework.LockType.Default);
             this.fileSystemObjectControl.Name = "fileSystemObjectControl";
             this.fileSystemObjectControl.ReadOnly = false;
             this.fileSystemObjectControl.Size = new System.Drawing.Size(718, 288);
@@ -238,8 +238,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.Controls.Add(this.fileSystemObjectControl);
             this.Controls.Add(this.closeButton);
             this.Controls.Add(this.linkButton);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Standard;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.OnUserAccessRights);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "DocumentLinkForm";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Text = "DocumentLinkForm";

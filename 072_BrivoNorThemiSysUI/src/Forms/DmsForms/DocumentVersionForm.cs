@@ -1,15 +1,14 @@
 using System;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
 using Infragistics.Win.UltraWinGrid;
 using BrivoNor.ThemiSys.BusinessObjects;
-using BrivoNor.BelmeVioCore.BusinessObjects.Entities.BelmeVioEntities;
 using BrivoNor.Businessobjects;
 using BrivoNor.UIFramework;
 using BrivoNor.UIFramework.Attributes;
-using BrivoNor.Data;
 using Infragistics.Win;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
@@ -180,24 +179,24 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.toolbarPanel.Size = new System.Drawing.Size(692, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // editPanel
             // 
@@ -211,21 +210,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.editPanel.Controls.Add(databaseIDLabel);
             this.editPanel.Controls.Add(this.databaseIDIBOFCombo);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.editPanel.Size = new System.Drawing.Size(692, 256);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(230, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // belmeVioUltraGridMain
             // 
@@ -276,13 +275,13 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // databaseIDLabel
             // 
             databaseIDLabel.AutoSize = true;
             databaseIDLabel.Location = new System.Drawing.Point(12, 58);
-            this.lockProvider.SetLockType(databaseIDLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(databaseIDLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             databaseIDLabel.Name = "databaseIDLabel";
             databaseIDLabel.Size = new System.Drawing.Size(63, 13);
             databaseIDLabel.TabIndex = 0;
@@ -292,7 +291,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             commentLabel.AutoSize = true;
             commentLabel.Location = new System.Drawing.Point(12, 99);
-            this.lockProvider.SetLockType(commentLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(commentLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             commentLabel.Name = "commentLabel";
             commentLabel.Size = new System.Drawing.Size(63, 13);
             commentLabel.TabIndex = 2;
@@ -302,7 +301,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             versionDateTimeLabel.AutoSize = true;
             versionDateTimeLabel.Location = new System.Drawing.Point(291, 18);
-            this.lockProvider.SetLockType(versionDateTimeLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(versionDateTimeLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             versionDateTimeLabel.Name = "versionDateTimeLabel";
             versionDateTimeLabel.Size = new System.Drawing.Size(30, 13);
             versionDateTimeLabel.TabIndex = 4;
@@ -312,7 +311,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             versionNumberLabel.AutoSize = true;
             versionNumberLabel.Location = new System.Drawing.Point(12, 18);
-            this.lockProvider.SetLockType(versionNumberLabel, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(versionNumberLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             versionNumberLabel.Name = "versionNumberLabel";
             versionNumberLabel.Size = new System.Drawing.Size(49, 13);
             versionNumberLabel.TabIndex = 6;
@@ -336,7 +335,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.databaseIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.databaseIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.databaseIDIBOFCombo.Location = new System.Drawing.Point(85, 55);
-            this.lockProvider.SetLockType(this.databaseIDIBOFCombo, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.databaseIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.databaseIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.databaseIDIBOFCombo.Name = "databaseIDIBOFCombo";
             this.databaseIDIBOFCombo.NotInListAllowed = false;
@@ -359,7 +358,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.commentTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionEntityBindingSource, "Comment", true));
             this.commentTextBox.Location = new System.Drawing.Point(15, 115);
-            this.lockProvider.SetLockType(this.commentTextBox, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.commentTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.commentTextBox.Multiline = true;
             this.commentTextBox.Name = "commentTextBox";
             this.commentTextBox.ReadOnly = true;
@@ -372,7 +371,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.versionDateTimeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionEntityBindingSource, "VersionDateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "F"));
             this.versionDateTimeLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.versionDateTimeLabel1.Location = new System.Drawing.Point(327, 17);
-            this.lockProvider.SetLockType(this.versionDateTimeLabel1, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.versionDateTimeLabel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.versionDateTimeLabel1.Name = "versionDateTimeLabel1";
             this.versionDateTimeLabel1.Size = new System.Drawing.Size(151, 15);
             this.versionDateTimeLabel1.TabIndex = 1;
@@ -384,7 +383,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.versionNumberLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionEntityBindingSource, "VersionNumber", true));
             this.versionNumberLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.versionNumberLabel1.Location = new System.Drawing.Point(80, 14);
-            this.lockProvider.SetLockType(this.versionNumberLabel1, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.versionNumberLabel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.versionNumberLabel1.Name = "versionNumberLabel1";
             this.versionNumberLabel1.Size = new System.Drawing.Size(171, 18);
             this.versionNumberLabel1.TabIndex = 0;
@@ -396,7 +395,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.loadVersionButton.Image = Properties.Resources.down16;
             this.loadVersionButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.loadVersionButton.Location = new System.Drawing.Point(600, 41);
-            this.lockProvider.SetLockType(this.loadVersionButton, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.loadVersionButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.loadVersionButton.Name = "loadVersionButton";
             this.loadVersionButton.Size = new System.Drawing.Size(80, 34);
             this.loadVersionButton.TabIndex = 7;
@@ -411,8 +410,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(692, 323);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.ReadOnlyForm;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.None);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.Name = "DocumentVersionForm";
             this.SecurityButtonVisible = true;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.IO;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.UIFramework.Attributes;
-using BrivoNor.UIFramework.Commandhandling;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using Infragistics.Win.UltraWinDock;
-using BrivoNor.BelmeVioCore.UI.Dialogs;
 using BrivoNor.BelmeVioCore.UI;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
 using BrivoNor.ThemiSys.BusinessObjects.Entities.Base;
@@ -233,43 +231,43 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 // 
                 // gridPanel
                 // 
-                this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
                 this.gridPanel.Size = new System.Drawing.Size(363, 554);
                 // 
                 // hSplitter
                 // 
-                this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // toolbarPanel
                 // 
                 this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
                 this.toolbarPanel.Location = new System.Drawing.Point(21, 0);
-                this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
                 this.toolbarPanel.Size = new System.Drawing.Size(995, 67);
                 // 
                 // subtitleLabel
                 // 
-                this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // headerLabel
                 // 
-                this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // editPanel
                 // 
-                this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // objectStateInfoLabel
                 // 
-                this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // statusLabel
                 // 
-                this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // headerPictureBox
                 // 
-                this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // belmeVioUltraGridMain
                 // 
@@ -320,14 +318,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
                 this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
                 this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-                this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // fileExplorerControl1
                 // 
                 this.fileExplorerControl1.BackColor = System.Drawing.SystemColors.Control;
                 this.fileExplorerControl1.CurrentFileFolderPath = null;
                 this.fileExplorerControl1.Location = new System.Drawing.Point(0, 26);
-                this.lockProvider.SetLockType(this.fileExplorerControl1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.fileExplorerControl1, BrivoNor.UIFramework.LockType.Default);
                 this.fileExplorerControl1.Name = "fileExplorerControl1";
                 this.fileExplorerControl1.RootPath = null;
                 this.fileExplorerControl1.ShowPreview = true;
@@ -337,7 +335,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 // outlookMailExplorerControl1
                 // 
                 this.outlookMailExplorerControl1.Location = new System.Drawing.Point(0, 26);
-                this.lockProvider.SetLockType(this.outlookMailExplorerControl1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.outlookMailExplorerControl1, BrivoNor.UIFramework.LockType.Default);
                 this.outlookMailExplorerControl1.Name = "outlookMailExplorerControl1";
                 this.outlookMailExplorerControl1.Size = new System.Drawing.Size(639, 595);
                 this.outlookMailExplorerControl1.TabIndex = 0;
@@ -382,7 +380,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this._ThemiSysBaseFormUnpinnedTabAreaLeft.Dock = System.Windows.Forms.DockStyle.Left;
                 this._ThemiSysBaseFormUnpinnedTabAreaLeft.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this._ThemiSysBaseFormUnpinnedTabAreaLeft.Location = new System.Drawing.Point(0, 0);
-                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaLeft, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaLeft, BrivoNor.UIFramework.LockType.Default);
                 this._ThemiSysBaseFormUnpinnedTabAreaLeft.Name = "_ThemiSysBaseFormUnpinnedTabAreaLeft";
                 this._ThemiSysBaseFormUnpinnedTabAreaLeft.Owner = this.ultraDockManager1;
                 this._ThemiSysBaseFormUnpinnedTabAreaLeft.Size = new System.Drawing.Size(21, 621);
@@ -393,7 +391,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this._ThemiSysBaseFormUnpinnedTabAreaRight.Dock = System.Windows.Forms.DockStyle.Right;
                 this._ThemiSysBaseFormUnpinnedTabAreaRight.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this._ThemiSysBaseFormUnpinnedTabAreaRight.Location = new System.Drawing.Point(1016, 0);
-                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaRight, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaRight, BrivoNor.UIFramework.LockType.Default);
                 this._ThemiSysBaseFormUnpinnedTabAreaRight.Name = "_ThemiSysBaseFormUnpinnedTabAreaRight";
                 this._ThemiSysBaseFormUnpinnedTabAreaRight.Owner = this.ultraDockManager1;
                 this._ThemiSysBaseFormUnpinnedTabAreaRight.Size = new System.Drawing.Size(0, 621);
@@ -404,7 +402,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this._ThemiSysBaseFormUnpinnedTabAreaTop.Dock = System.Windows.Forms.DockStyle.Top;
                 this._ThemiSysBaseFormUnpinnedTabAreaTop.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this._ThemiSysBaseFormUnpinnedTabAreaTop.Location = new System.Drawing.Point(21, 0);
-                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaTop, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaTop, BrivoNor.UIFramework.LockType.Default);
                 this._ThemiSysBaseFormUnpinnedTabAreaTop.Name = "_ThemiSysBaseFormUnpinnedTabAreaTop";
                 this._ThemiSysBaseFormUnpinnedTabAreaTop.Owner = this.ultraDockManager1;
                 this._ThemiSysBaseFormUnpinnedTabAreaTop.Size = new System.Drawing.Size(995, 0);
@@ -415,7 +413,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this._ThemiSysBaseFormUnpinnedTabAreaBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
                 this._ThemiSysBaseFormUnpinnedTabAreaBottom.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this._ThemiSysBaseFormUnpinnedTabAreaBottom.Location = new System.Drawing.Point(21, 621);
-                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaBottom, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this._ThemiSysBaseFormUnpinnedTabAreaBottom, BrivoNor.UIFramework.LockType.Default);
                 this._ThemiSysBaseFormUnpinnedTabAreaBottom.Name = "_ThemiSysBaseFormUnpinnedTabAreaBottom";
                 this._ThemiSysBaseFormUnpinnedTabAreaBottom.Owner = this.ultraDockManager1;
                 this._ThemiSysBaseFormUnpinnedTabAreaBottom.Size = new System.Drawing.Size(995, 0);
@@ -427,7 +425,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this._ThemiSysBaseFormAutoHideControl.Controls.Add(this.dockableWindow2);
                 this._ThemiSysBaseFormAutoHideControl.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this._ThemiSysBaseFormAutoHideControl.Location = new System.Drawing.Point(21, 0);
-                this.lockProvider.SetLockType(this._ThemiSysBaseFormAutoHideControl, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this._ThemiSysBaseFormAutoHideControl, BrivoNor.UIFramework.LockType.Default);
                 this._ThemiSysBaseFormAutoHideControl.Name = "_ThemiSysBaseFormAutoHideControl";
                 this._ThemiSysBaseFormAutoHideControl.Owner = this.ultraDockManager1;
                 this._ThemiSysBaseFormAutoHideControl.Size = new System.Drawing.Size(57, 621);
@@ -437,7 +435,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 // 
                 this.dockableWindow2.Controls.Add(this.outlookMailExplorerControl1);
                 this.dockableWindow2.Location = new System.Drawing.Point(0, 0);
-                this.lockProvider.SetLockType(this.dockableWindow2, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.dockableWindow2, BrivoNor.UIFramework.LockType.Default);
                 this.dockableWindow2.Name = "dockableWindow2";
                 this.dockableWindow2.Owner = this.ultraDockManager1;
                 this.dockableWindow2.Size = new System.Drawing.Size(372, 621);
@@ -447,7 +445,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 // 
                 this.dockableWindow1.Controls.Add(this.fileExplorerControl1);
                 this.dockableWindow1.Location = new System.Drawing.Point(0, 0);
-                this.lockProvider.SetLockType(this.dockableWindow1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.dockableWindow1, BrivoNor.UIFramework.LockType.Default);
                 this.dockableWindow1.Name = "dockableWindow1";
                 this.dockableWindow1.Owner = this.ultraDockManager1;
                 this.dockableWindow1.Size = new System.Drawing.Size(639, 621);
@@ -457,20 +455,20 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 // 
                 this.fileImportSplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.fileImportSplitContainer.Location = new System.Drawing.Point(21, 67);
-                this.lockProvider.SetLockType(this.fileImportSplitContainer, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.fileImportSplitContainer, BrivoNor.UIFramework.LockType.Default);
                 this.fileImportSplitContainer.Name = "fileImportSplitContainer";
                 this.fileImportSplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
                 // 
                 // fileImportSplitContainer.Panel1
                 // 
                 this.fileImportSplitContainer.Panel1.Controls.Add(this.fileImportDfsControl1);
-                this.lockProvider.SetLockType(this.fileImportSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.fileImportSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
                 // 
                 // fileImportSplitContainer.Panel2
                 // 
                 this.fileImportSplitContainer.Panel2.Controls.Add(this.fileSystemObjectControl1);
                 this.fileImportSplitContainer.Panel2.Controls.Add(this.addSystemObjectButton);
-                this.lockProvider.SetLockType(this.fileImportSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.fileImportSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
                 this.fileImportSplitContainer.Size = new System.Drawing.Size(995, 554);
                 this.fileImportSplitContainer.SplitterDistance = 275;
                 this.fileImportSplitContainer.SplitterWidth = 8;
@@ -481,7 +479,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.fileImportDfsControl1.DfsQueryObj = null;
                 this.fileImportDfsControl1.Dock = System.Windows.Forms.DockStyle.Fill;
                 this.fileImportDfsControl1.Location = new System.Drawing.Point(0, 0);
-                this.lockProvider.SetLockType(this.fileImportDfsControl1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.fileImportDfsControl1, BrivoNor.UIFramework.LockType.Default);
                 this.fileImportDfsControl1.Name = "fileImportDfsControl1";
                 this.fileImportDfsControl1.ResultBindingSource = null;
                 this.fileImportDfsControl1.Size = new System.Drawing.Size(995, 275);
@@ -495,7 +493,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.fileSystemObjectControl1.BackColor = System.Drawing.Color.Transparent;
                 this.fileSystemObjectControl1.DataSource = null;
                 this.fileSystemObjectControl1.Location = new System.Drawing.Point(6, 30);
-                this.lockProvider.SetLockType(this.fileSystemObjectControl1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.fileSystemObjectControl1, BrivoNor.UIFramework.LockType.Default);
                 this.fileSystemObjectControl1.Name = "fileSystemObjectControl1";
                 this.fileSystemObjectControl1.ReadOnly = false;
                 this.fileSystemObjectControl1.Size = new System.Drawing.Size(984, 234);
@@ -507,7 +505,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.addSystemObjectButton.Image = global::BrivoNor.ThemiSys.UI.Properties.Resources.down16;
                 this.addSystemObjectButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
                 this.addSystemObjectButton.Location = new System.Drawing.Point(6, 3);
-                this.lockProvider.SetLockType(this.addSystemObjectButton, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.addSystemObjectButton, BrivoNor.UIFramework.LockType.Default);
                 this.addSystemObjectButton.Name = "addSystemObjectButton";
                 this.addSystemObjectButton.Size = new System.Drawing.Size(187, 24);
                 this.addSystemObjectButton.TabIndex = 1;
@@ -520,7 +518,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.windowDockingArea1.Dock = System.Windows.Forms.DockStyle.Left;
                 this.windowDockingArea1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this.windowDockingArea1.Location = new System.Drawing.Point(21, 0);
-                this.lockProvider.SetLockType(this.windowDockingArea1, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.windowDockingArea1, BrivoNor.UIFramework.LockType.Default);
                 this.windowDockingArea1.Name = "windowDockingArea1";
                 this.windowDockingArea1.Owner = this.ultraDockManager1;
                 this.windowDockingArea1.Size = new System.Drawing.Size(194, 621);
@@ -531,7 +529,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.windowDockingArea2.Dock = System.Windows.Forms.DockStyle.Left;
                 this.windowDockingArea2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 this.windowDockingArea2.Location = new System.Drawing.Point(21, 0);
-                this.lockProvider.SetLockType(this.windowDockingArea2, BrivoNor.UIFramework.LockType.Inclusive);
+                this.lockProvider.SetLockType(this.windowDockingArea2, BrivoNor.UIFramework.LockType.Default);
                 this.windowDockingArea2.Name = "windowDockingArea2";
                 this.windowDockingArea2.Owner = this.ultraDockManager1;
                 this.windowDockingArea2.Size = new System.Drawing.Size(406, 621);
@@ -550,8 +548,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
                 this.Controls.Add(this._ThemiSysBaseFormUnpinnedTabAreaBottom);
                 this.Controls.Add(this._ThemiSysBaseFormUnpinnedTabAreaRight);
                 this.Controls.Add(this._ThemiSysBaseFormUnpinnedTabAreaLeft);
-                this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Main;
-                this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Inclusive);
+                this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+                this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
                 this.Name = "FileImportForm";
                 this.Text = "FileImportForm";
                 this.Controls.SetChildIndex(this._ThemiSysBaseFormUnpinnedTabAreaLeft, 0);

@@ -6,7 +6,6 @@ using BrivoNor;
 using BrivoNor.BelmeVioCore.BaseUI;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
-using BrivoNor.ThemiSys.BusinessObjects.Querys;
 using BrivoNor.ThemiSys.Facade;
 using BrivoNor.UIFramework.Attributes;
 

@@ -55,40 +55,40 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // belmeVioUltraGridMain
             // 
@@ -139,7 +139,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // documentEntityBindingSource
             // 
@@ -149,7 +149,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             // 
             this.moreResultsLabel.AutoSize = true;
             this.moreResultsLabel.Location = new System.Drawing.Point(9, 189);
-            this.lockProvider.SetLockType(this.moreResultsLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.moreResultsLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.moreResultsLabel.Name = "moreResultsLabel";
             this.moreResultsLabel.Size = new System.Drawing.Size(0, 13);
             this.moreResultsLabel.TabIndex = 26;
@@ -161,7 +161,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dmsSearchResultControl1.BackColor = System.Drawing.Color.Transparent;
             this.dmsSearchResultControl1.Location = new System.Drawing.Point(12, 350);
-            this.lockProvider.SetLockType(this.dmsSearchResultControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.dmsSearchResultControl1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.dmsSearchResultControl1.Name = "dmsSearchResultControl1";
             this.dmsSearchResultControl1.ShowFileSystemObjectDetail = false;
             this.dmsSearchResultControl1.Size = new System.Drawing.Size(992, 213);
@@ -181,7 +181,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             dmsSearchConfiguration1.MetaDataComplexToken = null;
             this.dmsSearchControl1.DmsSearchConfigurationEntity = dmsSearchConfiguration1;
             this.dmsSearchControl1.Location = new System.Drawing.Point(12, 70);
-            this.lockProvider.SetLockType(this.dmsSearchControl1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.dmsSearchControl1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.dmsSearchControl1.Name = "dmsSearchControl1";
             this.dmsSearchControl1.Size = new System.Drawing.Size(992, 286);
             this.dmsSearchControl1.TabIndex = 32;
@@ -194,8 +194,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             this.Controls.Add(this.dmsSearchResultControl1);
             this.Controls.Add(this.dmsSearchControl1);
             this.Controls.Add(this.moreResultsLabel);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.NonChildFormWithDb;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.Name = "ThemiSysSearchForm";
             this.Text = "ThemiSysSearchForm";
             this.Controls.SetChildIndex(this.toolbarPanel, 0);

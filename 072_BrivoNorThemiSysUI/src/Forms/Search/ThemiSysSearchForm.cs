@@ -3,7 +3,6 @@ using BrivoNor.ThemiSys.ServerInterface;
 using BrivoNor.ThemiSys.BusinessObjects;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.BusinessObjects.Custom.Search;
-using BrivoNor.ThemiSys.ClientInterface.CachingService;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.BelmeVioCore.UI;
 

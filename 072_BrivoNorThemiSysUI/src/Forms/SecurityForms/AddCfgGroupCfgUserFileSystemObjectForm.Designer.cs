@@ -90,42 +90,42 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.toolbarPanel.Size = new System.Drawing.Size(384, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(186, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.statusLabel.Size = new System.Drawing.Size(198, 15);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // belmeVioUltraGridMain
             // 
@@ -175,13 +175,13 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysLocked);
             // 
             // label1
             // 
             label1.AutoSize = true;
             label1.Location = new System.Drawing.Point(19, 88);
-            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(label1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             label1.Name = "label1";
             label1.Size = new System.Drawing.Size(95, 13);
             label1.TabIndex = 23;
@@ -292,7 +292,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.GridFormat = "unusedCfgGroupCfgUserFileSystemObjectBelmeVioUltraGrid";
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.HideColHeaders = false;
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.Location = new System.Drawing.Point(12, 132);
-            this.lockProvider.SetLockType(this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Editable);
+            this.lockProvider.SetLockType(this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.Name = "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid";
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.Size = new System.Drawing.Size(360, 314);
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.TabIndex = 22;
@@ -308,7 +308,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.label2.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.fileSystemObjectEntityBindingSource, "Name", true));
             this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label2.Location = new System.Drawing.Point(118, 83);
-            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(254, 22);
             this.label2.TabIndex = 24;
@@ -329,7 +329,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.addRightButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.addRightButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.addRightButton.Location = new System.Drawing.Point(198, 452);
-            this.lockProvider.SetLockType(this.addRightButton, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.addRightButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.addRightButton.Name = "addRightButton";
             this.addRightButton.Size = new System.Drawing.Size(83, 25);
             this.addRightButton.TabIndex = 25;
@@ -344,7 +344,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.cancelRightButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.cancelRightButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.cancelRightButton.Location = new System.Drawing.Point(286, 452);
-            this.lockProvider.SetLockType(this.cancelRightButton, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.cancelRightButton, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.cancelRightButton.Name = "cancelRightButton";
             this.cancelRightButton.Size = new System.Drawing.Size(86, 25);
             this.cancelRightButton.TabIndex = 26;
@@ -365,8 +365,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.Controls.Add(label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Edit;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.Name = "AddCfgGroupCfgUserFileSystemObjectForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "AddCfgGroupCfgUserFileSystemObjectForm";

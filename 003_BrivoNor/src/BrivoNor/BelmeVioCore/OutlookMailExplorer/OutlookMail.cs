@@ -140,7 +140,7 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
             // The store ID must be set before RootFolder so that Folders filters against the right
             // store.
             actualOutlookStoreID = actualOutlookStore.StoreID;
-            this.RootFolder = actualOutlookStore.Store;
+            this.RootFolder = actualOutlookStore.Store.GetRootFolder() as MAPIFolder;
         }
     }
 }

@@ -299,7 +299,7 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
             e.Layout.Bands[0].Columns["ReceivedDate"].Format = CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern.ToString();
 
             // set the style of the date column
-            e.Layout.Bands[0].Columns["ReceivedDate"].Style = ColumnStyle.Edit;
+            e.Layout.Bands[0].Columns["ReceivedDate"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Edit;
 
             //Change header name of Name-Column
             Outlook.MAPIFolder activeFolder = outlookMailFolderExplorer1.ActiveFolder;

@@ -10,11 +10,9 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win;
-using Infragistics.Win.AppStyling;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Shared;
 
 namespace BrivoNor.NorbeVel.OutlookMailExplorer
 {

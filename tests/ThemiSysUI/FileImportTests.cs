@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Threading;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.ThemiSysUI
+{
+    /// <summary>
+    /// The ThemiSys screens in a program with the plug-in switched on (local back end).
+    /// </summary>
+    [TestFixture]
+    [Apartment(ApartmentState.STA)]
+    public class FileImportTests
+    {
+        private static ThemiSysUIWorld _world { get { return ThemiSysUISetUp.World; } }
+
+        private static string _folder { get { return ThemiSysUISetUp.Folder; } }
+
+        private string newSourceFile(string name, string content)
+        {
+            string inbox = Path.Combine(_folder, "eingang-" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(inbox);
+            string file = Path.Combine(inbox, name);
+            File.WriteAllText(file, content);
+            return file;
+        }
+
+        [Test]
+        public void ImportedFileLandsInChosenFolderAndShowsInDocumentTree()
+        {
+            ImportResult result = _world.ImportThroughFileImportForm(newSourceFile("angebot-4711.txt", "Angebot 4711"), "Angebote");
+
+            CollectionAssert.Contains(result.NodesUnderChosenFolderInImportForm, "angebot-4711.txt");
+            CollectionAssert.Contains(result.DocumentsInChosenFolder, "angebot-4711.txt");
+            CollectionAssert.Contains(result.NodesInDocumentTree, "angebot-4711.txt");
+            CollectionAssert.DoesNotContain(result.NodesUnderOtherFolderInDocumentTree, "angebot-4711.txt");
+            // the import form archives and removes the source file
+            Assert.IsTrue(result.SourceFileRemoved);
+        }
+    }
+}

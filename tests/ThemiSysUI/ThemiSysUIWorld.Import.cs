@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using BrivoNor.ThemiSys.BusinessObjects.Entities;
+using BrivoNor.ThemiSys.ClientInterface;
+using BrivoNor.ThemiSys.UI.Controls;
+using BrivoNor.ThemiSys.UI.Controls.FileImport;
+using BrivoNor.ThemiSys.UI.Forms.FileImportForms;
+using BrivoNor.UIFramework;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinTree;
+
+namespace BrivoNor.Tests.ThemiSysUI
+{
+    /// <summary>What the file import left behind.</summary>
+    [Serializable]
+    public class ImportResult
+    {
+        public bool SourceFileRemoved;
+        public List<string> NodesUnderChosenFolderInImportForm = new List<string>();
+        public List<string> DocumentsInChosenFolder = new List<string>();
+        public List<string> NodesInDocumentTree = new List<string>();
+        public List<string> NodesUnderOtherFolderInDocumentTree = new List<string>();
+        public Guid DocumentID;
+    }
+
+    public partial class ThemiSysUIWorld
+    {
+        private DatabaseEntity _archiveEntry;
+
+        /// <summary>
+        /// The business object of the import: an entry of the archive's database list, the type
+        /// that the file import form binds, with two folders in its document tree.
+        /// </summary>
+        private DatabaseEntity archiveEntry()
+        {
+            if (_archiveEntry == null)
+            {
+                _archiveEntry = new DatabaseEntity(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database);
+                _archiveEntry.Name = "Archiv " + Guid.NewGuid().ToString("N").Substring(0, 6);
+                _archiveEntry.PhysicalPath = _folder;
+                _archiveEntry.MaxSize = 1000;
+                _archiveEntry.DatabaseStateID = 1; // "Active", the first state of the ThemiSys script
+                _archiveEntry.Save(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database);
+                ThemiSysClientFacade.Instance.GetOrCreateFolder(_archiveEntry, "Angebote");
+                ThemiSysClientFacade.Instance.GetOrCreateFolder(_archiveEntry, "Rechnungen");
+            }
+            return _archiveEntry;
+        }
+
+        /// <summary>
+        /// Imports the file through the file import form: the explorer (rooted at the file's
+        /// folder by the setting FileExplorerRootDirectoryPath) lists it, the user marks it and the
+        /// target folder in the document tree of the business object and presses "archivieren".
+        /// Then the business object's document tree is opened anew.
+        /// </summary>
+        public ImportResult ImportThroughFileImportForm(string sourceFile, string targetFolder)
+        {
+            return remote(() =>
+            {
+                ImportResult result = new ImportResult();
+                DatabaseEntity entry = archiveEntry();
+                BrivoNor.BelmeVioCore.BusinessObjects.Entities.GlobalSettingEntity rootPath = BrivoNor.BelmeVioCore.BusinessObjects.DAC.GlobalSettingDAC.Instance.FindByName("FileExplorerRootDirectoryPath");
+                if (rootPath == null)
+                {
+                    rootPath = new BrivoNor.BelmeVioCore.BusinessObjects.Entities.GlobalSettingEntity();
+                    rootPath.Name = "FileExplorerRootDirectoryPath";
+                }
+                rootPath.SettingValue = Path.GetDirectoryName(sourceFile);
+                rootPath.Save();
+                // the detail dialog after each file is an option of the user
+                ThemiSysClientFacade.Instance.ShowDocumentDetailFormForAddingFiles = false;
+
+                using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
+                {
+                    form.Show();
+                    pump();
+                    // the search result list of the form puts the chosen business object here
+                    BindingSource businessObject = (BindingSource)field(form, "_bs");
+                    businessObject.DataSource = new List<DatabaseEntity> { entry };
+                    pump();
+
+                    FileSystemObjectControl documents = (FileSystemObjectControl)field(form, "fileSystemObjectControl1");
+                    FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
+                    UltraTreeNode target = findNode(tree.ultraTree.Nodes, targetFolder);
+                    target.Selected = true;
+
+                    FileExplorerControl explorer = (FileExplorerControl)field(form, "fileExplorerControl1");
+                    UltraTree folders = (UltraTree)field(explorer, "fileExplorerUltraTree");
+                    folders.Nodes[0].Selected = true;
+                    pump();
+                    UltraListView files = (UltraListView)field(explorer, "fileExplorerUltraListView");
+                    foreach (UltraListViewItem item in files.Items)
+                    {
+                        if (item.Text == Path.GetFileName(sourceFile))
+                        {
+                            files.SelectedItems.Add(item);
+                        }
+                    }
+                    explorer.ArchivateButtonClicked();
+                    pump();
+
+                    result.SourceFileRemoved = !File.Exists(sourceFile);
+                    result.NodesUnderChosenFolderInImportForm = childTexts(findNode(tree.ultraTree.Nodes, targetFolder));
+                    form.Close();
+                }
+
+                FolderEntity folder = BrivoNor.ThemiSys.BusinessObjects.DAC.FolderDAC.Instance.FindByFolderID(
+                    ThemiSysClientFacade.Instance.IndexDBEnvironment.Database,
+                    ThemiSysClientFacade.Instance.GetOrCreateFolder(entry, targetFolder));
+                folder.ResetAllLists();
+                foreach (FolderFileSystemObjectEntity child in folder.ChildFolderFileSystemObjectLstObj)
+                {
+                    if (!child.RealReferencedFileSystemObjectObj.IsFolder)
+                    {
+                        result.DocumentsInChosenFolder.Add(child.RealReferencedFileSystemObjectObj.Name);
+                        if (child.RealReferencedFileSystemObjectObj.Name == Path.GetFileName(sourceFile))
+                        {
+                            result.DocumentID = child.RealReferencedFileSystemObjectObj.FileSystemObjectID;
+                        }
+                    }
+                }
+
+                // the document tree of the business object, as an edit form shows it
+                using (Form form = new Form())
+                {
+                    FileSystemObjectControl documents = new FileSystemObjectControl();
+                    documents.Dock = DockStyle.Fill;
+                    form.Controls.Add(documents);
+                    form.Show();
+                    BindingSource businessObject = new BindingSource();
+                    businessObject.DataSource = new List<DatabaseEntity> { entry };
+                    documents.DataSource = businessObject;
+                    documents.RefreshData();
+                    pump();
+                    FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
+                    tree.ultraTree.ExpandAll();
+                    result.NodesInDocumentTree = allTexts(tree.ultraTree.Nodes);
+                    result.NodesUnderOtherFolderInDocumentTree = childTexts(findNode(tree.ultraTree.Nodes, targetFolder == "Angebote" ? "Rechnungen" : "Angebote"));
+                    form.Close();
+                }
+                return result;
+            });
+        }
+    }
+}

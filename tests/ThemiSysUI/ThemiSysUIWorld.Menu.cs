@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.Menu.Actions;
+using BrivoNor.BelmeVioCore.UI.Initialization;
+using BrivoNor.ThemiSys.UI;
+
+namespace BrivoNor.Tests.ThemiSysUI
+{
+    public partial class ThemiSysUIWorld
+    {
+        private static readonly Guid DocumentManagementMenu = new Guid("0c720000-0000-0000-0000-000000000000");
+
+        /// <summary>
+        /// Clicks each entry of the menu "Dokumentenverwaltung" as the main window does and
+        /// returns "title: form type" (or the error) for each; every opened form is closed.
+        /// </summary>
+        public List<string> OpenEachDocumentManagementMenuEntry(params string[] leftOut)
+        {
+            return remote(() =>
+            {
+                // what the frame registers after loading its plug-ins
+                Registration.RegisterActionsAndForms(true, new List<Assembly> { typeof(UIPlugin).Assembly });
+                List<string> opened = new List<string>();
+                List<CfgMenuNodeEntity> entries = CfgMenuNodeDAC.Instance.FindByParentCfgMenuNodeID(DocumentManagementMenu);
+                entries.Sort((a, b) => a.SequenceNumber.CompareTo(b.SequenceNumber));
+                foreach (CfgMenuNodeEntity entry in entries)
+                {
+                    if (Array.IndexOf(leftOut, entry.Title) >= 0)
+                    {
+                        continue;
+                    }
+                    List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                    try
+                    {
+                        ActionRegistry.Instance.Execute(entry, entry.CfgMenuActionObj);
+                        pump();
+                        // the screen of the plug-in, not the pop-up lists its combo boxes open
+                        Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.GetType().Assembly == typeof(UIPlugin).Assembly);
+                        opened.Add(entry.Title + ": " + (form == null ? "-" : form.GetType().Name));
+                        if (form != null)
+                        {
+                            form.Close();
+                            form.Dispose();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        opened.Add(entry.Title + ": " + ex.GetType().Name + " " + ex.Message);
+                    }
+                    foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                    {
+                        left.Close();
+                        left.Dispose();
+                    }
+                    if (_uiExceptions.Count > 0)
+                    {
+                        opened.Add(entry.Title + ": " + _uiExceptions[0].Split('\n')[0]);
+                        _uiExceptions.Clear();
+                    }
+                }
+                return opened;
+            });
+        }
+    }
+}

@@ -1,0 +1,180 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
+using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
+using BrivoNor.Datenbank;
+using BrivoNor.ThemiSys.BusinessObjects.Entities;
+using BrivoNor.ThemiSys.ClientInterface;
+using BrivoNor.ThemiSys.UI;
+using Infragistics.Win.UltraWinTree;
+using CoreDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
+using ThemiSysDAC = BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC;
+
+namespace BrivoNor.Tests.ThemiSysUI
+{
+    /// <summary>
+    /// A program with the ThemiSys plug-in in its own application domain: the main database made
+    /// from 026's script and 072's menu rows (ThemiSys switched on, no service URL), the index and
+    /// data databases named in the domain's app.config as the installer writes them, the plug-in
+    /// started as Registration.LoadPlugins starts it, and the administrator logged in. Its forms
+    /// run on the calling thread and are closed before each call returns.
+    /// </summary>
+    public partial class ThemiSysUIWorld : MarshalByRefObject
+    {
+        public const string Provider = "Dynamic,BrivoNor.Databases.SQLServerCEDriver.dll";
+
+        private string _folder;
+
+        public static ThemiSysUIWorld Create(string folder, out AppDomain domain)
+        {
+            string config = Path.Combine(folder, "app.config");
+            File.WriteAllText(config,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <connectionStrings>\n" +
+                "    <add name=\"THEMIINDEX\" connectionString=\"Data Source=" + Path.Combine(folder, "index.sdf") + "\" providerName=\"" + Provider + "\" />\n" +
+                "    <add name=\"THEMIDATA_DATADB1\" connectionString=\"Data Source=" + Path.Combine(folder, "data1.sdf") + "\" providerName=\"" + Provider + "\" />\n" +
+                "  </connectionStrings>\n</configuration>\n");
+            AppDomainSetup setup = new AppDomainSetup();
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+            setup.ConfigurationFile = config;
+            domain = AppDomain.CreateDomain("ThemiSys UI", null, setup);
+            ThemiSysUIWorld world = (ThemiSysUIWorld)domain.CreateInstanceAndUnwrap(typeof(ThemiSysUIWorld).Assembly.FullName, typeof(ThemiSysUIWorld).FullName);
+            world.Start(folder);
+            return world;
+        }
+
+        private static DBEnvironment compactDatabase(string file)
+        {
+            DBEnvironment env = new DBEnvironment("Data Source=" + file, EConnectionType.Dynamic);
+            env.DbAssemblyName = "BrivoNor.Databases.SQLServerCEDriver.dll";
+            env.DbNameGenerator = new CETableNameGenerator();
+            env.EstablishConnectionWhileCreating = false;
+            return env;
+        }
+
+        public void Start(string folder)
+        {
+            remote(() =>
+            {
+                _folder = folder;
+                // an exception in a window message ends up here (without a handler WinForms
+                // closes every form); the call that caused it reports it
+                Application.ThreadException += (sender, e) => _uiExceptions.Add(e.Exception.ToString());
+                DBEnvironment main = compactDatabase(Path.Combine(folder, "main.sdf"));
+                GlobalDBEnvironment.Instance.Dbenvironments.Add(main);
+                main.CreateDbSchemaIfNotExists(CoreDAC.DbSchemaScript + "@DELIMITER@"
+                    + BrivoNor.DynamicFilterSearch.BL.DAC.InitializeDAC.DbSchemaScript + "@DELIMITER@"
+                    + InitializeMenu.DbSchemaScript, "@DELIMITER@");
+                CoreDAC.DoInitialisation();
+                UserRightsManager.Instance.Login("admin", "admin123");
+                foreach (string file in new[] { "index.sdf", "data1.sdf" })
+                {
+                    DBEnvironment env = compactDatabase(Path.Combine(folder, file));
+                    env.CreateDbSchemaIfNotExists(ThemiSysDAC.DbSchemaScript, "@DELIMITER@");
+                    env.Database.CloseConnection();
+                }
+                // what the frame's start sets before it loads the plug-ins (CommonBootstrapper)
+                BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.DefaultPopupForm = typeof(BrivoNor.Win.IBOFListControlsInfragistics.InfragisticsPopupForm);
+                BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.ReloadDataFromDatabase = false;
+                // the plug-in as the frame starts it: the seeded settings select the local back end
+                new UIPlugin().DoInitialisation();
+                ThemiSysDAC.DoInitialisation();
+                return true;
+            });
+        }
+
+        /// <summary>Exceptions of the code cannot all cross the domain border: their text does.</summary>
+        private static readonly List<string> _uiExceptions = new List<string>();
+
+        private static T remote<T>(Func<T> body)
+        {
+            try
+            {
+                _uiExceptions.Clear();
+                T result = body();
+                if (_uiExceptions.Count > 0)
+                {
+                    throw new Exception("Exception in a window message: " + _uiExceptions[0]);
+                }
+                return result;
+            }
+            catch (Exception ex)
+            {
+                throw new Exception(ex.ToString());
+            }
+        }
+
+        private static object field(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null)
+                {
+                    return f.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Lets the forms handle their pending messages (layout, BeginInvoke, Shown).</summary>
+        private static void pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+            }
+        }
+
+        private static UltraTreeNode findNode(TreeNodesCollection nodes, string text)
+        {
+            foreach (UltraTreeNode node in nodes)
+            {
+                if (node.Text == text)
+                {
+                    return node;
+                }
+                UltraTreeNode found = findNode(node.Nodes, text);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private static List<string> childTexts(UltraTreeNode node)
+        {
+            List<string> texts = new List<string>();
+            if (node != null)
+            {
+                foreach (UltraTreeNode child in node.Nodes)
+                {
+                    texts.Add(child.Text);
+                }
+            }
+            return texts;
+        }
+
+        private static List<string> allTexts(TreeNodesCollection nodes)
+        {
+            List<string> texts = new List<string>();
+            foreach (UltraTreeNode node in nodes)
+            {
+                texts.Add(node.Text);
+                texts.AddRange(allTexts(node.Nodes));
+            }
+            return texts;
+        }
+
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+    }
+}
