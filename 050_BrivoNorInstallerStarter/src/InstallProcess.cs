@@ -1221,6 +1221,9 @@ namespace BrivoNor.Installer.Starter
             DatabaseManager.Instance.ReloadCachedObjects = false;
             try
             {
+                // Liegt keine fertige Datenbank bei, legt der Schema-Schritt der Business-Teile sie an.
+                dbe.CreateDbSchemaIfNotExists(InitializeDAC.DbSchemaScript + "@DELIMITER@" + BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
+                    + "@DELIMITER@" + BrivoNor.Trainingstimer.LicenceManager.BusinessObjects.InitializeDAC.DbSchemaScript, "@DELIMITER@");
                 InitializeDAC.DoInitialisation();
                 updateGlobalSettingsInDB();
             }

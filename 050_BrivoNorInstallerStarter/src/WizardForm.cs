@@ -97,6 +97,10 @@ namespace BrivoNor.Installer.Starter {
             else if (buttonText == "Uninstall") {
                 this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true));
             }
+            else if (buttonText == "Next") {
+                // the welcome text (046) and the database page (047) label their back button so
+                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true));
+            }
             else {
                 throw new NotImplementedException("SetPreviousButtonText");
             }

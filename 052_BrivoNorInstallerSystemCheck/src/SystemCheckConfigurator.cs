@@ -510,7 +510,9 @@ namespace BrivoNor.Installer.SystemCheck
                 // Pumps pending window messages so the wizard can repaint and handle input between
                 // checks.
                 Application.DoEvents();
-                checkOS();
+                // A check whose system query fails (WMI under Mono) counts as not met, as an aborted one.
+                try { checkOS(); }
+                catch (Exception ex) { OnRequirementsOptionsChanged(RequirementMatch.NoMatch, "OS check failed: " + ex.Message, InstallRequirement.OperatingSystem, true); }
                 _currentCheckStateInfo.Progress = 1;
                 OnPropertyChanged("SystemCheck");
             }
@@ -523,7 +525,8 @@ namespace BrivoNor.Installer.SystemCheck
             if (!IsAborted)
             {
                 Application.DoEvents();
-                checkProcessor();
+                try { checkProcessor(); }
+                catch (Exception ex) { OnRequirementsOptionsChanged(RequirementMatch.NoMatch, "Processor-Speed check failed: " + ex.Message, InstallRequirement.ProcessorSpeed, true); }
                 _currentCheckStateInfo.Progress = 2;
                 OnPropertyChanged("SystemCheck");
             }
@@ -534,7 +537,8 @@ namespace BrivoNor.Installer.SystemCheck
             if (!IsAborted)
             {
                 Application.DoEvents();
-                checkRAM();
+                try { checkRAM(); }
+                catch (Exception ex) { OnRequirementsOptionsChanged(RequirementMatch.NoMatch, "RAM check failed: " + ex.Message, InstallRequirement.RAM, true); }
                 _currentCheckStateInfo.Progress = 3;
                 OnPropertyChanged("SystemCheck");
             }

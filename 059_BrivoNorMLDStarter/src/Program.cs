@@ -13,6 +13,7 @@ using BrivoNor.BelmeVioCore.RF.DeveloperExpress;
 using BrivoNor.BelmeVioCore.UI.Initialization;
 using BrivoNor.MLD.UI;
 using BrivoNor.MLD.UI.Properties;
+using Settings = BrivoNor.MLD.UI.Properties.Settings;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Datenbank;
 
@@ -137,6 +138,13 @@ namespace BrivoNor.MLD.Starter
                     }
                     #endregion
 
+                    // Mono: fontconfig/pango are not thread-safe on first use; the fonts are measured
+                    // once here, before the login thread and this thread build their forms at the same time.
+                    using (TextBox warmUp = new TextBox())
+                    {
+                        warmUp.CreateControl();
+                    }
+
                     MainUIBootstrapper.Run(new BootstrapperConfiguration(typeof(MldMainForm), typeof(MldLoginForm), null, "MLD", Properties.Resources.mldicon_simple));
                 }
             }
@@ -169,6 +177,8 @@ namespace BrivoNor.MLD.Starter
         {
             //special table name generation for the SQL Server database
             GlobalDBEnvironment.Instance.Dbenvironments.First().DbNameGenerator = new SpecialSQLServerTableNameGenerator();
+            // Neue Datenbank (erster Start): Schema und Stammdaten aller Teile des MLD anlegen.
+            GlobalDBEnvironment.Instance.Dbenvironments.First().CreateDbSchemaIfNotExists(MldDatabaseSchema.Script, MldDatabaseSchema.DELIMITER);
         }
     }
 }

@@ -46,42 +46,42 @@ namespace BrivoNor.MLD.UI
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = null;
             this.toolbarPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.toolbarPanel.Visible = false;
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // belmeVioUltraGridMain
             // 
@@ -131,7 +131,7 @@ namespace BrivoNor.MLD.UI
             this.belmeVioUltraGridMain.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // personEntityBindingSource
             // 
@@ -146,7 +146,7 @@ namespace BrivoNor.MLD.UI
             this.mldRightMeasuringPlateBalanceControl.DetailButtonTextIsBold = false;
             this.mldRightMeasuringPlateBalanceControl.HeadlineText = "MLD Station";
             this.mldRightMeasuringPlateBalanceControl.Location = new System.Drawing.Point(789, 12);
-            this.lockProvider.SetLockType(this.mldRightMeasuringPlateBalanceControl, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.mldRightMeasuringPlateBalanceControl, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mldRightMeasuringPlateBalanceControl.MaxX = 42;
             this.mldRightMeasuringPlateBalanceControl.MaxY = 47;
             this.mldRightMeasuringPlateBalanceControl.MinX = -133;
@@ -166,7 +166,7 @@ namespace BrivoNor.MLD.UI
             | System.Windows.Forms.AnchorStyles.Right)));
             this.mldStartPageControl.BGImage = global::BrivoNor.MLD.UI.Properties.Resources.mld2010;
             this.mldStartPageControl.Location = new System.Drawing.Point(0, 2);
-            this.lockProvider.SetLockType(this.mldStartPageControl, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.mldStartPageControl, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mldStartPageControl.Margin = new System.Windows.Forms.Padding(0);
             this.mldStartPageControl.Name = "mldStartPageControl";
             this.mldStartPageControl.Size = new System.Drawing.Size(996, 607);
@@ -181,7 +181,7 @@ namespace BrivoNor.MLD.UI
             this.gotoDbDirectoryUltraButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Flat;
             this.gotoDbDirectoryUltraButton.ImageSize = new System.Drawing.Size(24, 24);
             this.gotoDbDirectoryUltraButton.Location = new System.Drawing.Point(828, 581);
-            this.lockProvider.SetLockType(this.gotoDbDirectoryUltraButton, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.gotoDbDirectoryUltraButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.gotoDbDirectoryUltraButton.Name = "gotoDbDirectoryUltraButton";
             this.gotoDbDirectoryUltraButton.Size = new System.Drawing.Size(180, 28);
             this.gotoDbDirectoryUltraButton.TabIndex = 30;
@@ -203,7 +203,7 @@ namespace BrivoNor.MLD.UI
             this.exportUltraButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Flat;
             this.exportUltraButton.ImageSize = new System.Drawing.Size(24, 24);
             this.exportUltraButton.Location = new System.Drawing.Point(794, 581);
-            this.lockProvider.SetLockType(this.exportUltraButton, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.exportUltraButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.exportUltraButton.Name = "exportUltraButton";
             this.exportUltraButton.Size = new System.Drawing.Size(28, 28);
             this.exportUltraButton.TabIndex = 31;
@@ -224,7 +224,7 @@ namespace BrivoNor.MLD.UI
             this.importUltraButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Flat;
             this.importUltraButton.ImageSize = new System.Drawing.Size(24, 24);
             this.importUltraButton.Location = new System.Drawing.Point(760, 581);
-            this.lockProvider.SetLockType(this.importUltraButton, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this.importUltraButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.importUltraButton.Name = "importUltraButton";
             this.importUltraButton.Size = new System.Drawing.Size(28, 28);
             this.importUltraButton.TabIndex = 32;
@@ -245,9 +245,9 @@ namespace BrivoNor.MLD.UI
             this.Controls.Add(this.gotoDbDirectoryUltraButton);
             this.Controls.Add(this.mldRightMeasuringPlateBalanceControl);
             this.Controls.Add(this.mldStartPageControl);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Custom;
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Unlocked);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.Name = "MldStartPage";
             this.Text = "MldStartPage";
             this.Controls.SetChildIndex(this.toolbarPanel, 0);

@@ -3,12 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Controls;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
-using BrivoNor.BelmeVioCore.GF.CommonDialogs;
 using BrivoNor.Trainingstimer.CooMobBalBusinessObjects.Entities;
-using BrivoNor.Trainingstimer.BusinessObjects.BLL;
-using BrivoNor.Trainingstimer.UI.BLL;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
-using BrivoNor.Trainingstimer.UI.Resources;
 using System.ComponentModel;
 
 namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls

@@ -5,7 +5,6 @@ using BrivoNor.Trainingstimer.GameBusinessObjects;
 using BrivoNor.Trainingstimer.GameBusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Forms;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
-using BrivoNor.Trainingstimer.UI.Handler;
 using BrivoNor.UIFramework;
 
 namespace BrivoNor.Trainingstimer.GameTrainingUI

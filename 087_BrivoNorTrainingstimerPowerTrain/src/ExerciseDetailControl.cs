@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BrivoNor.Collections;
-using BrivoNor.BelmeVioCore.BaseBusinessObjects.BusinessObjects;
-using BrivoNor.BelmeVioCore.BaseBusinessObjects.BusinessObjects.Setup;
 using BrivoNor.Trainingstimer.PowerBusinessObjects.Entities;
 using BrivoNor.Trainingstimer.PowerTrainingUI.Controls;
 using BrivoNor.Trainingstimer.UI.Controls;
 using BrivoNor.UIFramework;
-using BrivoNor.UIFramework.BaseUI.Themes;
 
 namespace BrivoNor.Trainingstimer.PowerTrainingUI
 {

@@ -31,7 +31,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls
             {
                 // The ascending sequence-number order fixes the left-to-right order of the
                 // pictures.
-                _allJumpExecutionEntities = JumpExecutionDAC.Instance.Find(new ComplexFinder(), new GenericSorter(JumpExecutionEntityInfo.SEQUERNCENUMBERFULL, EOrderDirection.ASC));
+                _allJumpExecutionEntities = JumpExecutionDAC.Instance.Find(new ComplexFinder(), new GenericSorter(JumpExecutionEntityInfo.SEQUERNCENUMBERFULL, EOrderDirection.Asc));
                 setupPictures();
             }
         }

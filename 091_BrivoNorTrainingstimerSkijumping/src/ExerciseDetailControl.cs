@@ -116,11 +116,11 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls
         public Label distanceLabel;
         public Label powerLabel;
         public Label lactateLabel;
-        public UI.Controls.UltraTrackBarEx widthnessUltraTrackBarEx;
-        public UI.Controls.UltraTrackBarEx speedUltraTrackBarEx;
-        public UI.Controls.UltraTrackBarEx ratingUltraTrackBarEx;
-        public UI.Controls.UltraTrackBarEx inRunPfuetzUltraTrackBarEx;
-        public UI.Controls.UltraTrackBarEx competitionStandingUltraTrackBarEx;
+        public UI.Controls.TrainingPlugIn.UltraTrackBarEx widthnessUltraTrackBarEx;
+        public UI.Controls.TrainingPlugIn.UltraTrackBarEx speedUltraTrackBarEx;
+        public UI.Controls.TrainingPlugIn.UltraTrackBarEx ratingUltraTrackBarEx;
+        public UI.Controls.TrainingPlugIn.UltraTrackBarEx inRunPfuetzUltraTrackBarEx;
+        public UI.Controls.TrainingPlugIn.UltraTrackBarEx competitionStandingUltraTrackBarEx;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -156,11 +156,11 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls
             this.inRunHatchWayTextBox = new System.Windows.Forms.TextBox();
             this.competionStandingTextBox = new System.Windows.Forms.TextBox();
             this.ratingTextBox = new System.Windows.Forms.TextBox();
-            this.widthnessUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx();
-            this.speedUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx();
-            this.ratingUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx();
-            this.inRunPfuetzUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx();
-            this.competitionStandingUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx();
+            this.widthnessUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx();
+            this.speedUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx();
+            this.ratingUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx();
+            this.inRunPfuetzUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx();
+            this.competitionStandingUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx();
             ((System.ComponentModel.ISupportInitialize)(this.baseExerciseParameterEntityBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.exerciseParameterErrorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.exerciseParameterEntityBindingSource)).BeginInit();

@@ -1,14 +1,9 @@
 using System;
 using BrivoNor.BelmeVioCore.BusinessObjects.Interfaces;
-using BrivoNor.BelmeVioCore.UI.RightMenu;
-using BrivoNor.BelmeVioCore.UI.Menu;
 using BrivoNor.BelmeVioCore.Menu.Interfaces;
-using BrivoNor.Trainingstimer.UI.Controls.Attendance;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.UI.Controls.Training.CalendarTrainingModuleAppointment;
 using BrivoNor.BelmeVioCore.Menu.Actions;
 using BrivoNor.Win.Common;
-using BrivoNor.BelmeVioCore.UI.Helpers;
 using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
@@ -28,10 +23,10 @@ namespace BrivoNor.Trainingstimer.UI
             // For the CE connection type, pooling is turned off on the first environment entry and
             // on the database. Creation mode is set to Create, and cfg table definition refreshing
             // is turned off.
-            if (GlobalDBEnvironment.Instance.Database.Dbenvironment.ConnectionTyp == EConnectionType.ConnectionTypeCE)
+            if (GlobalDBEnvironment.Instance.Database.Dbenvironment.ConnectionTyp == EConnectionType.Dynamic)
             {
                 GlobalDBEnvironment.Instance[0].UseConnectionPooling = false;
-                GlobalDBEnvironment.Instance[0].DatabaseCreationMode = DatabaseCreationMode.Create;
+                GlobalDBEnvironment.Instance[0].DatabaseCreationMode = DatabaseCreationMode.UseOwnConnectionPerThread;
                 GlobalDBEnvironment.Instance.Database.UseConnectionPooling = false;
                 BelmeVioCoreOptions.UseCfgTableDefinitionRefreshing = false;
             }
@@ -44,7 +39,7 @@ namespace BrivoNor.Trainingstimer.UI
             ExerciseParameterFormFactory.Instance.Initialize();
 
             // Marks the running ThemiSys version as the training variant.
-            BrivoNor.ThemiSys.BusinessObjects.Custom.VersionManager.Instance.ThemiSysVersion = BrivoNor.ThemiSys.BusinessObjects.Custom.VersionManager.ThemiSysVersionEnum.eTraining;
+            BrivoNor.ThemiSys.BusinessObjects.Custom.VersionManager.Instance.ThemiSysVersion = BrivoNor.ThemiSys.BusinessObjects.Custom.VersionManager.ThemiSysVersionEnum.FULL;
 
             // popup initialisieren
             IBOFComboPool.Instance.RegisterPopup("Country", new ReloadDataHandler(CountryDAC.Instance.FindAll));

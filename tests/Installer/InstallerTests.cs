@@ -152,5 +152,38 @@ namespace BrivoNor.Tests.Installer
             token.Uninstall();
             Assert.IsFalse(Directory.Exists(Path.Combine(installDir, "App")));
         }
+
+        [Test]
+        public void LocalDemoDatabaseStepCreatesTheCompactDatabaseAndPointsTheProgramsAtIt()
+        {
+            // The state after the pages before it (install folder chosen, programs copied): the
+            // shipped configurators, with the temporary folder as install folder.
+            object process = newInstallProcess(EInstallType.LocalDemo);
+            queueOf(process, EInstallType.LocalDemo);
+            Type type = process.GetType();
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            ((BrivoNor.Installer.InstallDir.InstallDirConfigurator)type.GetField("_installDirConfigurator", all).GetValue(process)).InstallDir = _temp;
+            var compact = (BrivoNor.Installer.SQLDBCompact.SQLDBCompactConfigurator)type.GetField("_sqlDBCompactConfigurator", all).GetValue(process);
+            compact.InstallDir = _temp;
+            Directory.CreateDirectory(Path.Combine(_temp, "Programm"));
+            File.WriteAllText(Path.Combine(_temp, "Programm", "BrivoNor.Trainingstimer.Starter.exe"), "");
+            File.WriteAllText(Path.Combine(_temp, "Programm", "BrivoNor.MLD.Starter.exe"), "");
+
+            compact.Install();
+            type.GetMethod("afterSQLDBCompactInstalled", all).Invoke(process, null);
+
+            Assert.IsTrue(File.Exists(Path.Combine(_temp, "Datenbank", "TrainingsstudioDB.sdf")));
+            Assert.AreEqual("False", BrivoNor.BelmeVioCore.BusinessObjects.DAC.GlobalSettingDAC.Instance.FindByName("UseThemiSys").SettingValue);
+            StringAssert.Contains("TrainingsstudioDB.sdf", File.ReadAllText(Path.Combine(_temp, "Programm", "BrivoNor.Trainingstimer.Starter.exe.config")));
+            BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments.Clear();
+        }
+
+        [Test]
+        public void TheLicenceStepRefusesAMadeUpKey()
+        {
+            var licence = new BrivoNor.Installer.Licence.LicenceConfigurator();
+            licence.LicenceKey = "ABCDE-12345-FGHIJ-67890-KLMNO";
+            Assert.IsFalse(licence.KeyValid);
+        }
     }
 }

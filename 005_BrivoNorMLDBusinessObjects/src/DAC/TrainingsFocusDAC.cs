@@ -62,5 +62,18 @@ namespace BrivoNor.MLD.BusinessObjects.DAC
 		{
 			return Instance.FindAll();
 		}
+
+		/// <summary>
+		/// The training focuses of the person's tests executed in [from, to), oldest test first.
+		/// </summary>
+		public List<TrainingsFocusEntity> FindByPersonAnTimeFrame(BrivoNor.Trainingstimer.BusinessObjects.Entities.PersonEntity person, DateTime from, DateTime to)
+		{
+			List<TrainingsFocusEntity> result = new List<TrainingsFocusEntity>();
+			if (person == null) return result;
+			foreach (TestExecutedEntity test in TestExecutedDAC.Instance.FindTestsWithTrainingFocusSorted(person))
+				if (test.DateTime >= from && test.DateTime < to && test.TrainingsFocusObj != null && !result.Contains(test.TrainingsFocusObj))
+					result.Insert(0, test.TrainingsFocusObj);
+			return result;
+		}
 	}
 }

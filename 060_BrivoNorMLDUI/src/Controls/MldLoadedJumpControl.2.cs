@@ -9,19 +9,12 @@ using BrivoNor.MLD.BusinessObjects;
 using BrivoNor.MLD.BusinessObjects.Custom;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.BusinessObjects.Exceptions;
-using BrivoNor.MLD.BusinessObjects.Helpers;
-using BrivoNor.MLD.UI.Commands;
 using BrivoNor.MLD.UI.Controls.LoadedJump;
-using BrivoNor.MLD.UI.Controls.Statusbars;
 using BrivoNor.MLD.UI.Controls.Widgets;
 using BrivoNor.MLD.UI.Forms;
-using BrivoNor.MLD.UI.Forms.ActiveTest;
 using BrivoNor.MLD.UI.Forms.Basic;
 using BrivoNor.MLD.UI.Forms.Execution;
 using BrivoNor.MLD.UI.Forms.Jump;
-using BrivoNor.MLD.UI.Forms.PersonProfiles;
-using BrivoNor.MLD.UI.Forms.TestSuite;
 using BrivoNor.MLD.UI.Forms.Trainings;
 using BrivoNor.MLD.UI.Properties;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
@@ -29,10 +22,8 @@ using BrivoNor.UIFramework;
 
 namespace BrivoNor.MLD.UI.Controls
 {
-    public partial class MldLoadedJumpControl : UserControl
+    public partial class MldLoadedJumpControl : BrivoNor.MLD.UI.Controls.Base.JumpControlBase
     {
-        private enum ETestSuiteState {Nothing, TestSuiteIsLoaded, TestSuiteIsLoadedWithTestInProgress};
-        private enum DetailGraphYAxisScaling { Relative, Absolute };
 
         #region public events
         #endregion

@@ -22,16 +22,11 @@ using BrivoNor.MLD.UI.Controls.LoadedJump;
 
 namespace BrivoNor.MLD.UI.Controls
 {
-    public partial class MldLoadedJumpControl : UserControl
+    public partial class MldLoadedJumpControl : BrivoNor.MLD.UI.Controls.Base.JumpControlBase
     {
         #region DetailGraphYAxisScaling
         // Responsibility: Vertikalskalierung des Detail-Graph (Absolut- oder Releativwerte)
 
-        private enum DetailGraphYAxisScaling
-        {
-            Absolute,
-            Relative
-        }
 
         #region add movement points from current measurement
 
@@ -131,7 +126,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistElastoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
                                 ylistElastoCMG.Add(sumParameterValueAbsolute / executedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.LocalizedName;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
@@ -139,7 +134,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistElastoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
                                 ylistElastoCMG.Add(sumParameterValueRelative / executedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                     CurrentDetailGraphParameter.LocalizedName;
                             }
                         }
@@ -150,7 +145,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistStatoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
                                 ylistStatoCMG.Add(sumParameterValueAbsolute / executedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.LocalizedName;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
@@ -158,7 +153,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistStatoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
                                 ylistStatoCMG.Add(sumParameterValueRelative / executedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.LocalizedName;
                             }
                         }
@@ -335,7 +330,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistElasto.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
                                 ylistElasto.Add(sum_y1 / referenceExecutedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.Name;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
@@ -343,7 +338,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistElasto.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
                                 ylistElasto.Add(sumRelative / referenceExecutedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                     CurrentDetailGraphParameter.Name;
                             }
                         }
@@ -354,7 +349,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistStato.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
                                 ylistStato.Add(sum_y1 / referenceExecutedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text =
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.Name;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
@@ -362,7 +357,7 @@ namespace BrivoNor.MLD.UI.Controls
                                 xlistStato.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
                                 ylistStato.Add(sumRelative / referenceExecutedActionForSameAction.Count);
 
-                                ((ZedGraph.Label)myPane.YAxis.Title).Text = CurrentDetailGraphParameter.Name;
+                                ((global::ZedGraph.Label)myPane.YAxis.Title).Text = CurrentDetailGraphParameter.Name;
                             }
                         }
                 }

@@ -8,19 +8,15 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.BelmeVioCore.RF;
 using BrivoNor.MLD.UI.Controls.LoadedJump;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinChart;
 using BrivoNor.Businessobjects;
 using BrivoNor.MLD.BusinessObjects.Custom.Const;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.UI.Forms.Execution;
-using BrivoNor.MLD.BusinessObjects.Custom.Formula;
 using BrivoNor.MLD.UI.Forms.Jump;
-using BrivoNor.MLD.ValueObjects;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.UIFramework;
-using Shared.Utils;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win;
 
@@ -28,7 +24,7 @@ using Infragistics.Win;
 
 namespace BrivoNor.MLD.UI.Controls
 {
-  public partial class MldLoadedJumpControl : UserControl
+  public partial class MldLoadedJumpControl : BrivoNor.MLD.UI.Controls.Base.JumpControlBase
   {
 
     #region --- P r o p e r t i e s ---

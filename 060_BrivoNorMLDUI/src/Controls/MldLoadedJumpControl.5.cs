@@ -1,29 +1,25 @@
 using System.Windows.Forms;
 using ZedGraph;
 using Infragistics.Win.UltraWinSchedule;
-using Infragistics.Win.UltraWinChart;
 using Infragistics.Win;
 using BrivoNor.MLD.BusinessObjects;
-using brivonor.mld.driver_base;
 using BrivoNor.Win.IBOFListControls;
 using BrivoNor.ThemiSync.Exceptions;
 using BrivoNor.ThemiSync;
 using BrivoNor.BelmeVioCore.Menu.Actions;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.Trainingstimer.BusinessObjects;
-using Infragistics.Shared;
 using BrivoNor.Win.GdiControls;
 using BrivoNor.ThemiSync.Synchronization;
 using BrivoNor.MLD.DriverManager;
 using System.Linq;
-using PerformanceData = BrivoNor.MLD.BusinessObjects.PerformanceData;
 
 namespace BrivoNor.MLD.UI.Controls
 {
     /// <summary>
     /// Control for doing test suites (after one is loaded) And jumping to testsuites or sessions from history log
     /// </summary>
-    public partial class MldLoadedJumpControl : UserControl
+    public partial class MldLoadedJumpControl : BrivoNor.MLD.UI.Controls.Base.JumpControlBase
     {
         /// <summary>
         /// Row positions in the jump button table; the label row and the first jump button row must

@@ -11,18 +11,13 @@ using Infragistics.Win.Misc;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.UI.Controls.Measurement;
-using BrivoNor.MLD.BusinessObjects.Custom.Type;
-using BrivoNor.MLD.UI.Controls.Grid;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Exceptions;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.Custom;
-using BrivoNor.MLD.UI.Custom.Dialog;
-using BrivoNor.MLD.UI.Forms.TestSuite;
 
 using BrivoNor.MLD.UI.Forms;
-using BrivoNor.MLD.UI.Client.Statistics;
 using BrivoNor.MLD.UI.Controls.Widgets;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.UI.Forms.Execution;
@@ -31,12 +26,11 @@ using BrivoNor.MLD.UI.Controls.LoadedJump;
 
 using ZedGraph;
 using Infragistics.Win.UltraWinSchedule;
-using Infragistics.Win.Misc.PopupCalendarHelpers;
 using BrivoNor.MLD.BusinessObjects.Custom.Configuration;
 
 namespace BrivoNor.MLD.UI.Controls
 {
-    public partial class MldLoadedJumpControl : UserControl
+    public partial class MldLoadedJumpControl : BrivoNor.MLD.UI.Controls.Base.JumpControlBase
     {
         public event System.EventHandler InitializeNewCalendarResource;
 
@@ -174,8 +168,8 @@ namespace BrivoNor.MLD.UI.Controls
                 return;
             }
 
-            ZedGraph.GraphPane gp = mldLoadedJumpDevelopmentGraphControl1.MldGraphControl.GraphPane;
-            ZedGraph.CurveItem curve = null;
+            global::ZedGraph.GraphPane gp = mldLoadedJumpDevelopmentGraphControl1.MldGraphControl.GraphPane;
+            global::ZedGraph.CurveItem curve = null;
             object nearestObject = new object();
             int nearestPointIndex = 0;
             // FindNearestObject reports the hit object and the index of the point within its
@@ -396,11 +390,5 @@ namespace BrivoNor.MLD.UI.Controls
         }
 
         private Thread _measuringThread;
-
-        static readonly int JUMPBUTTON_TABLE_ROW_INDEX_TESTSUITELABEL = 0;
-
-        static readonly int JUMPBUTTON_TABLE_ROW_INDEX_RETURNBUTTON = 1;
-
-        static readonly int JUMPBUTTON_TABLE_ROW_INDEX_RAWDATABUTTON = 2;
     }
 }

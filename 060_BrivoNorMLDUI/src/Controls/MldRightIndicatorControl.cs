@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.UI.Structs;
 using BrivoNor.Win.IBOFListControls;
 using Infragistics.Win.UltraWinSchedule;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;

@@ -7,8 +7,6 @@ using System.Drawing.Drawing2D;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 
 // Usings: BrivoNor ZedGraph MVC
-using BrivoNor.ZedGraph.MVC.BusinessObjects;
-using BrivoNor.ZedGraph.MVC.BusinessObjects.Models;
 
 // Usings: MLD
 using BrivoNor.MLD.BusinessObjects.Entities;
@@ -259,7 +257,7 @@ namespace BrivoNor.MLD.UI.Controls
                 // no type is set, the focus title appears twice.
                 string tempHeadlineFocusString =
                     (_trainingsFocus.TrainingTypeObj != null
-                    ? ((TrainingTypeEntityBase)_trainingsFocus.TrainingTypeObj).Title
+                    ? ((BrivoNor.Trainingstimer.BusinessObjects.Entities.TrainingTypeEntity)_trainingsFocus.TrainingTypeObj).Title
                     : _trainingsFocus.FocusTitle);
                 _bufferedGraphics.DrawString(tempHeadlineFocusString, HEADLINEFONT, HEADLINEFONTBRUSH,
                     new PointF(MainContentRectangle.Width / 2

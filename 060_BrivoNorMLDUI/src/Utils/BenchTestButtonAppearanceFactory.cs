@@ -1,6 +1,5 @@
 using BrivoNor.MLD.BusinessObjects.Entities;
-using BrivoNor.MLD.UI.Controls.UserControl.Exercises;
-using ObraNex.MLD.DriverBase.AbstractAlgorithm.BenchTestAlgorithm;
+using static ObraNex.MLD.DriverBase.AbstractAlgorithm.BenchTestAlgorithm;
 
 namespace BrivoNor.MLD.UI.Utils
 {
@@ -21,10 +20,10 @@ namespace BrivoNor.MLD.UI.Utils
       // second gradient colour is given.
       switch (actionEntity.BenchTestType)
       {
-        case BenchTestTypeEnum.BenchTestForPressure:
+        case BenchTestTypeEnum.Pressure:
           actionJumpButtonAppearance.BackColor = BusinessObjects.Custom.Const.MldConstants.MldColors.BENCH_TEST_PRESSURE_COLOR;
           break;
-        case BenchTestTypeEnum.BenchTestForStroke:
+        case BenchTestTypeEnum.Stroke:
           actionJumpButtonAppearance.BackColor = BusinessObjects.Custom.Const.MldConstants.MldColors.BENCH_TEST_STROKE_COLOR;
           break;
       }

@@ -1,6 +1,6 @@
 using BrivoNor.MLD.BusinessObjects.Entities;
 using Infragistics.Win;
-using ObraNex.MLD.DriverBase.AbstractAlgorithm.BenchTestAlgorithm;
+using static ObraNex.MLD.DriverBase.AbstractAlgorithm.BenchTestAlgorithm;
 
 namespace BrivoNor.MLD.UI.Utils
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using BrivoNor.Trainingstimer.UI;
 using BrivoNor.Trainingstimer.BusinessObjects;
-using BrivoNor.Trainingstimer.UI.Operatives;
 using BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls;
 using BrivoNor.Trainingstimer.GameBusinessObjects.Entities;
 using BrivoNor.UIFramework;

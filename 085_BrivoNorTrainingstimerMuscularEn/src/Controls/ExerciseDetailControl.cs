@@ -10,6 +10,7 @@ using BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.Base;
 using BrivoNor.Trainingstimer.MuscularEndBusinessObjects.Entities;
 using BrivoNor.Trainingstimer.MuscularEndBusinessObjects.Entities.Base;
 using BrivoNor.Trainingstimer.MuscularEndTrainingUI.Properties;
+using ExerciseParameterEntity = BrivoNor.Trainingstimer.MuscularEndBusinessObjects.Entities.ExerciseParameterEntity;
 using BrivoNor.Trainingstimer.UI.Controls.Training;
 using BrivoNor.Businessobjects;
 using BrivoNor.UIFramework;
@@ -39,7 +40,7 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
                 imagePictureBoxEx.ImageChanged -= imagePictureBoxEx_ImageChanged;
                 // Reloads the box from the entity's Image, so what shows is the scaled-down
                 // Picture bytes that were just stored, not the full-size file that was chosen.
-                imagePictureBoxEx.Image = (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).Image;
+                imagePictureBoxEx.Image = (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).ExercisePicture;
                 imagePictureBoxEx.ImageChanged += imagePictureBoxEx_ImageChanged;
             }
             else
@@ -105,7 +106,7 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
             // Shows the entity's stored Image in place of whatever the box loaded; with no current
             // entity the loaded picture stays.
             if (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity != null)
-                imagePictureBoxEx.Image = (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).Image;
+                imagePictureBoxEx.Image = (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).ExercisePicture;
         }
 
         private void subCategoryInfoPictureBox_Click(object sender, EventArgs e)

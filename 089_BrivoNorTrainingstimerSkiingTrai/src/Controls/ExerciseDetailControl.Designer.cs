@@ -41,7 +41,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Controls {
             this.snowConditionIDIBOFCombo = new BrivoNor.Win.IBOFListControls.IBOFCombo();
             this.changeOverCountTextBox = new System.Windows.Forms.TextBox();
             this.competionStandingTextBox = new System.Windows.Forms.TextBox();
-            this.competitionStandingUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx();
+            this.competitionStandingUltraTrackBarEx = new BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx();
             distanceIDLabel = new System.Windows.Forms.Label();
             radiusIDLabel = new System.Windows.Forms.Label();
             groundIDLabel = new System.Windows.Forms.Label();
@@ -387,7 +387,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Controls {
 
         #endregion
 
-        public BrivoNor.Trainingstimer.UI.Controls.UltraTrackBarEx competitionStandingUltraTrackBarEx;
+        public BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn.UltraTrackBarEx competitionStandingUltraTrackBarEx;
         private System.Windows.Forms.BindingSource exerciseParameterEntityBindingSource;
         private System.Windows.Forms.TextBox competionStandingTextBox;
         private BrivoNor.Win.IBOFListControls.IBOFCombo distanceIDIBOFCombo;

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
-using BrivoNor.Trainingstimer.UI.Forms.Other.Infrastructure;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.UI.Controls.Assistent;

@@ -14,17 +14,14 @@ using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using Infragistics.Win.UltraWinGrid;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
 using BrivoNor.MLD.LicenceManager.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.BusinessObjects.Custom.MLD;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
 using BrivoNor.Trainingstimer.UI.Forms.Other;
-using BrivoNor.Trainingstimer.UI.Forms.Other.Infrastructure;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 using BrivoNor.Trainingstimer.UI.Controls.Assistent;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
-using BrivoNor.Trainingstimer.LicenceManager.BusinessObjects.Entities.Enums;
 
 namespace BrivoNor.Trainingstimer.UI.Assistent
 {
@@ -173,12 +170,12 @@ namespace BrivoNor.Trainingstimer.UI.Assistent
             currentFiltersLabel.Text = "";
             ComplexFinder comFinder = new ComplexFinder();
 
-            comFinder.AddJoin(JoinType.Inner,ExerciseParameterEntityInfo.CLASSNAME,TrainingModuleEntityInfo.TRAININGMODULEIDFULL,ExerciseParameterEntityInfo.TRAININGMODULECOMMONIDFULL);
-            comFinder.AddJoin(JoinType.Inner,ExerciseEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXERCISEIDFULL,ExerciseEntityInfo.EXERCISEIDFULL);
-            comFinder.AddJoin(JoinType.Inner,ExecutionEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXECUTIONIDFULL,ExecutionEntityInfo.EXECUTIONIDFULL);
-            comFinder.AddJoin(JoinType.Inner,MotorActivityEntityInfo.CLASSNAME,MotorActivityEntityInfo.MOTORACTIVITYIDFULL,ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL);
-            comFinder.AddJoin(JoinType.Inner, TrainingModuleAppointmentEntityInfo.CLASSNAME, TrainingModuleAppointmentEntityInfo.TRAININGMODULEIDFULL, TrainingModuleEntityInfo.TRAININGMODULEIDFULL); 
-            comFinder.AddJoin(JoinType.Inner,TrainingTypeEntityInfo.CLASSNAME,TrainingTypeEntityInfo.TRAININGTYPEIDFULL,TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL);
+            comFinder.AddJoin(JoinType.InnerJoin,ExerciseParameterEntityInfo.CLASSNAME,TrainingModuleEntityInfo.TRAININGMODULEIDFULL,ExerciseParameterEntityInfo.TRAININGMODULECOMMONIDFULL);
+            comFinder.AddJoin(JoinType.InnerJoin,ExerciseEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXERCISEIDFULL,ExerciseEntityInfo.EXERCISEIDFULL);
+            comFinder.AddJoin(JoinType.InnerJoin,ExecutionEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXECUTIONIDFULL,ExecutionEntityInfo.EXECUTIONIDFULL);
+            comFinder.AddJoin(JoinType.InnerJoin,MotorActivityEntityInfo.CLASSNAME,MotorActivityEntityInfo.MOTORACTIVITYIDFULL,ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL);
+            comFinder.AddJoin(JoinType.InnerJoin, TrainingModuleAppointmentEntityInfo.CLASSNAME, TrainingModuleAppointmentEntityInfo.TRAININGMODULEIDFULL, TrainingModuleEntityInfo.TRAININGMODULEIDFULL); 
+            comFinder.AddJoin(JoinType.InnerJoin,TrainingTypeEntityInfo.CLASSNAME,TrainingTypeEntityInfo.TRAININGTYPEIDFULL,TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL);
             FinderComplexToken finderComToken = new FinderComplexToken();
             // The active category tab is always a filter; the other filters are added only when
             // set.
@@ -198,7 +195,7 @@ namespace BrivoNor.Trainingstimer.UI.Assistent
                     counter++;
                     string alias = "ExPar" + counter;
                     
-                    comFinder.AddJoin(JoinType.Left,ExerciseParameterEntityInfo.CLASSNAME+" as "+alias,TrainingModuleEntityInfo.TRAININGMODULEIDFULL,alias+".TrainingModuleCommonID");
+                    comFinder.AddJoin(JoinType.LeftOuterJoin,ExerciseParameterEntityInfo.CLASSNAME+" as "+alias,TrainingModuleEntityInfo.TRAININGMODULEIDFULL,alias+".TrainingModuleCommonID");
                     comFinder.AddSingleField(ELogicType.And, alias+".SubCategoryID", subCategoryGuid);
                     currentFiltersLabel.Text += SubCategoryDAC.Instance.FindBySubCategoryID(subCategoryGuid).Name + ", ";
                 }

@@ -18,6 +18,10 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Const
             public static readonly Guid ATHLETES_TREE_ROOT_NODE_GUID = new Guid("70dd2450-7088-46f5-8b73-17f64282839f");
             public static readonly Guid PERSON_GUEST_GUID = new Guid("43d66786-0d3f-465d-a907-5df5201f41b5");
             public static readonly Guid STARTPAGE_MENUACTION_GUID = new Guid("a1958e9e-8e70-49b0-a7bf-4a3763df6af8");
+            /// <summary>Menu folder node of the MLD data exchange (export/import of tests).</summary>
+            public static readonly Guid MLD_FOLDER_MENUACTION_ID = new Guid("4d1c0000-0000-0000-0000-000000000002");
+            /// <summary>Menu action of the logo management.</summary>
+            public static readonly Guid LOGO_MANAGEMENT_MENUACTION_ID = new Guid("4d1d0000-0000-0000-0000-0000000000a0");
 
             public static class ActionGuids
             {
@@ -69,6 +73,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Const
             public static readonly Color LEFT_JUMP_COLOR = Color.FromArgb(255, 192, 0);
             public static readonly Color MLD_BLUE_LIGHT = Color.FromArgb(189, 215, 238);
             public static readonly Color MLD_GREEN = Color.FromArgb(112, 173, 71);
+            public static readonly Color MLD_GREEN_LIGHT = Color.FromArgb(197, 224, 180);
             public static readonly Color REACTIVE20_JUMP_COLOR = Color.FromArgb(0, 176, 80);
             public static readonly Color REACTIVE40_JUMP_COLOR = Color.FromArgb(0, 176, 240);
             public static readonly Color REACTIVE60_JUMP_COLOR = Color.FromArgb(255, 0, 0);

@@ -204,7 +204,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main
         {
             // sofort zeichnen: der Aufrufer arbeitet danach weiter, ohne dass dieser Thread
             // gleichzeitig mit ihm zeichnet
-            onUiThread(delegate { informationLabel.Text = information; Application.DoEvents(); });
+            onUiThread(delegate { informationLabel.Text = information; informationLabel.Update(); });
         }
 
         /// <summary>
@@ -242,7 +242,16 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main
 
         public void CloseForm()
         {
-            onUiThread(delegate { this.Close(); });
+            // Nicht warten: der Aufrufer (CloseLoginFormNow) hält das Fenster gesperrt (lock), und
+            // das Schließen sperrt es beim Dispose ebenfalls.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke((MethodInvoker)delegate { this.Close(); });
+            }
+            else
+            {
+                this.Close();
+            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.Win.IBOFListControls;
-using BrivoNor.Win.DsFormatter;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;

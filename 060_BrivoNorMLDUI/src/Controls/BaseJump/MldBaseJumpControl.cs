@@ -12,19 +12,13 @@ using ZedGraph;
 using System.Drawing;
 using BrivoNor.MLD.UI.Controls.LoadedJump;
 using BrivoNor.MLD.BusinessObjects.Custom.Configuration;
-using BrivoNor.MLD.UI.Controls.LoadedGripStrength;
 using BrivoNor.Datenbank;
-using BrivoNor.MLD.UI.Forms.Base;
 using BrivoNor.MLD.UI.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.MLD.BusinessObjects.DAC;
-using BrivoNor.MLD.BusinessObjects.Exceptions;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using DevExpress.XtraPrinting;
 using System.Linq;
-using BrivoNor.MLD.BusinessObjects.Custom.Print;
-using BrivoNor.MLD.UI.Controls.ChangeTestData;
-using BrivoNor.MLD.UI.Print;
 using DevExpress.XtraReports.UI;
 
 namespace BrivoNor.MLD.UI.Controls.BaseJump

@@ -1,7 +1,6 @@
 using System.Drawing.Drawing2D;
 using ZedGraph;
 using BrivoNor.ZedGraph.MVC;
-using BrivoNor.MLD.UI.Graphics.Graph;
 using System.Windows.Forms;
 
 namespace BrivoNor.MLD.UI.Controls.DataGraph

@@ -5,10 +5,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.MLD.BusinessObjects;
 using ZedGraph;
 using ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg;
-using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinSchedule;
-using HorizontalAlign = ZedGraph.HorizontalAlign;
-using VerticalAlign = ZedGraph.VerticalAlign;
 
 namespace BrivoNor.MLD.UI.Controls.DataGraph
 {

@@ -45,20 +45,20 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
 				GraphSeries gs = null;
 				Curve curve = curveList[i];
 				
-				if(curve.CurvePosition != CurvePosition.NotSet)
+				if(curve.CurvePosition != CurvePosition.All)
 				{
 					switch (curve.CurvePosition)
 					{
-						case CurvePosition.FRONT:
+						case CurvePosition.A:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Vorne"), MldConstants.MldColors.BALANCE_CONTROL_COLOR_TOPRIGHT, curve.IsReferenceCurve, curve.CurvePosition);
 							break;
-						case CurvePosition.REAR:
+						case CurvePosition.B:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Hinten"), MldConstants.MldColors.BALANCE_CONTROL_COLOR_BOTTOMRIGHT, curve.IsReferenceCurve, curve.CurvePosition);
 							break;
-						case CurvePosition.LEFT:
+						case CurvePosition.One:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Links"), MldConstants.MldColors.BALANCE_CONTROL_COLOR_TOPRIGHT, curve.IsReferenceCurve, curve.CurvePosition);
 							break;
-						case CurvePosition.RIGHT:
+						case CurvePosition.Two:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Rechts"), MldConstants.MldColors.BALANCE_CONTROL_COLOR_BOTTOMRIGHT, curve.IsReferenceCurve, curve.CurvePosition);
 							break;
 					}
@@ -76,16 +76,16 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
 				{
 					switch (curve.CurveType)
 					{
-						case CurveType.DISTANCE:
+						case CurveType.Distance:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Distanz"), Color.Blue, curve.IsReferenceCurve, curve.CurveType);
 							break;
-						case CurveType.FORCE:
+						case CurveType.Force:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Kraft"), Color.Red, curve.IsReferenceCurve, curve.CurveType);
 							break;
-						case CurveType.POWER:
+						case CurveType.Power:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Leistung"), Color.YellowGreen, curve.IsReferenceCurve, curve.CurveType);
 							break;
-						case CurveType.SPEED:
+						case CurveType.Velocity:
 							gs = new GraphSeries(LocalizationManager.Instance.Translate("Geschwindigkeit"), Color.Brown, curve.IsReferenceCurve, curve.CurveType);
 							break;
 					}

@@ -56,7 +56,7 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph {
             // 
             // graphConfigBindingSource
             // 
-            this.graphConfigBindingSource.DataSource = typeof(BrivoNor.MLD.BusinessObjects.TestBed.GraphConfig);
+            this.graphConfigBindingSource.DataSource = typeof(BrivoNor.MLD.UI.Controls.DataGraph.GraphConfig);
             this.graphConfigBindingSource.CurrentChanged += new System.EventHandler(this.graphConfigBindingSource_CurrentChanged);
             this.graphConfigBindingSource.CurrentItemChanged += new System.EventHandler(this.graphConfigBindingSource_CurrentItemChanged);
             // 

@@ -1,11 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BrivoNor.MLD.BusinessObjects.Custom.Configuration;
-using BrivoNor.MLD.BusinessObjects.MldTest;
-using BrivoNor.MLD.BusinessObjects.Reference;
-using BrivoNor.MLD.BusinessObjects.TestBed;
 using BrivoNor.MLD.UI.Forms.DataGraph;
-using BrivoNor.MLD.UI.SelectionDataProvider;
 using ZedGraph;
 using ZedGraphSample;
 

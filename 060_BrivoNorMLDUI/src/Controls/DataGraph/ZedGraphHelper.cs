@@ -39,12 +39,12 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
                     (ci as BarItem).Bar.Fill.SecondaryValueGradientColor = (ci as BarItem).Bar.Fill.Color;
                 }
             }
-            pane.Chart.Fill = new ZedGraph.Fill(System.Drawing.Color.White);
+            pane.Chart.Fill = new global::ZedGraph.Fill(System.Drawing.Color.White);
             pane.Border.IsVisible = false;
 
             // The chart fill is created and then hidden, so only the white pane fill shows.
             pane.Chart.Fill.IsVisible = false;
-            pane.Fill = new ZedGraph.Fill(System.Drawing.Color.White);
+            pane.Fill = new global::ZedGraph.Fill(System.Drawing.Color.White);
         }
 
         public static Bitmap GetImageScaledAndPreparedForReport(this ZedGraphControl zedGraphControl, int width, int height)
@@ -62,7 +62,7 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
             prepareGraphPane(gp, deleteGraphObjs);
             // Both rectangles use the requested pixel size, so the picture size does not depend on
             // the control's size.
-            gp.CurveClipRect = new RectangleF(0, 0, width, height);
+            gp.Chart.Rect = new RectangleF(0, 0, width, height);
             gp.Rect = new RectangleF(0, 0, width, height);
 
             RectangleF rect;

@@ -1,3 +1,4 @@
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.MLD.BusinessObjects.Custom.Const;
 using BrivoNor.MLD.BusinessObjects.DAC;

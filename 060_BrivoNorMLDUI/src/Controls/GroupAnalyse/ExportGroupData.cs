@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using BrivoNor.MLD.BusinessObjects.Custom;
-using BrivoNor.BusinessObjectLayer;
-using BrivoNor.ExceptionHandling;
 using BrivoNor.MLD.BusinessObjects.Entities;
 
 namespace BrivoNor.MLD.UI.Controls.GroupAnalyse

@@ -9,7 +9,6 @@ using DevExpress.XtraPrinting;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGauge;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTabControl;
@@ -33,9 +32,6 @@ using BrivoNor.MLD.BusinessObjects.Custom.Configuration;
 using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
 using BrivoNor.MLD.UI.Controls.Base;
 using BrivoNor.MLD.UI.Controls.DataGraph;
-using BrivoNor.MLD.UI.HelpForms.TrainingFocus;
-using BrivoNor.MLD.UI.Logging;
-using BrivoNor.MLD.UI.Reporting;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Win.IBOFListControls;
@@ -584,7 +580,7 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
             _bestValuesForParameterDict = new Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>>();
             lstWithRelativeScaledActionValues =
                 cMldPerson.GetActionValuesScaledThroughBestValueNew(
-                                out _bestValuesForParameterDict,
+                                ref _bestValuesForParameterDict,
                                 testExecutedFilter, UsedParametersList);
 
             // With no tests the bars are emptied and redrawn, and the method returns before the

@@ -5,20 +5,15 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.MLD.UI.Controls.Measure;
-using BrivoNor.MLD.UI.Forms.Action;
 using BrivoNor.MLD.UI.Forms.Execution;
 using BrivoNor.MLD.UI.Controls.DataGraph;
 using BrivoNor.MLD.DriverManager;
-using BrivoNor.MLD.DriverBase.Exceptions;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTabs;
 using ZedGraph;
 using BrivoNor.ZedGraph.MVC;
-using ObraNex.MLD.DriverBase.Interface.Config;
-using ObraNex.MLD.DriverBase.AbstractDriver;
-using ObraNex.MLD.DriverBase.AbstractAlgorithm.AbstractAlg;
-using ObraNex.MLD.DriverBase.AbstractAlgorithm.Util;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.Custom;
 using BrivoNor.MLD.BusinessObjects.Custom.Configuration;
@@ -33,7 +28,7 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
     /// <summary>
     /// MLD standard form to measure series jump.
     /// </summary>
-    public partial class SeriesJumpControl : JumpControlBase
+    public partial class SeriesJumpControl : JumpControl
     {
         #region Constructors
 
@@ -650,9 +645,9 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
             seriesJumpBarGraphPane.XAxis.Scale.MaxGrace = 0;
 
             seriesJumpBarGraphPane.Legend.FontSpec.FontColor = System.Drawing.Color.White;
-            seriesJumpBarGraphPane.Legend.Fill = new ZedGraph.Fill(System.Drawing.Color.Black);
+            seriesJumpBarGraphPane.Legend.Fill = new global::ZedGraph.Fill(System.Drawing.Color.Black);
 
-            seriesJumpBarGraphPane.Fill = new ZedGraph.Fill(this.BackColor);
+            seriesJumpBarGraphPane.Fill = new global::ZedGraph.Fill(this.BackColor);
 
             return _mldJumpBarControl;
         }

@@ -13,15 +13,10 @@ using BrivoNor.MLD.UI.Controls.DataGraph;
 using BrivoNor.MLD.BusinessObjects.Custom.Jump;
 using ZedGraph;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
-using BrivoNor.MLD.BusinessObjects.Custom.Precalc;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
 using BrivoNor.MLD.BusinessObjects.Entities.Base;
 using BrivoNor.MLD.UI.Controls;
-using BrivoNor.MLD.BusinessObjects.Custom.Colors;
-using BrivoNor.MLD.BusinessObjects.ToTranslate;
-using BrivoNor.MLD.BusinessObjects.Custom.Util;
 
 namespace BrivoNor.MLD.UI.Controls.ReactiveJump
 {

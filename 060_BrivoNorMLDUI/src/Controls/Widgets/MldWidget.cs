@@ -5,7 +5,6 @@ using System.Drawing;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.RF;
-using BrivoNor.MLD.BusinessObjects.Custom.Formula;
 using BrivoNor.MLD.BusinessObjects.Custom;
 using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
 

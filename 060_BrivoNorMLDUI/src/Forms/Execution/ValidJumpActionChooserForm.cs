@@ -67,28 +67,28 @@ namespace BrivoNor.MLD.UI.Forms.Execution
       // 
       // validActionChooserControl1
       // 
-      this.lockProvider.SetLockType( this.validActionChooserControl1 , LockType.None );
+      this.lockProvider.SetLockType( this.validActionChooserControl1 , LockType.Default );
       // 
       // ultraTabPageControl1
       // 
       this.ultraTabPageControl1.Controls.Add( this.mldGraphContainerControl1 );
-      this.lockProvider.SetLockType( this.ultraTabPageControl1 , LockType.None );
+      this.lockProvider.SetLockType( this.ultraTabPageControl1 , LockType.Default );
       // 
       // headerPanel
       // 
-      this.lockProvider.SetLockType( this.headerPanel , LockType.None );
+      this.lockProvider.SetLockType( this.headerPanel , LockType.Default );
       // 
       // headerPictureBox
       // 
-      this.lockProvider.SetLockType( this.headerPictureBox , LockType.None );
+      this.lockProvider.SetLockType( this.headerPictureBox , LockType.Default );
       // 
       // objectStateInfoLabel
       // 
-      this.lockProvider.SetLockType( this.objectStateInfoLabel , LockType.None );
+      this.lockProvider.SetLockType( this.objectStateInfoLabel , LockType.Default );
       // 
       // statusLabel
       // 
-      this.lockProvider.SetLockType( this.statusLabel , LockType.None );
+      this.lockProvider.SetLockType( this.statusLabel , LockType.Default );
       // 
       // mainBelmeVioUltraGrid
       // 
@@ -139,116 +139,116 @@ namespace BrivoNor.MLD.UI.Forms.Execution
       this.mainBelmeVioUltraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
       this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
       this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-      this.lockProvider.SetLockType( this.mainBelmeVioUltraGrid , LockType.None );
+      this.lockProvider.SetLockType( this.mainBelmeVioUltraGrid , LockType.Default );
       this.mainBelmeVioUltraGrid.Size = new System.Drawing.Size( 247 , 367 );
       // 
       // subtitleLabel
       // 
-      this.lockProvider.SetLockType( this.subtitleLabel , LockType.None );
+      this.lockProvider.SetLockType( this.subtitleLabel , LockType.Default );
       // 
       // headerLabel
       // 
-      this.lockProvider.SetLockType( this.headerLabel , LockType.None );
+      this.lockProvider.SetLockType( this.headerLabel , LockType.Default );
       // 
       // captionPanel
       // 
-      this.lockProvider.SetLockType( this.captionPanel , LockType.None );
+      this.lockProvider.SetLockType( this.captionPanel , LockType.Default );
       // 
       // toolBarPanel
       // 
-      this.lockProvider.SetLockType( this.toolBarPanel , LockType.None );
+      this.lockProvider.SetLockType( this.toolBarPanel , LockType.Default );
       // 
       // mainSplitContainer
       // 
-      this.lockProvider.SetLockType( this.mainSplitContainer , LockType.None );
-      this.lockProvider.SetLockType( this.mainSplitContainer.Panel1 , LockType.None );
-      this.lockProvider.SetLockType( this.mainSplitContainer.Panel2 , LockType.None );
+      this.lockProvider.SetLockType( this.mainSplitContainer , LockType.Default );
+      this.lockProvider.SetLockType( this.mainSplitContainer.Panel1 , LockType.Default );
+      this.lockProvider.SetLockType( this.mainSplitContainer.Panel2 , LockType.Default );
       this.mainSplitContainer.Size = new System.Drawing.Size( 850 , 375 );
       this.mainSplitContainer.SplitterDistance = 251;
       // 
       // editPanel
       // 
-      this.lockProvider.SetLockType( this.editPanel , LockType.None );
+      this.lockProvider.SetLockType( this.editPanel , LockType.Default );
       // 
       // mainPanel
       // 
-      this.lockProvider.SetLockType( this.mainPanel , LockType.None );
+      this.lockProvider.SetLockType( this.mainPanel , LockType.Default );
       // 
       // buttonPanel
       // 
-      this.lockProvider.SetLockType( this.buttonPanel , LockType.None );
+      this.lockProvider.SetLockType( this.buttonPanel , LockType.Default );
       // 
       // newButton
       // 
       this.newButton.Location = new System.Drawing.Point( 90 , 5 );
-      this.lockProvider.SetLockType( this.newButton , LockType.None );
+      this.lockProvider.SetLockType( this.newButton , LockType.Default );
       // 
       // copyButton
       // 
-      this.lockProvider.SetLockType( this.copyButton , LockType.None );
+      this.lockProvider.SetLockType( this.copyButton , LockType.Default );
       // 
       // undoButton
       // 
-      this.lockProvider.SetLockType( this.undoButton , LockType.None );
+      this.lockProvider.SetLockType( this.undoButton , LockType.Default );
       // 
       // deleteButton
       // 
-      this.lockProvider.SetLockType( this.deleteButton , LockType.None );
+      this.lockProvider.SetLockType( this.deleteButton , LockType.Default );
       // 
       // cancelButton
       // 
-      this.lockProvider.SetLockType( this.cancelButton , LockType.None );
+      this.lockProvider.SetLockType( this.cancelButton , LockType.Default );
       // 
       // saveButton
       // 
-      this.lockProvider.SetLockType( this.saveButton , LockType.None );
+      this.lockProvider.SetLockType( this.saveButton , LockType.Default );
       // 
       // newSplitPanel
       // 
-      this.lockProvider.SetLockType( this.newSplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.newSplitPanel , LockType.Default );
       // 
       // deleteSplitPanel
       // 
-      this.lockProvider.SetLockType( this.deleteSplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.deleteSplitPanel , LockType.Default );
       // 
       // copySplitPanel
       // 
-      this.lockProvider.SetLockType( this.copySplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.copySplitPanel , LockType.Default );
       // 
       // saveSplitPanel
       // 
-      this.lockProvider.SetLockType( this.saveSplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.saveSplitPanel , LockType.Default );
       // 
       // undoSplitPanel
       // 
-      this.lockProvider.SetLockType( this.undoSplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.undoSplitPanel , LockType.Default );
       // 
       // securitySplitPanel
       // 
-      this.lockProvider.SetLockType( this.securitySplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.securitySplitPanel , LockType.Default );
       // 
       // securityButton
       // 
-      this.lockProvider.SetLockType( this.securityButton , LockType.None );
+      this.lockProvider.SetLockType( this.securityButton , LockType.Default );
       // 
       // saveAsTemplateSplitPanel
       // 
-      this.lockProvider.SetLockType( this.saveAsTemplateSplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.saveAsTemplateSplitPanel , LockType.Default );
       // 
       // saveAsTemplateButton
       // 
-      this.lockProvider.SetLockType( this.saveAsTemplateButton , LockType.None );
+      this.lockProvider.SetLockType( this.saveAsTemplateButton , LockType.Default );
       // 
       // cancelSplitPanel
       // 
-      this.lockProvider.SetLockType( this.cancelSplitPanel , LockType.None );
+      this.lockProvider.SetLockType( this.cancelSplitPanel , LockType.Default );
       // 
       // mldGraphContainerControl2
       // 
       this.mldGraphContainerControl2.BackColor = System.Drawing.Color.Silver;
       this.mldGraphContainerControl2.Dock = System.Windows.Forms.DockStyle.Fill;
       this.mldGraphContainerControl2.Location = new System.Drawing.Point( 0 , 0 );
-      this.lockProvider.SetLockType( this.mldGraphContainerControl2 , LockType.None );
+      this.lockProvider.SetLockType( this.mldGraphContainerControl2 , LockType.Default );
       this.mldGraphContainerControl2.Name = "mldGraphContainerControl2";
       this.mldGraphContainerControl2.Size = new System.Drawing.Size( 846 , 349 );
       this.mldGraphContainerControl2.TabIndex = 19;
@@ -258,7 +258,7 @@ namespace BrivoNor.MLD.UI.Forms.Execution
       this.mldGraphContainerControl1.BackColor = System.Drawing.Color.Silver;
       this.mldGraphContainerControl1.Dock = System.Windows.Forms.DockStyle.Fill;
       this.mldGraphContainerControl1.Location = new System.Drawing.Point( 0 , 0 );
-      this.lockProvider.SetLockType( this.mldGraphContainerControl1 , LockType.None );
+      this.lockProvider.SetLockType( this.mldGraphContainerControl1 , LockType.Default );
       this.mldGraphContainerControl1.Name = "mldGraphContainerControl1";
       this.mldGraphContainerControl1.Size = new System.Drawing.Size( 846 , 349 );
       this.mldGraphContainerControl1.TabIndex = 0;
@@ -268,7 +268,7 @@ namespace BrivoNor.MLD.UI.Forms.Execution
       this.AutoScaleDimensions = new System.Drawing.SizeF( 6F , 13F );
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size( 862 , 687 );
-      this.lockProvider.SetLockType( this , LockType.None );
+      this.lockProvider.SetLockType( this , LockType.Default );
       this.Name = "ValidJumpActionChooserForm";
       this.Text = "ValidJumpActionChooserForm";
       this.ultraTabPageControl1.ResumeLayout( false );

@@ -64,19 +64,19 @@ namespace BrivoNor.MLD.UI.Forms.Print
             // 
             // headerPanel
             // 
-            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // mainBelmeVioUltraGrid
             // 
@@ -127,36 +127,36 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.mainBelmeVioUltraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mainBelmeVioUltraGrid.Size = new System.Drawing.Size(96, 160);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // captionPanel
             // 
-            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // toolBarPanel
             // 
-            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // mainSplitContainer
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // mainSplitContainer.Panel1
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // mainSplitContainer.Panel2
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mainSplitContainer.Size = new System.Drawing.Size(338, 168);
             this.mainSplitContainer.SplitterDistance = 100;
             // 
@@ -165,96 +165,96 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.editPanel.AutoScroll = true;
             this.editPanel.Controls.Add(this.datesPanel);
             this.editPanel.Controls.Add(this.radioButtonPanel);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.editPanel.Controls.SetChildIndex(this.radioButtonPanel, 0);
             this.editPanel.Controls.SetChildIndex(this.datesPanel, 0);
             this.editPanel.Controls.SetChildIndex(this.mainSplitContainer, 0);
             // 
             // mainPanel
             // 
-            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // buttonPanel
             // 
-            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // newButton
             // 
             this.newButton.Location = new System.Drawing.Point(33, 5);
-            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // copyButton
             // 
             this.copyButton.Location = new System.Drawing.Point(33, 5);
-            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // undoButton
             // 
             this.undoButton.Location = new System.Drawing.Point(33, 5);
-            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // deleteButton
             // 
             this.deleteButton.Location = new System.Drawing.Point(33, 5);
-            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // cancelButton
             // 
             this.cancelButton.Location = new System.Drawing.Point(40, 5);
-            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveButton
             // 
             this.saveButton.Location = new System.Drawing.Point(33, 5);
-            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // newSplitPanel
             // 
             this.newSplitPanel.Location = new System.Drawing.Point(26, 6);
-            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // deleteSplitPanel
             // 
             this.deleteSplitPanel.Location = new System.Drawing.Point(26, 6);
-            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // copySplitPanel
             // 
             this.copySplitPanel.Location = new System.Drawing.Point(26, 6);
-            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveSplitPanel
             // 
             this.saveSplitPanel.Location = new System.Drawing.Point(26, 6);
-            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // undoSplitPanel
             // 
             this.undoSplitPanel.Location = new System.Drawing.Point(26, 6);
-            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // securitySplitPanel
             // 
-            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // securityButton
             // 
-            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveAsTemplateSplitPanel
             // 
             this.saveAsTemplateSplitPanel.Location = new System.Drawing.Point(26, 6);
-            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveAsTemplateButton
             // 
             this.saveAsTemplateButton.Location = new System.Drawing.Point(33, 5);
-            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // cancelSplitPanel
             // 
             this.cancelSplitPanel.Location = new System.Drawing.Point(33, 6);
-            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // radioButtonPanel
             // 
@@ -263,7 +263,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.radioButtonPanel.Controls.Add(this.moduleStateUltraOptionSet);
             this.radioButtonPanel.Controls.Add(this.printChooseUltraOptionSet);
             this.radioButtonPanel.Location = new System.Drawing.Point(3, 7);
-            this.lockProvider.SetLockType(this.radioButtonPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.radioButtonPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.radioButtonPanel.Name = "radioButtonPanel";
             this.radioButtonPanel.Size = new System.Drawing.Size(332, 74);
             this.radioButtonPanel.TabIndex = 23;
@@ -288,7 +288,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             valueListItem2});
             this.moduleStateUltraOptionSet.ItemSpacingHorizontal = 10;
             this.moduleStateUltraOptionSet.Location = new System.Drawing.Point(181, 47);
-            this.lockProvider.SetLockType(this.moduleStateUltraOptionSet, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.moduleStateUltraOptionSet, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.moduleStateUltraOptionSet.Name = "moduleStateUltraOptionSet";
             this.moduleStateUltraOptionSet.Size = new System.Drawing.Size(94, 13);
             this.moduleStateUltraOptionSet.TabIndex = 1;
@@ -319,7 +319,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             valueListItem5});
             this.printChooseUltraOptionSet.ItemSpacingVertical = 5;
             this.printChooseUltraOptionSet.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.printChooseUltraOptionSet, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.printChooseUltraOptionSet, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.printChooseUltraOptionSet.Name = "printChooseUltraOptionSet";
             this.printChooseUltraOptionSet.Size = new System.Drawing.Size(332, 74);
             this.printChooseUltraOptionSet.TabIndex = 0;
@@ -333,7 +333,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.datesPanel.Controls.Add(this.dateTimeToDateTimePicker);
             this.datesPanel.Controls.Add(this.dateTimeFromDateTimePicker);
             this.datesPanel.Location = new System.Drawing.Point(3, 80);
-            this.lockProvider.SetLockType(this.datesPanel, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.datesPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.datesPanel.Name = "datesPanel";
             this.datesPanel.Size = new System.Drawing.Size(332, 30);
             this.datesPanel.TabIndex = 28;
@@ -342,7 +342,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             // 
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(143, 6);
-            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(20, 13);
             this.label2.TabIndex = 31;
@@ -352,7 +352,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(24, 6);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(25, 13);
             this.label1.TabIndex = 30;
@@ -363,7 +363,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.dateTimeToDateTimePicker.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.calendarPrintConfigurationObjectBindingSource, "DateTimeTo", true));
             this.dateTimeToDateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimeToDateTimePicker.Location = new System.Drawing.Point(166, 3);
-            this.lockProvider.SetLockType(this.dateTimeToDateTimePicker, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.dateTimeToDateTimePicker, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.dateTimeToDateTimePicker.Name = "dateTimeToDateTimePicker";
             this.dateTimeToDateTimePicker.Size = new System.Drawing.Size(86, 20);
             this.dateTimeToDateTimePicker.TabIndex = 1;
@@ -373,7 +373,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.dateTimeFromDateTimePicker.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.calendarPrintConfigurationObjectBindingSource, "DateTimeFrom", true));
             this.dateTimeFromDateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimeFromDateTimePicker.Location = new System.Drawing.Point(51, 3);
-            this.lockProvider.SetLockType(this.dateTimeFromDateTimePicker, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this.dateTimeFromDateTimePicker, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.dateTimeFromDateTimePicker.Name = "dateTimeFromDateTimePicker";
             this.dateTimeFromDateTimePicker.Size = new System.Drawing.Size(86, 20);
             this.dateTimeFromDateTimePicker.TabIndex = 0;
@@ -384,7 +384,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(350, 230);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Ignore);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.Name = "CalendarPrintConfigurationForm";
             this.Text = "CalendarPrintConfigurationForm";
             this.headerPanel.ResumeLayout(false);

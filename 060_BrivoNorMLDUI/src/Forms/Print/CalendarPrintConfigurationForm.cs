@@ -2,18 +2,12 @@ using System;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.BelmeVioCore.Printing;
-using BrivoNor.Trainingstimer.BusinessObjects.BusinessObjects;
-using BrivoNor.Trainingstimer.BusinessObjects.Controller;
-using BrivoNor.BelmeVioCore.Report.BusinessObjects;
 using BrivoNor.BelmeVioCore.RF;
-using BrivoNor.Trainingstimer.BusinessObjects.Enumerations;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Configuration;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.ReportConfiguration;
 using BrivoNor.ZedGraph;
 using System.Drawing.Imaging;
-using BrivoNor.BelmeVioCore.TF;
 
 namespace BrivoNor.MLD.UI.Forms.Print
 {
@@ -76,8 +70,8 @@ namespace BrivoNor.MLD.UI.Forms.Print
             // The date range and the planned-or-actual choice apply only to the analysis report,
             // so they are enabled just for that mode. This runs again whenever the bound object
             // changes.
-            datesPanel.Enabled = CurrentCalendarPrintConfiguration.PrintType == CalendarPrintConfigurationObject.PrintTypeEnum.Analyse;
-            moduleStateUltraOptionSet.Enabled = CurrentCalendarPrintConfiguration.PrintType == CalendarPrintConfigurationObject.PrintTypeEnum.Analyse;
+            datesPanel.Enabled = CurrentCalendarPrintConfiguration.PrintType == CalendarPrintConfigurationObject.PrintTypeEnum.ANALYSE;
+            moduleStateUltraOptionSet.Enabled = CurrentCalendarPrintConfiguration.PrintType == CalendarPrintConfigurationObject.PrintTypeEnum.ANALYSE;
         }
 
         protected override void printButton_Click(object sender, EventArgs e)
@@ -90,13 +84,13 @@ namespace BrivoNor.MLD.UI.Forms.Print
                 switch (CurrentCalendarPrintConfiguration.PrintType)
                 {
                     // Month and Quarter both print a screenshot of the current calendar view.
-                    case CalendarPrintConfigurationObject.PrintTypeEnum.Month:
+                    case CalendarPrintConfigurationObject.PrintTypeEnum.CALENDAR:
                         printScreenShot(true);
                         break;
                     case CalendarPrintConfigurationObject.PrintTypeEnum.Quarter:
                         printScreenShot(true);
                         break;
-                    case CalendarPrintConfigurationObject.PrintTypeEnum.Analyse:
+                    case CalendarPrintConfigurationObject.PrintTypeEnum.ANALYSE:
                         CalendarPrintConfigurationObject cpco = calendarPrintConfigurationObjectBindingSource.Current as CalendarPrintConfigurationObject;
 
                         // The dates come from the pickers rather than from cpco; the pickers are
@@ -112,7 +106,7 @@ namespace BrivoNor.MLD.UI.Forms.Print
                         ReportManager.Instance.Preview(_calendarResourceEntity, "CalendarResource");
                             
                         break;
-                    case CalendarPrintConfigurationObject.PrintTypeEnum.TrainingUnitList:
+                    case CalendarPrintConfigurationObject.PrintTypeEnum.TRAININGMODULELST:
 
                         break;
                 }

@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Assistent
 
             if (cell.Column.Key == "mldSuggestionsColumn")
             {
-                drawParams.Graphics.DrawImage(Resources.mldSuggestionButton2, cellRec);
+                drawParams.Graphics.DrawImage(Properties.Resources.mldSuggestionButton2, cellRec);
                 return true;
             }
 

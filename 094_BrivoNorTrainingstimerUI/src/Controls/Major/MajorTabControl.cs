@@ -9,7 +9,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Major
 	/// Custom-painted tab strip: a vertical tab image on the left, the main tab image along the top
 	/// and a bar on the right, all framing a filled page area.
 	/// </summary>
-	public class MajorTabControl : UserControl
+	public partial class MajorTabControl : UserControl
 	{
 		#region fields
 

@@ -9,7 +9,6 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.Info;
 using BrivoNor.Win.GdiControls;
-using DrawingColorHelper = BrivoNor.Win.Common.DrawingColorHelper;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training
@@ -108,7 +107,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training
 
 
             if (GlobalDBEnvironment.Instance.Count > 0)
-                _ageGroupCache = AgeGroupDAC.Instance.Find(new ComplexFinder(), new GenericSorter(AgeGroupEntityInfo.SEQUENCENUMBERFULL, BrivoNor.Businessobjects.Sorter.EOrderDirection.Ascending));
+                _ageGroupCache = AgeGroupDAC.Instance.Find(new ComplexFinder(), new GenericSorter(AgeGroupEntityInfo.SEQUENCENUMBERFULL, BrivoNor.Businessobjects.Sorter.EOrderDirection.Asc));
 
         }
 

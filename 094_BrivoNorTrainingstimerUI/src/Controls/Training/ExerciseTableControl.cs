@@ -5,16 +5,12 @@ using Infragistics.Win.UltraWinToolbars;
 using BrivoNor.BelmeVioCore.BaseUI;
 using BrivoNor.BelmeVioCore.BusinessObjects;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
-using BrivoNor.MLD.UI.Basic;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.UI.Controls.RowLayout;
-using BrivoNor.ThemiSync.UI.UITools;
 using Infragistics.Win;
 using BrivoNor.BelmeVioCore.GF.Formatter;
 using BrivoNor.ThemiSys.BusinessObjects;
 using BrivoNor.MLD.BusinessObjects;
 using Infragistics.Win.Misc;
-using BrivoNor.Trainingstimer.UI.Forms.Utils;
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using System.ComponentModel;
-using Infragistics.Win.FormattedLinkLabel;
 using System.Globalization;
 using Infragistics.Win.UltraWinEditors;
 using System.Text.RegularExpressions;

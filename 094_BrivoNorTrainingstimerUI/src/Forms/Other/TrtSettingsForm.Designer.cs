@@ -269,7 +269,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other
             // 
             this.comboBox1.FormattingEnabled = true;
             this.comboBox1.Location = new System.Drawing.Point(8, 17);
-            this.lockProvider.SetLockType(this.comboBox1, BrivoNor.UIFramework.LockType.None);
+            this.lockProvider.SetLockType(this.comboBox1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(334, 21);
             this.comboBox1.TabIndex = 0;
@@ -295,7 +295,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(601, 300);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Settings;
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
             this.Location = new System.Drawing.Point(0, 0);
             this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "TrtSettingsForm";

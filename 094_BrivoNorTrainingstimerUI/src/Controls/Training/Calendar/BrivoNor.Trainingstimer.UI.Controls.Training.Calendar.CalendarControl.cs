@@ -12,7 +12,6 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
     using BrivoNor.Trainingstimer.BusinessObjects.Custom;
     using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
     using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
-    using BrivoNor.Trainingstimer.UI.Controls.Analyse;
     using BrivoNor.MLD.UI.Controls.Analyse;
 
     public partial class CalendarControl : BrivoNor.Win.GdiControls.DoubleBufferControl, INotifyPropertyChanged
@@ -24,7 +23,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
         /// Sent with every data request; RefreshData throws unless it is Category, WellBeing or
         /// MLD.
         /// </summary>
-        private WeekSummaryEnum _weekSummaryEnum = WeekSummaryEnum.WellBeing;
+        private WeekSummaryEnum _weekSummaryEnum = WeekSummaryEnum.WeekSummaryWellBeing;
         /// <summary>
         /// Also kept in _calendarObjects, so it has to be removed from both lists.
         /// </summary>

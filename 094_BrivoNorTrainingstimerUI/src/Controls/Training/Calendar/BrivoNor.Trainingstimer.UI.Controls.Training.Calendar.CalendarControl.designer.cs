@@ -14,6 +14,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
     using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
     using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
     using System.Linq;
+    using BrivoNor.Win.GdiControls;
     
     partial class CalendarControl {
         /// <summary>
@@ -1401,15 +1402,15 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
             foreach (WeekSummary ws in args.WeekSummaryEntities)
             {
                 AbstractWeekSummaryObject aso = null;
-                if (args.WeekSummaryEnum == WeekSummaryEnum.Category)
+                if (args.WeekSummaryEnum == WeekSummaryEnum.WeekSummaryCategory)
                 {
                     aso = new WeekSummaryCategoryObject(ws, this);
                 }
-                else if (args.WeekSummaryEnum == WeekSummaryEnum.WellBeing)
+                else if (args.WeekSummaryEnum == WeekSummaryEnum.WeekSummaryWellBeing)
                 {
                     aso = new WeekSummaryWellBeingObject(ws, this);
                 }
-                else if (args.WeekSummaryEnum == WeekSummaryEnum.MLD)
+                else if (args.WeekSummaryEnum == WeekSummaryEnum.WeekSummaryMld)
                 {
                     aso = new WeekSummaryMldObject(ws, this) { TrainingModules = args.TrainingModules };
                 }

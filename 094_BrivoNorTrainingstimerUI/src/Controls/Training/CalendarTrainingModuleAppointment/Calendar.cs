@@ -13,8 +13,6 @@ using BrivoNor.Trainingstimer.UI.Controls.Base;
 using IWTB = BrivoNor.Win.IBOFListControls.IBOFToolBar;
 using DCF = BrivoNor.Businessobjects.DataControllerFactory;
 using BrivoNor.Win.IBOFListControls;
-using BrivoNor.BelmeVioCore.UI.FormHelper;
-using BrivoNor.Trainingstimer.UI.Forms.Other.Converters;
 
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training.CalendarTrainingModuleAppointment

@@ -19,7 +19,6 @@ using BrivoNor.Trainingstimer.UI.Controls.Training;
 
 using System.Resources;
 
-using BrivoNor.Trainingstimer.BusinessObjects.Others;
 
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 

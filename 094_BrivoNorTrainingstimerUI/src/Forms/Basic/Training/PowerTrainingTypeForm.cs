@@ -58,21 +58,21 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             // 
             // headerPanel
             // 
-            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.headerPanel.Size = new System.Drawing.Size(646, 50);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.objectStateInfoLabel.Location = new System.Drawing.Point(253, 3);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.statusLabel.Location = new System.Drawing.Point(295, 54);
             this.statusLabel.Size = new System.Drawing.Size(349, 15);
             // 
@@ -125,35 +125,35 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             this.mainBelmeVioUltraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mainBelmeVioUltraGrid.Size = new System.Drawing.Size(296, 259);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // captionPanel
             // 
-            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.captionPanel.Size = new System.Drawing.Size(295, 50);
             // 
             // toolBarPanel
             // 
-            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.toolBarPanel.Location = new System.Drawing.Point(295, 0);
             this.toolBarPanel.Size = new System.Drawing.Size(351, 50);
             // 
             // mainSplitContainer
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // mainSplitContainer.Panel1
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // mainSplitContainer.Panel2
             // 
@@ -161,107 +161,107 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             this.mainSplitContainer.Panel2.Controls.Add(this.nameTextEdit);
             this.mainSplitContainer.Panel2.Controls.Add(titleLabel);
             this.mainSplitContainer.Panel2.Controls.Add(this.titleTextEdit);
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mainSplitContainer.Size = new System.Drawing.Size(646, 267);
             this.mainSplitContainer.SplitterDistance = 300;
             this.mainSplitContainer.SplitterWidth = 8;
             // 
             // editPanel
             // 
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.editPanel.Size = new System.Drawing.Size(646, 267);
             // 
             // mainPanel
             // 
-            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.mainPanel.Size = new System.Drawing.Size(646, 317);
             // 
             // buttonPanel
             // 
-            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.buttonPanel.Size = new System.Drawing.Size(351, 50);
             // 
             // newButton
             // 
             this.newButton.Location = new System.Drawing.Point(83, 5);
-            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // copyButton
             // 
             this.copyButton.Location = new System.Drawing.Point(150, 5);
-            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.copyButton.Visible = false;
             // 
             // undoButton
             // 
             this.undoButton.Location = new System.Drawing.Point(224, 50);
-            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // deleteButton
             // 
             this.deleteButton.Location = new System.Drawing.Point(217, 5);
-            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // cancelButton
             // 
             this.cancelButton.Location = new System.Drawing.Point(291, 50);
-            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveButton
             // 
             this.saveButton.Location = new System.Drawing.Point(157, 50);
-            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // newSplitPanel
             // 
             this.newSplitPanel.Location = new System.Drawing.Point(76, 6);
-            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // deleteSplitPanel
             // 
             this.deleteSplitPanel.Location = new System.Drawing.Point(210, 6);
-            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // copySplitPanel
             // 
             this.copySplitPanel.Location = new System.Drawing.Point(143, 6);
-            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.copySplitPanel.Visible = false;
             // 
             // saveSplitPanel
             // 
             this.saveSplitPanel.Location = new System.Drawing.Point(344, 6);
-            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // undoSplitPanel
             // 
             this.undoSplitPanel.Location = new System.Drawing.Point(217, 51);
-            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // securitySplitPanel
             // 
             this.securitySplitPanel.Location = new System.Drawing.Point(9, 6);
-            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // securityButton
             // 
             this.securityButton.Location = new System.Drawing.Point(16, 5);
-            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveAsTemplateSplitPanel
             // 
             this.saveAsTemplateSplitPanel.Location = new System.Drawing.Point(277, 6);
-            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // saveAsTemplateButton
             // 
             this.saveAsTemplateButton.Location = new System.Drawing.Point(284, 5);
-            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             // 
             // cancelSplitPanel
             // 
             this.cancelSplitPanel.Location = new System.Drawing.Point(284, 51);
-            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             //
             // mainErrorProvider
             //
@@ -271,7 +271,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             //
             nametextLabel.AutoSize = true;
             nametextLabel.Location = new System.Drawing.Point(76, 118);
-            this.lockProvider.SetLockType(nametextLabel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(nametextLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             nametextLabel.Name = "nameLabel";
             nametextLabel.Size = new System.Drawing.Size(38, 13);
             nametextLabel.TabIndex = 0;
@@ -282,7 +282,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             // 
             titleLabel.AutoSize = true;
             titleLabel.Location = new System.Drawing.Point(76, 144);
-            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             titleLabel.Name = "titleLabel";
             titleLabel.Size = new System.Drawing.Size(30, 13);
             titleLabel.TabIndex = 4;
@@ -297,7 +297,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             // 
             this.nameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.trainingTypeEntityBindingSource, "Name", true));
             this.nameTextEdit.Location = new System.Drawing.Point(120, 115);
-            this.lockProvider.SetLockType(this.nameTextEdit, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.nameTextEdit, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.nameTextEdit.Name = "nameTextEdit";
             this.nameTextEdit.Size = new System.Drawing.Size(100, 20);
             this.nameTextEdit.TabIndex = 1;
@@ -306,7 +306,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             // 
             this.titleTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.trainingTypeEntityBindingSource, "Title", true));
             this.titleTextEdit.Location = new System.Drawing.Point(120, 141);
-            this.lockProvider.SetLockType(this.titleTextEdit, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this.titleTextEdit, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.titleTextEdit.Name = "titleTextEdit";
             this.titleTextEdit.Size = new System.Drawing.Size(100, 20);
             this.titleTextEdit.TabIndex = 5;
@@ -317,7 +317,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Basic.Training
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(658, 329);
             this.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Nothing);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             this.Name = "PowerTrainingTypeForm";
             this.Text = "PowerTrainingTypeForm";
 

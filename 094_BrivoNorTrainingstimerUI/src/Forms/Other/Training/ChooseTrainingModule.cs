@@ -6,13 +6,13 @@ using BrivoNor.Businessobjects.Finder;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
 using BrivoNor.Trainingstimer.BusinessObjects.Info;
-using BrivoNor.Trainingstimer.UI.Forms.ThemiSync;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Configuration;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
+using BrivoNor.Trainingstimer.UI.Forms.ThemiSync;
 using BrivoNor.Trainingstimer.UI.Properties;
 
 namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
@@ -229,22 +229,22 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             // headerPanel
             // 
-            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.Default);
             this.headerPanel.Size = new System.Drawing.Size(761, 50);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // objectStateInfoLabel
             // 
             this.objectStateInfoLabel.Location = new System.Drawing.Point(282, 3);
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(324, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Size = new System.Drawing.Size(435, 17);
             // 
             // mainBelmeVioUltraGrid
@@ -302,135 +302,135 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyleBand =
                 Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.mainBelmeVioUltraGrid.Size = new System.Drawing.Size(304, 570);
             // 
             // subtitleLabel
             // 
             this.subtitleLabel.Location = new System.Drawing.Point(5, 28);
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // captionPanel
             // 
-            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.Default);
             this.captionPanel.Size = new System.Drawing.Size(324, 50);
             // 
             // toolBarPanel
             // 
             this.toolBarPanel.Location = new System.Drawing.Point(324, 0);
-            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolBarPanel.Size = new System.Drawing.Size(437, 50);
             // 
             // mainSplitContainer
             // 
-            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.Hidden);
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Hidden);
-            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.mainSplitContainer.SplitterDistance = 308;
             // 
             // editPanel
             // 
             this.editPanel.AutoScroll = true;
             this.editPanel.Controls.Add(this.contentMainPanel);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(761, 572);
             this.editPanel.Controls.SetChildIndex(this.contentMainPanel, 0);
             this.editPanel.Controls.SetChildIndex(this.mainSplitContainer, 0);
             // 
             // mainPanel
             // 
-            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.Default);
             this.mainPanel.Size = new System.Drawing.Size(761, 622);
             // 
             // buttonPanel
             // 
-            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.Default);
             this.buttonPanel.Size = new System.Drawing.Size(437, 50);
             // 
             // newButton
             // 
             this.newButton.Location = new System.Drawing.Point(226, 5);
-            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // copyButton
             // 
             this.copyButton.Location = new System.Drawing.Point(293, 5);
-            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // undoButton
             // 
             this.undoButton.Location = new System.Drawing.Point(561, 5);
-            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // deleteButton
             // 
             this.deleteButton.Location = new System.Drawing.Point(360, 5);
-            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // cancelButton
             // 
             this.cancelButton.Location = new System.Drawing.Point(628, 5);
-            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // saveButton
             // 
             this.saveButton.Location = new System.Drawing.Point(494, 5);
-            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.Default);
             this.saveButton.Visible = false;
             // 
             // newSplitPanel
             // 
             this.newSplitPanel.Location = new System.Drawing.Point(219, 6);
-            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // deleteSplitPanel
             // 
             this.deleteSplitPanel.Location = new System.Drawing.Point(353, 6);
-            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // copySplitPanel
             // 
             this.copySplitPanel.Location = new System.Drawing.Point(286, 6);
-            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // saveSplitPanel
             // 
             this.saveSplitPanel.Location = new System.Drawing.Point(487, 6);
-            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // undoSplitPanel
             // 
             this.undoSplitPanel.Location = new System.Drawing.Point(554, 6);
-            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // securitySplitPanel
             // 
             this.securitySplitPanel.Location = new System.Drawing.Point(152, 6);
-            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // securityButton
             // 
             this.securityButton.Location = new System.Drawing.Point(159, 5);
-            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // saveAsTemplateSplitPanel
             // 
             this.saveAsTemplateSplitPanel.Location = new System.Drawing.Point(420, 6);
-            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // saveAsTemplateButton
             // 
             this.saveAsTemplateButton.Location = new System.Drawing.Point(427, 5);
-            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.Default);
             // 
             // cancelSplitPanel
             // 
             this.cancelSplitPanel.Location = new System.Drawing.Point(621, 6);
-            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // addToFavoritesBelmeVioUltraButtonControl
             // 
@@ -441,7 +441,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.addToFavoritesBelmeVioUltraButtonControl.Image = ((object)(Resources.favourites_16x16));
             this.addToFavoritesBelmeVioUltraButtonControl.LeftPanelVisible = true;
             this.addToFavoritesBelmeVioUltraButtonControl.Location = new System.Drawing.Point(410, 3);
-            this.lockProvider.SetLockType(this.addToFavoritesBelmeVioUltraButtonControl, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.addToFavoritesBelmeVioUltraButtonControl, BrivoNor.UIFramework.LockType.Default);
             this.addToFavoritesBelmeVioUltraButtonControl.Name = "addToFavoritesBelmeVioUltraButtonControl";
             this.addToFavoritesBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.addToFavoritesBelmeVioUltraButtonControl.Size = new System.Drawing.Size(97, 30);
@@ -459,7 +459,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.editTrainingModuleBelmeVioUltraButtonControl.LeftPanelVisible = true;
             this.editTrainingModuleBelmeVioUltraButtonControl.Location = new System.Drawing.Point(204, 3);
             this.lockProvider.SetLockType(this.editTrainingModuleBelmeVioUltraButtonControl,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.editTrainingModuleBelmeVioUltraButtonControl.Name = "editTrainingModuleBelmeVioUltraButtonControl";
             this.editTrainingModuleBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.editTrainingModuleBelmeVioUltraButtonControl.Size = new System.Drawing.Size(97, 30);
@@ -477,7 +477,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.newTrainingModuleBelmeVioUltraButtonControl.LeftPanelVisible = true;
             this.newTrainingModuleBelmeVioUltraButtonControl.Location = new System.Drawing.Point(101, 3);
             this.lockProvider.SetLockType(this.newTrainingModuleBelmeVioUltraButtonControl,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.newTrainingModuleBelmeVioUltraButtonControl.Name = "newTrainingModuleBelmeVioUltraButtonControl";
             this.newTrainingModuleBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.newTrainingModuleBelmeVioUltraButtonControl.Size = new System.Drawing.Size(97, 30);
@@ -495,7 +495,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.contentMainPanel.Controls.Add(this.spacingPanel);
             this.contentMainPanel.Controls.Add(this.ultraExpandableGroupBox1);
             this.contentMainPanel.Location = new System.Drawing.Point(7, 7);
-            this.lockProvider.SetLockType(this.contentMainPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.contentMainPanel, BrivoNor.UIFramework.LockType.Default);
             this.contentMainPanel.Name = "contentMainPanel";
             this.contentMainPanel.Size = new System.Drawing.Size(754, 562);
             this.contentMainPanel.TabIndex = 24;
@@ -506,7 +506,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.bottomPanel.Controls.Add(this.descriptionTextBox);
             this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bottomPanel.Location = new System.Drawing.Point(0, 495);
-            this.lockProvider.SetLockType(this.bottomPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.bottomPanel, BrivoNor.UIFramework.LockType.Default);
             this.bottomPanel.Name = "bottomPanel";
             this.bottomPanel.Size = new System.Drawing.Size(754, 67);
             this.bottomPanel.TabIndex = 30;
@@ -516,7 +516,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.label4.AutoSize = true;
             this.label4.ForeColor = System.Drawing.Color.DimGray;
             this.label4.Location = new System.Drawing.Point(1, 2);
-            this.lockProvider.SetLockType(this.label4, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.label4, BrivoNor.UIFramework.LockType.Default);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(72, 13);
             this.label4.TabIndex = 30;
@@ -530,7 +530,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                                                                           trainingModuleCommonEntityBindingSource,
                                                                                       "Description", true));
             this.descriptionTextBox.Location = new System.Drawing.Point(1, 15);
-            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.ReadOnly);
+            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.Default);
             this.descriptionTextBox.Multiline = true;
             this.descriptionTextBox.Name = "descriptionTextBox";
             this.descriptionTextBox.ReadOnly = true;
@@ -554,7 +554,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.flowLayoutPanel1.Controls.Add(this.exportTemplatesBelmeVioUltraButtonControl);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 184);
-            this.lockProvider.SetLockType(this.flowLayoutPanel1, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.flowLayoutPanel1, BrivoNor.UIFramework.LockType.Default);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(754, 35);
             this.flowLayoutPanel1.TabIndex = 27;
@@ -569,7 +569,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.chooseButtonBelmeVioUltraButtonControl.LeftPanelVisible = false;
             this.chooseButtonBelmeVioUltraButtonControl.Location = new System.Drawing.Point(3, 3);
             this.lockProvider.SetLockType(this.chooseButtonBelmeVioUltraButtonControl,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.chooseButtonBelmeVioUltraButtonControl.Name = "chooseButtonBelmeVioUltraButtonControl";
             this.chooseButtonBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.chooseButtonBelmeVioUltraButtonControl.Size = new System.Drawing.Size(92, 30);
@@ -586,7 +586,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.deleteBelmeVioUltraButtonControl.Image = ((object)(Resources.delete_16x16));
             this.deleteBelmeVioUltraButtonControl.LeftPanelVisible = true;
             this.deleteBelmeVioUltraButtonControl.Location = new System.Drawing.Point(307, 3);
-            this.lockProvider.SetLockType(this.deleteBelmeVioUltraButtonControl, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.deleteBelmeVioUltraButtonControl, BrivoNor.UIFramework.LockType.Default);
             this.deleteBelmeVioUltraButtonControl.Name = "deleteBelmeVioUltraButtonControl";
             this.deleteBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.deleteBelmeVioUltraButtonControl.Size = new System.Drawing.Size(97, 30);
@@ -605,7 +605,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.saveAsTemplateBelmeVioUltraButtonControl.LeftPanelVisible = true;
             this.saveAsTemplateBelmeVioUltraButtonControl.Location = new System.Drawing.Point(513, 3);
             this.lockProvider.SetLockType(this.saveAsTemplateBelmeVioUltraButtonControl,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.saveAsTemplateBelmeVioUltraButtonControl.Name = "saveAsTemplateBelmeVioUltraButtonControl";
             this.saveAsTemplateBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.saveAsTemplateBelmeVioUltraButtonControl.Size = new System.Drawing.Size(151, 30);
@@ -627,7 +627,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.exportTemplatesBelmeVioUltraButtonControl.LeftPanelVisible = true;
             this.exportTemplatesBelmeVioUltraButtonControl.Location = new System.Drawing.Point(3, 39);
             this.lockProvider.SetLockType(this.exportTemplatesBelmeVioUltraButtonControl,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.exportTemplatesBelmeVioUltraButtonControl.Name = "exportTemplatesBelmeVioUltraButtonControl";
             this.exportTemplatesBelmeVioUltraButtonControl.RightPanelVisible = false;
             this.exportTemplatesBelmeVioUltraButtonControl.Size = new System.Drawing.Size(97, 23);
@@ -663,7 +663,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.trainingModulesBelmeVioUltraGrid.GridFormat = "TrainigModuleChooserNew";
             this.trainingModulesBelmeVioUltraGrid.HideColHeaders = true;
             this.trainingModulesBelmeVioUltraGrid.Location = new System.Drawing.Point(0, 184);
-            this.lockProvider.SetLockType(this.trainingModulesBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.trainingModulesBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.trainingModulesBelmeVioUltraGrid.Name = "trainingModulesBelmeVioUltraGrid";
             this.trainingModulesBelmeVioUltraGrid.Size = new System.Drawing.Size(754, 310);
             this.trainingModulesBelmeVioUltraGrid.TabIndex = 0;
@@ -676,7 +676,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.spacingPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.spacingPanel.Location = new System.Drawing.Point(0, 174);
-            this.lockProvider.SetLockType(this.spacingPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.spacingPanel, BrivoNor.UIFramework.LockType.Default);
             this.spacingPanel.Name = "spacingPanel";
             this.spacingPanel.Size = new System.Drawing.Size(754, 10);
             this.spacingPanel.TabIndex = 28;
@@ -687,7 +687,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.ultraExpandableGroupBox1.Dock = System.Windows.Forms.DockStyle.Top;
             this.ultraExpandableGroupBox1.ExpandedSize = new System.Drawing.Size(754, 174);
             this.ultraExpandableGroupBox1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.Default);
             this.ultraExpandableGroupBox1.Name = "ultraExpandableGroupBox1";
             this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(754, 174);
             this.ultraExpandableGroupBox1.TabIndex = 25;
@@ -698,7 +698,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.ultraExpandableGroupBoxPanel1.Controls.Add(this.splitContainer);
             this.ultraExpandableGroupBoxPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ultraExpandableGroupBoxPanel1.Location = new System.Drawing.Point(3, 19);
-            this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.Default);
             this.ultraExpandableGroupBoxPanel1.Name = "ultraExpandableGroupBoxPanel1";
             this.ultraExpandableGroupBoxPanel1.Size = new System.Drawing.Size(748, 152);
             this.ultraExpandableGroupBoxPanel1.TabIndex = 0;
@@ -707,7 +707,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainer.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.splitContainer, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.splitContainer, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer.Name = "splitContainer";
             // 
             // splitContainer.Panel1
@@ -737,7 +737,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.splitContainer.Panel1.Controls.Add(this.lineH1Panel);
             this.splitContainer.Panel1.Controls.Add(this.usedTrainingModulesRadioButton);
             this.splitContainer.Panel1.Controls.Add(this.favoritesRadioButton);
-            this.lockProvider.SetLockType(this.splitContainer.Panel1, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.splitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
             // 
             // splitContainer.Panel2
             // 
@@ -755,7 +755,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.splitContainer.Panel2.Controls.Add(this.numUnitsDesLabel);
             this.splitContainer.Panel2.Controls.Add(this.StatisticsLabel);
             this.splitContainer.Panel2.Controls.Add(this.lineV1Panel);
-            this.lockProvider.SetLockType(this.splitContainer.Panel2, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.splitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
             this.splitContainer.Size = new System.Drawing.Size(748, 152);
             this.splitContainer.SplitterDistance = 553;
             this.splitContainer.TabIndex = 0;
@@ -776,7 +776,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.trainingTypeIbofCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.trainingTypeIbofCombo.KeyStrokeQueryDelay = 200;
             this.trainingTypeIbofCombo.Location = new System.Drawing.Point(433, 82);
-            this.lockProvider.SetLockType(this.trainingTypeIbofCombo, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.trainingTypeIbofCombo, BrivoNor.UIFramework.LockType.Default);
             this.trainingTypeIbofCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.trainingTypeIbofCombo.Name = "trainingTypeIbofCombo";
             this.trainingTypeIbofCombo.NotInListAllowed = false;
@@ -803,7 +803,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.trainingTypeCheckBox.AutoSize = true;
             this.trainingTypeCheckBox.ForeColor = System.Drawing.Color.DimGray;
             this.trainingTypeCheckBox.Location = new System.Drawing.Point(354, 83);
-            this.lockProvider.SetLockType(this.trainingTypeCheckBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.trainingTypeCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.trainingTypeCheckBox.Name = "trainingTypeCheckBox";
             this.trainingTypeCheckBox.Size = new System.Drawing.Size(83, 17);
             this.trainingTypeCheckBox.TabIndex = 19;
@@ -825,7 +825,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.categoryIbofCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.categoryIbofCombo.KeyStrokeQueryDelay = 200;
             this.categoryIbofCombo.Location = new System.Drawing.Point(14, 44);
-            this.lockProvider.SetLockType(this.categoryIbofCombo, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.categoryIbofCombo, BrivoNor.UIFramework.LockType.Default);
             this.categoryIbofCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.categoryIbofCombo.Name = "categoryIbofCombo";
             this.categoryIbofCombo.NotInListAllowed = false;
@@ -852,7 +852,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.categoryLabel.AutoSize = true;
             this.categoryLabel.ForeColor = System.Drawing.Color.DimGray;
             this.categoryLabel.Location = new System.Drawing.Point(11, 29);
-            this.lockProvider.SetLockType(this.categoryLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.categoryLabel, BrivoNor.UIFramework.LockType.Default);
             this.categoryLabel.Name = "categoryLabel";
             this.categoryLabel.Size = new System.Drawing.Size(52, 13);
             this.categoryLabel.TabIndex = 17;
@@ -874,7 +874,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.packageIbofCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.packageIbofCombo.KeyStrokeQueryDelay = 200;
             this.packageIbofCombo.Location = new System.Drawing.Point(433, 61);
-            this.lockProvider.SetLockType(this.packageIbofCombo, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.packageIbofCombo, BrivoNor.UIFramework.LockType.Default);
             this.packageIbofCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.packageIbofCombo.Name = "packageIbofCombo";
             this.packageIbofCombo.NotInListAllowed = false;
@@ -901,7 +901,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.packageCheckBox.AutoSize = true;
             this.packageCheckBox.ForeColor = System.Drawing.Color.DimGray;
             this.packageCheckBox.Location = new System.Drawing.Point(354, 64);
-            this.lockProvider.SetLockType(this.packageCheckBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.packageCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.packageCheckBox.Name = "packageCheckBox";
             this.packageCheckBox.Size = new System.Drawing.Size(54, 17);
             this.packageCheckBox.TabIndex = 13;
@@ -916,7 +916,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                              | System.Windows.Forms.AnchorStyles.Left);
             this.verticalLinePanel.BackColor = System.Drawing.Color.DimGray;
             this.verticalLinePanel.Location = new System.Drawing.Point(346, 5);
-            this.lockProvider.SetLockType(this.verticalLinePanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.verticalLinePanel, BrivoNor.UIFramework.LockType.Default);
             this.verticalLinePanel.Name = "verticalLinePanel";
             this.verticalLinePanel.Size = new System.Drawing.Size(1, 92);
             this.verticalLinePanel.TabIndex = 7;
@@ -937,7 +937,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.ageGroupIbofCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.ageGroupIbofCombo.KeyStrokeQueryDelay = 200;
             this.ageGroupIbofCombo.Location = new System.Drawing.Point(433, 41);
-            this.lockProvider.SetLockType(this.ageGroupIbofCombo, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.ageGroupIbofCombo, BrivoNor.UIFramework.LockType.Default);
             this.ageGroupIbofCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.ageGroupIbofCombo.Name = "ageGroupIbofCombo";
             this.ageGroupIbofCombo.NotInListAllowed = false;
@@ -964,7 +964,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.ageGroupCheckBox.AutoSize = true;
             this.ageGroupCheckBox.ForeColor = System.Drawing.Color.DimGray;
             this.ageGroupCheckBox.Location = new System.Drawing.Point(354, 43);
-            this.lockProvider.SetLockType(this.ageGroupCheckBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.ageGroupCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.ageGroupCheckBox.Name = "ageGroupCheckBox";
             this.ageGroupCheckBox.Size = new System.Drawing.Size(85, 17);
             this.ageGroupCheckBox.TabIndex = 9;
@@ -978,7 +978,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.competitionCheckBox.AutoSize = true;
             this.competitionCheckBox.ForeColor = System.Drawing.Color.DimGray;
             this.competitionCheckBox.Location = new System.Drawing.Point(462, 1);
-            this.lockProvider.SetLockType(this.competitionCheckBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.competitionCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.competitionCheckBox.Name = "competitionCheckBox";
             this.competitionCheckBox.Size = new System.Drawing.Size(78, 17);
             this.competitionCheckBox.TabIndex = 11;
@@ -992,7 +992,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.templatesRadioButton.AutoSize = true;
             this.templatesRadioButton.ForeColor = System.Drawing.Color.DimGray;
             this.templatesRadioButton.Location = new System.Drawing.Point(87, 6);
-            this.lockProvider.SetLockType(this.templatesRadioButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.templatesRadioButton, BrivoNor.UIFramework.LockType.Default);
             this.templatesRadioButton.Name = "templatesRadioButton";
             this.templatesRadioButton.Size = new System.Drawing.Size(67, 17);
             this.templatesRadioButton.TabIndex = 1;
@@ -1006,7 +1006,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.clearExercisesButton.Image = ((System.Drawing.Image)(Resources.Loeschen16));
             this.clearExercisesButton.Location = new System.Drawing.Point(308, 84);
-            this.lockProvider.SetLockType(this.clearExercisesButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.clearExercisesButton, BrivoNor.UIFramework.LockType.Default);
             this.clearExercisesButton.Name = "clearExercisesButton";
             this.clearExercisesButton.Size = new System.Drawing.Size(22, 20);
             this.clearExercisesButton.TabIndex = 6;
@@ -1017,7 +1017,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.clearTrainigModuleButton.Image = ((System.Drawing.Image)(Resources.Loeschen16));
             this.clearTrainigModuleButton.Location = new System.Drawing.Point(146, 82);
-            this.lockProvider.SetLockType(this.clearTrainigModuleButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.clearTrainigModuleButton, BrivoNor.UIFramework.LockType.Default);
             this.clearTrainigModuleButton.Name = "clearTrainigModuleButton";
             this.clearTrainigModuleButton.Size = new System.Drawing.Size(22, 20);
             this.clearTrainigModuleButton.TabIndex = 4;
@@ -1029,7 +1029,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.exerciseLabel.AutoSize = true;
             this.exerciseLabel.ForeColor = System.Drawing.Color.DimGray;
             this.exerciseLabel.Location = new System.Drawing.Point(173, 70);
-            this.lockProvider.SetLockType(this.exerciseLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.exerciseLabel, BrivoNor.UIFramework.LockType.Default);
             this.exerciseLabel.Name = "exerciseLabel";
             this.exerciseLabel.Size = new System.Drawing.Size(92, 13);
             this.exerciseLabel.TabIndex = 10;
@@ -1040,7 +1040,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.TrainingModuleLabel.AutoSize = true;
             this.TrainingModuleLabel.ForeColor = System.Drawing.Color.DimGray;
             this.TrainingModuleLabel.Location = new System.Drawing.Point(9, 68);
-            this.lockProvider.SetLockType(this.TrainingModuleLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.TrainingModuleLabel, BrivoNor.UIFramework.LockType.Default);
             this.TrainingModuleLabel.Name = "TrainingModuleLabel";
             this.TrainingModuleLabel.Size = new System.Drawing.Size(81, 13);
             this.TrainingModuleLabel.TabIndex = 9;
@@ -1060,7 +1060,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.allExercisesFilterPanel.Controls.Add(this.personLabel);
             this.allExercisesFilterPanel.Controls.Add(this.personIbofCombo);
             this.allExercisesFilterPanel.Location = new System.Drawing.Point(3, 107);
-            this.lockProvider.SetLockType(this.allExercisesFilterPanel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.allExercisesFilterPanel, BrivoNor.UIFramework.LockType.Default);
             this.allExercisesFilterPanel.Name = "allExercisesFilterPanel";
             this.allExercisesFilterPanel.Size = new System.Drawing.Size(547, 43);
             this.allExercisesFilterPanel.TabIndex = 8;
@@ -1069,7 +1069,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.toUltraDateTimeEditor2.DateButtons.Add(dateButton4);
             this.toUltraDateTimeEditor2.Location = new System.Drawing.Point(333, 20);
-            this.lockProvider.SetLockType(this.toUltraDateTimeEditor2, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.toUltraDateTimeEditor2, BrivoNor.UIFramework.LockType.Default);
             this.toUltraDateTimeEditor2.Name = "toUltraDateTimeEditor2";
             this.toUltraDateTimeEditor2.NonAutoSizeHeight = 21;
             this.toUltraDateTimeEditor2.NullDateLabel = "";
@@ -1082,7 +1082,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.fromUltraDateTimeEditor.DateButtons.Add(dateButton13);
             this.fromUltraDateTimeEditor.Location = new System.Drawing.Point(171, 20);
-            this.lockProvider.SetLockType(this.fromUltraDateTimeEditor, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.fromUltraDateTimeEditor, BrivoNor.UIFramework.LockType.Default);
             this.fromUltraDateTimeEditor.Name = "fromUltraDateTimeEditor";
             this.fromUltraDateTimeEditor.NonAutoSizeHeight = 21;
             this.fromUltraDateTimeEditor.NullDateLabel = "";
@@ -1095,7 +1095,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.clearToDateButton.Image = ((System.Drawing.Image)(Resources.Loeschen16));
             this.clearToDateButton.Location = new System.Drawing.Point(467, 21);
-            this.lockProvider.SetLockType(this.clearToDateButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.clearToDateButton, BrivoNor.UIFramework.LockType.Default);
             this.clearToDateButton.Name = "clearToDateButton";
             this.clearToDateButton.Size = new System.Drawing.Size(22, 20);
             this.clearToDateButton.TabIndex = 5;
@@ -1106,7 +1106,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.clearFromDateButton.Image = ((System.Drawing.Image)(Resources.Loeschen16));
             this.clearFromDateButton.Location = new System.Drawing.Point(305, 20);
-            this.lockProvider.SetLockType(this.clearFromDateButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.clearFromDateButton, BrivoNor.UIFramework.LockType.Default);
             this.clearFromDateButton.Name = "clearFromDateButton";
             this.clearFromDateButton.Size = new System.Drawing.Size(22, 20);
             this.clearFromDateButton.TabIndex = 3;
@@ -1117,7 +1117,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.clearPersonButton.Image = ((System.Drawing.Image)(Resources.Loeschen16));
             this.clearPersonButton.Location = new System.Drawing.Point(143, 20);
-            this.lockProvider.SetLockType(this.clearPersonButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.clearPersonButton, BrivoNor.UIFramework.LockType.Default);
             this.clearPersonButton.Name = "clearPersonButton";
             this.clearPersonButton.Size = new System.Drawing.Size(22, 20);
             this.clearPersonButton.TabIndex = 1;
@@ -1129,7 +1129,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.label3.AutoSize = true;
             this.label3.ForeColor = System.Drawing.Color.DimGray;
             this.label3.Location = new System.Drawing.Point(330, 6);
-            this.lockProvider.SetLockType(this.label3, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.label3, BrivoNor.UIFramework.LockType.Default);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(54, 13);
             this.label3.TabIndex = 5;
@@ -1140,7 +1140,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.label2.AutoSize = true;
             this.label2.ForeColor = System.Drawing.Color.DimGray;
             this.label2.Location = new System.Drawing.Point(168, 5);
-            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.label2, BrivoNor.UIFramework.LockType.Default);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(59, 13);
             this.label2.TabIndex = 4;
@@ -1151,7 +1151,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.personLabel.AutoSize = true;
             this.personLabel.ForeColor = System.Drawing.Color.DimGray;
             this.personLabel.Location = new System.Drawing.Point(6, 5);
-            this.lockProvider.SetLockType(this.personLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.personLabel, BrivoNor.UIFramework.LockType.Default);
             this.personLabel.Name = "personLabel";
             this.personLabel.Size = new System.Drawing.Size(57, 13);
             this.personLabel.TabIndex = 3;
@@ -1170,7 +1170,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.personIbofCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.personIbofCombo.KeyStrokeQueryDelay = 200;
             this.personIbofCombo.Location = new System.Drawing.Point(9, 20);
-            this.lockProvider.SetLockType(this.personIbofCombo, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.personIbofCombo, BrivoNor.UIFramework.LockType.Default);
             this.personIbofCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.personIbofCombo.Name = "personIbofCombo";
             this.personIbofCombo.NotInListAllowed = false;
@@ -1198,7 +1198,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                        | System.Windows.Forms.AnchorStyles.Right);
             this.lineH2Panel.BackColor = System.Drawing.Color.DimGray;
             this.lineH2Panel.Location = new System.Drawing.Point(12, 105);
-            this.lockProvider.SetLockType(this.lineH2Panel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.lineH2Panel, BrivoNor.UIFramework.LockType.Default);
             this.lineH2Panel.Name = "lineH2Panel";
             this.lineH2Panel.Size = new System.Drawing.Size(532, 1);
             this.lineH2Panel.TabIndex = 7;
@@ -1208,7 +1208,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.selfmadeCheckBox.AutoSize = true;
             this.selfmadeCheckBox.ForeColor = System.Drawing.Color.DimGray;
             this.selfmadeCheckBox.Location = new System.Drawing.Point(354, 22);
-            this.lockProvider.SetLockType(this.selfmadeCheckBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.selfmadeCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.selfmadeCheckBox.Name = "selfmadeCheckBox";
             this.selfmadeCheckBox.Size = new System.Drawing.Size(86, 17);
             this.selfmadeCheckBox.TabIndex = 8;
@@ -1222,7 +1222,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.diagnosticCheckBox.AutoSize = true;
             this.diagnosticCheckBox.ForeColor = System.Drawing.Color.DimGray;
             this.diagnosticCheckBox.Location = new System.Drawing.Point(354, 1);
-            this.lockProvider.SetLockType(this.diagnosticCheckBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.diagnosticCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.diagnosticCheckBox.Name = "diagnosticCheckBox";
             this.diagnosticCheckBox.Size = new System.Drawing.Size(102, 17);
             this.diagnosticCheckBox.TabIndex = 7;
@@ -1237,7 +1237,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                        | System.Windows.Forms.AnchorStyles.Right);
             this.lineH1Panel.BackColor = System.Drawing.Color.DimGray;
             this.lineH1Panel.Location = new System.Drawing.Point(12, 27);
-            this.lockProvider.SetLockType(this.lineH1Panel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.lineH1Panel, BrivoNor.UIFramework.LockType.Default);
             this.lineH1Panel.Name = "lineH1Panel";
             this.lineH1Panel.Size = new System.Drawing.Size(321, 1);
             this.lineH1Panel.TabIndex = 2;
@@ -1247,7 +1247,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.usedTrainingModulesRadioButton.AutoSize = true;
             this.usedTrainingModulesRadioButton.ForeColor = System.Drawing.Color.DimGray;
             this.usedTrainingModulesRadioButton.Location = new System.Drawing.Point(169, 6);
-            this.lockProvider.SetLockType(this.usedTrainingModulesRadioButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.usedTrainingModulesRadioButton, BrivoNor.UIFramework.LockType.Default);
             this.usedTrainingModulesRadioButton.Name = "usedTrainingModulesRadioButton";
             this.usedTrainingModulesRadioButton.Size = new System.Drawing.Size(170, 17);
             this.usedTrainingModulesRadioButton.TabIndex = 2;
@@ -1262,7 +1262,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.favoritesRadioButton.AutoSize = true;
             this.favoritesRadioButton.ForeColor = System.Drawing.Color.DimGray;
             this.favoritesRadioButton.Location = new System.Drawing.Point(12, 6);
-            this.lockProvider.SetLockType(this.favoritesRadioButton, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.favoritesRadioButton, BrivoNor.UIFramework.LockType.Default);
             this.favoritesRadioButton.Name = "favoritesRadioButton";
             this.favoritesRadioButton.Size = new System.Drawing.Size(69, 17);
             this.favoritesRadioButton.TabIndex = 0;
@@ -1275,7 +1275,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.packageLabel.AutoSize = true;
             this.packageLabel.ForeColor = System.Drawing.Color.DimGray;
             this.packageLabel.Location = new System.Drawing.Point(54, 125);
-            this.lockProvider.SetLockType(this.packageLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.packageLabel, BrivoNor.UIFramework.LockType.Default);
             this.packageLabel.MinimumSize = new System.Drawing.Size(130, 13);
             this.packageLabel.Name = "packageLabel";
             this.packageLabel.Size = new System.Drawing.Size(130, 13);
@@ -1287,7 +1287,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.LabelPackage.AutoSize = true;
             this.LabelPackage.ForeColor = System.Drawing.Color.DimGray;
             this.LabelPackage.Location = new System.Drawing.Point(14, 125);
-            this.lockProvider.SetLockType(this.LabelPackage, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.LabelPackage, BrivoNor.UIFramework.LockType.Default);
             this.LabelPackage.Name = "LabelPackage";
             this.LabelPackage.Size = new System.Drawing.Size(38, 13);
             this.LabelPackage.TabIndex = 17;
@@ -1300,7 +1300,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                                        System.Drawing.GraphicsUnit.Point, ((byte) (0)));
             this.label1.ForeColor = System.Drawing.Color.DimGray;
             this.label1.Location = new System.Drawing.Point(6, 51);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(158, 13);
             this.label1.TabIndex = 16;
@@ -1311,7 +1311,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AttachedToActivePersonCountLabel.AutoSize = true;
             this.AttachedToActivePersonCountLabel.ForeColor = System.Drawing.Color.DimGray;
             this.AttachedToActivePersonCountLabel.Location = new System.Drawing.Point(129, 106);
-            this.lockProvider.SetLockType(this.AttachedToActivePersonCountLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.AttachedToActivePersonCountLabel, BrivoNor.UIFramework.LockType.Default);
             this.AttachedToActivePersonCountLabel.Name = "AttachedToActivePersonCountLabel";
             this.AttachedToActivePersonCountLabel.Size = new System.Drawing.Size(10, 13);
             this.AttachedToActivePersonCountLabel.TabIndex = 15;
@@ -1323,7 +1323,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AttachedToDifferentPersonsCountLabel.ForeColor = System.Drawing.Color.DimGray;
             this.AttachedToDifferentPersonsCountLabel.Location = new System.Drawing.Point(129, 87);
             this.lockProvider.SetLockType(this.AttachedToDifferentPersonsCountLabel,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.AttachedToDifferentPersonsCountLabel.Name = "AttachedToDifferentPersonsCountLabel";
             this.AttachedToDifferentPersonsCountLabel.Size = new System.Drawing.Size(10, 13);
             this.AttachedToDifferentPersonsCountLabel.TabIndex = 14;
@@ -1334,7 +1334,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AttachedToPersonsCountLabel.AutoSize = true;
             this.AttachedToPersonsCountLabel.ForeColor = System.Drawing.Color.DimGray;
             this.AttachedToPersonsCountLabel.Location = new System.Drawing.Point(129, 69);
-            this.lockProvider.SetLockType(this.AttachedToPersonsCountLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.AttachedToPersonsCountLabel, BrivoNor.UIFramework.LockType.Default);
             this.AttachedToPersonsCountLabel.Name = "AttachedToPersonsCountLabel";
             this.AttachedToPersonsCountLabel.Size = new System.Drawing.Size(10, 13);
             this.AttachedToPersonsCountLabel.TabIndex = 13;
@@ -1345,7 +1345,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AttachedToActivePersonLabel.AutoSize = true;
             this.AttachedToActivePersonLabel.ForeColor = System.Drawing.Color.DimGray;
             this.AttachedToActivePersonLabel.Location = new System.Drawing.Point(15, 106);
-            this.lockProvider.SetLockType(this.AttachedToActivePersonLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.AttachedToActivePersonLabel, BrivoNor.UIFramework.LockType.Default);
             this.AttachedToActivePersonLabel.Name = "AttachedToActivePersonLabel";
             this.AttachedToActivePersonLabel.Size = new System.Drawing.Size(102, 13);
             this.AttachedToActivePersonLabel.TabIndex = 12;
@@ -1356,7 +1356,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AttachedToDifferentPersonsLabel.AutoSize = true;
             this.AttachedToDifferentPersonsLabel.ForeColor = System.Drawing.Color.DimGray;
             this.AttachedToDifferentPersonsLabel.Location = new System.Drawing.Point(15, 87);
-            this.lockProvider.SetLockType(this.AttachedToDifferentPersonsLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.AttachedToDifferentPersonsLabel, BrivoNor.UIFramework.LockType.Default);
             this.AttachedToDifferentPersonsLabel.Name = "AttachedToDifferentPersonsLabel";
             this.AttachedToDifferentPersonsLabel.Size = new System.Drawing.Size(82, 13);
             this.AttachedToDifferentPersonsLabel.TabIndex = 11;
@@ -1367,7 +1367,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AttachedToPersonsLabel.AutoSize = true;
             this.AttachedToPersonsLabel.ForeColor = System.Drawing.Color.DimGray;
             this.AttachedToPersonsLabel.Location = new System.Drawing.Point(15, 69);
-            this.lockProvider.SetLockType(this.AttachedToPersonsLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.AttachedToPersonsLabel, BrivoNor.UIFramework.LockType.Default);
             this.AttachedToPersonsLabel.Name = "AttachedToPersonsLabel";
             this.AttachedToPersonsLabel.Size = new System.Drawing.Size(74, 13);
             this.AttachedToPersonsLabel.TabIndex = 10;
@@ -1378,7 +1378,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.numUnitsLabel.AutoSize = true;
             this.numUnitsLabel.ForeColor = System.Drawing.Color.DimGray;
             this.numUnitsLabel.Location = new System.Drawing.Point(134, 29);
-            this.lockProvider.SetLockType(this.numUnitsLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.numUnitsLabel, BrivoNor.UIFramework.LockType.Default);
             this.numUnitsLabel.Name = "numUnitsLabel";
             this.numUnitsLabel.Size = new System.Drawing.Size(10, 13);
             this.numUnitsLabel.TabIndex = 6;
@@ -1389,7 +1389,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.numUnitsDesLabel.AutoSize = true;
             this.numUnitsDesLabel.ForeColor = System.Drawing.Color.DimGray;
             this.numUnitsDesLabel.Location = new System.Drawing.Point(20, 29);
-            this.lockProvider.SetLockType(this.numUnitsDesLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.numUnitsDesLabel, BrivoNor.UIFramework.LockType.Default);
             this.numUnitsDesLabel.Name = "numUnitsDesLabel";
             this.numUnitsDesLabel.Size = new System.Drawing.Size(54, 13);
             this.numUnitsDesLabel.TabIndex = 2;
@@ -1402,7 +1402,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                                                 System.Drawing.GraphicsUnit.Point, ((byte) (0)));
             this.StatisticsLabel.ForeColor = System.Drawing.Color.DimGray;
             this.StatisticsLabel.Location = new System.Drawing.Point(6, 10);
-            this.lockProvider.SetLockType(this.StatisticsLabel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.StatisticsLabel, BrivoNor.UIFramework.LockType.Default);
             this.StatisticsLabel.Name = "StatisticsLabel";
             this.StatisticsLabel.Size = new System.Drawing.Size(88, 13);
             this.StatisticsLabel.TabIndex = 1;
@@ -1414,7 +1414,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                                        | System.Windows.Forms.AnchorStyles.Left);
             this.lineV1Panel.BackColor = System.Drawing.Color.DimGray;
             this.lineV1Panel.Location = new System.Drawing.Point(3, 0);
-            this.lockProvider.SetLockType(this.lineV1Panel, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.lineV1Panel, BrivoNor.UIFramework.LockType.Default);
             this.lineV1Panel.Name = "lineV1Panel";
             this.lineV1Panel.Size = new System.Drawing.Size(1, 149);
             this.lineV1Panel.TabIndex = 0;
@@ -1422,7 +1422,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // exerciseTransparentTextBox
             // 
             this.exerciseTransparentTextBox.Location = new System.Drawing.Point(174, 83);
-            this.lockProvider.SetLockType(this.exerciseTransparentTextBox, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this.exerciseTransparentTextBox, BrivoNor.UIFramework.LockType.Default);
             this.exerciseTransparentTextBox.Name = "exerciseTransparentTextBox";
             this.exerciseTransparentTextBox.Size = new System.Drawing.Size(133, 20);
             this.exerciseTransparentTextBox.TabIndex = 5;
@@ -1433,7 +1433,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             this.trainingmoduleTransparentTextBox.Location = new System.Drawing.Point(12, 83);
             this.lockProvider.SetLockType(this.trainingmoduleTransparentTextBox,
-                                          BrivoNor.UIFramework.LockType.Hidden);
+                                          BrivoNor.UIFramework.LockType.Default);
             this.trainingmoduleTransparentTextBox.Name = "trainingmoduleTransparentTextBox";
             this.trainingmoduleTransparentTextBox.Size = new System.Drawing.Size(133, 20);
             this.trainingmoduleTransparentTextBox.TabIndex = 3;
@@ -1446,10 +1446,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(773, 634);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Grid;
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
             this.KeyPreview = true;
             this.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Hidden);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "ChooseTrainingModule";
             this.Shown += new System.EventHandler(this.ChooseTrainingModule_Shown);
             this.headerPanel.ResumeLayout(false);
@@ -1688,7 +1688,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
 
             // A group preselects the first person of its subgroup, and a person preselects itself.
             // Other resource types and empty groups leave the person filter empty.
-            if (_calendarResource.CalendarResourceType == CalendarResourceTypes.GroupEntity)
+            if (_calendarResource.CalendarResourceType == CalendarResourceTypes.SubGroup)
             {
                 var persons = PersonDAC.Instance.FindPersonsInSubGroup(_calendarResource.CalendarResourceID);
 
@@ -2040,7 +2040,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     " JOIN " + CfgUserTrainingModuleEntityInfo.CLASSNAME + " ON " +
                     CfgUserTrainingModuleEntityInfo.TRAININGMODULEIDFULL +
                     " = " + TrainingModuleEntityInfo.TRAININGMODULEIDFULL + " ";
-                cf.AddSingleField(ELogicType.OR,
+                cf.AddSingleField(ELogicType.Or,
                                   CfgUserTrainingModuleEntityInfo.CFGUSERIDFULL,
                                   UserRightsManager.Instance.CurrentCfgUser.CfgUserID);
 
@@ -2056,7 +2056,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 // editable only then.
                 if (personIbofCombo.SelectedObject != null)
                 {
-                    cf.AddSingleField(ELogicType.OR,
+                    cf.AddSingleField(ELogicType.Or,
                                       TrainingModuleAppointmentEntityInfo.
                                           CALENDARRESOURCEIDFULL,
                                       (personIbofCombo.SelectedObject as PersonEntity).PersonID);
@@ -2064,36 +2064,36 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 // The lower bound is the start of the chosen day; a cleared editor adds no bound.
                 if (fromUltraDateTimeEditor.Value != null &&
                     !String.IsNullOrEmpty(fromUltraDateTimeEditor.Value.ToString()))
-                    cf.AddSingleField(ELogicType.OR,
+                    cf.AddSingleField(ELogicType.Or,
                                       TrainingModuleAppointmentEntityInfo.
                                           STARTDATEFULL,
-                                      ECompareType.GREATEREQUAL,
+                                      ECompareType.GreaterOrEqual,
                                       (fromUltraDateTimeEditor.Value as DateTime?).Value.Date);
                 // The upper bound is midnight after the chosen end date, compared with
                 // less-or-equal. An end date of 8 July admits start dates up to 9 July 00:00, so
                 // the whole of 8 July is included.
                 if (toUltraDateTimeEditor2.Value != null &&
                     !String.IsNullOrEmpty(toUltraDateTimeEditor2.Value.ToString()))
-                    cf.AddSingleField(ELogicType.OR,
+                    cf.AddSingleField(ELogicType.Or,
                                       TrainingModuleAppointmentEntityInfo.
                                           STARTDATEFULL,
-                                      ECompareType.SMALLEREQUAL,
+                                      ECompareType.LessOrEqual,
                                       (toUltraDateTimeEditor2.Value as DateTime?).Value.Date.AddDays(1));
             }
 
             // The category, name, creator, diagnostic, age-group, competition, package and
             // training-type filters below apply in every mode.
             if (_category != null)
-                cf.AddToken(new FinderSingleToken(ELogicType.OR,
+                cf.AddToken(new FinderSingleToken(ELogicType.Or,
                                                        TrainingModuleEntityInfo.CATEGORYIDFULL,
                                                        _category.CategoryID
                         ));
 
             if (!string.IsNullOrEmpty(trainingmoduleTransparentTextBox.Text))
             {
-                cf.AddSingleField(ELogicType.OR,
+                cf.AddSingleField(ELogicType.Or,
                                   TrainingModuleEntityInfo.NAMEFULL,
-                                  ECompareType.LIKE, "%" + trainingmoduleTransparentTextBox.Text + "%");
+                                  ECompareType.Like, "%" + trainingmoduleTransparentTextBox.Text + "%");
             }
 
             if (!string.IsNullOrEmpty(exerciseTransparentTextBox.Text))
@@ -2108,9 +2108,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                   ExerciseEntityInfo.EXERCISEIDFULL +
                   " = " + ExerciseParameterEntityInfo.EXERCISEIDFULL + " ";
 
-                cf.AddSingleField(ELogicType.OR,
+                cf.AddSingleField(ELogicType.Or,
                                   ExerciseEntityInfo.NAMEFULL,
-                                  ECompareType.LIKE, "%" + exerciseTransparentTextBox.Text + "%");
+                                  ECompareType.Like, "%" + exerciseTransparentTextBox.Text + "%");
 
                 // Marks the ExerciseParameter and Exercise joins as present, so the age-group
                 // filter below does not join the same tables a second time. This block has to stay
@@ -2120,13 +2120,13 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
 
             if (selfmadeCheckBox.Checked)
             {
-                cf.AddSingleField(ELogicType.OR, TrainingModuleCommonEntityInfo.OBJECTCREATEDUSERIDFULL,
+                cf.AddSingleField(ELogicType.Or, TrainingModuleCommonEntityInfo.OBJECTCREATEDUSERIDFULL,
                                   UserRightsManager.Instance.CurrentCfgUser.CfgUserID);
             }
 
             if (diagnosticCheckBox.Checked)
             {
-                cf.AddSingleField(ELogicType.OR, TrainingModuleCommonEntityInfo.ISDIAGNOSTICMODULEFULL, true);
+                cf.AddSingleField(ELogicType.Or, TrainingModuleCommonEntityInfo.ISDIAGNOSTICMODULEFULL, true);
             }
 
             // age  group
@@ -2160,13 +2160,13 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     // IS NULL instead of an ID comparison.
                     if (ageGroupEntity.AgeGroupID == Guid.Empty)
                     {
-                        cf.AddSingleField(ELogicType.OR,
+                        cf.AddSingleField(ELogicType.Or,
                                           AgeGroupEntityInfo.AGEGROUPIDFULL,
-                                          ECompareType.IS, null);
+                                          ECompareType.Equals, null);
                     }
                     else
                     {
-                        cf.AddSingleField(ELogicType.OR,
+                        cf.AddSingleField(ELogicType.Or,
                                           AgeGroupEntityInfo.AGEGROUPIDFULL,
                                           ageGroupEntity.AgeGroupID
                             );
@@ -2178,7 +2178,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             if (competitionCheckBox.Checked)
             {
                 // The competition check box keeps only modules whose competition ID is null.
-                cf.AddSingleField(ELogicType.OR, TrainingModuleCommonEntityInfo.COMPETITIONIDFULL, ECompareType.IS, null);
+                cf.AddSingleField(ELogicType.Or, TrainingModuleCommonEntityInfo.COMPETITIONIDFULL, ECompareType.Equals, null);
             }
 
             // package
@@ -2191,12 +2191,12 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     if (packageID == new Guid())
                     {
                         // Show all TMs that do not have a package assigned.
-                        cf.AddSingleField(ELogicType.OR, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, ECompareType.IS, null);
+                        cf.AddSingleField(ELogicType.Or, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, ECompareType.Equals, null);
                     }
                     else
                     {
                         // Show all TMs that have package selected.
-                        cf.AddSingleField(ELogicType.OR, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, package.TrainingModulePackageID);
+                        cf.AddSingleField(ELogicType.Or, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, package.TrainingModulePackageID);
                     }
                 }
             }
@@ -2207,7 +2207,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 var selectedType = (TrainingTypeEntity)trainingTypeEntityBindingSource.Current;
                 if (selectedType != null)
                 {
-                    cf.AddToken(new FinderSingleToken(ELogicType.OR,
+                    cf.AddToken(new FinderSingleToken(ELogicType.Or,
                                                       TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL,
                                                       selectedType.TrainingTypeID
                                                             ));

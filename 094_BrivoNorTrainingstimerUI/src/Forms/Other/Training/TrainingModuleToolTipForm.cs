@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 
 namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
 {
-    public partial class TrainingModuleToolTipForm : BrivoNor.Trainingstimer.UI.Forms.Other.Training.ToolTipBaseForm
+    public partial class TrainingModuleToolTipForm : BrivoNor.Trainingstimer.UI.Forms.Other.ToolTipBaseForm
     {
         private TrainingModuleAppointmentEntity _trainingModuleAppointmentEntity = null;
 

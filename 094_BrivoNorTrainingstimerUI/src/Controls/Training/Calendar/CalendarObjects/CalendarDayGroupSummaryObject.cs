@@ -2,13 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BrivoNor.Dialogs;
-using BrivoNor.Tools;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
 using BrivoNor.Trainingstimer.UI.Forms.Other;
-using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects.ContextMenus;
 using BrivoNor.Trainingstimer.UI.Controls.Training;
 using BrivoNor.Trainingstimer.UI.Properties;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;

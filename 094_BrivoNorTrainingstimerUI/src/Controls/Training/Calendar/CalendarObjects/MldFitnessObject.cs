@@ -10,7 +10,6 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using BrivoNor.Trainingstimer.UI.Forms.Other;
 using BrivoNor.Trainingstimer.UI.Properties;
-using BrivoNor.Dialogs;
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 {
@@ -150,7 +149,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
         // line moves the form left by half its width, so it is centred on the click.
         MldFitnessFactorForm.Location = this._parentCalendarControl.PointToScreen(e.Location);
         MldFitnessFactorForm.Left -= MldFitnessFactorForm.Width / 2;
-        MldFitnessFactorForm.mldWidget1.DefaultWidget = BrivoNor.MLD.UI.Controls.Widgets.MldWidget.DefaultWidgetEnum.SingleValueWidget;
+        MldFitnessFactorForm.mldWidget1.DefaultWidget = BrivoNor.MLD.UI.Controls.Widgets.MldWidget.DefaultWidgetEnum.DefaultWidget1;
         MldFitnessFactorForm.mldWidget1.Show(TestSuiteDAC.Instance.FindByTestSuiteID(TestSuiteEntity.LOADED_JUMP_TEST_SUITE));
         // This cast cuts off the fraction, while the label rounds: 72.6 is drawn as "73" but set
         // here as 72.

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums;
-using BrivoNor.Trainingstimer.BusinessObjects.BusinessLogic.Training.Units;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using System.Drawing.Drawing2D;
-using BrivoNor.Trainingstimer.UI.Others;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Datenbank;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities.Base;
@@ -189,7 +187,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
                     g.FillRectangle(brush, Rectangle.X, Rectangle.Y, width, DONERECTANGLEHEIGHT);
                 }
             }
-            else if (_trainingModuleAppointmentEntity.TrainingModuleStateEnum == TrainingModuleStateEnum.ToDo)
+            else if (_trainingModuleAppointmentEntity.TrainingModuleStateEnum == TrainingModuleStateEnum.Planned)
             {
                 decimal percentage = 0;
                 int width = 0;
@@ -272,7 +270,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
             #region G Symbol (steht für Gruppe)
             if (_trainingModuleAppointmentEntity.CalendarResourceObj != null)
             {
-                if (_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.Group ||
+                if (_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup ||
                     _trainingModuleAppointmentEntity.ParentTrainingModuleAppointmentObj != null)
                 {
                     Rectangle secondSymbolRec;
@@ -677,7 +675,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
             //Wenn sich der Status zu diesem Zeitpunkt verändert hat
             //neu zeichnen wegen der Symbole unten rechts
-            if (((_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.Group ||
+            if (((_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup ||
                 _trainingModuleAppointmentEntity.ParentTrainingModuleAppointmentObj != null) != _groupSymbolDrawn))
             {
                 this.drawControl(this._parentCalendarControl.BufferedGraphics);

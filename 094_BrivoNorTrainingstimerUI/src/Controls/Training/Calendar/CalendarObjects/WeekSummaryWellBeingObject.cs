@@ -75,7 +75,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 
         private void drawBgImage(Graphics g)
         {
-            Color backColor = _weekSummaryEntity.PeriodColor;
+            Color backColor = _weekSummaryEntity.StartColor;
             Rectangle boxHeaderRect = new Rectangle(_rectangle.X, _rectangle.Y, _rectangle.Width, BACKGROUND_BOXHEADER_HEIGHT);
             // Both gradient stops are the same colour, so this is a solid fill in the period
             // colour.
@@ -199,7 +199,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
             {
                 using (SolidBrush periodNameStringBrush = new SolidBrush(Color.FromArgb(51, 51, 51)))
                 {
-                    g.DrawString(GdiDrawingUtils.Instance.GetFittingString(_weekSummaryEntity.PeriodName, periodNameFont, maxWidth),
+                    g.DrawString(GdiDrawingUtils.Instance.GetFittingString(_weekSummaryEntity.Name, periodNameFont, maxWidth),
                                  periodNameFont,
                                  periodNameStringBrush,
                                  new Point(_rectangle.X + 7, _rectangle.Y + 6)

@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.Menu.Actions;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.LicenceManager.UI.Utils;
-using BrivoNor.Trainingstimer.UI.Forms.Major;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
+using BrivoNor.Trainingstimer.UI.Forms.Major;
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 {

@@ -1,0 +1,104 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win.Misc;
+
+namespace BrivoNor.MLD.UI.Controls.Analyse
+{
+    /// <summary>
+    /// Grundlage der aufklappbaren Navigationsbereiche der Analyse: eine aufklappbare Gruppe
+    /// (expandableGroupBox) mit ihrem Inhaltsbereich (ultraExpandableGroupBoxPanel1), in den die
+    /// Unterklasse ihre Controls legt, und ein Auswahlkästchen im Kopf (IsChecked), das den
+    /// Bereich in die Auswertung nimmt.
+    /// </summary>
+    public class NavigationControl : UserControl
+    {
+        protected UltraExpandableGroupBox expandableGroupBox;
+        protected UltraExpandableGroupBoxPanel ultraExpandableGroupBoxPanel1;
+        private CheckBox headerCheckBox;
+
+        public NavigationControl()
+        {
+            expandableGroupBox = new UltraExpandableGroupBox();
+            expandableGroupBox.Name = "expandableGroupBox";
+            expandableGroupBox.Dock = DockStyle.Fill;
+
+            ultraExpandableGroupBoxPanel1 = new UltraExpandableGroupBoxPanel();
+            ultraExpandableGroupBoxPanel1.Name = "ultraExpandableGroupBoxPanel1";
+            ultraExpandableGroupBoxPanel1.Dock = DockStyle.Fill;
+            expandableGroupBox.Controls.Add(ultraExpandableGroupBoxPanel1);
+
+            headerCheckBox = new CheckBox();
+            headerCheckBox.Name = "headerCheckBox";
+            headerCheckBox.Dock = DockStyle.Top;
+            headerCheckBox.Height = 20;
+            headerCheckBox.CheckedChanged += (s, e) => { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
+            headerCheckBox.DoubleClick += (s, e) => IsExpanded = !IsExpanded;
+
+            Controls.Add(expandableGroupBox);
+            Controls.Add(headerCheckBox);
+        }
+
+        public event EventHandler<EventArgs> CheckedChanged;
+
+        /// <summary>
+        /// Übersetzt die Texte; Kinder werden nur bei Controls ohne eigenen Text besucht.
+        /// </summary>
+        protected void TranslateAllControls(Control control)
+        {
+            if (BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Enabled == false) return;
+            if (!String.IsNullOrEmpty(control.Text))
+                control.Text = BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate(control.Text);
+            else
+            {
+                foreach (Control ctrl in control.Controls) TranslateAllControls(ctrl);
+            }
+        }
+        public event EventHandler<EventArgs> ExpandedChanged;
+
+        /// <summary>
+        /// Überschrift des Bereichs.
+        /// </summary>
+        public string HeaderText
+        {
+            get { return headerCheckBox.Text; }
+            set
+            {
+                headerCheckBox.Text = value;
+                expandableGroupBox.Text = value;
+            }
+        }
+
+        /// <summary>
+        /// Ob das Auswahlkästchen im Kopf gezeigt wird.
+        /// </summary>
+        public bool ShowCheckBox
+        {
+            get { return headerCheckBox.Visible; }
+            set { headerCheckBox.Visible = value; }
+        }
+
+        /// <summary>
+        /// Der Bereich geht in die Auswertung ein.
+        /// </summary>
+        public bool IsChecked
+        {
+            get { return headerCheckBox.Checked; }
+            set { headerCheckBox.Checked = value; }
+        }
+
+        /// <summary>
+        /// Der Inhalt ist aufgeklappt.
+        /// </summary>
+        public bool IsExpanded
+        {
+            get { return expandableGroupBox.Expanded; }
+            set
+            {
+                if (expandableGroupBox.Expanded == value) return;
+                expandableGroupBox.Expanded = value;
+                if (ExpandedChanged != null) ExpandedChanged(this, EventArgs.Empty);
+            }
+        }
+    }
+}

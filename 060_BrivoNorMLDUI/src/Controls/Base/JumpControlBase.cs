@@ -1,0 +1,502 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
+using BrivoNor.MLD.BusinessObjects.Custom;
+using BrivoNor.MLD.BusinessObjects.DAC;
+using BrivoNor.MLD.BusinessObjects.Entities;
+using BrivoNor.MLD.UI.Controls.LoadedJump;
+using BrivoNor.MLD.UI.Controls.Measurement;
+using BrivoNor.MLD.UI.Forms.Execution;
+using Infragistics.Win.Misc;
+
+namespace BrivoNor.MLD.UI.Controls.Base
+{
+    /// <summary>
+    /// Grundlage der Auswerte-Controls je Testart (Grund-, Last-, Reaktiv-, Serien-, isometrischer
+    /// und Bankdrück-Test): der aktuelle Test der Person, sein Detailgraph, der Entwicklungsverlauf
+    /// über die Tests und das Ausführen eines Tests über TestExecutionForm mit dem Mess-Control,
+    /// das die Unterklasse in createMeasurementControl liefert.
+    /// </summary>
+    public class JumpControlBase : UserControl
+    {
+        #region Felder
+
+        /// <summary>
+        /// MLD-Symbole (Raketen, Federn ...) im Detailgraph zeigen.
+        /// </summary>
+        protected static bool showMLDSymbols = true;
+
+        protected TableLayoutPanel tableLayoutPanel7;
+        protected Panel detailGraphControlPanel;
+        protected FlowLayoutPanel jumpButtonFlowLayoutPanel;
+        protected FlowLayoutPanel settingsFlowLayoutPanel;
+        protected ComboBox parameterComboBox;
+        protected ComboBox performanceFilterComboBox;
+        protected ComboBox loadLevelComboBox;
+        protected Label loadLevelLabel;
+        protected PictureBox loadLevelPictureBox;
+        protected RadioButton showTestExecutedInProfileRadioButton;
+        protected RadioButton showAllTestExecutedRadioButton;
+        protected UltraButton jumpConfigurationUltraButton;
+        protected MonthCalendar devGraphMonthCalendar;
+        protected Label jumpConfigurationNameLabel;
+        protected Label detailedGraphHeadlineLeft;
+        protected Infragistics.Win.UltraWinSchedule.UltraCalendarCombo devGraphUltraCalendarCombo;
+        protected BrivoNor.MLD.UI.Controls.DataGraph.MldDevelopmentGraphControl mldLoadedJumpDevelopmentGraphControl1;
+
+        protected DevelopmentGraphXAxisScaling _developmentGraphXAxisScaling = DevelopmentGraphXAxisScaling.Linear;
+        protected Dictionary<int, TestExecutedEntity> _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
+        protected Dictionary<ParameterEntity, Dictionary<PerformanceFilterEntity, Dictionary<ActionEntity, decimal>>> _parameterGroupAverageDict =
+            new Dictionary<ParameterEntity, Dictionary<PerformanceFilterEntity, Dictionary<ActionEntity, decimal>>>();
+
+        private readonly Dictionary<UltraButton, ActionEntity> _jumpActionDict = new Dictionary<UltraButton, ActionEntity>();
+        private readonly List<ParameterEntity> _usedParametersList = new List<ParameterEntity>();
+        protected TestExecutedEntity _currentTestExecuted;
+        private MldPerson _currentMldPerson;
+
+        #endregion
+
+        /// <summary>
+        /// Auswertung der Tests einer Person.
+        /// </summary>
+        public JumpControlBase(MldPerson mldPerson)
+            : this()
+        {
+            _currentMldPerson = mldPerson;
+        }
+
+        /// <summary>
+        /// Auswertung einer Untergruppe (Gruppenanalyse): keine Person, keine Sprungknöpfe.
+        /// </summary>
+        public JumpControlBase(BrivoNor.Trainingstimer.BusinessObjects.Entities.SubGroupEntity subGroup)
+            : this()
+        {
+            CurrentSubGroup = subGroup;
+        }
+
+        /// <summary>
+        /// Die Untergruppe der Gruppenanalyse; null bei der Auswertung einer Person.
+        /// </summary>
+        public BrivoNor.Trainingstimer.BusinessObjects.Entities.SubGroupEntity CurrentSubGroup { get; private set; }
+
+        public JumpControlBase()
+        {
+            tableLayoutPanel7 = new TableLayoutPanel();
+            tableLayoutPanel7.Name = "tableLayoutPanel7";
+            tableLayoutPanel7.Dock = DockStyle.Fill;
+            tableLayoutPanel7.ColumnCount = 2;
+            tableLayoutPanel7.RowCount = 2;
+            tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 520F));
+            tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Absolute, 380F));
+            tableLayoutPanel7.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+
+            detailGraphControlPanel = new Panel { Name = "detailGraphControlPanel", Dock = DockStyle.Fill };
+            jumpButtonFlowLayoutPanel = new FlowLayoutPanel { Name = "jumpButtonFlowLayoutPanel", Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+            settingsFlowLayoutPanel = new FlowLayoutPanel { Name = "settingsFlowLayoutPanel", Dock = DockStyle.Fill };
+
+            parameterComboBox = new ComboBox { Name = "parameterComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
+            performanceFilterComboBox = new ComboBox { Name = "performanceFilterComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 140 };
+            loadLevelLabel = new Label { Name = "loadLevelLabel", Text = "Laststufe", AutoSize = true };
+            loadLevelComboBox = new ComboBox { Name = "loadLevelComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 80 };
+            loadLevelPictureBox = new PictureBox { Name = "loadLevelPictureBox", Width = 16, Height = 16 };
+            showTestExecutedInProfileRadioButton = new RadioButton { Name = "showTestExecutedInProfileRadioButton", Text = "Tests im Profil", AutoSize = true };
+            showAllTestExecutedRadioButton = new RadioButton { Name = "showAllTestExecutedRadioButton", Text = "alle Tests", AutoSize = true, Checked = true };
+            jumpConfigurationUltraButton = new UltraButton { Name = "jumpConfigurationUltraButton", Text = "Konfiguration" };
+            devGraphMonthCalendar = new MonthCalendar { Name = "devGraphMonthCalendar" };
+            jumpConfigurationNameLabel = new Label { Name = "jumpConfigurationNameLabel", AutoSize = true };
+            detailedGraphHeadlineLeft = new Label { Name = "detailedGraphHeadlineLeft", Dock = DockStyle.Top, Height = 18 };
+            detailGraphControlPanel.Controls.Add(detailedGraphHeadlineLeft);
+            devGraphUltraCalendarCombo = new Infragistics.Win.UltraWinSchedule.UltraCalendarCombo { Name = "devGraphUltraCalendarCombo" };
+            mldLoadedJumpDevelopmentGraphControl1 = new BrivoNor.MLD.UI.Controls.DataGraph.MldDevelopmentGraphControl { Name = "mldLoadedJumpDevelopmentGraphControl1", Dock = DockStyle.Fill };
+
+            settingsFlowLayoutPanel.Controls.AddRange(new Control[] { parameterComboBox, performanceFilterComboBox, loadLevelLabel, loadLevelComboBox, loadLevelPictureBox,
+                showTestExecutedInProfileRadioButton, showAllTestExecutedRadioButton, jumpConfigurationUltraButton, jumpConfigurationNameLabel, devGraphUltraCalendarCombo });
+
+            tableLayoutPanel7.Controls.Add(detailGraphControlPanel, 0, 0);
+            tableLayoutPanel7.Controls.Add(jumpButtonFlowLayoutPanel, 1, 0);
+            tableLayoutPanel7.Controls.Add(settingsFlowLayoutPanel, 0, 1);
+            tableLayoutPanel7.Controls.Add(mldLoadedJumpDevelopmentGraphControl1, 1, 1);
+            Controls.Add(tableLayoutPanel7);
+
+            devGraphMonthCalendar.DateChanged += devGraphMonthCalendar_DateChanged;
+            jumpConfigurationUltraButton.Click += jumpConfigurationUltraButton_Click;
+        }
+
+        #region Eigenschaften
+
+        private MldDevGraphController _mldDevGraphController;
+
+        /// <summary>
+        /// Steuert den Entwicklungsgraphen (mldLoadedJumpDevelopmentGraphControl1).
+        /// </summary>
+        public MldDevGraphController MldDevGraphController
+        {
+            get
+            {
+                if (_mldDevGraphController == null)
+                    _mldDevGraphController = new MldDevGraphController(mldLoadedJumpDevelopmentGraphControl1.MldGraphControl);
+                return _mldDevGraphController;
+            }
+            set { _mldDevGraphController = value; }
+        }
+
+        /// <summary>
+        /// Die Person, deren Tests gezeigt werden.
+        /// </summary>
+        public MldPerson CurrentMldPerson
+        {
+            get { return _currentMldPerson; }
+            set
+            {
+                _currentMldPerson = value;
+                if (IsHandleCreated) updateDevelopmentProfileGraph();
+            }
+        }
+
+        /// <summary>
+        /// Der gezeigte Test; setzen zeichnet Detailgraph und Sprungknöpfe neu.
+        /// </summary>
+        public TestExecutedEntity CurrentTestExecuted
+        {
+            get { return _currentTestExecuted; }
+            set
+            {
+                _currentTestExecuted = value;
+                if (IsHandleCreated)
+                {
+                    updateButtonList();
+                    updateDetailGraph();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Der Referenztest, gegen den verglichen wird.
+        /// </summary>
+        public TestExecutedEntity CurrentReferenceTestExecuted { get; set; }
+
+        /// <summary>
+        /// Die Testreihe dieser Testart.
+        /// </summary>
+        public TestSuiteEntity CurrentTestSuite { get; set; }
+
+        /// <summary>
+        /// Parameter, nach dem gültige Sprünge bestimmt werden.
+        /// </summary>
+        public ParameterEntity ValidDefinitionParameter { get; set; }
+
+        /// <summary>
+        /// Parameter, die der Entwicklungsgraph zeigen kann.
+        /// </summary>
+        protected List<ParameterEntity> UsedParametersList
+        {
+            get { return _usedParametersList; }
+        }
+
+        /// <summary>
+        /// Der im Entwicklungsgraph gezeigte Parameter.
+        /// </summary>
+        protected ParameterEntity CurrentDevGraphGraphParameter
+        {
+            get { return parameterComboBox.SelectedItem as ParameterEntity; }
+        }
+
+        /// <summary>
+        /// Der gewählte Leistungsfilter (Vergleichsgruppe).
+        /// </summary>
+        protected PerformanceFilterEntity CurrenPerformanceFilter
+        {
+            get { return performanceFilterComboBox.SelectedItem as PerformanceFilterEntity; }
+        }
+
+        /// <summary>
+        /// Sprungknöpfe und ihre Aktionen, in der Reihenfolge der Knöpfe.
+        /// </summary>
+        protected Dictionary<UltraButton, ActionEntity> JumpActionDict
+        {
+            get { return _jumpActionDict; }
+        }
+
+        /// <summary>
+        /// Die ausgeführten Aktionen des aktuellen Tests.
+        /// </summary>
+        protected List<ExecutedActionEntity> executedActionEntitiesOfCurrentTest
+        {
+            get
+            {
+                if (CurrentTestExecuted == null) return new List<ExecutedActionEntity>();
+                return CurrentTestExecuted.ExecutedActionLstObj.Cast<ExecutedActionEntity>().ToList();
+            }
+        }
+
+        #endregion
+
+        #region Methoden der Unterklassen
+
+        /// <summary>
+        /// Wählt im Parameter-Auswahlfeld ValidDefinitionParameter, sonst den ersten Eintrag.
+        /// </summary>
+        protected void setDefaultParameterAsSelected()
+        {
+            if (parameterComboBox.Items.Count == 0) return;
+            if (ValidDefinitionParameter != null && parameterComboBox.Items.Contains(ValidDefinitionParameter))
+                parameterComboBox.SelectedItem = ValidDefinitionParameter;
+            else
+                parameterComboBox.SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Legt je Aktion der Testreihe einen Sprungknopf an; ein Klick führt die Aktion aus.
+        /// enabled = false sperrt alle Knöpfe (z.B. ohne Person).
+        /// </summary>
+        protected virtual void setupJumpButtons(bool enabled)
+        {
+            foreach (UltraButton button in _jumpActionDict.Keys) jumpButtonFlowLayoutPanel.Controls.Remove(button);
+            _jumpActionDict.Clear();
+            if (CurrentTestSuite == null) return;
+
+            foreach (ActionEntity action in ActionDAC.Instance.FindAll().Where(x => x.GetNumOfActionsToDo(CurrentTestSuite.TestSuiteID) > 0))
+            {
+                var button = new UltraButton();
+                button.Name = "jumpButton" + _jumpActionDict.Count;
+                button.Text = action.LocalizedName;
+                button.Width = 200;
+                button.Enabled = enabled;
+                button.Click += jumpButton_Click;
+                _jumpActionDict.Add(button, action);
+                jumpButtonFlowLayoutPanel.Controls.Add(button);
+            }
+            updateButtonList();
+        }
+
+        /// <summary>
+        /// Darstellung eines Knopfes, dessen Aktion im aktuellen Test schon ausgeführt ist.
+        /// </summary>
+        protected Infragistics.Win.Appearance getActionJumpButtonDoneAppearance(ActionEntity actionEntity)
+        {
+            var appearance = new Infragistics.Win.Appearance();
+            appearance.BackColor = System.Drawing.Color.LightGray;
+            appearance.BackColor2 = System.Drawing.Color.White;
+            appearance.BackGradientStyle = Infragistics.Win.GradientStyle.Horizontal;
+            appearance.Image = Properties.Resources.robotLightOff;
+            appearance.ImageHAlign = Infragistics.Win.HAlign.Right;
+            return appearance;
+        }
+
+        /// <summary>
+        /// Name der Sprungkonfiguration und Überschrift des Detailgraphen (Person, Datum, Gewicht).
+        /// </summary>
+        protected void updateLabels()
+        {
+            if (CurrentTestExecuted == null || CurrentTestExecuted.JumpConfigurationObj == null)
+                jumpConfigurationNameLabel.Text = "";
+            else
+                jumpConfigurationNameLabel.Text = CurrentTestExecuted.JumpConfigurationObj.LocalizedName;
+
+            if (CurrentMldPerson != null)
+            {
+                if (CurrentTestExecuted != null && CurrentTestExecuted.Weight != null)
+                    detailedGraphHeadlineLeft.Text = LocalizationManager.Instance.Translate("Maximalleistungskurve für ") + CurrentMldPerson.FullName + LocalizationManager.Instance.Translate(" am ") + CurrentTestExecuted.DateTime.ToString("dd.MM.yyyy") + LocalizationManager.Instance.Translate("  Gewicht: ") + CurrentTestExecuted.Weight.Value.ToString("F2") + " kg";
+                else
+                    detailedGraphHeadlineLeft.Text = LocalizationManager.Instance.Translate("Maximalleistungskurve für ") + CurrentMldPerson.FullName + LocalizationManager.Instance.Translate(" am ") + DateTime.Now.ToString("dd.MM.yyyy");
+            }
+            else
+                detailedGraphHeadlineLeft.Text = LocalizationManager.Instance.Translate("Maximalleistungskurve");
+        }
+
+        /// <summary>
+        /// Öffnet die Sprungkonfiguration dieser Testart für den aktuellen Test.
+        /// </summary>
+        private void jumpConfigurationUltraButton_Click(object sender, EventArgs e)
+        {
+            if (CurrentTestExecuted == null) return;
+            var form = Activator.CreateInstance(getTypeOfNeededJumpConfigurationForm()) as BrivoNor.MLD.UI.Forms.Jump.JumpConfigurationForm;
+            if (form == null) return;
+            form.JumpBaseControl = this;
+            form.ShowDialog(JumpConfigurationDAC.Instance.FindAll(), CurrentTestExecuted);
+            updateLabels();
+            updateDetailGraph();
+            updateDevelopmentProfileGraph();
+        }
+
+        protected virtual void devGraphMonthCalendar_DateChanged(object sender, DateRangeEventArgs e)
+        {
+            updateDevelopmentProfileGraph();
+        }
+
+        /// <summary>
+        /// Führt die Aktion des Knopfes im TestExecutionForm aus; die Messung landet im aktuellen
+        /// Test (ohne Test wird einer für die Person und Testreihe angelegt).
+        /// </summary>
+        private void jumpButton_Click(object sender, EventArgs e)
+        {
+            ActionEntity action;
+            if (!_jumpActionDict.TryGetValue((UltraButton)sender, out action)) return;
+            ExecuteAction(action);
+        }
+
+        /// <summary>
+        /// Misst eine Aktion für den aktuellen Test.
+        /// </summary>
+        public void ExecuteAction(ActionEntity action)
+        {
+            if (CurrentTestExecuted == null) return;
+
+            using (var testExForm = new TestExecutionForm(0))
+            {
+                MeasureControlBase measureControl = createMeasurementControl(testExForm, action);
+                if (measureControl == null) return;
+
+                var executedAction = new ExecutedActionEntity();
+                executedAction.TestExecutedObj = CurrentTestExecuted;
+                executedAction.ActionObj = action;
+                measureControl.ActionObj = action;
+                if (measureControl.ExecutedActionEntityBindingSource.DataSource == null)
+                    measureControl.ExecutedActionEntityBindingSource.DataSource = new List<ExecutedActionEntity>();
+                measureControl.AddExecutedActionObjeAndSetAsCurrent(executedAction);
+
+                testExForm.MeasureCtrl = measureControl;
+                testExForm.TestCompleted += TestExecutionForm_TestCompleted;
+                testExForm.ShowDialog();
+                testExForm.TestCompleted -= TestExecutionForm_TestCompleted;
+            }
+            updateButtonList();
+            updateDetailGraph();
+            updateDevelopmentProfileGraph();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Gruppen-Mittelwerte je Parameter, Leistungsfilter und Aktion (Vergleichswerte im Detailgraph).
+        /// </summary>
+        public virtual Dictionary<ParameterEntity, Dictionary<PerformanceFilterEntity, Dictionary<ActionEntity, decimal>>> ParameterGroupAverageDict
+        {
+            get { return _parameterGroupAverageDict; }
+            set { _parameterGroupAverageDict = value; }
+        }
+
+        /// <summary>
+        /// Richtet das Control für seine Testart ein; die Unterklasse setzt zuerst Testreihe und
+        /// Parameter und ruft dann diese Methode.
+        /// </summary>
+        protected virtual void initializeTestControl()
+        {
+            performanceFilterComboBox.Items.Clear();
+            foreach (PerformanceFilterEntity filter in PerformanceFilterDAC.Instance.FindAll())
+                performanceFilterComboBox.Items.Add(filter);
+            if (performanceFilterComboBox.Items.Count > 0) performanceFilterComboBox.SelectedIndex = 0;
+            parameterComboBox.SelectedIndexChanged += (s, e) => updateDevelopmentProfileGraph();
+            performanceFilterComboBox.SelectedIndexChanged += (s, e) => { updateDetailGraph(); updateDevelopmentProfileGraph(); };
+            setupJumpButtons(CurrentSubGroup == null);
+            updateButtonList();
+            updateWidgetVisibility();
+        }
+
+        protected virtual void updateDetailGraph()
+        {
+        }
+
+        protected virtual void clearDetailGraph()
+        {
+        }
+
+        protected virtual void updateDevelopmentProfileGraph()
+        {
+        }
+
+        /// <summary>
+        /// Färbt die Sprungknöpfe: erledigte Aktionen grau.
+        /// </summary>
+        protected virtual void updateButtonList()
+        {
+            var done = new HashSet<Guid>(executedActionEntitiesOfCurrentTest.Select(x => x.ActionID));
+            foreach (KeyValuePair<UltraButton, ActionEntity> pair in _jumpActionDict)
+            {
+                if (done.Contains(pair.Value.ActionID))
+                    pair.Key.Appearance = getActionJumpButtonDoneAppearance(pair.Value);
+                else
+                    pair.Key.Appearance = new Infragistics.Win.Appearance();
+            }
+        }
+
+        protected virtual void updateWidgetVisibility()
+        {
+        }
+
+        protected virtual void calculateTrainingsFocusObjectAndUpdateTrainingsFocusControl()
+        {
+        }
+
+        protected virtual void openTrainingFocusForm()
+        {
+        }
+
+        /// <summary>
+        /// Das unterste Control der rechten Leiste; ohne eigenes keines.
+        /// </summary>
+        protected virtual Control getLastControlForRightPanel()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Das Mess-Control für eine Aktion; null bricht das Ausführen ab.
+        /// </summary>
+        protected virtual MeasureControlBase createMeasurementControl(TestExecutionForm testExForm, ActionEntity actionEntity)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Formular, mit dem die gültigen Aktionen gewählt werden.
+        /// </summary>
+        protected virtual Type getValidActionChooserFormType()
+        {
+            return typeof(ValidJumpActionChooserForm);
+        }
+
+        /// <summary>
+        /// Formular der Sprungkonfiguration dieser Testart.
+        /// </summary>
+        protected virtual Type getTypeOfNeededJumpConfigurationForm()
+        {
+            return typeof(BrivoNor.MLD.UI.Forms.Jump.JumpConfigurationForm);
+        }
+
+        /// <summary>
+        /// Nach einer fertigen Messung im TestExecutionForm.
+        /// </summary>
+        protected virtual void TestExecutionForm_TestCompleted(object sender, EventArgs e)
+        {
+            updateDetailGraph();
+            updateDevelopmentProfileGraph();
+            updateButtonList();
+        }
+
+        /// <summary>
+        /// Der aktuelle Test mit allem, was der Bericht braucht.
+        /// </summary>
+        public virtual TestExecutedEntity GetTestExecutedPreparedForReport()
+        {
+            return null;
+        }
+
+        protected void TranslateAllControls(Control control)
+        {
+            if (LocalizationManager.Instance.Enabled == false) return;
+            if (!String.IsNullOrEmpty(control.Text))
+                control.Text = LocalizationManager.Instance.Translate(control.Text);
+            else
+            {
+                foreach (Control ctrl in control.Controls)
+                {
+                    TranslateAllControls(ctrl);
+                }
+            }
+        }
+    }
+}

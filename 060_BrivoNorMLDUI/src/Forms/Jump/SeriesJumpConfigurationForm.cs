@@ -1,0 +1,9 @@
+namespace BrivoNor.MLD.UI.Forms.Jump
+{
+    /// <summary>
+    /// Konfiguration der Serienspruenge.
+    /// </summary>
+    public class SeriesJumpConfigurationForm : JumpConfigurationForm
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using BrivoNor.Trainingstimer.UI.Controls.Training.GridControl;
+
+namespace BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls
+{
+    /// <summary>
+    /// Training grid of the module; like GameTrainingGridContainer it only changes the row type
+    /// it creates.
+    /// </summary>
+    public class EnduranceTrainingGridContainer : TrainingGridContainer
+    {
+        protected override TrainingGridRow createNewTrainingGridRow()
+        {
+            return new EnduranceTrainingGridRow();
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using BrivoNor.Trainingstimer.SkiingTrainingUI.Forms;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.UIFramework;
+
+namespace BrivoNor.Trainingstimer.SkiingTrainingUI
+{
+    /// <summary>
+    /// Loader of the module's exercise choice (found by ExerciseParameterFormFactory as
+    /// &lt;AssemblyName&gt;.ExerciseParameterFormLoader), like the endurance one.
+    /// </summary>
+    public class ExerciseParameterFormLoader : IExerciseParameterFormLoader
+    {
+        public DialogResult ShowDialog(SubCategoryEntity subCategoryEntity)
+        {
+            // The form is disposed when the dialog returns.
+            using (SkiingChooseExerciseForm chooseExerciseForm = 
+                this.GetForm(subCategoryEntity) as SkiingChooseExerciseForm)
+            {
+                return chooseExerciseForm.ShowDialog(subCategoryEntity.CategoryObj);
+            }
+               
+        }
+
+        public void Show(SubCategoryEntity subCategoryEntity)
+        {
+            SkiingChooseExerciseForm chooseExerciseForm = this.GetForm(subCategoryEntity) as SkiingChooseExerciseForm;
+            // Detached and topmost so the modeless form stays above other windows.
+            chooseExerciseForm.Parent = null;
+            chooseExerciseForm.TopMost = true;
+            chooseExerciseForm.Show(subCategoryEntity);
+        }
+
+        public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
+        {
+            ChooseExerciseParameterBaseForm chooseExerciseForm = FormManager.Instance.GetForm(typeof(SkiingChooseExerciseForm)) as SkiingChooseExerciseForm;
+            // Category is set on every call, before the caller shows the form.
+            chooseExerciseForm.CategoryEntity = subCategoryEntity.CategoryObj;
+            chooseExerciseForm.MdiParent = null;
+            return chooseExerciseForm;
+        }
+    }
+}

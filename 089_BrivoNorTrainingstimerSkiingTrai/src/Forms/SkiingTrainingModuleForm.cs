@@ -1,0 +1,12 @@
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
+
+namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Forms
+{
+    /// <summary>
+    /// Trainingsmodul-Formular des Moduls: Name des Trainingsmoduls, seine Übungsparameter als
+    /// Zeilen und die Details der gewählten Übung. OK speichert den Eintrag.
+    /// </summary>
+    public class SkiingTrainingModuleForm : TrainingModuleForm<BrivoNor.Trainingstimer.UI.Controls.Training.GridControl.TrainingGridContainer, BrivoNor.Trainingstimer.SkiingTrainingUI.Controls.ExerciseDetailControl>
+    {
+    }
+}

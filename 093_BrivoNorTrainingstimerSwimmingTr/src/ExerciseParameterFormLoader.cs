@@ -1,0 +1,44 @@
+using System.Windows.Forms;
+using BrivoNor.Trainingstimer.SwimmingTrainingUI.Forms;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.UIFramework;
+
+namespace BrivoNor.Trainingstimer.SwimmingTrainingUI
+{
+    /// <summary>
+    /// Loader of the module's exercise choice (found by ExerciseParameterFormFactory as
+    /// &lt;AssemblyName&gt;.ExerciseParameterFormLoader), like the endurance one.
+    /// </summary>
+    public class ExerciseParameterFormLoader : IExerciseParameterFormLoader
+    {
+        public DialogResult ShowDialog(SubCategoryEntity subCategoryEntity)
+        {
+            // The form is disposed when the dialog returns.
+            using (SwimmingChooseExerciseForm chooseExerciseForm = 
+                this.GetForm(subCategoryEntity) as SwimmingChooseExerciseForm)
+            {
+                return chooseExerciseForm.ShowDialog(subCategoryEntity.CategoryObj);
+            }
+               
+        }
+
+        public void Show(SubCategoryEntity subCategoryEntity)
+        {
+            SwimmingChooseExerciseForm chooseExerciseForm = this.GetForm(subCategoryEntity) as SwimmingChooseExerciseForm;
+            // Detached and topmost so the modeless form stays above other windows.
+            chooseExerciseForm.Parent = null;
+            chooseExerciseForm.TopMost = true;
+            chooseExerciseForm.Show(subCategoryEntity);
+        }
+
+        public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
+        {
+            ChooseExerciseParameterBaseForm chooseExerciseForm = FormManager.Instance.GetForm(typeof(SwimmingChooseExerciseForm)) as SwimmingChooseExerciseForm;
+            // Category is set on every call, before the caller shows the form.
+            chooseExerciseForm.CategoryEntity = subCategoryEntity.CategoryObj;
+            chooseExerciseForm.MdiParent = null;
+            return chooseExerciseForm;
+        }
+    }
+}

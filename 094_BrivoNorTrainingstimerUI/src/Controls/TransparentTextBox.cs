@@ -1,0 +1,29 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BrivoNor.Trainingstimer.UI.Controls
+{
+    /// <summary>
+    /// Textfeld ohne Rahmen, das den Hintergrund seines Containers zeigt.
+    /// </summary>
+    public class TransparentTextBox : TextBox
+    {
+        public TransparentTextBox()
+        {
+            BorderStyle = BorderStyle.None;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
+        protected override void OnParentBackColorChanged(System.EventArgs e)
+        {
+            base.OnParentBackColorChanged(e);
+            if (Parent != null) BackColor = Parent.BackColor;
+        }
+
+        protected override void OnParentChanged(System.EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null) BackColor = Parent.BackColor;
+        }
+    }
+}

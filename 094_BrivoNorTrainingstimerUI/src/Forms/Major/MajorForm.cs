@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BrivoNor.Businessobjects;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.UI.Controls.Major;
+using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
+using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects;
+
+namespace BrivoNor.Trainingstimer.UI.Forms.Major
+{
+    /// <summary>
+    /// Trainingskalender einer Kalenderressource (Athlet oder Gruppe): Reiterleiste und Kalender.
+    /// Der Kalender fordert seine Daten über DataRequest an; Aktionen im Kalender (Befinden,
+    /// Periodentermine, neue Trainingseinheiten) werden hier gespeichert.
+    /// </summary>
+    public class MajorForm : Form
+    {
+        private readonly MajorTabControl _majorTabControl = new MajorTabControl();
+        private readonly CalendarControl _calendarControl = new CalendarControl();
+        private readonly MajorFormConfiguration _majorFormConfiguration = new MajorFormConfiguration();
+        private CalendarResourceEntity _calendarResource;
+
+        public MajorForm()
+        {
+            Text = "Trainingskalender";
+            Size = new System.Drawing.Size(1100, 760);
+            // The calendar lies on the page of the tab control, inside its drawn tabs.
+            _majorTabControl.Dock = DockStyle.Fill;
+            _majorTabControl.Padding = new Padding(32, 44, 4, 4);
+            _calendarControl.Dock = DockStyle.Fill;
+            _majorTabControl.Controls.Add(_calendarControl);
+            Controls.Add(_majorTabControl);
+
+            _calendarControl.DataRequest += calendarControl_DataRequest;
+            _calendarControl.CalendarAction += calendarControl_CalendarAction;
+            _calendarControl.CalendarObjectDoubleClick += calendarControl_CalendarObjectDoubleClick;
+        }
+
+        public MajorFormConfiguration MajorFormConfiguration
+        {
+            get { return _majorFormConfiguration; }
+        }
+
+        public CalendarControl CalendarControl
+        {
+            get { return _calendarControl; }
+        }
+
+        public CalendarResourceEntity CalendarResource
+        {
+            get { return _calendarResource; }
+        }
+
+        /// <summary>Zeigt den Kalender der Ressource.</summary>
+        public void Show(CalendarResourceEntity calendarResource)
+        {
+            SetCalendarResource(calendarResource);
+            Show();
+        }
+
+        public void SetCalendarResource(CalendarResourceEntity calendarResource)
+        {
+            _calendarResource = calendarResource;
+            Text = "Trainingskalender - " + calendarResource;
+            _calendarControl.CurrentCalendarResource = calendarResource;
+            _calendarControl.RefreshData();
+        }
+
+        /// <summary>
+        /// Fills the calendar's request with the resource's entries of the shown weeks and with
+        /// the week and month summaries computed from them.
+        /// </summary>
+        private void calendarControl_DataRequest(object sender, CalendarStartDateEventArgs e)
+        {
+            if (_calendarResource == null) return;
+            Datenbank.Database database = DatabaseManager.Instance.Database;
+
+            _calendarResource.ResetAllLists();
+            e.TrainingModules.AddRange(TrainingModuleAppointmentDAC.Instance.FindByCalendarResourceID(_calendarResource, e.StartDate, e.EndDate));
+            e.PeriodAppointmentEntities.AddRange(PeriodAppointmentDAC.Instance.FindByCalendarResourceID(_calendarResource, e.StartDate, e.EndDate));
+            foreach (CalendarDayFreeTextEntity freeText in _calendarResource.CalendarDayFreeTextLstObj)
+                if (freeText.Date >= e.StartDate && freeText.Date < e.EndDate) e.CalendarDayFreeTextEntities.Add(freeText);
+            foreach (CalendarResourceWellBeingEntity wellBeing in _calendarResource.CalendarResourceWellBeingLstObj)
+                if (wellBeing.Date >= e.StartDate && wellBeing.Date < e.EndDate) e.CalendarResourceWellBeingEntities.Add(wellBeing);
+
+            e.WeekSummaryEntities.AddRange(WeekSummaryDAC.Instance.GetWeekSummaryList(_calendarResource, database, e.TrainingModules,
+                e.CalendarResourceWellBeingEntities, e.StartDate, e.EndDate, _majorFormConfiguration));
+            e.MonthSummaryEntity = new MonthSummary(e.WeekSummaryEntities);
+        }
+
+        private void calendarControl_CalendarObjectDoubleClick(object sender, CalendarObjectEventArgs e)
+        {
+            TrainingModuleCalendarControl tmcc = e.CalendarObject as TrainingModuleCalendarControl;
+            if (tmcc == null) return;
+            if (TrainingModuleFormFactory.Instance.ShowDialog(tmcc.TrainingModuleAppointmentEntity) == DialogResult.OK)
+                _calendarControl.RefreshData();
+        }
+
+        private void calendarControl_CalendarAction(object sender, CalendarActionEventArg cae)
+        {
+            switch (cae.Action)
+            {
+                case CalendarActionEnum.NewTrainingModuleAppointment:
+                    {
+                        TrainingModuleAppointmentEntity tma = (TrainingModuleAppointmentEntity)cae.Arg;
+                        tma.CalendarResourceObj = _calendarResource;
+                        tma.Save();
+                        break;
+                    }
+                case CalendarActionEnum.SaveWellBeingState:
+                    {
+                        WellBeingObject wbo = (WellBeingObject)cae.Arg;
+                        CalendarResourceWellBeingEntity wellBeing = findWellBeing(wbo.Date);
+                        if (wellBeing == null)
+                        {
+                            wellBeing = new CalendarResourceWellBeingEntity();
+                            wellBeing.CalendarResourceObj = _calendarResource;
+                            wellBeing.Date = wbo.Date.Date;
+                        }
+                        wellBeing.WellBeingStateID = wbo.WellBeingStateID.Value;
+                        wellBeing.Save();
+                        break;
+                    }
+                case CalendarActionEnum.DeleteWellBeingState:
+                    {
+                        CalendarResourceWellBeingEntity wellBeing = findWellBeing(((WellBeingObject)cae.Arg).Date);
+                        if (wellBeing != null) wellBeing.Delete();
+                        break;
+                    }
+                case CalendarActionEnum.AddPeriodAppointment:
+                    {
+                        PeriodAppointmentEntity pae = ((PeriodAppointmentObject)cae.Arg).PeriodAppointmentEntity;
+                        pae.CalendarResourceObj = _calendarResource;
+                        if (string.IsNullOrEmpty(pae.Name)) pae.Name = "Termin";
+                        pae.Save();
+                        break;
+                    }
+                case CalendarActionEnum.DeletePeriodAppointment:
+                    {
+                        PeriodAppointmentEntity pae = ((PeriodAppointmentObject)cae.Arg).PeriodAppointmentEntity;
+                        if (MessageBox.Show(this, "Termin '" + pae.Name + "' löschen?", "Termin", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                            pae.Delete();
+                        break;
+                    }
+                case CalendarActionEnum.DeletePeriod:
+                    {
+                        PeriodEntity period = ((WeekSummaryWellBeingObject)cae.Arg).WeekSummaryEntity.PeriodEntity;
+                        if (period != null && MessageBox.Show(this, "Periode '" + period.Name + "' löschen?", "Periode", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                            period.Delete();
+                        break;
+                    }
+                default:
+                    return;
+            }
+            _calendarResource.ResetAllLists();
+            _calendarControl.RefreshData();
+        }
+
+        private CalendarResourceWellBeingEntity findWellBeing(DateTime date)
+        {
+            foreach (CalendarResourceWellBeingEntity wellBeing in _calendarResource.CalendarResourceWellBeingLstObj)
+                if (wellBeing.Date.Date == date.Date) return wellBeing;
+            return null;
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.ImportExport;
+
+namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
+{
+    /// <summary>
+    /// Datenaustausch: exportiert die in der ExportConfiguration gewählten Trainingsmodul-Vorlagen
+    /// (Teilabgleich) in eine Datei, die andere Installationen importieren.
+    /// </summary>
+    public class SyncManagerForm : Form
+    {
+        private ExportConfiguration _exportConfiguration;
+        private readonly Label _infoLabel = new Label();
+
+        public SyncManagerForm()
+        {
+            Text = "Datenaustausch";
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MinimizeBox = false;
+            MaximizeBox = false;
+            ShowInTaskbar = false;
+            ClientSize = new System.Drawing.Size(360, 90);
+            _infoLabel.SetBounds(10, 10, 340, 36);
+            Button export = new Button { Text = "Exportieren..." };
+            export.SetBounds(154, 58, 95, 23);
+            export.Click += (s, e) => export_Click();
+            Button close = new Button { Text = "Schließen", DialogResult = DialogResult.Cancel };
+            close.SetBounds(255, 58, 95, 23);
+            Controls.AddRange(new Control[] { _infoLabel, export, close });
+            CancelButton = close;
+        }
+
+        public DialogResult ShowDialog(ExportConfiguration exportConfiguration)
+        {
+            _exportConfiguration = exportConfiguration;
+            _infoLabel.Text = templates().Count + " Trainingsmodul-Vorlage(n) zum Export ausgewählt.";
+            return ShowDialog();
+        }
+
+        private List<TrainingModuleEntity> templates()
+        {
+            List<TrainingModuleEntity> list = new List<TrainingModuleEntity>();
+            if (_exportConfiguration == null || _exportConfiguration.TrainingModuleTemplatesToExport == null) return list;
+            foreach (string id in _exportConfiguration.TrainingModuleTemplatesToExport)
+            {
+                TrainingModuleEntity module = TrainingModuleDAC.Instance.FindByTrainingModuleID(new Guid(id));
+                if (module != null) list.Add(module);
+            }
+            return list;
+        }
+
+        /// <summary>Schreibt die Vorlagen in die gewählte Datei.</summary>
+        public void ExportTo(string fileName)
+        {
+            using (FileStream stream = File.Create(fileName))
+            {
+                ImportExportFacade.Instance.ExportTrainingTemplates(templates(), new List<ExerciseParameterEntity>(), stream);
+            }
+        }
+
+        private void export_Click()
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Trainingsvorlagen (*.trt)|*.trt", FileName = "Vorlagen.trt" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                ExportTo(dialog.FileName);
+                DialogResult = DialogResult.OK;
+            }
+        }
+    }
+}
