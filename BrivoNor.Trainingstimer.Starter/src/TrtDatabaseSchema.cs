@@ -22,6 +22,7 @@ namespace BrivoNor.Trainingstimer.Starter
             get
             {
                 return BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
+                    + DELIMITER + BrivoNor.ThemiSys.UI.InitializeMenu.DbSchemaScript
                     + DELIMITER + BrivoNor.DynamicFilterSearch.BL.DAC.InitializeDAC.DbSchemaScript
                     + DELIMITER + BrivoNor.ThemiSync.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
                     + DELIMITER + BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
