@@ -9,7 +9,7 @@ using BrivoNor.AutoUpdate.Client;
 using BrivoNor.Stubs.UpdateServer;
 using NUnit.Framework;
 
-namespace BrivoNor.Tests.TrainingstimerUI
+namespace BrivoNor.Tests.AutoUpdate
 {
     /// <summary>
     /// The update check of 015 against the update server stand-in at the configured address
@@ -25,11 +25,7 @@ namespace BrivoNor.Tests.TrainingstimerUI
         [Test]
         public void UpdateCheckAgainstTheStandInReportsNoUpdate()
         {
-            // Read from the test's configuration file itself: earlier fixtures of the run may leave this
-            // domain's configuration cache without the file's settings.
-            System.Configuration.ExeConfigurationFileMap map = new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            System.Configuration.KeyValueConfigurationElement setting = System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(map, System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["AutoUpdateEndPointUrl"];
-            string address = setting == null ? null : setting.Value;
+            string address = System.Configuration.ConfigurationManager.AppSettings["AutoUpdateEndPointUrl"];
             Assert.IsNotNull(address, "the test configuration names the update server");
             ServiceHost host = UpdaterService.Open(address);
             AppDomain domain = null;
