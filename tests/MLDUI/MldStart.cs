@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
+using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Configuration;
+using BrivoNor.BelmeVioCore.UI.Forms.Main;
+using BrivoNor.BelmeVioCore.UI.Initialization;
+using BrivoNor.Businessobjects;
+using BrivoNor.Datenbank;
+using BrivoNor.MLD.UI;
+using BrivoNor.UIFramework;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.MLDUI
+{
+    /// <summary>
+    /// The MLD program started as a user starts it (BrivoNor.MLD.Starter.Program.Main on its own
+    /// STA thread) on a new database file on the Compact path; the configuration is the one the
+    /// program's App.config gives, pointed at a temporary folder. Main can run once per process.
+    /// </summary>
+    internal static class MldStart
+    {
+        private static Thread _mainThread;
+        private static string _folder;
+
+        public static MldMainForm MainForm;
+        public static string EvaluationDaysText;
+        public static BrivoNor.MLD.BusinessObjects.Entities.DeviceEntity Device;
+
+        public static void EnsureStarted()
+        {
+            if (_mainThread != null)
+            {
+                return;
+            }
+            _folder = Path.Combine(Path.GetTempPath(), "brivonor-mld-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_folder);
+            // App.config: MainDB = Dynamic,BrivoNor.Databases.SQLServerCEDriver.dll with the file beside the program
+            BelmeVioCoreConfig config = new BelmeVioCoreConfig();
+            config.ConnectionInformation = "Data Source=" + Path.Combine(_folder, "MldDatabaseCe.sdf");
+            config.ConnectionType = EConnectionType.Dynamic;
+            config.DatabaseAssemblyName = "BrivoNor.Databases.SQLServerCEDriver.dll";
+            typeof(BelmeVioEnvironment).GetField("_BelmeVioCoreConfig", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(BelmeVioEnvironment.Instance, config);
+            BelmeVioAppConfig.Instance.FolderPath = _folder;
+            BelmeVioAppConfig.Instance.FilePath = Path.Combine(_folder, "BelmeVioCoreSettings.xml");
+            GlobalDBEnvironment.Instance.Dbenvironments.Clear();
+            DatabaseManager.Instance.ClearObjectCache();
+
+            // Under the test runner the program is not the entry assembly, which the bootstrapper
+            // searches for plug-ins and tree actions: the same two steps for the program's
+            // assemblies once the database is connected.
+            CommonBootstrapper.DatabaseConnected += onDatabaseConnected;
+
+            MethodInfo main = Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            _mainThread = new Thread(() => main.Invoke(null, null));
+            _mainThread.SetApartmentState(ApartmentState.STA);
+            _mainThread.IsBackground = true;
+            _mainThread.Start();
+
+            LoginForm login = waitFor(() => find<LoginForm>(), "login form", 60);
+            Assert.AreEqual("BrivoNor.MLD.Starter.MldLoginForm", login.GetType().FullName);
+            waitFor(() => control(login, "loginButton").Enabled ? (object)true : null, "initialisation", 120);
+            login.Invoke((MethodInvoker)delegate
+            {
+                control(login, "userNameTextBox").Text = "admin";
+                control(login, "passwordTextBox").Text = "admin123";
+                ((Button)control(login, "loginButton")).PerformClick();
+            });
+            // The start page checks the licence first: no key, so the dialog shows the evaluation days.
+            Form licence = waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "LicenceViolationForm" && f.Visible), "licence dialog", 120);
+            EvaluationDaysText = (string)licence.Invoke((Func<string>)(() => control(licence, "daysLeftLabel").Text));
+            licence.Invoke((MethodInvoker)delegate { ((Button)control(licence, "closeButton")).PerformClick(); });
+            MainForm = waitFor(() => { MldMainForm f = find<MldMainForm>(); return f != null && f.Visible ? f : null; }, "main form", 60);
+            // The start page loads the device on a thread of its own: the active device of the
+            // settings, else (new machine) a message that the plate could not be initialised and the
+            // first demo device. The message is answered once it has been shown for a second (Mono's
+            // X11 driver hangs when a window is closed while it is still being mapped).
+            Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+            Device = waitFor(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
+                    else if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(1)) close(f);
+                }
+                return DriverBootStrapper.Instance.DeviceEntity;
+            }, "measuring device", 90);
+        }
+
+        private static void onDatabaseConnected(object sender, EventArgs e)
+        {
+            new UIPlugin().DoInitialisation();
+            Registration.RegisterActionsAndForms(true, new List<Assembly> { typeof(MldMainForm).Assembly, Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).Assembly });
+        }
+
+        /// <summary>
+        /// Closes the windows of the start, ends the message loop of its window thread,
+        /// stops the measuring chain and joins the threads of the start.
+        /// </summary>
+        public static void Stop()
+        {
+            if (_mainThread == null)
+            {
+                return;
+            }
+            try
+            {
+                // the measuring chain (demo device) first, from here: its threads report to the
+                // window thread, which would otherwise wait for them while it closes
+                if (DriverBootStrapper.Instance.DM != null && !DriverBootStrapper.Instance.DM.IsEverythingStopped())
+                {
+                    DriverBootStrapper.Instance.DM.ShutDown();
+                }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().Where(f => !(f is MldMainForm)).ToList())
+                {
+                    close(f);
+                }
+                if (MainForm != null && !MainForm.IsDisposed)
+                {
+                    // Ends the message loop of the window thread (Run then disposes the main window).
+                    // Closing it would end the application through Application.Exit, which under Mono
+                    // also sends a close to forms of threads that have ended (the device start's) and
+                    // waits for them forever.
+                    MainForm.BeginInvoke((MethodInvoker)Application.ExitThread);
+                }
+                // a start that did not reach the main window: end the message loops of its threads
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    try
+                    {
+                        f.BeginInvoke((MethodInvoker)Application.Exit);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+                // message boxes that threads of the start still show (device start) are answered
+                DateTime end = DateTime.Now.AddSeconds(30);
+                while (!_mainThread.Join(500) && DateTime.Now < end)
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        close(f);
+                    }
+                }
+                Assert.IsFalse(_mainThread.IsAlive, "Main still runs 30 s after the main window closed; open: "
+                    + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "'" + f.Text + "'").ToArray()));
+                Thread splash = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.IsTrue(splash == null || splash.Join(TimeSpan.FromSeconds(20)), "login thread still runs");
+            }
+            finally
+            {
+                _mainThread = null;
+                CommonBootstrapper.DatabaseConnected -= onDatabaseConnected;
+                MainForm = null;
+                FormManager.Instance.MdiParentForm = null;
+            }
+        }
+
+        private static void close(Form f)
+        {
+            try
+            {
+                f.Invoke((MethodInvoker)delegate
+                {
+                    if (f.Modal) f.DialogResult = DialogResult.Cancel;
+                    f.Close();
+                });
+            }
+            catch (Exception)
+            {
+                // already gone
+            }
+        }
+
+        public static T find<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault();
+        }
+
+        public static Control control(Form form, string name)
+        {
+            return form.Controls.Find(name, true)[0];
+        }
+
+        public static T waitFor<T>(Func<T> probe, string what, int seconds) where T : class
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                T result = null;
+                try
+                {
+                    result = probe();
+                }
+                catch (InvalidOperationException)
+                {
+                    // the list of open forms changed while it was read
+                }
+                if (result != null)
+                {
+                    return result;
+                }
+                Thread.Sleep(200);
+            }
+            string error = "";
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                Control[] trace = f.Controls.Find("stacktraceTextBox", true);
+                if (trace.Length > 0)
+                {
+                    error += (string)f.Invoke((Func<string>)(() => trace[0].Text));
+                }
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    foreach (FieldInfo field in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)))
+                    {
+                        error += field.Name + "=" + field.GetValue(f) + "; ";
+                    }
+                }
+            }
+            throw new TimeoutException("waiting for " + what + "; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "'" + f.Text + "'").ToArray()) + " " + error);
+        }
+    }
+}
