@@ -13,6 +13,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.UI;
 using BrivoNor.UIFramework;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using NUnit.Framework;
 
 namespace BrivoNor.Tests.MLDUI
@@ -175,6 +176,16 @@ namespace BrivoNor.Tests.MLDUI
             {
                 // already gone
             }
+        }
+
+        /// <summary>A new athlete, saved as the athletes' screen saves him.</summary>
+        public static PersonEntity NewPerson(string lastName, string firstName)
+        {
+            PersonEntity person = new PersonEntity();
+            person.LastName = lastName;
+            person.FirstName = firstName;
+            person.Save();
+            return person;
         }
 
         public static T find<T>() where T : Form

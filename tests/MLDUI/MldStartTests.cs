@@ -6,6 +6,13 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
 using BrivoNor.MLD.UI;
+using BrivoNor.BelmeVioCore.Menu.Actions;
+using BrivoNor.MLD.BusinessObjects.Entities;
+using BrivoNor.MLD.UI.Controls;
+using BrivoNor.MLD.UI.Controls.Base;
+using BrivoNor.MLD.UI.Controls.Major;
+using BrivoNor.MLD.UI.Forms.Major;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using NUnit.Framework;
 
 namespace BrivoNor.Tests.MLDUI
@@ -50,6 +57,35 @@ namespace BrivoNor.Tests.MLDUI
             // on a new machine the start falls back to the seeded demo device, whose chain then runs
             Assert.IsTrue(MldStart.Device.IsDemoDevice);
             Assert.IsFalse(DriverBootStrapper.Instance.DM.IsEverythingStopped());
+        }
+
+        [Test]
+        public void AnAthletesMenuActionOpensHisWindowWithTheEvaluationOfEachTestSuiteAndHisDevelopment()
+        {
+            PersonEntity person = new PersonEntity { LastName = "Major", FirstName = "Max" };
+            person.Save();
+            // the athlete's tree node carries the athlete itself as its menu action
+            MldStart.MainForm.Invoke((MethodInvoker)(() => ActionRegistry.Instance.Execute(null, person)));
+            MldMajorForm major = MldStart.waitFor(() => { MldMajorForm f = MldStart.find<MldMajorForm>(); return f != null && f.Visible ? f : null; }, "athlete window", 30);
+            try
+            {
+                TabControl suites = (TabControl)MldStart.control(major, "testSuiteTabControl");
+                string[] loaded = (string[])major.Invoke((Func<string[]>)(() => suites.TabPages.Cast<TabPage>().Select(page =>
+                {
+                    suites.SelectedTab = page;
+                    JumpControlBase control = (JumpControlBase)page.Controls[0];
+                    return control.CurrentMldPerson.PersonID == person.PersonID ? control.CurrentTestSuite.TestSuiteID.ToString() : null;
+                }).ToArray()));
+                CollectionAssert.AreEqual(new[] { TestSuiteEntity.BASE_JUMP_TEST_SUITE, TestSuiteEntity.LOADED_JUMP_TEST_SUITE, TestSuiteEntity.REACTIVE_JUMP_TEST_SUITE,
+                    TestSuiteEntity.SERIESJUMP_TEST_SUITE, TestSuiteEntity.ISOMETRIC_TEST_SUITE, TestSuiteEntity.BENCH_TEST_SUITE }.Select(g => g.ToString()).ToArray(), loaded);
+                MldMajorTabControl tabs = (MldMajorTabControl)MldStart.control(major, "majorTabControl");
+                Control development = MldStart.control(major, "developmentControl");
+                Assert.IsTrue((bool)major.Invoke((Func<bool>)(() => { tabs.MajorTabPage = MldMajorTabPage.Development; return development.Visible && !suites.Visible; })));
+            }
+            finally
+            {
+                major.Invoke((MethodInvoker)major.Close);
+            }
         }
     }
 }

@@ -670,7 +670,9 @@ namespace BrivoNor.MLD.UI.Controls
 
                 if (_pleaseWaitForm != null)
                 {
-                    _pleaseWaitForm.Close();
+                    // analyse runs on the worker thread: the wait form is closed on its own thread
+                    PleaseWaitForm pleaseWaitForm = _pleaseWaitForm;
+                    BeginInvoke(new MethodInvoker(pleaseWaitForm.Close));
                 }
             }
         }
@@ -689,7 +691,7 @@ namespace BrivoNor.MLD.UI.Controls
                 if (generalSettingsExpander1.DevelopmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Weekly)
                 {
                     int week = 0;
-                    string result = WeekNumberHelper.GetCalendarWeek(dateTime, ref week).ToString("00") + "/" + dateTime.Date.Year;
+                    string result = WeekNumberHelper.GetCalendarWeek(dateTime, ref week).ToString("00") + "/" + week; // the year of the calendar week, as the axis labels
 
                     int i = _mldDevGraphController.CurrentGraphPane.XAxis.Scale.TextLabels.ToList().IndexOf(result);
 

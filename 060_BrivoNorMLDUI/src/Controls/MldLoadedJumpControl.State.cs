@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.MLD.DriverManager;
+using ZedGraph;
 
 namespace BrivoNor.MLD.UI.Controls
 {
@@ -16,6 +17,21 @@ namespace BrivoNor.MLD.UI.Controls
         internal void SetupJumpButtons(bool p)
         {
             setupJumpButtons(p);
+        }
+
+        /// <summary>
+        /// Zeichnet den Detailgraph neu: Gruppenmittel (clearDetailGraph), die Kurven des aktuellen
+        /// Tests aus seinen ausgeführten Aktionen und die des Referenztests.
+        /// </summary>
+        protected override void updateDetailGraph()
+        {
+            GraphPane myPane = mldLoadedJumpDetailGraphControl1.MldGraphControl.GraphPane;
+            _executedActionBindingSource.DataSource = executedActionEntitiesOfCurrentTest;
+            clearDetailGraph();
+            addCurrentTestExecutedCurves(myPane);
+            addReferenceTestExecutedCurves(myPane);
+            myPane.AxisChange();
+            mldLoadedJumpDetailGraphControl1.MldGraphControl.Refresh();
         }
 
         /// <summary>

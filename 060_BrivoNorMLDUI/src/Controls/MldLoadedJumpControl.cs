@@ -256,7 +256,8 @@ namespace BrivoNor.MLD.UI.Controls
         {
         }
 
-        private Dictionary<Infragistics.Win.Misc.UltraButton, ActionEntity> jumpActionDict = new Dictionary<UltraButton, ActionEntity>();
+        // die Sprungknöpfe, die setupJumpButtons der Basisklasse anlegt
+        private Dictionary<Infragistics.Win.Misc.UltraButton, ActionEntity> jumpActionDict { get { return JumpActionDict; } }
 
         private Dictionary<ParameterEntity, Dictionary<PerformanceFilterEntity, Dictionary<ActionEntity, decimal>>> _groupMeanValuesDict;
         /// <summary>

@@ -1,13 +1,16 @@
 using System;
-using System.Windows.Forms;
+using BrivoNor.MLD.UI.Forms.Major;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.UIFramework;
 using BrivoNor.BelmeVioCore.Menu.Actions;
 using BrivoNor.BelmeVioCore.Menu.Interfaces;
 
 namespace BrivoNor.MLD.UI.TreeActions
 {
     /// <summary>
-    /// Menüaktion "OpenCalendarResouce": öffnet den Kalender, dessen Formulartyp der Parameter
-    /// der Aktion nennt, im Hauptfenster (MDI), wenn es eines gibt, sonst für sich.
+    /// Menüaktion eines Athleten bzw. einer Untergruppe ("OpenCalendarResouce", Parameter =
+    /// CalendarResourceID): öffnet sein MLD-Fenster (MldMajorForm) im Hauptfenster.
     /// </summary>
     public class OpenCalendarResouce : ITreeAction
     {
@@ -15,20 +18,12 @@ namespace BrivoNor.MLD.UI.TreeActions
 
         public void Execute(IMenuNode menueNode, IMenuAction menueAction)
         {
-            Type formType = BelmeVioCore.BusinessObjects.ReflectionHelper.TypeReflector.Instance.FindTypeDotNetType(menueAction.Parameter);
-            Form form = Activator.CreateInstance(formType) as Form;
-            if (form == null)
-                throw new InvalidOperationException("OpenCalendarResouce: " + menueAction.Parameter + " ist kein Formular.");
-
-            foreach (Form openForm in Application.OpenForms)
-            {
-                if (openForm.IsMdiContainer)
-                {
-                    form.MdiParent = openForm;
-                    break;
-                }
-            }
-            form.Show();
+            Guid calendarResourceID = new Guid(menueAction.Parameter);
+            CalendarResourceEntity calendarResource = (CalendarResourceEntity)PersonDAC.Instance.FindByPersonID(calendarResourceID) ?? SubGroupDAC.Instance.FindBySubGroupID(calendarResourceID);
+            if (calendarResource == null)
+                throw new Exception("Kalenderressource '" + menueAction.Parameter + "' wurde nicht gefunden.");
+            MldMajorForm majorForm = (MldMajorForm)FormManager.Instance.GetForm(typeof(MldMajorForm));
+            majorForm.Show(calendarResource);
         }
 
         public ActionAttribute GetAttribute(string parameter)

@@ -265,6 +265,10 @@ namespace BrivoNor.MLD.BusinessObjects.Custom
                         perAction.Add(actionItem.Key, actionItem.Value.Average());
                     perFilter.Add(filterItem.Key, perAction);
                 }
+                // jeder Leistungsfilter hat einen Eintrag (ohne Tests leer): die Auswertungen lesen den von "Voll fit"
+                foreach (PerformanceFilterEntity performanceFilter in PerformanceFilterDAC.Instance.FindAll())
+                    if (!perFilter.ContainsKey(performanceFilter))
+                        perFilter.Add(performanceFilter, new Dictionary<ActionEntity, decimal>(new KeyComparer<ActionEntity>(x => x.ActionID)));
                 result.Add(parameterItem.Key, perFilter);
             }
             return result;

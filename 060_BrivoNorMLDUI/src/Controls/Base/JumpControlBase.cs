@@ -40,7 +40,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
         protected RadioButton showTestExecutedInProfileRadioButton;
         protected RadioButton showAllTestExecutedRadioButton;
         protected UltraButton jumpConfigurationUltraButton;
-        protected MonthCalendar devGraphMonthCalendar;
+        protected DevGraphMonthCalendar devGraphMonthCalendar;
         protected Label jumpConfigurationNameLabel;
         protected Label detailedGraphHeadlineLeft;
         protected Infragistics.Win.UltraWinSchedule.UltraCalendarCombo devGraphUltraCalendarCombo;
@@ -105,7 +105,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
             showTestExecutedInProfileRadioButton = new RadioButton { Name = "showTestExecutedInProfileRadioButton", Text = "Tests im Profil", AutoSize = true };
             showAllTestExecutedRadioButton = new RadioButton { Name = "showAllTestExecutedRadioButton", Text = "alle Tests", AutoSize = true, Checked = true };
             jumpConfigurationUltraButton = new UltraButton { Name = "jumpConfigurationUltraButton", Text = "Konfiguration" };
-            devGraphMonthCalendar = new MonthCalendar { Name = "devGraphMonthCalendar" };
+            devGraphMonthCalendar = new DevGraphMonthCalendar { Name = "devGraphMonthCalendar" };
             jumpConfigurationNameLabel = new Label { Name = "jumpConfigurationNameLabel", AutoSize = true };
             detailedGraphHeadlineLeft = new Label { Name = "detailedGraphHeadlineLeft", Dock = DockStyle.Top, Height = 18 };
             detailGraphControlPanel.Controls.Add(detailedGraphHeadlineLeft);
@@ -123,6 +123,21 @@ namespace BrivoNor.MLD.UI.Controls.Base
 
             devGraphMonthCalendar.DateChanged += devGraphMonthCalendar_DateChanged;
             jumpConfigurationUltraButton.Click += jumpConfigurationUltraButton_Click;
+        }
+
+        /// <summary>
+        /// Beim ersten Anzeigen: das unterste Control der rechten Leiste, die Einrichtung der
+        /// Testart (initializeTestControl), der Test und der Entwicklungsverlauf der Person.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            Control lastControl = getLastControlForRightPanel();
+            if (lastControl != null) jumpButtonFlowLayoutPanel.Controls.Add(lastControl);
+            initializeTestControl();
+            updateLabels();
+            updateDetailGraph();
+            if (CurrentMldPerson != null) updateDevelopmentProfileGraph();
         }
 
         #region Eigenschaften
@@ -312,7 +327,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
         /// </summary>
         private void jumpConfigurationUltraButton_Click(object sender, EventArgs e)
         {
-            if (CurrentTestExecuted == null) return;
+            if (!ensureCurrentTestExecuted()) return;
             var form = Activator.CreateInstance(getTypeOfNeededJumpConfigurationForm()) as BrivoNor.MLD.UI.Forms.Jump.JumpConfigurationForm;
             if (form == null) return;
             form.JumpBaseControl = this;
@@ -320,6 +335,22 @@ namespace BrivoNor.MLD.UI.Controls.Base
             updateLabels();
             updateDetailGraph();
             updateDevelopmentProfileGraph();
+        }
+
+        /// <summary>
+        /// Ohne aktuellen Test wird einer für die Person und Testreihe angelegt; false ohne Person.
+        /// </summary>
+        private bool ensureCurrentTestExecuted()
+        {
+            if (CurrentTestExecuted != null) return true;
+            if (CurrentMldPerson == null) return false;
+            TestExecutedEntity testExecuted = new TestExecutedEntity();
+            testExecuted.TestSuiteID = CurrentTestSuite.TestSuiteID;
+            testExecuted.PersonID = CurrentMldPerson.PersonID;
+            testExecuted.DateTime = DateTime.Now;
+            testExecuted.Save();
+            CurrentTestExecuted = testExecuted;
+            return true;
         }
 
         protected virtual void devGraphMonthCalendar_DateChanged(object sender, DateRangeEventArgs e)
@@ -343,7 +374,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
         /// </summary>
         public void ExecuteAction(ActionEntity action)
         {
-            if (CurrentTestExecuted == null) return;
+            if (!ensureCurrentTestExecuted()) return;
 
             using (var testExForm = new TestExecutionForm(0))
             {
@@ -444,11 +475,14 @@ namespace BrivoNor.MLD.UI.Controls.Base
         }
 
         /// <summary>
-        /// Das Mess-Control für eine Aktion; null bricht das Ausführen ab.
+        /// Das Mess-Control für eine Aktion, für Sprünge das JumpControl; null bricht das Ausführen ab.
         /// </summary>
         protected virtual MeasureControlBase createMeasurementControl(TestExecutionForm testExForm, ActionEntity actionEntity)
         {
-            return null;
+            MeasureControlBase measureControl = new JumpControl(testExForm);
+            measureControl.ExecutedActionEntityBindingSource = new BindingSource();
+            measureControl.ExecutedActionEntityBindingSource.DataSource = executedActionEntitiesOfCurrentTest;
+            return measureControl;
         }
 
         /// <summary>
@@ -497,6 +531,19 @@ namespace BrivoNor.MLD.UI.Controls.Base
                     TranslateAllControls(ctrl);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// Kalender des Entwicklungsverlaufs. null löscht die fett markierten Tage wie unter .NET
+    /// (Mono wirft bei BoldedDates = null eine ArgumentNullException).
+    /// </summary>
+    public class DevGraphMonthCalendar : MonthCalendar
+    {
+        public new DateTime[] BoldedDates
+        {
+            get { return base.BoldedDates; }
+            set { base.BoldedDates = value ?? new DateTime[0]; }
         }
     }
 }

@@ -38,6 +38,11 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
         public bool ShowCurveOneTwo { get; set; }
         public bool ShowCurveForce { get; set; }
         public bool ShowCurveVelocity { get; set; }
+
+        /// <summary>
+        /// Bindung des Kästchens "Referenz zeigen" (MldGraphContainerControl, über CheckState).
+        /// </summary>
+        public System.Windows.Forms.CheckState ShowReferenceGraph { get; set; }
         public bool ShowCurveDistance { get; set; }
         public bool ShowCurvePower { get; set; }
 

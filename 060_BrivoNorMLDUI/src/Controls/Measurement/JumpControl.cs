@@ -111,6 +111,20 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
             }
         }
 
+        /// <summary>
+        /// Ein geschlossenes Messfenster (auch nach "Speichern") meldet sich von den Algorithmen
+        /// ab, damit die nächste Messung nur ihr eigenes Control erreicht.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && DriverBootStrapper.Instance.DM.Gewichtmess != null)
+            {
+                DriverBootStrapper.Instance.DM.Gewichtmess.Measured -= Gewichtmess_Measured;
+                if (usedAlgorithm != null) usedAlgorithm.Jumped -= usedAlgorithm_Jumped;
+            }
+            base.Dispose(disposing);
+        }
+
         public override void TerminateAlgorithms()
         {
             base.TerminateAlgorithms();

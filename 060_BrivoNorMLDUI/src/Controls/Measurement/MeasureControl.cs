@@ -143,6 +143,9 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
             // initial state is drawn first. Because the field starts at Initial, this assignment
             // does not redraw through the setter.
             CurrentCommonMeasureControlState = CommonMeasureControlStateEnum.Initial;
+
+            // The compare controls read the shared parameter list when they load.
+            ParameterCompareControl.LoadAllParameters();
             
             initLoadTable();
 

@@ -32,5 +32,17 @@ namespace BrivoNor.MLD.UI.Controls.Widgets
             get { return commentTextBox.Text; }
             set { commentTextBox.Text = value; }
         }
+
+        public new DialogResult ShowDialog()
+        {
+            // FormManager.GetForm makes it an MDI child, which cannot be modal: a top-level instance shows the dialog
+            if (MdiParent == null) return base.ShowDialog();
+            using (MldWidgetDetailDialogeForm dialog = new MldWidgetDetailDialogeForm { Comment = Comment })
+            {
+                DialogResult = dialog.ShowDialog();
+                Comment = dialog.Comment;
+                return DialogResult;
+            }
+        }
     }
 }

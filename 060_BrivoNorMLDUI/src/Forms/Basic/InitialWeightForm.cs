@@ -6,15 +6,15 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 namespace BrivoNor.MLD.UI
 {
     /// <summary>
-    /// Fragt das Körpergewicht (kg) vor dem Test. Mit "Übernehmen" steht es in FinalWeight;
-    /// wird das Fenster anders geschlossen, bleibt FinalWeight leer.
+    /// Fragt das Körpergewicht (kg) vor dem Test; mit "Übernehmen" steht es in FinalWeight.
+    /// Der Test braucht es (das Mess-Control liest es beim Start des Schritts): das Fenster
+    /// endet nur mit "Übernehmen".
     /// </summary>
     public class InitialWeightForm : Form
     {
         private Label weightLabel;
         private NumericUpDown weightNumericUpDown;
         private Button okButton;
-        private Button cancelButton;
 
         public InitialWeightForm()
         {
@@ -23,6 +23,7 @@ namespace BrivoNor.MLD.UI
             StartPosition = FormStartPosition.CenterScreen;
             MaximizeBox = false;
             MinimizeBox = false;
+            ControlBox = false;
             ClientSize = new Size(300, 110);
 
             weightLabel = new Label();
@@ -41,21 +42,13 @@ namespace BrivoNor.MLD.UI
             okButton = new Button();
             okButton.Name = "okButton";
             okButton.Text = LocalizationManager.Instance.Translate("Übernehmen");
-            okButton.SetBounds(120, 70, 85, 28);
+            okButton.SetBounds(205, 70, 85, 28);
             okButton.Click += okButton_Click;
-
-            cancelButton = new Button();
-            cancelButton.Name = "cancelButton";
-            cancelButton.Text = LocalizationManager.Instance.Translate("Abbrechen");
-            cancelButton.SetBounds(210, 70, 80, 28);
-            cancelButton.DialogResult = DialogResult.Cancel;
 
             Controls.Add(weightLabel);
             Controls.Add(weightNumericUpDown);
             Controls.Add(okButton);
-            Controls.Add(cancelButton);
             AcceptButton = okButton;
-            CancelButton = cancelButton;
         }
 
         /// <summary>

@@ -36,6 +36,9 @@ namespace BrivoNor.MLD.UI.Forms.Execution
         public DialogResult ShowDialog(BindingSource executedActionBindingSource)
         {
             validActionChooserControl1.ExecutedActionBindingSource = executedActionBindingSource;
+            // Die ausgeführten Aktionen sind die Hauptdaten des Formulars: mit einer aktuellen
+            // Aktion ist der Bearbeitungsbereich (Kurven, Export) freigegeben.
+            addToBindings(executedActionBindingSource);
             return ShowDialog();
         }
 

@@ -1820,6 +1820,17 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
       this.getTestExecutedForAllPersons();
     }
 
+    // FormManager.GetForm makes the form an MDI child; under Mono a form released from its MDI parent
+    // keeps the MDI handlers, which then fail (OnLoad changes the title), so the dialog is then shown by
+    // a top-level instance of its own.
+    public new DialogResult ShowDialog()
+    {
+      if (this.MdiParent == null)
+        return base.ShowDialog();
+      using (TestExecutedExportForm dialog = new TestExecutedExportForm())
+        return dialog.ShowDialog();
+    }
+
     private void ShowProgressForm()
     {
       this._pleaseWaitForm = new BrivoNor.BelmeVioCore.UI.Forms.Dialogs.PleaseWaitForm();

@@ -40,6 +40,15 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
             CancelButton = closeButton;
         }
 
+        public new DialogResult ShowDialog()
+        {
+            // FormManager.GetForm macht das Formular zum MDI-Kind, das nicht modal gezeigt werden kann (und
+            // unter Mono nach dem Lösen vom Hauptfenster an dessen MDI-Handlern scheitert): dann zeigt eine
+            // eigene Instanz den Dialog.
+            if (MdiParent == null) return base.ShowDialog();
+            using (TestExecutedImportForm dialog = new TestExecutedImportForm()) return dialog.ShowDialog();
+        }
+
         private void chooseButton_Click(object sender, EventArgs e)
         {
             using (var dialog = new OpenFileDialog())

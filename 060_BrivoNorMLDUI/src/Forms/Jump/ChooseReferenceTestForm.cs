@@ -41,12 +41,22 @@ namespace BrivoNor.MLD.UI.Forms.Jump
         /// </summary>
         public PersonEntity DefaultPerson { get; set; }
 
-        public PersonEntity CurrentPerson { get { return personComboBox.SelectedItem as PersonEntity; } }
+        public PersonEntity CurrentPerson { get { return _dialog != null ? _dialog.CurrentPerson : personComboBox.SelectedItem as PersonEntity; } }
 
-        public TestExecutedEntity CurrentTestExecuted { get { return testExecutedListBox.SelectedItem as TestExecutedEntity; } }
+        public TestExecutedEntity CurrentTestExecuted { get { return _dialog != null ? _dialog.CurrentTestExecuted : testExecutedListBox.SelectedItem as TestExecutedEntity; } }
+
+        private ChooseReferenceTestForm _dialog;
 
         public DialogResult ShowDialog(List<PersonEntity> persons)
         {
+            // FormManager.GetForm macht das Formular zum MDI-Kind, das nicht modal gezeigt werden kann (und
+            // unter Mono nach dem Lösen vom Hauptfenster an dessen MDI-Handlern scheitert): dann zeigt eine
+            // eigene Instanz den Dialog.
+            if (MdiParent != null)
+            {
+                _dialog = new ChooseReferenceTestForm { TestSuite = TestSuite, DefaultPerson = DefaultPerson };
+                return _dialog.ShowDialog(persons);
+            }
             personComboBox.Items.Clear();
             personComboBox.Items.AddRange(persons.Cast<object>().ToArray());
             if (DefaultPerson != null)

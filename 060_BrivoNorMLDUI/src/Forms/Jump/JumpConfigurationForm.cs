@@ -41,6 +41,11 @@ namespace BrivoNor.MLD.UI.Forms.Jump
 
         public DialogResult ShowDialog(List<JumpConfigurationEntity> jumpConfigurations, TestExecutedEntity testExecuted)
         {
+            // FormManager.GetForm macht das Formular zum MDI-Kind, das nicht modal gezeigt werden kann (und
+            // unter Mono nach dem Lösen vom Hauptfenster an dessen MDI-Handlern scheitert): dann zeigt eine
+            // eigene Instanz den Dialog.
+            if (MdiParent != null)
+                using (JumpConfigurationForm dialog = (JumpConfigurationForm)Activator.CreateInstance(GetType())) { dialog.JumpBaseControl = JumpBaseControl; return dialog.ShowDialog(jumpConfigurations, testExecuted); }
             _testExecuted = testExecuted;
             jumpConfigurationListBox.Items.Clear();
             foreach (JumpConfigurationEntity configuration in jumpConfigurations)

@@ -28,6 +28,11 @@ namespace BrivoNor.MLD.UI.Forms.Trainings
 
         public DialogResult ShowDialog(TrainingsFocusEntity trainingsFocus)
         {
+            // FormManager.GetForm macht das Formular zum MDI-Kind, das nicht modal gezeigt werden kann (und
+            // unter Mono nach dem Lösen vom Hauptfenster an dessen MDI-Handlern scheitert): dann zeigt eine
+            // eigene Instanz den Dialog.
+            if (MdiParent != null)
+                using (TrainingsFocusForm dialog = new TrainingsFocusForm()) return dialog.ShowDialog(trainingsFocus);
             trainingsFocusPropertyGrid.SelectedObject = trainingsFocus;
             DialogResult result = ShowDialog();
             if (result == DialogResult.OK && trainingsFocus != null)

@@ -1,0 +1,410 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.Businessobjects;
+using BrivoNor.MLD.BusinessObjects.Custom.Const;
+using BrivoNor.MLD.BusinessObjects.DAC;
+using BrivoNor.MLD.BusinessObjects.Entities;
+using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
+using BrivoNor.MLD.UI;
+using BrivoNor.MLD.UI.Forms.Basic;
+using BrivoNor.MLD.UI.Forms.ImportExport;
+using BrivoNor.MLD.UI.Forms.Licence;
+using BrivoNor.MLD.UI.Forms.Jump;
+using BrivoNor.MLD.UI.Forms.Trainings;
+using BrivoNor.UIFramework;
+using BrivoNor.Win.IBOFListControls;
+using Infragistics.Win.UltraWinTree;
+using BrivoNor.MLD.UI.Controls.Widgets;
+using NUnit.Framework;
+using PersonEntity = BrivoNor.Trainingstimer.BusinessObjects.Entities.PersonEntity;
+
+namespace BrivoNor.Tests.MLDUI
+{
+    /// <summary>
+    /// The screens of the MLD program as a user reaches them: the menu tree of the main window,
+    /// the buttons and the device panel of the start page, the export and import of tests and
+    /// the licence dialog.
+    /// </summary>
+    [TestFixture]
+    public class MldScreensTests
+    {
+        [OneTimeSetUp]
+        public void Start()
+        {
+            MldStart.EnsureStarted();
+        }
+
+        [Test]
+        public void EveryScreenOfTheMenuTreeOpensWithoutAnErrorAndClosesAgain()
+        {
+            List<UltraTreeNode> nodes = null;
+            ui(() => nodes = actionNodes(MldStart.MainForm.MenuUltraTree.Nodes.Cast<UltraTreeNode>()).ToList());
+            List<string> opened = new List<string>();
+            List<string> failures = new List<string>();
+            foreach (UltraTreeNode node in nodes)
+            {
+                CfgMenuNodeEntity entry = (CfgMenuNodeEntity)node.Tag;
+                try
+                {
+                    if (entry.CfgMenuActionObj.Parameter == typeof(MldStartPage).ToString())
+                    {
+                        // the start page is open from the start (a single instance): the node brings it to the front
+                        ui(() => click(node));
+                        MldStart.waitFor(() => MldStart.MainForm.ActiveMdiChild as MldStartPage, "start page in front", 30);
+                    }
+                    else
+                    {
+                        close(open(() => click(node), entry.Title));
+                    }
+                    opened.Add(entry.Title);
+                }
+                catch (Exception ex)
+                {
+                    failures.Add(entry.Title + ": " + ex.Message);
+                }
+            }
+            Assert.IsEmpty(failures, string.Join("\n", failures.ToArray()));
+            CollectionAssert.IsSubsetOf(new[] { "Startseite", "Tests exportieren", "Tests importieren", "Benutzer", "Gruppen und Rechte", "Globale Einstellungen", "Verbindungseinstellungen", "Benutzersuche" }, opened);
+        }
+
+        [Test]
+        public void TheDeviceChoiceOfTheStartPageSwitchesTheMeasuringDevice()
+        {
+            DeviceEntity first = DriverBootStrapper.Instance.DeviceEntity;
+            DeviceEntity second = new DeviceEntity();
+            second.DeviceID = Guid.NewGuid();
+            second.Name = "Demogerät 2";
+            second.XMLConfigFile = first.XMLConfigFile;
+            second.IsDemoDevice = true;
+            second.Save();
+            try
+            {
+                chooseDevice(second);
+                Assert.AreEqual(second.DeviceID, BrivoNor.MLD.BusinessObjects.Properties.Settings.Default.ActiveDeviceID);
+                Assert.IsFalse(DriverBootStrapper.Instance.DM.IsEverythingStopped());
+                MldStartPage startPage = MldStart.find<MldStartPage>();
+                Assert.AreEqual("Demogerät 2", (string)startPage.Invoke((Func<string>)(() =>
+                    ((BrivoNor.MLD.UI.Controls.MldRightBaseControl)MldStart.control(startPage, "mldRightMeasuringPlateBalanceControl")).HeadlineText)));
+            }
+            finally
+            {
+                chooseDevice(first);
+                second.Delete();
+                second.Save();
+            }
+        }
+
+        [Test]
+        public void TheExportWritesTheCsvRowsAndAnMldFileThatTheImportReadsBack()
+        {
+            PersonEntity person = new PersonEntity();
+            person.LastName = "Export";
+            person.FirstName = "Eva";
+            person.Save();
+            List<ParameterEntity> parameters = ParameterDAC.Instance.FindAll().OrderBy(x => x.Number).Take(2).ToList();
+            TestExecutedEntity test = new TestExecutedEntity();
+            test.TestSuiteID = TestSuiteEntity.BASE_JUMP_TEST_SUITE;
+            test.PersonID = person.PersonID;
+            DateTime now = DateTime.Now;
+            test.DateTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
+            test.Weight = 80m;
+            test.IsValid = true;
+            test.JumpConfigurationID = MldConstants.MldGuids.DEFAULT_JUMP_CONFIGURATION_GUID;
+            ExecutedActionEntity action = test.AddToExecutedActionLstObj(new ExecutedActionEntity());
+            action.ActionID = ActionEntity.ELASTO_100;
+            action.IsSelectedAsValid = true;
+            action.SetParameterValue(41.5m, parameters[0].Number);
+            action.SetParameterValue(7m, parameters[1].Number);
+            test.Save();
+
+            string folder = Path.Combine(Path.GetTempPath(), "mldexport-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            MldStartPage startPage = MldStart.find<MldStartPage>();
+            Form export = open(() => ((Button)MldStart.control(startPage, "exportUltraButton")).PerformClick(), "export form");
+            Assert.IsInstanceOf<TestExecutedExportForm>(export);
+            int chosen = (int)export.Invoke((Func<int>)delegate
+            {
+                // the person chosen in the person combo, all of its tests ticked and added to the export list
+                BindingSource persons = (BindingSource)typeof(TestExecutedExportForm).GetField("personEntityLstBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
+                ((IBOFCombo)MldStart.control(export, "personIDIBOFCombo")).SelectedObject = persons.List.Cast<PersonEntity>().Single(p => p.PersonID == person.PersonID);
+                ((CheckBox)MldStart.control(export, "allCheckBox")).Checked = true;
+                ((Button)MldStart.control(export, "addUltraButton")).PerformClick();
+                return ((BindingSource)typeof(TestExecutedExportForm).GetField("selectedTestExecutedEntityBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export)).Count;
+            });
+            Assert.AreEqual(1, chosen);
+            // Mono: a message box of a worker thread disables the active form of the window thread through its
+            // handle, which the cross-thread check refuses (the login's end switched the check on again)
+            bool crossThreadCheck = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = false;
+            string csv = runExport(export, "exportCSVButton", folder).Single(f => f.EndsWith(".csv"));
+            StringAssert.IsMatch(@"mldexport_\d\d\.\d\d\.\d{4}_\d\d_\d\d_\d\d\.csv$", csv);
+            string[] lines = File.ReadAllLines(csv);
+            Assert.AreEqual("Eva Export;", lines[0].Replace("Export Eva", "Eva Export"));
+            Assert.AreEqual(test.TestSuiteObj.LocalizedName + ";", lines[2]);
+            Assert.AreEqual(test.DateTime.ToString("dd.MM.yyyy HH:mm:ss") + ";", lines[3]);
+            CollectionAssert.AreEqual(parameters.Select(p => p.LocalizedName), lines[4].Split(';').Skip(2).Take(2));
+            string[] row = lines[5].Split(';');
+            Assert.AreEqual(action.ActionObj.LocalizedName, row[1]);
+            Assert.AreEqual(202, row.Length);
+            Assert.AreEqual(41.5m, decimal.Parse(row[2 + parameters[0].Number].Replace(',', '.'), CultureInfo.InvariantCulture));
+            Assert.AreEqual(7m, decimal.Parse(row[2 + parameters[1].Number].Replace(',', '.'), CultureInfo.InvariantCulture));
+            Assert.AreEqual("", row[2 + parameters[1].Number + 1]);
+
+            string mld = runExport(export, "exportButton", folder).Single(f => f.EndsWith(".mld"));
+            Control.CheckForIllegalCrossThreadCalls = crossThreadCheck;
+            StringAssert.EndsWith("_01.mld", mld);
+            close(export);
+
+            // the test leaves the database, the import of the file brings it back with its action and values
+            Guid testID = test.TestExecutedID;
+            test.RecursiveDelete = true;
+            test.Delete();
+            test.Save();
+            DatabaseManager.Instance.ClearObjectCache();
+            Assert.IsNull(TestExecutedDAC.Instance.FindByTestExecutedID(testID));
+
+            Form import = open(() => ((Button)MldStart.control(startPage, "importUltraButton")).PerformClick(), "import form");
+            Assert.IsInstanceOf<TestExecutedImportForm>(import);
+            // the file as chosen in the file dialog
+            import.Invoke((MethodInvoker)(() => ((ListBox)MldStart.control(import, "fileListBox")).Items.Add(mld)));
+            Form done = open(() => import.BeginInvoke((MethodInvoker)(() => ((Button)MldStart.control(import, "importButton")).PerformClick())), "import message");
+            // (the translated words of the messages are empty under the test runner, see MldStartTests)
+            StringAssert.StartsWith("1 ", messageText(done));
+            close(done);
+            MldStart.waitFor(() => import.IsDisposed || !import.Visible ? (object)true : null, "import form closed", 30);
+
+            DatabaseManager.Instance.ClearObjectCache();
+            TestExecutedEntity imported = TestExecutedDAC.Instance.FindByTestExecutedID(testID);
+            Assert.IsNotNull(imported);
+            Assert.AreEqual(person.PersonID, imported.PersonID);
+            Assert.AreEqual(test.DateTime, imported.DateTime);
+            ExecutedActionEntity importedAction = imported.ExecutedActionLstObj.Single();
+            Assert.AreEqual(ActionEntity.ELASTO_100, importedAction.ActionID);
+            Assert.AreEqual(41.5m, importedAction.GetParameterValue(parameters[0].Number));
+            Assert.AreEqual(7m, importedAction.GetParameterValue(parameters[1].Number));
+        }
+
+        [Test]
+        public void TheLicenceDialogRefusesAnInvalidNumberAndStoresNothing()
+        {
+            string before = MldLicence.Instance.LicenceSetting.SettingValue;
+            LicenceViolationForm licence = null;
+            // as the start page fetches it: from the form manager, which makes it a child of the main window
+            Form shown = open(() =>
+            {
+                licence = (LicenceViolationForm)FormManager.Instance.GetForm(typeof(LicenceViolationForm));
+                licence.ShowDialog(MldLicence.Instance.LicenceSetting);
+            }, "licence dialog");
+            shown.Invoke((MethodInvoker)delegate
+            {
+                MldStart.control(shown, "licenceTextBox").Text = "ABCD-1234-EFGH-5678";
+            });
+            Form refused = open(() => ((Button)MldStart.control(shown, "enterButton")).PerformClick(), "refusal");
+            Assert.AreEqual("MessageBoxForm", refused.GetType().Name);
+            close(refused);
+            Assert.IsTrue(shown.Visible, "the dialog stays open for another number");
+            close(shown);
+            MldLicence.Instance.Reset();
+            Assert.IsFalse(MldLicence.Instance.IsValidMLDLicenceInstalled);
+            GlobalSettingEntity stored = GlobalSettingDAC.Instance.FindByName(MldLicenceConstants.LICENCE_SETTING_NAME);
+            Assert.AreEqual(before ?? "", stored == null ? "" : stored.SettingValue ?? "");
+        }
+
+        [Test]
+        public void TheDialogsOfTheLoadedJumpEvaluationOpenModallyFromTheFormManager()
+        {
+            // fetched and shown as MldLoadedJumpControl does (the form manager makes them MDI children first)
+            Dictionary<string, MethodInvoker> dialogs = new Dictionary<string, MethodInvoker>
+            {
+                { "TrainingsFocusForm", () => ((TrainingsFocusForm)FormManager.Instance.GetForm(typeof(TrainingsFocusForm))).ShowDialog((TrainingsFocusEntity)null) },
+                { "ChooseReferenceTestForm", () => ((ChooseReferenceTestForm)FormManager.Instance.GetForm(typeof(ChooseReferenceTestForm))).ShowDialog(new List<PersonEntity>()) },
+                { "JumpConfigurationForm", () => ((JumpConfigurationForm)FormManager.Instance.GetForm(typeof(JumpConfigurationForm))).ShowDialog(JumpConfigurationDAC.Instance.FindAll(), null) },
+                { "MldWidgetDetailDialogeForm", () => ((MldWidgetDetailDialogeForm)FormManager.Instance.GetForm(typeof(MldWidgetDetailDialogeForm))).ShowDialog() },
+            };
+            List<string> failures = new List<string>();
+            foreach (KeyValuePair<string, MethodInvoker> dialog in dialogs)
+            {
+                try
+                {
+                    Form shown = open(dialog.Value, dialog.Key);
+                    Assert.AreEqual(dialog.Key, shown.GetType().Name);
+                    Assert.IsTrue(shown.Modal);
+                    close(shown);
+                }
+                catch (Exception ex)
+                {
+                    failures.Add(dialog.Key + ": " + ex.Message);
+                }
+            }
+            Assert.IsEmpty(failures, string.Join("\n", failures.ToArray()));
+        }
+
+        // ---------------------------------------------------------------------------------
+
+        private static IEnumerable<UltraTreeNode> actionNodes(IEnumerable<UltraTreeNode> nodes)
+        {
+            foreach (UltraTreeNode node in nodes)
+            {
+                CfgMenuNodeEntity entry = node.Tag as CfgMenuNodeEntity;
+                if (entry != null && entry.CfgMenuActionObj != null)
+                {
+                    yield return node;
+                }
+                foreach (UltraTreeNode child in actionNodes(node.Nodes.Cast<UltraTreeNode>()))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        /// <summary>A left click on the node of the menu tree (the tree opens with one click).</summary>
+        private static void click(UltraTreeNode node)
+        {
+            TreeView tree = MldStart.MainForm.MenuUltraTree;
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(viewNode(tree.Nodes, node), MouseButtons.Left, 1, 5, 5) });
+        }
+
+        private static TreeNode viewNode(TreeNodeCollection nodes, UltraTreeNode node)
+        {
+            foreach (TreeNode n in nodes)
+            {
+                TreeNode found = n.Tag == node ? n : viewNode(n.Nodes, node);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        private static void ui(MethodInvoker action)
+        {
+            MldStart.MainForm.Invoke(action);
+        }
+
+        private static bool isError(Form f)
+        {
+            // the menu's own error message ("Fehler ..."), the global handler's ("Applikationsfehler") or the exception form
+            return f.GetType().Name == "ExceptionForm" || (f.GetType().Name == "MessageBoxForm" && (messageText(f).StartsWith("Fehler") || f.Text.Contains("fehler")));
+        }
+
+        /// <summary>
+        /// Runs the action on the window thread (a modal dialog it opens does not block) and
+        /// returns the form that it opened; an error window instead fails with its text.
+        /// </summary>
+        private static Form open(MethodInvoker action, string what)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            Exception error = null;
+            MldStart.MainForm.BeginInvoke((MethodInvoker)delegate
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            object found = MldStart.waitFor(() =>
+            {
+                if (error != null) return (object)error;
+                return Application.OpenForms.Cast<Form>().FirstOrDefault(x => !before.Contains(x) && x.Visible && x.GetType().Name != "PleaseWaitForm");
+            }, what, 60);
+            if (error != null)
+            {
+                throw new Exception(what + " did not open: " + error, error);
+            }
+            Form opened = (Form)found;
+            // an error shown while the screen loads
+            Thread.Sleep(1000);
+            opened = Application.OpenForms.Cast<Form>().Where(x => !before.Contains(x) && x.Visible).FirstOrDefault(isError) ?? opened;
+            if (isError(opened))
+            {
+                string text = messageText(opened);
+                close(opened);
+                throw new Exception(what + " showed an error: " + text);
+            }
+            return opened;
+        }
+
+        /// <summary>
+        /// Closes a form on its thread once it has been visible a second (a modal one ends with
+        /// Cancel) and answers "No" to a question it asks on closing.
+        /// </summary>
+        private static void close(Form form)
+        {
+            form.BeginInvoke((MethodInvoker)delegate
+            {
+                if (form.Modal) form.DialogResult = DialogResult.Cancel;
+                else form.Close();
+            });
+            MldStart.waitFor(() =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form && f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    box.BeginInvoke((MethodInvoker)(() => box.DialogResult = DialogResult.No));
+                }
+                return form.IsDisposed || !form.Visible ? (object)true : null;
+            }, "closing " + form.GetType().Name + " '" + form.Text + "'", 30);
+        }
+
+        /// <summary>The text of a message box (Mono's MessageBoxForm keeps it in a field).</summary>
+        private static string messageText(Form box)
+        {
+            if (box.GetType().Name != "MessageBoxForm")
+            {
+                Control[] trace = box.Controls.Find("stacktraceTextBox", true);
+                return box.Text + (trace.Length > 0 ? " " + (string)box.Invoke((Func<string>)(() => trace[0].Text)) : "");
+            }
+            FieldInfo field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field != null ? (string)field.GetValue(box) : box.Text;
+        }
+
+        /// <summary>
+        /// Clicks the export button, picks the folder in the folder dialog, answers the message at
+        /// the end and returns the files then in the folder.
+        /// </summary>
+        private static string[] runExport(Form export, string button, string folder)
+        {
+            Form dialog = open(() => export.BeginInvoke((MethodInvoker)(() => ((Button)MldStart.control(export, button)).PerformClick())), "folder dialog");
+            Assert.AreNotEqual("MessageBoxForm", dialog.GetType().Name, messageText(dialog));
+            FolderBrowserDialog folderDialog = (FolderBrowserDialog)typeof(TestExecutedExportForm).GetField("folderBrowserDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
+            Thread.Sleep(1000);
+            Form done = open(() => dialog.BeginInvoke((MethodInvoker)delegate
+            {
+                folderDialog.SelectedPath = folder;
+                dialog.DialogResult = DialogResult.OK;
+            }), "export message");
+            Assert.AreEqual("MessageBoxForm", done.GetType().Name);
+            close(done);
+            return Directory.GetFiles(folder);
+        }
+
+        private static void chooseDevice(DeviceEntity device)
+        {
+            MldStartPage startPage = MldStart.find<MldStartPage>();
+            Control panel = MldStart.control(startPage, "mldRightMeasuringPlateBalanceControl");
+            // a click into the head line of the device panel
+            Form choose = open(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }), "device choice");
+            Assert.IsInstanceOf<ChooseDeviceForm>(choose);
+            Thread.Sleep(1000);
+            choose.Invoke((MethodInvoker)delegate
+            {
+                ListBox devices = (ListBox)MldStart.control(choose, "deviceListBox");
+                devices.SelectedItem = devices.Items.Cast<DeviceEntity>().Single(d => d.DeviceID == device.DeviceID);
+                ((Button)MldStart.control(choose, "okButton")).PerformClick();
+            });
+            MldStart.waitFor(() => DriverBootStrapper.Instance.DeviceEntity != null && DriverBootStrapper.Instance.DeviceEntity.DeviceID == device.DeviceID
+                && !Application.OpenForms.Cast<Form>().Any(f => f is PleaseWaitForm) ? (object)true : null, "device " + device.Name, 60);
+        }
+    }
+}
