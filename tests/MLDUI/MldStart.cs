@@ -76,6 +76,9 @@ namespace BrivoNor.Tests.MLDUI
             EvaluationDaysText = (string)licence.Invoke((Func<string>)(() => control(licence, "daysLeftLabel").Text));
             licence.Invoke((MethodInvoker)delegate { ((Button)control(licence, "closeButton")).PerformClick(); });
             MainForm = waitFor(() => { MldMainForm f = find<MldMainForm>(); return f != null && f.Visible ? f : null; }, "main form", 60);
+            // the login thread ends once the main window is up (Mono's X11 driver races between two window threads)
+            Thread loginThread = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.IsTrue(loginThread == null || loginThread.Join(TimeSpan.FromSeconds(30)), "login thread still runs");
             // The start page loads the device on a thread of its own: the active device of the
             // settings, else (new machine) a message that the plate could not be initialised and the
             // first demo device. The message is answered once it has been shown for a second (Mono's
@@ -150,8 +153,6 @@ namespace BrivoNor.Tests.MLDUI
                 }
                 Assert.IsFalse(_mainThread.IsAlive, "Main still runs 30 s after the main window closed; open: "
                     + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "'" + f.Text + "'").ToArray()));
-                Thread splash = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                Assert.IsTrue(splash == null || splash.Join(TimeSpan.FromSeconds(20)), "login thread still runs");
             }
             finally
             {
