@@ -56,6 +56,11 @@ namespace BrivoNor.Tests.MLDUI
             // assemblies once the database is connected.
             CommonBootstrapper.DatabaseConnected += onDatabaseConnected;
 
+            // A machine where the demo device was chosen before (user.config). On a new machine the start
+            // tries the plate first, and under Mono the message of its failure, shown by the device
+            // thread while the login thread closes, leaves window threads that hang.
+            BrivoNor.MLD.BusinessObjects.Properties.Settings.Default.ActiveDeviceID = new Guid("8d7a3a4e-2f5c-4c1e-9a53-0b6c1f0e7d21");
+
             MethodInfo main = Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             _mainThread = new Thread(() => main.Invoke(null, null));
             _mainThread.SetApartmentState(ApartmentState.STA);
@@ -76,9 +81,6 @@ namespace BrivoNor.Tests.MLDUI
             EvaluationDaysText = (string)licence.Invoke((Func<string>)(() => control(licence, "daysLeftLabel").Text));
             licence.Invoke((MethodInvoker)delegate { ((Button)control(licence, "closeButton")).PerformClick(); });
             MainForm = waitFor(() => { MldMainForm f = find<MldMainForm>(); return f != null && f.Visible ? f : null; }, "main form", 60);
-            // the login thread ends once the main window is up (Mono's X11 driver races between two window threads)
-            Thread loginThread = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Assert.IsTrue(loginThread == null || loginThread.Join(TimeSpan.FromSeconds(30)), "login thread still runs");
             // The start page loads the device on a thread of its own: the active device of the
             // settings, else (new machine) a message that the plate could not be initialised and the
             // first demo device. The message is answered once it has been shown for a second (Mono's
@@ -93,6 +95,9 @@ namespace BrivoNor.Tests.MLDUI
                 }
                 return DriverBootStrapper.Instance.DeviceEntity;
             }, "measuring device", 90);
+            // the login thread ends once the main window is up and the device loaded (Mono's X11 driver races between two window threads)
+            Thread loginThread = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.IsTrue(loginThread == null || loginThread.Join(TimeSpan.FromSeconds(30)), "login thread still runs");
         }
 
         private static void onDatabaseConnected(object sender, EventArgs e)

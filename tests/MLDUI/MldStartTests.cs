@@ -54,7 +54,7 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual("Startseite", roots[0]);
             CollectionAssert.Contains(roots, "Athleten");
             Assert.IsNotNull(MldStart.waitFor(() => MldStart.find<MldStartPage>(), "start page", 30));
-            // on a new machine the start falls back to the seeded demo device, whose chain then runs
+            // the start loads the active device of the settings (the seeded demo device), whose chain then runs
             Assert.IsTrue(MldStart.Device.IsDemoDevice);
             Assert.IsFalse(DriverBootStrapper.Instance.DM.IsEverythingStopped());
         }
