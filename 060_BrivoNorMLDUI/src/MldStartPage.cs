@@ -546,7 +546,12 @@ namespace BrivoNor.MLD.UI
         /// </summary>
         private void closeProgressForm()
         {
-            if (_pleaseWaitForm != null)
+            if (InvokeRequired)
+            {
+                // the device thread: queued after the wait form that BeforeDeviceChanged queued, so it closes that one too
+                BeginInvoke(new MethodInvoker(closeProgressForm));
+            }
+            else if (_pleaseWaitForm != null)
             {
                 if (_pleaseWaitForm.InvokeRequired)
                 {

@@ -108,7 +108,7 @@ namespace BrivoNor.Tests.MLDUI
             form.Invoke((MethodInvoker)form.Close);
         }
 
-        [Test, Explicit("on a machine without the test host's user.config the graph times out under Mono")]
+        [Test]
         public void TheDevelopmentAnalysisShowsTheCompletedTestsOfThePersonWeekByWeek()
         {
             PersonEntity person = MldStart.NewPerson("Entwicklung", "Eva");
@@ -137,7 +137,7 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
-        [Test, Explicit("on a machine without the test host's user.config the graph times out under Mono")]
+        [Test]
         public void AChosenDateAtTheTurnOfTheYearMovesTheWeeklyGraphToItsCalendarWeek()
         {
             PersonEntity person = MldStart.NewPerson("Jahreswechsel", "Eva");

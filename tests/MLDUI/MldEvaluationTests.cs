@@ -81,8 +81,7 @@ namespace BrivoNor.Tests.MLDUI
             try
             {
                 // BeginInvoke and wait: a message box of a control would block Invoke
-                MldStart.MainForm.BeginInvoke((MethodInvoker)(() => ActionRegistry.Instance.Execute(null, person)));
-                major = MldStart.waitFor(() => { MldMajorForm f = MldStart.find<MldMajorForm>(); return f != null && f.Visible ? f : null; }, "athlete window", 30);
+                major = MldStart.openWindow<MldMajorForm>(() => ActionRegistry.Instance.Execute(null, person), "athlete window");
                 TabControl suites = (TabControl)MldStart.control(major, "testSuiteTabControl");
                 JumpControlBase control = (JumpControlBase)onWindowThread(() =>
                 {
@@ -90,19 +89,20 @@ namespace BrivoNor.Tests.MLDUI
                     suites.SelectedTab = page;
                     return page.Controls[0];
                 }, "the tab of " + controlType.Name);
-                Thread.Sleep(1000); // Mono's X11 driver: let the window be mapped before it closes
-                onWindowThread(() =>
+                MldStart.settle("the tab of " + controlType.Name);
+                // the tab's control draws its development graph once it is loaded
+                TestExecutedEntity chosen = MldStart.waitFor(() => onWindowThread(() =>
                 {
                     var days = (Dictionary<int, TestExecutedEntity>)typeof(JumpControlBase).GetField("_devGraphTestExecutedDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
-                    control.CurrentTestExecuted = inDevelopmentGraph ? days.Values.Single(x => x.TestExecutedID == test.TestExecutedID) : TestExecutedDAC.Instance.FindByTestExecutedID(test.TestExecutedID);
-                    return true;
-                }, "the test chosen in the development graph");
+                    return (object)(inDevelopmentGraph ? days.Values.SingleOrDefault(x => x.TestExecutedID == test.TestExecutedID) : TestExecutedDAC.Instance.FindByTestExecutedID(test.TestExecutedID)) ?? false;
+                }, "the development graph") as TestExecutedEntity, "the test in the development graph", 60);
+                onWindowThread(() => control.CurrentTestExecuted = chosen, "the test chosen in the development graph");
                 return (TResult)onWindowThread(() => probe(control), "the values of the control");
             }
             finally
             {
                 closeMessageBoxes();
-                if (major != null) major.Invoke((MethodInvoker)major.Close);
+                if (major != null) MldStart.closeWindow(major);
             }
         }
 

@@ -20,8 +20,7 @@ namespace BrivoNor.Tests.MLDUI
     /// Running a test: the measuring window (TestExecutionForm with the jump measure control) on
     /// the demo device, which replays a 75 kg person with two countermovement jumps.
     /// </summary>
-    // Explicit: on a machine without the test host's user.config these time out under Mono (not yet understood)
-    [TestFixture, Explicit]
+    [TestFixture]
     public class MldMeasureTests
     {
         private PersonEntity _person;
@@ -72,8 +71,7 @@ namespace BrivoNor.Tests.MLDUI
         /// </summary>
         private void open()
         {
-            MldStart.MainForm.Invoke((MethodInvoker)(() => ActionRegistry.Instance.Execute(null, _person)));
-            MldMajorForm major = MldStart.waitFor(() => MldStart.find<MldMajorForm>(), "athlete window", 30);
+            MldMajorForm major = MldStart.openWindow<MldMajorForm>(() => ActionRegistry.Instance.Execute(null, _person), "athlete window");
             JumpControlBase control = (JumpControlBase)major.Invoke((Func<JumpControlBase>)(() =>
                 (JumpControlBase)((TabControl)MldStart.control(major, "testSuiteTabControl")).TabPages[0].Controls[0]));
             major.BeginInvoke((MethodInvoker)(() => control.ExecuteAction(_action)));

@@ -140,10 +140,6 @@ namespace BrivoNor.Tests.MLDUI
                 return ((BindingSource)typeof(TestExecutedExportForm).GetField("selectedTestExecutedEntityBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export)).Count;
             });
             Assert.AreEqual(1, chosen);
-            // Mono: a message box of a worker thread disables the active form of the window thread through its
-            // handle, which the cross-thread check refuses (the login's end switched the check on again)
-            bool crossThreadCheck = Control.CheckForIllegalCrossThreadCalls;
-            Control.CheckForIllegalCrossThreadCalls = false;
             string csv = runExport(export, "exportCSVButton", folder).Single(f => f.EndsWith(".csv"));
             StringAssert.IsMatch(@"mldexport_\d\d\.\d\d\.\d{4}_\d\d_\d\d_\d\d\.csv$", csv);
             string[] lines = File.ReadAllLines(csv);
@@ -159,7 +155,6 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual("", row[2 + parameters[1].Number + 1]);
 
             string mld = runExport(export, "exportButton", folder).Single(f => f.EndsWith(".mld"));
-            Control.CheckForIllegalCrossThreadCalls = crossThreadCheck;
             StringAssert.EndsWith("_01.mld", mld);
             close(export);
 

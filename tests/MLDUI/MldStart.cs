@@ -98,6 +98,14 @@ namespace BrivoNor.Tests.MLDUI
             // the login thread ends once the main window is up and the device loaded (Mono's X11 driver races between two window threads)
             Thread loginThread = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Assert.IsTrue(loginThread == null || loginThread.Join(TimeSpan.FromSeconds(30)), "login thread still runs");
+            // Under Mono the login window can stay in the list of open windows after its thread has
+            // ended, and a modal dialog (or a message box of a worker thread) disables the other open
+            // windows through their handles, which the cross-thread check (switched on again by the
+            // thread that closes the login window) refuses.
+            FieldInfo loginForm = typeof(MainUIBootstrapper).GetField("_loginSplashForm", BindingFlags.NonPublic | BindingFlags.Static);
+            waitFor(() => loginForm.GetValue(null) == null ? (object)true : null, "login window closed", 30);
+            Thread.Sleep(1000);
+            Control.CheckForIllegalCrossThreadCalls = false;
         }
 
         private static void onDatabaseConnected(object sender, EventArgs e)
@@ -192,6 +200,43 @@ namespace BrivoNor.Tests.MLDUI
             person.FirstName = firstName;
             person.Save();
             return person;
+        }
+
+        /// <summary>
+        /// The window of type T that the action, run on the window thread, opens (not one that was
+        /// open before), once it is shown and the work behind its wait dialogs has ended.
+        /// </summary>
+        public static T openWindow<T>(MethodInvoker action, string what) where T : Form
+        {
+            List<T> before = Application.OpenForms.OfType<T>().ToList();
+            MainForm.BeginInvoke(action);
+            T opened = waitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.IsHandleCreated), what, 60);
+            settle(what);
+            return opened;
+        }
+
+        /// <summary>Waits until no wait dialog is shown (a window still loading runs a loop of its own behind it).</summary>
+        public static void settle(string what)
+        {
+            waitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "PleaseWaitForm" && f.Visible) ? null : (object)true, what + " without a wait dialog", 120);
+            Thread.Sleep(1000); // Mono's X11 driver: let the window be mapped before it closes
+        }
+
+        /// <summary>Closes the window and waits until it has gone (a close that comes while it still loads is asked again).</summary>
+        public static void closeWindow(Form form)
+        {
+            settle("closing " + form.Text);
+            DateTime asked = DateTime.MinValue;
+            waitFor(() =>
+            {
+                if (form.IsDisposed) return (object)true;
+                if (DateTime.Now - asked > TimeSpan.FromSeconds(5))
+                {
+                    asked = DateTime.Now;
+                    form.BeginInvoke((MethodInvoker)form.Close);
+                }
+                return null;
+            }, "closing " + form.Text, 60);
         }
 
         public static T find<T>() where T : Form

@@ -65,8 +65,7 @@ namespace BrivoNor.Tests.MLDUI
             PersonEntity person = new PersonEntity { LastName = "Major", FirstName = "Max" };
             person.Save();
             // the athlete's tree node carries the athlete itself as its menu action
-            MldStart.MainForm.Invoke((MethodInvoker)(() => ActionRegistry.Instance.Execute(null, person)));
-            MldMajorForm major = MldStart.waitFor(() => { MldMajorForm f = MldStart.find<MldMajorForm>(); return f != null && f.Visible ? f : null; }, "athlete window", 30);
+            MldMajorForm major = MldStart.openWindow<MldMajorForm>(() => ActionRegistry.Instance.Execute(null, person), "athlete window");
             try
             {
                 TabControl suites = (TabControl)MldStart.control(major, "testSuiteTabControl");
@@ -84,7 +83,7 @@ namespace BrivoNor.Tests.MLDUI
             }
             finally
             {
-                major.Invoke((MethodInvoker)major.Close);
+                MldStart.closeWindow(major);
             }
         }
     }
