@@ -58,7 +58,8 @@ namespace BrivoNor.Tests.MLDUI
 
             // A machine where the demo device was chosen before (user.config). On a new machine the start
             // tries the plate first, and under Mono the message of its failure, shown by the device
-            // thread while the login thread closes, leaves window threads that hang.
+            // thread while the login thread closes, disables the other windows through their handles,
+            // which the cross-thread check that the login's end switches on refuses.
             BrivoNor.MLD.BusinessObjects.Properties.Settings.Default.ActiveDeviceID = new Guid("8d7a3a4e-2f5c-4c1e-9a53-0b6c1f0e7d21");
 
             MethodInfo main = Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
