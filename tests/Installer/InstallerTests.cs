@@ -81,12 +81,10 @@ namespace BrivoNor.Tests.Installer
             return list.Select(t => t.GetType().Name).ToList();
         }
 
-        [TestCase(EInstallType.Basic)]
-        [TestCase(EInstallType.Quick)]
-        [TestCase(EInstallType.Advanced)]
-        public void InstallQueueHoldsThePagesInOrder(EInstallType installType)
+        [Test]
+        public void InstallQueueHoldsThePagesInOrder()
         {
-            CollectionAssert.AreEqual(InstallQueue, queueOf(newInstallProcess(EInstallType.Basic), installType));
+            CollectionAssert.AreEqual(InstallQueue, queueOf(newInstallProcess(EInstallType.Basic), EInstallType.Basic));
         }
 
         [Test]

@@ -13,7 +13,7 @@ using CoreInitializeDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDA
 using TrtInitializeDAC = BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC;
 using LicenceInitializeDAC = BrivoNor.Trainingstimer.LicenceManager.BusinessObjects.InitializeDAC;
 
-namespace BrivoNor.Tests.ImportExport
+namespace BrivoNor.Tests.Licence
 {
     /// <summary>
     /// The offline licence check of the Trainingstimer (083) with the public keys in its source, on a fresh
