@@ -7,6 +7,9 @@ using BrivoNor.Core.Wpf.ViewModels;
 using System.Windows.Input;
 using System.Windows.Media;
 
+// The template of BorderlessDialog lies in this assembly's Themes/Generic.xaml.
+[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
+
 namespace BrivoNor.Trainingstimer.WpfUI.Controls
 {
     /// <summary>

@@ -4,6 +4,7 @@ using BrivoNor.Trainingstimer.BusinessObjects;
 using BrivoNor.Trainingstimer.WpfUI.Controls;
 using Infragistics.Controls.Schedules;
 using BrivoNor.Core;
+using BrivoNor.Core.Wpf.ViewModels;
 
 namespace BrivoNor.Trainingstimer.WpfUI.Views
 {
@@ -17,6 +18,15 @@ namespace BrivoNor.Trainingstimer.WpfUI.Views
         {
             // Required to initialize variables
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The view model offers no command of its own: OK closes with a positive result, as
+        /// BorderlessDialog's cancel button closes with a negative one.
+        /// </summary>
+        private void okButton_Click(object sender, RoutedEventArgs e)
+        {
+            (this.DataContext as AbstractCoreViewModel).DialogResult = true;
         }
     }
 }
