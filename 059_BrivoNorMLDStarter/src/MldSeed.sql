@@ -21,6 +21,17 @@ INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID
 @DELIMITER@
 INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('4d1c0000-0000-0000-0000-000000000004', '4d1c0000-0000-0000-0000-000000000002', '4d1d0000-0000-0000-0000-000000000002', 1, 1, 1, N'Tests importieren', NULL, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
+-- Gast (MldConstants.PERSON_GUEST_GUID): erste Kachel der Startseite, ein Athlet ohne Gruppe unter Athleten
+INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('43d66786-0d3f-465d-a907-5df5201f41b5', N'OpenCalendarResouce', N'43d66786-0d3f-465d-a907-5df5201f41b5', N'Gast', NULL, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Trt.CalendarResource] ([CalendarResourceID], [ResourceTypeID]) VALUES ('43d66786-0d3f-465d-a907-5df5201f41b5', 1)
+@DELIMITER@
+INSERT INTO [Trt.Person] ([PersonID], [LastName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('43d66786-0d3f-465d-a907-5df5201f41b5', N'Gast', 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID], [CfgMenuActionID], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('4d1e0000-0000-0000-0000-000000000004', '0a000000-0000-0000-0000-000000000002', '43d66786-0d3f-465d-a907-5df5201f41b5', 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('4d1c0000-0000-0000-0000-000000000005', '70dd2450-7088-46f5-8b73-17f64282839f', '43d66786-0d3f-465d-a907-5df5201f41b5', 0, 1, 1, N'Gast', NULL, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
 -- Tabellenrechte der Administratoren auf die Tabellen von Trainingstimer und MLD (Formulare prüfen das Leserecht ihres Haupttyps)
 INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('b5cc5fee-7c4f-5313-9dfe-cc6722cf9516', N'Trt.AgeGroup', N'AgeGroupEntity', N'BrivoNor.Trainingstimer.BusinessObjects.Entities', N'AgeGroup', 0, NULL, 0, 0, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@

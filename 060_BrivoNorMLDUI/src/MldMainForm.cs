@@ -317,7 +317,8 @@ namespace BrivoNor.MLD.UI
                     {
                         lock (_exceptionLocker)
                         {
-                            MessageBox.Show("Verbindungsfehler zu MLD Platte! Demogerät wird verwendet...", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            // on the window thread: under Mono the loop of a message box of the driver's thread would touch the other windows' handles
+                            Invoke(new MethodInvoker(delegate { MessageBox.Show("Verbindungsfehler zu MLD Platte! Demogerät wird verwendet...", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error); }));
                             DeviceEntity demoDevice = DeviceDAC.Instance.FindAll().FirstOrDefault(x => x.IsDemoDevice);
                             if (demoDevice != null)
                             {

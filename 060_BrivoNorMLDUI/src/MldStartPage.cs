@@ -188,9 +188,9 @@ namespace BrivoNor.MLD.UI
                         {
                             closeProgressForm();
                             DBExceptionLogger.LogException(exc);
-                            MessageBox.Show(LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorMsg"),
+                            Invoke(new MethodInvoker(delegate { MessageBox.Show(LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorMsg"),
                                                         LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorCaption"),
-                                                        MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Information); }));
                             _deviceInitFailed = true;
                             Settings.Default.ActiveDeviceID = Guid.Empty;
                             abortMeasuringThread();
@@ -449,9 +449,10 @@ namespace BrivoNor.MLD.UI
             {
                 closeProgressForm();
                 DBExceptionLogger.LogException(exc);
-                MessageBox.Show(LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorMsg"),
+                // on the window thread: under Mono the loop of a message box of this thread would touch the other windows' handles
+                Invoke(new MethodInvoker(delegate { MessageBox.Show(LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorMsg"),
                                                         LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorCaption"),
-                                                        MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                                        MessageBoxButtons.OK, MessageBoxIcon.Information); }));
                 DeviceEntity demoDeviceEntity = MLDDeviceLoader.Instance.GetFirstDemoDevice();
 
                 // If there is no demo device, _deviceInitFailed keeps its initial value of true.
@@ -490,7 +491,7 @@ namespace BrivoNor.MLD.UI
 
             if (!DriverBootStrapper.Instance.DeviceEntity.IsDemoDevice)
             {
-                new ResetPlateForm().ShowDialog();
+                Invoke(new MethodInvoker(delegate { new ResetPlateForm().ShowDialog(); }));
             }
 
             _deviceInitFailed = false;
@@ -548,8 +549,9 @@ namespace BrivoNor.MLD.UI
         {
             if (InvokeRequired)
             {
-                // the device thread: queued after the wait form that BeforeDeviceChanged queued, so it closes that one too
-                BeginInvoke(new MethodInvoker(closeProgressForm));
+                // the device thread: queued after the wait form that BeforeDeviceChanged queued, so it closes that one too;
+                // awaited, as under Mono a dialog shown before the wait form's loop has ended would end in its place
+                Invoke(new MethodInvoker(closeProgressForm));
             }
             else if (_pleaseWaitForm != null)
             {

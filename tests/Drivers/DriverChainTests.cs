@@ -119,7 +119,7 @@ namespace BrivoNor.Tests.Drivers
             {
                 DriverManagerFacade.Instance.LoadFromXML(Path.Combine(TestDir, "MldPlateDevice.xml"));
 
-                Assert.IsTrue(seen.WaitOne(5000), "no error reported");
+                Assert.IsTrue(seen.WaitOne(15000), "no error reported");
                 Assert.IsInstanceOf<DoWorkException>(reported);
                 Assert.AreEqual("NationalInstruments.DAQmx", reported.InnerException.Source);
             }

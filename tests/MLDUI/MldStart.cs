@@ -31,6 +31,7 @@ namespace BrivoNor.Tests.MLDUI
         public static MldMainForm MainForm;
         public static string EvaluationDaysText;
         public static BrivoNor.MLD.BusinessObjects.Entities.DeviceEntity Device;
+        public static List<string> Messages = new List<string>();
 
         public static void EnsureStarted()
         {
@@ -40,6 +41,9 @@ namespace BrivoNor.Tests.MLDUI
             }
             _folder = Path.Combine(Path.GetTempPath(), "brivonor-mld-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_folder);
+            // a new machine: an empty settings folder (Mono keeps user.config there), so no setting of an earlier run
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _folder);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _folder);
             // App.config: MainDB = Dynamic,BrivoNor.Databases.SQLServerCEDriver.dll with the file beside the program
             BelmeVioCoreConfig config = new BelmeVioCoreConfig();
             config.ConnectionInformation = "Data Source=" + Path.Combine(_folder, "MldDatabaseCe.sdf");
@@ -55,12 +59,6 @@ namespace BrivoNor.Tests.MLDUI
             // searches for plug-ins and tree actions: the same two steps for the program's
             // assemblies once the database is connected.
             CommonBootstrapper.DatabaseConnected += onDatabaseConnected;
-
-            // A machine where the demo device was chosen before (user.config). On a new machine the start
-            // tries the plate first, and under Mono the message of its failure, shown by the device
-            // thread while the login thread closes, disables the other windows through their handles,
-            // which the cross-thread check that the login's end switches on refuses.
-            BrivoNor.MLD.BusinessObjects.Properties.Settings.Default.ActiveDeviceID = new Guid("8d7a3a4e-2f5c-4c1e-9a53-0b6c1f0e7d21");
 
             MethodInfo main = Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             _mainThread = new Thread(() => main.Invoke(null, null));
@@ -83,30 +81,26 @@ namespace BrivoNor.Tests.MLDUI
             licence.Invoke((MethodInvoker)delegate { ((Button)control(licence, "closeButton")).PerformClick(); });
             MainForm = waitFor(() => { MldMainForm f = find<MldMainForm>(); return f != null && f.Visible ? f : null; }, "main form", 60);
             // The start page loads the device on a thread of its own: the active device of the
-            // settings, else (new machine) a message that the plate could not be initialised and the
-            // first demo device. The message is answered once it has been shown for a second (Mono's
-            // X11 driver hangs when a window is closed while it is still being mapped).
+            // settings, on a new machine the plate, which asks to be reset and, as it delivers no
+            // samples, reports its failure before the first demo device is loaded. Both are answered
+            // once they have been shown for a second (Mono's X11 driver hangs when a window is
+            // closed while it is still being mapped).
             Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
             Device = waitFor(() =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => (f is ResetPlateForm || f.GetType().Name == "MessageBoxForm") && f.Visible).ToList())
                 {
                     if (!seen.ContainsKey(f)) seen[f] = DateTime.Now;
-                    else if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(1)) close(f);
+                    else if (DateTime.Now - seen[f] > TimeSpan.FromSeconds(1))
+                    {
+                        seen[f] = DateTime.MaxValue;
+                        if (f is ResetPlateForm) f.Invoke((MethodInvoker)((Button)control(f, "resetButton")).PerformClick);
+                        else { Messages.Add(text(f)); close(f); }
+                    }
                 }
-                return DriverBootStrapper.Instance.DeviceEntity;
-            }, "measuring device", 90);
-            // the login thread ends once the main window is up and the device loaded (Mono's X11 driver races between two window threads)
-            Thread loginThread = (Thread)typeof(MainUIBootstrapper).GetField("_splashThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Assert.IsTrue(loginThread == null || loginThread.Join(TimeSpan.FromSeconds(30)), "login thread still runs");
-            // Under Mono the login window can stay in the list of open windows after its thread has
-            // ended, and a modal dialog (or a message box of a worker thread) disables the other open
-            // windows through their handles, which the cross-thread check (switched on again by the
-            // thread that closes the login window) refuses.
-            FieldInfo loginForm = typeof(MainUIBootstrapper).GetField("_loginSplashForm", BindingFlags.NonPublic | BindingFlags.Static);
-            waitFor(() => loginForm.GetValue(null) == null ? (object)true : null, "login window closed", 30);
-            Thread.Sleep(1000);
-            Control.CheckForIllegalCrossThreadCalls = false;
+                return DriverBootStrapper.Instance.DeviceEntity != null && DriverBootStrapper.Instance.DeviceEntity.IsDemoDevice ? DriverBootStrapper.Instance.DeviceEntity : null;
+            }, "demo device", 120);
+            settle("demo device");
         }
 
         private static void onDatabaseConnected(object sender, EventArgs e)
@@ -240,6 +234,12 @@ namespace BrivoNor.Tests.MLDUI
             }, "closing " + form.Text, 60);
         }
 
+        /// <summary>The text fields of a message box (Mono's MessageBoxForm).</summary>
+        private static string text(Form messageBox)
+        {
+            return string.Join("; ", messageBox.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.Name + "=" + x.GetValue(messageBox)).ToArray());
+        }
+
         public static T find<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().FirstOrDefault();
@@ -280,10 +280,7 @@ namespace BrivoNor.Tests.MLDUI
                 }
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    foreach (FieldInfo field in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)))
-                    {
-                        error += field.Name + "=" + field.GetValue(f) + "; ";
-                    }
+                    error += text(f) + "; ";
                 }
             }
             throw new TimeoutException("waiting for " + what + "; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "'" + f.Text + "'").ToArray()) + " " + error);

@@ -1,12 +1,13 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.MLD.LicenceManager.BusinessObjects.Custom;
 using BrivoNor.MLD.UI;
-using BrivoNor.BelmeVioCore.Menu.Actions;
+using BrivoNor.MLD.BusinessObjects.Custom.Const;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.UI.Controls;
 using BrivoNor.MLD.UI.Controls.Base;
@@ -53,19 +54,24 @@ namespace BrivoNor.Tests.MLDUI
                 MldStart.MainForm.MenuUltraTree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Select(n => n.Text).ToArray()));
             Assert.AreEqual("Startseite", roots[0]);
             CollectionAssert.Contains(roots, "Athleten");
-            Assert.IsNotNull(MldStart.waitFor(() => MldStart.find<MldStartPage>(), "start page", 30));
-            // the start loads the active device of the settings (the seeded demo device), whose chain then runs
+            MldStartPage startPage = MldStart.waitFor(() => MldStart.find<MldStartPage>(), "start page", 30);
+            // a new machine starts with the plate, which delivers nothing: its failure is reported and the demo device's chain runs
+            StringAssert.Contains("Verbindungsfehler zu MLD Platte", string.Join("\n", MldStart.Messages.ToArray()));
             Assert.IsTrue(MldStart.Device.IsDemoDevice);
             Assert.IsFalse(DriverBootStrapper.Instance.DM.IsEverythingStopped());
+            // the seeded guest is the first tile
+            MldStartPageControl tiles = (MldStartPageControl)MldStart.control(startPage, "mldStartPageControl");
+            Assert.AreEqual(MldConstants.MldGuids.PERSON_GUEST_GUID, ((PersonEntity)startPage.Invoke((Func<PersonEntity>)(() => tiles.PersonLst[0]))).PersonID);
         }
 
         [Test]
-        public void AnAthletesMenuActionOpensHisWindowWithTheEvaluationOfEachTestSuiteAndHisDevelopment()
+        public void TheGuestTileOpensTheAthleteWindowWithTheEvaluationOfEachTestSuiteAndHisDevelopment()
         {
-            PersonEntity person = new PersonEntity { LastName = "Major", FirstName = "Max" };
-            person.Save();
-            // the athlete's tree node carries the athlete itself as its menu action
-            MldMajorForm major = MldStart.openWindow<MldMajorForm>(() => ActionRegistry.Instance.Execute(null, person), "athlete window");
+            MldStartPage startPage = MldStart.find<MldStartPage>();
+            Control tiles = MldStart.control(startPage, "mldStartPageControl");
+            // a click on the first tile (the guest)
+            MldMajorForm major = MldStart.openWindow<MldMajorForm>(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tiles, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 50, 160, 0) }), "athlete window");
             try
             {
                 TabControl suites = (TabControl)MldStart.control(major, "testSuiteTabControl");
@@ -73,7 +79,7 @@ namespace BrivoNor.Tests.MLDUI
                 {
                     suites.SelectedTab = page;
                     JumpControlBase control = (JumpControlBase)page.Controls[0];
-                    return control.CurrentMldPerson.PersonID == person.PersonID ? control.CurrentTestSuite.TestSuiteID.ToString() : null;
+                    return control.CurrentMldPerson.PersonID == MldConstants.MldGuids.PERSON_GUEST_GUID ? control.CurrentTestSuite.TestSuiteID.ToString() : null;
                 }).ToArray()));
                 CollectionAssert.AreEqual(new[] { TestSuiteEntity.BASE_JUMP_TEST_SUITE, TestSuiteEntity.LOADED_JUMP_TEST_SUITE, TestSuiteEntity.REACTIVE_JUMP_TEST_SUITE,
                     TestSuiteEntity.SERIESJUMP_TEST_SUITE, TestSuiteEntity.ISOMETRIC_TEST_SUITE, TestSuiteEntity.BENCH_TEST_SUITE }.Select(g => g.ToString()).ToArray(), loaded);

@@ -608,6 +608,14 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
                             {
                                 _loginSplashForm.CloseForm();
                             }
+                            // Mono: a form that a modal dialog (of any thread) has disabled ignores its close,
+                            // and the login thread's loop handles the window events of all threads: the loop
+                            // ends before the check goes back on
+                            if (!_splashThread.Join(1000))
+                            {
+                                _loginSplashForm.BeginInvoke(new MethodInvoker(Application.ExitThread));
+                                _splashThread.Join();
+                            }
                             _loginSplashForm = null;
                         }
                         catch (Exception ex)

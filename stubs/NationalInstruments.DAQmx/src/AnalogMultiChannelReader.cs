@@ -18,12 +18,15 @@ namespace NationalInstruments.DAQmx
 
         public double[,] ReadMultiSample(int samplesPerChannel)
         {
+            Thread.Sleep(_stream.Timeout);
             throw new DaqException("Timeout: no samples were read from the device (-200284).");
         }
 
         /// <summary>Der asynchrone Lesevorgang ist sofort fertig, ohne Werte.</summary>
         public IAsyncResult BeginReadMultiSample(int samplesPerChannel, AsyncCallback callback, object state)
         {
+            if (_stream.Task.IsDisposed)
+                throw new ObjectDisposedException("Task");
             IAsyncResult result = new NoSamplesResult(state);
             if (callback != null)
                 callback(result);

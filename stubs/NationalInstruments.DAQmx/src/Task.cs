@@ -66,7 +66,10 @@ namespace NationalInstruments.DAQmx
 
         public void Dispose()
         {
+            IsDisposed = true;
         }
+
+        internal bool IsDisposed { get; private set; }
     }
 
     public class AIChannelCollection
@@ -103,5 +106,8 @@ namespace NationalInstruments.DAQmx
         }
 
         internal Task Task { get; private set; }
+
+        /// <summary>Wie lange ein Lesevorgang auf Werte wartet (ms), wie bei NI 10 s.</summary>
+        public int Timeout { get; set; } = 10000;
     }
 }

@@ -138,7 +138,7 @@ namespace BrivoNor.MLD.UI.Controls.Measure
                 while (_flashing)
                 {
                     Application.DoEvents();
-                    if ((IsHandleCreated || !IsDisposed) && InvokeRequired && _flashing)
+                    if ((IsHandleCreated && !IsDisposed) && InvokeRequired && _flashing)
                         Invoke((MethodInvoker)delegate { switchLight(); });
                     // FlashingInterval is in milliseconds and is read on every cycle, so a new
                     // value takes effect after the current sleep.
@@ -147,7 +147,9 @@ namespace BrivoNor.MLD.UI.Controls.Measure
             }
             catch (Exception ex)
             {
-                Invoke((MethodInvoker)delegate { MainUIBootstrapper.Application_ThreadException(this, new ThreadExceptionEventArgs(ex)); });
+                // a control disposed meanwhile has no window left to report on
+                if (IsHandleCreated && !IsDisposed)
+                    Invoke((MethodInvoker)delegate { MainUIBootstrapper.Application_ThreadException(this, new ThreadExceptionEventArgs(ex)); });
             }
         }
 

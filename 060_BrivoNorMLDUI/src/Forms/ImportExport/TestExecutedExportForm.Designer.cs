@@ -1695,7 +1695,7 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
         int num = (int) MessageBox.Show("Fehler beim Schreiben der Datei!\n\n" + ((Exception) ex).Message, "Fehler beim Schreiben", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       }
       this.CloseProgressForm();
-      int num1 = (int) MessageBox.Show(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Die Daten wurden erfolgreich exportiert."), BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Export abgeschlossen"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      this.Invoke((MethodInvoker) (() => MessageBox.Show(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Die Daten wurden erfolgreich exportiert."), BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Export abgeschlossen"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
     }
 
     private void export(object data)
@@ -1713,7 +1713,7 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
         BrivoNor.MLD.BusinessObjects.DAC.TestExecutedDAC.Instance.ExportToFile(testExecutedEntityLst, str + "_" + num2.ToString("00") + ".mld");
       }
       this.CloseProgressForm();
-      int num3 = (int) MessageBox.Show(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Die Daten wurden erfolgreich exportiert. Die exportierten Tests(" + num1.ToString() + ") wurden auf " + num2.ToString() + " Datei(en) aufgeteilt!"), BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Export abgeschlossen"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+      this.Invoke((MethodInvoker) (() => MessageBox.Show(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Die Daten wurden erfolgreich exportiert. Die exportierten Tests(" + num1.ToString() + ") wurden auf " + num2.ToString() + " Datei(en) aufgeteilt!"), BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Export abgeschlossen"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
     }
 
     private List<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity> getSelectedTestExecutedEntities()
