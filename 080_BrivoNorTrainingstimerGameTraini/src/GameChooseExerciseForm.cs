@@ -1,23 +1,21 @@
-using System.Collections.Generic;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms;
+using System;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Trainingstimer.GameTrainingUI
 {
     /// <summary>
-    /// Übungsauswahl des Spiels: die der Ausdauer, mit den Übungsparametern des Spiels.
+    /// Übungsauswahl des Spiels: die Übungsauswahl der Plug-ins (Basisformular) mit den Übungsparametern des Moduls.
     /// </summary>
-    public class GameChooseExerciseForm : EnduranceChooseExerciseForm
+    public class GameChooseExerciseForm : ChooseExerciseParameterBaseForm
     {
         public GameChooseExerciseForm()
         {
             this.Name = "GameChooseExerciseForm";
         }
 
-        protected override IEnumerable<ExerciseParameterEntity> findExerciseParameters()
+        protected override Type ExerciseType
         {
-            foreach (ExerciseParameterEntity exerciseParameter in GameBusinessObjects.DAC.ExerciseParameterDAC.Instance.FindAll())
-                yield return exerciseParameter;
+            get { return typeof(BrivoNor.Trainingstimer.GameBusinessObjects.Entities.ExerciseParameterEntity); }
         }
     }
 }

@@ -155,86 +155,86 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			// 
 			// deleteName
 			// 
-			this.lockProvider.SetLockType(this.deleteName, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deleteName, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// exerciseExtendendetFilterPanel
 			// 
-			this.lockProvider.SetLockType(this.exerciseExtendendetFilterPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.exerciseExtendendetFilterPanel, BrivoNor.UIFramework.LockType.Default);
 			this.exerciseExtendendetFilterPanel.Size = new System.Drawing.Size(602, 48);
 			// 
 			// deletePersonButton
 			// 
-			this.lockProvider.SetLockType(this.deletePersonButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deletePersonButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// deleteToDateButton
 			// 
-			this.lockProvider.SetLockType(this.deleteToDateButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deleteToDateButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// deleteFromDateButton
 			// 
-			this.lockProvider.SetLockType(this.deleteFromDateButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deleteFromDateButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// dateToLabel
 			// 
-			this.lockProvider.SetLockType(this.dateToLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.dateToLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// dateFromLabel
 			// 
-			this.lockProvider.SetLockType(this.dateFromLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.dateFromLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// assignedToLabel
 			// 
-			this.lockProvider.SetLockType(this.assignedToLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.assignedToLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// nameLabel
 			// 
-			this.lockProvider.SetLockType(this.nameLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.nameLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// lineTopPanel
 			// 
-			this.lockProvider.SetLockType(this.lineTopPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.lineTopPanel, BrivoNor.UIFramework.LockType.Default);
 			this.lineTopPanel.Size = new System.Drawing.Size(602, 22);
 			// 
 			// userIbofCombo
 			// 
-			this.lockProvider.SetLockType(this.userIbofCombo, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.userIbofCombo, BrivoNor.UIFramework.LockType.Default);
 			this.userIbofCombo.ReadOnly = false;
 			this.userIbofCombo.TabIndex = 3;
 			// 
 			// istCheckBox
 			// 
-			this.lockProvider.SetLockType(this.istCheckBox, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.istCheckBox, BrivoNor.UIFramework.LockType.Default);
 			this.istCheckBox.TabIndex = 7;
 			// 
 			// sollCheckBox
 			// 
-			this.lockProvider.SetLockType(this.sollCheckBox, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.sollCheckBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// selfmadeCheckBox
 			// 
-			this.lockProvider.SetLockType(this.selfmadeCheckBox, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.selfmadeCheckBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// nameTransparentTextBox
 			// 
-			this.lockProvider.SetLockType(this.nameTransparentTextBox, BrivoNor.UIFramework.LockType.Normal);
+			this.lockProvider.SetLockType(this.nameTransparentTextBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// usedExercisesRadioButton
 			// 
-			this.lockProvider.SetLockType(this.usedExercisesRadioButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.usedExercisesRadioButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// exercisePatternsRadioButton
 			// 
-			this.lockProvider.SetLockType(this.exercisePatternsRadioButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.exercisePatternsRadioButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// ultraExpandableGroupBox1
 			// 
 			this.ultraExpandableGroupBox1.ExpandedSize = new System.Drawing.Size(617, 140);
-			this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.Default);
 			this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(617, 140);
 			// 
 			// exercisesPanel
 			// 
-			this.lockProvider.SetLockType(this.exercisesPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.exercisesPanel, BrivoNor.UIFramework.LockType.Default);
 			this.exercisesPanel.Size = new System.Drawing.Size(617, 606);
 			// 
 			// exercisesBelmeVioUltraGrid
@@ -285,86 +285,86 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			this.exercisesBelmeVioUltraGrid.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
 			this.exercisesBelmeVioUltraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
 			this.exercisesBelmeVioUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-			this.lockProvider.SetLockType(this.exercisesBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.exercisesBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
 			this.exercisesBelmeVioUltraGrid.Size = new System.Drawing.Size(617, 423);
 			this.exercisesBelmeVioUltraGrid.TabIndex = 9;
 			// 
 			// ultraExpandableGroupBoxPanel1
 			// 
-			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.Default);
 			this.ultraExpandableGroupBoxPanel1.Size = new System.Drawing.Size(611, 118);
 			// 
 			// spacingPanel
 			// 
-			this.lockProvider.SetLockType(this.spacingPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.spacingPanel, BrivoNor.UIFramework.LockType.Default);
 			this.spacingPanel.Size = new System.Drawing.Size(617, 10);
 			this.spacingPanel.TabIndex = 8;
 			// 
 			// toUltraDateTimeEditor
 			// 
-			this.lockProvider.SetLockType(this.toUltraDateTimeEditor, BrivoNor.UIFramework.LockType.Normal);
+			this.lockProvider.SetLockType(this.toUltraDateTimeEditor, BrivoNor.UIFramework.LockType.Default);
 			this.toUltraDateTimeEditor.TabIndex = 5;
 			// 
 			// ultraExpandableGroupBoxPanel2
 			// 
-			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel2, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel2, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// fromUltraDateTimeEditor
 			// 
-			this.lockProvider.SetLockType(this.fromUltraDateTimeEditor, BrivoNor.UIFramework.LockType.Normal);
+			this.lockProvider.SetLockType(this.fromUltraDateTimeEditor, BrivoNor.UIFramework.LockType.Default);
 			this.fromUltraDateTimeEditor.TabIndex = 4;
 			// 
 			// ultraExpandableGroupBoxPanel3
 			// 
-			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel3, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel3, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// ultraExpandableGroupBoxPanel4
 			// 
-			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel4, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel4, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// ageGroupLabel
 			// 
-			this.lockProvider.SetLockType(this.ageGroupLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ageGroupLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// deleteAgeGroupButton
 			// 
-			this.lockProvider.SetLockType(this.deleteAgeGroupButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deleteAgeGroupButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// ageGroupIDIBOFCombo
 			// 
-			this.lockProvider.SetLockType(this.ageGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.ageGroupIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
 			this.ageGroupIDIBOFCombo.TabIndex = 1;
 			// 
 			// panel1
 			// 
 			this.panel1.Location = new System.Drawing.Point(0, 556);
-			this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.Default);
 			this.panel1.Size = new System.Drawing.Size(617, 50);
 			// 
 			// label4
 			// 
-			this.lockProvider.SetLockType(this.label4, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.label4, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// descriptionTextBox
 			// 
-			this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.Password);
+			this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// headerPanel
 			// 
-			this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.headerPanel, BrivoNor.UIFramework.LockType.Default);
 			this.headerPanel.Size = new System.Drawing.Size(637, 50);
 			// 
 			// headerPictureBox
 			// 
-			this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// objectStateInfoLabel
 			// 
-			this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// statusLabel
 			// 
-			this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
 			this.statusLabel.Size = new System.Drawing.Size(307, 17);
 			// 
 			// mainBelmeVioUltraGrid
@@ -416,139 +416,139 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			this.mainBelmeVioUltraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
 			this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
 			this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-			this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.mainBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// subtitleLabel
 			// 
-			this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// headerLabel
 			// 
-			this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// captionPanel
 			// 
-			this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.captionPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// toolBarPanel
 			// 
-			this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.toolBarPanel, BrivoNor.UIFramework.LockType.Default);
 			this.toolBarPanel.Size = new System.Drawing.Size(309, 50);
 			// 
 			// mainSplitContainer
 			// 
-			this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.mainSplitContainer, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// mainSplitContainer.Panel1
 			// 
-			this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.mainSplitContainer.Panel1, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// mainSplitContainer.Panel2
 			// 
-			this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.mainSplitContainer.Panel2, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// editPanel
 			// 
-			this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
 			this.editPanel.Size = new System.Drawing.Size(637, 626);
 			// 
 			// mainPanel
 			// 
-			this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.mainPanel, BrivoNor.UIFramework.LockType.Default);
 			this.mainPanel.Size = new System.Drawing.Size(637, 676);
 			// 
 			// buttonPanel
 			// 
-			this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.buttonPanel, BrivoNor.UIFramework.LockType.Default);
 			this.buttonPanel.Size = new System.Drawing.Size(309, 50);
 			// 
 			// newButton
 			// 
 			this.newButton.Location = new System.Drawing.Point(32, 5);
-			this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.newButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// copyButton
 			// 
 			this.copyButton.Location = new System.Drawing.Point(99, 5);
-			this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.copyButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// undoButton
 			// 
 			this.undoButton.Location = new System.Drawing.Point(300, 5);
-			this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.undoButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// deleteButton
 			// 
 			this.deleteButton.Location = new System.Drawing.Point(166, 5);
-			this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deleteButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// cancelButton
 			// 
 			this.cancelButton.Location = new System.Drawing.Point(251, 5);
-			this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.cancelButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// saveButton
 			// 
 			this.saveButton.Location = new System.Drawing.Point(233, 5);
-			this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.saveButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// newSplitPanel
 			// 
 			this.newSplitPanel.Location = new System.Drawing.Point(25, 6);
-			this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.newSplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// deleteSplitPanel
 			// 
 			this.deleteSplitPanel.Location = new System.Drawing.Point(159, 6);
-			this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.deleteSplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// copySplitPanel
 			// 
 			this.copySplitPanel.Location = new System.Drawing.Point(92, 6);
-			this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.copySplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// saveSplitPanel
 			// 
 			this.saveSplitPanel.Location = new System.Drawing.Point(226, 6);
-			this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.saveSplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// undoSplitPanel
 			// 
 			this.undoSplitPanel.Location = new System.Drawing.Point(293, 6);
-			this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.undoSplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// securitySplitPanel
 			// 
 			this.securitySplitPanel.Location = new System.Drawing.Point(80, 6);
-			this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.securitySplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// securityButton
 			// 
 			this.securityButton.Location = new System.Drawing.Point(180, 5);
-			this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.securityButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// saveAsTemplateSplitPanel
 			// 
 			this.saveAsTemplateSplitPanel.Location = new System.Drawing.Point(237, 6);
-			this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.saveAsTemplateSplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// saveAsTemplateButton
 			// 
 			this.saveAsTemplateButton.Location = new System.Drawing.Point(177, 5);
-			this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.saveAsTemplateButton, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// cancelSplitPanel
 			// 
 			this.cancelSplitPanel.Location = new System.Drawing.Point(244, 6);
-			this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.None);
+			this.lockProvider.SetLockType(this.cancelSplitPanel, BrivoNor.UIFramework.LockType.Default);
 			// 
 			// MuscularEndChooseExerciseForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(649, 688);
-			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.EDIT_FORM;
-			this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.None);
+			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+			this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
 			this.Name = "MuscularEndChooseExerciseForm";
 			this.Text = "EnduranceChooseExerciseForm";
 			this.exerciseExtendendetFilterPanel.ResumeLayout(false);

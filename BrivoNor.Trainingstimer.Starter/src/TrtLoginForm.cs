@@ -23,9 +23,15 @@ namespace BrivoNor.Trainingstimer.Starter
         {
             if (!loginButton.Enabled || _checking) return;
             _checking = true;
+            bool allowed = false;
             try
             {
-                if (!BrivoNor.Trainingstimer.LicenceManager.Cryptography.LicenceManager.Instance.IsLoginAllowed())
+                allowed = BrivoNor.Trainingstimer.LicenceManager.Cryptography.LicenceManager.Instance.IsLoginAllowed();
+            }
+            finally
+            {
+                // auch wenn die Prüfung nicht möglich war (Ausnahme): Anmeldung gesperrt
+                if (!allowed)
                 {
                     loginButton.Enabled = false;
                     userNameTextBox.Enabled = false;
@@ -33,9 +39,6 @@ namespace BrivoNor.Trainingstimer.Starter
                     informationLabel.Text = "";
                     messageLabel.Text = "Keine gültige Lizenz: Der Testzeitraum ist abgelaufen oder es ist keine Registriernummer eingetragen.";
                 }
-            }
-            finally
-            {
                 _checking = false;
             }
         }

@@ -45,7 +45,6 @@ namespace BrivoNor.Tests.Modules
             sub.CategoryID = categoryID;
             sub.Name = "Grundlage " + qualityRating;
             sub.QualityRating = qualityRating;
-            sub.ObjectIsDeleted = false;        // bool? in 074, column NOT NULL, nothing sets it for a new object
             sub.Save();
             return sub;
         }
@@ -56,7 +55,6 @@ namespace BrivoNor.Tests.Modules
             parameter.SubCategoryObj = sub;
             parameter.UsedExerciseObj.CategoryID = sub.CategoryID;
             parameter.UsedExerciseObj.Name = exerciseName;
-            parameter.UsedExerciseObj.ObjectIsDeleted = false;
             module.AddToExerciseParameterLstObj(parameter);
             return parameter;
         }

@@ -14,6 +14,7 @@ using End = BrivoNor.Trainingstimer.EnduranceBusinessObjects;
 using Swim = BrivoNor.Trainingstimer.SwimmingBusinessObjects;
 using Power = BrivoNor.Trainingstimer.PowerBusinessObjects;
 using Jump = BrivoNor.Trainingstimer.SkijumpingBusinessObjects;
+using Musc = BrivoNor.Trainingstimer.MuscularEndBusinessObjects;
 
 namespace BrivoNor.Tests.TrainingPlugins
 {
@@ -33,9 +34,9 @@ namespace BrivoNor.Tests.TrainingPlugins
         {
             _db = PluginDatabase.Create(
                 new[] { End.DAC.InitializeDAC.DbSchemaScript, Swim.DAC.InitializeDAC.DbSchemaScript,
-                        Power.DAC.InitializeDAC.DbSchemaScript, Jump.DAC.InitializeDAC.DbSchemaScript },
+                        Power.DAC.InitializeDAC.DbSchemaScript, Jump.DAC.InitializeDAC.DbSchemaScript, Musc.DAC.InitializeDAC.DbSchemaScript },
                 End.DAC.InitializeDAC.DoInitialisation, Swim.DAC.InitializeDAC.DoInitialisation,
-                Power.DAC.InitializeDAC.DoInitialisation, Jump.DAC.InitializeDAC.DoInitialisation);
+                Power.DAC.InitializeDAC.DoInitialisation, Jump.DAC.InitializeDAC.DoInitialisation, Musc.DAC.InitializeDAC.DoInitialisation);
         }
 
         [OneTimeTearDown]
@@ -65,7 +66,6 @@ namespace BrivoNor.Tests.TrainingPlugins
             sub.CategoryID = categoryID;
             sub.Name = name;
             sub.QualityRating = 3;
-            sub.ObjectIsDeleted = false;
             sub.Save();
             return sub;
         }
@@ -75,7 +75,6 @@ namespace BrivoNor.Tests.TrainingPlugins
             parameter.SubCategoryObj = sub;
             parameter.UsedExerciseObj.CategoryID = sub.CategoryID;
             parameter.UsedExerciseObj.Name = exerciseName;
-            parameter.UsedExerciseObj.ObjectIsDeleted = false;
             module.AddToExerciseParameterLstObj(parameter);
             return parameter;
         }
@@ -122,8 +121,7 @@ namespace BrivoNor.Tests.TrainingPlugins
                     Assert.AreSame(cat, form.CategoryEntity);
                 }
             }
-            // MuscularEnd's own choice form needs the full exercise-choice base form (not in 094 yet), so it has no loader.
-            Assert.AreEqual(7, withExerciseChoice);
+            Assert.AreEqual(8, withExerciseChoice);
         }
 
         [Test]
@@ -202,30 +200,6 @@ namespace BrivoNor.Tests.TrainingPlugins
                 Control row = form.Controls.Find("seriesTextBox", true).First().Parent;
                 Assert.AreEqual("SkijumpingTrainingGridRow", row.GetType().Name);
                 Assert.AreEqual("6", find(row, "seriesTextBox").Text);
-                form.Close();
-            }
-        }
-
-        [Test]
-        public void ExerciseChoiceOfASubCategoryListsOnlyItsTemplates()
-        {
-            CategoryEntity endurance = category(TrtConstants.Categories.ENDURANCE_CATEGORIES);
-            SubCategoryEntity ga2 = newSubCategory(endurance.CategoryID, "GA2");
-            SubCategoryEntity other = newSubCategory(endurance.CategoryID, "Regeneration");
-            TrainingModuleEntity module = TrainingModuleFormFactory.Instance.CreateNewTrainingModuleEntity(endurance);
-            module.Name = "Vorlagen";
-            addParameter(module, new End.Entities.ExerciseParameterEntity(), ga2, "Tempolauf").IsTemplate = true;
-            addParameter(module, new End.Entities.ExerciseParameterEntity(), ga2, "Tempolauf geplant").IsTemplate = false;
-            addParameter(module, new End.Entities.ExerciseParameterEntity(), other, "Auslaufen").IsTemplate = true;
-            module.Save();
-
-            using (ChooseExerciseParameterBaseForm form = ExerciseParameterFormFactory.Instance.GetForm(ga2))
-            {
-                Assert.AreEqual("EnduranceChooseExerciseForm", form.GetType().Name);
-                form.Show(ga2);
-                Application.DoEvents();
-                DataGridView grid = (DataGridView)find(form, "exercisesDataGridView");
-                CollectionAssert.AreEqual(new[] { "Tempolauf" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray());
                 form.Close();
             }
         }

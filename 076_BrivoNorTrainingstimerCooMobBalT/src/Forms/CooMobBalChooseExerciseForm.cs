@@ -1,24 +1,21 @@
-using System.Collections.Generic;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms;
+using System;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Forms
 {
     /// <summary>
-    /// Übungsauswahl der Koordination, Mobilität, Balance: die Übungsauswahl der Plug-ins (wie beim Spiel die der Ausdauer),
-    /// mit den Übungsparametern des Moduls.
+    /// Übungsauswahl der Koordination, Mobilität, Balance: die Übungsauswahl der Plug-ins (Basisformular) mit den Übungsparametern des Moduls.
     /// </summary>
-    public class CooMobBalChooseExerciseForm : EnduranceChooseExerciseForm
+    public class CooMobBalChooseExerciseForm : ChooseExerciseParameterBaseForm
     {
         public CooMobBalChooseExerciseForm()
         {
             this.Name = "CooMobBalChooseExerciseForm";
         }
 
-        protected override IEnumerable<ExerciseParameterEntity> findExerciseParameters()
+        protected override Type ExerciseType
         {
-            foreach (ExerciseParameterEntity exerciseParameter in CooMobBalBusinessObjects.DAC.ExerciseParameterDAC.Instance.FindAll())
-                yield return exerciseParameter;
+            get { return typeof(BrivoNor.Trainingstimer.CooMobBalBusinessObjects.Entities.ExerciseParameterEntity); }
         }
     }
 }

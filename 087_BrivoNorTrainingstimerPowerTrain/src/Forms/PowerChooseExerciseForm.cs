@@ -1,24 +1,21 @@
-using System.Collections.Generic;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms;
+using System;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Trainingstimer.PowerTrainingUI.Forms
 {
     /// <summary>
-    /// Übungsauswahl der Kraft: die Übungsauswahl der Plug-ins (wie beim Spiel die der Ausdauer),
-    /// mit den Übungsparametern des Moduls.
+    /// Übungsauswahl der Kraft: die Übungsauswahl der Plug-ins (Basisformular) mit den Übungsparametern des Moduls.
     /// </summary>
-    public class PowerChooseExerciseForm : EnduranceChooseExerciseForm
+    public class PowerChooseExerciseForm : ChooseExerciseParameterBaseForm
     {
         public PowerChooseExerciseForm()
         {
             this.Name = "PowerChooseExerciseForm";
         }
 
-        protected override IEnumerable<ExerciseParameterEntity> findExerciseParameters()
+        protected override Type ExerciseType
         {
-            foreach (ExerciseParameterEntity exerciseParameter in PowerBusinessObjects.DAC.ExerciseParameterDAC.Instance.FindAll())
-                yield return exerciseParameter;
+            get { return typeof(BrivoNor.Trainingstimer.PowerBusinessObjects.Entities.ExerciseParameterEntity); }
         }
     }
 }

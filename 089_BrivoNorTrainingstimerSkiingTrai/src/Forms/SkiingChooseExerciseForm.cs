@@ -1,24 +1,21 @@
-using System.Collections.Generic;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms;
+using System;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Forms
 {
     /// <summary>
-    /// Übungsauswahl des Skifahrens: die Übungsauswahl der Plug-ins (wie beim Spiel die der Ausdauer),
-    /// mit den Übungsparametern des Moduls.
+    /// Übungsauswahl des Skifahrens: die Übungsauswahl der Plug-ins (Basisformular) mit den Übungsparametern des Moduls.
     /// </summary>
-    public class SkiingChooseExerciseForm : EnduranceChooseExerciseForm
+    public class SkiingChooseExerciseForm : ChooseExerciseParameterBaseForm
     {
         public SkiingChooseExerciseForm()
         {
             this.Name = "SkiingChooseExerciseForm";
         }
 
-        protected override IEnumerable<ExerciseParameterEntity> findExerciseParameters()
+        protected override Type ExerciseType
         {
-            foreach (ExerciseParameterEntity exerciseParameter in SkiingBusinessObjects.DAC.ExerciseParameterDAC.Instance.FindAll())
-                yield return exerciseParameter;
+            get { return typeof(BrivoNor.Trainingstimer.SkiingBusinessObjects.Entities.ExerciseParameterEntity); }
         }
     }
 }

@@ -1,24 +1,21 @@
-using System.Collections.Generic;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms;
+using System;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Forms
 {
     /// <summary>
-    /// Übungsauswahl des Skispringens: die Übungsauswahl der Plug-ins (wie beim Spiel die der Ausdauer),
-    /// mit den Übungsparametern des Moduls.
+    /// Übungsauswahl des Skispringens: die Übungsauswahl der Plug-ins (Basisformular) mit den Übungsparametern des Moduls.
     /// </summary>
-    public class SkijumpingChooseExerciseForm : EnduranceChooseExerciseForm
+    public class SkijumpingChooseExerciseForm : ChooseExerciseParameterBaseForm
     {
         public SkijumpingChooseExerciseForm()
         {
             this.Name = "SkijumpingChooseExerciseForm";
         }
 
-        protected override IEnumerable<ExerciseParameterEntity> findExerciseParameters()
+        protected override Type ExerciseType
         {
-            foreach (ExerciseParameterEntity exerciseParameter in SkijumpingBusinessObjects.DAC.ExerciseParameterDAC.Instance.FindAll())
-                yield return exerciseParameter;
+            get { return typeof(BrivoNor.Trainingstimer.SkijumpingBusinessObjects.Entities.ExerciseParameterEntity); }
         }
     }
 }

@@ -1,24 +1,21 @@
-using System.Collections.Generic;
-using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms;
+using System;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Trainingstimer.SwimmingTrainingUI.Forms
 {
     /// <summary>
-    /// Übungsauswahl des Schwimmens: die Übungsauswahl der Plug-ins (wie beim Spiel die der Ausdauer),
-    /// mit den Übungsparametern des Moduls.
+    /// Übungsauswahl des Schwimmens: die Übungsauswahl der Plug-ins (Basisformular) mit den Übungsparametern des Moduls.
     /// </summary>
-    public class SwimmingChooseExerciseForm : EnduranceChooseExerciseForm
+    public class SwimmingChooseExerciseForm : ChooseExerciseParameterBaseForm
     {
         public SwimmingChooseExerciseForm()
         {
             this.Name = "SwimmingChooseExerciseForm";
         }
 
-        protected override IEnumerable<ExerciseParameterEntity> findExerciseParameters()
+        protected override Type ExerciseType
         {
-            foreach (ExerciseParameterEntity exerciseParameter in SwimmingBusinessObjects.DAC.ExerciseParameterDAC.Instance.FindAll())
-                yield return exerciseParameter;
+            get { return typeof(BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities.ExerciseParameterEntity); }
         }
     }
 }

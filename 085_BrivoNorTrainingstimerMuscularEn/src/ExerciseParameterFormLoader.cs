@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.UIFramework;
+
+namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
+{
+    /// <summary>
+    /// Loader of the module's exercise choice (found by ExerciseParameterFormFactory as
+    /// &lt;AssemblyName&gt;.ExerciseParameterFormLoader), like the endurance one.
+    /// </summary>
+    public class ExerciseParameterFormLoader : IExerciseParameterFormLoader
+    {
+        public DialogResult ShowDialog(SubCategoryEntity subCategoryEntity)
+        {
+            // The form is disposed when the dialog returns.
+            using (MuscularEndChooseExerciseForm chooseExerciseForm = 
+                this.GetForm(subCategoryEntity) as MuscularEndChooseExerciseForm)
+            {
+                return chooseExerciseForm.ShowDialog(subCategoryEntity.CategoryObj);
+            }
+               
+        }
+
+        public void Show(SubCategoryEntity subCategoryEntity)
+        {
+            MuscularEndChooseExerciseForm chooseExerciseForm = this.GetForm(subCategoryEntity) as MuscularEndChooseExerciseForm;
+            // Detached and topmost so the modeless form stays above other windows.
+            chooseExerciseForm.Parent = null;
+            chooseExerciseForm.TopMost = true;
+            chooseExerciseForm.Show(subCategoryEntity);
+        }
+
+        public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
+        {
+            ChooseExerciseParameterBaseForm chooseExerciseForm = FormManager.Instance.GetForm(typeof(MuscularEndChooseExerciseForm)) as MuscularEndChooseExerciseForm;
+            // Category is set on every call, before the caller shows the form.
+            chooseExerciseForm.CategoryEntity = subCategoryEntity.CategoryObj;
+            chooseExerciseForm.MdiParent = null;
+            return chooseExerciseForm;
+        }
+    }
+}
