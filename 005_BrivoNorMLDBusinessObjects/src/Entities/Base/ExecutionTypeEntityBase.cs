@@ -18,7 +18,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 	/// Base entity for the table Mld.ExecutionType. Change the derived class ExecutionTypeEntity, not this one.
 	/// </summary>
 	[Serializable]
-	[PersistToTable("Mld", "ExecutionType", true)]
+	[PersistToTable("Mld", "ExecutionType", false)]
 	public abstract class ExecutionTypeEntityBase : MldBaseEntity, INotifyPropertyChanged
 	{
 		private short _executionTypeID;

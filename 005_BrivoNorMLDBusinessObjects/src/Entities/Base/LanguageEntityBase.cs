@@ -18,7 +18,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 	/// Base entity for the table Mld.Language. Change the derived class LanguageEntity, not this one.
 	/// </summary>
 	[Serializable]
-	[PersistToTable("Mld", "Language", true)]
+	[PersistToTable("Mld", "Language", false)]
 	public abstract class LanguageEntityBase : MldBaseEntity, INotifyPropertyChanged
 	{
 		private int _languageID;

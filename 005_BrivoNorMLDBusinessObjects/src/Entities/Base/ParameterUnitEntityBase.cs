@@ -18,7 +18,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 	/// Base entity for the table Mld.ParameterUnit. Change the derived class ParameterUnitEntity, not this one.
 	/// </summary>
 	[Serializable]
-	[PersistToTable("Mld", "ParameterUnit", true)]
+	[PersistToTable("Mld", "ParameterUnit", false)]
 	public abstract class ParameterUnitEntityBase : MldBaseEntity, INotifyPropertyChanged
 	{
 		private short _parameterUnitID;

@@ -18,7 +18,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 	/// Base entity for the table Mld.Widget. Change the derived class WidgetEntity, not this one.
 	/// </summary>
 	[Serializable]
-	[PersistToTable("Mld", "Widget", true)]
+	[PersistToTable("Mld", "Widget", false)]
 	public abstract class WidgetEntityBase : MldBaseEntity, INotifyPropertyChanged
 	{
 		private int _widgetID;

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Threading;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.TrainingstimerMainUI
+{
+    /// <summary>
+    /// The Trainingstimer started as a user starts it: its Main as the program of an application
+    /// domain (so the program is the entry assembly, whose references Registration searches for the
+    /// plug-ins 094 and 072), with the program's App.config and a new database in a folder of its
+    /// own as the current folder. One start for all tests of this process.
+    /// </summary>
+    [SetUpFixture]
+    public class TrtMainUISetUp
+    {
+        private static AppDomain _domain;
+        private static Thread _main;
+
+        public static TrtWorld World { get; private set; }
+
+        [OneTimeSetUp]
+        public void Start()
+        {
+            // Mono's X11 input method support crashes with two UI threads at once (login and main thread)
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+            string folder = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Environment.CurrentDirectory = folder;
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            AppDomainSetup setup = new AppDomainSetup();
+            setup.ApplicationBase = bin;
+            setup.ConfigurationFile = Path.Combine(bin, "BrivoNor.Trainingstimer.Starter.exe.config");
+            _domain = AppDomain.CreateDomain("Trainingsstudio", null, setup);
+            _main = new Thread(() => _domain.ExecuteAssembly(Path.Combine(bin, "BrivoNor.Trainingstimer.Starter.exe")));
+            _main.SetApartmentState(ApartmentState.STA);
+            _main.IsBackground = true;
+            _main.Start();
+            World = (TrtWorld)_domain.CreateInstanceAndUnwrap(typeof(TrtWorld).Assembly.FullName, typeof(TrtWorld).FullName);
+            World.Start();
+        }
+
+        [OneTimeTearDown]
+        public void Stop()
+        {
+            World.Stop();
+            Assert.IsTrue(_main.Join(TimeSpan.FromSeconds(60)), "Main still runs after its main window closed");
+        }
+    }
+
+    [TestFixture]
+    public class TrtMainUITests
+    {
+        private static TrtWorld World { get { return TrtMainUISetUp.World; } }
+
+        [Test]
+        public void BehindTheLockedLoginTheMainWindowOpensWithItsStartPage()
+        {
+            StringAssert.StartsWith("Keine gültige Lizenz", World.LicenceMessage);
+            CollectionAssert.Contains(World.MdiChildren(), "TrtStartPage");
+        }
+    }
+}
