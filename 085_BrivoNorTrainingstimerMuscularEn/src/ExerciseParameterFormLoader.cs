@@ -33,7 +33,7 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 
         public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
         {
-            ChooseExerciseParameterBaseForm chooseExerciseForm = FormManager.Instance.GetForm(typeof(MuscularEndChooseExerciseForm)) as MuscularEndChooseExerciseForm;
+            ChooseExerciseParameterBaseForm chooseExerciseForm = new MuscularEndChooseExerciseForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             // Category is set on every call, before the caller shows the form.
             chooseExerciseForm.CategoryEntity = subCategoryEntity.CategoryObj;
             chooseExerciseForm.MdiParent = null;

@@ -48,9 +48,9 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			label.SetBounds(20, y + 3, 110, 17);
 			label.Text = text;
 			editor.SetBounds(135, y, 220, 21);
-			editor.DataBindings.Add(new Binding(editor is TextBox ? "Text" : "SelectedObject", this.exerciseParameterEntityBindingSource, property, true));
-			this.mainSplitContainer.Panel2.Controls.Add(label);
-			this.mainSplitContainer.Panel2.Controls.Add(editor);
+			editor.DataBindings.Add(new Binding(editor is TextBox ? "Text" : "SelectedObject", this.exerciseParameterEntityBindingSource, property, true, DataSourceUpdateMode.OnPropertyChanged));
+			this.editPanel.Controls.Add(label);
+			this.editPanel.Controls.Add(editor);
 		}
 
 		private void InitializeComponent()
@@ -63,6 +63,7 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			this.exerciseNameTextBox.Name = "exerciseNameTextBox";
 			this.subCategoryIbofCombo = new BrivoNor.Win.IBOFListControls.IBOFCombo();
 			this.subCategoryIbofCombo.Name = "subCategoryIbofCombo";
+			this.subCategoryIbofCombo.DisplayMember = "Name";
 			this.subCategoryIbofCombo.DataSource = this.subCategoryEntityBindingSource;
 			this.loadValueTextBox = new TextBox();
 			this.loadValueTextBox.Name = "loadValueTextBox";

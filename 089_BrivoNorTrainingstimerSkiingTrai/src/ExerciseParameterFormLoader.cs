@@ -34,7 +34,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI
 
         public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
         {
-            ChooseExerciseParameterBaseForm chooseExerciseForm = FormManager.Instance.GetForm(typeof(SkiingChooseExerciseForm)) as SkiingChooseExerciseForm;
+            ChooseExerciseParameterBaseForm chooseExerciseForm = new SkiingChooseExerciseForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             // Category is set on every call, before the caller shows the form.
             chooseExerciseForm.CategoryEntity = subCategoryEntity.CategoryObj;
             chooseExerciseForm.MdiParent = null;

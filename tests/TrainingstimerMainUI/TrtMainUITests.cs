@@ -59,5 +59,18 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             StringAssert.StartsWith("Keine gültige Lizenz", World.LicenceMessage);
             CollectionAssert.Contains(World.MdiChildren(), "TrtStartPage");
         }
+    
+        [Test]
+        public void ThePlannersExerciseListShowsTheChoiceOfTheCategory()
+        {
+            Assert.AreEqual("MuscularEndChooseExerciseForm", World.ExerciseList("Kraftausdauer")[0]);
+            CollectionAssert.AreEqual(new[] { "PowerChooseExerciseForm" }, World.ExerciseList("Maximalkraft"));
+        }
+
+        [Test]
+        public void ANewExerciseSavedInItsEditFormLandsInTheDatabase()
+        {
+            Assert.AreEqual("Kniebeuge mit Hantel|Kraftausdauer/null", string.Join("|", World.NewExercise("Kraftausdauer", "Kniebeuge mit Hantel")));
+        }
     }
 }

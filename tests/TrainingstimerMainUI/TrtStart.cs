@@ -87,8 +87,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         public static T OpenWindow<T>(MethodInvoker action, string what) where T : Form
         {
             List<T> before = Application.OpenForms.OfType<T>().ToList();
-            MainForm.BeginInvoke(action);
-            T form = waitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible), what, 60);
+            Exception error = null;
+            MainForm.BeginInvoke((MethodInvoker)delegate { try { action(); } catch (Exception ex) { error = ex; } });
+            T form = waitFor(() =>
+            {
+                if (error != null) throw new Exception(what, error);
+                return Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible);
+            }, what, 60);
             Thread.Sleep(500);
             return form;
         }

@@ -122,7 +122,6 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.subtitleLabel.DataBindings.Clear();
             this.headerLabel.Text = "Übungen";
             this.subtitleLabel.Text = SubCategoryEntity != null ? SubCategoryEntity.Name : (CategoryEntity != null ? CategoryEntity.Name : "");
-            this.Text = "Übung auswählen";
             ageGroupEntityBindingSource.DataSource = AgeGroupDAC.Instance.FindAll();
             personEntityBindingSource.DataSource = PersonDAC.Instance.FindAll();
             ageGroupIDIBOFCombo.Text = "";
@@ -180,9 +179,11 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             ExerciseParameterEntity exerciseParameter = (ExerciseParameterEntity)Activator.CreateInstance(ExerciseType);
             if (SubCategoryEntity != null) exerciseParameter.SubCategoryObj = SubCategoryEntity;
             if (CategoryEntity != null) exerciseParameter.UsedExerciseObj.CategoryObj = CategoryEntity;
-            UIFrameworkBaseForm editForm = FormManager.Instance.GetForm(editFormType) as UIFrameworkBaseForm;
-            editForm.MdiParent = null;
-            editForm.ShowDialog(new ArrayList { exerciseParameter });
+            // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
+            using (UIFrameworkBaseForm editForm = (UIFrameworkBaseForm)Activator.CreateInstance(editFormType))
+            {
+                editForm.ShowDialog(new ArrayList { exerciseParameter });
+            }
             updateExercises();
         }
 
@@ -279,7 +280,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             place(this.selfmadeCheckBox, this.ultraExpandableGroupBoxPanel1, 3, 75, 120, "Eigene Übungen");
             place(this.istCheckBox, this.ultraExpandableGroupBoxPanel1, 130, 75, 60, "Ist");
             place(this.sollCheckBox, this.ultraExpandableGroupBoxPanel1, 190, 75, 60, "Soll");
+            this.ageGroupIDIBOFCombo.DisplayMember = "Name";
             this.ageGroupIDIBOFCombo.DataSource = this.ageGroupEntityBindingSource;
+            this.userIbofCombo.DisplayMember = "FullName";
             this.userIbofCombo.DataSource = this.personEntityBindingSource;
             this.exerciseExtendendetFilterPanel.SetBounds(300, 22, 300, 75);
             this.exerciseExtendendetFilterPanel.Enabled = false;
@@ -336,6 +339,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.deleteToDateButton.Click += (s, e) => toUltraDateTimeEditor.Value = null;
             this.ClientSize = new System.Drawing.Size(649, 688);
             this.Name = "ChooseExerciseParameterBaseForm";
+            this.Text = "Übung auswählen";
             this.ResumeLayout(false);
         }
 
