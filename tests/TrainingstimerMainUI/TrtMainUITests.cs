@@ -72,5 +72,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             Assert.AreEqual("Kniebeuge mit Hantel|Kraftausdauer/null", string.Join("|", World.NewExercise("Kraftausdauer", "Kniebeuge mit Hantel")));
         }
+    
+        [Test]
+        public void ExercisesTravelThroughThemiSyncToASecondInstallation()
+        {
+            World.NewExercise("Kraftausdauer", "Ausfallschritt");
+            CollectionAssert.Contains(World.ExercisesSyncedToASecondInstallation(), "Ausfallschritt");
+        }
     }
 }
