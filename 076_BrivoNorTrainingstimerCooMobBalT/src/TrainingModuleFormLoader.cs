@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            CooMobBalTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(CooMobBalTrainingModuleForm)) as CooMobBalTrainingModuleForm;
+            CooMobBalTrainingModuleForm trainingModuleForm = new CooMobBalTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

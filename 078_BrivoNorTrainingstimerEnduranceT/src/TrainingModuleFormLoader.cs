@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.EnduranceTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            EnduranceTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(EnduranceTrainingModuleForm)) as EnduranceTrainingModuleForm;
+            EnduranceTrainingModuleForm trainingModuleForm = new EnduranceTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            MuscularEndTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(MuscularEndTrainingModuleForm)) as MuscularEndTrainingModuleForm;
+            MuscularEndTrainingModuleForm trainingModuleForm = new MuscularEndTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

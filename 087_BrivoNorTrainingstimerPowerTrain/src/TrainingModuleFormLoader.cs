@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            PowerTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(PowerTrainingModuleForm)) as PowerTrainingModuleForm;
+            PowerTrainingModuleForm trainingModuleForm = new PowerTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

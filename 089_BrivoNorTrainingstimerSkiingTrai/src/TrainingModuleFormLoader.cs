@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            SkiingTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(SkiingTrainingModuleForm)) as SkiingTrainingModuleForm;
+            SkiingTrainingModuleForm trainingModuleForm = new SkiingTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

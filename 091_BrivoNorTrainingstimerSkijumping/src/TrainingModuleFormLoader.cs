@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            SkijumpingTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(SkijumpingTrainingModuleForm)) as SkijumpingTrainingModuleForm;
+            SkijumpingTrainingModuleForm trainingModuleForm = new SkijumpingTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

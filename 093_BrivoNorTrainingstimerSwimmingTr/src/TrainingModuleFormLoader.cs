@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.SwimmingTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            SwimmingTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(SwimmingTrainingModuleForm)) as SwimmingTrainingModuleForm;
+            SwimmingTrainingModuleForm trainingModuleForm = new SwimmingTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;

@@ -79,5 +79,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             World.NewExercise("Kraftausdauer", "Ausfallschritt");
             CollectionAssert.Contains(World.ExercisesSyncedToASecondInstallation(), "Ausfallschritt");
         }
+    
+        [Test]
+        public void TheModuleChoiceOfAnAthleteOpensFromTheStartPage()
+        {
+            CollectionAssert.AreEqual(new[] { "Trainingseinheit wählen", "Berger", "Kraft" }, World.ModuleChoice("Berger"));
+        }
     }
 }

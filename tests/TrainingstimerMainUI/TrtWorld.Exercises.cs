@@ -43,7 +43,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 });
                 TrtStart.Close(edit);
                 TrtStart.waitFor(() => edit.Visible ? null : (object)true, "edit form closed", 30);
-                string[] shown = TrtStart.OnUi(() => listed(form).ToArray());
+                // the list is read again once the edit form's dialog has returned
+                string[] shown = null;
+                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => listed(form))).Contains(name) ? shown : null, "new exercise listed", 10); } catch (TimeoutException) { }
                 TrtStart.Close(form);
                 ExerciseEntity saved = ExerciseDAC.Instance.FindAll().FirstOrDefault(x => x.Name == name);
                 return shown.Concat(new[] { saved == null ? "not saved" : saved.CategoryObj.Name + "/" + (saved.ObjectIsDeleted == null ? "null" : saved.ObjectIsDeleted.ToString()) }).ToArray();

@@ -1,0 +1,53 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.UI;
+using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
+
+namespace BrivoNor.Tests.TrainingstimerMainUI
+{
+    public partial class TrtWorld
+    {
+        /// <summary>
+        /// The start page's module choice for an athlete: its title, the athlete and the category it
+        /// preselects, the modules it lists.
+        /// </summary>
+        public string[] ModuleChoice(string athlete)
+        {
+            return remote(() =>
+            {
+                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => startPageButton(athlete, "Trainingsmodule").PerformClick(), "module choice");
+                string[] shown = TrtStart.OnUi(() => new[] { choice.Text.Trim(),
+                    ((PersonEntity)((BrivoNor.Win.IBOFListControls.IBOFCombo)TrtStart.Find(choice, "personIbofCombo")).SelectedObject).LastName,
+                    ((CategoryEntity)((BrivoNor.Win.IBOFListControls.IBOFCombo)TrtStart.Find(choice, "categoryIbofCombo")).SelectedObject).Name }
+                    .Concat(((BindingSource)field(choice, "trainingModuleCommonEntityBindingSource")).Cast<TrainingModuleCommonEntity>().Select(m => m.TrainingModuleFromCommonObj.Name)).ToArray());
+                TrtStart.Close(choice);
+                return shown;
+            });
+        }
+
+        /// <summary>
+        /// A button of the start page with the athlete chosen in its list (a new athlete saved first,
+        /// as the athletes' screen of MLD saves him; the Trainingstimer's menu has none).
+        /// </summary>
+        private static Button startPageButton(string athlete, string text)
+        {
+            if (!PersonDAC.Instance.FindAll().Any(p => p.LastName == athlete))
+            {
+                new PersonEntity { LastName = athlete, FirstName = "Lena" }.Save();
+            }
+            TrtStartPage page = TrtStart.MainForm.MdiChildren.OfType<TrtStartPage>().First();
+            page.ReloadCalendarResources();
+            ListBox list = (ListBox)field(page, "_calendarResourceListBox");
+            list.SelectedItem = list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete);
+            return page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == text);
+        }
+
+        private static object field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+    }
+}
