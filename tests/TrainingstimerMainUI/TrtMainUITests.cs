@@ -85,5 +85,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             CollectionAssert.AreEqual(new[] { "Trainingseinheit wählen", "Berger", "Kraft" }, World.ModuleChoice("Berger"));
         }
+    
+        [Test]
+        public void TheCalendarOfAnAthleteOpensFromTheStartPage()
+        {
+            CollectionAssert.IsSubsetOf(new[] { "Trainingskalender - Berger Lena", "Monatsübersicht: True", "MonthSummaryObject", "WeekSummaryWellBeingObject", "WellBeingObject" },
+                World.Calendar("Berger"));
+        }
     }
 }

@@ -29,6 +29,26 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         /// <summary>
+        /// The athlete's calendar opened from the start page: its title, whether it shows the month
+        /// summary, and the kinds of objects it draws (days, week summaries, ...).
+        /// </summary>
+        public string[] Calendar(string athlete)
+        {
+            return remote(() =>
+            {
+                BrivoNor.Trainingstimer.UI.Forms.Major.MajorForm calendar = TrtStart.OpenWindow<BrivoNor.Trainingstimer.UI.Forms.Major.MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                string[] shown = TrtStart.OnUi(() =>
+                {
+                    object control = field(calendar, "_calendarControl");
+                    return new[] { calendar.Text, "Monatsübersicht: " + (field(control, "_monthSummaryObject") != null) }
+                        .Concat(((System.Collections.IEnumerable)field(control, "_abstractCalendarObjects")).Cast<object>().Select(o => o.GetType().Name).Distinct().OrderBy(n => n)).ToArray();
+                });
+                TrtStart.Close(calendar);
+                return shown;
+            });
+        }
+
+        /// <summary>
         /// A button of the start page with the athlete chosen in its list (a new athlete saved first,
         /// as the athletes' screen of MLD saves him; the Trainingstimer's menu has none).
         /// </summary>
