@@ -164,7 +164,7 @@ CREATE TABLE [Trt.Exercise] (
     [Name] nvarchar(100) NULL,
     [Description] ntext NULL,
     [Picture] image NULL,
-    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectIsDeleted] bit NULL,
     [ObjectCreatedDateTime] datetime NOT NULL,
     [ObjectCreatedUserID] uniqueidentifier NOT NULL,
     [ObjectChangedDateTime] datetime NOT NULL,
@@ -352,7 +352,7 @@ CREATE TABLE [Trt.SubCategory] (
     [SpecificParameterMax] numeric(19,4) NULL,
     [QualityRating] int NULL,
     [SequenceNumber] int NOT NULL,
-    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectIsDeleted] bit NULL,
     [ObjectCreatedDateTime] datetime NOT NULL,
     [ObjectCreatedUserID] uniqueidentifier NOT NULL,
     [ObjectChangedDateTime] datetime NOT NULL,
@@ -539,3 +539,5 @@ INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceN
 INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceNumber], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('ec820aec-ad60-4f91-b5e4-846cb790b6e5', 'c0ce62d1-d3a9-4c0c-9dd7-38f890326882', N'Kraftpotenzial', 4, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Kraftpotenzial', N'Strength potential')
 @DELIMITER@
 INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceNumber], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('ea4d8c8d-8963-411c-83e9-d46c268f21cb', 'c0ce62d1-d3a9-4c0c-9dd7-38f890326882', N'Maximalkraft', 5, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Maximalkraft', N'Maximum strength')
+@DELIMITER@
+INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceNumber], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('37112271-3e47-4ed7-9379-e63cad5dd800', '08400661-10b6-4d52-836e-a9c106960408', N'Kraftausdauer', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Kraftausdauer', N'Muscular endurance')
