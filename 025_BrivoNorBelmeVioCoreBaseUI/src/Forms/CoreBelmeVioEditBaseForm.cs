@@ -434,7 +434,6 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // Same pattern as activateThisForm, but activates the given form on its own UI thread.
             new System.Threading.Thread(delegate()
                                             {
-                                                Application.DoEvents();
                                                 frm.Invoke(new MethodInvoker(Activate));
                                             }).Start();
         }
@@ -442,9 +441,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             // Runs on a separate thread so the current activation change can finish first; the
             // actual work is marshalled back to the UI thread with Invoke.
+            // (Application.DoEvents on this thread, which has no windows, does nothing on .NET;
+            // under Mono it handles the window thread's events from here.)
             new System.Threading.Thread(delegate()
                                             {
-                                                Application.DoEvents();
                                                 // The form may have been closed between the
                                                 // deactivate and this thread running; Invoke on a
                                                 // disposed form would throw.
@@ -1012,11 +1012,45 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         protected override void OnLoad(System.EventArgs e)
         {
             setTabOffForControl(this);
+            attachBindings(this);
             base.OnLoad(e);
             if (GlobalDBEnvironment.Instance.Dbenvironments.Count > 0)
             {
                 securityButton.Visible = UserRightsManager.Instance.GetPermission(typeof(CfgGroupCfgTableDefinitionEntity)).Save;
                 refreshTooltips();
+            }
+        }
+
+        /// <summary>
+        /// Under Mono a binding is attached only when its control's BindingContext changes after it
+        /// was added (the designer binds some controls before placing them), and a value shown in a
+        /// control is written back at once (an empty text box given null raises TextChanged, a date
+        /// comes back as its text): the context is handed on once more, null is shown as "", and a
+        /// text that shows the bound value unchanged gives back that value, as on .NET.
+        /// </summary>
+        private static void attachBindings(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                foreach (Binding binding in child.DataBindings)
+                {
+                    binding.Format += (sender, args) => { if (args.Value == null && args.DesiredType == typeof(string)) args.Value = ""; };
+                    binding.Parse += (sender, args) =>
+                    {
+                        object current = ((Binding)sender).BindingManagerBase == null ? null : ((Binding)sender).BindingManagerBase.Current;
+                        PropertyDescriptor property = current == null ? null : TypeDescriptor.GetProperties(current)[((Binding)sender).BindingMemberInfo.BindingField];
+                        object value = property == null ? null : property.GetValue(current);
+                        if (value != null && args.Value is string && args.Value.Equals(TypeDescriptor.GetConverter(value).ConvertToString(value)))
+                            args.Value = value;
+                    };
+                }
+                if (child.DataBindings.Count > 0 && child.DataBindings[0].BindingManagerBase == null)
+                {
+                    BindingContext context = child.BindingContext;
+                    child.BindingContext = null;
+                    child.BindingContext = context;
+                }
+                attachBindings(child);
             }
         }
 
