@@ -237,6 +237,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             enableButtonsForShowDialog();
             base.beforeShowDialog();
+            removeMdiHandlers();
             setEditPanelHeight(true);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -1018,6 +1019,24 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             {
                 securityButton.Visible = UserRightsManager.Instance.GetPermission(typeof(CfgGroupCfgTableDefinitionEntity)).Save;
                 refreshTooltips();
+            }
+        }
+
+        /// <summary>
+        /// Mono's MDI window manager keeps its handlers (size, location, text, visibility, closing)
+        /// on a form whose MdiParent was set back to null, as for a dialog from the form manager,
+        /// and fails in them on the next resize: they are taken off.
+        /// </summary>
+        private void removeMdiHandlers()
+        {
+            if (MdiParent != null) return;
+            foreach (FieldInfo key in new List<FieldInfo>(typeof(Control).GetFields(BindingFlags.NonPublic | BindingFlags.Static)) { typeof(Form).GetField("ClosedEvent", BindingFlags.NonPublic | BindingFlags.Static) })
+            {
+                Delegate handlers = key == null || key.FieldType != typeof(object) ? null : Events[key.GetValue(null)];
+                if (handlers != null)
+                    foreach (Delegate handler in handlers.GetInvocationList())
+                        if (handler.Target != null && handler.Target.GetType().Name == "MdiWindowManager")
+                            Events.RemoveHandler(key.GetValue(null), handler);
             }
         }
 
