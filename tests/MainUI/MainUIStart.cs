@@ -281,7 +281,7 @@ namespace BrivoNor.Tests.MainUI
                     screen.Close();
                 }
             });
-            waitFor(() => answerQuestions() || screen.IsDisposed || !screen.Visible ? (object)true : null, "closing " + screen.GetType().Name);
+            waitFor(() => answerQuestions() || screen.IsDisposed || !screen.Visible || !Application.OpenForms.Cast<Form>().Contains(screen) ? (object)true : null, "closing " + screen.GetType().Name);
         }
 
         private static bool answerQuestions()
@@ -291,6 +291,16 @@ namespace BrivoNor.Tests.MainUI
                 box.BeginInvoke((MethodInvoker)(() => box.DialogResult = DialogResult.No));
             }
             return false;
+        }
+
+        public static Control Find(Form form, string name)
+        {
+            return control(form, name);
+        }
+
+        public static string Text(Form form, string name)
+        {
+            return text(form, name);
         }
 
         public static void OnUi(MethodInvoker action)
