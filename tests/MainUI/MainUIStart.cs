@@ -303,6 +303,23 @@ namespace BrivoNor.Tests.MainUI
             return text(form, name);
         }
 
+        /// <summary>Clicks a button of a screen's tool bar as the user does (a combo's own buttons come first).</summary>
+        public static void Click(Form form, string button)
+        {
+            OnUi(() => ((Button)form.Controls.Find(button, true).Last()).PerformClick());
+        }
+
+        /// <summary>Clicks a button that shows a message box; returns its text once it is closed with OK.</summary>
+        public static string ClickAndAnswer(Form form, string button)
+        {
+            form.BeginInvoke((MethodInvoker)(() => ((Button)form.Controls.Find(button, true).Last()).PerformClick()));
+            Form box = waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "message box");
+            string message = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            box.BeginInvoke((MethodInvoker)(() => box.DialogResult = DialogResult.OK));
+            waitFor(() => Application.OpenForms.Cast<Form>().Contains(box) ? null : (object)true, "message box closed");
+            return message;
+        }
+
         public static void OnUi(MethodInvoker action)
         {
             MainForm.Invoke(action);

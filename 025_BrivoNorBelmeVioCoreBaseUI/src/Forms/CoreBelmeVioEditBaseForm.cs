@@ -337,7 +337,12 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             // New is never run in a modal dialog, whatever the OK-on-save setting.
             if (!Modal)
+            {
                 base.New();
+                // Mono's BindingSource.AddNew leaves the position where it was; .NET's moves it to
+                // the new record at the end.
+                getDataSourceObjectObserver().BindingSource.MoveLast();
+            }
             enableButtons();
             if (_lastBeforeNavigatePreviousControl != null)
                 _lastBeforeNavigatePreviousControl.Focus();
