@@ -1050,7 +1050,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// was added (the designer binds some controls before placing them), and a value shown in a
         /// control is written back at once (an empty text box given null raises TextChanged, a date
         /// comes back as its text): the context is handed on once more, null is shown as "", and a
-        /// text that shows the bound value unchanged gives back that value, as on .NET.
+        /// text that shows the bound value unchanged gives back that value, as on .NET. Mono's
+        /// constructor also drops the formattingEnabled that the designer passes (true), without
+        /// which no BindingComplete is raised (the business-object combos show their value on it).
         /// </summary>
         private static void attachBindings(Control control)
         {
@@ -1064,9 +1066,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                         object current = ((Binding)sender).BindingManagerBase == null ? null : ((Binding)sender).BindingManagerBase.Current;
                         PropertyDescriptor property = current == null ? null : TypeDescriptor.GetProperties(current)[((Binding)sender).BindingMemberInfo.BindingField];
                         object value = property == null ? null : property.GetValue(current);
-                        if (value != null && args.Value is string && args.Value.Equals(TypeDescriptor.GetConverter(value).ConvertToString(value)))
+                        if (value != null && args.Value is string && args.Value.Equals(value is IFormattable ? ((IFormattable)value).ToString(((Binding)sender).FormatString, ((Binding)sender).FormatInfo) : TypeDescriptor.GetConverter(value).ConvertToString(value)))
                             args.Value = value;
                     };
+                    binding.FormattingEnabled = true;
                 }
                 if (child.DataBindings.Count > 0 && child.DataBindings[0].BindingManagerBase == null)
                 {
