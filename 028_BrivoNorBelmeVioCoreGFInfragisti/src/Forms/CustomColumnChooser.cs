@@ -23,6 +23,14 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Size = new System.Drawing.Size(220, 320);
+            KeyPreview = true;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Escape)
+                Close();
         }
 
         /// <summary>The grid whose columns are chosen; its first band is listed until CurrentBand is set.</summary>

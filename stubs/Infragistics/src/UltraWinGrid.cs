@@ -798,6 +798,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridColumnChooser : CheckedListBox
     {
         private UltraGridBand band;
+        public UltraGridColumnChooser() { CheckOnClick = true; }
         public ColumnChooserStyle Style { get; set; }
         public UltraGridBand CurrentBand
         {
