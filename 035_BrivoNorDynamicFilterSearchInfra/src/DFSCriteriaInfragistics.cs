@@ -105,6 +105,8 @@ namespace BrivoNor.DynamicFilterSearch.InfragisticsUI
                 for (int i = 0; i < criterias.Count; i++)
                 {
                     DfsCriteriaLineDefault line = new DfsCriteriaLineDefault();
+                    // the line places its value box by its width when it gets its criterion
+                    line.Width = Math.Max(ClientSize.Width - 2 * _controlSpacingX, 0);
                     line.DfsBindingSource = _dfsBindingSource;
                     line.DfsCriteria = criterias[i];
                     line.IsLast = i == criterias.Count - 1;

@@ -298,6 +298,11 @@ namespace BrivoNor.Tests.MainUI
             return control(form, name);
         }
 
+        public static T WaitFor<T>(Func<T> probe, string what) where T : class
+        {
+            return waitFor(probe, what);
+        }
+
         public static string Text(Form form, string name)
         {
             return text(form, name);

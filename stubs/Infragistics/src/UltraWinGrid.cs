@@ -91,9 +91,11 @@ namespace Infragistics.Win.UltraWinGrid
         {
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? "";
+            // a data set without a member shows its first table as the root band
+            if (this.dataMember.Length == 0 && dataSource is System.Data.DataSet set && set.Tables.Count > 0) this.dataMember = set.Tables[0].TableName;
             layoutPending = true;
             binding = true;
-            try { View.DataMember = this.dataMember; View.DataSource = dataSource; }
+            try { View.DataSource = dataSource; View.DataMember = this.dataMember; }
             finally { binding = false; }
             BuildRows();
         }
