@@ -237,6 +237,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             enableButtonsForShowDialog();
             base.beforeShowDialog();
+            removeMdiHandlers();
             setEditPanelHeight(true);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -336,7 +337,12 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             // New is never run in a modal dialog, whatever the OK-on-save setting.
             if (!Modal)
+            {
                 base.New();
+                // Mono's BindingSource.AddNew leaves the position where it was; .NET's moves it to
+                // the new record at the end.
+                getDataSourceObjectObserver().BindingSource.MoveLast();
+            }
             enableButtons();
             if (_lastBeforeNavigatePreviousControl != null)
                 _lastBeforeNavigatePreviousControl.Focus();
@@ -434,7 +440,6 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // Same pattern as activateThisForm, but activates the given form on its own UI thread.
             new System.Threading.Thread(delegate()
                                             {
-                                                Application.DoEvents();
                                                 frm.Invoke(new MethodInvoker(Activate));
                                             }).Start();
         }
@@ -442,9 +447,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             // Runs on a separate thread so the current activation change can finish first; the
             // actual work is marshalled back to the UI thread with Invoke.
+            // (Application.DoEvents on this thread, which has no windows, does nothing on .NET;
+            // under Mono it handles the window thread's events from here.)
             new System.Threading.Thread(delegate()
                                             {
-                                                Application.DoEvents();
                                                 // The form may have been closed between the
                                                 // deactivate and this thread running; Invoke on a
                                                 // disposed form would throw.
@@ -1012,11 +1018,66 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         protected override void OnLoad(System.EventArgs e)
         {
             setTabOffForControl(this);
+            attachBindings(this);
             base.OnLoad(e);
             if (GlobalDBEnvironment.Instance.Dbenvironments.Count > 0)
             {
                 securityButton.Visible = UserRightsManager.Instance.GetPermission(typeof(CfgGroupCfgTableDefinitionEntity)).Save;
                 refreshTooltips();
+            }
+        }
+
+        /// <summary>
+        /// Mono's MDI window manager keeps its handlers (size, location, text, visibility, closing)
+        /// on a form whose MdiParent was set back to null, as for a dialog from the form manager,
+        /// and fails in them on the next resize: they are taken off.
+        /// </summary>
+        private void removeMdiHandlers()
+        {
+            if (MdiParent != null) return;
+            foreach (FieldInfo key in new List<FieldInfo>(typeof(Control).GetFields(BindingFlags.NonPublic | BindingFlags.Static)) { typeof(Form).GetField("ClosedEvent", BindingFlags.NonPublic | BindingFlags.Static) })
+            {
+                Delegate handlers = key == null || key.FieldType != typeof(object) ? null : Events[key.GetValue(null)];
+                if (handlers != null)
+                    foreach (Delegate handler in handlers.GetInvocationList())
+                        if (handler.Target != null && handler.Target.GetType().Name == "MdiWindowManager")
+                            Events.RemoveHandler(key.GetValue(null), handler);
+            }
+        }
+
+        /// <summary>
+        /// Under Mono a binding is attached only when its control's BindingContext changes after it
+        /// was added (the designer binds some controls before placing them), and a value shown in a
+        /// control is written back at once (an empty text box given null raises TextChanged, a date
+        /// comes back as its text): the context is handed on once more, null is shown as "", and a
+        /// text that shows the bound value unchanged gives back that value, as on .NET. Mono's
+        /// constructor also drops the formattingEnabled that the designer passes (true), without
+        /// which no BindingComplete is raised (the business-object combos show their value on it).
+        /// </summary>
+        private static void attachBindings(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                foreach (Binding binding in child.DataBindings)
+                {
+                    binding.Format += (sender, args) => { if (args.Value == null && args.DesiredType == typeof(string)) args.Value = ""; };
+                    binding.Parse += (sender, args) =>
+                    {
+                        object current = ((Binding)sender).BindingManagerBase == null ? null : ((Binding)sender).BindingManagerBase.Current;
+                        PropertyDescriptor property = current == null ? null : TypeDescriptor.GetProperties(current)[((Binding)sender).BindingMemberInfo.BindingField];
+                        object value = property == null ? null : property.GetValue(current);
+                        if (value != null && args.Value is string && args.Value.Equals(value is IFormattable ? ((IFormattable)value).ToString(((Binding)sender).FormatString, ((Binding)sender).FormatInfo) : TypeDescriptor.GetConverter(value).ConvertToString(value)))
+                            args.Value = value;
+                    };
+                    binding.FormattingEnabled = true;
+                }
+                if (child.DataBindings.Count > 0 && child.DataBindings[0].BindingManagerBase == null)
+                {
+                    BindingContext context = child.BindingContext;
+                    child.BindingContext = null;
+                    child.BindingContext = context;
+                }
+                attachBindings(child);
             }
         }
 
