@@ -1,8 +1,13 @@
 // Stands in for the Outlook COM interop assembly (Microsoft.Office.Interop.Outlook), which no
 // registry serves and which needs Outlook installed: only the types and members its callers use.
-// Outlook is a host program that is not here: starting it (new ApplicationClass()) fails as it does
-// on a machine where Outlook is not installed (class not registered).
+// Outlook is a host program that is not here. The stand-in serves the mails of a local folder, named
+// by the setting "OutlookMailFolder" (appSettings of the program's configuration): each folder
+// directly below it is a store, each folder below a store a mail folder, each .msg file in a mail
+// folder a mail (LocalStore.cs). Without the setting, starting Outlook (new ApplicationClass()) fails
+// as it does on a machine where Outlook is not installed (class not registered).
 using System.Collections;
+using System.Configuration;
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Outlook
@@ -11,7 +16,6 @@ namespace Microsoft.Office.Interop.Outlook
     {
         NameSpace Session { get; }
         NameSpace GetNamespace(string type);
-        void Quit();
     }
 
     public interface Application : _Application
@@ -20,15 +24,21 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class ApplicationClass : Application
     {
+        private readonly NameSpace _session;
+
         public ApplicationClass()
         {
-            // REGDB_E_CLASSNOTREG, as COM reports it where Outlook is not installed.
-            throw new COMException("Outlook ist nicht installiert (Klasse nicht registriert).", unchecked((int)0x80040154));
+            string folder = ConfigurationManager.AppSettings["OutlookMailFolder"];
+            if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
+            {
+                // REGDB_E_CLASSNOTREG, as COM reports it where Outlook is not installed.
+                throw new COMException("Outlook ist nicht installiert (Klasse nicht registriert).", unchecked((int)0x80040154));
+            }
+            _session = new LocalNameSpace(this, Path.GetFullPath(folder));
         }
 
-        public virtual NameSpace Session { get { return null; } }
-        public virtual NameSpace GetNamespace(string type) { return null; }
-        public virtual void Quit() { }
+        public virtual NameSpace Session { get { return _session; } }
+        public virtual NameSpace GetNamespace(string type) { return _session; }
     }
 
     public interface _NameSpace
@@ -56,7 +66,6 @@ namespace Microsoft.Office.Interop.Outlook
 
     public interface Folders : IEnumerable
     {
-        int Count { get; }
     }
 
     public interface Items : IEnumerable
@@ -92,7 +101,6 @@ namespace Microsoft.Office.Interop.Outlook
 
     public interface Stores : IEnumerable
     {
-        int Count { get; }
     }
 
     public interface Store
@@ -106,13 +114,7 @@ namespace Microsoft.Office.Interop.Outlook
     public enum OlItemType
     {
         olMailItem = 0,
-        olAppointmentItem = 1,
-        olContactItem = 2,
-        olTaskItem = 3,
-        olJournalItem = 4,
-        olNoteItem = 5,
-        olPostItem = 6,
-        olDistributionListItem = 7
+        olPostItem = 6
     }
 
     public enum OlImportance
@@ -124,11 +126,6 @@ namespace Microsoft.Office.Interop.Outlook
 
     public enum OlSaveAsType
     {
-        olTXT = 0,
-        olRTF = 1,
-        olTemplate = 2,
-        olMSG = 3,
-        olDoc = 4,
-        olHTML = 5
+        olMSG = 3
     }
 }

@@ -185,6 +185,7 @@ namespace Infragistics.Samples
             // grdMail
             // 
             this.grdMail.ContextMenu = this.contextMenu1;
+            this.grdMail.DataSource = this.mailObjectBindingSource;
             this.grdMail.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdMail.Location = new System.Drawing.Point(0, 0);
             this.grdMail.Name = "grdMail";
@@ -307,6 +308,8 @@ namespace Infragistics.Samples
             {
                 // try to get a reference to the outlook instance
                 object o = this.outlookMailFolderExplorer1.AllMailFoldersExplorer.OutlookMail.Application.Session.CurrentUser.Name;
+                // the accounts (stores) of Outlook, the first one chosen
+                outlookMailFolderExplorer1.GetOutlookStores(this.outlookMailFolderExplorer1.AllMailFoldersExplorer.OutlookMail.Application);
                 
                 // Attach the new FolderActivated event
                 outlookMailFolderExplorer1.FolderActivated += new FolderActivatedEventHandler(this.OnFolderActivated);
@@ -630,6 +633,8 @@ namespace Infragistics.Samples
             {
                 // Make the progress bar invisible and reset the mouse cursor.
                 // The methods are invoked for thread safe GUI access.
+                // the grid shows the mails that the loader has put into its list meanwhile
+                this.grdMail.Invoke(new MethodInvoker(() => this.mailObjectBindingSource.ResetBindings(false)));
                 this.ultraProgressBar1.Invoke(
                     new ProgressBarVisibleSetter(this.SetProgressBarVisible),
                     new object[] { this.ultraProgressBar1, false });
