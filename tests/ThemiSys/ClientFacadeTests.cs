@@ -39,7 +39,7 @@ namespace BrivoNor.Tests.ThemiSys
             Guid documentID = _themiSys.UploadToNewProject("angebot.txt", first);
             Assert.IsTrue(_themiSys.IsLinkedToProject(documentID));
 
-            _themiSys.IndexNewFiles();
+            LocalThemiSys.RunIndexingService(_folder);
             CollectionAssert.Contains(_themiSys.Search("4711"), documentID);
             CollectionAssert.DoesNotContain(_themiSys.Search("4712"), documentID);
 
@@ -60,6 +60,9 @@ namespace BrivoNor.Tests.ThemiSys
             Assert.AreEqual("Anfrage Hallenbelegung", _themiSys.MetaData(documentID, "Email", "Subject"));
             Assert.AreEqual("trainer@verein.example", _themiSys.MetaData(documentID, "Email", "From"));
             Assert.AreEqual("halle@stadt.example", _themiSys.MetaData(documentID, "Email", "To"));
+            // the indexing service reads plain text only
+            LocalThemiSys.RunIndexingService(_folder);
+            Assert.IsTrue(_themiSys.IsUnindexed(documentID));
         }
 
         /// <summary>A minimal Outlook message file: a compound file with the MAPI property streams.</summary>

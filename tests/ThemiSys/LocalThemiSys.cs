@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
+using NUnit.Framework;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
@@ -11,8 +11,6 @@ using BrivoNor.Datenbank;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
-using BrivoNor.ThemiSys.Facade.Custom;
-using BrivoNor.ThemiSys.FileDataBusinessObjects.Custom.Enums;
 using BrivoNor.ThemiSys.ServerInterface;
 using CoreDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
 using ThemiSysDAC = BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC;
@@ -136,19 +134,20 @@ namespace BrivoNor.Tests.ThemiSys
             return remote(() => ThemiSysClientFacade.Instance.GetAllCorrespondingFileSystemObjects(_project).Exists(f => f.FileSystemObjectID == documentID));
         }
 
-        /// <summary>What the indexing service does: stores the text of every file not yet indexed.</summary>
-        public int IndexNewFiles()
+        /// <summary>Runs the indexing service (stubs/ThemiSysIndexer) once, with the configuration of the installation in the folder.</summary>
+        public static void RunIndexingService(string folder)
         {
-            return remote(() =>
-            {
-                List<UnidexedFileInfoContainer> files = ThemiSysClientFacade.Instance.GetUnidexedFileIDs();
-                foreach (UnidexedFileInfoContainer file in files)
-                {
-                    byte[] data = ThemiSysClientFacade.Instance.DownloadFileAsByteArray(DocumentVersionDAC.Instance.FindByDocumentVersionID(file.DocumentVersionID));
-                    ThemiSysClientFacade.Instance.SaveIndexInformationForDocumentVersion(file.DocumentVersionID, Encoding.UTF8.GetString(data), (int)IndexState.SuccessfulIndexed);
-                }
-                return files.Count;
-            });
+            AppDomainSetup setup = new AppDomainSetup();
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+            setup.ConfigurationFile = Path.Combine(folder, "app.config");
+            // not unloaded: Mono fails to free a domain whose database connections have run
+            AppDomain domain = AppDomain.CreateDomain("ThemiSys indexing service", null, setup);
+            Assert.AreEqual(0, domain.ExecuteAssembly(Path.Combine(setup.ApplicationBase, "ThemiSysIndexer.exe")));
+        }
+
+        public bool IsUnindexed(Guid documentID)
+        {
+            return remote(() => ThemiSysClientFacade.Instance.GetUnidexedFileIDs().Exists(f => f.DocumentVersionID == DocumentDAC.Instance.FindByDocumentID(documentID).CurrentDocumentVersionID));
         }
 
         public List<Guid> Search(string text)
