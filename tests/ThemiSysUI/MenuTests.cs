@@ -18,8 +18,10 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "Dokumente: DocumentForm",
                 "Dokumentversionen: DocumentVersionForm",
                 "Dateitypen: DocumentFileTypeForm",
+                "Zugriffs- und Änderungshistorie: DocumentVersionAccessAndChangeHistoryForm",
                 "Dokumentensuche: ThemiSysSearchForm",
                 "Dateiimport: FileImportForm",
+                "Metadaten-Datentypen: MetaDataDataTypeForm",
                 "Wertelisten: MetaDataValueListForm",
                 "Steuerelement-Eigenschaften: MetaDataControlPropertyForm",
                 "Datentyp-Eigenschaften: MetaDataDataTypeControlPropertyForm",
@@ -28,12 +30,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "Poststempel: PostMarkForm",
                 "Ablagestruktur: FileSystemBaseStructureForm",
                 "Indexdienst: IndexingServiceSettingsForm",
-            }, ThemiSysUISetUp.World.OpenEachDocumentManagementMenuEntry(
-                // its window is never mapped under Mono's X11 driver (Show waits for it for ever)
-                "Zugriffs- und Änderungshistorie",
-                // its settings list (BelmeVioEditBasicDataPopupControl.ReadOnly) throws a
-                // NullReferenceException on Mono when the form locks its controls
-                "Metadaten-Datentypen"));
+            }, ThemiSysUISetUp.World.OpenEachDocumentManagementMenuEntry());
         }
     }
 }

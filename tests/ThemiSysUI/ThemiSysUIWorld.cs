@@ -79,6 +79,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                     env.Database.CloseConnection();
                 }
                 // what the frame's start sets before it loads the plug-ins (CommonBootstrapper)
+                BrivoNor.UIFramework.FormManager.Instance.UserRightsManager = UserRightsManager.Instance;
                 BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.DefaultPopupForm = typeof(BrivoNor.Win.IBOFListControlsInfragistics.InfragisticsPopupForm);
                 BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.ReloadDataFromDatabase = false;
                 // the plug-in as the frame starts it: the seeded settings select the local back end

@@ -256,7 +256,6 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // documentFileTypeImagePictureBox
             // 
             this.documentFileTypeImagePictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.documentFileTypeImagePictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.documentVersionHistoryEntityBindingSource, "DocumentVersionObj.DocumentObj.DocumentFileTypeImage", true));
             this.documentFileTypeImagePictureBox.Location = new System.Drawing.Point(748, 80);
             this.lockProvider.SetLockType(this.documentFileTypeImagePictureBox, LockType.AlwaysEnabled);
             this.documentFileTypeImagePictureBox.Name = "documentFileTypeImagePictureBox";
@@ -268,7 +267,6 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // documentNameLabel
             // 
             this.documentNameLabel.AutoSize = true;
-            this.documentNameLabel.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionHistoryEntityBindingSource, "DocumentVersionObj.DocumentObj.Name", true));
             this.documentNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.documentNameLabel.Location = new System.Drawing.Point(12, 103);
             this.lockProvider.SetLockType(this.documentNameLabel, LockType.AlwaysEnabled);

@@ -16,6 +16,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             InitializeComponent();
             addToBindings("documentVersionHistoryEntityBindingSource", documentVersionHistoryEntityBindingSource);
             documentVersionHistoryBelmeVioUltraGrid.DataSource = documentVersionHistoryEntityBindingSource;
+            // Name und Bild des Dokuments: Monos BindingSource bindet keinen Pfad über zwei Objekte
+            // ("DocumentVersionObj.DocumentObj"), daher hier statt über DataBindings.
+            documentVersionHistoryEntityBindingSource.CurrentChanged += delegate
+            {
+                DocumentVersionHistoryEntity history = documentVersionHistoryEntityBindingSource.Current as DocumentVersionHistoryEntity;
+                documentNameLabel.Text = history == null ? "" : history.DocumentVersionObj.DocumentObj.Name;
+                documentFileTypeImagePictureBox.Image = history == null ? null : history.DocumentVersionObj.DocumentObj.DocumentFileTypeImage;
+            };
             setHeaderIfNecessary();
         }
         #endregion
