@@ -158,7 +158,7 @@ namespace Microsoft.Office.Interop.Outlook
             using (MsgReader.Outlook.Storage.Message message = new MsgReader.Outlook.Storage.Message(file))
             {
                 Subject = message.Subject;
-                SenderName = message.Sender == null ? null : (message.Sender.DisplayName ?? message.Sender.Email);
+                SenderName = message.Sender == null ? null : (string.IsNullOrEmpty(message.Sender.DisplayName) ? message.Sender.Email : message.Sender.DisplayName);
                 Body = message.BodyText;
                 ReceivedTime = (message.ReceivedOn ?? message.SentOn ?? new DateTimeOffset(File.GetLastWriteTime(file))).LocalDateTime;
                 Importance = (OlImportance)(int)(message.Importance ?? MsgReader.Outlook.MessageImportance.Normal);

@@ -56,41 +56,13 @@ namespace BrivoNor.Tests.ThemiSys
         [Test]
         public void UploadedMailGetsSenderSubjectAndRecipientAsMetaData()
         {
-            Guid documentID = _themiSys.UploadToNewProject("anfrage.msg", OutlookMessage("Anfrage Hallenbelegung", "trainer@verein.example", "halle@stadt.example"));
+            Guid documentID = _themiSys.UploadToNewProject("anfrage.msg", BrivoNor.Tests.Common.OutlookMessageFile.Create("Anfrage Hallenbelegung", "trainer@verein.example", "halle@stadt.example"));
             Assert.AreEqual("Anfrage Hallenbelegung", _themiSys.MetaData(documentID, "Email", "Subject"));
             Assert.AreEqual("trainer@verein.example", _themiSys.MetaData(documentID, "Email", "From"));
             Assert.AreEqual("halle@stadt.example", _themiSys.MetaData(documentID, "Email", "To"));
             // the indexing service reads plain text only
             LocalThemiSys.RunIndexingService(_folder);
             Assert.IsTrue(_themiSys.IsUnindexed(documentID));
-        }
-
-        /// <summary>A minimal Outlook message file: a compound file with the MAPI property streams.</summary>
-        private static byte[] OutlookMessage(string subject, string from, string to)
-        {
-            MemoryStream result = new MemoryStream();
-            using (OpenMcdf.RootStorage root = OpenMcdf.RootStorage.Create(result, OpenMcdf.Version.V3, OpenMcdf.StorageModeFlags.LeaveOpen))
-            {
-                // property stream headers: 32 bytes for the message, 8 for a recipient
-                writeStream(root.CreateStream("__properties_version1.0"), new byte[32]);
-                writeStream(root.CreateStream("__substg1.0_001A001F"), Encoding.Unicode.GetBytes("IPM.Note"));
-                writeStream(root.CreateStream("__substg1.0_0037001F"), Encoding.Unicode.GetBytes(subject));
-                writeStream(root.CreateStream("__substg1.0_0C1F001F"), Encoding.Unicode.GetBytes(from));
-                writeStream(root.CreateStream("__substg1.0_0C1A001F"), Encoding.Unicode.GetBytes(from));
-                OpenMcdf.Storage recipient = root.CreateStorage("__recip_version1.0_#00000000");
-                writeStream(recipient.CreateStream("__properties_version1.0"), new byte[8]);
-                writeStream(recipient.CreateStream("__substg1.0_3003001F"), Encoding.Unicode.GetBytes(to));
-                writeStream(recipient.CreateStream("__substg1.0_3001001F"), Encoding.Unicode.GetBytes(to));
-            }
-            return result.ToArray();
-        }
-
-        private static void writeStream(Stream stream, byte[] data)
-        {
-            using (stream)
-            {
-                stream.Write(data, 0, data.Length);
-            }
         }
 
         [Test]

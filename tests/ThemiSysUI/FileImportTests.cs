@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using NUnit.Framework;
@@ -36,6 +37,26 @@ namespace BrivoNor.Tests.ThemiSysUI
             CollectionAssert.DoesNotContain(result.NodesUnderOtherFolderInDocumentTree, "angebot-4711.txt");
             // the import form archives and removes the source file
             Assert.IsTrue(result.SourceFileRemoved);
+        }
+    
+        [Test]
+        public void EachScreenOfTheDocumentTreeOpensFromItsContextMenu()
+        {
+            _world.ImportThroughFileImportForm(newSourceFile("preisliste.txt", "Preisliste"), "Angebote");
+
+            CollectionAssert.AreEqual(new[]
+            {
+                "AccessRightForm", "AddCfgGroupCfgUserFileSystemObjectForm", "DocumentLinkForm", "OutlookMailImportForm", "DocumentVersionHistoryForm",
+            }, _world.OpenEachScreenOfTheDocumentTree("preisliste.txt"));
+        }
+
+        [Test]
+        public void OutlookMailArchivedFromTheMailImportShowsInTheFolder()
+        {
+            List<string> seen = _world.ArchiveOutlookMail("Rechnungen", "Rechnung 17");
+
+            // the two mails of the Outlook folder with subject and sender, the folder's documents, the dialog
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "Rechnung_17.msg", "OutlookMailImportForm" }, seen);
         }
     }
 }

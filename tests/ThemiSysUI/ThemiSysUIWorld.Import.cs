@@ -122,26 +122,33 @@ namespace BrivoNor.Tests.ThemiSysUI
                     }
                 }
 
-                // the document tree of the business object, as an edit form shows it
-                using (Form form = new Form())
+                showDocumentTree(entry, tree =>
                 {
-                    FileSystemObjectControl documents = new FileSystemObjectControl();
-                    documents.Dock = DockStyle.Fill;
-                    form.Controls.Add(documents);
-                    form.Show();
-                    BindingSource businessObject = new BindingSource();
-                    businessObject.DataSource = new List<DatabaseEntity> { entry };
-                    documents.DataSource = businessObject;
-                    documents.RefreshData();
-                    pump();
-                    FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
                     tree.ultraTree.ExpandAll();
                     result.NodesInDocumentTree = allTexts(tree.ultraTree.Nodes);
                     result.NodesUnderOtherFolderInDocumentTree = childTexts(findNode(tree.ultraTree.Nodes, targetFolder == "Angebote" ? "Rechnungen" : "Angebote"));
-                    form.Close();
-                }
+                });
                 return result;
             });
+        }
+
+        /// <summary>The document tree of the business object, as an edit form shows it.</summary>
+        private static void showDocumentTree(DatabaseEntity entry, Action<FileSystemObjectTreeControl> use)
+        {
+            using (Form form = new Form())
+            {
+                FileSystemObjectControl documents = new FileSystemObjectControl();
+                documents.Dock = DockStyle.Fill;
+                form.Controls.Add(documents);
+                form.Show();
+                BindingSource businessObject = new BindingSource();
+                businessObject.DataSource = new List<DatabaseEntity> { entry };
+                documents.DataSource = businessObject;
+                documents.RefreshData();
+                pump();
+                use((FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl"));
+                form.Close();
+            }
         }
     }
 }

@@ -38,7 +38,14 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <connectionStrings>\n" +
                 "    <add name=\"THEMIINDEX\" connectionString=\"Data Source=" + Path.Combine(folder, "index.sdf") + "\" providerName=\"" + Provider + "\" />\n" +
                 "    <add name=\"THEMIDATA_DATADB1\" connectionString=\"Data Source=" + Path.Combine(folder, "data1.sdf") + "\" providerName=\"" + Provider + "\" />\n" +
-                "  </connectionStrings>\n</configuration>\n");
+                "  </connectionStrings>\n  <appSettings>\n" +
+                "    <add key=\"OutlookMailFolder\" value=\"" + Path.Combine(folder, "outlook") + "\" />\n" +
+                "  </appSettings>\n</configuration>\n");
+            // the mailbox that the Outlook stand-in serves: store "Postfach", folder "Posteingang"
+            string inbox = Path.Combine(folder, "outlook", "Postfach", "Posteingang");
+            Directory.CreateDirectory(inbox);
+            File.WriteAllBytes(Path.Combine(inbox, "1.msg"), BrivoNor.Tests.Common.OutlookMessageFile.Create("Hallenplan Mai", "trainer@verein.example", "halle@stadt.example"));
+            File.WriteAllBytes(Path.Combine(inbox, "2.msg"), BrivoNor.Tests.Common.OutlookMessageFile.Create("Rechnung 17", "kasse@stadt.example", "trainer@verein.example"));
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
             setup.ConfigurationFile = config;

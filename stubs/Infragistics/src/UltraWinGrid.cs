@@ -89,6 +89,10 @@ namespace Infragistics.Win.UltraWinGrid
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
         public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
         {
+            // a reset of a bound BindingSource (ResetBindings) rebuilds the rows: Mono's DataGridView
+            // raises no DataBindingComplete for it
+            if (this.dataSource is BindingSource old) old.ListChanged -= DataSourceListChanged;
+            if (dataSource is BindingSource source) source.ListChanged += DataSourceListChanged;
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? "";
             layoutPending = true;
@@ -97,6 +101,8 @@ namespace Infragistics.Win.UltraWinGrid
             finally { binding = false; }
             BuildRows();
         }
+
+        private void DataSourceListChanged(object sender, ListChangedEventArgs e) { if (e.ListChangedType == ListChangedType.Reset && !binding) BuildRows(); }
 
         public RowsCollection Rows { get; } = new RowsCollection();
         public UltraGridRow ActiveRow
@@ -165,7 +171,7 @@ namespace Infragistics.Win.UltraWinGrid
             Rows.Clear();
             if (list != null)
                 for (int i = 0; i < list.Count; i++) Rows.Add(new UltraGridRow(this, band, i, list[i]));
-            if (layoutPending) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
+            if (layoutPending && !initializing) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
             ApplyColumns(band);
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
         }
@@ -228,8 +234,11 @@ namespace Infragistics.Win.UltraWinGrid
         public void Print() { }
         public void PrintPreview() { }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        // as in Infragistics, InitializeLayout comes once the designer code has ended (EndInit), when
+        // its handler is attached
+        private bool initializing;
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; if (layoutPending) BuildRows(); }
     }
 
     public enum ExcludeFromColumnChooser { Default, True, False }

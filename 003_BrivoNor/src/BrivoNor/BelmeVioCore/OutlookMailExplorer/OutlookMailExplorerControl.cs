@@ -456,8 +456,8 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
             int percentComplete = e.PercentComplete;
 
             // The binding source is refreshed on every retrieved item so the grid picks up items
-            // added to the bound list.
-            this.mailObjectBindingSource.ResetBindings(false);
+            // added to the bound list (on the grid's thread: this runs on the loader's).
+            this.grdMail.Invoke(new MethodInvoker(() => this.mailObjectBindingSource.ResetBindings(false)));
 
             // Update the progress bar.  Delegate inter-thread calls to the UI thread
             if (percentComplete == 100)

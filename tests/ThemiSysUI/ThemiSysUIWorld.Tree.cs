@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.OutlookMailExplorer;
+using BrivoNor.ThemiSys.UI.Controls;
+using BrivoNor.ThemiSys.UI.Forms;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+
+namespace BrivoNor.Tests.ThemiSysUI
+{
+    public partial class ThemiSysUIWorld
+    {
+        /// <summary>
+        /// In the business object's document tree: marks the node, opens its context menu as a
+        /// right click does and clicks the entry. While the dialog that opens is shown, each tick
+        /// of a timer hands it to step until step says it is done (and has closed it); each
+        /// dialog's type is recorded, one opened from the first is closed.
+        /// </summary>
+        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step, List<string> nodesAfter = null)
+        {
+            List<string> opened = new List<string>();
+            List<Form> known = Application.OpenForms.Cast<Form>().ToList();
+            Form first = null;
+            bool done = false;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                // the wait dialog of an upload closes itself
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !known.Contains(f) && f.Modal && !(f is PleaseWaitForm));
+                if (dialog != null)
+                {
+                    known.Add(dialog);
+                    opened.Add(dialog.GetType().Name);
+                    if (first != null)
+                    {
+                        dialog.Close();
+                        return;
+                    }
+                    first = dialog;
+                }
+                if (first != null && !done)
+                {
+                    done = step(first);
+                }
+            };
+            showDocumentTree(archiveEntry(), tree =>
+            {
+                tree.ultraTree.ExpandAll();
+                findNode(tree.ultraTree.Nodes, nodeText).Selected = true;
+                ContextMenuStrip menu = (ContextMenuStrip)field(tree, "contextMenuStrip");
+                menu.Show(tree.ultraTree, new Point(5, 5));
+                timer.Start();
+                menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick();
+                timer.Stop();
+                nodesAfter?.AddRange(childTexts(findNode(tree.ultraTree.Nodes, nodeText)));
+                menu.Close();
+            });
+            return opened;
+        }
+
+        /// <summary>
+        /// Opens each screen of the document tree's context menu with an imported document in the
+        /// folder "Angebote": "Berechtigung" (and there "Hinzufügen"), "Dokument verlinken" and
+        /// "Mail archivieren" on the folder, "Versionsgeschichte" on the document.
+        /// </summary>
+        public List<string> OpenEachScreenOfTheDocumentTree(string document)
+        {
+            return remote(() =>
+            {
+                // "Hinzufügen" in the dialog's own message loop, where its dialog can be found
+                List<string> opened = clickInContextMenu("Angebote", "Berechtigung", dialog => dialog.BeginInvoke((MethodInvoker)delegate
+                {
+                    ((Button)field(dialog, "addButton")).PerformClick();
+                    dialog.Close();
+                }) != null);
+                Func<Form, bool> close = dialog => { dialog.Close(); return true; };
+                opened.AddRange(clickInContextMenu("Angebote", "Dokument verlinken", close));
+                opened.AddRange(clickInContextMenu("Angebote", "Mail archivieren", close));
+                opened.AddRange(clickInContextMenu(document, "Versionsgeschichte", close));
+                return opened;
+            });
+        }
+    
+        /// <summary>
+        /// "Mail archivieren" on the folder: in the mail import the user opens the Outlook folder
+        /// "Posteingang", marks the mail with the subject and chooses "Archivieren". Returns the
+        /// mails that the list showed ("subject / sender"), the dialogs and the folder's nodes
+        /// in the tree afterwards.
+        /// </summary>
+        public List<string> ArchiveOutlookMail(string folder, string subject)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                bool folderOpened = false;
+                seen.AddRange(clickInContextMenu(folder, "Mail archivieren", dialog =>
+                {
+                    OutlookMailExplorerControl mails = (OutlookMailExplorerControl)field(dialog, "outlookMailExplorerControl");
+                    OutlookMailFolderExplorer folders = (OutlookMailFolderExplorer)field(mails, "outlookMailFolderExplorer1");
+                    UltraGrid list = (UltraGrid)field(mails, "grdMail");
+                    if (!folderOpened)
+                    {
+                        folderOpened = true;
+                        folders.AllMailFoldersExplorer.ActiveNode = folders.AllMailFoldersExplorer.GetNodeByFolderName(null, "Posteingang");
+                        return false;
+                    }
+                    // the mails are read in the background
+                    if (list.Rows.Count < 2)
+                    {
+                        return false;
+                    }
+                    foreach (UltraGridRow row in list.Rows)
+                    {
+                        MailObject mail = (MailObject)row.ListObject;
+                        seen.Add(mail.Subject + " / " + mail.Name);
+                        row.Selected = mail.Subject == subject;
+                    }
+                    ((MenuItem)field(mails, "ArchivateButton")).PerformClick();
+                    if (dialog.DialogResult != DialogResult.OK)
+                    {
+                        dialog.Close();
+                    }
+                    return true;
+                }, seen));
+                return seen;
+            });
+        }
+    }
+}
