@@ -56,7 +56,7 @@ namespace BrivoNor.Tests.ThemiSys
         [Test]
         public void UploadedMailGetsSenderSubjectAndRecipientAsMetaData()
         {
-            Guid documentID = _themiSys.UploadToNewProject("anfrage.msg", BrivoNor.Tests.Common.OutlookMessageFile.Create("Anfrage Hallenbelegung", "trainer@verein.example", "halle@stadt.example"));
+            Guid documentID = _themiSys.UploadToNewProject("anfrage.msg", OutlookMessageFile.Create("Anfrage Hallenbelegung", "trainer@verein.example", "halle@stadt.example"));
             Assert.AreEqual("Anfrage Hallenbelegung", _themiSys.MetaData(documentID, "Email", "Subject"));
             Assert.AreEqual("trainer@verein.example", _themiSys.MetaData(documentID, "Email", "From"));
             Assert.AreEqual("halle@stadt.example", _themiSys.MetaData(documentID, "Email", "To"));

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Text;
 
-namespace BrivoNor.Tests.Common
+namespace BrivoNor.Tests.ThemiSys
 {
     public static class OutlookMessageFile
     {
