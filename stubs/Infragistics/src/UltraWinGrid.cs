@@ -89,20 +89,24 @@ namespace Infragistics.Win.UltraWinGrid
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
         public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
         {
-            // a reset of a bound BindingSource (ResetBindings) rebuilds the rows: Mono's DataGridView
-            // raises no DataBindingComplete for it
             if (this.dataSource is BindingSource old) old.ListChanged -= DataSourceListChanged;
-            if (dataSource is BindingSource source) source.ListChanged += DataSourceListChanged;
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? "";
             layoutPending = true;
             binding = true;
             try { View.DataMember = this.dataMember; View.DataSource = dataSource; }
             finally { binding = false; }
+            // a reset of a bound BindingSource (ResetBindings) rebuilds the rows after the view has
+            // taken it: Mono's DataGridView raises no DataBindingComplete for it
+            if (dataSource is BindingSource source) source.ListChanged += DataSourceListChanged;
             BuildRows();
         }
 
-        private void DataSourceListChanged(object sender, ListChangedEventArgs e) { if (e.ListChangedType == ListChangedType.Reset && !binding) BuildRows(); }
+        private void DataSourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset && !binding && IsHandleCreated)
+                BeginInvoke((MethodInvoker)BuildRows);
+        }
 
         public RowsCollection Rows { get; } = new RowsCollection();
         public UltraGridRow ActiveRow
@@ -235,10 +239,10 @@ namespace Infragistics.Win.UltraWinGrid
         public void PrintPreview() { }
 
         // as in Infragistics, InitializeLayout comes once the designer code has ended (EndInit), when
-        // its handler is attached
+        // its handler is attached, and the bound list has its columns
         private bool initializing;
         public void BeginInit() { initializing = true; }
-        public void EndInit() { initializing = false; if (layoutPending) BuildRows(); }
+        public void EndInit() { initializing = false; if (layoutPending && DisplayLayout.Bands.Count > 0 && DisplayLayout.Bands[0].Columns.Count > 0) BuildRows(); }
     }
 
     public enum ExcludeFromColumnChooser { Default, True, False }
