@@ -38,7 +38,14 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <connectionStrings>\n" +
                 "    <add name=\"THEMIINDEX\" connectionString=\"Data Source=" + Path.Combine(folder, "index.sdf") + "\" providerName=\"" + Provider + "\" />\n" +
                 "    <add name=\"THEMIDATA_DATADB1\" connectionString=\"Data Source=" + Path.Combine(folder, "data1.sdf") + "\" providerName=\"" + Provider + "\" />\n" +
-                "  </connectionStrings>\n</configuration>\n");
+                "  </connectionStrings>\n  <appSettings>\n" +
+                "    <add key=\"OutlookMailFolder\" value=\"" + Path.Combine(folder, "outlook") + "\" />\n" +
+                "  </appSettings>\n</configuration>\n");
+            // the mailbox that the Outlook stand-in serves: store "Postfach", folder "Posteingang"
+            string inbox = Path.Combine(folder, "outlook", "Postfach", "Posteingang");
+            Directory.CreateDirectory(inbox);
+            File.WriteAllBytes(Path.Combine(inbox, "1.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Hallenplan Mai", "trainer@verein.example", "halle@stadt.example"));
+            File.WriteAllBytes(Path.Combine(inbox, "2.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Rechnung 17", "kasse@stadt.example", "trainer@verein.example"));
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
             setup.ConfigurationFile = config;
@@ -79,6 +86,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                     env.Database.CloseConnection();
                 }
                 // what the frame's start sets before it loads the plug-ins (CommonBootstrapper)
+                BrivoNor.UIFramework.FormManager.Instance.UserRightsManager = UserRightsManager.Instance;
                 BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.DefaultPopupForm = typeof(BrivoNor.Win.IBOFListControlsInfragistics.InfragisticsPopupForm);
                 BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.ReloadDataFromDatabase = false;
                 // the plug-in as the frame starts it: the seeded settings select the local back end

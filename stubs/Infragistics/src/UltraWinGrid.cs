@@ -89,6 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void SetDataBinding(object dataSource, string dataMember) { SetDataBinding(dataSource, dataMember, false); }
         public void SetDataBinding(object dataSource, string dataMember, bool hideNewColumns)
         {
+            if (this.dataSource is BindingSource old) old.ListChanged -= DataSourceListChanged;
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? "";
             // a data set without a member shows its first table as the root band
@@ -97,7 +98,16 @@ namespace Infragistics.Win.UltraWinGrid
             binding = true;
             try { View.DataSource = dataSource; View.DataMember = this.dataMember; }
             finally { binding = false; }
+            // a reset of a bound BindingSource (ResetBindings) rebuilds the rows after the view has
+            // taken it: Mono's DataGridView raises no DataBindingComplete for it
+            if (dataSource is BindingSource source) source.ListChanged += DataSourceListChanged;
             BuildRows();
+        }
+
+        private void DataSourceListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset && !binding && IsHandleCreated)
+                BeginInvoke((MethodInvoker)BuildRows);
         }
 
         public RowsCollection Rows { get; } = new RowsCollection();
@@ -167,7 +177,7 @@ namespace Infragistics.Win.UltraWinGrid
             Rows.Clear();
             if (list != null)
                 for (int i = 0; i < list.Count; i++) Rows.Add(new UltraGridRow(this, band, i, list[i]));
-            if (layoutPending) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
+            if (layoutPending && !initializing) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
             ApplyColumns(band);
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
         }
@@ -230,8 +240,11 @@ namespace Infragistics.Win.UltraWinGrid
         public void Print() { }
         public void PrintPreview() { }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        // as in Infragistics, InitializeLayout comes once the designer code has ended (EndInit), when
+        // its handler is attached, and the bound list has its columns
+        private bool initializing;
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; if (layoutPending && DisplayLayout.Bands.Count > 0 && DisplayLayout.Bands[0].Columns.Count > 0) BuildRows(); }
     }
 
     public enum ExcludeFromColumnChooser { Default, True, False }
