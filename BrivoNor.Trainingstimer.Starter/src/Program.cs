@@ -38,6 +38,7 @@ namespace BrivoNor.Trainingstimer.Starter
                     BelmeVioCoreOptions.UseSecurityCheck = false;
 
                     CommonBootstrapper.BeforeInitBusinessObjects += CommonBootstrapper_BeforeInitBusinessObjects;
+                    CommonBootstrapper.DatabaseConnected += CommonBootstrapper_DatabaseConnected;
                     FormManager.Instance.AfterFormCreated += FormManager_AfterFormCreated;
 
                     // Mono: fontconfig/pango are not thread-safe on first use; the fonts are measured
@@ -69,6 +70,23 @@ namespace BrivoNor.Trainingstimer.Starter
             GlobalDBEnvironment.Instance.Dbenvironments.First().CreateDbSchemaIfNotExists(TrtDatabaseSchema.Script, TrtDatabaseSchema.DELIMITER);
             TrtDatabaseSchema.SetStartPagePicture(GlobalDBEnvironment.Instance.Dbenvironments.First().Database);
             TrtDatabaseSchema.CreateThemiSysDatabases();
+        }
+
+        /// <summary>
+        /// Nach den DACs von BelmeVioCore: die DACs des Trainingstimers und seiner Module (Kern und
+        /// Ausdauer zuerst), damit die Auswahllisten (IBOFCombo) der Moduldialoge deren Typen kennen.
+        /// </summary>
+        private static void CommonBootstrapper_DatabaseConnected(object sender, EventArgs e)
+        {
+            BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.EnduranceBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.CooMobBalBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.GameBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.MuscularEndBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.PowerBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.SkiingBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.SkijumpingBusinessObjects.DAC.InitializeDAC.DoInitialisation();
+            BrivoNor.Trainingstimer.SwimmingBusinessObjects.DAC.InitializeDAC.DoInitialisation();
         }
 
         /// <summary>

@@ -87,6 +87,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
     
         [Test]
+        public void NewInTheModuleChoiceOpensTheModuleFormOfItsCategory()
+        {
+            Assert.AreEqual("PowerTrainingModuleForm", World.NewModuleForm("Berger"));
+        }
+
+        [Test]
         public void TheCalendarOfAnAthleteOpensFromTheStartPage()
         {
             CollectionAssert.IsSubsetOf(new[] { "Trainingskalender - Berger Lena", "Monatsübersicht: True", "MonthSummaryObject", "WeekSummaryWellBeingObject", "WellBeingObject" },

@@ -5,6 +5,7 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Tests.TrainingstimerMainUI
 {
@@ -23,6 +24,21 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ((PersonEntity)((BrivoNor.Win.IBOFListControls.IBOFCombo)TrtStart.Find(choice, "personIbofCombo")).SelectedObject).LastName,
                     ((CategoryEntity)((BrivoNor.Win.IBOFListControls.IBOFCombo)TrtStart.Find(choice, "categoryIbofCombo")).SelectedObject).Name }
                     .Concat(((BindingSource)field(choice, "trainingModuleCommonEntityBindingSource")).Cast<TrainingModuleCommonEntity>().Select(m => m.TrainingModuleFromCommonObj.Name)).ToArray());
+                TrtStart.Close(choice);
+                return shown;
+            });
+        }
+
+        /// <summary>"Neu" in the athlete's module choice: the module form of the preselected category it opens.</summary>
+        public string NewModuleForm(string athlete)
+        {
+            return remote(() =>
+            {
+                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => startPageButton(athlete, "Trainingsmodule").PerformClick(), "module choice");
+                Control neu = TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl");
+                Form module = TrtStart.OpenWindow<TrainingModuleBaseForm>(() => ((Infragistics.Win.Misc.UltraButton)neu.Controls[0]).PerformClick(), "module form");
+                string shown = module.GetType().Name;
+                TrtStart.Close(module);
                 TrtStart.Close(choice);
                 return shown;
             });
