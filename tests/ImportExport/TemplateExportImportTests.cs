@@ -68,7 +68,6 @@ namespace BrivoNor.Tests.ImportExport
                 SubCategoryEntity subCategory = new SubCategoryEntity();
                 subCategory.CategoryID = TrtConstants.Categories.ENDURANCE_CATEGORIES;
                 subCategory.Name = "Grundlage";
-                subCategory.ObjectIsDeleted = false;
                 subCategory.Save();
 
                 TrainingModuleEntity module = new TrainingModuleEntity();
@@ -83,7 +82,6 @@ namespace BrivoNor.Tests.ImportExport
                     parameter.TrainingModuleCommonID = module.TrainingModuleCommonID;
                     parameter.SubCategoryID = subCategory.SubCategoryID;
                     parameter.UsedExerciseObj.CategoryID = subCategory.CategoryID;
-                    parameter.UsedExerciseObj.ObjectIsDeleted = false;
                     parameter.ExerciseName = parameter == tempo ? "Tempolauf" : "Einlaufen";
                     parameter.ValueUnit = 15m;
                     parameter.Save();
