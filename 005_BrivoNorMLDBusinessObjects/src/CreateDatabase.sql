@@ -693,11 +693,11 @@ INSERT INTO [Mld.ParameterUnit] ([ParameterUnitID], [Name]) VALUES (7, N'N/kg')
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('eb112844-6bab-4254-bd50-73df330076c8', 2, 4, N'Ausholweg', N'Strike out path')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('7e398b7c-12c4-436b-ab4a-7113ed7fa664', 1, 74, N'Leistung 200 ms relativ', N'Power 200 ms relative')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('7e398b7c-12c4-436b-ab4a-7113ed7fa664', 3, 74, N'Leistung 200 ms relativ', N'Power 200 ms relative')
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('146891a7-f64b-465e-947d-61ba134b0462', 3, 25, N'Maximalleistung relativ', N'Maximum power relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('936cf0e2-2bf0-44ad-a197-2740e1060669', 3, 19, N'Positive Leistung relativ', N'Positive power relative')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('936cf0e2-2bf0-44ad-a197-2740e1060669', 3, 21, N'Positive Leistung relativ', N'Positive power relative')
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('daece490-559a-46c8-95b3-e66113d1e83c', 3, 22, N'Leistung 1. Drittel relativ', N'Power 1st third relative')
 @DELIMITER@
@@ -707,7 +707,7 @@ INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name],
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('113cd90a-8c5d-450b-9970-721159e39148', 1, 15, N'Kraft-Geschwindigkeit', N'Force velocity')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('9da2add5-f769-40b6-afd0-eb62433f0c8f', 4, 11, N'Positive Leistung absolut', N'Positive power absolute')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('9da2add5-f769-40b6-afd0-eb62433f0c8f', 4, 13, N'Positive Leistung absolut', N'Positive power absolute')
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('1d16aaf4-3cfb-4f0e-a512-dc0a5e15049b', NULL, 60, N'Reaktivkraftindex 1', N'Reactive strength index 1')
 @DELIMITER@
@@ -719,7 +719,7 @@ INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name],
 @DELIMITER@
 INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('a1f1da36-13c3-4d2f-854b-95265a831e86', 7, 33, N'Maximalkraft isometrisch relativ', N'Maximum isometric force relative')
 @DELIMITER@
-INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('7eb32b5d-dea2-4879-ad18-b2c3f368fd1c', 2, 63, N'Sprunghöhe', N'Jump height')
+INSERT INTO [Mld.Parameter] ([ParameterID], [ParameterUnitID], [Number], [Name], [Name_en]) VALUES ('7eb32b5d-dea2-4879-ad18-b2c3f368fd1c', 2, 111, N'Sprunghöhe', N'Jump height')
 @DELIMITER@
 INSERT INTO [Mld.JumpType] ([JumpTypeID], [Name], [Name_en]) VALUES (1, N'Beidbeinig', N'Both legs')
 @DELIMITER@

@@ -112,6 +112,13 @@ namespace BrivoNor.Tests.MLDUI
             });
         }
 
+        /// <summary>The value of a jump under the parameter row of that name, as the screens show it.</summary>
+        private static decimal parameter(ExecutedActionEntity jump, string name)
+        {
+            return (decimal)MldStart.MainForm.Invoke((Func<decimal>)(() =>
+                jump.GetParameterValue(ParameterDAC.Instance.FindAll().Single(p => p.Name == name).Number).Value));
+        }
+
         private List<ExecutedActionEntity> storedActions()
         {
             return (List<ExecutedActionEntity>)MldStart.MainForm.Invoke((Func<List<ExecutedActionEntity>>)(() =>
@@ -130,12 +137,12 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual(_action.ActionID, jump.ActionID);
             Assert.IsTrue(jump.HasCorrectValues);
             Assert.AreEqual(75.0, (double)jump.Weight.Value, 2.0, "load measured before the jump (kg)");
-            // the recording's first jump: take-off speed 2.305 m/s, so 470 ms of flight (the filtered
-            // signal lengthens it a little); the peak speed comes before the 100 ms in which the
-            // force falls to zero (mean deceleration g/2): 2.305 + 0.49 = 2.795 m/s, and the jump
-            // height P6 (from the peak speed) is v²/2g = 39.8 cm
+            // the recording's first jump: 472 ms of flight (the filtered signal lengthens it a little);
+            // its jump height ("Sprunghöhe") is that of the flight time, g t²/8, its positive power above 0
             Assert.AreEqual(470, jump.Landed - jump.Jumped, 20, "flight (samples)");
-            Assert.AreEqual(39.8, (double)jump.GetParameterValue(6).Value, 1.5, "jump height P6 (cm)");
+            double t = (jump.Landed - jump.Jumped) / 1000.0;
+            Assert.AreEqual(9.81 * t * t / 8 * 100, (double)parameter(jump, "Sprunghöhe"), 1.5, "jump height (cm)");
+            Assert.Greater(parameter(jump, "Positive Leistung relativ"), 20m, "positive power (W/kg)");
             Assert.IsNotNull(jump.ResultCurves);
 
             click(form, "saveUltraButton");
@@ -198,6 +205,29 @@ namespace BrivoNor.Tests.MLDUI
                 typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(form, new object[] { new KeyEventArgs(keys) });
             });
+        }
+
+        /// <summary>
+        /// "Wiederholen" clicked with the mouse (its DialogResult is Retry): the window closes and
+        /// the action is measured again in a new one.
+        /// </summary>
+        [Test]
+        public void RetryClosesTheWindowAndMeasuresTheActionAgain()
+        {
+            open();
+            enterBodyWeight(75);
+            TestExecutionForm form = measuringWindow();
+            MldStart.waitFor(() => storedActions().FirstOrDefault(), "stored jump", 60);
+
+            form.BeginInvoke((MethodInvoker)delegate { ((Button)MldStart.control(form, "repeatUltraButton")).PerformClick(); });
+            click(form, "repeatUltraButton");
+            TestExecutionForm again = MldStart.waitFor(() => MldStart.find<TestExecutionForm>() == form ? null : MldStart.find<TestExecutionForm>(), "measuring window again", 30);
+            Assert.IsTrue(form.IsDisposed);
+            MldStart.waitFor(() => storedActions().Count == 2 ? (object)true : null, "second stored jump", 60);
+            Assert.IsTrue(storedActions().All(x => x.ActionID == _action.ActionID));
+
+            click(again, "closeUltraButton");
+            MldStart.waitFor(() => again.IsDisposed ? (object)true : null, "measuring window closed", 30);
         }
 
         [Test]

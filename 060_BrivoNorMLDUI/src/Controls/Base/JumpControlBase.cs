@@ -376,6 +376,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
         {
             if (!ensureCurrentTestExecuted()) return;
 
+            DialogResult result;
             using (var testExForm = new TestExecutionForm(0))
             {
                 MeasureControlBase measureControl = createMeasurementControl(testExForm, action);
@@ -391,12 +392,14 @@ namespace BrivoNor.MLD.UI.Controls.Base
 
                 testExForm.MeasureCtrl = measureControl;
                 testExForm.TestCompleted += TestExecutionForm_TestCompleted;
-                testExForm.ShowDialog();
+                result = testExForm.ShowDialog();
                 testExForm.TestCompleted -= TestExecutionForm_TestCompleted;
             }
             updateButtonList();
             updateDetailGraph();
             updateDevelopmentProfileGraph();
+            // "Wiederholen" schließt das Fenster mit Retry: die Aktion wird noch einmal gemessen.
+            if (result == DialogResult.Retry) ExecuteAction(action);
         }
 
         #endregion
@@ -506,6 +509,13 @@ namespace BrivoNor.MLD.UI.Controls.Base
         /// </summary>
         protected virtual void TestExecutionForm_TestCompleted(object sender, EventArgs e)
         {
+            // Mit einer fertigen Messung ist der Test vollständig (IsValid): er zählt in der
+            // Entwicklung und im Export.
+            if (CurrentTestExecuted != null && CurrentTestExecuted.IsValid != true)
+            {
+                CurrentTestExecuted.IsValid = true;
+                CurrentTestExecuted.Save();
+            }
             updateDetailGraph();
             updateDevelopmentProfileGraph();
             updateButtonList();

@@ -37,6 +37,8 @@ namespace BrivoNor.MLD.UI.Forms.Execution
                 _measureCtrl = value;
                 this.Controls.Add(_measureCtrl);
                 _measureCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
+                // Vorne in der Reihenfolge füllt es nur den Platz über der unteren Leiste.
+                _measureCtrl.BringToFront();
                 _measureCtrl.TestCompleted += MeasureCtrl_TestCompleted;
                 // Focus is taken at once only while the form is active. Otherwise the Activated
                 // handler gives the control focus later.
