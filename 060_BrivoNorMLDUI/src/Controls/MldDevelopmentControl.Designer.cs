@@ -62,7 +62,7 @@ namespace BrivoNor.MLD.UI.Controls
             // generalSettingsExpander1
             // 
             this.generalSettingsExpander1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.generalSettingsExpander1.CurrentDate = new System.DateTime(2010, 9, 9, 0, 0, 0, 0);
+            this.generalSettingsExpander1.CurrentDate = System.DateTime.Today;
             this.generalSettingsExpander1.DevelopmentGraphXAxisScaling = DevelopmentGraphXAxisScaling.Linear;
             this.generalSettingsExpander1.HeaderText = "Allgemein";
             this.generalSettingsExpander1.IsChecked = true;

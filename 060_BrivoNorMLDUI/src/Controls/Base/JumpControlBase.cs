@@ -40,6 +40,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
         protected RadioButton showTestExecutedInProfileRadioButton;
         protected RadioButton showAllTestExecutedRadioButton;
         protected UltraButton jumpConfigurationUltraButton;
+        protected UltraButton rawDataUltraButton;
         protected DevGraphMonthCalendar devGraphMonthCalendar;
         protected Label jumpConfigurationNameLabel;
         protected Label detailedGraphHeadlineLeft;
@@ -98,13 +99,14 @@ namespace BrivoNor.MLD.UI.Controls.Base
             settingsFlowLayoutPanel = new FlowLayoutPanel { Name = "settingsFlowLayoutPanel", Dock = DockStyle.Fill };
 
             parameterComboBox = new ComboBox { Name = "parameterComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
-            performanceFilterComboBox = new ComboBox { Name = "performanceFilterComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 140 };
+            performanceFilterComboBox = new ComboBox { Name = "performanceFilterComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 140, DisplayMember = "LocalizedName" };
             loadLevelLabel = new Label { Name = "loadLevelLabel", Text = "Laststufe", AutoSize = true };
             loadLevelComboBox = new ComboBox { Name = "loadLevelComboBox", DropDownStyle = ComboBoxStyle.DropDownList, Width = 80 };
             loadLevelPictureBox = new PictureBox { Name = "loadLevelPictureBox", Width = 16, Height = 16 };
             showTestExecutedInProfileRadioButton = new RadioButton { Name = "showTestExecutedInProfileRadioButton", Text = "Tests im Profil", AutoSize = true };
             showAllTestExecutedRadioButton = new RadioButton { Name = "showAllTestExecutedRadioButton", Text = "alle Tests", AutoSize = true, Checked = true };
             jumpConfigurationUltraButton = new UltraButton { Name = "jumpConfigurationUltraButton", Text = "Konfiguration" };
+            rawDataUltraButton = new UltraButton { Name = "rawDataUltraButton", Text = "Rohdaten" };
             devGraphMonthCalendar = new DevGraphMonthCalendar { Name = "devGraphMonthCalendar" };
             jumpConfigurationNameLabel = new Label { Name = "jumpConfigurationNameLabel", AutoSize = true };
             detailedGraphHeadlineLeft = new Label { Name = "detailedGraphHeadlineLeft", Dock = DockStyle.Top, Height = 18 };
@@ -113,7 +115,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
             mldLoadedJumpDevelopmentGraphControl1 = new BrivoNor.MLD.UI.Controls.DataGraph.MldDevelopmentGraphControl { Name = "mldLoadedJumpDevelopmentGraphControl1", Dock = DockStyle.Fill };
 
             settingsFlowLayoutPanel.Controls.AddRange(new Control[] { parameterComboBox, performanceFilterComboBox, loadLevelLabel, loadLevelComboBox, loadLevelPictureBox,
-                showTestExecutedInProfileRadioButton, showAllTestExecutedRadioButton, jumpConfigurationUltraButton, jumpConfigurationNameLabel, devGraphUltraCalendarCombo });
+                showTestExecutedInProfileRadioButton, showAllTestExecutedRadioButton, jumpConfigurationUltraButton, rawDataUltraButton, jumpConfigurationNameLabel, devGraphUltraCalendarCombo });
 
             tableLayoutPanel7.Controls.Add(detailGraphControlPanel, 0, 0);
             tableLayoutPanel7.Controls.Add(jumpButtonFlowLayoutPanel, 1, 0);
@@ -123,6 +125,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
 
             devGraphMonthCalendar.DateChanged += devGraphMonthCalendar_DateChanged;
             jumpConfigurationUltraButton.Click += jumpConfigurationUltraButton_Click;
+            rawDataUltraButton.Click += rawDataUltraButton_Click;
         }
 
         /// <summary>
@@ -335,6 +338,27 @@ namespace BrivoNor.MLD.UI.Controls.Base
             updateLabels();
             updateDetailGraph();
             updateDevelopmentProfileGraph();
+        }
+
+        /// <summary>
+        /// "Rohdaten": die Aktionen des aktuellen Tests im Formular der Testart, in dem die
+        /// gültigen gewählt werden; danach wird neu gezeichnet.
+        /// </summary>
+        private void rawDataUltraButton_Click(object sender, EventArgs e)
+        {
+            if (executedActionEntitiesOfCurrentTest.Count == 0)
+            {
+                MessageBox.Show(LocalizationManager.Instance.Translate("MsgBoxJumpControlBaseNoJumpExecMsg"), LocalizationManager.Instance.Translate("MsgBoxJumpControlBaseNoJumpExecCaption"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            using (var chooser = (ValidActionChooserForm)Activator.CreateInstance(getValidActionChooserFormType()))
+            {
+                chooser.TopMost = true;
+                chooser.ShowDialog(new BindingSource { DataSource = CurrentTestExecuted.ExecutedActionLstObj });
+            }
+            updateDevelopmentProfileGraph();
+            updateButtonList();
+            updateDetailGraph();
         }
 
         /// <summary>

@@ -11,6 +11,14 @@ namespace ZedGraphSample
     public class MldGraphControl : ZedGraphControl
     {
         /// <summary>
+        /// Ohne Daten bleiben die Titel leer (ZedGraph setzt "Title", "X Axis", "Y Axis").
+        /// </summary>
+        public MldGraphControl()
+        {
+            GraphPane.Title.Text = GraphPane.XAxis.Title.Text = GraphPane.YAxis.Title.Text = "";
+        }
+
+        /// <summary>
         /// Zeichnet die Kurven und Marker der Einstellung neu; resetAxis passt die Achsen an.
         /// </summary>
         public void LoadData(GraphConfig graphConfig, bool clear, bool resetAxis)

@@ -201,6 +201,8 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
                 return;
             }
             executedAction.Load(algorithm.TimeResultMarker);
+            // Ein Sprung mit Werten zählt als gültig, bis er in "Rohdaten" abgewählt wird.
+            executedAction.IsSelectedAsValid = true;
             executedAction.ResultCurves = GraphUtil.ObjectToByteArray(new CurveContainerSingle(algorithm.ResultCurves));
             algorithm.DoStop();
 

@@ -26,8 +26,10 @@ namespace BrivoNor.MLD.UI.Forms.Execution
             ultraTabPageControl1.Name = "ultraTabPageControl1";
             ultraTabPageControl1.Dock = DockStyle.Fill;
 
+            // Die Liste liegt über dem Grid des Grundformulars, die Kurven rechts daneben.
             mainSplitContainer.Panel1.Controls.Add(validActionChooserControl1);
-            editPanel.Controls.Add(ultraTabPageControl1);
+            validActionChooserControl1.BringToFront();
+            mainSplitContainer.Panel2.Controls.Add(ultraTabPageControl1);
         }
 
         /// <summary>
@@ -57,11 +59,12 @@ namespace BrivoNor.MLD.UI.Forms.Execution
     }
 
     /// <summary>
-    /// Liste der ausgeführten Aktionen mit Löschknopf.
+    /// Liste der ausgeführten Aktionen mit "Gültig" (IsSelectedAsValid) und Löschknopf.
     /// </summary>
     public class ValidActionChooserControl : UserControl
     {
         private ListBox executedActionListBox;
+        private CheckBox validCheckBox;
         private Button deleteButton;
         private BindingSource _executedActionBindingSource;
 
@@ -71,7 +74,18 @@ namespace BrivoNor.MLD.UI.Forms.Execution
             executedActionListBox.Name = "executedActionListBox";
             executedActionListBox.Dock = DockStyle.Fill;
             executedActionListBox.DisplayMember = "ExecutedActionName";
-            executedActionListBox.SelectedIndexChanged += (s, e) => { if (CurrentExecutedActionChanged != null) CurrentExecutedActionChanged(this, EventArgs.Empty); };
+            executedActionListBox.SelectedIndexChanged += (s, e) =>
+            {
+                validCheckBox.Enabled = CurrentExecutedAction != null;
+                validCheckBox.Checked = CurrentExecutedAction != null && CurrentExecutedAction.IsSelectedAsValid;
+                if (CurrentExecutedActionChanged != null) CurrentExecutedActionChanged(this, EventArgs.Empty);
+            };
+
+            validCheckBox = new CheckBox();
+            validCheckBox.Name = "validCheckBox";
+            validCheckBox.Text = BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Gültig");
+            validCheckBox.Dock = DockStyle.Bottom;
+            validCheckBox.CheckedChanged += validCheckBox_CheckedChanged;
 
             deleteButton = new Button();
             deleteButton.Name = "deleteButton";
@@ -80,7 +94,20 @@ namespace BrivoNor.MLD.UI.Forms.Execution
             deleteButton.Click += deleteButton_Click;
 
             Controls.Add(executedActionListBox);
+            Controls.Add(validCheckBox);
             Controls.Add(deleteButton);
+        }
+
+        /// <summary>
+        /// Wählt die gewählte Aktion als gültig an oder ab (gespeichert, wenn sie es schon ist).
+        /// </summary>
+        private void validCheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            ExecutedActionEntity current = CurrentExecutedAction;
+            if (current == null || current.IsSelectedAsValid == validCheckBox.Checked) return;
+            current.IsSelectedAsValid = validCheckBox.Checked;
+            if (current.IsSaved) current.Save();
+            if (ValidChanged != null) ValidChanged(this, EventArgs.Empty);
         }
 
         public event EventHandler ValidChanged;
