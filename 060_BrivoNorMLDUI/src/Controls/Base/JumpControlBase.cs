@@ -372,6 +372,9 @@ namespace BrivoNor.MLD.UI.Controls.Base
             testExecuted.TestSuiteID = CurrentTestSuite.TestSuiteID;
             testExecuted.PersonID = CurrentMldPerson.PersonID;
             testExecuted.DateTime = DateTime.Now;
+            // Der Zustand der Person, nach dem die Auswertungen filtern: zuerst "Voll fit" (wie im
+            // Speichern-Dialog vorgewählt).
+            testExecuted.PerformanceFilterID = PerformanceFilterEntity.PERFORMANCE_FILTER_PERFECTLY_FIT_GUID;
             testExecuted.Save();
             CurrentTestExecuted = testExecuted;
             return true;

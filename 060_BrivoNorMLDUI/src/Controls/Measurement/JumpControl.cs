@@ -44,11 +44,24 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
 
         private void createGraphPanel()
         {
-            graphPanel = new Panel { Name = "graphPanel", Dock = DockStyle.Fill };
+            graphPanel = new Panel { Name = "graphPanel" };
             mldGraphContainerControl1 = new MldGraphContainerControl { Name = "mldGraphContainerControl1", Dock = DockStyle.Fill };
             graphPanel.Controls.Add(mldGraphContainerControl1);
             measurementPanel.Controls.Add(graphPanel);
-            graphPanel.SendToBack();
+            graphPanel.BringToFront();
+            measurementPanel.Resize += (s, e) => layoutGraphPanel();
+            layoutGraphPanel();
+        }
+
+        /// <summary>
+        /// Rechts neben Körpergewicht und Waage und über dem unteren Bereich (advicePanel liegt über
+        /// dem unteren Teil des Messbereichs), so dass Kurve und Export sichtbar bleiben.
+        /// </summary>
+        private void layoutGraphPanel()
+        {
+            Control advice = Controls["advicePanel"];
+            graphPanel.SetBounds(600, 35, Math.Max(0, measurementPanel.Width - 694),
+                Math.Max(0, measurementPanel.Height - (advice == null ? 0 : advice.Height) - 40));
         }
 
         /// <summary>
