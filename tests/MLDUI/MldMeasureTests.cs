@@ -17,15 +17,14 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.MLDUI
 {
     /// <summary>
-    /// Running a test: the measuring window (TestExecutionForm with the jump measure control) on
-    /// the demo device, which replays a 75 kg person with two countermovement jumps.
+    /// Running a test as a user does: the guest (the start page's first tile) measured on the demo
+    /// device, which replays a 75 kg person with two countermovement jumps.
     /// </summary>
     [TestFixture]
     public class MldMeasureTests
     {
-        private PersonEntity _person;
-        private TestExecutedEntity _test;
-        private ActionEntity _action;
+        private MldMajorForm _major;
+        private JumpControlBase _control;
 
         [OneTimeSetUp]
         public void Start()
@@ -33,17 +32,12 @@ namespace BrivoNor.Tests.MLDUI
             MldStart.EnsureStarted();
         }
 
+        /// <summary>A new guest's window for each test (its first jump starts a new test).</summary>
         [SetUp]
-        public void NewTest()
+        public void OpenGuest()
         {
-            MldStart.MainForm.Invoke((MethodInvoker)delegate
-            {
-                _person = new PersonEntity();
-                _person.FirstName = "Demo";
-                _person.LastName = "Springer";
-                _person.Save();
-                _action = ActionDAC.Instance.FindAll().First(a => a.GetNumOfActionsToDo(TestSuiteEntity.BASE_JUMP_TEST_SUITE) > 0);
-            });
+            _major = openGuest();
+            _control = baseJump(_major);
         }
 
         /// <summary>What a failed test left open (message boxes, dialogs, the measuring window), newest first.</summary>
@@ -64,25 +58,52 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
-        /// <summary>
-        /// Opens the measuring window for one action as the athlete's window does: its menu action
-        /// opens the window, the jump button of the base jump tab runs ExecuteAction, which creates
-        /// the test of the new athlete.
-        /// </summary>
-        private void open()
+        /// <summary>The guest's window, opened by a click on the start page's first tile.</summary>
+        internal static MldMajorForm openGuest()
         {
-            MldMajorForm major = MldStart.openWindow<MldMajorForm>(() => ActionRegistry.Instance.Execute(null, _person), "athlete window");
-            JumpControlBase control = (JumpControlBase)major.Invoke((Func<JumpControlBase>)(() =>
-                (JumpControlBase)((TabControl)MldStart.control(major, "testSuiteTabControl")).TabPages[0].Controls[0]));
-            major.BeginInvoke((MethodInvoker)(() => control.ExecuteAction(_action)));
-            MldStart.waitFor(() => control.CurrentTestExecuted, "test of the athlete", 30);
-            _test = control.CurrentTestExecuted;
+            Control tiles = MldStart.control(MldStart.find<MldStartPage>(), "mldStartPageControl");
+            return MldStart.openWindow<MldMajorForm>(() => typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(tiles, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 50, 160, 0) }), "guest's window");
         }
 
-        /// <summary>The measuring window, once it is shown (it asks for the body weight first).</summary>
-        private static TestExecutionForm measuringWindow()
+        /// <summary>The evaluation of the first tab (base jump).</summary>
+        internal static JumpControlBase baseJump(MldMajorForm major)
         {
-            return MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 30);
+            return (JumpControlBase)major.Invoke((Func<JumpControlBase>)(() =>
+                (JumpControlBase)((TabControl)MldStart.control(major, "testSuiteTabControl")).TabPages[0].Controls[0]));
+        }
+
+        /// <summary>
+        /// A click on the jump button of the action; the body weight (kg) is entered where the test
+        /// asks for it (its first jump); the measuring window once the jump is stored.
+        /// </summary>
+        internal static TestExecutionForm jump(JumpControlBase control, Guid actionID, decimal? kg)
+        {
+            int before = kg.HasValue ? 0 : stored(control).Count;
+            control.BeginInvoke((MethodInvoker)delegate
+            {
+                string name = ActionDAC.Instance.FindByPrimaryKey(actionID).LocalizedName;
+                ((Button)control.Controls.Find("jumpButtonFlowLayoutPanel", true)[0].Controls.Cast<Control>().Single(b => b.Text == name)).PerformClick();
+            });
+            if (kg.HasValue)
+            {
+                Form weight = waitForVisible("InitialWeightForm", "body weight dialog");
+                weight.Invoke((MethodInvoker)delegate
+                {
+                    ((NumericUpDown)MldStart.control(weight, "weightNumericUpDown")).Value = kg.Value;
+                    ((Button)MldStart.control(weight, "okButton")).PerformClick();
+                });
+            }
+            TestExecutionForm form = MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 30);
+            MldStart.waitFor(() => stored(control).Count > before ? (object)true : null, "stored jump", 60);
+            return form;
+        }
+
+        /// <summary>The jumps stored for the control's test, oldest first.</summary>
+        internal static List<ExecutedActionEntity> stored(JumpControlBase control)
+        {
+            return (List<ExecutedActionEntity>)MldStart.MainForm.Invoke((Func<List<ExecutedActionEntity>>)(() => control.CurrentTestExecuted == null ? new List<ExecutedActionEntity>()
+                : ExecutedActionDAC.Instance.FindByTestExecutedID(control.CurrentTestExecuted.TestExecutedID).OrderBy(x => x.ObjectCreatedDateTime).ToList()));
         }
 
         private static Form waitForVisible(string typeName, string what, int seconds = 30)
@@ -93,7 +114,7 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         /// <summary>A mouse click on a button of the measuring window (its handlers listen to MouseClick).</summary>
-        private static void click(Form form, string button)
+        internal static void click(Form form, string button)
         {
             form.BeginInvoke((MethodInvoker)delegate
             {
@@ -102,48 +123,33 @@ namespace BrivoNor.Tests.MLDUI
             });
         }
 
-        private void enterBodyWeight(decimal kg)
-        {
-            Form weight = waitForVisible("InitialWeightForm", "body weight dialog");
-            weight.Invoke((MethodInvoker)delegate
-            {
-                ((NumericUpDown)MldStart.control(weight, "weightNumericUpDown")).Value = kg;
-                ((Button)MldStart.control(weight, "okButton")).PerformClick();
-            });
-        }
-
         /// <summary>The value of a jump under the parameter row of that name, as the screens show it.</summary>
-        private static decimal parameter(ExecutedActionEntity jump, string name)
+        internal static decimal parameter(ExecutedActionEntity jump, string name)
         {
             return (decimal)MldStart.MainForm.Invoke((Func<decimal>)(() =>
                 jump.GetParameterValue(ParameterDAC.Instance.FindAll().Single(p => p.Name == name).Number).Value));
         }
 
-        private List<ExecutedActionEntity> storedActions()
-        {
-            return (List<ExecutedActionEntity>)MldStart.MainForm.Invoke((Func<List<ExecutedActionEntity>>)(() =>
-                ExecutedActionDAC.Instance.FindByTestExecutedID(_test.TestExecutedID).ToList()));
-        }
-
         [Test]
-        public void AJumpOnTheDemoDeviceIsStoredWithItsParametersAndSaveClosesTheWindow()
+        public void AJumpGivesTheHeightOfItsFlightTimeAndCompletesTheTestAndSaveClosesTheWindow()
         {
-            open();
-            enterBodyWeight(75);
-            TestExecutionForm form = measuringWindow();
-            ExecutedActionEntity jump = MldStart.waitFor(() => storedActions().FirstOrDefault(), "stored jump", 60);
+            TestExecutionForm form = jump(_control, ActionEntity.ELASTO_100, 72.5m);
+            ExecutedActionEntity jumped = stored(_control).Single();
+            TestExecutedEntity test = _control.CurrentTestExecuted;
 
-            Assert.AreEqual(75m, _test.Weight);
-            Assert.AreEqual(_action.ActionID, jump.ActionID);
-            Assert.IsTrue(jump.HasCorrectValues);
-            Assert.AreEqual(75.0, (double)jump.Weight.Value, 2.0, "load measured before the jump (kg)");
+            Assert.AreEqual(72.5m, test.Weight, "body weight entered");
+            Assert.AreEqual(75.0, (double)jumped.Weight.Value, 2.0, "load measured before the jump (kg)");
             // the recording's first jump: 472 ms of flight (the filtered signal lengthens it a little);
             // its jump height ("Sprunghöhe") is that of the flight time, g t²/8, its positive power above 0
-            Assert.AreEqual(470, jump.Landed - jump.Jumped, 20, "flight (samples)");
-            double t = (jump.Landed - jump.Jumped) / 1000.0;
-            Assert.AreEqual(9.81 * t * t / 8 * 100, (double)parameter(jump, "Sprunghöhe"), 1.5, "jump height (cm)");
-            Assert.Greater(parameter(jump, "Positive Leistung relativ"), 20m, "positive power (W/kg)");
-            Assert.IsNotNull(jump.ResultCurves);
+            Assert.AreEqual(470, jumped.Landed - jumped.Jumped, 20, "flight (samples)");
+            double t = (jumped.Landed - jumped.Jumped) / 1000.0;
+            Assert.AreEqual(9.81 * t * t / 8 * 100, (double)parameter(jumped, "Sprunghöhe"), 1.5, "jump height (cm)");
+            Assert.Greater(parameter(jumped, "Positive Leistung relativ"), 20m, "positive power (W/kg)");
+            Assert.IsNotNull(jumped.ResultCurves);
+            // a jump with values is valid, its test completed: it is among the guest's completed tests
+            Assert.IsTrue(jumped.IsSelectedAsValid);
+            Assert.IsTrue((bool)MldStart.MainForm.Invoke((Func<bool>)(() =>
+                TestExecutedDAC.Instance.FindCompletedTestsByPerson(test.PersonObj).Any(x => x.TestExecutedID == test.TestExecutedID))));
 
             click(form, "saveUltraButton");
             MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
@@ -152,11 +158,8 @@ namespace BrivoNor.Tests.MLDUI
         [Test]
         public void TheCurveExportOfTheValidJumpChooserWritesOneRowPerCurveWithAllSamples()
         {
-            open();
-            enterBodyWeight(75);
-            TestExecutionForm form = measuringWindow();
-            ExecutedActionEntity jump = MldStart.waitFor(() => storedActions().FirstOrDefault(), "stored jump", 60);
-            Assert.IsNotNull(MldStart.waitFor(() => form.Invoke((Func<object>)(() => form.MeasureCtrl.CurrentExecutedActionObj.ResultCurves)), "curves of the jump", 10));
+            TestExecutionForm form = jump(_control, ActionEntity.ELASTO_100, 75);
+            ExecutedActionEntity jumped = stored(_control).Single();
 
             form.BeginInvoke((MethodInvoker)delegate { ((Button)MldStart.control(form, "openValidObjectsButton")).PerformClick(); });
             Form chooser = waitForVisible("ValidJumpActionChooserForm", "valid jump chooser");
@@ -179,7 +182,7 @@ namespace BrivoNor.Tests.MLDUI
             Form question = waitForVisible("MessageBoxForm", "question whether to open the file");
             question.Invoke((MethodInvoker)delegate { question.DialogResult = DialogResult.No; question.Close(); });
 
-            BrivoNor.MLD.BusinessObjects.Custom.CurveContainer curves = BrivoNor.MLD.UI.Controls.DataGraph.GraphUtil.CurveContainerFromByteArray(jump.ResultCurves);
+            BrivoNor.MLD.BusinessObjects.Custom.CurveContainer curves = BrivoNor.MLD.UI.Controls.DataGraph.GraphUtil.CurveContainerFromByteArray(jumped.ResultCurves);
             string[][] rows = File.ReadAllLines(file).Select(l => l.Split(';')).ToArray();
             File.Delete(file);
             Assert.AreEqual(curves.CurveLst.Count, rows.Length);
@@ -214,17 +217,14 @@ namespace BrivoNor.Tests.MLDUI
         [Test]
         public void RetryClosesTheWindowAndMeasuresTheActionAgain()
         {
-            open();
-            enterBodyWeight(75);
-            TestExecutionForm form = measuringWindow();
-            MldStart.waitFor(() => storedActions().FirstOrDefault(), "stored jump", 60);
+            TestExecutionForm form = jump(_control, ActionEntity.ELASTO_100, 75);
 
             form.BeginInvoke((MethodInvoker)delegate { ((Button)MldStart.control(form, "repeatUltraButton")).PerformClick(); });
             click(form, "repeatUltraButton");
             TestExecutionForm again = MldStart.waitFor(() => MldStart.find<TestExecutionForm>() == form ? null : MldStart.find<TestExecutionForm>(), "measuring window again", 30);
             Assert.IsTrue(form.IsDisposed);
-            MldStart.waitFor(() => storedActions().Count == 2 ? (object)true : null, "second stored jump", 60);
-            Assert.IsTrue(storedActions().All(x => x.ActionID == _action.ActionID));
+            MldStart.waitFor(() => stored(_control).Count == 2 ? (object)true : null, "second stored jump", 60);
+            Assert.IsTrue(stored(_control).All(x => x.ActionID == ActionEntity.ELASTO_100));
 
             click(again, "closeUltraButton");
             MldStart.waitFor(() => again.IsDisposed ? (object)true : null, "measuring window closed", 30);
@@ -233,10 +233,8 @@ namespace BrivoNor.Tests.MLDUI
         [Test]
         public void RepeatKeepsTheMeasuredJumpAndEscapeDropsTheUnfinishedRepeat()
         {
-            open();
-            enterBodyWeight(75);
-            TestExecutionForm form = measuringWindow();
-            ExecutedActionEntity jump = MldStart.waitFor(() => storedActions().FirstOrDefault(), "stored jump", 60);
+            TestExecutionForm form = jump(_control, ActionEntity.ELASTO_100, 75);
+            ExecutedActionEntity jumped = stored(_control).Single();
 
             key(form, Keys.F9);
             TestExecutedEntity test = null;
@@ -246,13 +244,33 @@ namespace BrivoNor.Tests.MLDUI
                 repeat = form.MeasureCtrl.CurrentExecutedActionObj;
                 test = repeat.TestExecutedObj;
             });
-            Assert.AreNotEqual(jump.ExecutedActionID, repeat.ExecutedActionID, "the repeat is a new step");
+            Assert.AreNotEqual(jumped.ExecutedActionID, repeat.ExecutedActionID, "the repeat is a new step");
             Assert.AreEqual(2, test.ExecutedActionLstObj.Count, "measured jump and repeat");
 
             key(form, Keys.Escape);
             MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
-            Assert.AreEqual(jump.ExecutedActionID, test.ExecutedActionLstObj.Cast<ExecutedActionEntity>().Single().ExecutedActionID);
-            Assert.AreEqual(1, storedActions().Count);
+            Assert.AreEqual(jumped.ExecutedActionID, test.ExecutedActionLstObj.Cast<ExecutedActionEntity>().Single().ExecutedActionID);
+            Assert.AreEqual(1, stored(_control).Count);
+        }
+
+        /// <summary>"Rohdaten" of the evaluation lists the test's jumps; one ticked off as not valid is stored so.</summary>
+        [Test]
+        public void AJumpTickedOffInRohdatenIsNoLongerValid()
+        {
+            TestExecutionForm form = jump(_control, ActionEntity.ELASTO_100, 75);
+            click(form, "closeUltraButton");
+            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
+
+            _control.BeginInvoke((MethodInvoker)delegate { ((Button)_control.Controls.Find("rawDataUltraButton", true)[0]).PerformClick(); });
+            Form chooser = waitForVisible("ValidJumpActionChooserForm", "valid jump chooser");
+            chooser.Invoke((MethodInvoker)delegate
+            {
+                Assert.AreEqual(1, ((ListBox)MldStart.control(chooser, "executedActionListBox")).Items.Count);
+                ((ListBox)MldStart.control(chooser, "executedActionListBox")).SelectedIndex = 0;
+                ((CheckBox)MldStart.control(chooser, "validCheckBox")).Checked = false;
+                chooser.Close();
+            });
+            Assert.IsFalse(stored(_control).Single().IsSelectedAsValid);
         }
     }
 }
