@@ -147,6 +147,36 @@ namespace BrivoNor.Tests.MLDUI
             return pane.CurveList.Select(c => new KeyValuePair<string, double[]>(c.Label.Text, Enumerable.Range(0, c.Points.Count).Select(i => c.Points[i].Y).ToArray())).ToList();
         }
 
+        /// <summary>
+        /// The guest's Elasto and Stato jump measured on the demo device: the base jump's graph shows
+        /// their relative positive power, its development graph their test.
+        /// </summary>
+        [Test]
+        public void MeasuredJumpsShowInTheBaseJumpGraphAndItsDevelopment()
+        {
+            MldMajorForm major = MldMeasureTests.openGuest();
+            try
+            {
+                JumpControlBase control = MldMeasureTests.baseJump(major);
+                foreach (var step in new[] { Tuple.Create(ActionEntity.ELASTO_100, (decimal?)75m), Tuple.Create(ActionEntity.STATO_100, (decimal?)null) })
+                {
+                    var form = MldMeasureTests.jump(control, step.Item1, step.Item2);
+                    MldMeasureTests.click(form, "closeUltraButton");
+                    MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
+                }
+                List<ExecutedActionEntity> jumps = MldMeasureTests.stored(control);
+                var shown = (List<KeyValuePair<string, double[]>>)onWindowThread(() => curves(detailPane(control)), "the detail graph");
+                Assert.AreEqual((double)MldMeasureTests.parameter(jumps[0], "Positive Leistung relativ"), shown.Single(c => c.Key.StartsWith("elasto")).Value[1], 0.01);
+                Assert.AreEqual((double)MldMeasureTests.parameter(jumps[1], "Positive Leistung relativ"), shown.Single(c => c.Key.StartsWith("stato")).Value[0], 0.01);
+                var days = (Dictionary<int, TestExecutedEntity>)typeof(JumpControlBase).GetField("_devGraphTestExecutedDict", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                Assert.IsTrue((bool)onWindowThread(() => days.Values.Any(x => x.TestExecutedID == control.CurrentTestExecuted.TestExecutedID), "the development graph"));
+            }
+            finally
+            {
+                MldStart.closeWindow(major);
+            }
+        }
+
         [Test]
         public void TheBaseJumpShowsTheAveragesOfTheValidJumpsWithTheSideAndElastoDeficits()
         {

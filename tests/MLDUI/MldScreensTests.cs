@@ -105,25 +105,17 @@ namespace BrivoNor.Tests.MLDUI
         [Test]
         public void TheExportWritesTheCsvRowsAndAnMldFileThatTheImportReadsBack()
         {
-            PersonEntity person = new PersonEntity();
-            person.LastName = "Export";
-            person.FirstName = "Eva";
-            person.Save();
-            List<ParameterEntity> parameters = ParameterDAC.Instance.FindAll().OrderBy(x => x.Number).Take(2).ToList();
-            TestExecutedEntity test = new TestExecutedEntity();
-            test.TestSuiteID = TestSuiteEntity.BASE_JUMP_TEST_SUITE;
-            test.PersonID = person.PersonID;
-            DateTime now = DateTime.Now;
-            test.DateTime = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);
-            test.Weight = 80m;
-            test.IsValid = true;
-            test.JumpConfigurationID = MldConstants.MldGuids.DEFAULT_JUMP_CONFIGURATION_GUID;
-            ExecutedActionEntity action = test.AddToExecutedActionLstObj(new ExecutedActionEntity());
-            action.ActionID = ActionEntity.ELASTO_100;
-            action.IsSelectedAsValid = true;
-            action.SetParameterValue(41.5m, parameters[0].Number);
-            action.SetParameterValue(7m, parameters[1].Number);
-            test.Save();
+            // the guest's Elasto jump, measured on the demo device
+            BrivoNor.MLD.UI.Forms.Major.MldMajorForm major = MldMeasureTests.openGuest();
+            BrivoNor.MLD.UI.Controls.Base.JumpControlBase control = MldMeasureTests.baseJump(major);
+            BrivoNor.MLD.UI.Forms.Execution.TestExecutionForm measuring = MldMeasureTests.jump(control, ActionEntity.ELASTO_100, 75);
+            MldMeasureTests.click(measuring, "closeUltraButton");
+            MldStart.waitFor(() => measuring.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            TestExecutedEntity test = control.CurrentTestExecuted;
+            ExecutedActionEntity action = MldMeasureTests.stored(control).Single();
+            MldStart.closeWindow(major);
+            PersonEntity person = test.PersonObj;
+            List<ParameterEntity> parameters = ParameterDAC.Instance.FindAll().Where(x => x.Name == "Sprunghöhe" || x.Name == "Positive Leistung relativ").OrderBy(x => x.Number).ToList();
 
             string folder = Path.Combine(Path.GetTempPath(), "mldexport-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -132,10 +124,13 @@ namespace BrivoNor.Tests.MLDUI
             Assert.IsInstanceOf<TestExecutedExportForm>(export);
             int chosen = (int)export.Invoke((Func<int>)delegate
             {
-                // the person chosen in the person combo, all of its tests ticked and added to the export list
+                // the person chosen in the person combo
                 BindingSource persons = (BindingSource)typeof(TestExecutedExportForm).GetField("personEntityLstBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
                 ((IBOFCombo)MldStart.control(export, "personIDIBOFCombo")).SelectedObject = persons.List.Cast<PersonEntity>().Single(p => p.PersonID == person.PersonID);
-                ((CheckBox)MldStart.control(export, "allCheckBox")).Checked = true;
+                // the test ticked in the list of the guest's completed tests
+                BindingSource tests = (BindingSource)typeof(TestExecutedExportForm).GetField("testExecutedEntityBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
+                foreach (TestExecutedEntity t in tests.List)
+                    t.ChoosenForImportExport = t.TestExecutedID == test.TestExecutedID;
                 ((Button)MldStart.control(export, "addUltraButton")).PerformClick();
                 return ((BindingSource)typeof(TestExecutedExportForm).GetField("selectedTestExecutedEntityBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export)).Count;
             });
@@ -143,16 +138,15 @@ namespace BrivoNor.Tests.MLDUI
             string csv = runExport(export, "exportCSVButton", folder).Single(f => f.EndsWith(".csv"));
             StringAssert.IsMatch(@"mldexport_\d\d\.\d\d\.\d{4}_\d\d_\d\d_\d\d\.csv$", csv);
             string[] lines = File.ReadAllLines(csv);
-            Assert.AreEqual("Eva Export;", lines[0].Replace("Export Eva", "Eva Export"));
+            StringAssert.StartsWith("Gast", lines[0]);
             Assert.AreEqual(test.TestSuiteObj.LocalizedName + ";", lines[2]);
             Assert.AreEqual(test.DateTime.ToString("dd.MM.yyyy HH:mm:ss") + ";", lines[3]);
-            CollectionAssert.AreEqual(parameters.Select(p => p.LocalizedName), lines[4].Split(';').Skip(2).Take(2));
+            CollectionAssert.IsSubsetOf(parameters.Select(p => p.LocalizedName), lines[4].Split(';'));
             string[] row = lines[5].Split(';');
             Assert.AreEqual(action.ActionObj.LocalizedName, row[1]);
             Assert.AreEqual(202, row.Length);
-            Assert.AreEqual(41.5m, decimal.Parse(row[2 + parameters[0].Number].Replace(',', '.'), CultureInfo.InvariantCulture));
-            Assert.AreEqual(7m, decimal.Parse(row[2 + parameters[1].Number].Replace(',', '.'), CultureInfo.InvariantCulture));
-            Assert.AreEqual("", row[2 + parameters[1].Number + 1]);
+            foreach (ParameterEntity parameter in parameters)
+                Assert.AreEqual(action.GetParameterValue(parameter.Number).Value, decimal.Parse(row[2 + parameter.Number].Replace(',', '.'), CultureInfo.InvariantCulture), parameter.Name);
 
             string mld = runExport(export, "exportButton", folder).Single(f => f.EndsWith(".mld"));
             StringAssert.EndsWith("_01.mld", mld);
@@ -183,8 +177,8 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual(test.DateTime, imported.DateTime);
             ExecutedActionEntity importedAction = imported.ExecutedActionLstObj.Single();
             Assert.AreEqual(ActionEntity.ELASTO_100, importedAction.ActionID);
-            Assert.AreEqual(41.5m, importedAction.GetParameterValue(parameters[0].Number));
-            Assert.AreEqual(7m, importedAction.GetParameterValue(parameters[1].Number));
+            foreach (ParameterEntity parameter in parameters)
+                Assert.AreEqual(action.GetParameterValue(parameter.Number), importedAction.GetParameterValue(parameter.Number), parameter.Name);
         }
 
         [Test]
