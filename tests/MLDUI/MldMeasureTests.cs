@@ -228,6 +228,7 @@ namespace BrivoNor.Tests.MLDUI
 
             click(again, "closeUltraButton");
             MldStart.waitFor(() => again.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            Assert.AreEqual(2, _control.CurrentTestExecuted.ExecutedActionLstObj.Count, "the two jumps, no unfinished step");
         }
 
         [Test]

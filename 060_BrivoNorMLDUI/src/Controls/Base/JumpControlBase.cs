@@ -421,6 +421,11 @@ namespace BrivoNor.MLD.UI.Controls.Base
                 testExForm.TestCompleted += TestExecutionForm_TestCompleted;
                 result = testExForm.ShowDialog();
                 testExForm.TestCompleted -= TestExecutionForm_TestCompleted;
+                // "Wiederholen" hat vor dem Schließen eine neue, leere Messung begonnen: sie fällt
+                // weg, gemessen wird im neuen Fenster.
+                ExecutedActionEntity unfinished = measureControl.CurrentExecutedActionObj;
+                if (result == DialogResult.Retry && unfinished != null && !unfinished.HasCorrectValues)
+                    CurrentTestExecuted.ExecutedActionLstObj.Remove(unfinished);
             }
             updateButtonList();
             updateDetailGraph();
