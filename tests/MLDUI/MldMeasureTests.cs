@@ -79,7 +79,7 @@ namespace BrivoNor.Tests.MLDUI
         /// </summary>
         internal static TestExecutionForm jump(JumpControlBase control, Guid actionID, decimal? kg)
         {
-            int before = kg.HasValue ? 0 : stored(control).Count;
+            int before = kg.HasValue ? 0 : measured(control);
             control.BeginInvoke((MethodInvoker)delegate
             {
                 string name = ActionDAC.Instance.FindByPrimaryKey(actionID).LocalizedName;
@@ -95,8 +95,15 @@ namespace BrivoNor.Tests.MLDUI
                 });
             }
             TestExecutionForm form = MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 30);
-            MldStart.waitFor(() => stored(control).Count > before ? (object)true : null, "stored jump", 60);
+            // the jump is saved on the measuring thread: its end is awaited in memory, not by queries beside it
+            MldStart.waitFor(() => measured(control) > before ? (object)true : null, "stored jump", 60);
             return form;
+        }
+
+        private static int measured(JumpControlBase control)
+        {
+            return (int)MldStart.MainForm.Invoke((Func<int>)(() => control.CurrentTestExecuted == null ? 0
+                : control.CurrentTestExecuted.ExecutedActionLstObj.Cast<ExecutedActionEntity>().Count(x => x.IsSaved && x.HasCorrectValues)));
         }
 
         /// <summary>The jumps stored for the control's test, oldest first.</summary>
@@ -223,7 +230,7 @@ namespace BrivoNor.Tests.MLDUI
             click(form, "repeatUltraButton");
             TestExecutionForm again = MldStart.waitFor(() => MldStart.find<TestExecutionForm>() == form ? null : MldStart.find<TestExecutionForm>(), "measuring window again", 30);
             Assert.IsTrue(form.IsDisposed);
-            MldStart.waitFor(() => stored(_control).Count == 2 ? (object)true : null, "second stored jump", 60);
+            MldStart.waitFor(() => measured(_control) == 2 ? (object)true : null, "second stored jump", 60);
             Assert.IsTrue(stored(_control).All(x => x.ActionID == ActionEntity.ELASTO_100));
 
             click(again, "closeUltraButton");
