@@ -79,8 +79,9 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
 				return;
 
 			// The binding info and list source are set up only on the first change after a data
-			// source exists. Later changes only redraw the check states.
-			if (_bindingInfo == null && _datasource.DataSource != null)
+			// source exists, or again when its item type changed (Mono binds a chained source's
+			// member only after its parent has data). Later changes only redraw the check states.
+			if ((_bindingInfo == null || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) && _datasource.DataSource != null)
 			{
 				_bindingInfo = new BindingInfo(_datasource);
 

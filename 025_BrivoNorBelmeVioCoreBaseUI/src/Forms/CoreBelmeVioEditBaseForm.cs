@@ -65,6 +65,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
 
         private Dictionary<string, CfgControlTooltipEntity> _cfgControlTooltips;
         private Dictionary<string, Control> _tooltipableControls;
+        private List<BindingSource> _childBindingSources = new List<BindingSource>();
         private static List<Type> _tooltipableTypes;
         private ContextMenuStrip _tooltipContextMenuStrip;
         private ToolStripMenuItem _editTooltipToolStripItem;
@@ -129,7 +130,29 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
 
         protected override void addToBindings(string bindingName, BindingSource bindingSource)
         {
-            base.addToBindings(bindingName, bindingSource);
+            base.addToBindings(bindingName, restoreDataMember(bindingName, bindingSource));
+            if (bindingSource.DataSource is BindingSource && bindingSource.DataMember != "")
+                _childBindingSources.Add(bindingSource);
+        }
+
+        /// <summary>
+        /// Mono's child binding source fails when its parent's data is replaced (it reads the
+        /// parent's current row before the parent has set its position): the children are
+        /// detached meanwhile.
+        /// </summary>
+        protected override void setDataSource(Type type, object o)
+        {
+            List<object[]> detached = new List<object[]>();
+            foreach (BindingSource child in _childBindingSources)
+                detached.Add(new object[] { child, child.DataSource, child.DataMember });
+            for (int i = detached.Count - 1; i >= 0; i--)
+                ((BindingSource)detached[i][0]).DataSource = null;
+            base.setDataSource(type, o);
+            foreach (object[] child in detached)
+            {
+                ((BindingSource)child[0]).DataMember = (string)child[2];
+                ((BindingSource)child[0]).DataSource = child[1];
+            }
         }
 
         /// <summary>
@@ -1079,6 +1102,23 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 }
                 attachBindings(child);
             }
+        }
+
+        /// <summary>
+        /// Mono drops the DataMember of a binding source whose DataSource is a binding source still
+        /// in the designer's initialization (no list yet, so no member is found): on registering,
+        /// before its observer takes its type, the list member that ends its name
+        /// ("...CfgUserGroupLstObjBindingSource") is set again.
+        /// </summary>
+        private static BindingSource restoreDataMember(string name, BindingSource child)
+        {
+            BindingSource parent = child.DataSource as BindingSource;
+            if (child.DataMember != "" || parent == null || (parent.DataSource is BindingSource && parent.DataMember == ""))
+                return child;
+            foreach (PropertyDescriptor property in parent.GetItemProperties(null))
+                if (typeof(System.Collections.IList).IsAssignableFrom(property.PropertyType) && name.EndsWith(property.Name + "BindingSource", StringComparison.OrdinalIgnoreCase) && property.Name.Length > child.DataMember.Length)
+                    child.DataMember = property.Name;
+            return child;
         }
 
         /// <summary>
