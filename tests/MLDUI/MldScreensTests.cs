@@ -124,6 +124,8 @@ namespace BrivoNor.Tests.MLDUI
             Assert.IsInstanceOf<TestExecutedExportForm>(export);
             int chosen = (int)export.Invoke((Func<int>)delegate
             {
+                // the header shows the form mapping's title (translated as the program translates it)
+                Assert.AreEqual(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Tests exportieren"), MldStart.control(export, "headerLabel").Text);
                 // the person chosen in the person combo
                 BindingSource persons = (BindingSource)typeof(TestExecutedExportForm).GetField("personEntityLstBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
                 ((IBOFCombo)MldStart.control(export, "personIDIBOFCombo")).SelectedObject = persons.List.Cast<PersonEntity>().Single(p => p.PersonID == person.PersonID);

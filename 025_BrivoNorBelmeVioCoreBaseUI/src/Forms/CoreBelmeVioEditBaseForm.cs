@@ -1077,7 +1077,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// constructor also drops the formattingEnabled that the designer passes (true), without
         /// which no BindingComplete is raised (the business-object combos show their value on it).
         /// </summary>
-        private static void attachBindings(Control control)
+        internal static void attachBindings(Control control)
         {
             foreach (Control child in control.Controls)
             {

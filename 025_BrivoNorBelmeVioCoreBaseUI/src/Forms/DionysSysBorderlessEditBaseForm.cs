@@ -285,6 +285,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         protected override void OnLoad(EventArgs e)
         {
             setTabOffForControl(this);
+            CoreBelmeVioEditBaseForm.attachBindings(this);
             base.OnLoad(e);
             // A non-empty database environment list is taken as running against a real database.
             // Without one, translation and database-backed setup are skipped, for example in the
