@@ -125,7 +125,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                 showDocumentTree(entry, tree =>
                 {
                     tree.ultraTree.ExpandAll();
-                    result.NodesInDocumentTree = allTexts(tree.ultraTree.Nodes);
+                    result.NodesInDocumentTree = childTexts(findNode(tree.ultraTree.Nodes, targetFolder));
                     result.NodesUnderOtherFolderInDocumentTree = childTexts(findNode(tree.ultraTree.Nodes, targetFolder == "Angebote" ? "Rechnungen" : "Angebote"));
                 });
                 return result;

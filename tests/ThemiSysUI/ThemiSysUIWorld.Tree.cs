@@ -19,7 +19,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// of a timer hands it to step until step says it is done (and has closed it); each
         /// dialog's type is recorded, one opened from the first is closed.
         /// </summary>
-        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step, List<string> nodesAfter = null)
+        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step)
         {
             List<string> opened = new List<string>();
             List<Form> known = Application.OpenForms.Cast<Form>().ToList();
@@ -56,7 +56,6 @@ namespace BrivoNor.Tests.ThemiSysUI
                 timer.Start();
                 menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick();
                 timer.Stop();
-                nodesAfter?.AddRange(childTexts(findNode(tree.ultraTree.Nodes, nodeText)));
                 menu.Close();
             });
             return opened;
@@ -89,7 +88,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// "Mail archivieren" on the folder: in the mail import the user opens the Outlook folder
         /// "Posteingang", marks the mail with the subject and chooses "Archivieren". Returns the
         /// mails that the list showed ("subject / sender"), the dialogs and the folder's nodes
-        /// in the tree afterwards.
+        /// in a document tree opened afterwards.
         /// </summary>
         public List<string> ArchiveOutlookMail(string folder, string subject)
         {
@@ -125,7 +124,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                         dialog.Close();
                     }
                     return true;
-                }, seen));
+                }));
+                showDocumentTree(archiveEntry(), tree =>
+                {
+                    tree.ultraTree.ExpandAll();
+                    seen.AddRange(childTexts(findNode(tree.ultraTree.Nodes, folder)));
+                });
                 return seen;
             });
         }

@@ -169,17 +169,6 @@ namespace BrivoNor.Tests.ThemiSysUI
             return texts;
         }
 
-        private static List<string> allTexts(TreeNodesCollection nodes)
-        {
-            List<string> texts = new List<string>();
-            foreach (UltraTreeNode node in nodes)
-            {
-                texts.Add(node.Text);
-                texts.AddRange(allTexts(node.Nodes));
-            }
-            return texts;
-        }
-
         public override object InitializeLifetimeService()
         {
             return null;

@@ -199,6 +199,9 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
         {
             initDAC(businessObjectDAC);
             businessObjectDAC.InitializeDAC();
+            // The client's tree finds a node's parent entry by its TmpRootFolderID, set on the
+            // cached instances; the local back end (ThemiSysEnvironment) turns caching off for all.
+            businessObjectDAC.UseCaching = true;
         }
     }
 }
