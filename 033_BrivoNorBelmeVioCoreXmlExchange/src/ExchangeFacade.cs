@@ -247,6 +247,9 @@ namespace BrivoNor.BelmeVioCore.XmlExchange
                     // The matched child is already in the parent's list, so it is only re-linked
                     // here and not added a second time.
                     cfgMenuNodeEntity.CfgMenuNodeObj = cfgMenuNodeParent;
+                    // The root's save ends at once when the root itself is unchanged, so the
+                    // child keeps what the file says only through its own save.
+                    cfgMenuNodeEntity.Save();
                     return;
                 }
             }

@@ -64,7 +64,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellClicked(CellAt(e.RowIndex, e.ColumnIndex)); };
             View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OnRowDoubleClicked(RowAt(e.RowIndex), e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null); };
             View.SelectionChanged += (s, e) => OnViewSelectionChanged();
-            View.ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton && this is UltraGrid g) g.ShowColumnChooser(); };
+            View.MouseClick += (s, e) => OnViewMouseClick(e);
             View.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellUpdated(CellAt(e.RowIndex, e.ColumnIndex)); };
             View.MouseDown += (s, e) => OnMouseDown(e);
             View.MouseUp += (s, e) => OnMouseUp(e);
@@ -182,8 +182,32 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
         }
 
+        private bool ColumnChooserButtonShown { get { return this is UltraGrid && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton && DisplayLayout.ColumnChooserEnabled != DefaultableBoolean.False; } }
+
+        /// <summary>
+        /// A click in the view raises the grid's MouseClick with the element under the mouse as the
+        /// layout's LastElementEntered, as Infragistics' hit testing gives it: a column header, the
+        /// column chooser button (the row selectors' header, which a left click opens), a row
+        /// selector or a cell, each in its row.
+        /// </summary>
+        private void OnViewMouseClick(MouseEventArgs e)
+        {
+            var hit = View.HitTest(e.X, e.Y);
+            UIElement row = hit.RowIndex < 0 ? DisplayLayout.UIElement : new RowUIElement { Row = RowAt(hit.RowIndex), Parent = DisplayLayout.UIElement, Control = this };
+            UIElement element = hit.Type == DataGridViewHitTestType.ColumnHeader ? new HeaderUIElement()
+                : hit.Type == DataGridViewHitTestType.TopLeftHeader ? new ColumnChooserButtonUIElement()
+                : hit.Type == DataGridViewHitTestType.RowHeader ? new RowSelectorUIElement()
+                : hit.Type == DataGridViewHitTestType.Cell ? new CellUIElement { Cell = CellAt(hit.RowIndex, hit.ColumnIndex) } : new UIElement();
+            element.Parent = row;
+            element.Control = this;
+            DisplayLayout.UIElement.LastElementEntered = element;
+            if (element is ColumnChooserButtonUIElement && e.Button == MouseButtons.Left && ColumnChooserButtonShown) ((UltraGrid)this).ShowColumnChooser();
+            OnMouseClick(e);
+        }
+
         internal void ApplyColumns(UltraGridBand band)
         {
+            View.RowHeadersVisible = ColumnChooserButtonShown;
             foreach (DataGridViewColumn vc in View.Columns)
             {
                 string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;

@@ -162,7 +162,7 @@ namespace Infragistics.Win
     {
         public UIElement() { }
         public UIElement(UIElement parent) { Parent = parent; }
-        public UIElement Parent { get; protected set; }
+        public UIElement Parent { get; protected internal set; }
         public Control Control { get; set; }
         public Rectangle Rect { get; set; }
         public Rectangle ClipRect { get { return Rect; } }
