@@ -47,8 +47,11 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
         {
             // Follows the outer source: moves to the index of the outer current item; if that item
             // is not in this list, IndexOf gives -1 and the position set is left to BindingSource
-            // to handle.
-            this.Position = this.IndexOf(_bindingSource.Current);
+            // to handle. Under Mono the outer source reports its new current record while its
+            // list shrinks before this source has taken the change (its position then lies beyond
+            // its list, where Mono's CurrencyManager fails); it follows once it has taken it.
+            if (this.Position < this.Count)
+                this.Position = this.IndexOf(_bindingSource.Current);
         }
 
         protected override void OnCurrentChanged(EventArgs e)

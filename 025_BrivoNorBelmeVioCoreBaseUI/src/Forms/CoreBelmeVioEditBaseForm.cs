@@ -1517,13 +1517,6 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
 
         public override void UndoChanges()
         {
-            // Mono's CurrencyManager reads its current record without checking the position
-            // (.NET checks it): the grid's binding source, which follows this one, fails at the
-            // position of a new current record that the undo takes out. The record before it
-            // becomes the current one first, as .NET leaves it after the removal.
-            if (getDataSourceObjectObserver().BindingSource.Current is AbstractBusinessObject &&
-                (getDataSourceObjectObserver().BindingSource.Current as AbstractBusinessObject).IsNew)
-                getDataSourceObjectObserver().BindingSource.MovePrevious();
             base.UndoChanges();
         }
 
