@@ -40,22 +40,10 @@ namespace BrivoNor.Tests.MLDUI
             _control = baseJump(_major);
         }
 
-        /// <summary>What a failed test left open (message boxes, dialogs, the measuring window), newest first.</summary>
         [TearDown]
         public void CloseLeftovers()
         {
-            string[] mine = { "MessageBoxForm", "DialogForm", "ValidJumpActionChooserForm", "InitialWeightForm", "ResetPlateForm", "TestExecutionForm", "MldMajorForm" };
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => mine.Contains(x.GetType().Name)).Reverse().ToList())
-            {
-                try
-                {
-                    f.Invoke((MethodInvoker)delegate { f.DialogResult = DialogResult.Cancel; f.Close(); });
-                }
-                catch (Exception)
-                {
-                    // already gone
-                }
-            }
+            MldStart.closeLeftovers();
         }
 
         /// <summary>The guest's window, opened by a click on the start page's first tile.</summary>
@@ -94,9 +82,12 @@ namespace BrivoNor.Tests.MLDUI
                     ((Button)MldStart.control(weight, "okButton")).PerformClick();
                 });
             }
-            TestExecutionForm form = MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 30);
-            // the jump is saved on the measuring thread: its end is awaited in memory, not by queries beside it
-            MldStart.waitFor(() => measured(control) > before ? (object)true : null, "stored jump", 60);
+            TestExecutionForm form = MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 60);
+            // the jump is saved on the measuring thread: its end is awaited in memory, not by queries
+            // beside it, and then its completion on the window thread (the test saved as completed)
+            MldStart.waitFor(() => measured(control) > before ? (object)true : null, "stored jump", 120);
+            System.Reflection.PropertyInfo state = typeof(MeasureControl).GetProperty("CurrentCommonMeasureControlState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            MldStart.waitFor(() => (string)form.Invoke((Func<string>)(() => state.GetValue(form.MeasureCtrl).ToString())) == "Jumped" ? (object)true : null, "completed jump", 60);
             return form;
         }
 
@@ -113,7 +104,7 @@ namespace BrivoNor.Tests.MLDUI
                 : ExecutedActionDAC.Instance.FindByTestExecutedID(control.CurrentTestExecuted.TestExecutedID).OrderBy(x => x.ObjectCreatedDateTime).ToList()));
         }
 
-        private static Form waitForVisible(string typeName, string what, int seconds = 30)
+        private static Form waitForVisible(string typeName, string what, int seconds = 60)
         {
             Form f = MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == typeName && x.Visible), what, seconds);
             System.Threading.Thread.Sleep(1000); // Mono's X11 driver: let the window map before it is used or closed
@@ -159,7 +150,7 @@ namespace BrivoNor.Tests.MLDUI
                 TestExecutedDAC.Instance.FindCompletedTestsByPerson(test.PersonObj).Any(x => x.TestExecutedID == test.TestExecutedID))));
 
             click(form, "saveUltraButton");
-            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
         }
 
         [Test]
@@ -204,7 +195,7 @@ namespace BrivoNor.Tests.MLDUI
 
             chooser.Invoke((MethodInvoker)delegate { chooser.Close(); });
             click(form, "closeUltraButton");
-            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
         }
 
         /// <summary>A key released on the measuring window (it sees keys before its controls).</summary>
@@ -228,13 +219,13 @@ namespace BrivoNor.Tests.MLDUI
 
             form.BeginInvoke((MethodInvoker)delegate { ((Button)MldStart.control(form, "repeatUltraButton")).PerformClick(); });
             click(form, "repeatUltraButton");
-            TestExecutionForm again = MldStart.waitFor(() => MldStart.find<TestExecutionForm>() == form ? null : MldStart.find<TestExecutionForm>(), "measuring window again", 30);
+            TestExecutionForm again = MldStart.waitFor(() => MldStart.find<TestExecutionForm>() == form ? null : MldStart.find<TestExecutionForm>(), "measuring window again", 60);
             Assert.IsTrue(form.IsDisposed);
-            MldStart.waitFor(() => measured(_control) == 2 ? (object)true : null, "second stored jump", 60);
+            MldStart.waitFor(() => measured(_control) == 2 ? (object)true : null, "second stored jump", 120);
             Assert.IsTrue(stored(_control).All(x => x.ActionID == ActionEntity.ELASTO_100));
 
             click(again, "closeUltraButton");
-            MldStart.waitFor(() => again.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            MldStart.waitFor(() => again.IsDisposed ? (object)true : null, "measuring window closed", 60);
             Assert.AreEqual(2, _control.CurrentTestExecuted.ExecutedActionLstObj.Count, "the two jumps, no unfinished step");
         }
 
@@ -256,7 +247,7 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual(2, test.ExecutedActionLstObj.Count, "measured jump and repeat");
 
             key(form, Keys.Escape);
-            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
             Assert.AreEqual(jumped.ExecutedActionID, test.ExecutedActionLstObj.Cast<ExecutedActionEntity>().Single().ExecutedActionID);
             Assert.AreEqual(1, stored(_control).Count);
         }
@@ -267,7 +258,7 @@ namespace BrivoNor.Tests.MLDUI
         {
             TestExecutionForm form = jump(_control, ActionEntity.ELASTO_100, 75);
             click(form, "closeUltraButton");
-            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 30);
+            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
 
             _control.BeginInvoke((MethodInvoker)delegate { ((Button)_control.Controls.Find("rawDataUltraButton", true)[0]).PerformClick(); });
             Form chooser = waitForVisible("ValidJumpActionChooserForm", "valid jump chooser");

@@ -91,8 +91,9 @@ namespace BrivoNor.Tests.MLDUI
                 Assert.AreEqual(second.DeviceID, BrivoNor.MLD.BusinessObjects.Properties.Settings.Default.ActiveDeviceID);
                 Assert.IsFalse(DriverBootStrapper.Instance.DM.IsEverythingStopped());
                 MldStartPage startPage = MldStart.find<MldStartPage>();
-                Assert.AreEqual("Demogerät 2", (string)startPage.Invoke((Func<string>)(() =>
-                    ((BrivoNor.MLD.UI.Controls.MldRightBaseControl)MldStart.control(startPage, "mldRightMeasuringPlateBalanceControl")).HeadlineText)));
+                // the head line follows once the device has changed
+                MldStart.waitFor(() => (string)startPage.Invoke((Func<string>)(() =>
+                    ((BrivoNor.MLD.UI.Controls.MldRightBaseControl)MldStart.control(startPage, "mldRightMeasuringPlateBalanceControl")).HeadlineText)) == "Demogerät 2" ? (object)true : null, "head line of the device panel", 60);
             }
             finally
             {

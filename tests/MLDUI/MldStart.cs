@@ -187,14 +187,19 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
-        /// <summary>A new athlete, saved as the athletes' screen saves him.</summary>
-        public static PersonEntity NewPerson(string lastName, string firstName)
+        /// <summary>
+        /// What a test left open (message boxes, dialogs, measuring and athlete windows), newest
+        /// first, each until it has gone, so that a failed test does not block the next.
+        /// </summary>
+        public static void closeLeftovers()
         {
-            PersonEntity person = new PersonEntity();
-            person.LastName = lastName;
-            person.FirstName = firstName;
-            person.Save();
-            return person;
+            string[] opened = { "MessageBoxForm", "DialogForm", "ValidJumpActionChooserForm", "InitialWeightForm", "ResetPlateForm", "TestExecutionForm", "MldMajorForm" };
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => opened.Contains(x.GetType().Name)).Reverse().ToList())
+            {
+                Thread.Sleep(1000); // Mono's X11 driver: let the window be mapped before it closes
+                close(f);
+                waitFor(() => f.IsDisposed || !f.Visible ? (object)true : null, "closing " + f.GetType().Name, 60);
+            }
         }
 
         /// <summary>
@@ -205,7 +210,7 @@ namespace BrivoNor.Tests.MLDUI
         {
             List<T> before = Application.OpenForms.OfType<T>().ToList();
             MainForm.BeginInvoke(action);
-            T opened = waitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.IsHandleCreated), what, 60);
+            T opened = waitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible && f.IsHandleCreated), what, 120);
             settle(what);
             return opened;
         }

@@ -184,6 +184,8 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
                 usedAlgorithm.DoStart();
             }
             setStateFromAnyThread(valid ? CommonMeasureControlStateEnum.InitialTestDone : CommonMeasureControlStateEnum.InvalidLoad);
+            // Verweigert: die Last wird weiter gemessen, bis sie in der Toleranz liegt (wie beim Serienspringen).
+            if (!valid) DriverBootStrapper.Instance.DM.Gewichtmess.DoStart();
         }
 
         private void setStateFromAnyThread(CommonMeasureControlStateEnum state)
