@@ -32,6 +32,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
         private static System.Threading.Thread _splashThread = null;
         private static LoginForm _loginSplashForm = null;
         private static Form _threadInMainMsgLoop = null;
+        private static SynchronizationContext _mainThreadContext = null;
         private static BootstrapperConfiguration _bootStrapperconfiguration = null;
         private static object _lockObject = new object();
         private static bool _alreadyInitialized = false;
@@ -241,6 +242,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             _threadInMainMsgLoop.Text = _bootStrapperconfiguration.SplashScreenTitle;
             _threadInMainMsgLoop.ControlBox = false;
             _threadInMainMsgLoop.Show();
+            _mainThreadContext = SynchronizationContext.Current;
 
             // The login form runs its own message loop on a separate STA thread. This keeps it
             // responsive while the main thread is busy with initialisation. Because the thread is
@@ -280,6 +282,11 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             // exceptions never reach Application_ThreadException.
             Application.ThreadException += new ThreadExceptionEventHandler(splashh_app_except);
             Application.Run(_loginSplashForm);
+            // Mono: Application.Exit (Beenden) ends only this thread's loop; without a login the main loop ends too
+            if (!_loggedIn)
+            {
+                _mainThreadContext.Post(delegate { Application.ExitThread(); }, null);
+            }
         }
 
         private static void splashh_app_except(object sender, ThreadExceptionEventArgs e)
