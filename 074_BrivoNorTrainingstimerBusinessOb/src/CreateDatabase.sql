@@ -484,15 +484,15 @@ INSERT INTO [Trt.TrainingModuleState] ([TrainingModuleStateID], [Name]) VALUES (
 @DELIMITER@
 INSERT INTO [Trt.TrainingModuleState] ([TrainingModuleStateID], [Name]) VALUES (2, N'Durchgeführt')
 @DELIMITER@
-INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (1, N'sehr schlecht', -65536)
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (0, N'sehr schlecht', -65536)
 @DELIMITER@
-INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (2, N'schlecht', -23296)
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (1, N'schlecht', -23296)
 @DELIMITER@
-INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (3, N'mittel', -256)
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (2, N'mittel', -256)
 @DELIMITER@
-INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (4, N'gut', -6632142)
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (3, N'gut', -6632142)
 @DELIMITER@
-INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (5, N'sehr gut', -16744448)
+INSERT INTO [Trt.WellBeingState] ([WellBeingStateID], [Name], [Color]) VALUES (4, N'sehr gut', -16744448)
 @DELIMITER@
 INSERT INTO [Trt.Category] ([CategoryID], [ComputationTypeID], [IsSportSpecific], [Name], [Color], [AssemblyName], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('596ec996-1d0f-41e4-9944-d65e64424cbd', NULL, 1, N'Ausdauer', -16744193, N'BrivoNor.Trainingstimer.EnduranceTrainingUI', 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Ausdauer', N'Endurance')
 @DELIMITER@

@@ -98,5 +98,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.IsSubsetOf(new[] { "Trainingskalender - Berger Lena", "Monatsübersicht: True", "MonthSummaryObject", "WeekSummaryWellBeingObject", "WellBeingObject" },
                 World.Calendar("Berger"));
         }
+    
+        [Test]
+        public void WellBeingSetInTheCalendarsAdaptModeIsSavedAndSummedInItsWeek()
+        {
+            CollectionAssert.AreEqual(new[] { "sehr gut", "100" }, World.WellBeing("Berger"));
+        }
     }
 }

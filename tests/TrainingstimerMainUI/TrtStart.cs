@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -96,6 +97,19 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             }, what, 60);
             Thread.Sleep(500);
             return form;
+        }
+
+        public const int WM_MOUSEMOVE = 0x0200, WM_LBUTTONDOWN = 0x0201, WM_LBUTTONUP = 0x0202;
+
+        /// <summary>
+        /// A mouse message at the point of the control, as the window system hands on the user's hand
+        /// (on the window thread): the pointer moved there, then the message to the control's window.
+        /// </summary>
+        public static void Mouse(Control control, int message, Point point, bool leftPressed)
+        {
+            Cursor.Position = control.PointToScreen(point);
+            Message m = Message.Create(control.Handle, message, (IntPtr)(leftPressed ? 1 : 0), (IntPtr)((point.Y << 16) | point.X));
+            control.WindowTarget.OnMessage(ref m);
         }
 
         public static Control Find(Control parent, string name)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BrivoNor.Businessobjects;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
@@ -34,6 +35,20 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             _calendarControl.Dock = DockStyle.Fill;
             _majorTabControl.Controls.Add(_calendarControl);
             Controls.Add(_majorTabControl);
+            // Auswertung geplanter oder durchgeführter Einheiten; "Anpassen" lässt das Befinden setzen (WellBeingObject)
+            FlowLayoutPanel modePanel = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 28 };
+            foreach (TrainingModuleStateEnum state in new[] { TrainingModuleStateEnum.Planned, TrainingModuleStateEnum.Done, TrainingModuleStateEnum.AdaptMode })
+            {
+                RadioButton modeRadioButton = new RadioButton { Text = state == TrainingModuleStateEnum.Planned ? "Geplant" : state == TrainingModuleStateEnum.Done ? "Durchgeführt" : "Anpassen", AutoSize = true, Checked = state == _majorFormConfiguration.TrainingModuleStateEnum };
+                modeRadioButton.CheckedChanged += (s, e) =>
+                {
+                    if (!modeRadioButton.Checked) return;
+                    _majorFormConfiguration.TrainingModuleStateEnum = state;
+                    if (_calendarResource != null) _calendarControl.RefreshData();
+                };
+                modePanel.Controls.Add(modeRadioButton);
+            }
+            Controls.Add(modePanel);
 
             _calendarControl.DataRequest += calendarControl_DataRequest;
             _calendarControl.CalendarAction += calendarControl_CalendarAction;
@@ -67,6 +82,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             _calendarResource = calendarResource;
             Text = "Trainingskalender - " + calendarResource;
             _calendarControl.CurrentCalendarResource = calendarResource;
+            // Der Kalender beginnt am Montag der laufenden Woche, um Mitternacht.
+            _calendarControl.CalendarStartDate = DateTime.Today;
             _calendarControl.RefreshData();
         }
 
