@@ -42,18 +42,9 @@ namespace BrivoNor.Win.GdiControls
         }
         public static void GetWindowCaptureAsBitmap(IntPtr handle, ref Bitmap bitmap)
         {
-            IntPtr hControl = handle;
-            using (Graphics gr = Graphics.FromImage((Image)bitmap))
-            {
-                IntPtr hdcDest = gr.GetHdc();
-                // The window DC covers the whole window, including its non-client area. Only a
-                // bitmap-sized area from its top-left corner is copied.
-                IntPtr hdcSrc = Util.GetWindowDC(hControl);
-                Util.BitBlt(hdcDest, 0, 0, bitmap.Width,
-                    bitmap.Height, hdcSrc, 0, 0, Util.SRCCOPY);
-                gr.ReleaseHdc(hdcDest);
-                Util.ReleaseDC(hControl, hdcSrc);
-            }
+            // The control draws itself into the bitmap-sized area (the window DC copy by the Windows-only
+            // GetWindowDC/BitBlt has no counterpart under Mono).
+            Control.FromHandle(handle).DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
         }
         #region IDisposable Members
 

@@ -104,5 +104,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             CollectionAssert.AreEqual(new[] { "sehr gut", "100" }, World.WellBeing("Berger"));
         }
+
+        [Test]
+        public void ThePlannerOpensOverTheCalendarWithItsCategories()
+        {
+            CollectionAssert.AreEqual(new[] { "sichtbar: True", "Kraft", "Ausdauer", "Ski", "Skisprung", "Kraftausdauer", "Spiel", "Koordination, Mobilität, Balance", "Schwimmen" },
+                World.Planner("Berger"));
+        }
     }
 }

@@ -51,5 +51,22 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 return shown;
             });
         }
+
+        /// <summary>"Planungsassistent" in the athlete's calendar: whether the planner lies over the calendar, its category tabs.</summary>
+        public string[] Planner(string athlete)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                string[] shown = TrtStart.OnUi(() =>
+                {
+                    calendar.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Planungsassistent").PerformClick();
+                    var planner = calendar.CalendarControl.PlanningAsssistent;
+                    return new[] { "sichtbar: " + planner.Visible }.Concat(planner.FilterTabControl.TabControl.Controls.Cast<Control>().Select(c => c.Text)).ToArray();
+                });
+                TrtStart.Close(calendar);
+                return shown;
+            });
+        }
     }
 }

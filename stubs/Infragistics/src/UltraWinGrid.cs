@@ -1,6 +1,8 @@
 // Stand-in for Infragistics.Win.UltraWinGrid (UltraGrid): the grid is a Control holding a
 // WinForms DataGridView that shows the rows of its DataSource; bands, columns, rows and cells
 // are built from the bound list, and the grid raises its row and cell events from the view's.
+// A cell hands out its element with its place in the view (the element under the mouse is the
+// layout element's LastElementEntered); cells of image columns go through the grid's draw filter.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,9 +68,10 @@ namespace Infragistics.Win.UltraWinGrid
             View.SelectionChanged += (s, e) => OnViewSelectionChanged();
             View.ColumnHeaderMouseClick += (s, e) => { if (e.Button == MouseButtons.Right && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton && this is UltraGrid g) g.ShowColumnChooser(); };
             View.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellUpdated(CellAt(e.RowIndex, e.ColumnIndex)); };
-            View.MouseDown += (s, e) => OnMouseDown(e);
+            View.MouseDown += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseDown(e); };
             View.MouseUp += (s, e) => OnMouseUp(e);
-            View.MouseMove += (s, e) => OnMouseMove(e);
+            View.MouseMove += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseMove(e); };
+            View.CellPainting += (s, e) => PaintThroughDrawFilter(e);
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
             View.KeyUp += (s, e) => OnKeyUp(e);
@@ -153,17 +156,53 @@ namespace Infragistics.Win.UltraWinGrid
             return r.Cells.Exists(key) ? r.Cells[key] : null;
         }
 
+        /// <summary>The element of the cell under the point of the view (inside its row's), else the grid's.</summary>
+        internal UIElement ElementAt(Point point)
+        {
+            var hit = View.HitTest(point.X, point.Y);
+            var cell = hit.Type == DataGridViewHitTestType.Cell ? CellAt(hit.RowIndex, hit.ColumnIndex) : null;
+            return cell != null ? CellElement(cell) : DisplayLayout.UIElement;
+        }
+
+        /// <summary>A cell's element with the place of the cell in the view (empty where it is not shown).</summary>
+        internal CellUIElement CellElement(UltraGridCell cell)
+        {
+            int row = cell.Row.Index, col = -1;
+            foreach (DataGridViewColumn vc in View.Columns) if ((string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName) == cell.Column.Key) col = vc.Index;
+            bool shown = row >= 0 && row < View.Rows.Count;
+            var rowElement = new RowUIElement(DisplayLayout.UIElement) { Row = cell.Row, Control = this, Rect = shown ? View.GetRowDisplayRectangle(row, false) : Rectangle.Empty };
+            return new CellUIElement(rowElement) { Cell = cell, Control = this, Rect = shown && col >= 0 ? View.GetCellDisplayRectangle(col, row, false) : Rectangle.Empty };
+        }
+
+        /// <summary>A cell of an image column, drawn by the view, then handed to the draw filter (after its drawing).</summary>
+        private void PaintThroughDrawFilter(DataGridViewCellPaintingEventArgs e)
+        {
+            var cell = DrawFilter != null && e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null;
+            if (cell == null || cell.Column.Style != ColumnStyle.Image) return;
+            var p = new UIElementDrawParams { Element = new ImageUIElement(cell.GetUIElement(), null), Graphics = e.Graphics };
+            if ((DrawFilter.GetPhasesToFilter(ref p) & DrawPhase.AfterDrawElement) == 0) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            var state = e.Graphics.Save();
+            e.Graphics.SetClip(e.CellBounds);
+            DrawFilter.DrawElement(DrawPhase.AfterDrawElement, ref p);
+            e.Graphics.Restore(state);
+            e.Handled = true;
+        }
+
         /// <summary>Builds bands, columns and rows from the bound list and raises the initialize events.</summary>
         internal void BuildRows()
         {
-            var band = DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1));
-            band.Layout = DisplayLayout;
             IList list = null;
             if (dataSource != null && BindingContext != null)
             {
                 try { list = ((CurrencyManager)BindingContext[dataSource, dataMember]).List; } catch (ArgumentException) { }
             }
             if (list == null && dataSource != null) list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            // the band laid out for the list (by the list's name; the designer adds it after the data source), else the first
+            string listName = list == null ? null : ListBindingHelper.GetListName(list, null);
+            var band = DisplayLayout.Bands.LastOrDefault(b => !string.IsNullOrEmpty(listName) && b.Key == listName)
+                ?? (DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1)));
+            band.Layout = DisplayLayout;
             if (list != null)
             {
                 band.Key = ListBindingHelper.GetListName(list, null);
@@ -184,6 +223,10 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal void ApplyColumns(UltraGridBand band)
         {
+            // an unbound image column of the band (drawn by the draw filter) gets a column in the view
+            foreach (var c in band.Columns)
+                if (c.PropertyDescriptor == null && c.Style == ColumnStyle.Image && !View.Columns.Contains(c.Key))
+                    View.Columns.Add(new DataGridViewImageColumn { Name = c.Key, DefaultCellStyle = { NullValue = null } });
             foreach (DataGridViewColumn vc in View.Columns)
             {
                 string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
@@ -192,6 +235,7 @@ namespace Infragistics.Win.UltraWinGrid
                 vc.Visible = !c.Hidden && !band.Hidden;
                 if (!string.IsNullOrEmpty(c.Header.Caption)) vc.HeaderText = c.Header.Caption;
                 if (c.Width > 0) vc.Width = c.Width;
+                if (c.MinWidth > 0) vc.MinimumWidth = Math.Max(2, c.MinWidth);
                 if (!string.IsNullOrEmpty(c.Format)) vc.DefaultCellStyle.Format = c.Format;
                 if (c.Header.VisiblePosition >= 0 && c.Header.VisiblePosition < View.Columns.Count) vc.DisplayIndex = c.Header.VisiblePosition;
             }
@@ -365,15 +409,28 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridUIElement(Control c) { Control = c; }
     }
     public class GroupByBoxUIElement : UIElement { }
-    public class RowUIElement : UIElement { public UltraGridRow Row { get; set; } }
+    public class RowUIElement : UIElement
+    {
+        public RowUIElement() { }
+        internal RowUIElement(UIElement parent) : base(parent) { }
+        public UltraGridRow Row { get; set; }
+        public override object GetContext(Type type) { return type.IsInstanceOfType(Row) ? Row : base.GetContext(type); }
+    }
     public class RowColRegionIntersectionUIElement : UIElement { }
     public class RowCellAreaUIElement : UIElement { }
     public class RowSelectorUIElement : UIElement { }
     public class HeaderUIElement : UIElement { }
     public class ColumnChooserButtonUIElement : UIElement { }
     public class GroupByButtonUIElement : UIElement { }
-    public class CellUIElementBase : UIElement { public UltraGridCell Cell { get; set; } public UltraGridRow Row { get { return Cell?.Row; } } }
-    public class CellUIElement : CellUIElementBase { }
+    public class CellUIElementBase : UIElement
+    {
+        public CellUIElementBase() { }
+        internal CellUIElementBase(UIElement parent) : base(parent) { }
+        public UltraGridCell Cell { get; set; }
+        public UltraGridRow Row { get { return Cell?.Row; } }
+        public override object GetContext(Type type) { return type.IsInstanceOfType(Cell) ? Cell : base.GetContext(type); }
+    }
+    public class CellUIElement : CellUIElementBase { public CellUIElement() { } internal CellUIElement(UIElement parent) : base(parent) { } }
 
     public class GroupByBox
     {
@@ -770,7 +827,7 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsInEditMode { get { return false; } }
         public void Activate() { if (Row.Grid != null) Row.Grid.ActiveCell = this; }
         public void Refresh() { Row.Refresh(); }
-        public UIElement GetUIElement() { return new CellUIElement { Cell = this, Control = Row.Grid }; }
+        public UIElement GetUIElement() { return Row.Grid != null ? Row.Grid.CellElement(this) : new CellUIElement { Cell = this }; }
         public void SetValue(object value, bool storeInUndoStatck) { Value = value; }
     }
 

@@ -157,7 +157,7 @@ namespace Infragistics.Win
         public static event EventHandler ThemeChanged;
     }
 
-    // ---- The UI element tree: one element per control (no hit testing in the stand-in). ----
+    // ---- The UI element tree: one element per control; the grid hands out its cells' elements (in their rows'). ----
     public class UIElement
     {
         public UIElement() { }
@@ -168,7 +168,8 @@ namespace Infragistics.Win
         public Rectangle ClipRect { get { return Rect; } }
         public List<UIElement> ChildElements { get; } = new List<UIElement>();
         public UIElement LastElementEntered { get; set; }
-        public virtual object GetContext(Type type) { return null; }
+        /// <summary>The object of the type that the element or one of its parents stands for (a cell, a row).</summary>
+        public virtual object GetContext(Type type) { return Parent?.GetContext(type); }
         public UIElement ElementFromPoint(Point point) { return Rect.Contains(point) ? this : null; }
         public void Invalidate() { if (Control != null) Control.Invalidate(); }
     }

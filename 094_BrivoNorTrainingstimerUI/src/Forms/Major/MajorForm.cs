@@ -48,11 +48,18 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 };
                 modePanel.Controls.Add(modeRadioButton);
             }
+            // Der Planungsassistent liegt über dem Kalender; aus ihm werden Trainingsmodule auf einen Tag gezogen.
+            Button plannerButton = new Button { Text = "Planungsassistent", AutoSize = true };
+            plannerButton.Click += (s, e) => _calendarControl.ChangeAssistentVisibility();
+            modePanel.Controls.Add(plannerButton);
             Controls.Add(modePanel);
 
+            // Der Kalender beginnt am Montag der laufenden Woche, um Mitternacht.
+            _calendarControl.CalendarStartDate = DateTime.Today;
             _calendarControl.DataRequest += calendarControl_DataRequest;
             _calendarControl.CalendarAction += calendarControl_CalendarAction;
             _calendarControl.CalendarObjectDoubleClick += calendarControl_CalendarObjectDoubleClick;
+            _calendarControl.CalenderObjectDropped += calendarControl_CalenderObjectDropped;
         }
 
         public MajorFormConfiguration MajorFormConfiguration
@@ -82,8 +89,6 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             _calendarResource = calendarResource;
             Text = "Trainingskalender - " + calendarResource;
             _calendarControl.CurrentCalendarResource = calendarResource;
-            // Der Kalender beginnt am Montag der laufenden Woche, um Mitternacht.
-            _calendarControl.CalendarStartDate = DateTime.Today;
             _calendarControl.RefreshData();
         }
 
@@ -117,16 +122,28 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 _calendarControl.RefreshData();
         }
 
+        /// <summary>Ein Termin wurde auf einen Tag gezogen (neu aus dem Planungsassistenten oder verschoben).</summary>
+        private void calendarControl_CalenderObjectDropped(object sender, CalendarObjectEventArgs e)
+        {
+            TrainingModuleCalendarControl tmcc = e.CalendarObject as TrainingModuleCalendarControl;
+            if (tmcc == null) return;
+            tmcc.TrainingModuleAppointmentEntity.Save();
+            _calendarResource.ResetAllLists();
+            _calendarControl.RefreshData();
+        }
+
         private void calendarControl_CalendarAction(object sender, CalendarActionEventArg cae)
         {
             switch (cae.Action)
             {
                 case CalendarActionEnum.NewTrainingModuleAppointment:
                     {
-                        TrainingModuleAppointmentEntity tma = (TrainingModuleAppointmentEntity)cae.Arg;
+                        // aus dem Planungsassistenten gezogen: ein neuer Termin des Moduls, gespeichert beim Ablegen auf einem Tag
+                        TrainingModuleAppointmentEntity tma = new TrainingModuleAppointmentEntity();
+                        tma.AssignTrainingModule(((TrainingModuleAppointmentEntity)cae.Arg).TrainingModuleObj);
                         tma.CalendarResourceObj = _calendarResource;
-                        tma.Save();
-                        break;
+                        cae.Arg = tma;
+                        return;
                     }
                 case CalendarActionEnum.SaveWellBeingState:
                     {

@@ -1729,7 +1729,9 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
             if (receiver != null)
             {
                 int lParam = (point.Y << 16) | point.X;
-                CalendarControl.SendMessage(receiver.Handle, WM_LBUTTONDOWN, 0, lParam);                
+                // the message handed to the control's window procedure as SendMessage does (user32 is Windows-only)
+                Message message = Message.Create(receiver.Handle, (int)WM_LBUTTONDOWN, IntPtr.Zero, (IntPtr)lParam);
+                receiver.WindowTarget.OnMessage(ref message);
             }
         }
 

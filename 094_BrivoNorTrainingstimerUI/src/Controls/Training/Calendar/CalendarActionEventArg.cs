@@ -31,6 +31,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
 
         public CalendarActionEnum Action { get; private set; }
 
-        public object Arg { get; private set; }
+        /// <summary>Der Besitzer kann das Objekt ersetzen (ein neuer Termin statt des gezogenen Moduls).</summary>
+        public object Arg { get; set; }
     }
 }
