@@ -98,5 +98,18 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.IsSubsetOf(new[] { "Trainingskalender - Berger Lena", "Monatsübersicht: True", "MonthSummaryObject", "WeekSummaryWellBeingObject", "WellBeingObject" },
                 World.Calendar("Berger"));
         }
+    
+        [Test]
+        public void WellBeingSetInTheCalendarsAdaptModeIsSavedAndSummedInItsWeek()
+        {
+            CollectionAssert.AreEqual(new[] { "sehr gut", "100" }, World.WellBeing("Berger"));
+        }
+
+        [Test]
+        public void ThePlannerOpensOverTheCalendarWithItsCategories()
+        {
+            CollectionAssert.AreEqual(new[] { "sichtbar: True", "Kraft", "Ausdauer", "Ski", "Skisprung", "Kraftausdauer", "Spiel", "Koordination, Mobilität, Balance", "Schwimmen" },
+                World.Planner("Berger"));
+        }
     }
 }
