@@ -101,6 +101,8 @@ namespace BrivoNor.Tests.MLDUI
                 return DriverBootStrapper.Instance.DeviceEntity != null && DriverBootStrapper.Instance.DeviceEntity.IsDemoDevice ? DriverBootStrapper.Instance.DeviceEntity : null;
             }, "demo device", 120);
             settle("demo device");
+            // the login window is closed once the main window is shown (its thread must not go on handling window events)
+            waitFor(() => find<LoginForm>() == null ? (object)true : null, "login window closed", 60);
         }
 
         private static void onDatabaseConnected(object sender, EventArgs e)
