@@ -43,7 +43,9 @@ namespace BrivoNor.MLD.UI
 
         private void resetButton_Click(object sender, EventArgs e)
         {
-            if (DriverBootStrapper.Instance.DeviceEntity != null)
+            // the plate's chain only: answered after the fall-back to the demo device, whose recording
+            // stands on the plate, a reset would take the standing person as the zero point
+            if (DriverBootStrapper.Instance.DeviceEntity != null && !DriverBootStrapper.Instance.DeviceEntity.IsDemoDevice)
                 DriverBootStrapper.Instance.DM.Reset();
             DialogResult = DialogResult.OK;
             Close();
