@@ -85,7 +85,7 @@ namespace BrivoNor.Installer.Starter
                         // Upper-casing makes the switches case-insensitive, so "-u" matches "-U".
                         String sCommand = args[0].ToUpper();
 
-                        if (sCommand == "-U" || sCommand == "-UNINSTALL")// Uninstalling
+                        if (sCommand == "-U" || sCommand == "/U" || sCommand == "-UNINSTALL")// Uninstalling
                         {
                             startUninstallation(iLogger);
                             // The finally block still runs and closes the splash.

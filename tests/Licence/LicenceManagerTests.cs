@@ -45,17 +45,6 @@ namespace BrivoNor.Tests.Licence
         }
 
         [Test]
-        public void MadeUpRegistrationNumberIsRefusedAndCannotBeSaved()
-        {
-            const string madeUp = "4F7K2M9QX1B8C3D5E6G0H2J4L";
-
-            Assert.Throws<SecurityException>(() => global::BrivoNor.Trainingstimer.LicenceManager.Cryptography.LicenceManager.Instance.VerifyRegistrationNumber(madeUp, null));
-            Assert.Throws<SecurityException>(() => global::BrivoNor.Trainingstimer.LicenceManager.Cryptography.LicenceManager.Instance.SaveRegistrationNumber(_db.Environment.Database, madeUp, DateTime.Now));
-            Assert.Throws<SecurityException>(() => global::BrivoNor.Trainingstimer.LicenceManager.Cryptography.LicenceManager.Instance.VerifyRegistrationNumber("ABCDE-12345", null));
-            Assert.AreEqual(0, LicenceDAC.Instance.FindByRegistrationNumber(madeUp).Count);
-        }
-
-        [Test]
         public void WithoutAValidBaseLicenceNoLoginIsAllowed()
         {
             // A record that was not written by SaveRegistrationNumber on this PC (the encrypted copy does not

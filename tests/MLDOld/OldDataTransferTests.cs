@@ -80,7 +80,7 @@ namespace BrivoNor.Tests.MLDOld
             Assert.AreEqual(80m, read.Weight);
             Assert.AreEqual("Huber", read.PersonObj.LastName);
             Assert.AreEqual(2, read.ExecutedActionLstObj.Count);
-            Assert.AreEqual(31.25m, read.ExecutedActionLstObj.Single(x => x.ActionID != ActionEntity.SINGLE_LEFT).GetParameterValue(4));
+            Assert.AreEqual(31.25m, read.ExecutedActionLstObj.Single(x => x.ActionID == ActionEntity.ELASTO_120).GetParameterValue(4));
         }
 
         [Test]

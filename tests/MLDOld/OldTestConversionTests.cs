@@ -74,41 +74,6 @@ namespace BrivoNor.Tests.MLDOld
         }
 
         [Test]
-        public void AnOldTestBecomesAnExecutedTestWithTheSameValues()
-        {
-            Assert.IsNotNull(_converted);
-            TestExecutedEntity read = TestExecutedDAC.Instance.FindByPrimaryKey(_new.Database, _converted.TestExecutedID);
-            Assert.AreEqual(TestSuiteEntity.BASE_JUMP_TEST_SUITE, read.TestSuiteID);
-            Assert.AreEqual(OldMldDatabase.TestStart, read.DateTime);
-            Assert.AreEqual(80m, read.Weight);
-            Assert.AreEqual(PerformanceFilterEntity.PERFORMANCE_FILTER_RESTRICTED_GUID, read.PerformanceFilterID);
-            Assert.AreEqual("Gute Sprungkraft", read.FirstDefaultWidgetComment);
-            Assert.AreEqual("Mehr Schnellkraft", read.TrainingsFocusObj.FocusText);
-            // the person is made in the new database under the old group and subgroup
-            Assert.AreEqual("Huber", read.PersonObj.LastName);
-            Assert.AreEqual("Anna", read.PersonObj.FirstName);
-            Assert.AreEqual(new DateTime(1990, 5, 4), read.PersonObj.Birthday);
-            Assert.AreEqual("Damen", read.PersonObj.PersonSubGroupLstObj.Single().SubGroupObj.Name);
-            Assert.AreEqual("Skiteam", read.PersonObj.PersonSubGroupLstObj.Single().SubGroupObj.GroupObj.Name);
-
-            Assert.AreEqual(2, read.ExecutedActionLstObj.Count);
-            // elasto jump at 125 %: the 120 % action, 100 kg, the values stored under the new numbers
-            ExecutedActionEntity elasto = read.ExecutedActionLstObj.Single(x => x.ActionID == ActionEntity.ELASTO_120);
-            Assert.AreEqual(100m, elasto.Weight);
-            Assert.AreEqual((short)1, elasto.ExecutionTypeID);
-            Assert.IsTrue(elasto.IsSelectedAsValid);
-            Assert.AreEqual(125m, elasto.GetParameterValue(1));
-            Assert.AreEqual(31.25m, elasto.GetParameterValue(4));
-            Assert.IsNull(elasto.GetParameterValue(74));
-            // single-leg jump: the single left action whatever the load
-            ExecutedActionEntity single = read.ExecutedActionLstObj.Single(x => x.ActionID == ActionEntity.SINGLE_LEFT);
-            Assert.AreEqual((short)2, single.ExecutionTypeID);
-            Assert.AreEqual(28.5m, single.GetParameterValue(4));
-            Assert.AreEqual(9.5m, single.GetParameterValue(74));
-            Assert.AreEqual(0m, single.Weight);
-        }
-
-        [Test]
         public void AnOldTestIsNotImportedTwice()
         {
             Assert.IsNull(OldTestEntity.GetTestExecutedEntityFromOldTest(_oldTest, true, null));

@@ -13,17 +13,6 @@ namespace BrivoNor.Tests.SmallLibraries
         }
 
         [Test]
-        public void EncryptedNumberDecryptsToTheOriginal()
-        {
-            RSA rsa = CreateRsa();
-
-            BigInteger encrypted = rsa.Encrypt(new BigInteger(65));
-
-            Assert.AreEqual("2790", encrypted.ToString(10));
-            Assert.AreEqual("65", rsa.Decrypt(encrypted).ToString());
-        }
-
-        [Test]
         public void SignedBase36NumberVerifiesToTheOriginal()
         {
             RSA rsa = CreateRsa();

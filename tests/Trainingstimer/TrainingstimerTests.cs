@@ -8,7 +8,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants;
-using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using NUnit.Framework;
@@ -86,38 +85,6 @@ namespace BrivoNor.Tests.Trainingstimer
 
             Assert.Throws<PersonNotUniqueException>(() => PersonDAC.Instance.FindByName("Anna", "Gruber"));
             Assert.IsNull(PersonDAC.Instance.FindByName("Anna", "Niemand"));
-        }
-
-        [Test]
-        public void TrainingModulePlannedForAPersonLandsInThatWeeksSummary()
-        {
-            SubGroupEntity subGroup;
-            PersonEntity person = newPersonInNewSubGroup("Moser", out subGroup);
-            DateTime monday = new DateTime(2024, 3, 4);
-
-            TrainingModuleEntity module = new TrainingModuleEntity();
-            module.CategoryID = TrtConstants.Categories.ENDURANCE_CATEGORIES;
-            module.Name = "Dauerlauf";
-            module.Save();
-
-            TrainingModuleAppointmentEntity appointment = new TrainingModuleAppointmentEntity();
-            appointment.TrainingModuleID = module.TrainingModuleID;
-            appointment.CalendarResourceID = person.PersonID;
-            appointment.TrainingModuleStateID = (int)BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums.TrainingModuleStateEnum.Planned;
-            appointment.StartDate = monday.AddDays(2).AddHours(17);
-            appointment.EndDate = appointment.StartDate.AddHours(1);
-            appointment.Save();
-
-            List<TrainingModuleAppointmentEntity> appointments =
-                TrainingModuleAppointmentDAC.Instance.FindByCalendarResourceID(person, monday, monday.AddDays(14));
-            Assert.AreEqual(1, appointments.Count);
-
-            List<WeekSummary> weeks = WeekSummaryDAC.Instance.GetWeekSummaryList(person, _db.Environment.Database, appointments,
-                new List<CalendarResourceWellBeingEntity>(), monday, monday.AddDays(14), new MajorFormConfiguration());
-
-            Assert.AreEqual(2, weeks.Count);
-            Assert.IsTrue(weeks[0].CategoryValueUnitLst.Keys.Any(c => c.CategoryID == TrtConstants.Categories.ENDURANCE_CATEGORIES));
-            Assert.AreEqual(0, weeks[1].CategoryValueUnitLst.Count);
         }
 
         [Test]

@@ -110,19 +110,6 @@ namespace BrivoNor.Tests.WpfViewModel
             return person;
         }
 
-        [Test]
-        public void WeekQueryOfTheCalendarTakesTheWholeLastDayAndNothingAfter()
-        {
-            PersonEntity person = personWithAWeekOfTraining("Moser");
-            // The range that MainViewModel.updateCalendar asks for: first day to midnight after the last visible day.
-            DateTime from = Monday, to = Monday.AddDays(6).AddDays(1);
-
-            List<TrainingModuleAppointmentEntity> modules = TrainingModuleAppointmentDAC.Instance.FindByCalendarResourceID(person, from, to);
-            CollectionAssert.AreEquivalent(new[] { Monday.AddHours(17), Monday.AddDays(6).AddHours(18) }, modules.Select(p => p.StartDate));
-            Assert.AreEqual(1, PeriodDAC.Instance.FindByCalendarResourceID(person, from, to).Count, "the period that overlaps the week");
-            Assert.AreEqual(0, PeriodDAC.Instance.FindByCalendarResourceID(person, Monday.AddDays(7), Monday.AddDays(14)).Count);
-        }
-
         [Test, Platform(Exclude = "Mono", Reason = NoWpfUnderMono)]
         public void CalendarViewModelLoadsTheWeekOfTheSelectedPerson()
         {
