@@ -20,7 +20,13 @@ using System.Data.Common;
 
 namespace BrivoNor.Businessobjects
 {
-    public class BusinessObjectDAC<BusinessObjectClass>: IBusinessObjectDAC where BusinessObjectClass : AbstractBusinessObject, new()
+    /// <summary>The DAC of a base type, told of a row saved or deleted through a derived type's DAC.</summary>
+    internal interface IBaseTypeCache
+    {
+        void ForgetDerivedRow(AbstractBusinessObject abstractBusinessObject, bool deleted);
+    }
+
+    public class BusinessObjectDAC<BusinessObjectClass>: IBusinessObjectDAC, IBaseTypeCache where BusinessObjectClass : AbstractBusinessObject, new()
     {
         /// <summary>
         /// parameter name for the value searched by FindByField.
@@ -1003,7 +1009,7 @@ namespace BrivoNor.Businessobjects
                     {
                         if (_useCaching)
                         {
-                            _objectCache.CacheElement((BusinessObjectClass)abstractBusinessObject);
+                            CacheElement(abstractBusinessObject);
                         }
                     }
 
@@ -1011,7 +1017,7 @@ namespace BrivoNor.Businessobjects
                     {
                         if (_useCaching)
                         {
-                            _objectCache.DeleteElement(abstractBusinessObject);
+                            RemoveCachedElement(abstractBusinessObject);
                         }
                     }
 
@@ -1824,6 +1830,37 @@ namespace BrivoNor.Businessobjects
         public void CacheElement(AbstractBusinessObject abstractBusinessObject)
         {
             _objectCache.CacheElement(abstractBusinessObject as BusinessObjectClass);
+            forgetInBaseTypeCaches(abstractBusinessObject, false);
+        }
+
+        /// <summary>
+        /// A new, changed or deleted object is a row of its base types' tables too: their DACs'
+        /// caches no longer hold all rows (a find that misses asks the database again), and a
+        /// deleted row leaves them.
+        /// </summary>
+        private static void forgetInBaseTypeCaches(AbstractBusinessObject abstractBusinessObject, bool deleted)
+        {
+            for (Type type = typeof(BusinessObjectClass).BaseType; type != null; type = type.BaseType)
+            {
+                IBaseTypeCache baseTypeDAC = DatabaseManager.Instance.IsRegistered(type) ? DatabaseManager.Instance.GetDACByType(type) as IBaseTypeCache : null;
+                if (baseTypeDAC != null)
+                {
+                    baseTypeDAC.ForgetDerivedRow(abstractBusinessObject, deleted);
+                }
+            }
+        }
+
+        void IBaseTypeCache.ForgetDerivedRow(AbstractBusinessObject abstractBusinessObject, bool deleted)
+        {
+            if (!_useCaching)
+            {
+                return;
+            }
+            _objectCache.SetCompleteInitialized(abstractBusinessObject.Database, false);
+            if (deleted)
+            {
+                _objectCache.DeleteElement(abstractBusinessObject.Database, abstractBusinessObject.PrimaryKey);
+            }
         }
 
         #endregion
@@ -1953,6 +1990,7 @@ namespace BrivoNor.Businessobjects
         public void RemoveCachedElement(AbstractBusinessObject abstractBusinessObject)
         {
             _objectCache.DeleteElement(abstractBusinessObject);
+            forgetInBaseTypeCaches(abstractBusinessObject, true);
         }
 
         #endregion

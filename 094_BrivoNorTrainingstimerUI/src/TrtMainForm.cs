@@ -47,6 +47,9 @@ namespace BrivoNor.Trainingstimer.UI {
         /// </summary>
         public TrtMainForm() {
             InitializeComponent();
+
+            // wie MldMainForm: die eigene Baumaktion der Kalenderressourcen, nicht die gleichnamige von MLD (060)
+            BrivoNor.BelmeVioCore.Menu.Actions.ActionRegistry.Instance.Register(new BrivoNor.Trainingstimer.UI.TreeActions.OpenCalendarResouce());
             //FORM ANDOCKEN
             //****START*****
 

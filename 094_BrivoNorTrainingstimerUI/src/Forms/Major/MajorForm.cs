@@ -162,7 +162,11 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 case CalendarActionEnum.DeleteWellBeingState:
                     {
                         CalendarResourceWellBeingEntity wellBeing = findWellBeing(((WellBeingObject)cae.Arg).Date);
-                        if (wellBeing != null) wellBeing.Delete();
+                        if (wellBeing != null)
+                        {
+                            wellBeing.Delete();
+                            wellBeing.Save();
+                        }
                         break;
                     }
                 case CalendarActionEnum.AddPeriodAppointment:
@@ -177,14 +181,49 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                     {
                         PeriodAppointmentEntity pae = ((PeriodAppointmentObject)cae.Arg).PeriodAppointmentEntity;
                         if (MessageBox.Show(this, "Termin '" + pae.Name + "' löschen?", "Termin", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        {
                             pae.Delete();
+                            pae.Save();
+                        }
                         break;
                     }
                 case CalendarActionEnum.DeletePeriod:
                     {
                         PeriodEntity period = ((WeekSummaryWellBeingObject)cae.Arg).WeekSummaryEntity.PeriodEntity;
                         if (period != null && MessageBox.Show(this, "Periode '" + period.Name + "' löschen?", "Periode", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        {
                             period.Delete();
+                            period.Save();
+                        }
+                        break;
+                    }
+                case CalendarActionEnum.EditPeriodAppoimtment:
+                    {
+                        PeriodAppointmentEntity pae = ((PeriodAppointmentObject)cae.Arg).PeriodAppointmentEntity;
+                        if (new CalendarEntryForm("Termin", pae, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) != DialogResult.OK)
+                            break;
+                        pae.Save();
+                        break;
+                    }
+                case CalendarActionEnum.AddPeriod:
+                    {
+                        // eine neue Periode über die Woche des Wochenfelds, vom Montag bis Sonntag 23:59:59 (wie im WPF-Kalender)
+                        PeriodEntity period = new PeriodEntity();
+                        period.CalendarResourceObj = _calendarResource;
+                        period.StartDate = ((WeekSummaryWellBeingObject)cae.Arg).FirstDayOfWeek.Date;
+                        period.EndDate = period.StartDate.AddDays(7).AddSeconds(-1);
+                        period.Color = System.Drawing.Color.MediumSeaGreen.ToArgb();
+                        if (new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) != DialogResult.OK)
+                            return;
+                        period.Save();
+                        break;
+                    }
+                case CalendarActionEnum.EditPeriod:
+                    {
+                        PeriodEntity period = ((WeekSummaryWellBeingObject)cae.Arg).WeekSummaryEntity.PeriodEntity;
+                        if (new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) != DialogResult.OK)
+                            break;
+                        period.Save();
                         break;
                     }
                 default:

@@ -836,7 +836,9 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
             _bufferedGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             _bufferedGraphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.High;
             _bufferedGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
-            _bufferedGraphics.DrawImage(this.getDayImageColor(this.isToned), new Point(x, y + 5));
+            // with its source rectangle: libgdiplus (Mono) clears the whole bitmap around an image drawn by SourceCopy without one
+            Image dayImage = this.getDayImageColor(this.isToned);
+            _bufferedGraphics.DrawImage(dayImage, new Rectangle(x, y + 5, dayImage.Width, dayImage.Height), 0, 0, dayImage.Width, dayImage.Height, GraphicsUnit.Pixel);
 
             _bufferedGraphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
             _bufferedGraphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighSpeed;

@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.Windows.Forms;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.UI.Forms.Major;
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 {
@@ -29,11 +31,25 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
             g.DrawRectangle(Pens.DarkGray, _rectangle);
             if (hasText)
             {
-                doBeforeDrawString(g);
+                // as the day group summary's "G": doAfterDrawString would leave the calendar's graphics in SourceCopy
                 using (Font f = new Font("Arial", 6f, FontStyle.Bold))
                     g.DrawString("T", f, Brushes.Black, _rectangle.X + 1, _rectangle.Y);
-                doAfterDrawString(g);
             }
+        }
+
+        /// <summary>
+        /// Ein Klick nimmt den Text des Tages auf (wie WellBeingObject sein Befinden) und speichert ihn
+        /// bei der Kalenderressource des Kalenders.
+        /// </summary>
+        protected internal override void ParentCalendarControl_MouseClick(object sender, MouseEventArgs e)
+        {
+            base.ParentCalendarControl_MouseClick(sender, e);
+            if (e.Button != MouseButtons.Left || _parentCalendarControl.CurrentCalendarResource == null) return;
+            CalendarEntryForm form = new CalendarEntryForm("Tagestext " + _calendarDayFreeTextEntity.Date.ToString("dd.MM.yyyy"), _calendarDayFreeTextEntity, "Text");
+            if (form.ShowDialog(_parentCalendarControl) != DialogResult.OK) return;
+            _calendarDayFreeTextEntity.CalendarResourceID = _parentCalendarControl.CurrentCalendarResource.CalendarResourceID;
+            _calendarDayFreeTextEntity.Save();
+            _parentCalendarControl.RefreshData();
         }
     }
 }

@@ -1,0 +1,51 @@
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.TrainingstimerMainUI
+{
+    /// <summary>
+    /// The calendar window of an athlete and of a sub-group, through its own clicks and menus;
+    /// each change read back from the database.
+    /// </summary>
+    [TestFixture]
+    public class TrtCalendarWindowTests
+    {
+        private static TrtWorld World { get { return TrtMainUISetUp.World; } }
+
+        [Test]
+        public void EachDaysLabelAndEachWeeksSummaryAreDrawn()
+        {
+            CollectionAssert.AreEqual(new[] { "Tage: 28", "Wochen: 4" }, World.CalendarDrawing("Moser"));
+        }
+
+        [Test]
+        public void APeriodIsMadeChangedAndDeletedFromAWeeksSummary()
+        {
+            CollectionAssert.AreEqual(new[] { "Grundlage Mon 00:00-Sun 23:59:59 / Grundlage", "Aufbau Mon 00:00-Sun 23:59:59", "" }, World.Period("Moser"));
+        }
+
+        [Test]
+        public void APeriodAppointmentIsMadeEditedAndDeletedInThePeriodLine()
+        {
+            CollectionAssert.AreEqual(new[] { "Termin Wed-Wed", "Trainingslager Wed-Wed", "" }, World.PeriodAppointment("Moser"));
+        }
+
+        [Test]
+        public void AWellBeingEntryIsDeletedByARightClick()
+        {
+            World.WellBeing("Huber");
+            CollectionAssert.AreEqual(new[] { "sehr gut", "" }, World.DeleteWellBeing("Huber"));
+        }
+
+        [Test]
+        public void ADaysTextIsSavedAndShownAgainAfterReopening()
+        {
+            CollectionAssert.AreEqual(new[] { "Mon Ruhetag", "Mon Ruhetag" }, World.DayText("Moser", "Ruhetag"));
+        }
+
+        [Test]
+        public void ASubGroupsDoubleClickInTheTreeOpensItsCalendar()
+        {
+            CollectionAssert.AreEqual(new[] { "MajorForm: Trainingskalender - Junioren" }, World.SubGroupDoubleClick("Junioren"));
+        }
+    }
+}
