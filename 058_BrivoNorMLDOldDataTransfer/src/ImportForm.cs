@@ -119,8 +119,8 @@ namespace BrivoNor.MLD.OldDataTransfer
 
             GlobalDBEnvironment.Instance.Dbenvironments.Clear();
             GlobalDBEnvironment.Instance.Dbenvironments.Add(newEnvironment);
-            newEnvironment.CreateDbSchemaIfNotExists(CoreInitializeDAC.DbSchemaScript + "\n@DELIMITER@\n" + TrtInitializeDAC.DbSchemaScript
-                + "\n@DELIMITER@\n" + MldInitializeDAC.DbSchemaScript, "@DELIMITER@");
+            // wie der erste Start des MLD (059) sie anlegt: mit Filtersuche, Menübaum, Startseite und Gast
+            newEnvironment.CreateDbSchemaIfNotExists(BrivoNor.MLD.Starter.MldDatabaseSchema.Script, BrivoNor.MLD.Starter.MldDatabaseSchema.DELIMITER);
             CoreInitializeDAC.DoInitialisation();
             TrtInitializeDAC.DoInitialisation();
             MldInitializeDAC.DoInitialisation();

@@ -5,6 +5,7 @@ using BrivoNor.Businessobjects;
 using BrivoNor.Datenbank;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities;
+using BrivoNor.MLD.BusinessObjects.Custom.Const;
 using BrivoNor.MLD.OldDataTransfer;
 using BrivoNor.MLD_old.BusinessObjects.Custom;
 using BrivoNor.Tests.Common;
@@ -88,6 +89,20 @@ namespace BrivoNor.Tests.MLDOld
         {
             Assert.Throws<UnauthorizedAccessException>(() => import("Rejected.sdf", "falsch"));
             Assert.AreEqual(0, TestExecutedDAC.Instance.FindAll(DbEnviromentFactory.SqlDBEnviroment.Database).Count);
+        }
+
+        [Test]
+        public void TheNewFileIsMadeAsMldMakesItAndTheImportedTestCountsAsMeasured()
+        {
+            import("AsMld.sdf", "admin123");
+            DatabaseManager.Instance.ClearObjectCache();
+            Database db = DbEnviromentFactory.SqlDBEnviroment.Database;
+            // MLD's first start: the guest of its seed and the filter search's tables
+            Assert.IsNotNull(BrivoNor.Trainingstimer.BusinessObjects.DAC.PersonDAC.Instance.FindByPrimaryKey(db, MldConstants.MldGuids.PERSON_GUEST_GUID));
+            Assert.DoesNotThrow(() => db.ExecuteNonQuery("SELECT COUNT(*) FROM [Dfs.Query]"));
+            // the test export and the development list the completed tests of the athlete
+            var huber = BrivoNor.Trainingstimer.BusinessObjects.DAC.PersonDAC.Instance.FindByLastName("Huber").Single();
+            Assert.AreEqual(1, TestExecutedDAC.Instance.FindCompletedTestsByPerson(huber).Count);
         }
     }
 }

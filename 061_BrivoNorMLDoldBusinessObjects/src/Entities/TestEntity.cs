@@ -585,6 +585,10 @@ namespace BrivoNor.MLD_old.BusinessObjects.Entities
                             }
                         }
 
+                        // Ein übernommener Test mit Ergebnissen ist vollständig wie ein gemessener (IsValid):
+                        // er zählt in der Entwicklung und im Export.
+                        execTest.IsValid = execTest.ExecutedActionLstObj.Count > 0;
+
                         // Any failure while saving the test drops it by returning null; a focus
                         // that was already saved stays in the database.
                         try
