@@ -33,7 +33,9 @@ namespace BrivoNor.MLD.UI.Controls.Analyse
             headerCheckBox.Dock = DockStyle.Top;
             headerCheckBox.Height = 20;
             headerCheckBox.CheckedChanged += (s, e) => { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
-            headerCheckBox.DoubleClick += (s, e) => IsExpanded = !IsExpanded;
+            // Aufgeklappt wird über den Kopf der Gruppe (ein CheckBox löst kein DoubleClick aus); der
+            // Inhaltsbereich füllt die Gruppe, ein Klick auf die Gruppe trifft also ihren Kopf.
+            expandableGroupBox.Click += (s, e) => IsExpanded = !IsExpanded;
 
             Controls.Add(expandableGroupBox);
             Controls.Add(headerCheckBox);

@@ -126,6 +126,26 @@ namespace BrivoNor.MLD.UI.Controls.Base
             devGraphMonthCalendar.DateChanged += devGraphMonthCalendar_DateChanged;
             jumpConfigurationUltraButton.Click += jumpConfigurationUltraButton_Click;
             rawDataUltraButton.Click += rawDataUltraButton_Click;
+            mldLoadedJumpDevelopmentGraphControl1.MldGraphControl.MouseClick += developmentGraph_MouseClick;
+        }
+
+        /// <summary>
+        /// Ein Klick auf einen Balken des Entwicklungsgraphen macht seinen Test zum aktuellen (wie in
+        /// MldLoadedJumpControl): Detailgraph, Knöpfe und "Rohdaten" zeigen dann diesen Test.
+        /// </summary>
+        private void developmentGraph_MouseClick(object sender, MouseEventArgs e)
+        {
+            global::ZedGraph.GraphPane gp = mldLoadedJumpDevelopmentGraphControl1.MldGraphControl.GraphPane;
+            object nearestObject;
+            int nearestPointIndex;
+            using (System.Drawing.Graphics g = mldLoadedJumpDevelopmentGraphControl1.CreateGraphics())
+                gp.FindNearestObject(new System.Drawing.PointF(e.X, e.Y), g, out nearestObject, out nearestPointIndex);
+            TestExecutedEntity test;
+            if (!(nearestObject is global::ZedGraph.BarItem || nearestObject is global::ZedGraph.LineItem) || _devGraphTestExecutedDict == null
+                || !_devGraphTestExecutedDict.TryGetValue(nearestPointIndex, out test) || test == null)
+                return;
+            CurrentTestExecuted = test;
+            updateLabels();
         }
 
         /// <summary>
@@ -375,6 +395,8 @@ namespace BrivoNor.MLD.UI.Controls.Base
             // Der Zustand der Person, nach dem die Auswertungen filtern: zuerst "Voll fit" (wie im
             // Speichern-Dialog vorgewählt).
             testExecuted.PerformanceFilterID = PerformanceFilterEntity.PERFORMANCE_FILTER_PERFECTLY_FIT_GUID;
+            // Die Standard-Sprungkonfiguration (Skalen der Graphen, Toleranz), bis eine andere gewählt wird.
+            testExecuted.JumpConfigurationID = BrivoNor.MLD.BusinessObjects.Custom.Const.MldConstants.MldGuids.DEFAULT_JUMP_CONFIGURATION_GUID;
             testExecuted.Save();
             CurrentTestExecuted = testExecuted;
             return true;

@@ -295,8 +295,8 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
             // Without a loaded test no form opens and the base method is not called.
             if (CurrentTestExecuted == null)
             {
-                MessageBox.Show(LocalizationManager.Instance.Translate("Kein Test geladen"),
-                    LocalizationManager.Instance.Translate("Es kann keine Trainingsempfehlung geschrieben werden, da kein Test geladen ist."),
+                MessageBox.Show(LocalizationManager.Instance.Translate("Es kann keine Trainingsempfehlung geschrieben werden, da kein Test geladen ist."),
+                    LocalizationManager.Instance.Translate("Kein Test geladen"),
                     MessageBoxButtons.OK);
                 return;
             }
