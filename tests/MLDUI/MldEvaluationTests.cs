@@ -71,6 +71,8 @@ namespace BrivoNor.Tests.MLDUI
                 var form = MldMeasureTests.jump(control, actions[i], i == 0 ? 75m : (decimal?)null);
                 MldMeasureTests.click(form, "closeUltraButton");
                 MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
+                MldStart.settle("evaluation after the measuring window");
+                Assert.IsFalse(Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "GeneralExceptionForm"), "Applikationsfehler after closing the measuring window");
             }
             return MldMeasureTests.stored(control);
         }
@@ -108,6 +110,8 @@ namespace BrivoNor.Tests.MLDUI
             var shown = curves(control);
             Assert.AreEqual((value(jumps[0]) + value(jumps[1])) / 2, shown.Single(c => c.Key.StartsWith("elasto")).Value[1].Y, 1e-4);
             Assert.AreEqual(value(jumps[2]), shown.Single(c => c.Key.StartsWith("stato")).Value[0].Y, 0.01);
+            // the legend's percentages of the measured jumps (none for the legs without jumps)
+            Assert.That(shown.Where(c => c.Key.Contains("[")).Select(c => c.Key), Has.All.Match(@"\[-?\d+%\]"));
             var days = (Dictionary<int, TestExecutedEntity>)typeof(JumpControlBase).GetField("_devGraphTestExecutedDict", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
             Assert.IsTrue(onWindowThread(() => days.Values.Any(x => x.TestExecutedID == control.CurrentTestExecuted.TestExecutedID)));
 
@@ -116,7 +120,8 @@ namespace BrivoNor.Tests.MLDUI
             _major.BeginInvoke((MethodInvoker)delegate
             {
                 ((MldMajorTabControl)MldStart.control(_major, "majorTabControl")).MajorTabPage = MldMajorTabPage.Development;
-                fitness.IsExpanded = true;
+                // the fitness section's header
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MldStart.control(_major, "fitnessExpander1").Controls.Find("expandableGroupBox", false)[0], new object[] { EventArgs.Empty });
             });
             MldStart.settle("Entwicklung");
             _major.BeginInvoke((MethodInvoker)(() => ((ComboBox)MldStart.control(_major, "jumpTypeComboBox")).SelectedValue = TestSuiteEntity.BASE_JUMP_TEST_SUITE));
@@ -128,6 +133,51 @@ namespace BrivoNor.Tests.MLDUI
             int year = 0;
             int week = WeekNumberHelper.GetCalendarWeek(DateTime.Today, ref year);
             Assert.AreEqual(week.ToString("00") + "/" + year, onWindowThread(() => graph.CurrentGraphPane.XAxis.Scale.TextLabels.Last()));
+        }
+
+        /// <summary>
+        /// A loaded jump of the guest is shown in the loaded tab's development; once his window is
+        /// closed and opened again, a click on its bar opens that earlier test: "Rohdaten" lists its
+        /// jump under its title and Escape closes it.
+        /// </summary>
+        [Test]
+        public void AnEarlierTestOpensFromItsBarInTheDevelopment()
+        {
+            Guid earlier = measure(tab(typeof(MldLoadedJumpControlNew)), ActionEntity.ELASTO_100).Single().TestExecutedID;
+            MldStart.closeWindow(_major);
+            _major = MldMeasureTests.openGuest();
+            JumpControlBase control = tab(typeof(MldLoadedJumpControlNew));
+            Assert.IsNull(onWindowThread(() => control.CurrentTestExecuted));
+
+            var days = (Dictionary<int, TestExecutedEntity>)typeof(JumpControlBase).GetField("_devGraphTestExecutedDict", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            var graph = ((BrivoNor.MLD.UI.Controls.DataGraph.MldDevelopmentGraphControl)control.Controls.Find("mldLoadedJumpDevelopmentGraphControl1", true)[0]).MldGraphControl;
+            // where the user sees the test's bar: a point of the chart that hits it
+            System.Drawing.Point bar = onWindowThread(() =>
+            {
+                System.Drawing.RectangleF chart = graph.GraphPane.Chart.Rect;
+                using (System.Drawing.Graphics g = graph.CreateGraphics())
+                    for (int x = (int)chart.Left; x < chart.Right; x++)
+                    {
+                        graph.GraphPane.FindNearestObject(new System.Drawing.PointF(x, chart.Bottom - 3), g, out object hit, out int index);
+                        if (hit is BarItem && days.TryGetValue(index, out TestExecutedEntity t) && t.TestExecutedID == earlier)
+                            return new System.Drawing.Point(x, (int)chart.Bottom - 3);
+                    }
+                return System.Drawing.Point.Empty;
+            });
+            Assert.AreNotEqual(System.Drawing.Point.Empty, bar, "the earlier test's bar");
+            graph.BeginInvoke((MethodInvoker)(() => typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(graph, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0) })));
+            MldStart.waitFor(() => onWindowThread(() => control.CurrentTestExecuted != null && control.CurrentTestExecuted.TestExecutedID == earlier) ? (object)true : null, "the earlier test opened", 60);
+
+            Form chooser = MldStart.openWindow<Form>(() => ((Button)control.Controls.Find("rawDataUltraButton", true)[0]).PerformClick(), "Rohdaten");
+            Assert.AreEqual("ValidJumpActionChooserForm", chooser.GetType().Name);
+            chooser.Invoke((MethodInvoker)delegate
+            {
+                Assert.AreEqual(1, ((ListBox)MldStart.control(chooser, "executedActionListBox")).Items.Count);
+                Assert.AreEqual(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Rohdaten"), MldStart.control(chooser, "headerLabel").Text);
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chooser, new object[] { new KeyEventArgs(Keys.Escape) });
+            });
+            MldStart.waitFor(() => chooser.IsDisposed || !chooser.Visible ? (object)true : null, "Rohdaten closed by Escape", 60);
         }
 
         /// <summary>

@@ -254,13 +254,17 @@ namespace BrivoNor.MLD.UI.Controls.BaseJump
             // Percent by which the two-legged elasto value exceeds stato, relative to stato.
             // Example: elasto 55, stato 50 gives (55-50)*100/50 = 10%. A stato of zero gives
             // Infinity or NaN, which then appears as text in the legend.
-            double elastoJumpSymmetryDeficit = (elastoValue - statoValue) * 100 / statoValue;
+            double elastoJumpSymmetryDeficit = statoValue != 0 ? (elastoValue - statoValue) * 100 / statoValue : 0; // ohne Stato-Sprung kein Vergleich
 
             double leftRightDeficitInPct = 0;
             // The left/right deficit is always divided by the larger leg, so it never goes
             // negative and stays within 0..100 for non-negative values. Example: left 40, right 50
             // gives (50-40)*100/50 = 20%. When both are zero the result is NaN.
-            if (rightValue >= leftValue)
+            if (rightValue == 0 && leftValue == 0)
+            {
+                // ohne einbeinige Sprünge kein Vergleich
+            }
+            else if (rightValue >= leftValue)
             {
                 leftRightDeficitInPct = (rightValue - leftValue) * 100 / rightValue;
             }
