@@ -2170,16 +2170,29 @@ namespace BrivoNor.Win.IBOFListControls
         /// Returns the popup of this combo: the one registered in the pool under
         /// RegisteredPopupName. A combo without a registered popup but with a DataSource gets a
         /// temporary popup listing its DataSource; it is registered under the combo's name (or a
-        /// new one) and closed when the combo is disposed. Without either the pool throws.
+        /// new one) and closed when the combo is disposed. A combo without either lists the table
+        /// its SelectedValue refers to: the popup registered under that entity's name ("CfgGroup"
+        /// for CfgGroupEntity, as the plug-ins register theirs), else a temporary one of all its
+        /// rows. Without any of these the pool throws.
         /// </summary>
         public PopupForm GetRegisteredPopupForm()
         {
-            if (_dataSource == null || IBOFComboPool.Instance.IsPopupFormRegistered(_registeredPopupName))
+            if (_dataSource == null && _referencedDAC != null && string.IsNullOrEmpty(_registeredPopupName))
+            {
+                string entityName = _referencedDAC.BusinessObjectType.Name;
+                if (entityName.EndsWith("Entity"))
+                    entityName = entityName.Substring(0, entityName.Length - "Entity".Length);
+                if (IBOFComboPool.Instance.IsPopupFormRegistered(entityName))
+                    _registeredPopupName = entityName;
+            }
+            if ((_dataSource == null && (_referencedDAC == null || !string.IsNullOrEmpty(_registeredPopupName))) || IBOFComboPool.Instance.IsPopupFormRegistered(_registeredPopupName))
             {
                 return IBOFComboPool.Instance.GetRegisteredPopupForm(_registeredPopupName);
             }
             string name = string.IsNullOrEmpty(_registeredPopupName) ? "IBOFCombo_" + Guid.NewGuid().ToString() : _registeredPopupName;
-            ReloadDataHandler reloadDataHandler = (_dataSource is BindingSource) ? getDynamicBindingSourceDelegate() : new ReloadDataHandler(delegate { return _dataSource as IList; });
+            IBusinessObjectDAC dac = _referencedDAC;
+            ReloadDataHandler reloadDataHandler = (_dataSource == null) ? new ReloadDataHandler(delegate { return dac.FindAllUntyped(); })
+                : (_dataSource is BindingSource) ? getDynamicBindingSourceDelegate() : new ReloadDataHandler(delegate { return _dataSource as IList; });
             PopupForm popupForm = IBOFComboPool.Instance.RegisterPopup(name, reloadDataHandler);
             popupForm.IsTemporaryPopupForm = true;
             _registeredPopupName = name;

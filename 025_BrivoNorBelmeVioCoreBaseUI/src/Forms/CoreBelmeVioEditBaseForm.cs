@@ -432,6 +432,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // The form that just became active is remembered so it can be activated again once the
             // changes here are saved or there are none left.
             nextActiveForm = FormManager.Instance.MdiParentForm.ActiveMdiChild;
+            // Mono deactivates the active MDI child also when another top-level window (a combo's
+            // list) takes the activation; .NET does only when another child becomes active.
+            if (nextActiveForm == this || nextActiveForm == null)
+                return;
             
             if (nextActiveForm is CoreBelmeVioEditBaseForm)
             {

@@ -171,7 +171,8 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (DataGridViewColumn vc in View.Columns) if ((string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName) == cell.Column.Key) col = vc.Index;
             bool shown = row >= 0 && row < View.Rows.Count;
             var rowElement = new RowUIElement(DisplayLayout.UIElement) { Row = cell.Row, Control = this, Rect = shown ? View.GetRowDisplayRectangle(row, false) : Rectangle.Empty };
-            return new CellUIElement(rowElement) { Cell = cell, Control = this, Rect = shown && col >= 0 ? View.GetCellDisplayRectangle(col, row, false) : Rectangle.Empty };
+            var cellArea = new RowCellAreaUIElement(rowElement) { Control = this, Rect = rowElement.Rect };
+            return new CellUIElement(cellArea) { Cell = cell, Control = this, Rect = shown && col >= 0 ? View.GetCellDisplayRectangle(col, row, false) : Rectangle.Empty };
         }
 
         /// <summary>A cell of an image column, drawn by the view, then handed to the draw filter (after its drawing).</summary>
@@ -440,7 +441,7 @@ namespace Infragistics.Win.UltraWinGrid
         public override object GetContext(Type type) { return type.IsInstanceOfType(Row) ? Row : base.GetContext(type); }
     }
     public class RowColRegionIntersectionUIElement : UIElement { }
-    public class RowCellAreaUIElement : UIElement { }
+    public class RowCellAreaUIElement : UIElement { public RowCellAreaUIElement() { } internal RowCellAreaUIElement(UIElement parent) : base(parent) { } }
     public class RowSelectorUIElement : UIElement { }
     public class HeaderUIElement : UIElement { }
     public class ColumnChooserButtonUIElement : UIElement { }
@@ -555,7 +556,8 @@ namespace Infragistics.Win.UltraWinGrid
         public string AutoPreviewField { get; set; }
         public int AutoPreviewIndentation { get; set; }
         public int AutoPreviewMaxLines { get; set; }
-        public int CardLabelWidthResolved { get { return 0; } }
+        /// <summary>The width the band's shown columns take (104's popup sizes itself by it).</summary>
+        public int CardLabelWidthResolved { get { return Columns.Where(c => !c.Hidden).Sum(c => c.Width > 0 ? c.Width : c.CalculateAutoResizeWidth(PerformAutoSizeType.VisibleRows, true)); } }
         public RowLayoutStyle RowLayoutStyle { get; set; }
         public UltraGridBand ParentBand { get { return null; } }
     }
