@@ -180,12 +180,15 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
 			for (int i = 0; i < _datasource.Count; i++)
 			{
 				// Moving Position changes the bound record, so after this loop the last record in
-				// the data source is current.
-				_datasource.Position = i;
+				// the data source is current. Under Mono the list of another record is reported
+				// while its CurrencyManager still holds the former position (beyond a shorter list,
+				// where moving fails): the record is then read from the list.
+				if (_datasource.CurrencyManager.Position < _datasource.Count)
+					_datasource.Position = i;
 				// Indices in lstToSort match those in innerCheckedListBox because
 				// displayListSource adds the items in sorted order, so j can be passed straight to
 				// SetItemChecked.
-				int j = lstToSort.IndexOf((_datasource.Current as AbstractBusinessObject).GetPropertyValue(_shownObject) as AbstractBusinessObject);
+				int j = lstToSort.IndexOf((_datasource[i] as AbstractBusinessObject).GetPropertyValue(_shownObject) as AbstractBusinessObject);
 				if (j > -1)
 					innerCheckedListBox.SetItemChecked(j, true);
 			}
