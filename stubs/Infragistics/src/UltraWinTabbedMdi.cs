@@ -1,5 +1,5 @@
 // Stand-in for Infragistics.Win.UltraWinTabbedMdi (UltraTabbedMdiManager): the manager keeps one
-// MdiTab per MDI child form of its MdiParent; the forms fill the MDI area as borderless MDI children.
+// MdiTab per MDI child form of its MdiParent; the forms show as ordinary maximised MDI children.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -98,9 +98,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         {
             var f = mdiParent.ActiveMdiChild;
             if (f == null) return;
-            // a tab's form fills the MDI area without caption (Mono's maximized MDI child puts its
-            // caption strip into the parent, shrinking its client area with every child)
-            if (f.Dock != DockStyle.Fill) { f.FormBorderStyle = FormBorderStyle.None; f.Dock = DockStyle.Fill; }
+            if (f.WindowState != FormWindowState.Maximized) f.WindowState = FormWindowState.Maximized;
             TabFromForm(f);
         }
         public void BeginInit() { }
