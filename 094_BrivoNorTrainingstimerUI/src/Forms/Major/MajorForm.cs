@@ -200,9 +200,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 case CalendarActionEnum.EditPeriodAppoimtment:
                     {
                         PeriodAppointmentEntity pae = ((PeriodAppointmentObject)cae.Arg).PeriodAppointmentEntity;
-                        if (new CalendarEntryForm("Termin", pae, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) != DialogResult.OK)
-                            break;
-                        pae.Save();
+                        if (new CalendarEntryForm("Termin", pae, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) == DialogResult.OK)
+                            pae.Save();
                         break;
                     }
                 case CalendarActionEnum.AddPeriod:
@@ -221,9 +220,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 case CalendarActionEnum.EditPeriod:
                     {
                         PeriodEntity period = ((WeekSummaryWellBeingObject)cae.Arg).WeekSummaryEntity.PeriodEntity;
-                        if (new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) != DialogResult.OK)
-                            break;
-                        period.Save();
+                        if (new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) == DialogResult.OK)
+                            period.Save();
                         break;
                     }
                 default:
