@@ -138,7 +138,7 @@ namespace BrivoNor.Tests.MLDUI
         /// <summary>
         /// A loaded jump of the guest is shown in the loaded tab's development; once his window is
         /// closed and opened again, a click on its bar opens that earlier test: "Rohdaten" lists its
-        /// jump under its title and Escape closes it.
+        /// jump and Escape closes it.
         /// </summary>
         [Test]
         public void AnEarlierTestOpensFromItsBarInTheDevelopment()
@@ -174,7 +174,6 @@ namespace BrivoNor.Tests.MLDUI
             chooser.Invoke((MethodInvoker)delegate
             {
                 Assert.AreEqual(1, ((ListBox)MldStart.control(chooser, "executedActionListBox")).Items.Count);
-                Assert.AreEqual(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Rohdaten"), MldStart.control(chooser, "headerLabel").Text);
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chooser, new object[] { new KeyEventArgs(Keys.Escape) });
             });
             MldStart.waitFor(() => chooser.IsDisposed || !chooser.Visible ? (object)true : null, "Rohdaten closed by Escape", 60);

@@ -127,6 +127,8 @@ namespace BrivoNor.Tests.MLDUI
             {
                 // the header shows the form mapping's title (translated as the program translates it)
                 Assert.AreEqual(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Tests exportieren"), MldStart.control(export, "headerLabel").Text);
+                // the left grid shows the athlete's tests in columns (its layout's root band)
+                Assert.That(MldStart.control(export, "belmeVioUltraGrid").Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Count(c => c.Visible), Is.GreaterThan(0));
                 // the person chosen in the person combo
                 BindingSource persons = (BindingSource)typeof(TestExecutedExportForm).GetField("personEntityLstBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
                 ((IBOFCombo)MldStart.control(export, "personIDIBOFCombo")).SelectedObject = persons.List.Cast<PersonEntity>().Single(p => p.PersonID == person.PersonID);

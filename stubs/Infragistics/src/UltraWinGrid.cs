@@ -201,7 +201,7 @@ namespace Infragistics.Win.UltraWinGrid
             // the band laid out for the list (by the list's name; the designer adds it after the data source), else the first
             string listName = list == null ? null : ListBindingHelper.GetListName(list, null);
             var band = DisplayLayout.Bands.LastOrDefault(b => !string.IsNullOrEmpty(listName) && b.Key == listName)
-                ?? (DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1)));
+                ?? (DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1) { MadeByGrid = true }));
             band.Layout = DisplayLayout;
             if (list != null)
             {
@@ -529,7 +529,14 @@ namespace Infragistics.Win.UltraWinGrid
         public int Count { get { return bands.Count; } }
         public UltraGridBand this[int index] { get { return bands[index]; } }
         public UltraGridBand this[string key] { get { var b = bands.FirstOrDefault(x => x.Key == key); if (b == null) throw new ArgumentException("Key not found", nameof(key)); return b; } }
-        public UltraGridBand Add(UltraGridBand band) { band.Layout = layout; band.Index = bands.Count; bands.Add(band); return band; }
+        public UltraGridBand Add(UltraGridBand band)
+        {
+            band.Layout = layout;
+            // a layout's root band (the designer's) takes the place of the one the grid made before it had a
+            // layout, when that one was made for no list or for the band's list
+            if (band.ParentIndex < 0 && bands.Count > 0 && bands[0].MadeByGrid && (bands[0].Key == "" || bands[0].Key == band.Key)) { band.Index = 0; bands[0] = band; return band; }
+            band.Index = bands.Count; bands.Add(band); return band;
+        }
         public bool Exists(string key) { return bands.Any(b => b.Key == key); }
         public int IndexOf(object band) { return band is string s ? bands.FindIndex(b => b.Key == s) : bands.IndexOf(band as UltraGridBand); }
         public IEnumerator<UltraGridBand> GetEnumerator() { return bands.GetEnumerator(); }
@@ -538,7 +545,9 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridBand
     {
-        public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection(this); SortedColumns = new SortedColumnsCollection { Band = this }; }
+        public UltraGridBand(string key, int parentIndex) { Key = key; ParentIndex = parentIndex; Columns = new ColumnsCollection(this); SortedColumns = new SortedColumnsCollection { Band = this }; }
+        internal int ParentIndex { get; }
+        internal bool MadeByGrid { get; set; }
         public string Key { get; set; }
         public int Index { get; internal set; }
         public UltraGridLayout Layout { get; internal set; }
