@@ -96,6 +96,9 @@ namespace BrivoNor.Win.GdiControls
 			else
 			{
 				this.RedrawImage();
+				// Mono: what is drawn through CreateGraphics may not reach the window; the window's
+				// own painting (OnPaint) shows the new picture
+				Invalidate();
 			}
 
 			realGraphics.CompositingMode = CompositingMode.SourceCopy;
@@ -104,9 +107,6 @@ namespace BrivoNor.Win.GdiControls
 			realGraphics.SmoothingMode = SmoothingMode.None;
 
 			realGraphics.DrawImageUnscaled(_bufferedBitmap, 0, 0);
-			// Mono: what is drawn through CreateGraphics may not reach the window; the window's own
-			// painting (OnPaint) shows the new picture
-			Invalidate();
 		}
 
 		protected internal virtual void DrawCurrentImage(Rectangle rectToDraw)

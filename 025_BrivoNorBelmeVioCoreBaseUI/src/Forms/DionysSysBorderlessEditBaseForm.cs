@@ -285,6 +285,12 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         protected override void OnLoad(EventArgs e)
         {
             setTabOffForControl(this);
+            // Mono: the EndInit of a derived form's designer (BeginInit/EndInit of the binding source)
+            // empties the list that the constructor filled with the form mapping
+            if (cfgFormMappingEntityBindingSource.Count == 0)
+            {
+                initializeGeneralSettings();
+            }
             CoreBelmeVioEditBaseForm.attachBindings(this);
             base.OnLoad(e);
             // A non-empty database environment list is taken as running against a real database.
