@@ -141,7 +141,7 @@ INSERT INTO [Dfs.Operator] ([OperatorID], [Name], [Title], [Value]) VALUES (N'ac
 @DELIMITER@
 INSERT INTO [Dfs.Operator] ([OperatorID], [Name], [Title], [Value]) VALUES (N'33756dff-07ea-54ff-9f0f-cb022ae7778f', N'ISNOTNULL', N'ist nicht leer', N'@Fieldname IS NOT NULL')
 @DELIMITER@
-INSERT INTO [Dfs.DataType] ([DataTypeID], [Name], [IsPrimitive], [ControlClassName], [DataBoundControlProperty]) VALUES (N'1cd41543-1a5d-52fe-a096-3cefcff27cc3', N'STRING', 1, N'System.Windows.Forms.TextBox', N'Text')
+INSERT INTO [Dfs.DataType] ([DataTypeID], [Name], [IsPrimitive], [ControlClassName], [DataBoundControlProperty]) VALUES (N'1cd41543-1a5d-52fe-a096-3cefcff27cc3', N'String', 1, N'System.Windows.Forms.TextBox', N'Text')
 @DELIMITER@
 INSERT INTO [Dfs.AllowedOperatorForDatatype] ([AllowedOperatorForDatatypeID], [DataTypeID], [OperatorID]) VALUES (N'23c4ed6c-bea5-5aed-8d0e-acb383876a4d', N'1cd41543-1a5d-52fe-a096-3cefcff27cc3', N'a63244d2-712a-5880-b21c-14b29b2f3592')
 @DELIMITER@

@@ -247,6 +247,20 @@ CREATE TABLE [Dms.MetaDataDataType] (
     CONSTRAINT [PK_Dms_MetaDataDataType] PRIMARY KEY ([MetaDataDataTypeID])
 )
 @DELIMITER@
+CREATE TABLE [Dms.MetaDataDataTypeControlProperty] (
+    [MetaDataDataTypeControlPropertyID] uniqueidentifier NOT NULL,
+    [MetaDataDataTypeID] uniqueidentifier NOT NULL,
+    [PropertyName] nvarchar(200) NOT NULL,
+    [PropertyTitle] nvarchar(200) NULL,
+    [PropertyValue] ntext NULL,
+    [ObjectIsDeleted] bit NOT NULL,
+    [ObjectCreatedDateTime] datetime NOT NULL,
+    [ObjectCreatedUserID] uniqueidentifier NOT NULL,
+    [ObjectChangedDateTime] datetime NOT NULL,
+    [ObjectChangedUserID] uniqueidentifier NOT NULL,
+    CONSTRAINT [PK_Dms_MetaDataDataTypeControlProperty] PRIMARY KEY ([MetaDataDataTypeControlPropertyID])
+)
+@DELIMITER@
 CREATE TABLE [Dms.MetaDataDatabase] (
     [MetaDataDatabaseID] uniqueidentifier NOT NULL,
     [Name] nvarchar(200) NOT NULL,
@@ -385,21 +399,21 @@ INSERT INTO [Dms.DocumentVersionHistoryType] ([DocumentVersionHistoryTypeID], [N
 @DELIMITER@
 INSERT INTO [Dms.DocumentVersionHistoryType] ([DocumentVersionHistoryTypeID], [Name], [LoggingVerbosity], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (25, 'Document_Workflow_State_Changed', 1, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000001', '.txt', '.txt', 0, '.txt', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000001', '.txt', '.txt', 0, '.txt', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000002', '.pdf', '.pdf', 0, '.pdf', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000002', '.pdf', '.pdf', 0, '.pdf', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000003', '.doc', '.doc', 0, '.doc', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000003', '.doc', '.doc', 0, '.doc', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000004', '.docx', '.docx', 0, '.docx', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000004', '.docx', '.docx', 0, '.docx', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000005', '.xls', '.xls', 0, '.xls', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000005', '.xls', '.xls', 0, '.xls', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000006', '.xlsx', '.xlsx', 0, '.xlsx', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000006', '.xlsx', '.xlsx', 0, '.xlsx', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000007', '.msg', '.msg', 0, '.msg', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000007', '.msg', '.msg', 0, '.msg', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
-INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000008', '.jpg', '.jpg', 0, '.jpg', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000008', '.jpg', '.jpg', 0, '.jpg', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 CREATE TABLE [DMS.DocumentFile] (
     [DocumentFileID] uniqueidentifier NOT NULL,

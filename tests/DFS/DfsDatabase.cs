@@ -11,8 +11,8 @@ namespace BrivoNor.Tests.DFS
 {
     /// <summary>
     /// A fresh database with the Core schema and the DFS schema (scripts joined with @DELIMITER@),
-    /// and a DFS query "Sprachen" over the Core languages with the fields Name (STRING), Title
-    /// (STRING) and CfgLanguageID (INTEGER).
+    /// and a DFS query "Sprachen" over the Core languages with the fields Name (String), Title
+    /// (String) and CfgLanguageID (INTEGER).
     /// </summary>
     internal static class DfsDatabase
     {
@@ -63,8 +63,8 @@ namespace BrivoNor.Tests.DFS
             query.MainSQL = "SELECT CfgLanguageID, Name, Title FROM [Core.CfgLanguage] WHERE @WHEREABSCHNITT";
             query.SequenceNumber = 1;
             query.Save();
-            addField(query, "Name", "Name", "STRING", "EQUALS", 1);
-            addField(query, "Title", "Bezeichnung", "STRING", "EQUALS", 2);
+            addField(query, "Name", "Name", "String", "EQUALS", 1);
+            addField(query, "Title", "Bezeichnung", "String", "EQUALS", 2);
             addField(query, "CfgLanguageID", "Sprach-ID", "INTEGER", "EQUALS", 3);
             query.ClearCacheFieldLstObj();
             return query;

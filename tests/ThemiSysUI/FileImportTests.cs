@@ -31,6 +31,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             ImportResult result = _world.ImportThroughFileImportForm(newSourceFile("angebot-4711.txt", "Angebot 4711"), "Angebote");
 
+            // the details dialog after the upload
+            CollectionAssert.AreEqual(new[] { "DocumentForm" }, result.Dialogs);
             CollectionAssert.Contains(result.NodesUnderChosenFolderInImportForm, "angebot-4711.txt");
             CollectionAssert.Contains(result.DocumentsInChosenFolder, "angebot-4711.txt");
             CollectionAssert.Contains(result.NodesInDocumentTree, "angebot-4711.txt");
@@ -55,8 +57,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             List<string> seen = _world.ArchiveOutlookMail("Rechnungen", "Rechnung 17");
 
-            // the two mails of the Outlook folder with subject and sender, the folder's documents, the dialog
-            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "Rechnung_17.msg", "OutlookMailImportForm" }, seen);
+            // the two mails of the Outlook folder with subject and sender, the folder's documents, the dialog and the archived mail's details
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "Rechnung_17.msg", "OutlookMailImportForm", "DocumentForm" }, seen);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
@@ -23,6 +24,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         public List<string> NodesInDocumentTree = new List<string>();
         public List<string> NodesUnderOtherFolderInDocumentTree = new List<string>();
         public Guid DocumentID;
+        public List<string> Dialogs;
     }
 
     public partial class ThemiSysUIWorld
@@ -50,28 +52,18 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// Imports the file through the file import form: the explorer (rooted at the file's
-        /// folder by the setting FileExplorerRootDirectoryPath) lists it, the user marks it and the
-        /// target folder in the document tree of the business object and presses "archivieren".
+        /// Imports the file through the file import form: the user opens the file's folder in the
+        /// explorer (My Computer, the drive, each folder), marks the file and the target folder in
+        /// the document tree of the business object and presses "archivieren"; the details dialog
+        /// that follows the upload is handed to details (null: closed with "Abbruch").
         /// Then the business object's document tree is opened anew.
         /// </summary>
-        public ImportResult ImportThroughFileImportForm(string sourceFile, string targetFolder)
+        public ImportResult ImportThroughFileImportForm(string sourceFile, string targetFolder, Action<Form> details = null)
         {
             return remote(() =>
             {
                 ImportResult result = new ImportResult();
                 DatabaseEntity entry = archiveEntry();
-                BrivoNor.BelmeVioCore.BusinessObjects.Entities.GlobalSettingEntity rootPath = BrivoNor.BelmeVioCore.BusinessObjects.DAC.GlobalSettingDAC.Instance.FindByName("FileExplorerRootDirectoryPath");
-                if (rootPath == null)
-                {
-                    rootPath = new BrivoNor.BelmeVioCore.BusinessObjects.Entities.GlobalSettingEntity();
-                    rootPath.Name = "FileExplorerRootDirectoryPath";
-                }
-                rootPath.SettingValue = Path.GetDirectoryName(sourceFile);
-                rootPath.Save();
-                // the detail dialog after each file is an option of the user
-                ThemiSysClientFacade.Instance.ShowDocumentDetailFormForAddingFiles = false;
-
                 using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
                 {
                     form.Show();
@@ -88,7 +80,17 @@ namespace BrivoNor.Tests.ThemiSysUI
 
                     FileExplorerControl explorer = (FileExplorerControl)field(form, "fileExplorerControl1");
                     UltraTree folders = (UltraTree)field(explorer, "fileExplorerUltraTree");
-                    folders.Nodes[0].Selected = true;
+                    // a click on a folder lists its subfolders and files
+                    UltraTreeNode node = findNode(folders.Nodes, "My Computer");
+                    node.Selected = true;
+                    string path = Path.GetDirectoryName(sourceFile), root = Path.GetPathRoot(path);
+                    node = node.Nodes.Cast<UltraTreeNode>().First(d => ((DirectoryInfo)d.Tag).FullName == root);
+                    node.Selected = true;
+                    foreach (string part in path.Substring(root.Length).Split(Path.DirectorySeparatorChar))
+                    {
+                        node = node.Nodes[Path.Combine(((DirectoryInfo)node.Tag).FullName, part)];
+                        node.Selected = true;
+                    }
                     pump();
                     UltraListView files = (UltraListView)field(explorer, "fileExplorerUltraListView");
                     foreach (UltraListViewItem item in files.Items)
@@ -98,7 +100,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                             files.SelectedItems.Add(item);
                         }
                     }
-                    explorer.ArchivateButtonClicked();
+                    result.Dialogs = whileDialogs(() => explorer.ArchivateButtonClicked(), dialog =>
+                    {
+                        if (details != null) details(dialog);
+                        else ((Button)field(dialog, "cancelButton")).PerformClick();
+                        return true;
+                    });
                     pump();
 
                     result.SourceFileRemoved = !File.Exists(sourceFile);

@@ -25,7 +25,7 @@ namespace BrivoNor.Tests.ThemiSysUI
             {
                 BrivoNor.Datenbank.Database index = ThemiSysClientFacade.Instance.IndexDBEnvironment.Database;
                 MetaDataDataTypeEntity text = new MetaDataDataTypeEntity(index);
-                text.TypeName = "STRING";
+                text.TypeName = "String";
                 text.TypeTitle = "Text";
                 text.IsPrimitive = true;
                 text.ControlClassName = "System.Windows.Forms.TextBox";
@@ -95,6 +95,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                     {
                         found.Add(((DocumentEntity)document).Name);
                     }
+                    // the form counts the shown document as changed: "Rückgängig" before it is closed
+                    ((Button)field(form, "undoButton")).PerformClick();
                     form.Close();
                 }
                 return found;

@@ -14,12 +14,11 @@ namespace BrivoNor.Tests.ThemiSysUI
     public partial class ThemiSysUIWorld
     {
         /// <summary>
-        /// In the business object's document tree: marks the node, opens its context menu as a
-        /// right click does and clicks the entry. While the dialog that opens is shown, each tick
-        /// of a timer hands it to step until step says it is done (and has closed it); each
-        /// dialog's type is recorded, one opened from the first is closed.
+        /// Runs act; while a dialog that it opens is shown, each tick of a timer hands it to step
+        /// until step says it is done (and has closed it); each dialog's type is recorded, one
+        /// opened from the first is closed.
         /// </summary>
-        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step)
+        private static List<string> whileDialogs(Action act, Func<Form, bool> step)
         {
             List<string> opened = new List<string>();
             List<Form> known = Application.OpenForms.Cast<Form>().ToList();
@@ -47,15 +46,32 @@ namespace BrivoNor.Tests.ThemiSysUI
                     done = step(first);
                 }
             };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return opened;
+        }
+
+        /// <summary>
+        /// In the business object's document tree: marks the node, opens its context menu as a
+        /// right click does and clicks the entry; its dialogs go to step (see whileDialogs).
+        /// </summary>
+        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step)
+        {
+            List<string> opened = null;
             showDocumentTree(archiveEntry(), tree =>
             {
                 tree.ultraTree.ExpandAll();
                 findNode(tree.ultraTree.Nodes, nodeText).Selected = true;
                 ContextMenuStrip menu = (ContextMenuStrip)field(tree, "contextMenuStrip");
                 menu.Show(tree.ultraTree, new Point(5, 5));
-                timer.Start();
-                menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick();
-                timer.Stop();
+                opened = whileDialogs(() => menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick(), step);
                 menu.Close();
             });
             return opened;

@@ -108,7 +108,8 @@ namespace Infragistics.Win.Misc
             foreach (var part in (path ?? "").Split(new[] { "\\" }, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (loc.Key == part && loc == RootLocation) continue;
-                var next = loc.Locations[part];
+                // a tree node's path names a location by its text (or shown text) as well
+                var next = loc.Locations[part] ?? loc.Locations.Find(l => l.Text == part || l.DisplayText == part);
                 if (next == null) return null;
                 loc = next;
             }
