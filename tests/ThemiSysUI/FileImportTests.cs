@@ -53,6 +53,14 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void CheckedOutDocumentChangedAndCheckedInListsBothVersions()
+        {
+            _world.ImportThroughFileImportForm(newSourceFile("vertrag.txt", "Vertrag 1"), "Angebote");
+
+            Assert.AreEqual("Version 1, Version 2, DocumentVersionHistoryForm", string.Join(", ", _world.CheckOutChangeCheckIn("vertrag.txt", "Vertrag 2")));
+        }
+
+        [Test]
         public void OutlookMailArchivedFromTheMailImportShowsInTheFolder()
         {
             List<string> seen = _world.ArchiveOutlookMail("Rechnungen", "Rechnung 17");

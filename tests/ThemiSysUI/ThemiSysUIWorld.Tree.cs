@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
+using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -33,7 +35,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                 if (dialog != null)
                 {
                     known.Add(dialog);
-                    opened.Add(dialog.GetType().Name);
+                    // a message box by its caption
+                    opened.Add(dialog.GetType().Name == "MessageBoxForm" ? dialog.Text : dialog.GetType().Name);
                     if (first != null)
                     {
                         dialog.Close();
@@ -100,6 +103,35 @@ namespace BrivoNor.Tests.ThemiSysUI
             });
         }
     
+        /// <summary>
+        /// "Auschecken und Bearbeiten" on the document, the checked-out file (in the program's
+        /// check-out folder) changed, "Einchecken", then "Versionsgeschichte": returns the dialogs
+        /// of the check-in and the version numbers that the history lists.
+        /// </summary>
+        public List<string> CheckOutChangeCheckIn(string document, string newContent)
+        {
+            return remote(() =>
+            {
+                Func<Form, bool> close = dialog => { dialog.Close(); return true; };
+                // the check-out opens the file with the system's program (none here: its error box is closed)
+                clickInContextMenu(document, "Auschecken und Bearbeiten", close);
+                List<string> seen = new List<string>();
+                File.WriteAllText(ThemiSysClientFacade.Instance.CheckOutFolder + document, newContent);
+                seen.AddRange(clickInContextMenu(document, "Einchecken", close));
+                seen.AddRange(clickInContextMenu(document, "Versionsgeschichte", dialog =>
+                {
+                    DataGridView grid = (DataGridView)field(dialog, "documentVersionGrid");
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        seen.Add("Version " + row.Cells["VersionNumber"].Value);
+                    }
+                    dialog.Close();
+                    return true;
+                }));
+                return seen;
+            });
+        }
+
         /// <summary>
         /// "Mail archivieren" on the folder: in the mail import the user opens the Outlook folder
         /// "Posteingang", marks the mail with the subject and chooses "Archivieren". Returns the

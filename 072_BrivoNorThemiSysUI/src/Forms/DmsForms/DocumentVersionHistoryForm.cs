@@ -32,6 +32,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
 
             Text = "Versionsverlauf";
             addToBindings("documentEntityBindingSource", documentEntityBindingSource);
+            addToBindings("documentVersionLstObjBindingSource", documentVersionBindingSource);
         }
 
         private void documentVersionGrid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
