@@ -61,6 +61,12 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void AccessRightGrantedToAGroupIsSavedAndShownAgain()
+        {
+            CollectionAssert.Contains(_world.GrantAccessRight("Rechnungen", "Administratoren"), "Administratoren");
+        }
+
+        [Test]
         public void OutlookMailArchivedFromTheMailImportShowsInTheFolder()
         {
             List<string> seen = _world.ArchiveOutlookMail("Rechnungen", "Rechnung 17");

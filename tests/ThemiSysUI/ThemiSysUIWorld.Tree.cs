@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
+using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Forms;
@@ -18,13 +19,13 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// <summary>
         /// Runs act; while a dialog that it opens is shown, each tick of a timer hands it to step
         /// until step says it is done (and has closed it); each dialog's type is recorded, one
-        /// opened from the first is closed.
+        /// opened from the first is closed (or handed to nested while it is shown).
         /// </summary>
-        private static List<string> whileDialogs(Action act, Func<Form, bool> step)
+        private static List<string> whileDialogs(Action act, Func<Form, bool> step, Func<Form, bool> nested = null)
         {
             List<string> opened = new List<string>();
             List<Form> known = Application.OpenForms.Cast<Form>().ToList();
-            Form first = null;
+            Form first = null, second = null;
             bool done = false;
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -37,14 +38,25 @@ namespace BrivoNor.Tests.ThemiSysUI
                     known.Add(dialog);
                     // a message box by its caption
                     opened.Add(dialog.GetType().Name == "MessageBoxForm" ? dialog.Text : dialog.GetType().Name);
-                    if (first != null)
+                    if (first != null && nested == null)
                     {
                         dialog.Close();
                         return;
                     }
-                    first = dialog;
+                    if (first != null)
+                    {
+                        second = dialog;
+                    }
+                    else
+                    {
+                        first = dialog;
+                    }
                 }
-                if (first != null && !done)
+                if (second != null && second.Visible)
+                {
+                    nested(second);
+                }
+                else if (first != null && !done)
                 {
                     done = step(first);
                 }
@@ -65,7 +77,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// In the business object's document tree: marks the node, opens its context menu as a
         /// right click does and clicks the entry; its dialogs go to step (see whileDialogs).
         /// </summary>
-        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step)
+        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step, Func<Form, bool> nested = null)
         {
             List<string> opened = null;
             showDocumentTree(archiveEntry(), tree =>
@@ -74,7 +86,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                 findNode(tree.ultraTree.Nodes, nodeText).Selected = true;
                 ContextMenuStrip menu = (ContextMenuStrip)field(tree, "contextMenuStrip");
                 menu.Show(tree.ultraTree, new Point(5, 5));
-                opened = whileDialogs(() => menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick(), step);
+                opened = whileDialogs(() => menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick(), step, nested);
                 menu.Close();
             });
             return opened;
@@ -129,6 +141,45 @@ namespace BrivoNor.Tests.ThemiSysUI
                     return true;
                 }));
                 return seen;
+            });
+        }
+
+        /// <summary>
+        /// "Berechtigung" on the folder: "Hinzufügen ...", the group's row chosen and added, "OK";
+        /// then "Berechtigung" again. Returns the groups and users listed there the second time.
+        /// </summary>
+        public List<string> GrantAccessRight(string folder, string group)
+        {
+            return remote(() =>
+            {
+                int step = 0;
+                clickInContextMenu(folder, "Berechtigung", dialog =>
+                {
+                    if (step++ == 0)
+                    {
+                        dialog.BeginInvoke((MethodInvoker)(() => ((Button)field(dialog, "addButton")).PerformClick()));
+                        return false;
+                    }
+                    ((Button)field(dialog, "okButton")).PerformClick();
+                    return true;
+                }, add =>
+                {
+                    UltraGrid rights = (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid");
+                    rights.ActiveRow = rights.Rows.First(r => ((CfgGroupCfgUserFileSystemObjectEntity)r.ListObject).CfgGroupObj?.Name == group);
+                    ((Button)field(add, "addRightButton")).PerformClick();
+                    return true;
+                });
+                List<string> shown = new List<string>();
+                clickInContextMenu(folder, "Berechtigung", dialog =>
+                {
+                    foreach (CfgGroupCfgUserFileSystemObjectEntity right in ((BindingSource)field(dialog, "accessRightsBindingSource")).List)
+                    {
+                        shown.Add(right.CfgGroupObj != null ? right.CfgGroupObj.Name : right.CfgUserObj != null ? right.CfgUserObj.UserName : "Ersteller");
+                    }
+                    dialog.Close();
+                    return true;
+                });
+                return shown;
             });
         }
 

@@ -16,6 +16,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
         public AddCfgGroupCfgUserFileSystemObjectForm()
         {
             InitializeComponent();
+            addToBindings("fileSystemObjectEntityBindingSource", fileSystemObjectEntityBindingSource);
+            addToBindings("unusedCfgGroupCfgUserAccessRightsBindingSource", unusedCfgGroupCfgUserAccessRightsBindingSource);
             // The designer leaves DataSource null, so the grid is bound here; its rows are the
             // UnusedCfgGroupCfgUserAccessRights list of the entity in
             // fileSystemObjectEntityBindingSource.
