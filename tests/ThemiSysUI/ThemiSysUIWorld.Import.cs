@@ -55,10 +55,10 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// Imports the file through the file import form: the user opens the file's folder in the
         /// explorer (My Computer, the drive, each folder), marks the file and the target folder in
         /// the document tree of the business object and presses "archivieren"; the details dialog
-        /// that follows the upload is handed to details (null: closed with "Abbruch").
+        /// that follows the upload is handed to details until it is done (null: closed with "Abbruch").
         /// Then the business object's document tree is opened anew.
         /// </summary>
-        public ImportResult ImportThroughFileImportForm(string sourceFile, string targetFolder, Action<Form> details = null)
+        public ImportResult ImportThroughFileImportForm(string sourceFile, string targetFolder, Func<Form, bool> details = null)
         {
             return remote(() =>
             {
@@ -102,8 +102,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                     }
                     result.Dialogs = whileDialogs(() => explorer.ArchivateButtonClicked(), dialog =>
                     {
-                        if (details != null) details(dialog);
-                        else ((Button)field(dialog, "cancelButton")).PerformClick();
+                        if (details != null) return details(dialog);
+                        ((Button)field(dialog, "cancelButton")).PerformClick();
                         return true;
                     });
                     pump();

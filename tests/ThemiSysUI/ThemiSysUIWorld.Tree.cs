@@ -58,7 +58,17 @@ namespace BrivoNor.Tests.ThemiSysUI
                 }
                 else if (first != null && !done)
                 {
-                    done = step(first);
+                    try
+                    {
+                        done = step(first);
+                    }
+                    catch (Exception ex)
+                    {
+                        // reported by the call; the dialog is closed so that the call returns
+                        _uiExceptions.Add(ex.ToString());
+                        done = true;
+                        first.Close();
+                    }
                 }
             };
             timer.Start();

@@ -39,6 +39,8 @@ namespace BrivoNor.ThemiSys.UI.Controls.MetaData
             Controls.Add(headerLabel);
 
             documentMetaDataValueBindingSource.CurrentChanged += delegate { refreshLabels(); };
+            // Mono's binding source raises no CurrentChanged when the value is added to its empty list
+            documentMetaDataValueBindingSource.ListChanged += delegate { refreshLabels(); };
             refreshLabels();
         }
 
