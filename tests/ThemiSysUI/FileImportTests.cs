@@ -61,6 +61,27 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void SignedPdfGetsANewVersionAndTheTreeStaysUsable()
+        {
+            // a one-page PDF and a self-signed certificate (PKCS#12) made by openssl
+            string pdf = newSourceFile("vertrag.pdf", "");
+            string[] objects = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>", "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] >>" };
+            string body = "%PDF-1.4\n", xref = "xref\n0 4\n0000000000 65535 f \n";
+            for (int i = 0; i < objects.Length; i++)
+            {
+                xref += body.Length.ToString("D10") + " 00000 n \n";
+                body += (i + 1) + " 0 obj\n" + objects[i] + "\nendobj\n";
+            }
+            File.WriteAllText(pdf, body + xref + "trailer\n<< /Size 4 /Root 1 0 R >>\nstartxref\n" + body.Length + "\n%%EOF\n");
+            string key = Path.Combine(_folder, "key.pem"), cert = Path.Combine(_folder, "cert.pem"), pfx = Path.Combine(_folder, "trainer.pfx");
+            System.Diagnostics.Process.Start("openssl", "req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=Trainer -keyout " + key + " -out " + cert).WaitForExit();
+            System.Diagnostics.Process.Start("openssl", "pkcs12 -export -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1 -passout pass:geheim -inkey " + key + " -in " + cert + " -out " + pfx).WaitForExit();
+            _world.ImportThroughFileImportForm(pdf, "Angebote");
+
+            Assert.AreEqual("SignatureForm, Version 1, Version 2, DocumentVersionHistoryForm", string.Join(", ", _world.SignAndShowVersions("vertrag.pdf", pfx, "geheim")));
+        }
+
+        [Test]
         public void AccessRightGrantedToAGroupIsSavedAndShownAgain()
         {
             CollectionAssert.Contains(_world.GrantAccessRight("Rechnungen", "Administratoren"), "Administratoren");

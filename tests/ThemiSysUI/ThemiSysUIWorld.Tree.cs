@@ -155,6 +155,35 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
+        /// "Dokument signieren" on the PDF: the certificate file and its password typed into the
+        /// signature dialog, "Signieren"; then "Versionsgeschichte" on the same node of the tree.
+        /// Returns the dialogs and the version numbers listed.
+        /// </summary>
+        public List<string> SignAndShowVersions(string document, string certificate, string password)
+        {
+            return remote(() =>
+            {
+                List<string> seen = clickInContextMenu(document, "Dokument signieren", dialog =>
+                {
+                    ((TextBox)field(dialog, "certificateTextBox")).Text = certificate;
+                    ((TextBox)field(dialog, "passwordTextBox")).Text = password;
+                    ((Button)field(dialog, "okButton")).PerformClick();
+                    return true;
+                });
+                seen.AddRange(clickInContextMenu(document, "Versionsgeschichte", dialog =>
+                {
+                    foreach (DataGridViewRow row in ((DataGridView)field(dialog, "documentVersionGrid")).Rows)
+                    {
+                        seen.Add("Version " + row.Cells["VersionNumber"].Value);
+                    }
+                    dialog.Close();
+                    return true;
+                }));
+                return seen;
+            });
+        }
+
+        /// <summary>
         /// "Berechtigung" on the folder: "Hinzufügen ...", the group's row chosen and added, "OK";
         /// then "Berechtigung" again. Returns the groups and users listed there the second time.
         /// </summary>
