@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
+using BrivoNor.ThemiSys.BusinessObjects.Entities;
+using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Forms;
 using Infragistics.Win.UltraWinGrid;
@@ -14,16 +17,15 @@ namespace BrivoNor.Tests.ThemiSysUI
     public partial class ThemiSysUIWorld
     {
         /// <summary>
-        /// In the business object's document tree: marks the node, opens its context menu as a
-        /// right click does and clicks the entry. While the dialog that opens is shown, each tick
-        /// of a timer hands it to step until step says it is done (and has closed it); each
-        /// dialog's type is recorded, one opened from the first is closed.
+        /// Runs act; while a dialog that it opens is shown, each tick of a timer hands it to step
+        /// until step says it is done (and has closed it); each dialog's type is recorded, one
+        /// opened from the first is closed (or handed to nested while it is shown).
         /// </summary>
-        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step)
+        private static List<string> whileDialogs(Action act, Func<Form, bool> step, Func<Form, bool> nested = null)
         {
             List<string> opened = new List<string>();
             List<Form> known = Application.OpenForms.Cast<Form>().ToList();
-            Form first = null;
+            Form first = null, second = null;
             bool done = false;
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -34,28 +36,67 @@ namespace BrivoNor.Tests.ThemiSysUI
                 if (dialog != null)
                 {
                     known.Add(dialog);
-                    opened.Add(dialog.GetType().Name);
-                    if (first != null)
+                    // a message box by its caption
+                    opened.Add(dialog.GetType().Name == "MessageBoxForm" ? dialog.Text : dialog.GetType().Name);
+                    if (first != null && nested == null)
                     {
                         dialog.Close();
                         return;
                     }
-                    first = dialog;
+                    if (first != null)
+                    {
+                        second = dialog;
+                    }
+                    else
+                    {
+                        first = dialog;
+                    }
                 }
-                if (first != null && !done)
+                if (second != null && second.Visible)
                 {
-                    done = step(first);
+                    nested(second);
+                }
+                else if (first != null && !done)
+                {
+                    try
+                    {
+                        done = step(first);
+                    }
+                    catch (Exception ex)
+                    {
+                        // reported by the call; the dialog is closed so that the call returns
+                        _uiExceptions.Add(ex.ToString());
+                        done = true;
+                        first.Close();
+                    }
                 }
             };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return opened;
+        }
+
+        /// <summary>
+        /// In the business object's document tree: marks the node, opens its context menu as a
+        /// right click does and clicks the entry; its dialogs go to step (see whileDialogs).
+        /// </summary>
+        private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step, Func<Form, bool> nested = null)
+        {
+            List<string> opened = null;
             showDocumentTree(archiveEntry(), tree =>
             {
                 tree.ultraTree.ExpandAll();
                 findNode(tree.ultraTree.Nodes, nodeText).Selected = true;
                 ContextMenuStrip menu = (ContextMenuStrip)field(tree, "contextMenuStrip");
                 menu.Show(tree.ultraTree, new Point(5, 5));
-                timer.Start();
-                menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick();
-                timer.Stop();
+                opened = whileDialogs(() => menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick(), step, nested);
                 menu.Close();
             });
             return opened;
@@ -84,6 +125,103 @@ namespace BrivoNor.Tests.ThemiSysUI
             });
         }
     
+        /// <summary>
+        /// "Auschecken und Bearbeiten" on the document, the checked-out file (in the program's
+        /// check-out folder) changed, "Einchecken", then "Versionsgeschichte": returns the dialogs
+        /// of the check-in and the version numbers that the history lists.
+        /// </summary>
+        public List<string> CheckOutChangeCheckIn(string document, string newContent)
+        {
+            return remote(() =>
+            {
+                Func<Form, bool> close = dialog => { dialog.Close(); return true; };
+                // the check-out opens the file with the system's program (none here: its error box is closed)
+                clickInContextMenu(document, "Auschecken und Bearbeiten", close);
+                List<string> seen = new List<string>();
+                File.WriteAllText(ThemiSysClientFacade.Instance.CheckOutFolder + document, newContent);
+                seen.AddRange(clickInContextMenu(document, "Einchecken", close));
+                seen.AddRange(clickInContextMenu(document, "Versionsgeschichte", dialog =>
+                {
+                    DataGridView grid = (DataGridView)field(dialog, "documentVersionGrid");
+                    foreach (DataGridViewRow row in grid.Rows)
+                    {
+                        seen.Add("Version " + row.Cells["VersionNumber"].Value);
+                    }
+                    dialog.Close();
+                    return true;
+                }));
+                return seen;
+            });
+        }
+
+        /// <summary>
+        /// "Dokument signieren" on the PDF: the certificate file and its password typed into the
+        /// signature dialog, "Signieren"; then "Versionsgeschichte" on the same node of the tree.
+        /// Returns the dialogs and the version numbers listed.
+        /// </summary>
+        public List<string> SignAndShowVersions(string document, string certificate, string password)
+        {
+            return remote(() =>
+            {
+                List<string> seen = clickInContextMenu(document, "Dokument signieren", dialog =>
+                {
+                    ((TextBox)field(dialog, "certificateTextBox")).Text = certificate;
+                    ((TextBox)field(dialog, "passwordTextBox")).Text = password;
+                    ((Button)field(dialog, "okButton")).PerformClick();
+                    return true;
+                });
+                seen.AddRange(clickInContextMenu(document, "Versionsgeschichte", dialog =>
+                {
+                    foreach (DataGridViewRow row in ((DataGridView)field(dialog, "documentVersionGrid")).Rows)
+                    {
+                        seen.Add("Version " + row.Cells["VersionNumber"].Value);
+                    }
+                    dialog.Close();
+                    return true;
+                }));
+                return seen;
+            });
+        }
+
+        /// <summary>
+        /// "Berechtigung" on the folder: "Hinzufügen ...", the group's row chosen and added, "OK";
+        /// then "Berechtigung" again. Returns the groups and users listed there the second time.
+        /// </summary>
+        public List<string> GrantAccessRight(string folder, string group)
+        {
+            return remote(() =>
+            {
+                int step = 0;
+                clickInContextMenu(folder, "Berechtigung", dialog =>
+                {
+                    if (step++ == 0)
+                    {
+                        dialog.BeginInvoke((MethodInvoker)(() => ((Button)field(dialog, "addButton")).PerformClick()));
+                        return false;
+                    }
+                    ((Button)field(dialog, "okButton")).PerformClick();
+                    return true;
+                }, add =>
+                {
+                    UltraGrid rights = (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid");
+                    rights.ActiveRow = rights.Rows.First(r => ((CfgGroupCfgUserFileSystemObjectEntity)r.ListObject).CfgGroupObj?.Name == group);
+                    ((Button)field(add, "addRightButton")).PerformClick();
+                    return true;
+                });
+                List<string> shown = new List<string>();
+                clickInContextMenu(folder, "Berechtigung", dialog =>
+                {
+                    foreach (CfgGroupCfgUserFileSystemObjectEntity right in ((BindingSource)field(dialog, "accessRightsBindingSource")).List)
+                    {
+                        shown.Add(right.CfgGroupObj != null ? right.CfgGroupObj.Name : right.CfgUserObj != null ? right.CfgUserObj.UserName : "Ersteller");
+                    }
+                    dialog.Close();
+                    return true;
+                });
+                return shown;
+            });
+        }
+
         /// <summary>
         /// "Mail archivieren" on the folder: in the mail import the user opens the Outlook folder
         /// "Posteingang", marks the mail with the subject and chooses "Archivieren". Returns the
