@@ -76,7 +76,7 @@ namespace BrivoNor.Tests.DFS
                 form.Show(BrivoNor.DynamicFilterSearch.BL.DAC.QueryDAC.Instance.FindAll());
                 Application.DoEvents();
                 BindingSource queries = field<BindingSource>(form, "dfsQueryEntityBindingSource");
-                Assert.AreEqual(3, queries.Count, "the form lists the stored queries and the seeded user search");
+                Assert.AreEqual(4, queries.Count, "the form lists the stored queries and the seeded user and error searches");
                 queries.Position = queries.IndexOf(queries.List.Cast<QueryEntity>().First(q => q.Name == "Leer"));
                 queries.Position = queries.IndexOf(queries.List.Cast<QueryEntity>().First(q => q.Name == DfsDatabase.QueryName));
                 Assert.AreEqual(DfsDatabase.QueryName, field<DFSBindingSource>(form, "mainDfsBindingSource").FilterName);
