@@ -1005,6 +1005,15 @@ namespace BrivoNor.Businessobjects
                         {
                             _objectCache.CacheElement((BusinessObjectClass)abstractBusinessObject);
                         }
+                        // The new row is one of each persisted base type too (a person is a calendar
+                        // resource): the caches of their DACs no longer hold all rows.
+                        for (Type baseType = typeof(BusinessObjectClass).BaseType; baseType != null && baseType != typeof(AbstractBusinessObject); baseType = baseType.BaseType)
+                        {
+                            if (DatabaseManager.Instance.IsRegistered(baseType))
+                            {
+                                DatabaseManager.Instance.GetDACByType(baseType).SetCacheCompleteInitialized(abstractBusinessObject.Database, false);
+                            }
+                        }
                     }
 
                     if (abstractBusinessObject.DeleteState == EDeleteState.Deleted || abstractBusinessObject.DeleteState == EDeleteState.OnlyThisTypeDeleted)

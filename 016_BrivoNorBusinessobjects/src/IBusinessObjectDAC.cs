@@ -37,6 +37,9 @@ namespace BrivoNor.Businessobjects
         /// </summary>
         /// <param name="abstractBusinessObject"></param>
         void CacheElement(AbstractBusinessObject abstractBusinessObject);
+
+        /// <summary>Marks whether the cache holds all rows of the type (FindAll then answers from it).</summary>
+        void SetCacheCompleteInitialized(Database database, bool isCompleteInitialized);
         #endregion
 
         #region RemoveCachedElement

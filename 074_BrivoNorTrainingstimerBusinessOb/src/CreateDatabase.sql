@@ -541,3 +541,81 @@ INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceN
 INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceNumber], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('ea4d8c8d-8963-411c-83e9-d46c268f21cb', 'c0ce62d1-d3a9-4c0c-9dd7-38f890326882', N'Maximalkraft', 5, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Maximalkraft', N'Maximum strength')
 @DELIMITER@
 INSERT INTO [Trt.SubCategory] ([SubCategoryID], [CategoryID], [Name], [SequenceNumber], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID], [TitleDE], [TitleEN]) VALUES ('37112271-3e47-4ed7-9379-e63cad5dd800', '08400661-10b6-4d52-836e-a9c106960408', N'Kraftausdauer', 1, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', N'Kraftausdauer', N'Muscular endurance')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('6b7e568b-564d-58ef-86e0-49a1f0507f4b', N'Dauermethode', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('b50a59db-c096-54a7-a210-a024008f897f', '596ec996-1d0f-41e4-9944-d65e64424cbd', '6b7e568b-564d-58ef-86e0-49a1f0507f4b')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('06509930-4632-5f84-a25b-551e89c9c651', N'Intervallmethode', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('7e779ae9-1dd7-56f7-ab5d-fd65655069e7', '596ec996-1d0f-41e4-9944-d65e64424cbd', '06509930-4632-5f84-a25b-551e89c9c651')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d8b41fa9-2974-5ded-a5ca-458c32645c70', N'Technik', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('951e7755-4660-5c43-8ac7-a4bc93dad138', '20873778-6b86-43e4-816a-e508e2617879', 'd8b41fa9-2974-5ded-a5ca-458c32645c70')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('c83f6b6f-1770-56fd-bbad-cb6880236beb', N'Tempo', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('a3ceb02c-76eb-5dcc-8eb8-9282edc55394', '20873778-6b86-43e4-816a-e508e2617879', 'c83f6b6f-1770-56fd-bbad-cb6880236beb')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('3aebbf25-c360-53ce-b828-3aa057998c94', N'Imitation', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('019cee52-b0d6-50f3-9249-1bcf242a8c66', '9f6b3fd1-a5e6-477d-860e-2cabd9dbcbfc', '3aebbf25-c360-53ce-b828-3aa057998c94')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('62defa14-07d7-5269-8d5d-578931b72658', N'Sprung', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('ed878736-8812-5eb4-bf99-8b99ba335153', '9f6b3fd1-a5e6-477d-860e-2cabd9dbcbfc', '62defa14-07d7-5269-8d5d-578931b72658')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('ac53dd84-c9e0-5dbf-baae-7e48e16443ad', N'Freihantel', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('8b955030-7fac-54ed-9970-fbc36ac4fec1', 'c0ce62d1-d3a9-4c0c-9dd7-38f890326882', 'ac53dd84-c9e0-5dbf-baae-7e48e16443ad')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0e042310-2484-50f8-a43d-65f2658b78d0', N'Maschine', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('97ceeff6-affb-5f6b-8351-bb4863f695ea', 'c0ce62d1-d3a9-4c0c-9dd7-38f890326882', '0e042310-2484-50f8-a43d-65f2658b78d0')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('6ccb0bfb-3551-584c-a80d-9b6c68ffe944', N'Zirkel', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('c6b61307-04ed-590c-8745-28a82372f7d0', '08400661-10b6-4d52-836e-a9c106960408', '6ccb0bfb-3551-584c-a80d-9b6c68ffe944')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('2e9effd0-1261-5de3-8dce-d67bb6806e59', N'Station', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('b3e13ffc-87ad-5f26-a03a-8580719e10cd', '08400661-10b6-4d52-836e-a9c106960408', '2e9effd0-1261-5de3-8dce-d67bb6806e59')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('665af134-66aa-521d-9f3d-33deabe14a7f', N'Spielform', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('9c25cae8-ca69-54d9-9e3f-1bc7d5a52845', '35703cd4-c131-4a23-8d6e-4104895f8d7b', '665af134-66aa-521d-9f3d-33deabe14a7f')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('cce4b0fd-34af-5701-9718-f535aa4050a5', N'Übungsform', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('2647fbb9-bd08-5fea-8fae-d2f802ecc2ea', '35703cd4-c131-4a23-8d6e-4104895f8d7b', 'cce4b0fd-34af-5701-9718-f535aa4050a5')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d93d240f-ffe5-5634-9583-82c9f4430c43', N'Einzeln', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('85384013-88a4-5eda-b04d-ed5a80ca34c1', '01c3b99e-d2a7-4c68-9a04-42e4db9e55e9', 'd93d240f-ffe5-5634-9583-82c9f4430c43')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1da277c1-9c1e-5fa9-9f0a-37217dad1615', N'Partner', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('457c918f-f542-5e45-a7b4-335c34d50f95', '01c3b99e-d2a7-4c68-9a04-42e4db9e55e9', '1da277c1-9c1e-5fa9-9f0a-37217dad1615')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('c533df58-3835-5998-8531-1515029e8322', N'Kraul', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('fb0009ea-9c48-5533-9a82-5ce4d5c805bf', 'e812d0d0-0bdf-4ebc-aadb-76f0472bfc94', 'c533df58-3835-5998-8531-1515029e8322')
+@DELIMITER@
+INSERT INTO [Trt.Execution] ([ExecutionID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('a9f88c23-154e-5dcb-bfad-d9d45b261b16', N'Brust', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.CategoryExecution] ([CategoryExecutionID], [CategoryID], [ExecutionID]) VALUES ('ea5a71c8-7f98-5fa6-a3c3-62888e0d0ecc', 'e812d0d0-0bdf-4ebc-aadb-76f0472bfc94', 'a9f88c23-154e-5dcb-bfad-d9d45b261b16')
+@DELIMITER@
+INSERT INTO [Trt.MotorActivity] ([MotorActivityID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('2e547c12-4d86-57b5-9506-c14751c32650', N'Kraft', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.MotorActivity] ([MotorActivityID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('dd0226e6-3baf-5e0e-80da-4811b84eb7d0', N'Ausdauer', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.MotorActivity] ([MotorActivityID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('f0872a72-07c8-5b50-a02c-851fc591a1f3', N'Schnelligkeit', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.MotorActivity] ([MotorActivityID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('00de8329-1e12-55c0-8818-8872b9c99215', N'Koordination', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Trt.MotorActivity] ([MotorActivityID], [Name], [Description], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('a737f47c-1627-5279-b8b1-0748ac131e1a', N'Beweglichkeit', NULL, 0, '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000', '2012-01-01 00:00:00', '00000000-0000-0000-0000-000000000000')
+@DELIMITER@
+INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('22e800a6-3ce7-5f46-a48a-5ab28f5289f4', N'Trt.AgeGroup', N'AgeGroupEntity', N'BrivoNor.Trainingstimer.BusinessObjects.Entities', N'AgeGroup', 1, NULL, 0, 0, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Core.CfgGroupCfgTableDefinition] ([CfgGroupCfgTableDefinitionID], [CfgGroupID], [CfgTableDefinitionID], [IsReadAllowed], [IsNewAllowed], [IsChangeAllowed], [IsDeleteAllowed], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('19c34eab-224c-5b89-aa00-e3c0566078cf', '0a000000-0000-0000-0000-000000000002', '22e800a6-3ce7-5f46-a48a-5ab28f5289f4', 1, 1, 1, 1, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')

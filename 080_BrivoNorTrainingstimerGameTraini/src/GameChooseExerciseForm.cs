@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.GameTrainingUI
             this.Name = "GameChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailControl des Moduls.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.GameTrainingUI.Controls.ExerciseDetailControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.GameBusinessObjects.Entities.ExerciseParameterEntity); }

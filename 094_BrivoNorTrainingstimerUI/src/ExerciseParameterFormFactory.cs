@@ -69,6 +69,14 @@ namespace BrivoNor.Trainingstimer.UI
 			getLoader(subCategoryEntity).Show(subCategoryEntity);
 		}
 
+		/// <summary>Die Übungsauswahl der ganzen Kategorie (die Loader lesen von der Unterkategorie nur ihre Kategorie).</summary>
+		public ChooseExerciseParameterBaseForm GetForm(CategoryEntity categoryEntity)
+		{
+			SubCategoryEntity subCategoryEntity = new SubCategoryEntity();
+			subCategoryEntity.CategoryObj = categoryEntity;
+			return GetForm(subCategoryEntity);
+		}
+
 		public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
 		{
 			return getLoader(subCategoryEntity).GetForm(subCategoryEntity);

@@ -2174,6 +2174,13 @@ namespace BrivoNor.Win.IBOFListControls
         /// </summary>
         public PopupForm GetRegisteredPopupForm()
         {
+            // Without a list of its own the combo takes the popup registered for the business object of
+            // its bound key (SelectedValue bound to "MotorActivityID": the popup "MotorActivity").
+            if (_dataSource == null && string.IsNullOrEmpty(_registeredPopupName) && DataBindings["SelectedValue"] != null)
+            {
+                string field = DataBindings["SelectedValue"].BindingMemberInfo.BindingField;
+                if (field.EndsWith("ID")) _registeredPopupName = field.Substring(0, field.Length - 2);
+            }
             if (_dataSource == null || IBOFComboPool.Instance.IsPopupFormRegistered(_registeredPopupName))
             {
                 return IBOFComboPool.Instance.GetRegisteredPopupForm(_registeredPopupName);

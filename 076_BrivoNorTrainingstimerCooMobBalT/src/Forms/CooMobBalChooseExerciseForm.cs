@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Forms
             this.Name = "CooMobBalChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailControl des Moduls.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls.ExerciseDetailControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.CooMobBalBusinessObjects.Entities.ExerciseParameterEntity); }

@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.EnduranceTrainingUI.Forms
             this.Name = "EnduranceChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailControl des Moduls.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls.ExerciseDetailControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity); }

@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI.Forms
             this.Name = "PowerChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailControl des Moduls.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.PowerTrainingUI.ExerciseDetailControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.PowerBusinessObjects.Entities.ExerciseParameterEntity); }

@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Forms
             this.Name = "SkiingChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailControl des Moduls.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.SkiingTrainingUI.Controls.ExerciseDetailControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.SkiingBusinessObjects.Entities.ExerciseParameterEntity); }

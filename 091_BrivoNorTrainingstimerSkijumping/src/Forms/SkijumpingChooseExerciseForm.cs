@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Forms
             this.Name = "SkijumpingChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailControl des Moduls.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls.ExerciseDetailControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.SkijumpingBusinessObjects.Entities.ExerciseParameterEntity); }

@@ -52,6 +52,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             Button plannerButton = new Button { Text = "Planungsassistent", AutoSize = true };
             plannerButton.Click += (s, e) => _calendarControl.ChangeAssistentVisibility();
             modePanel.Controls.Add(plannerButton);
+            // Die in der Modulauswahl gewählte Trainingseinheit am gewählten Tag planen.
+            Button planButton = new Button { Text = "Trainingseinheit planen", AutoSize = true };
+            planButton.Click += (s, e) => planChosenTrainingModule();
+            modePanel.Controls.Add(planButton);
             Controls.Add(modePanel);
 
             // Der Kalender beginnt am Montag der laufenden Woche, um Mitternacht.
@@ -189,6 +193,33 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                     }
                 default:
                     return;
+            }
+            _calendarResource.ResetAllLists();
+            _calendarControl.RefreshData();
+        }
+
+        /// <summary>
+        /// Öffnet die Modulauswahl der Ressource; das gewählte Modul wird als Termin am gewählten
+        /// Tag des Kalenders (SelectedEmptyCellObject) gespeichert, wie ein aus dem Planungsassistenten gezogenes.
+        /// </summary>
+        private void planChosenTrainingModule()
+        {
+            EmptyCellObject selectedCell = _calendarControl.SelectedEmptyCellObject;
+            if (_calendarResource == null) return;
+            if (selectedCell == null)
+            {
+                MessageBox.Show(this, "Bitte wählen Sie zuerst einen Tag im Kalender.", "Trainingseinheit planen");
+                return;
+            }
+            using (Forms.Other.Training.ChooseTrainingModule choice = new Forms.Other.Training.ChooseTrainingModule())
+            {
+                if (choice.ShowDialog(_calendarResource.RealCalendarResource ?? _calendarResource) != DialogResult.OK || choice.ChosenTrainingModule == null) return;
+                TrainingModuleAppointmentEntity tma = new TrainingModuleAppointmentEntity();
+                tma.AssignTrainingModule(choice.ChosenTrainingModule.RealTrainingModule);
+                tma.CalendarResourceObj = _calendarResource;
+                tma.StartDate = selectedCell.StartDate;
+                tma.EndDate = tma.StartDate.AddHours(1);
+                tma.Save();
             }
             _calendarResource.ResetAllLists();
             _calendarControl.RefreshData();

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Controls.Training;
 using BrivoNor.Trainingstimer.UI.Controls.Training.GridControl;
@@ -22,6 +23,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
         private TExerciseDetailControl exerciseDetailControl;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
+        private System.Windows.Forms.ComboBox trainingTypeComboBox;
+        private System.Windows.Forms.Button addExerciseButton;
 
         public TrainingModuleForm()
         {
@@ -41,6 +44,39 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
                 this.nameTextBox.DataBindings.Add("Text", trainingModuleCommonEntity.TrainingModuleFromCommonObj, "Name", true, DataSourceUpdateMode.OnPropertyChanged);
             this.Text = trainingModuleCommonEntity.CategoryFromCommonObj != null ? trainingModuleCommonEntity.CategoryFromCommonObj.Name : this.Text;
             this.exerciseParameterBindingSource.DataSource = trainingModuleCommonEntity.ExerciseParameterLstObj;
+            // Trainingsart des Moduls (der Planungsassistent listet nur Module mit Trainingsart)
+            this.trainingTypeComboBox.DataBindings.Clear();
+            this.trainingTypeComboBox.DataSource = TrainingTypeDAC.Instance.FindAll();
+            this.trainingTypeComboBox.DataBindings.Add("SelectedValue", trainingModuleCommonEntity, "TrainingTypeID", true, DataSourceUpdateMode.OnPropertyChanged);
+        }
+
+        /// <summary>
+        /// Übung hinzufügen: die Übungsauswahl der Kategorie; die dort gewählte Übung (Doppelklick oder OK)
+        /// wird als neue Zeile des Moduls übernommen, am Ende der Reihenfolge, gespeichert mit dem Modul.
+        /// </summary>
+        private void addExerciseButton_Click(object sender, EventArgs e)
+        {
+            CategoryEntity category = this.TrainingModuleCommonEntity.CategoryFromCommonObj;
+            using (ChooseExerciseParameterBaseForm choice = ExerciseParameterFormFactory.Instance.GetForm(category))
+            {
+                if (choice.ShowDialog(category) != DialogResult.OK || choice.SelectedExerciseParameter == null) return;
+                ExerciseParameterEntity chosen = choice.SelectedExerciseParameter.RealExerciseParameter;
+                // wie TrainingModuleCommonEntity.CopyExerciseParameters eine Zeile übernimmt
+                ExerciseParameterEntity row = TrainingModuleFormFactory.Instance.CreateNewExerciseParameterEntity(category);
+                row.CopyFrom(chosen);
+                row.UsedExerciseObj = chosen.UsedExerciseObj;
+                row.ExerciseParameterID = Guid.NewGuid();
+                row.TrainingModuleCommonObj = this.TrainingModuleCommonEntity;
+                row.IsTemplate = false;
+                row.SequenceNr = this.exerciseParameterBindingSource.Count;
+                row.SetNew();
+                this.exerciseParameterBindingSource.Add(row);
+                // the grid and the detail control follow the current row (Mono's binding source reports
+                // no change of the current item when the first row comes into an empty list)
+                this.exerciseParameterBindingSource.ResetBindings(false);
+                this.exerciseParameterBindingSource.Position = this.exerciseParameterBindingSource.IndexOf(row);
+                this.TrainingModuleCommonEntity.RecalculateExerciseParameterStatistics();
+            }
         }
 
         private void okButton_Click(object sender, EventArgs e)
@@ -68,6 +104,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.exerciseDetailControl = new TExerciseDetailControl();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
+            this.trainingTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.addExerciseButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.exerciseParameterBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -110,6 +148,25 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.cancelButton.TabIndex = 4;
             this.cancelButton.Text = "Abbrechen";
             // 
+            // trainingTypeComboBox
+            // 
+            this.trainingTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.trainingTypeComboBox.DisplayMember = "Name";
+            this.trainingTypeComboBox.ValueMember = "TrainingTypeID";
+            this.trainingTypeComboBox.Location = new System.Drawing.Point(583, 12);
+            this.trainingTypeComboBox.Name = "trainingTypeComboBox";
+            this.trainingTypeComboBox.Size = new System.Drawing.Size(250, 21);
+            this.trainingTypeComboBox.TabIndex = 5;
+            // 
+            // addExerciseButton
+            // 
+            this.addExerciseButton.Location = new System.Drawing.Point(12, 400);
+            this.addExerciseButton.Name = "addExerciseButton";
+            this.addExerciseButton.Size = new System.Drawing.Size(120, 23);
+            this.addExerciseButton.TabIndex = 6;
+            this.addExerciseButton.Text = "Übung hinzufügen";
+            this.addExerciseButton.Click += new System.EventHandler(this.addExerciseButton_Click);
+            // 
             // TrainingModuleForm
             // 
             this.AcceptButton = this.okButton;
@@ -120,6 +177,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.Controls.Add(this.exerciseDetailControl);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.cancelButton);
+            this.Controls.Add(this.trainingTypeComboBox);
+            this.Controls.Add(this.addExerciseButton);
             this.Name = "TrainingModuleForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Trainingsmodul";

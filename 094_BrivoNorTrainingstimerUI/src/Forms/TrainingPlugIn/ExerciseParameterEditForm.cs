@@ -1,0 +1,51 @@
+using System.Windows.Forms;
+using BrivoNor.Trainingstimer.UI.Controls.Training;
+
+namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
+{
+    /// <summary>
+    /// Bearbeitungsformular der Übungsparameter eines Moduls (aus der Übungsauswahl, "Neu"): das
+    /// ExerciseDetailControl des Plug-ins (außerhalb eines Trainingsmodul-Formulars bearbeitbar);
+    /// Speichern legt eine neue Übung mit an. Ein Formular für alle Plug-ins, wie TrainingModuleForm.
+    /// </summary>
+    public class ExerciseParameterEditForm<TExerciseDetailControl> : BrivoNor.BelmeVioCore.BaseUI.Forms.DionysSysBorderlessEditBaseForm
+        where TExerciseDetailControl : ExerciseDetailBaseControl, new()
+    {
+        private System.ComponentModel.IContainer components = null;
+        private BindingSource exerciseParameterEntityBindingSource;
+        private TExerciseDetailControl exerciseDetailControl;
+
+        public ExerciseParameterEditForm()
+        {
+            InitializeComponent();
+            this.addToBindings("exerciseParameterEntityBindingSource", exerciseParameterEntityBindingSource);
+            this.exerciseDetailControl.BindingSource = this.exerciseParameterEntityBindingSource;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.exerciseParameterEntityBindingSource = new BindingSource(this.components);
+            this.exerciseParameterEntityBindingSource.DataSource = typeof(BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity);
+            this.exerciseDetailControl = new TExerciseDetailControl();
+            this.SuspendLayout();
+            this.exerciseDetailControl.Location = new System.Drawing.Point(20, 20);
+            this.exerciseDetailControl.Name = "exerciseDetailControl";
+            this.editPanel.Controls.Add(this.exerciseDetailControl);
+            this.ClientSize = new System.Drawing.Size(500, 460);
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
+            this.Name = "ExerciseParameterEditForm";
+            this.Text = "Übung";
+            this.ResumeLayout(false);
+        }
+    }
+}
