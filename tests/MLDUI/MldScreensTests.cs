@@ -239,6 +239,27 @@ namespace BrivoNor.Tests.MLDUI
             Assert.IsEmpty(failures, string.Join("\n", failures.ToArray()));
         }
 
+        [Test]
+        public void AGroupTickedForAUserStaysTickedAfterSaving()
+        {
+            List<UltraTreeNode> nodes = null;
+            ui(() => nodes = actionNodes(MldStart.MainForm.MenuUltraTree.Nodes.Cast<UltraTreeNode>()).ToList());
+            Form screen = open(() => click(nodes.Single(n => ((CfgMenuNodeEntity)n.Tag).Title == "Benutzer")), "Benutzer");
+            try
+            {
+                // the first user is the one logged in (admin): the rights check reads his groups while saving
+                CheckedListBox groups = MldStart.control(screen, "coreCfgUserGroupDataBoundCheckedListBox").Controls.OfType<CheckedListBox>().Single();
+                ui(() => groups.SetItemChecked(groups.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("Trainer"), true));
+                ui(() => ((Button)MldStart.control(screen, "saveButton")).PerformClick());
+                ui(() => CollectionAssert.AreEquivalent(new[] { "Administratoren", "Trainer" }, groups.CheckedItems.Cast<object>().Select(o => o.ToString())));
+                Assert.AreEqual(2, CfgUserGroupDAC.Instance.FindAll().Count(g => g.CfgUserObj.UserName == "admin"));
+            }
+            finally
+            {
+                close(screen);
+            }
+        }
+
         // ---------------------------------------------------------------------------------
 
         private static IEnumerable<UltraTreeNode> actionNodes(IEnumerable<UltraTreeNode> nodes)

@@ -698,6 +698,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 // after validation is done save the changes in database
 
                 base.Save();
+                // The save's binding reset reads the records' lists before the form commits its
+                // transaction (on a session that does not see it): they are read again now.
+                ReloadCurrentData();
 
                 enableButtons();
 
