@@ -134,7 +134,14 @@ namespace BrivoNor.Win.Common
             {
                 cancelPopup(Cursor.Position);
             }
-            base.WndProc(ref m);
+            // Mono hands a message first to the window's own control and then to each NativeWindow
+            // assigned to its handle, instead of through them as a chain: the default handling has
+            // run already, and running it again would add the window frame to the main window's
+            // client area once more (WM_NCCALCSIZE) for every combo hooked.
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                base.WndProc(ref m);
+            }
         }
 
         private bool isMouseDown(int msg)
