@@ -16,22 +16,24 @@ namespace BrivoNor.Tests.ThemiSysUI
 
         private static string _folder { get { return ThemiSysUISetUp.Folder; } }
 
-        private Guid import(string name)
+        private string newSourceFile(string name)
         {
             string inbox = Path.Combine(_folder, "eingang-" + Guid.NewGuid().ToString("N").Substring(0, 6));
             Directory.CreateDirectory(inbox);
             string file = Path.Combine(inbox, name);
             File.WriteAllText(file, "Angebot");
-            return _world.ImportThroughFileImportForm(file, "Angebote").DocumentID;
+            return file;
         }
 
         [Test]
         public void SearchFormFindsImportedDocumentByMetaDataValue()
         {
-            _world.SetCustomerNumber(import("angebot-mueller.txt"), "K-4711");
-            _world.SetCustomerNumber(import("angebot-schulz.txt"), "K-0815");
+            // archiving a mail makes the document type "E-Mail" with its field "Betreff"
+            _world.ArchiveOutlookMail("Angebote", "Hallenplan Mai");
+            CollectionAssert.AreEqual(new[] { "DocumentForm" }, _world.ImportWithSubject(newSourceFile("angebot-mueller.txt"), "Angebote", "Angebot Müller"));
+            _world.ImportWithSubject(newSourceFile("angebot-schulz.txt"), "Angebote", "Angebot Schulz");
 
-            CollectionAssert.AreEquivalent(new[] { "angebot-mueller.txt" }, _world.SearchByCustomerNumber("K-4711"));
+            CollectionAssert.AreEquivalent(new[] { "angebot-mueller.txt" }, _world.SearchBySubject("Angebot Müller"));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.DynamicFilterSearch.BL.Interfaces;
@@ -8,6 +9,7 @@ using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
+using BrivoNor.ThemiSys.UI.Controls.MetaData;
 using BrivoNor.ThemiSys.UI.Forms.Search;
 using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
@@ -16,53 +18,39 @@ namespace BrivoNor.Tests.ThemiSysUI
 {
     public partial class ThemiSysUIWorld
     {
-        private DocumentTypeEntity _offerType;
-
-        /// <summary>The document type "Angebot" with its metadata field "Kundennummer" (text).</summary>
-        private DocumentTypeEntity offerType()
+        /// <summary>
+        /// Imports the file; in its details dialog the user ticks the document type "E-Mail",
+        /// types the subject into its field "Betreff" and presses "Speichern".
+        /// </summary>
+        public List<string> ImportWithSubject(string sourceFile, string targetFolder, string subject)
         {
-            if (_offerType == null)
+            bool ticked = false;
+            return ImportThroughFileImportForm(sourceFile, targetFolder, dialog =>
             {
-                BrivoNor.Datenbank.Database index = ThemiSysClientFacade.Instance.IndexDBEnvironment.Database;
-                MetaDataDataTypeEntity text = new MetaDataDataTypeEntity(index);
-                text.TypeName = "String";
-                text.TypeTitle = "Text";
-                text.IsPrimitive = true;
-                text.ControlClassName = "System.Windows.Forms.TextBox";
-                text.DataBoundControlProperty = "Text";
-                text.Save(index);
-
-                _offerType = new DocumentTypeEntity(index);
-                _offerType.Name = "Angebot";
-                _offerType.Title = "Angebot";
-                MetaDataEntity customer = new MetaDataEntity(index);
-                customer.FieldName = "Kundennummer";
-                customer.FieldTitle = "Kundennummer";
-                customer.MetaDataDataTypeObj = text;
-                customer.IsActive = true;
-                customer.IsVisible = true;
-                _offerType.AddToMetaDataLstObj(customer);
-                _offerType.Save(index);
-            }
-            return _offerType;
-        }
-
-        /// <summary>Gives the document the type "Angebot" with this customer number (client API of the host programs).</summary>
-        public void SetCustomerNumber(Guid documentID, string customerNumber)
-        {
-            remote(() =>
-            {
-                offerType();
-                ThemiSysClientFacade.Instance.AddOrUpdateMetaDataField(documentID, "Angebot", "Kundennummer", customerNumber);
+                CheckedListBox types = (CheckedListBox)field(field(dialog, "documentTypeDataBoundCheckedListBox"), "innerCheckedListBox");
+                if (!ticked)
+                {
+                    ticked = true;
+                    types.SetItemChecked(types.Items.Cast<object>().Select(t => t.ToString()).ToList().IndexOf("E-Mail"), true);
+                    return false;
+                }
+                foreach (MdLineControl line in ((Control)field(field(dialog, "mdControl1"), "panel1")).Controls.OfType<MdLineControl>())
+                {
+                    if (((Label)field(line, "fieldLabel")).Text == "Betreff")
+                    {
+                        ((Control)field(line, "editorPanel")).Controls.OfType<TextBox>().Single().Text = subject;
+                    }
+                }
+                ((Button)field(dialog, "saveButton")).PerformClick();
                 return true;
-            });
+            }).Dialogs;
         }
 
         /// <summary>
-        /// Searches in the search form: document type "Angebot", the criterion
-        /// "Kundennummer" = value in the metadata criteria, "Suchen"; returns the names found.
+        /// Searches in the search form: document type "E-Mail", the criterion
+        /// "Betreff" = value in the metadata criteria, "Suchen"; returns the names found.
         /// </summary>
-        public List<string> SearchByCustomerNumber(string customerNumber)
+        public List<string> SearchBySubject(string subject)
         {
             return remote(() =>
             {
@@ -73,14 +61,13 @@ namespace BrivoNor.Tests.ThemiSysUI
                     pump();
                     DmsSearchControl search = (DmsSearchControl)field(form, "dmsSearchControl1");
                     IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
-                    documentType.SelectedObject = DocumentTypeDAC.Instance.FindByDocumentTypeID(
-                        ThemiSysClientFacade.Instance.IndexDBEnvironment.Database, offerType().DocumentTypeID);
+                    documentType.SelectedObject = DocumentTypeDAC.FindAllStatic().First(t => t.Title == "E-Mail");
                     pump();
 
                     DFSBindingSource criteria = (DFSBindingSource)field(search, "dfsBindingSource1");
                     IDFSCriteria criterion = criteria.Dfs.AddNew();
-                    criterion.DFSField = criteria.Dfs.DFSFields[0];
-                    criterion.SearchValue = customerNumber;
+                    criterion.DFSField = criteria.Dfs.DFSFields.First(f => f.FieldTitle == "Betreff");
+                    criterion.SearchValue = subject;
                     pump();
 
                     ((Button)field(search, "searchButton")).PerformClick();

@@ -216,8 +216,11 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities {
             // shifts the next item into the same index.
             for (int count = 0; count < DocumentMetaDataValueLstObj.Count; ) {
                 // Types are compared by their ID: without the object cache (the file manager
-                // switches it off) the two sides are different instances of the same row.
-                if (new List<DocumentDocumentTypeEntity>(DocumentDocumentTypeLstObj).Exists(delegate(DocumentDocumentTypeEntity d) { return this.DocumentMetaDataValueLstObj[count].MetaDataObj.DocumentTypeID == d.DocumentTypeID; }) == false) {
+                // switches it off) the two sides are different instances of the same row. A type
+                // ticked in the details dialog has its DocumentTypeID only after its own save, so
+                // its ID is read from DocumentTypeObj (else its values are removed, and the
+                // metadata control adds them again for ever).
+                if (new List<DocumentDocumentTypeEntity>(DocumentDocumentTypeLstObj).Exists(delegate(DocumentDocumentTypeEntity d) { return this.DocumentMetaDataValueLstObj[count].MetaDataObj.DocumentTypeID == d.DocumentTypeObj.DocumentTypeID; }) == false) {
                     DocumentMetaDataValueLstObj.Remove(DocumentMetaDataValueLstObj[count]);
                 }
                 else {
