@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.DynamicFilterSearch.BL.Interfaces;
@@ -61,8 +63,23 @@ namespace BrivoNor.Tests.ThemiSysUI
                     pump();
                     DmsSearchControl search = (DmsSearchControl)field(form, "dmsSearchControl1");
                     IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
-                    documentType.SelectedObject = DocumentTypeDAC.FindAllStatic().First(t => t.Title == "E-Mail");
+                    // chosen from the combo's list: its arrow, then a click on the row "E-Mail"
+                    ((Button)documentType.Controls.Find("dropDownButton", true)[0]).PerformClick();
                     pump();
+                    DataGridView list = Application.OpenForms.OfType<PopupForm>().Where(f => f.Visible)
+                        .SelectMany(f => f.Controls.Find("popupGridEx", true)).Single().Controls.OfType<DataGridView>().Single();
+                    DataGridViewCell row = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => "E-Mail".Equals(c.FormattedValue));
+                    Rectangle cell = list.GetCellDisplayRectangle(row.ColumnIndex, row.RowIndex, false);
+                    MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                    foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    {
+                        typeof(DataGridView).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(list, new object[] { at });
+                    }
+                    pump();
+                    if (!(documentType.SelectedObject is DocumentTypeEntity) || ((DocumentTypeEntity)documentType.SelectedObject).Title != "E-Mail")
+                    {
+                        throw new Exception("the document type was not chosen from the combo's list");
+                    }
 
                     DFSBindingSource criteria = (DFSBindingSource)field(search, "dfsBindingSource1");
                     IDFSCriteria criterion = criteria.Dfs.AddNew();
