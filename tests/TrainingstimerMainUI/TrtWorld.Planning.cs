@@ -78,6 +78,50 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         /// <summary>
+        /// "Planungsassistent" in the athlete's calendar; the module's entry in the planner's list pressed,
+        /// dragged off the list and let go on the day of the given column. What the calendar then shows.
+        /// </summary>
+        public string[] DragFromPlanner(string athlete, string moduleName, int dayColumn)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                CalendarControl control = calendar.CalendarControl;
+                DataGridView view = TrtStart.OnUi(() =>
+                {
+                    modeButton(calendar, "Planungsassistent").PerformClick();
+                    Control grid = TrtStart.Find(control.PlanningAsssistent, "trainingModulesUltraGrid");
+                    return grid.Controls.OfType<DataGridView>().First();
+                });
+                DataGridViewRow row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
+                    .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30);
+                System.Threading.Thread.Sleep(1000); // the list drawn, as a user sees it before pressing
+                TrtStart.OnUi(() =>
+                {
+                    Rectangle cell = view.GetCellDisplayRectangle(view.Columns["calendarObjectColumn"].Index, row.Index, false);
+                    Point p = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+                    TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, p, false);
+                    TrtStart.Mouse(view, TrtStart.WM_LBUTTONDOWN, p, true);
+                    TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, new Point(p.X, p.Y + 60), true);
+                    return true;
+                });
+                System.Threading.Thread.Sleep(1000);
+                TrtStart.OnUi(() =>
+                {
+                    float dayWidth = (float)control.GetType().GetProperty("dayWidth", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                    Point day = new Point(control.WeekBoxNumberRectWidth + (int)(dayWidth * dayColumn) + 20, 60);
+                    TrtStart.Mouse(control, TrtStart.WM_MOUSEMOVE, day, true);
+                    TrtStart.Mouse(control, TrtStart.WM_LBUTTONUP, day, false);
+                    return true;
+                });
+                string[] shown = null;
+                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => appointments(calendar))).Length > 3 ? shown : null, "dropped module saved", 10); } catch (TimeoutException) { }
+                TrtStart.Close(calendar);
+                return shown;
+            });
+        }
+
+        /// <summary>
         /// "Neu" in the exercise list of the sub-category, the name typed into the edit form's detail
         /// control, saved there: the exercises the list shows then.
         /// </summary>
