@@ -136,6 +136,9 @@ namespace BrivoNor.Tests.MLDUI
             TestExecutedEntity test = _control.CurrentTestExecuted;
 
             Assert.AreEqual(72.5m, test.Weight, "body weight entered");
+            // the window covers its screen: both lights lie above the lower panel, the curve's Export inside it
+            Assert.IsTrue((bool)form.Invoke((Func<bool>)(() => MldStart.control(form, "measureRobotControl2").Bottom <= MldStart.control(form, "advicePanel").Top)), "second light above the lower panel");
+            MldStart.assertInside(form, "exportUltraButton");
             Assert.AreEqual(75.0, (double)jumped.Weight.Value, 2.0, "load measured before the jump (kg)");
             // the recording's first jump: 472 ms of flight (the filtered signal lengthens it a little);
             // its jump height ("Sprunghöhe") is that of the flight time, g t²/8, its positive power above 0
@@ -262,6 +265,8 @@ namespace BrivoNor.Tests.MLDUI
 
             _control.BeginInvoke((MethodInvoker)delegate { ((Button)_control.Controls.Find("rawDataUltraButton", true)[0]).PerformClick(); });
             Form chooser = waitForVisible("ValidJumpActionChooserForm", "valid jump chooser");
+            MldStart.assertInside(chooser, "saveButton");
+            MldStart.assertInside(chooser, "cancelButton");
             chooser.Invoke((MethodInvoker)delegate
             {
                 Assert.AreEqual(1, ((ListBox)MldStart.control(chooser, "executedActionListBox")).Items.Count);

@@ -155,7 +155,7 @@ namespace BrivoNor.Tests.MLDUI
 
             string mld = runExport(export, "exportButton", folder).Single(f => f.EndsWith(".mld"));
             StringAssert.EndsWith("_01.mld", mld);
-            close(export);
+            close(export, "cancelButton");
 
             // the test leaves the database, the import of the file brings it back with its action and values
             Guid testID = test.TestExecutedID;
@@ -333,11 +333,14 @@ namespace BrivoNor.Tests.MLDUI
         /// Closes a form on its thread once it has been visible a second (a modal one ends with
         /// Cancel) and answers "No" to a question it asks on closing.
         /// </summary>
-        private static void close(Form form)
+        /// <summary>Closes the window (through its button of that name, which must lie inside it) and answers its questions with No.</summary>
+        private static void close(Form form, string button = null)
         {
+            if (button != null) MldStart.assertInside(form, button);
             form.BeginInvoke((MethodInvoker)delegate
             {
-                if (form.Modal) form.DialogResult = DialogResult.Cancel;
+                if (button != null) ((Button)MldStart.control(form, button)).PerformClick();
+                else if (form.Modal) form.DialogResult = DialogResult.Cancel;
                 else form.Close();
             });
             MldStart.waitFor(() =>

@@ -252,6 +252,17 @@ namespace BrivoNor.Tests.MLDUI
             return Application.OpenForms.OfType<T>().FirstOrDefault();
         }
 
+        /// <summary>The control of that name is shown and lies wholly inside the window's client area.</summary>
+        public static void assertInside(Form form, string name)
+        {
+            form.Invoke((MethodInvoker)delegate
+            {
+                Control shown = control(form, name);
+                System.Drawing.Rectangle bounds = form.RectangleToClient(shown.RectangleToScreen(shown.ClientRectangle));
+                Assert.IsTrue(shown.Visible && form.ClientRectangle.Contains(bounds), name + " " + bounds + " inside " + form.ClientRectangle);
+            });
+        }
+
         public static Control control(Form form, string name)
         {
             return form.Controls.Find(name, true)[0];

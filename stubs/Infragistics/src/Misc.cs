@@ -152,7 +152,38 @@ namespace Infragistics.Win.Misc
     {
         public UltraFlowLayoutManager() { }
         public UltraFlowLayoutManager(IContainer container) { container?.Add(this); }
-        public Control ContainerControl { get; set; }
+        private Control _containerControl;
+        /// <summary>The container whose visible controls stand in a row (in the order of its controls, 5 pixels apart, centred in its height), at its far side for Far.</summary>
+        public Control ContainerControl
+        {
+            get { return _containerControl; }
+            set
+            {
+                if (_containerControl != null) { _containerControl.Layout -= containerLayout; _containerControl.ControlAdded -= controlAdded; }
+                _containerControl = value;
+                if (value == null) return;
+                value.Layout += containerLayout;
+                value.ControlAdded += controlAdded;
+                foreach (Control control in value.Controls) control.VisibleChanged += childVisibleChanged;
+            }
+        }
+        private void controlAdded(object sender, ControlEventArgs e) { e.Control.VisibleChanged += childVisibleChanged; }
+        private void childVisibleChanged(object sender, EventArgs e) { if (_containerControl != null) _containerControl.PerformLayout(); }
+        private void containerLayout(object sender, LayoutEventArgs e)
+        {
+            const int gap = 5;
+            List<Control> shown = new List<Control>();
+            foreach (Control control in _containerControl.Controls) if (control.Visible) shown.Add(control);
+            int width = gap * (shown.Count - 1);
+            foreach (Control control in shown) width += control.Width;
+            int x = HorizontalAlignment == Infragistics.Win.Layout.DefaultableFlowLayoutAlignment.Far ? _containerControl.ClientSize.Width - gap - width
+                : HorizontalAlignment == Infragistics.Win.Layout.DefaultableFlowLayoutAlignment.Center ? (_containerControl.ClientSize.Width - width) / 2 : gap;
+            foreach (Control control in shown)
+            {
+                control.Location = new Point(x, (_containerControl.ClientSize.Height - control.Height) / 2);
+                x += control.Width + gap;
+            }
+        }
         public Infragistics.Win.Layout.DefaultableFlowLayoutAlignment HorizontalAlignment { get; set; }
         public Orientation Orientation { get; set; }
         public void BeginInit() { }

@@ -50,6 +50,9 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
             measurementPanel.Controls.Add(graphPanel);
             graphPanel.BringToFront();
             measurementPanel.Resize += (s, e) => layoutGraphPanel();
+            // the controls beside it keep their distance to the right edge (anchors): it follows them
+            mldRightMeasuringPlateBalanceControl.LocationChanged += (s, e) => layoutGraphPanel();
+            measurementPanel.Controls["measureVerticalTextControl"].LocationChanged += (s, e) => layoutGraphPanel();
             layoutGraphPanel();
         }
 
@@ -60,7 +63,8 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
         private void layoutGraphPanel()
         {
             Control advice = Controls["advicePanel"];
-            graphPanel.SetBounds(600, 35, Math.Max(0, measurementPanel.Width - 694),
+            int left = mldRightMeasuringPlateBalanceControl.Right + 5;
+            graphPanel.SetBounds(left, 35, Math.Max(0, measurementPanel.Controls["measureVerticalTextControl"].Left - 5 - left),
                 Math.Max(0, measurementPanel.Height - (advice == null ? 0 : advice.Height) - 40));
         }
 

@@ -350,6 +350,8 @@ namespace BrivoNor.MLD.UI.Forms.Execution
             // StartPosition is Manual, so this location is kept. It places the form on the chosen
             // monitor before it is maximized in OnShown.
             this.DesktopLocation = screen.WorkingArea.Location;
+            // Mono's X11 driver maximizes only through a window manager: the form covers the monitor itself
+            this.Size = screen.WorkingArea.Size;
 
             this.Visible = true;
         }
