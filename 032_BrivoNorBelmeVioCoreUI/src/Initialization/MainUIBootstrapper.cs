@@ -542,6 +542,12 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             // The old MDI parent is detached before GetForm, so the main form requested next
             // becomes the new parent.
             FormManager.Instance.MdiParentForm = null;
+            // Mono's X11 driver shares its lists of windows between the threads: the login thread's
+            // loop ends (its form closed through its own thread) before this thread creates the main window
+            if (!_alreadyInitialized)
+            {
+                closeLoginThread();
+            }
 
             Form mainForm = FormManager.Instance.GetForm(_bootStrapperconfiguration.MainForm);
             mainForm.Shown += new EventHandler(mainForm_Shown);
@@ -566,8 +572,31 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
                                                                       _loginSplashForm.SwitchToErrorMode();
                                                                   }));
                 }
+                else
+                {
+                    Application_ThreadException(ex, new ThreadExceptionEventArgs(ex));
+                }
             }
 
+        }
+
+        /// <summary>Closes the login form through its own thread and waits for the end of that thread.</summary>
+        private static void closeLoginThread()
+        {
+            LoginForm login = _loginSplashForm;
+            if (login == null || _splashThread == null || !_splashThread.IsAlive)
+            {
+                return;
+            }
+            // the end of the login thread's loop no longer ends the program
+            _loggedIn = true;
+            login.BeginInvoke(new MethodInvoker(login.Close));
+            if (!_splashThread.Join(1000))
+            {
+                login.BeginInvoke(new MethodInvoker(Application.ExitThread));
+                _splashThread.Join();
+            }
+            _loginSplashForm = null;
         }
 
         public static bool LoggedIn
