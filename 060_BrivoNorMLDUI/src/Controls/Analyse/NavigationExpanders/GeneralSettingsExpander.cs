@@ -16,6 +16,8 @@ namespace BrivoNor.MLD.UI.Controls.Analyse.NavigationExpanders
         {
             HeaderText = "Allgemein";
             dateMonthCalendar = new MonthCalendar { Name = "dateMonthCalendar", Dock = DockStyle.Top, MaxSelectionCount = 1 };
+            // Mono's MonthCalendar draws its day names and numbers only in the 8 pt font (its day cells are too low for a line of the 8.25 pt default)
+            dateMonthCalendar.Font = new System.Drawing.Font(dateMonthCalendar.Font.FontFamily, 8F);
             dateMonthCalendar.DateChanged += (s, e) => { if (DateChanged != null) DateChanged(this, e); };
             xAxisScalingComboBox = new ComboBox { Name = "xAxisScalingComboBox", Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
             foreach (DevelopmentGraphXAxisScaling scaling in Enum.GetValues(typeof(DevelopmentGraphXAxisScaling)))
