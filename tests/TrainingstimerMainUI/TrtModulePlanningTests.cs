@@ -8,15 +8,15 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         private static TrtWorld World { get { return TrtMainUISetUp.World; } }
 
         [Test]
-        public void ModulesMadeWithExercisesInTheModuleChoiceArePlannedOnTheChosenDays()
+        public void ModulesMadeWithExercisesArePlannedThroughTheModuleChoiceAndFromThePlanner()
         {
             World.NewExercise("Kraftausdauer", "Klimmzug");
             World.NewExerciseInDetailControl("Maximalkraft", "Bankdrücken");
-            World.PlanNewModule("Huber", 1, "Zirkel", "Klimmzug", 2);
-            CollectionAssert.AreEqual(new[] { "Zirkel@Wednesday:Klimmzug/-/Ausdauer/Entwicklung", "Drücken@Friday:Bankdrücken/-/Schnelligkeit/Entwicklung", "Woche: 2" },
-                World.PlanNewModule("Huber", 0, "Drücken", "Bankdrücken", 4));
-            CollectionAssert.AreEqual(new[] { "Drücken@Monday:Bankdrücken/-/Schnelligkeit/Entwicklung", "Zirkel@Wednesday:Klimmzug/-/Ausdauer/Entwicklung", "Drücken@Friday:Bankdrücken/-/Schnelligkeit/Entwicklung", "Woche: 2" },
-                World.DragFromPlanner("Huber", "Drücken", 0));
+            Assert.IsNull(World.PlanNewModule("Huber", 0, "Drücken", "Bankdrücken", null));
+            CollectionAssert.AreEqual(new[] { "Zirkel@Wednesday:Klimmzug/Zirkel/Schnelligkeit/Entwicklung", "Woche: Kraftausdauer, Gesamt-Serien: 1" },
+                World.PlanNewModule("Huber", 1, "Zirkel", "Klimmzug", 2));
+            CollectionAssert.AreEqual(new[] { "Zirkel@Wednesday:Klimmzug/Zirkel/Schnelligkeit/Entwicklung", "Drücken@Friday:Bankdrücken/Freihantel/Ausdauer/Entwicklung", "Woche: Kraft+Kraftausdauer, Gesamt-Serien: 2" },
+                World.DragFromPlanner("Huber", "Drücken", 4));
         }
     }
 }

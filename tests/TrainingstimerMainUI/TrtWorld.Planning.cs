@@ -15,18 +15,19 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     public partial class TrtWorld
     {
         /// <summary>
-        /// In the athlete's calendar the day of the given column clicked, "Trainingseinheit planen", in the
-        /// module choice the category moved down from Kraft by the keyboard and "Neu"; in the module form
-        /// its name typed, a training type picked, "Übung hinzufügen" and the exercise's row double-clicked in the
-        /// category's choice, the row's motor activity picked, OK; "Auswählen". What the calendar then shows.
+        /// In the athlete's calendar the day of the given column clicked, "Trainingseinheit planen" (without
+        /// a day: the start page's "Trainingsmodule"), in the module choice the category moved down from Kraft
+        /// by the keyboard and "Neu"; in the module form its name typed, a training type picked, "Übung
+        /// hinzufügen" and the exercise's row double-clicked in the category's choice, the row's motor activity
+        /// and execution picked, OK; "Auswählen" (without a day: the choice closed). What the calendar then shows.
         /// </summary>
-        public string[] PlanNewModule(string athlete, int categoriesDown, string moduleName, string exercise, int dayColumn)
+        public string[] PlanNewModule(string athlete, int categoriesDown, string moduleName, string exercise, int? dayColumn)
         {
             return remote(() =>
             {
-                MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
-                CalendarControl control = calendar.CalendarControl;
-                TrtStart.OnUi(() =>
+                MajorForm calendar = dayColumn == null ? null : TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                CalendarControl control = calendar == null ? null : calendar.CalendarControl;
+                if (calendar != null) TrtStart.OnUi(() =>
                 {
                     float dayWidth = (float)control.GetType().GetProperty("dayWidth", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
                     Point day = new Point(control.WeekBoxNumberRectWidth + (int)(dayWidth * dayColumn) + 20, 60);
@@ -34,7 +35,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     TrtStart.Mouse(control, TrtStart.WM_LBUTTONUP, day, false);
                     return control.SelectedEmptyCellObject ?? throw new Exception("no day selected");
                 });
-                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => modeButton(calendar, "Trainingseinheit planen").PerformClick(), "module choice");
+                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => (calendar == null ? startPageButton(athlete, "Trainingsmodule") : modeButton(calendar, "Trainingseinheit planen")).PerformClick(), "module choice");
                 for (int i = 0; i < categoriesDown; i++)
                 {
                     TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(choice, "categoryIbofCombo"), "textBoxIntern"), Keys.Down); return true; });
@@ -66,8 +67,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 // the row's motor activity in the detail control
                 TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"), Keys.Down); return true; });
                 TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"), Keys.Enter); return true; });
+                TrtStart.OnUi(() => { key(TrtStart.Find(module, "executionComboBox"), Keys.Down); return true; });
                 TrtStart.OnUi(() => { Button ok = (Button)TrtStart.Find(module, "okButton"); ok.Focus(); ok.PerformClick(); return true; });
                 TrtStart.waitFor(() => module.Visible ? null : (object)true, "module form closed", 30);
+                if (calendar == null) { TrtStart.Close(choice); return null; }
                 Control choose = TrtStart.Find(choice, "chooseButtonBelmeVioUltraButtonControl");
                 TrtStart.OnUi(() => { ((Infragistics.Win.Misc.UltraButton)choose.Controls[0]).PerformClick(); return true; });
                 TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
@@ -87,6 +90,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             {
                 MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
                 CalendarControl control = calendar.CalendarControl;
+                int before = TrtStart.OnUi(() => appointments(calendar)).Length;
                 DataGridView view = TrtStart.OnUi(() =>
                 {
                     modeButton(calendar, "Planungsassistent").PerformClick();
@@ -115,7 +119,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     return true;
                 });
                 string[] shown = null;
-                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => appointments(calendar))).Length > 3 ? shown : null, "dropped module saved", 10); } catch (TimeoutException) { }
+                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => appointments(calendar))).Length > before ? shown : null, "dropped module saved", 10); } catch (TimeoutException) { }
                 TrtStart.Close(calendar);
                 return shown;
             });
@@ -148,7 +152,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
-        /// <summary>The calendar's appointments as drawn (module, day, rows with exercise, execution, motor activity, type) and the week's value units.</summary>
+        /// <summary>The calendar's appointments as drawn (module, day, rows with exercise, execution, motor activity, type) and the first week's summary (its categories, its series as the box shows them).</summary>
         private static string[] appointments(MajorForm calendar)
         {
             var drawn = ((System.Collections.IEnumerable)field(calendar.CalendarControl, "_abstractCalendarObjects")).OfType<TrainingModuleCalendarControl>()
@@ -157,7 +161,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     .ExerciseParameterLstObj.Select(p => p.ExerciseName + "/" + (p.ExecutionObj == null ? "-" : p.ExecutionObj.Name) + "/" + (p.MotorActivityObj == null ? "-" : p.MotorActivityObj.Name)))
                     + "/" + (a.TrainingModuleObj.TrainingTypeObj == null ? "-" : a.TrainingModuleObj.TrainingTypeObj.Name))
                 .Concat(((System.Collections.IEnumerable)field(calendar.CalendarControl, "_weekSummaryObjects")).OfType<WeekSummaryWellBeingObject>().Take(1)
-                    .Select(w => "Woche: " + w.WeekSummaryEntity.CategoryValueUnitLst.Count)).ToArray();
+                    .Select(w => "Woche: " + string.Join("+", w.WeekSummaryEntity.CategoryValueUnitLst.Keys.Select(c => c.Name).OrderBy(n => n)) + ", Gesamt-Serien: " + w.WeekSummaryEntity.NumSeries)).ToArray();
         }
 
         private static Button modeButton(MajorForm calendar, string text)

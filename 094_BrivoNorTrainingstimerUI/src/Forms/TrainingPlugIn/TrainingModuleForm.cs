@@ -25,6 +25,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
         private System.Windows.Forms.Button cancelButton;
         private System.Windows.Forms.ComboBox trainingTypeComboBox;
         private System.Windows.Forms.Button addExerciseButton;
+        private System.Windows.Forms.ComboBox executionComboBox;
 
         public TrainingModuleForm()
         {
@@ -48,6 +49,11 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.trainingTypeComboBox.DataBindings.Clear();
             this.trainingTypeComboBox.DataSource = TrainingTypeDAC.Instance.FindAll();
             this.trainingTypeComboBox.DataBindings.Add("SelectedValue", trainingModuleCommonEntity, "TrainingTypeID", true, DataSourceUpdateMode.OnPropertyChanged);
+            // Ausführung der gewählten Zeile aus den Ausführungen der Kategorie (wie 093s Zeile; der Planungsassistent filtert danach)
+            this.executionComboBox.DataBindings.Clear();
+            if (trainingModuleCommonEntity.CategoryFromCommonObj != null)
+                this.executionComboBox.DataSource = ExecutionDAC.Instance.FindbyCategoryID(trainingModuleCommonEntity.CategoryFromCommonObj.CategoryID);
+            this.executionComboBox.DataBindings.Add("SelectedValue", this.exerciseParameterBindingSource, "ExecutionID", true, DataSourceUpdateMode.OnPropertyChanged);
         }
 
         /// <summary>
@@ -106,6 +112,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.cancelButton = new System.Windows.Forms.Button();
             this.trainingTypeComboBox = new System.Windows.Forms.ComboBox();
             this.addExerciseButton = new System.Windows.Forms.Button();
+            this.executionComboBox = new System.Windows.Forms.ComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.exerciseParameterBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -167,6 +174,16 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.addExerciseButton.Text = "Übung hinzufügen";
             this.addExerciseButton.Click += new System.EventHandler(this.addExerciseButton_Click);
             // 
+            // executionComboBox
+            // 
+            this.executionComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.executionComboBox.DisplayMember = "Name";
+            this.executionComboBox.ValueMember = "ExecutionID";
+            this.executionComboBox.Location = new System.Drawing.Point(138, 401);
+            this.executionComboBox.Name = "executionComboBox";
+            this.executionComboBox.Size = new System.Drawing.Size(200, 21);
+            this.executionComboBox.TabIndex = 7;
+            // 
             // TrainingModuleForm
             // 
             this.AcceptButton = this.okButton;
@@ -179,6 +196,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.trainingTypeComboBox);
             this.Controls.Add(this.addExerciseButton);
+            this.Controls.Add(this.executionComboBox);
             this.Name = "TrainingModuleForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Trainingsmodul";
