@@ -75,7 +75,9 @@ namespace BrivoNor.Trainingstimer.Starter
                 environment.DbNameGenerator = new BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators.CETableNameGenerator();
                 environment.EstablishConnectionWhileCreating = false;
                 environment.UseConnectionPooling = false;
-                environment.CreateDbSchemaIfNotExists(BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.DbSchemaScript, DELIMITER);
+                // der Index mit den Tabellen von ThemiSync: der ThemiSyncManager (068) macht aus ihm ein Archiv und liest eines ein
+                environment.CreateDbSchemaIfNotExists(BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
+                    + (setting.Name.StartsWith("THEMIINDEX") ? DELIMITER + BrivoNor.ThemiSync.BusinessObjects.DAC.InitializeDAC.DbSchemaScript : ""), DELIMITER);
                 environment.Database.CloseConnection();
             }
         }

@@ -23,7 +23,7 @@ namespace BrivoNor.Tests.ThemiSys
     /// installer writes them, so ThemiSysEnvironment reads them the way it does in a program, and
     /// its process-wide settings (caching off, optimistic concurrency) stay out of the other tests.
     /// </summary>
-    public class LocalThemiSys : MarshalByRefObject
+    public partial class LocalThemiSys : MarshalByRefObject
     {
         public const string Provider = "Dynamic,BrivoNor.Databases.SQLServerCEDriver.dll";
 
@@ -61,23 +61,14 @@ namespace BrivoNor.Tests.ThemiSys
 
         private bool start(string folder)
         {
-            // The main database with the administrator, and ThemiSys switched on.
+            // The main database with the administrator, and ThemiSys switched on with its table definitions (072's seed).
             DBEnvironment main = compactDatabase(Path.Combine(folder, "main.sdf"));
             GlobalDBEnvironment.Instance.Dbenvironments.Add(main);
-            main.CreateDbSchemaIfNotExists(CoreDAC.DbSchemaScript, "@DELIMITER@");
+            main.CreateDbSchemaIfNotExists(CoreDAC.DbSchemaScript + "@DELIMITER@" + BrivoNor.ThemiSys.UI.InitializeMenu.DbSchemaScript, "@DELIMITER@");
             CoreDAC.DoInitialisation();
             UserRightsManager.Instance.Login("admin", "admin123");
-            GlobalSettingEntity useThemiSys = new GlobalSettingEntity();
-            useThemiSys.Name = "UseThemiSys";
-            useThemiSys.SettingValue = true.ToString();
-            useThemiSys.Save();
-            // The index and the data database, as the installer puts them beside the program.
-            foreach (string file in new[] { "index.sdf", "data1.sdf" })
-            {
-                DBEnvironment env = compactDatabase(Path.Combine(folder, file));
-                env.CreateDbSchemaIfNotExists(ThemiSysDAC.DbSchemaScript, "@DELIMITER@");
-                env.Database.CloseConnection();
-            }
+            // The index and the data database that the configuration names, as the program makes them at its first start.
+            BrivoNor.Trainingstimer.Starter.TrtDatabaseSchema.CreateThemiSysDatabases();
             // As the ThemiSys plug-in starts when no service URL is set; the DACs are wired after
             // it, to the index database that the server environment has read from the configuration.
             ThemiSysClientFacade.Instance.Initialize(typeof(ThemiSysServerFacade));

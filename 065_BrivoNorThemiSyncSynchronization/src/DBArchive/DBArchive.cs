@@ -261,8 +261,8 @@ namespace BrivoNor.ThemiSync.Synchronization.DBArchive
             }
 
             // Files already in the archive folder are only registered. The string compare needs
-            // the trailing separator, which only the folder set at load time has.
-            if ((fi.Directory.FullName + "\\").CompareTo(physicalDirectory.FullName) == 0)
+            // the trailing separator, which only the folder set at load time has (under Mono "/").
+            if ((fi.Directory.FullName + Path.DirectorySeparatorChar).CompareTo(physicalDirectory.FullName) == 0)
             {
                 _binaryFiles.Add(fi);
             }

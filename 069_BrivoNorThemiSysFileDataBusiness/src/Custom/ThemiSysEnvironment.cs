@@ -158,6 +158,8 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom {
 						if (dbEnvironment.DbAssemblyName.ToLower() == "BrivoNor.Databases.SqlServerCEDriver.dll".ToLower()) {
 							/* The SQLServerCE db has a limit limit of MAX 128 chars for tablename, so we have to shorten our table names! */
 							dbEnvironment.DbNameGenerator = new BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators.CETableNameGenerator();
+							/* and no pooling, as the UIPlugins set it for SQL Server Compact: a transaction runs on the database itself and its reads see its writes */
+							dbEnvironment.UseConnectionPooling = false;
 						}
 					}
 					if (setting.Name.StartsWith(CONNSTRDATAPREFIX)) {
