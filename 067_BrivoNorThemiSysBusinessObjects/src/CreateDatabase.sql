@@ -415,6 +415,10 @@ INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCo
 @DELIMITER@
 INSERT INTO [Dms.DocumentFileType] ([DocumentFileTypeID], [Name], [Title], [IsCompressed], [Description], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f17e-0000-0000-0000-000000000008', '.jpg', '.jpg', 0, '.jpg', 0x89504E470D0A1A0A0000000D49484452000000100000001008060000001FF3FF610000001249444154789C63601805A360148C020800000410000155375AD00000000049454E44AE426082, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
+INSERT INTO [Dms.MetaDataValueListType] ([MetaDataValueListTypeID], [Name], [Title], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f1a0-0000-0000-0000-000000000001', 'SQL', 'SQL', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dms.MetaDataValueListType] ([MetaDataValueListTypeID], [Name], [Title], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('d0c0f1a0-0000-0000-0000-000000000002', 'IBOF', 'IBOF', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
 CREATE TABLE [DMS.DocumentFile] (
     [DocumentFileID] uniqueidentifier NOT NULL,
     [Data] image NULL,

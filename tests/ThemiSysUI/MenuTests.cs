@@ -32,5 +32,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "Indexdienst: IndexingServiceSettingsForm",
             }, ThemiSysUISetUp.World.OpenEachDocumentManagementMenuEntry());
         }
+
+        [TestCase("Metadaten-Datentypen", "TypeName", "typeNameTextBox", "Datum", "typeTitleTextBox", "Datum", "controlClassNameTextBox", "System.Windows.Forms.DateTimePicker", "dataBoundControlPropertyTextBox", "Value")]
+        [TestCase("Wertelisten", "ValueName", "valueNameTextBox", "Rot", "valueTitleTextBox", "Rot", "metaDataValueListTypeIDIBOFCombo", "SQL", "valueTextBox", "select 1")]
+        public void AMetaDataScreenOpenedWithAnEmptyListTakesANewRecord(string title, string property, params string[] fieldTexts)
+        {
+            CollectionAssert.AreEqual(new[] { "Neu enabled", fieldTexts[1], "saved" }, ThemiSysUISetUp.World.NewRecordThroughMenuScreen(title, property, fieldTexts));
+        }
     }
 }

@@ -8,6 +8,7 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.Menu.Actions;
 using BrivoNor.BelmeVioCore.UI.Initialization;
 using BrivoNor.ThemiSys.UI;
+using Infragistics.Win.UltraWinGrid;
 
 namespace BrivoNor.Tests.ThemiSysUI
 {
@@ -64,6 +65,51 @@ namespace BrivoNor.Tests.ThemiSysUI
                     }
                 }
                 return opened;
+            });
+        }
+
+        /// <summary>
+        /// Opens the screen of the menu entry (its list empty, as the menu opens it), presses
+        /// "Neu", types the texts into the fields (name, text, ...) or chooses them from a combo's list, presses "Speichern". Returns
+        /// whether "Neu" was enabled, the value of the record's property shown in the list and the
+        /// status after saving.
+        /// </summary>
+        public List<string> NewRecordThroughMenuScreen(string title, string property, params string[] fieldTexts)
+        {
+            return remote(() =>
+            {
+                Registration.RegisterActionsAndForms(true, new List<Assembly> { typeof(UIPlugin).Assembly });
+                CfgMenuNodeEntity entry = CfgMenuNodeDAC.Instance.FindByParentCfgMenuNodeID(DocumentManagementMenu).Single(e => e.Title == title);
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                ActionRegistry.Instance.Execute(entry, entry.CfgMenuActionObj);
+                pump();
+                Form form = Application.OpenForms.Cast<Form>().First(f => !before.Contains(f) && f.GetType().Assembly == typeof(UIPlugin).Assembly);
+                Button newButton = (Button)field(form, "newButton");
+                List<string> seen = new List<string> { "Neu " + (newButton.Enabled ? "enabled" : "locked") };
+                newButton.PerformClick();
+                for (int i = 0; i < fieldTexts.Length; i += 2)
+                {
+                    Control input = (Control)field(form, fieldTexts[i]);
+                    if (input is BrivoNor.Win.IBOFListControls.IBOFCombo)
+                    {
+                        chooseFromList((BrivoNor.Win.IBOFListControls.IBOFCombo)input, fieldTexts[i + 1]);
+                    }
+                    else
+                    {
+                        input.Text = fieldTexts[i + 1];
+                    }
+                }
+                ((Button)field(form, "saveButton")).PerformClick();
+                pump();
+                foreach (UltraGridRow row in ((UltraGrid)field(form, "belmeVioUltraGridMain")).Rows)
+                {
+                    seen.Add(Convert.ToString(row.ListObject.GetType().GetProperty(property).GetValue(row.ListObject, null)));
+                }
+                Control status = (Control)field(form, "statusLabel");
+                seen.Add(status.Visible ? status.Text : "saved");
+                form.Close();
+                form.Dispose();
+                return seen;
             });
         }
     }

@@ -63,19 +63,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                     pump();
                     DmsSearchControl search = (DmsSearchControl)field(form, "dmsSearchControl1");
                     IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
-                    // chosen from the combo's list: its arrow, then a click on the row "E-Mail"
-                    ((Button)documentType.Controls.Find("dropDownButton", true)[0]).PerformClick();
-                    pump();
-                    DataGridView list = Application.OpenForms.OfType<PopupForm>().Where(f => f.Visible)
-                        .SelectMany(f => f.Controls.Find("popupGridEx", true)).Single().Controls.OfType<DataGridView>().Single();
-                    DataGridViewCell row = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => "E-Mail".Equals(c.FormattedValue));
-                    Rectangle cell = list.GetCellDisplayRectangle(row.ColumnIndex, row.RowIndex, false);
-                    MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-                    foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                    {
-                        typeof(DataGridView).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(list, new object[] { at });
-                    }
-                    pump();
+                    chooseFromList(documentType, "E-Mail");
                     if (!(documentType.SelectedObject is DocumentTypeEntity) || ((DocumentTypeEntity)documentType.SelectedObject).Title != "E-Mail")
                     {
                         throw new Exception("the document type was not chosen from the combo's list");
@@ -105,6 +93,23 @@ namespace BrivoNor.Tests.ThemiSysUI
                 }
                 return found;
             });
+        }
+
+        /// <summary>Chooses from the combo's list: its arrow, then a click on the row with the text.</summary>
+        private static void chooseFromList(IBOFCombo combo, string text)
+        {
+            ((Button)combo.Controls.Find("dropDownButton", true)[0]).PerformClick();
+            pump();
+            DataGridView list = Application.OpenForms.OfType<PopupForm>().Where(f => f.Visible)
+                .SelectMany(f => f.Controls.Find("popupGridEx", true)).Single().Controls.OfType<DataGridView>().Single();
+            DataGridViewCell row = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => text.Equals(c.FormattedValue));
+            Rectangle cell = list.GetCellDisplayRectangle(row.ColumnIndex, row.RowIndex, false);
+            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                typeof(DataGridView).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(list, new object[] { at });
+            }
+            pump();
         }
     }
 }

@@ -99,26 +99,26 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 406);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 406);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(892, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -132,7 +132,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.editPanel.Controls.Add(this.isPrimitiveCheckBox);
             this.editPanel.Controls.Add(controlClassNameLabel);
             this.editPanel.Controls.Add(this.controlClassNameTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(518, 406);
             this.editPanel.TabIndex = 0;
             // 
@@ -185,27 +185,27 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 406);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(430, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // controlClassNameLabel
             // 
             controlClassNameLabel.AutoSize = true;
             controlClassNameLabel.Location = new System.Drawing.Point(8, 149);
-            this.lockProvider.SetLockType(controlClassNameLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(controlClassNameLabel, BrivoNor.UIFramework.LockType.Default);
             controlClassNameLabel.Name = "controlClassNameLabel";
             controlClassNameLabel.Size = new System.Drawing.Size(111, 13);
             controlClassNameLabel.TabIndex = 0;
@@ -215,7 +215,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             typeNameLabel.AutoSize = true;
             typeNameLabel.Location = new System.Drawing.Point(8, 27);
-            this.lockProvider.SetLockType(typeNameLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(typeNameLabel, BrivoNor.UIFramework.LockType.Default);
             typeNameLabel.Name = "typeNameLabel";
             typeNameLabel.Size = new System.Drawing.Size(38, 13);
             typeNameLabel.TabIndex = 4;
@@ -225,7 +225,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             typeTitleLabel.AutoSize = true;
             typeTitleLabel.Location = new System.Drawing.Point(8, 53);
-            this.lockProvider.SetLockType(typeTitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(typeTitleLabel, BrivoNor.UIFramework.LockType.Default);
             typeTitleLabel.Name = "typeTitleLabel";
             typeTitleLabel.Size = new System.Drawing.Size(30, 13);
             typeTitleLabel.TabIndex = 6;
@@ -235,7 +235,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             dataBoundControlPropertyLabel.AutoSize = true;
             dataBoundControlPropertyLabel.Location = new System.Drawing.Point(8, 175);
-            this.lockProvider.SetLockType(dataBoundControlPropertyLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(dataBoundControlPropertyLabel, BrivoNor.UIFramework.LockType.Default);
             dataBoundControlPropertyLabel.Name = "dataBoundControlPropertyLabel";
             dataBoundControlPropertyLabel.Size = new System.Drawing.Size(104, 13);
             dataBoundControlPropertyLabel.TabIndex = 8;
@@ -251,7 +251,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.controlClassNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeEntityBindingSource, "ControlClassName", true));
             this.controlClassNameTextBox.Location = new System.Drawing.Point(125, 146);
-            this.lockProvider.SetLockType(this.controlClassNameTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.controlClassNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.controlClassNameTextBox.Name = "controlClassNameTextBox";
             this.controlClassNameTextBox.ReadOnly = true;
             this.controlClassNameTextBox.Size = new System.Drawing.Size(381, 20);
@@ -262,7 +262,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.isPrimitiveCheckBox.AutoSize = true;
             this.isPrimitiveCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.metaDataDataTypeEntityBindingSource, "IsPrimitive", true));
             this.isPrimitiveCheckBox.Location = new System.Drawing.Point(11, 88);
-            this.lockProvider.SetLockType(this.isPrimitiveCheckBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.isPrimitiveCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isPrimitiveCheckBox.Name = "isPrimitiveCheckBox";
             this.isPrimitiveCheckBox.Size = new System.Drawing.Size(114, 17);
             this.isPrimitiveCheckBox.TabIndex = 3;
@@ -273,7 +273,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             this.typeNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeEntityBindingSource, "TypeName", true));
             this.typeNameTextBox.Location = new System.Drawing.Point(52, 24);
-            this.lockProvider.SetLockType(this.typeNameTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.typeNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.typeNameTextBox.Name = "typeNameTextBox";
             this.typeNameTextBox.ReadOnly = true;
             this.typeNameTextBox.Size = new System.Drawing.Size(390, 20);
@@ -283,7 +283,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             this.typeTitleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeEntityBindingSource, "TypeTitle", true));
             this.typeTitleTextBox.Location = new System.Drawing.Point(52, 50);
-            this.lockProvider.SetLockType(this.typeTitleTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.typeTitleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.typeTitleTextBox.Name = "typeTitleTextBox";
             this.typeTitleTextBox.ReadOnly = true;
             this.typeTitleTextBox.Size = new System.Drawing.Size(390, 20);
@@ -295,7 +295,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.dataBoundControlPropertyTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeEntityBindingSource, "DataBoundControlProperty", true));
             this.dataBoundControlPropertyTextBox.Location = new System.Drawing.Point(125, 172);
-            this.lockProvider.SetLockType(this.dataBoundControlPropertyTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.dataBoundControlPropertyTextBox, BrivoNor.UIFramework.LockType.Default);
             this.dataBoundControlPropertyTextBox.Name = "dataBoundControlPropertyTextBox";
             this.dataBoundControlPropertyTextBox.ReadOnly = true;
             this.dataBoundControlPropertyTextBox.Size = new System.Drawing.Size(381, 20);
@@ -310,7 +310,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl.GridFormat = "Default";
             this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl.HeaderCaption = "Einstellungen für Kontroll";
             this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl.Location = new System.Drawing.Point(11, 198);
-            this.lockProvider.SetLockType(this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl, BrivoNor.UIFramework.LockType.Default);
             this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl.LstBindingSource = this.metaDataDataTypeControlPropertyLstObjBindingSource;
             this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl.Name = "metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl";
             this.metaDataDataTypeControlPropertyBelmeVioEditBasicDataPopupControl.ReadOnly = true;
@@ -328,7 +328,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(892, 473);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "MetaDataDataTypeForm";
             this.SecurityButtonVisible = true;
             this.Text = "MetaDataDataTypeForm";

@@ -57,26 +57,26 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 456);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 456);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(992, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -90,7 +90,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             this.editPanel.Controls.Add(this.valueNameTextBox);
             this.editPanel.Controls.Add(metaDataValueListTypeIDLabel);
             this.editPanel.Controls.Add(this.metaDataValueListTypeIDIBOFCombo);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(618, 456);
             // 
             // belmeVioUltraGridMain
@@ -142,27 +142,27 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 456);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(530, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // metaDataValueListTypeIDLabel
             // 
             metaDataValueListTypeIDLabel.AutoSize = true;
             metaDataValueListTypeIDLabel.Location = new System.Drawing.Point(8, 90);
-            this.lockProvider.SetLockType(metaDataValueListTypeIDLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(metaDataValueListTypeIDLabel, BrivoNor.UIFramework.LockType.Default);
             metaDataValueListTypeIDLabel.Name = "metaDataValueListTypeIDLabel";
             metaDataValueListTypeIDLabel.Size = new System.Drawing.Size(28, 13);
             metaDataValueListTypeIDLabel.TabIndex = 2;
@@ -172,7 +172,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             // 
             valueNameLabel.AutoSize = true;
             valueNameLabel.Location = new System.Drawing.Point(8, 24);
-            this.lockProvider.SetLockType(valueNameLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(valueNameLabel, BrivoNor.UIFramework.LockType.Default);
             valueNameLabel.Name = "valueNameLabel";
             valueNameLabel.Size = new System.Drawing.Size(38, 13);
             valueNameLabel.TabIndex = 4;
@@ -182,7 +182,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             // 
             valueTitleLabel.AutoSize = true;
             valueTitleLabel.Location = new System.Drawing.Point(8, 50);
-            this.lockProvider.SetLockType(valueTitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(valueTitleLabel, BrivoNor.UIFramework.LockType.Default);
             valueTitleLabel.Name = "valueTitleLabel";
             valueTitleLabel.Size = new System.Drawing.Size(30, 13);
             valueTitleLabel.TabIndex = 6;
@@ -192,7 +192,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             // 
             valueLabel.AutoSize = true;
             valueLabel.Location = new System.Drawing.Point(8, 185);
-            this.lockProvider.SetLockType(valueLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(valueLabel, BrivoNor.UIFramework.LockType.Default);
             valueLabel.Name = "valueLabel";
             valueLabel.Size = new System.Drawing.Size(33, 13);
             valueLabel.TabIndex = 8;
@@ -202,7 +202,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             // 
             metaDataDatabaseIDLabel.AutoSize = true;
             metaDataDatabaseIDLabel.Location = new System.Drawing.Point(8, 136);
-            this.lockProvider.SetLockType(metaDataDatabaseIDLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(metaDataDatabaseIDLabel, BrivoNor.UIFramework.LockType.Default);
             metaDataDatabaseIDLabel.Name = "metaDataDatabaseIDLabel";
             metaDataDatabaseIDLabel.Size = new System.Drawing.Size(63, 13);
             metaDataDatabaseIDLabel.TabIndex = 8;
@@ -218,7 +218,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.valueTitleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataValueListEntityBindingSource, "ValueTitle", true));
             this.valueTitleTextBox.Location = new System.Drawing.Point(52, 47);
-            this.lockProvider.SetLockType(this.valueTitleTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.valueTitleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.valueTitleTextBox.Name = "valueTitleTextBox";
             this.valueTitleTextBox.ReadOnly = true;
             this.valueTitleTextBox.Size = new System.Drawing.Size(432, 20);
@@ -230,7 +230,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.valueNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataValueListEntityBindingSource, "ValueName", true));
             this.valueNameTextBox.Location = new System.Drawing.Point(52, 21);
-            this.lockProvider.SetLockType(this.valueNameTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.valueNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.valueNameTextBox.Name = "valueNameTextBox";
             this.valueNameTextBox.ReadOnly = true;
             this.valueNameTextBox.Size = new System.Drawing.Size(432, 20);
@@ -250,7 +250,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             this.metaDataValueListTypeIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.metaDataValueListTypeIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.metaDataValueListTypeIDIBOFCombo.Location = new System.Drawing.Point(52, 87);
-            this.lockProvider.SetLockType(this.metaDataValueListTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.metaDataValueListTypeIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.metaDataValueListTypeIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.metaDataValueListTypeIDIBOFCombo.Name = "metaDataValueListTypeIDIBOFCombo";
             this.metaDataValueListTypeIDIBOFCombo.NotInListAllowed = false;
@@ -273,7 +273,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.valueTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataValueListEntityBindingSource, "Value", true));
             this.valueTextBox.Location = new System.Drawing.Point(11, 201);
-            this.lockProvider.SetLockType(this.valueTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.valueTextBox, BrivoNor.UIFramework.LockType.Default);
             this.valueTextBox.Multiline = true;
             this.valueTextBox.Name = "valueTextBox";
             this.valueTextBox.ReadOnly = true;
@@ -295,7 +295,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             this.metaDataDatabaseIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.metaDataDatabaseIDIBOFCombo.KeyStrokeQueryDelay = 200;
             this.metaDataDatabaseIDIBOFCombo.Location = new System.Drawing.Point(77, 133);
-            this.lockProvider.SetLockType(this.metaDataDatabaseIDIBOFCombo, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.metaDataDatabaseIDIBOFCombo, BrivoNor.UIFramework.LockType.Default);
             this.metaDataDatabaseIDIBOFCombo.MillisecondsForDisplayingERRORMSG = 5000;
             this.metaDataDatabaseIDIBOFCombo.Name = "metaDataDatabaseIDIBOFCombo";
             this.metaDataDatabaseIDIBOFCombo.NotInListAllowed = false;
@@ -316,7 +316,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(992, 523);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "MetaDataValueListForm";
             this.SecurityButtonVisible = true;
             this.Text = "MetaDataValueListForm";
