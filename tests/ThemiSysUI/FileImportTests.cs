@@ -82,9 +82,20 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
-        public void AccessRightGrantedToAGroupIsSavedAndShownAgain()
+        public void AccessRightGrantedToAGroupIsSavedAndShownAgainAndAUserWithoutItIsRefused()
         {
             CollectionAssert.Contains(_world.GrantAccessRight("Rechnungen", "Administratoren"), "Administratoren");
+
+            // a group and its user made in the program's own screens; the group may read the main folder
+            _world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Trainer");
+            _world.NewRecordThroughMenuScreen("Benutzer", "UserName", "userNameTextBox", "trainer1", "passwordTextBox", "trainer42", "lastNameTextBox", "Trainer",
+                "firstNameTextBox", "Tom", "primaryCfgGroupIDIBOFCombo", "Trainer", "coreCfgUserGroupDataBoundCheckedListBox", "Trainer", "isThemiSysActiveCheckBox", "true");
+            CollectionAssert.Contains(_world.GrantAccessRight("Hauptordner", "Trainer"), "Trainer");
+
+            // "Rechnungen" holds its own rights now, none for the trainers: hidden in their tree
+            List<string> tree = _world.DocumentTreeAs("trainer1", "trainer42");
+            CollectionAssert.Contains(tree, "Hauptordner");
+            CollectionAssert.DoesNotContain(tree, "Rechnungen");
         }
 
         [Test]

@@ -70,29 +70,38 @@ namespace BrivoNor.Tests.ThemiSysUI
 
         /// <summary>
         /// Opens the screen of the menu entry (its list empty, as the menu opens it), presses
-        /// "Neu", types the texts into the fields (name, text, ...) or chooses them from a combo's list, presses "Speichern". Returns
-        /// whether "Neu" was enabled, the value of the record's property shown in the list and the
-        /// status after saving.
+        /// "Neu", types the texts into the fields (name, text, ...), chooses them from a combo's
+        /// list or ticks them (a check box, a checked list), presses "Speichern". Returns whether "Neu" was
+        /// enabled, the value of the records' property shown in the list and the status after saving.
         /// </summary>
         public List<string> NewRecordThroughMenuScreen(string title, string property, params string[] fieldTexts)
         {
             return remote(() =>
             {
                 Registration.RegisterActionsAndForms(true, new List<Assembly> { typeof(UIPlugin).Assembly });
-                CfgMenuNodeEntity entry = CfgMenuNodeDAC.Instance.FindByParentCfgMenuNodeID(DocumentManagementMenu).Single(e => e.Title == title);
+                CfgMenuNodeEntity entry = CfgMenuNodeDAC.Instance.FindAll().Single(e => e.Title == title && e.CfgMenuActionObj != null);
                 List<Form> before = Application.OpenForms.Cast<Form>().ToList();
                 ActionRegistry.Instance.Execute(entry, entry.CfgMenuActionObj);
                 pump();
-                Form form = Application.OpenForms.Cast<Form>().First(f => !before.Contains(f) && f.GetType().Assembly == typeof(UIPlugin).Assembly);
+                Form form = Application.OpenForms.Cast<Form>().First(f => !before.Contains(f) && !(f is BrivoNor.Win.IBOFListControls.PopupForm));
                 Button newButton = (Button)field(form, "newButton");
                 List<string> seen = new List<string> { "Neu " + (newButton.Enabled ? "enabled" : "locked") };
                 newButton.PerformClick();
                 for (int i = 0; i < fieldTexts.Length; i += 2)
                 {
                     Control input = (Control)field(form, fieldTexts[i]);
+                    CheckedListBox ticks = input.Controls.OfType<CheckedListBox>().SingleOrDefault();
                     if (input is BrivoNor.Win.IBOFListControls.IBOFCombo)
                     {
                         chooseFromList((BrivoNor.Win.IBOFListControls.IBOFCombo)input, fieldTexts[i + 1]);
+                    }
+                    else if (input is CheckBox)
+                    {
+                        ((CheckBox)input).Checked = bool.Parse(fieldTexts[i + 1]);
+                    }
+                    else if (ticks != null)
+                    {
+                        ticks.SetItemChecked(ticks.Items.Cast<object>().Select(t => t.ToString()).ToList().IndexOf(fieldTexts[i + 1]), true);
                     }
                     else
                     {

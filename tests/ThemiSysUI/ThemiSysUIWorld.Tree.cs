@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
@@ -219,6 +220,39 @@ namespace BrivoNor.Tests.ThemiSysUI
                     return true;
                 });
                 return shown;
+            });
+        }
+
+        /// <summary>
+        /// Logs in as the user (as the login form does), opens the business object's document tree
+        /// and returns its nodes; then logs in as the administrator again.
+        /// </summary>
+        public List<string> DocumentTreeAs(string user, string password)
+        {
+            return remote(() =>
+            {
+                List<string> nodes = new List<string>();
+                if (!UserRightsManager.Instance.Login(user, password))
+                {
+                    throw new Exception(user + " cannot log in");
+                }
+                try
+                {
+                    showDocumentTree(archiveEntry(), tree =>
+                    {
+                        tree.ultraTree.ExpandAll();
+                        foreach (UltraTreeNode root in tree.ultraTree.Nodes)
+                        {
+                            nodes.Add(root.Text);
+                            nodes.AddRange(childTexts(root));
+                        }
+                    });
+                }
+                finally
+                {
+                    UserRightsManager.Instance.Login("admin", "admin123");
+                }
+                return nodes;
             });
         }
 

@@ -83,6 +83,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
 
         private void addButton_Click(object sender, EventArgs e)
         {
+            // Ein Objekt, das die Rechte seines Ordners erbt, übernimmt sie als eigene, bevor ein
+            // Recht hinzukommt (wie beim Verlinken, ThemiSysClientFacade.LinkToExistingFolder);
+            // sonst gälten weiter nur die Rechte des Ordners.
+            if (_fileSystemObject.IsInherited)
+            {
+                _fileSystemObject.CopyAccessRightsFromParent(RootFolderInCurrentContext);
+                _fileSystemObject.IsInherited = false;
+            }
             UIFrameworkBaseForm addForm = FormManager.Instance.GetForm(typeof(AddCfgGroupCfgUserFileSystemObjectForm)) as UIFrameworkBaseForm;
             addForm.ShowDialog(_fileSystemObject);
             accessRightsBindingSource.ResetBindings(false);
