@@ -62,7 +62,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             // picturePictureBox
             // 
-            this.picturePictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.trainingModuleAppointmentEntityBindingSource, "TrainingModuleFromCommonObj.CategoryObj.Picture", true));
+            // the module's category through CategoryFromCommonObj: Mono's BindingSource gives no manager for a two-step path
+            this.picturePictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.trainingModuleAppointmentEntityBindingSource, "CategoryFromCommonObj.Picture", true));
             resources.ApplyResources(this.picturePictureBox, "picturePictureBox");
             this.picturePictureBox.Name = "picturePictureBox";
             this.picturePictureBox.TabStop = false;
@@ -87,7 +88,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // 
             // nameLabel4
             // 
-            this.nameLabel4.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.trainingModuleAppointmentEntityBindingSource, "TrainingModuleFromCommonObj.CategoryObj.Name", true));
+            this.nameLabel4.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.trainingModuleAppointmentEntityBindingSource, "CategoryFromCommonObj.Name", true));
             resources.ApplyResources(this.nameLabel4, "nameLabel4");
             this.nameLabel4.Name = "nameLabel4";
             // 

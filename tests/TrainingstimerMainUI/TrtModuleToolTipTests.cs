@@ -1,0 +1,18 @@
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.TrainingstimerMainUI
+{
+    [TestFixture]
+    public class TrtModuleToolTipTests
+    {
+        private static TrtWorld World { get { return TrtMainUISetUp.World; } }
+
+        [Test]
+        public void TheInfoSymbolOfAPlannedModuleShowsTheModulesToolTip()
+        {
+            World.NewExerciseInDetailControl("Maximalkraft", "Stemmen");
+            World.PlanNewModule("Keller", 0, "Kreis", "Stemmen", 3);
+            CollectionAssert.IsSubsetOf(new[] { "Kreis", "Kraft", "1 Übungen" }, World.ModuleToolTip("Keller", "Kreis"));
+        }
+    }
+}
