@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects;
 using BrivoNor.Trainingstimer.UI.Forms.Major;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
@@ -22,12 +23,44 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 TrainingModuleCalendarControl entry = TrtStart.OnUi(() => calendarObjects<TrainingModuleCalendarControl>(calendar.CalendarControl).First(t => t.TrainingModuleAppointmentEntity.TEName == moduleName));
                 Point info = new Point(entry.Rectangle.Right - 8, entry.Rectangle.Bottom - 8);
                 calendar.BeginInvoke((MethodInvoker)(() => TrtStart.Mouse(calendar.CalendarControl, TrtStart.WM_MOUSEMOVE, info, false)));
-                TrainingModuleToolTipForm tip = TrtStart.waitFor(() => TrtStart.OnUi(() => TrainingModuleToolTipForm.Instance.Visible ? TrainingModuleToolTipForm.Instance : null), "module tooltip", 30);
-                string[] shown = TrtStart.OnUi(() => tip.Controls.OfType<Label>().Where(l => l.Visible).OrderBy(l => l.Top).SelectMany(l => l.Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)).ToArray());
+                string[] shown = toolTipLines();
                 TrtStart.OnUi(() => { TrtStart.Mouse(calendar.CalendarControl, TrtStart.WM_MOUSEMOVE, new Point(info.X - 40, info.Y), false); return true; });
                 TrtStart.Close(calendar);
                 return shown;
             });
+        }
+
+        /// <summary>
+        /// "Planungsassistent" in the athlete's calendar, the pointer moved onto the info symbol of the
+        /// module's entry in the planner's list: the lines of the tooltip shown there; then moved off it.
+        /// </summary>
+        public string[] PlannerModuleToolTip(string athlete, string moduleName)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = openCalendar(athlete);
+                DataGridView view = TrtStart.OnUi(() =>
+                {
+                    calendar.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Planungsassistent").PerformClick();
+                    return TrtStart.Find(calendar.CalendarControl.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First();
+                });
+                DataGridViewRow row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
+                    .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30);
+                System.Threading.Thread.Sleep(1000); // the list drawn, as a user sees it before pointing
+                Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns["calendarObjectColumn"].Index, row.Index, false));
+                Point info = new Point(cell.Right - 8, cell.Bottom - 8);
+                calendar.BeginInvoke((MethodInvoker)(() => TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, info, false)));
+                string[] shown = toolTipLines();
+                TrtStart.OnUi(() => { TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, new Point(cell.X + 5, info.Y), false); return true; });
+                TrtStart.Close(calendar);
+                return shown;
+            });
+        }
+
+        private static string[] toolTipLines()
+        {
+            TrainingModuleToolTipForm tip = TrtStart.waitFor(() => TrtStart.OnUi(() => TrainingModuleToolTipForm.Instance.Visible ? TrainingModuleToolTipForm.Instance : null), "module tooltip", 30);
+            return TrtStart.OnUi(() => tip.Controls.OfType<Label>().Where(l => l.Visible).OrderBy(l => l.Top).SelectMany(l => l.Text.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)).ToArray());
         }
     }
 }

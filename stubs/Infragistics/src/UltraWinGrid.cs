@@ -258,8 +258,8 @@ namespace Infragistics.Win.UltraWinGrid
                 var c = band.Columns[key];
                 vc.Visible = !c.Hidden && !band.Hidden;
                 if (!string.IsNullOrEmpty(c.Header.Caption)) vc.HeaderText = c.Header.Caption;
-                if (c.Width > 0) vc.Width = c.Width;
                 if (c.MinWidth > 0) vc.MinimumWidth = Math.Max(2, c.MinWidth);
+                if (c.Width > 0) vc.Width = Math.Max(c.Width, vc.MinimumWidth);
                 if (!string.IsNullOrEmpty(c.Format)) vc.DefaultCellStyle.Format = c.Format;
                 if (c.Header.VisiblePosition >= 0 && c.Header.VisiblePosition < View.Columns.Count) vc.DisplayIndex = c.Header.VisiblePosition;
             }
