@@ -139,6 +139,8 @@ namespace BrivoNor.Tests.MLDUI
             // the window covers its screen: both lights lie above the lower panel, the curve's Export inside it
             Assert.IsTrue((bool)form.Invoke((Func<bool>)(() => MldStart.control(form, "measureRobotControl2").Bottom <= MldStart.control(form, "advicePanel").Top)), "second light above the lower panel");
             MldStart.assertInside(form, "exportUltraButton");
+            Assert.IsFalse((bool)form.Invoke((Func<bool>)(() => MldStart.control(form, "mldGraphContainerControl1").Controls.OfType<CheckBox>()
+                .Any(c => c.Visible && c.Bounds.IntersectsWith(MldStart.control(form, "exportUltraButton").Bounds)))), "the curve's Export over a check box of its row");
             Assert.AreEqual(75.0, (double)jumped.Weight.Value, 2.0, "load measured before the jump (kg)");
             // the recording's first jump: 472 ms of flight (the filtered signal lengthens it a little);
             // its jump height ("Sprunghöhe") is that of the flight time, g t²/8, its positive power above 0

@@ -62,7 +62,8 @@ namespace BrivoNor.Tests.MLDUI
                     }
                     else
                     {
-                        close(open(() => click(node), entry.Title));
+                        // the export (a dialog) closes from its own "schließen"
+                        close(open(() => click(node), entry.Title), entry.Title == "Tests exportieren" ? "cancelButton" : null);
                     }
                     opened.Add(entry.Title);
                 }

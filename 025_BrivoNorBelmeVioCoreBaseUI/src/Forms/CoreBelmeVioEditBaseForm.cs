@@ -260,7 +260,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             enableButtonsForShowDialog();
             base.beforeShowDialog();
-            removeMdiHandlers();
+            removeMdiHandlers(this);
             setEditPanelHeight(true);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -1060,18 +1060,20 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// <summary>
         /// Mono's MDI window manager keeps its handlers (size, location, text, visibility, closing)
         /// on a form whose MdiParent was set back to null, as for a dialog from the form manager,
-        /// and fails in them on the next resize: they are taken off.
+        /// and fails in them on the next resize or title change: they are taken off (also for the
+        /// borderless base form's dialogs).
         /// </summary>
-        private void removeMdiHandlers()
+        internal static void removeMdiHandlers(Form form)
         {
-            if (MdiParent != null) return;
+            if (form.MdiParent != null) return;
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form, null);
             foreach (FieldInfo key in new List<FieldInfo>(typeof(Control).GetFields(BindingFlags.NonPublic | BindingFlags.Static)) { typeof(Form).GetField("ClosedEvent", BindingFlags.NonPublic | BindingFlags.Static) })
             {
-                Delegate handlers = key == null || key.FieldType != typeof(object) ? null : Events[key.GetValue(null)];
+                Delegate handlers = key == null || key.FieldType != typeof(object) ? null : events[key.GetValue(null)];
                 if (handlers != null)
                     foreach (Delegate handler in handlers.GetInvocationList())
                         if (handler.Target != null && handler.Target.GetType().Name == "MdiWindowManager")
-                            Events.RemoveHandler(key.GetValue(null), handler);
+                            events.RemoveHandler(key.GetValue(null), handler);
             }
         }
 

@@ -1300,6 +1300,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             {
                 enableButtonsForShowDialog();
             }
+            CoreBelmeVioEditBaseForm.removeMdiHandlers(this);
 
             base.beforeShowDialog();
 

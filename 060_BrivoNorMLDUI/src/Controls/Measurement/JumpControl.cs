@@ -49,21 +49,24 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
             graphPanel.Controls.Add(mldGraphContainerControl1);
             measurementPanel.Controls.Add(graphPanel);
             graphPanel.BringToFront();
+            // Körpergewicht und Waage (während der Messung sichtbar) liegen über dem Graphen
+            mldRightMeasuringPlateBalanceControl.BringToFront();
+            mldBodyWeightControl1.BringToFront();
             measurementPanel.Resize += (s, e) => layoutGraphPanel();
-            // the controls beside it keep their distance to the right edge (anchors): it follows them
-            mldRightMeasuringPlateBalanceControl.LocationChanged += (s, e) => layoutGraphPanel();
+            // the text at the right keeps its distance to the right edge (anchor): it follows it
             measurementPanel.Controls["measureVerticalTextControl"].LocationChanged += (s, e) => layoutGraphPanel();
             layoutGraphPanel();
         }
 
         /// <summary>
-        /// Rechts neben Körpergewicht und Waage und über dem unteren Bereich (advicePanel liegt über
-        /// dem unteren Teil des Messbereichs), so dass Kurve und Export sichtbar bleiben.
+        /// Rechts neben den Ampeln (unter Körpergewicht und Waage) und über dem unteren Bereich
+        /// (advicePanel liegt über dem unteren Teil des Messbereichs): so breit, dass die Zeile der
+        /// Kurven-Kontrollkästchen neben Export, Konfiguration und Referenz Platz hat.
         /// </summary>
         private void layoutGraphPanel()
         {
             Control advice = Controls["advicePanel"];
-            int left = mldRightMeasuringPlateBalanceControl.Right + 5;
+            int left = measurementPanel.Controls["measureRobotControl1"].Right + 5;
             graphPanel.SetBounds(left, 35, Math.Max(0, measurementPanel.Controls["measureVerticalTextControl"].Left - 5 - left),
                 Math.Max(0, measurementPanel.Height - (advice == null ? 0 : advice.Height) - 40));
         }
