@@ -16,6 +16,8 @@ namespace Infragistics.Win.UltraWinSchedule
     {
         private bool isNull;
         private bool readOnly;
+        // Mono's drop-down MonthCalendar draws its days only in the 8 pt font (its day cells are too low for the 8.25 pt default)
+        public UltraCalendarCombo() { CalendarFont = new Font(CalendarFont.FontFamily, 8F); }
         public new object Value
         {
             get { return isNull ? null : (object)base.Value; }

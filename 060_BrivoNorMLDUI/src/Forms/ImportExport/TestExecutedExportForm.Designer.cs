@@ -1642,6 +1642,8 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
         try
         {
           this.Cursor = Cursors.WaitCursor;
+          // the wait dialog exists before the export's thread, whose end closes it, can end
+          this._pleaseWaitForm = new BrivoNor.BelmeVioCore.UI.Forms.Dialogs.PleaseWaitForm();
           System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(method));
           thread.Start((object) selectedForExport);
           this.ShowProgressForm();
@@ -1833,7 +1835,8 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
 
     private void ShowProgressForm()
     {
-      this._pleaseWaitForm = new BrivoNor.BelmeVioCore.UI.Forms.Dialogs.PleaseWaitForm();
+      if (this._pleaseWaitForm == null)
+        return;
       int num = (int) ((Form) this._pleaseWaitForm).ShowDialog();
     }
 
