@@ -120,7 +120,8 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 if (!OnActiveRowChange(value, true)) return;
-                if (value == null || value.Index < 0 || value.Index >= View.Rows.Count || View.Columns.Count == 0) return;
+                if (value == null) { View.CurrentCell = null; return; } // no active row, as Infragistics clears it
+                if (value.Index < 0 || value.Index >= View.Rows.Count || View.Columns.Count == 0) return;
                 var col = View.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                 if (col != null) View.CurrentCell = View.Rows[value.Index].Cells[col.Index];
             }
