@@ -124,6 +124,13 @@ namespace BrivoNor.Tests.MLDUI
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MldStart.control(_major, "fitnessExpander1").Controls.Find("expandableGroupBox", false)[0], new object[] { EventArgs.Empty });
             });
             MldStart.settle("Entwicklung");
+            // the expanded section shows its jump type choice
+            _major.Invoke((MethodInvoker)delegate
+            {
+                Control jumpType = MldStart.control(_major, "jumpTypeComboBox");
+                System.Drawing.Rectangle bounds = fitness.RectangleToClient(jumpType.RectangleToScreen(jumpType.ClientRectangle));
+                Assert.IsTrue(jumpType.Visible && fitness.ClientRectangle.Contains(bounds.Location) && bounds.Bottom <= fitness.ClientRectangle.Bottom, "jump type " + bounds + " inside the section " + fitness.ClientRectangle);
+            });
             _major.BeginInvoke((MethodInvoker)(() => ((ComboBox)MldStart.control(_major, "jumpTypeComboBox")).SelectedValue = TestSuiteEntity.BASE_JUMP_TEST_SUITE));
             MldStart.settle("Entwicklung of the base jump");
             var graph = (MldDevGraphController)typeof(MldDevelopmentControl).GetField("_mldDevGraphController", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(development);
@@ -174,6 +181,8 @@ namespace BrivoNor.Tests.MLDUI
             chooser.Invoke((MethodInvoker)delegate
             {
                 Assert.AreEqual(1, ((ListBox)MldStart.control(chooser, "executedActionListBox")).Items.Count);
+                // its header: the form mapping's title, not the base form's placeholder
+                Assert.AreEqual("Rohdaten", MldStart.control(chooser, "headerLabel").Text);
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chooser, new object[] { new KeyEventArgs(Keys.Escape) });
             });
             MldStart.waitFor(() => chooser.IsDisposed || !chooser.Visible ? (object)true : null, "Rohdaten closed by Escape", 60);

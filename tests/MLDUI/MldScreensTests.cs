@@ -125,8 +125,9 @@ namespace BrivoNor.Tests.MLDUI
             Assert.IsInstanceOf<TestExecutedExportForm>(export);
             int chosen = (int)export.Invoke((Func<int>)delegate
             {
-                // the header shows the form mapping's title (translated as the program translates it)
-                Assert.AreEqual(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Tests exportieren"), MldStart.control(export, "headerLabel").Text);
+                // the header shows the form mapping's title and subtitle, not the base form's placeholders
+                Assert.AreEqual("Tests exportieren", MldStart.control(export, "headerLabel").Text);
+                Assert.AreEqual("Gewählte Tests als MLD-Datei oder CSV-Datei exportieren", MldStart.control(export, "subtitleLabel").Text);
                 // the left grid shows the athlete's tests in columns (its layout's root band)
                 Assert.That(MldStart.control(export, "belmeVioUltraGrid").Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Count(c => c.Visible), Is.GreaterThan(0));
                 // the person chosen in the person combo
@@ -170,8 +171,7 @@ namespace BrivoNor.Tests.MLDUI
             // the file as chosen in the file dialog
             import.Invoke((MethodInvoker)(() => ((ListBox)MldStart.control(import, "fileListBox")).Items.Add(mld)));
             Form done = open(() => import.BeginInvoke((MethodInvoker)(() => ((Button)MldStart.control(import, "importButton")).PerformClick())), "import message");
-            // (the translated words of the messages are empty under the test runner, see MldStartTests)
-            StringAssert.StartsWith("1 ", messageText(done));
+            Assert.AreEqual("1 Datei(en) importiert.", messageText(done));
             close(done);
             MldStart.waitFor(() => import.IsDisposed || !import.Visible ? (object)true : null, "import form closed", 30);
 

@@ -44,9 +44,7 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual("admin", UserRightsManager.Instance.CurrentCfgUser.UserName);
             // the licence check stays in force: no key, the evaluation period starts with the new database
             Assert.IsFalse(MldLicence.Instance.IsValidMLDLicenceInstalled);
-            // (under the test runner there is no entry assembly with the translation table, so the
-            // label's translated prefix is empty; the program shows "Verbleibende Testtage: 30")
-            StringAssert.EndsWith(" " + MldLicenceConstants.EVALUATION_PERIOD_DAYS, MldStart.EvaluationDaysText);
+            Assert.AreEqual("Verbleibende Testtage: " + MldLicenceConstants.EVALUATION_PERIOD_DAYS, MldStart.EvaluationDaysText);
             GlobalSettingEntity start = GlobalSettingDAC.Instance.FindByName(MldLicenceConstants.EVALUATION_START_SETTING_NAME);
             Assert.AreEqual(DateTime.Now.ToString("yyyy-MM-dd"), start.SettingValue);
 

@@ -58,8 +58,12 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization
             {
                 // The resource name is built from the entry assembly, so the table must be
                 // embedded in the executable and not in this library.
-                string executingAssemblyName = System.Reflection.Assembly.GetEntryAssembly().GetName().Name;
-                using (System.IO.Stream stream = System.Reflection.Assembly.GetEntryAssembly().GetManifestResourceStream(executingAssemblyName + ".Localization.csv"))
+                // A host without an entry assembly (a test runner) has no executable: there the
+                // program's table lies as Localization.csv in the host's application folder.
+                System.Reflection.Assembly entryAssembly = System.Reflection.Assembly.GetEntryAssembly();
+                string besideHost = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Localization.csv");
+                using (System.IO.Stream stream = entryAssembly != null ? entryAssembly.GetManifestResourceStream(entryAssembly.GetName().Name + ".Localization.csv")
+                    : System.IO.File.Exists(besideHost) ? System.IO.File.OpenRead(besideHost) : null)
                 {
                     // Without the resource, translation stays disabled and Translate returns every
                     // word unchanged.

@@ -30,16 +30,22 @@ namespace BrivoNor.MLD.UI.Controls.Analyse
 
             headerCheckBox = new CheckBox();
             headerCheckBox.Name = "headerCheckBox";
-            headerCheckBox.Dock = DockStyle.Top;
-            headerCheckBox.Height = 20;
+            // das Kästchen liegt links im Kopf der Gruppe, nur so breit wie sein Text
+            headerCheckBox.AutoSize = true;
+            headerCheckBox.Location = new Point(2, 0);
             headerCheckBox.CheckedChanged += (s, e) => { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
-            // Aufgeklappt wird über den Kopf der Gruppe (ein CheckBox löst kein DoubleClick aus); der
-            // Inhaltsbereich füllt die Gruppe, ein Klick auf die Gruppe trifft also ihren Kopf.
+            // Aufgeklappt wird über den Kopf der Gruppe neben dem Kästchen (ein CheckBox löst kein
+            // DoubleClick aus); der Inhaltsbereich füllt die Gruppe unter ihrem Kopf, ein Klick auf
+            // die Gruppe trifft also ihren Kopf.
             expandableGroupBox.Click += (s, e) => IsExpanded = !IsExpanded;
 
             Controls.Add(expandableGroupBox);
             Controls.Add(headerCheckBox);
+            headerCheckBox.BringToFront();
         }
+
+        /// <summary>Höhe des zugeklappten Bereichs: nur der Kopf der Gruppe.</summary>
+        private const int HEADER_HEIGHT = 23;
 
         public event EventHandler<EventArgs> CheckedChanged;
 
@@ -99,8 +105,21 @@ namespace BrivoNor.MLD.UI.Controls.Analyse
             {
                 if (expandableGroupBox.Expanded == value) return;
                 expandableGroupBox.Expanded = value;
+                // Die Gruppe füllt den Bereich: der Bereich nimmt ihre Höhe an, zugeklappt die ihres
+                // Kopfes, aufgeklappt ihre ExpandedSize oder die ihres Inhalts (SizeChanged rückt die
+                // Bereiche darunter nach).
+                Height = value ? expandedHeight() : HEADER_HEIGHT;
                 if (ExpandedChanged != null) ExpandedChanged(this, EventArgs.Empty);
             }
+        }
+
+        private int expandedHeight()
+        {
+            if (expandableGroupBox.ExpandedSize.Height > 0) return expandableGroupBox.ExpandedSize.Height;
+            int content = 0;
+            foreach (Control c in ultraExpandableGroupBoxPanel1.Controls)
+                content = c.Dock == DockStyle.Top ? content + c.Height : Math.Max(content, c.Bottom);
+            return HEADER_HEIGHT + content + 6;
         }
     }
 }
