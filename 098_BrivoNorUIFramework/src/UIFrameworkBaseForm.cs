@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Reflection;
-using System.Linq;
 using BrivoNor.Businessobjects;
 using System.Collections;
 using System.Collections.Generic;
@@ -278,24 +277,6 @@ namespace BrivoNor.UIFramework
             StartPosition = FormStartPosition.CenterParent;
 
 
-        }
-        /// <summary>
-        /// Mono: a form taken out of its MDI parent (MdiParent = null, as before ShowDialog) keeps the
-        /// handlers of Mono's MDI window manager, which then fail on the missing MdiParent when the
-        /// dialog is placed; .NET removes them with the parent.
-        /// </summary>
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (Parent != null) return;
-            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(this, null);
-            foreach (FieldInfo key in typeof(Control).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Concat(typeof(Form).GetFields(BindingFlags.Static | BindingFlags.NonPublic)))
-            {
-                Delegate handlers = key.FieldType == typeof(object) ? events[key.GetValue(null)] : null;
-                if (handlers == null) continue;
-                foreach (Delegate handler in handlers.GetInvocationList())
-                    if (handler.Target != null && handler.Target.GetType().FullName == "System.Windows.Forms.MdiWindowManager") events.RemoveHandler(key.GetValue(null), handler);
-            }
         }
         protected void setTabOffForControl(Control control)
         {
