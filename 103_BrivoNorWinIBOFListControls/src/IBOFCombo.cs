@@ -1580,6 +1580,7 @@ namespace BrivoNor.Win.IBOFListControls
                                         ));
                             }
                         }
+                        catch (ThreadAbortException) { }
                         catch (Exception exc)
                         {
                             MessageBox.Show(exc.Message, "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -32,21 +32,25 @@ namespace BrivoNor.Tests.ThemiSysUI
         private DatabaseEntity _archiveEntry;
 
         /// <summary>
-        /// The business object of the import: an entry of the archive's database list, the type
-        /// that the file import form binds, with two folders in its document tree.
+        /// The business object of the import: the entry of the archive's database list that the
+        /// program makes at its start for its data database (the database screen only shows it),
+        /// with two folders made in its document tree through "Neuer Ordner" on the main folder.
         /// </summary>
         private DatabaseEntity archiveEntry()
         {
             if (_archiveEntry == null)
             {
-                _archiveEntry = new DatabaseEntity(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database);
-                _archiveEntry.Name = "Archiv " + Guid.NewGuid().ToString("N").Substring(0, 6);
-                _archiveEntry.PhysicalPath = _folder;
-                _archiveEntry.MaxSize = 1000;
-                _archiveEntry.DatabaseStateID = 1; // "Active", the first state of the ThemiSys script
-                _archiveEntry.Save(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database);
-                ThemiSysClientFacade.Instance.GetOrCreateFolder(_archiveEntry, "Angebote");
-                ThemiSysClientFacade.Instance.GetOrCreateFolder(_archiveEntry, "Rechnungen");
+                _archiveEntry = BrivoNor.ThemiSys.BusinessObjects.DAC.DatabaseDAC.Instance.FindByDatabaseStateID(
+                    ThemiSysClientFacade.Instance.IndexDBEnvironment.Database, 1)[0];
+                foreach (string name in new[] { "Angebote", "Rechnungen" })
+                {
+                    clickInContextMenu(RootFolderEntity.ROOTFOLDERNAME, "Neuer Ordner", dialog =>
+                    {
+                        ((TextBox)field(dialog, "_folderNameTextBox")).Text = name;
+                        ((Button)field(dialog, "okButton")).PerformClick();
+                        return true;
+                    });
+                }
             }
             return _archiveEntry;
         }
@@ -68,7 +72,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                 {
                     form.Show();
                     pump();
-                    // the search result list of the form puts the chosen business object here
+                    // the search result list of the form puts the chosen business object here (its
+                    // "Filtersuche" offers no query for the archive's databases: 034 seeds none)
                     BindingSource businessObject = (BindingSource)field(form, "_bs");
                     businessObject.DataSource = new List<DatabaseEntity> { entry };
                     pump();

@@ -69,10 +69,15 @@ namespace BrivoNor.Tests.ThemiSysUI
                         throw new Exception("the document type was not chosen from the combo's list");
                     }
 
-                    DFSBindingSource criteria = (DFSBindingSource)field(search, "dfsBindingSource1");
-                    IDFSCriteria criterion = criteria.Dfs.AddNew();
-                    criterion.DFSField = criteria.Dfs.DFSFields.First(f => f.FieldTitle == "Betreff");
-                    criterion.SearchValue = subject;
+                    // "+ Kriterium", the field "Betreff" chosen in the new line's field list, the value typed
+                    Control criteria = (Control)field(search, "dfsCriteriaInfragistics1");
+                    ((Button)field(criteria, "_addButton")).PerformClick();
+                    pump();
+                    DFSCriteriaLine line = criteria.Controls.OfType<DFSCriteriaLine>().Single();
+                    ComboBox fields = (ComboBox)field(line, "fieldComboBox");
+                    fields.SelectedIndex = fields.Items.Cast<IDFSField>().ToList().FindIndex(f => f.FieldTitle == "Betreff");
+                    pump();
+                    ((Control)field(line, "actualControl")).Text = subject;
                     pump();
 
                     ((Button)field(search, "searchButton")).PerformClick();
