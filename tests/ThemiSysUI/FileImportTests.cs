@@ -95,6 +95,7 @@ namespace BrivoNor.Tests.ThemiSysUI
             // "Rechnungen" holds its own rights now, none for the trainers: hidden in their tree
             List<string> tree = _world.DocumentTreeAs("trainer1", "trainer42");
             CollectionAssert.Contains(tree, "Hauptordner");
+            CollectionAssert.Contains(tree, "Angebote");
             CollectionAssert.DoesNotContain(tree, "Rechnungen");
         }
 

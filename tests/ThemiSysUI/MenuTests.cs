@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading;
 using NUnit.Framework;
 
@@ -38,6 +39,21 @@ namespace BrivoNor.Tests.ThemiSysUI
         public void AMetaDataScreenOpenedWithAnEmptyListTakesANewRecord(string title, string property, params string[] fieldTexts)
         {
             CollectionAssert.AreEqual(new[] { "Neu enabled", fieldTexts[1], "saved" }, ThemiSysUISetUp.World.NewRecordThroughMenuScreen(title, property, fieldTexts));
+        }
+
+        [Test]
+        public void EditScreensOfTheMenuOpenEnabledAndTheirFieldsUnlockOnNeu()
+        {
+            CollectionAssert.AreEqual(new[]
+            {
+                "Dokumentversionen: form enabled, Neu enabled, locked: ",
+                "Zugriffs- und Änderungshistorie: form enabled, Neu enabled, locked: ",
+                "Steuerelement-Eigenschaften: form enabled, Neu enabled, locked: ",
+                "Datentyp-Eigenschaften: form enabled, Neu enabled, locked: ",
+                "Ablagestruktur: form enabled, Neu -, locked: ",
+                "Indexdienst: form enabled, Neu enabled, locked: ",
+            }, new[] { "Dokumentversionen", "Zugriffs- und Änderungshistorie", "Steuerelement-Eigenschaften", "Datentyp-Eigenschaften", "Ablagestruktur", "Indexdienst" }
+                .Select(ThemiSysUISetUp.World.EditStateOfMenuScreen).ToList());
         }
     }
 }

@@ -121,5 +121,53 @@ namespace BrivoNor.Tests.ThemiSysUI
                 return seen;
             });
         }
+
+        /// <summary>
+        /// Opens the screen of the menu entry and presses "Neu" where its toolbar shows it. Returns
+        /// "title: form enabled|locked, Neu enabled|locked|-, locked: " and the fields of the edit
+        /// panel that are locked then (as the program's lock rule reads them).
+        /// </summary>
+        public string EditStateOfMenuScreen(string title)
+        {
+            return remote(() =>
+            {
+                Registration.RegisterActionsAndForms(true, new List<Assembly> { typeof(UIPlugin).Assembly });
+                CfgMenuNodeEntity entry = CfgMenuNodeDAC.Instance.FindByParentCfgMenuNodeID(DocumentManagementMenu).Single(e => e.Title == title);
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+                ActionRegistry.Instance.Execute(entry, entry.CfgMenuActionObj);
+                pump();
+                Form form = Application.OpenForms.Cast<Form>().First(f => !before.Contains(f) && f.GetType().Assembly == typeof(UIPlugin).Assembly);
+                string seen = title + ": form " + (form.Enabled ? "enabled" : "locked");
+                Button newButton = (Button)field(form, "newButton");
+                seen += ", Neu " + (!newButton.Visible ? "-" : newButton.Enabled ? "enabled" : "locked");
+                if (newButton.Visible && newButton.Enabled)
+                {
+                    newButton.PerformClick();
+                    pump();
+                }
+                List<string> locked = new List<string>();
+                Stack<Control> open = new Stack<Control>(new[] { (Control)field(form, "editPanel") });
+                while (open.Count > 0)
+                {
+                    foreach (Control child in open.Pop().Controls)
+                    {
+                        open.Push(child);
+                        if (!(child is Label || child is Panel) && child.Name != "" && (!child.Enabled || BrivoNor.BelmeVioCore.BaseUI.Forms.CoreBelmeVioEditBaseForm.GetLockedState(child)))
+                        {
+                            locked.Add(child.Name);
+                        }
+                    }
+                }
+                // the new record dropped ("Rückgängig"), so closing asks nothing
+                ((Button)field(form, "undoButton")).PerformClick();
+                pump();
+                foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                {
+                    left.Close();
+                    left.Dispose();
+                }
+                return seen + ", locked: " + string.Join(" ", locked.OrderBy(n => n));
+            });
+        }
     }
 }

@@ -348,6 +348,11 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
 					// Lists are reset before reading so the read check sees current stored rights
 					// rather than cached ones.
 					this.ResetAllLists();
+					// Ein erbendes Objekt liest die Rechte seines Ordners: auch dessen Listen
+					// (wie in AssignAccessRightsFromParent).
+					FileSystemObjectEntity rightsOwner = this.IsInherited ? GetParentWithAccessRights(false) : null;
+					if (rightsOwner != null)
+						rightsOwner.ResetAllLists();
 					foreach (CfgGroupCfgUserFileSystemObjectEntity accessRight in RelevantAccessRights)
 					{
 						if (accessRight.IsReadAllowed)

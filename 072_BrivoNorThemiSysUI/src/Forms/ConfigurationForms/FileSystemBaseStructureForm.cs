@@ -319,8 +319,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // 
             // lockProvider
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // defaultLockTypeCustomExpression
             // 
@@ -329,36 +329,36 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(580, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
             this.editPanel.Controls.Add(this.panel1);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(580, 487);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(118, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             this.headerPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // belmeVioUltraGridMain
@@ -410,7 +410,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             //
             // cfgTableDefinitionEntityBindingSource
             // 
@@ -423,7 +423,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.fileSystemObjectTreeControl1.DataSource = null;
             this.fileSystemObjectTreeControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fileSystemObjectTreeControl1.Location = new System.Drawing.Point(0, 31);
-            this.lockProvider.SetLockType(this.fileSystemObjectTreeControl1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.fileSystemObjectTreeControl1, BrivoNor.UIFramework.LockType.Default);
             this.fileSystemObjectTreeControl1.MainDataSource = null;
             this.fileSystemObjectTreeControl1.Name = "fileSystemObjectTreeControl1";
             this.fileSystemObjectTreeControl1.OpenWithOneClick = true;
@@ -440,7 +440,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.ultraExpandableGroupBox1.Dock = System.Windows.Forms.DockStyle.Top;
             this.ultraExpandableGroupBox1.ExpandedSize = new System.Drawing.Size(580, 104);
             this.ultraExpandableGroupBox1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.ultraExpandableGroupBox1, BrivoNor.UIFramework.LockType.Default);
             this.ultraExpandableGroupBox1.Name = "ultraExpandableGroupBox1";
             this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(580, 104);
             this.ultraExpandableGroupBox1.TabIndex = 27;
@@ -454,7 +454,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.ultraExpandableGroupBoxPanel1.Controls.Add(this.addRightsRadioButton);
             this.ultraExpandableGroupBoxPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ultraExpandableGroupBoxPanel1.Location = new System.Drawing.Point(3, 19);
-            this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.ultraExpandableGroupBoxPanel1, BrivoNor.UIFramework.LockType.Default);
             this.ultraExpandableGroupBoxPanel1.Name = "ultraExpandableGroupBoxPanel1";
             this.ultraExpandableGroupBoxPanel1.Size = new System.Drawing.Size(574, 82);
             this.ultraExpandableGroupBoxPanel1.TabIndex = 0;
@@ -515,7 +515,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.panel1.Controls.Add(this.ultraExpandableGroupBox1);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.panel1, BrivoNor.UIFramework.LockType.Default);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(580, 487);
             this.panel1.TabIndex = 28;
@@ -526,7 +526,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.panel2.Controls.Add(this.panel3);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(0, 104);
-            this.lockProvider.SetLockType(this.panel2, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.panel2, BrivoNor.UIFramework.LockType.Default);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(580, 383);
             this.panel2.TabIndex = 28;
@@ -536,7 +536,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.panel3.Controls.Add(this.label1);
             this.panel3.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel3.Location = new System.Drawing.Point(0, 0);
-            this.lockProvider.SetLockType(this.panel3, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.panel3, BrivoNor.UIFramework.LockType.Default);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(580, 31);
             this.panel3.TabIndex = 1;
@@ -546,7 +546,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(3, 14);
-            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.label1, BrivoNor.UIFramework.LockType.Default);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(159, 16);
             this.label1.TabIndex = 0;
@@ -574,7 +574,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(580, 554);
             this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "FileSystemBaseStructureForm";
             this.SecurityButtonVisible = true;
             this.Text = "FileSystemBaseStructureForm";

@@ -124,17 +124,17 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
           ((ISupportInitialize)headerPictureBox).BeginInit();
           ((ISupportInitialize)belmeVioUltraGridMain).BeginInit();
           SuspendLayout();
-          lockProvider.SetLockType(gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-          lockProvider.SetLockType(hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-          lockProvider.SetLockType(toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(gridPanel, BrivoNor.UIFramework.LockType.Default);
+          lockProvider.SetLockType(hSplitter, BrivoNor.UIFramework.LockType.Default);
+          lockProvider.SetLockType(toolbarPanel, BrivoNor.UIFramework.LockType.Default);
           toolbarPanel.Size = new Size(271, 67);
-          lockProvider.SetLockType(subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-          lockProvider.SetLockType(headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-          lockProvider.SetLockType(editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-          lockProvider.SetLockType(objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(subtitleLabel, BrivoNor.UIFramework.LockType.Default);
+          lockProvider.SetLockType(headerLabel, BrivoNor.UIFramework.LockType.Default);
+          lockProvider.SetLockType(editPanel, BrivoNor.UIFramework.LockType.Default);
+          lockProvider.SetLockType(objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
           statusLabel.Location = new Point(-191, 54);
-          lockProvider.SetLockType(statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
-          lockProvider.SetLockType(headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(statusLabel, BrivoNor.UIFramework.LockType.Default);
+          lockProvider.SetLockType(headerPictureBox, BrivoNor.UIFramework.LockType.Default);
           layoutAppearance.BackColor = Color.FromArgb(255, 255, 255);
           layoutAppearance.BorderColor = SystemColors.InactiveCaption;
           belmeVioUltraGridMain.DisplayLayout.Appearance = layoutAppearance;
@@ -181,11 +181,11 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
           belmeVioUltraGridMain.DisplayLayout.ScrollBounds = ScrollBounds.ScrollToFill;
           belmeVioUltraGridMain.DisplayLayout.ScrollStyle = ScrollStyle.Immediate;
           belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
-          lockProvider.SetLockType(belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
 
           initAllButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           initAllButton.Location = new Point(7, 79);
-          lockProvider.SetLockType(initAllButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(initAllButton, BrivoNor.UIFramework.LockType.Default);
           initAllButton.Name = "initAllButton";
           initAllButton.Size = new Size(256, 23);
           initAllButton.TabIndex = 21;
@@ -195,7 +195,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             
           initMODIButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           initMODIButton.Location = new Point(7, 108);
-          lockProvider.SetLockType(initMODIButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(initMODIButton, BrivoNor.UIFramework.LockType.Default);
           initMODIButton.Name = "initMODIButton";
           initMODIButton.Size = new Size(256, 23);
           initMODIButton.TabIndex = 22;
@@ -205,7 +205,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
 
           filesizeButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           filesizeButton.Location = new Point(7, 138);
-          lockProvider.SetLockType(filesizeButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(filesizeButton, BrivoNor.UIFramework.LockType.Default);
           filesizeButton.Name = "filesizeButton";
           filesizeButton.Size = new Size(256, 23);
           filesizeButton.TabIndex = 23;
@@ -215,7 +215,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
 
           fileTypeButton.Anchor = ((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right);
           fileTypeButton.Location = new Point(7, 168);
-          lockProvider.SetLockType(fileTypeButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(fileTypeButton, BrivoNor.UIFramework.LockType.Default);
           fileTypeButton.Name = "fileTypeButton";
           fileTypeButton.Size = new Size(256, 23);
           fileTypeButton.TabIndex = 24;
@@ -231,7 +231,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
           Controls.Add(initMODIButton);
           Controls.Add(initAllButton);
           base.FormType = EFormType.Full;
-          lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+          lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
           Name = "IndexingServiceSettingsForm";
           Text = "IndexingServiceSettingsForm";
           Controls.SetChildIndex(initAllButton, 0);

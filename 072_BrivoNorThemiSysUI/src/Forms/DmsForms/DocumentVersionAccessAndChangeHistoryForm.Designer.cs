@@ -71,46 +71,46 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 554);
             // 
             // hSplitter
             // 
             this.hSplitter.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.hSplitter, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.hSplitter, LockType.Default);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(785, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, LockType.Default);
             // 
             // editPanel
             // 
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.editPanel, LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(1016, 554);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(323, 54);
-            this.lockProvider.SetLockType(this.statusLabel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -161,13 +161,13 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, LockType.Default);
             // 
             // nameLabel
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(12, 80);
-            this.lockProvider.SetLockType(nameLabel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(nameLabel, LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(71, 13);
             nameLabel.TabIndex = 26;
@@ -243,7 +243,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentVersionHistoryBelmeVioUltraGrid.GridFormat = "documentVersionHistoryBelmeVioUltraGrid";
             this.documentVersionHistoryBelmeVioUltraGrid.HideColHeaders = false;
             this.documentVersionHistoryBelmeVioUltraGrid.Location = new System.Drawing.Point(12, 122);
-            this.lockProvider.SetLockType(this.documentVersionHistoryBelmeVioUltraGrid, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.documentVersionHistoryBelmeVioUltraGrid, LockType.Default);
             this.documentVersionHistoryBelmeVioUltraGrid.Name = "documentVersionHistoryBelmeVioUltraGrid";
             this.documentVersionHistoryBelmeVioUltraGrid.Size = new System.Drawing.Size(761, 269);
             this.documentVersionHistoryBelmeVioUltraGrid.TabIndex = 25;
@@ -257,7 +257,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             this.documentFileTypeImagePictureBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.documentFileTypeImagePictureBox.Location = new System.Drawing.Point(748, 80);
-            this.lockProvider.SetLockType(this.documentFileTypeImagePictureBox, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.documentFileTypeImagePictureBox, LockType.Default);
             this.documentFileTypeImagePictureBox.Name = "documentFileTypeImagePictureBox";
             this.documentFileTypeImagePictureBox.Size = new System.Drawing.Size(25, 25);
             this.documentFileTypeImagePictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -269,7 +269,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.documentNameLabel.AutoSize = true;
             this.documentNameLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.documentNameLabel.Location = new System.Drawing.Point(12, 103);
-            this.lockProvider.SetLockType(this.documentNameLabel, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.documentNameLabel, LockType.Default);
             this.documentNameLabel.Name = "documentNameLabel";
             this.documentNameLabel.Size = new System.Drawing.Size(155, 16);
             this.documentNameLabel.TabIndex = 27;
@@ -286,7 +286,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.Controls.Add(this.documentNameLabel);
             this.Controls.Add(this.documentVersionHistoryBelmeVioUltraGrid);
             this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
-            this.lockProvider.SetLockType(this, LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this, LockType.Default);
             this.Name = "DocumentVersionAccessAndChangeHistoryForm";
             this.Text = "DocumentVersionAccessAndChangeHistoryForm";
             this.Controls.SetChildIndex(this.toolbarPanel, 0);

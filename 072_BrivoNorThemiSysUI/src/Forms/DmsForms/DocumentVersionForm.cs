@@ -179,24 +179,24 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(692, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -210,21 +210,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.editPanel.Controls.Add(databaseIDLabel);
             this.editPanel.Controls.Add(this.databaseIDIBOFCombo);
             this.editPanel.Location = new System.Drawing.Point(0, 67);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(692, 256);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(230, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -275,13 +275,13 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             // 
             // databaseIDLabel
             // 
             databaseIDLabel.AutoSize = true;
             databaseIDLabel.Location = new System.Drawing.Point(12, 58);
-            this.lockProvider.SetLockType(databaseIDLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(databaseIDLabel, BrivoNor.UIFramework.LockType.Default);
             databaseIDLabel.Name = "databaseIDLabel";
             databaseIDLabel.Size = new System.Drawing.Size(63, 13);
             databaseIDLabel.TabIndex = 0;
@@ -291,7 +291,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             commentLabel.AutoSize = true;
             commentLabel.Location = new System.Drawing.Point(12, 99);
-            this.lockProvider.SetLockType(commentLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(commentLabel, BrivoNor.UIFramework.LockType.Default);
             commentLabel.Name = "commentLabel";
             commentLabel.Size = new System.Drawing.Size(63, 13);
             commentLabel.TabIndex = 2;
@@ -301,7 +301,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             versionDateTimeLabel.AutoSize = true;
             versionDateTimeLabel.Location = new System.Drawing.Point(291, 18);
-            this.lockProvider.SetLockType(versionDateTimeLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(versionDateTimeLabel, BrivoNor.UIFramework.LockType.Default);
             versionDateTimeLabel.Name = "versionDateTimeLabel";
             versionDateTimeLabel.Size = new System.Drawing.Size(30, 13);
             versionDateTimeLabel.TabIndex = 4;
@@ -311,7 +311,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             versionNumberLabel.AutoSize = true;
             versionNumberLabel.Location = new System.Drawing.Point(12, 18);
-            this.lockProvider.SetLockType(versionNumberLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(versionNumberLabel, BrivoNor.UIFramework.LockType.Default);
             versionNumberLabel.Name = "versionNumberLabel";
             versionNumberLabel.Size = new System.Drawing.Size(49, 13);
             versionNumberLabel.TabIndex = 6;
@@ -358,7 +358,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.commentTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionEntityBindingSource, "Comment", true));
             this.commentTextBox.Location = new System.Drawing.Point(15, 115);
-            this.lockProvider.SetLockType(this.commentTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.commentTextBox, BrivoNor.UIFramework.LockType.Default);
             this.commentTextBox.Multiline = true;
             this.commentTextBox.Name = "commentTextBox";
             this.commentTextBox.ReadOnly = true;
@@ -371,7 +371,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.versionDateTimeLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionEntityBindingSource, "VersionDateTime", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, null, "F"));
             this.versionDateTimeLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.versionDateTimeLabel1.Location = new System.Drawing.Point(327, 17);
-            this.lockProvider.SetLockType(this.versionDateTimeLabel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.versionDateTimeLabel1, BrivoNor.UIFramework.LockType.Default);
             this.versionDateTimeLabel1.Name = "versionDateTimeLabel1";
             this.versionDateTimeLabel1.Size = new System.Drawing.Size(151, 15);
             this.versionDateTimeLabel1.TabIndex = 1;
@@ -383,7 +383,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.versionNumberLabel1.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentVersionEntityBindingSource, "VersionNumber", true));
             this.versionNumberLabel1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.versionNumberLabel1.Location = new System.Drawing.Point(80, 14);
-            this.lockProvider.SetLockType(this.versionNumberLabel1, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.versionNumberLabel1, BrivoNor.UIFramework.LockType.Default);
             this.versionNumberLabel1.Name = "versionNumberLabel1";
             this.versionNumberLabel1.Size = new System.Drawing.Size(171, 18);
             this.versionNumberLabel1.TabIndex = 0;
@@ -395,7 +395,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.loadVersionButton.Image = Properties.Resources.down16;
             this.loadVersionButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.loadVersionButton.Location = new System.Drawing.Point(600, 41);
-            this.lockProvider.SetLockType(this.loadVersionButton, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.loadVersionButton, BrivoNor.UIFramework.LockType.Default);
             this.loadVersionButton.Name = "loadVersionButton";
             this.loadVersionButton.Size = new System.Drawing.Size(80, 34);
             this.loadVersionButton.TabIndex = 7;
@@ -411,7 +411,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(692, 323);
             this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "DocumentVersionForm";
             this.SecurityButtonVisible = true;
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;

@@ -57,26 +57,26 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 306);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 306);
             // 
             // toolbarPanel
             // 
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(892, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -86,7 +86,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.editPanel.Controls.Add(this.propertyTitleTextBox);
             this.editPanel.Controls.Add(propertyNameLabel);
             this.editPanel.Controls.Add(this.propertyNameTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(518, 306);
             // 
             // belmeVioUltraGridMain
@@ -138,21 +138,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             this.statusLabel.Location = new System.Drawing.Point(430, 54);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // metaDataDataTypeControlPropertyEntityBindingSource
             // 
@@ -162,7 +162,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             propertyNameLabel.AutoSize = true;
             propertyNameLabel.Location = new System.Drawing.Point(11, 17);
-            this.lockProvider.SetLockType(propertyNameLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(propertyNameLabel, BrivoNor.UIFramework.LockType.Default);
             propertyNameLabel.Name = "propertyNameLabel";
             propertyNameLabel.Size = new System.Drawing.Size(38, 13);
             propertyNameLabel.TabIndex = 0;
@@ -174,7 +174,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.propertyNameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeControlPropertyEntityBindingSource, "PropertyName", true));
             this.propertyNameTextBox.Location = new System.Drawing.Point(55, 14);
-            this.lockProvider.SetLockType(this.propertyNameTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.propertyNameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.propertyNameTextBox.Name = "propertyNameTextBox";
             this.propertyNameTextBox.Size = new System.Drawing.Size(329, 20);
             this.propertyNameTextBox.TabIndex = 1;
@@ -183,7 +183,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             propertyTitleLabel.AutoSize = true;
             propertyTitleLabel.Location = new System.Drawing.Point(11, 43);
-            this.lockProvider.SetLockType(propertyTitleLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(propertyTitleLabel, BrivoNor.UIFramework.LockType.Default);
             propertyTitleLabel.Name = "propertyTitleLabel";
             propertyTitleLabel.Size = new System.Drawing.Size(30, 13);
             propertyTitleLabel.TabIndex = 2;
@@ -195,7 +195,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.propertyTitleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeControlPropertyEntityBindingSource, "PropertyTitle", true));
             this.propertyTitleTextBox.Location = new System.Drawing.Point(55, 40);
-            this.lockProvider.SetLockType(this.propertyTitleTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.propertyTitleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.propertyTitleTextBox.Name = "propertyTitleTextBox";
             this.propertyTitleTextBox.Size = new System.Drawing.Size(329, 20);
             this.propertyTitleTextBox.TabIndex = 3;
@@ -204,7 +204,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             // 
             propertyValueLabel.AutoSize = true;
             propertyValueLabel.Location = new System.Drawing.Point(13, 72);
-            this.lockProvider.SetLockType(propertyValueLabel, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(propertyValueLabel, BrivoNor.UIFramework.LockType.Default);
             propertyValueLabel.Name = "propertyValueLabel";
             propertyValueLabel.Size = new System.Drawing.Size(33, 13);
             propertyValueLabel.TabIndex = 4;
@@ -217,7 +217,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.propertyValueTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.metaDataDataTypeControlPropertyEntityBindingSource, "PropertyValue", true));
             this.propertyValueTextBox.Location = new System.Drawing.Point(14, 88);
-            this.lockProvider.SetLockType(this.propertyValueTextBox, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.propertyValueTextBox, BrivoNor.UIFramework.LockType.Default);
             this.propertyValueTextBox.Multiline = true;
             this.propertyValueTextBox.Name = "propertyValueTextBox";
             this.propertyValueTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Both;
@@ -229,7 +229,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.MetaDataForms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(892, 373);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "MetaDataDataTypeControlPropertyForm";
             this.SecurityButtonVisible = true;
             this.Text = "MetaDataDataTypeControlPropertyForm";
