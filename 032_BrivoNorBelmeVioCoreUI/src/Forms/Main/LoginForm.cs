@@ -149,6 +149,12 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main
 
         private void onUiThread(MethodInvoker action)
         {
+            // Beenden während der Initialisierung: das Fenster ist schon zu, es gibt nichts mehr zu zeigen
+            // (sonst öffnete der Bootstrapper eine Fehlermeldung, deren Schleife das Beenden verschluckt)
+            if (this.IsDisposed || !this.IsHandleCreated)
+            {
+                return;
+            }
             if (this.InvokeRequired)
             {
                 this.Invoke(action);
