@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrivoNor.MLD.BusinessObjects.DAC;
 using BrivoNor.MLD.BusinessObjects.Entities;
 using BrivoNor.MLD.UI;
+using BrivoNor.MLD.UI.Controls.Measure;
 using BrivoNor.MLD.UI.Controls.Measurement;
 using BrivoNor.MLD.UI.Forms.Execution;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
@@ -68,6 +69,23 @@ namespace BrivoNor.Tests.MLDUI
         internal static TestExecutionForm jump(JumpControlBase control, Guid actionID, decimal? kg)
         {
             int before = kg.HasValue ? 0 : measured(control);
+            TestExecutionForm form = open(control, actionID, kg);
+            // the jump is saved on the measuring thread: its end is awaited in memory, not by queries
+            // beside it, and then its completion on the window thread (the test saved as completed)
+            MldStart.waitFor(() => measured(control) > before ? (object)true : null, "stored jump", 120);
+            MldStart.waitFor(() => state(form) == "Jumped" ? (object)true : null, "completed jump", 60);
+            return form;
+        }
+
+        private static string state(TestExecutionForm form)
+        {
+            System.Reflection.PropertyInfo state = typeof(MeasureControl).GetProperty("CurrentCommonMeasureControlState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return (string)form.Invoke((Func<string>)(() => state.GetValue(form.MeasureCtrl).ToString()));
+        }
+
+        /// <summary>The measuring window opened by a click on the action's jump button (the body weight entered where asked).</summary>
+        private static TestExecutionForm open(JumpControlBase control, Guid actionID, decimal? kg)
+        {
             control.BeginInvoke((MethodInvoker)delegate
             {
                 string name = ActionDAC.Instance.FindByPrimaryKey(actionID).LocalizedName;
@@ -82,13 +100,7 @@ namespace BrivoNor.Tests.MLDUI
                     ((Button)MldStart.control(weight, "okButton")).PerformClick();
                 });
             }
-            TestExecutionForm form = MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 60);
-            // the jump is saved on the measuring thread: its end is awaited in memory, not by queries
-            // beside it, and then its completion on the window thread (the test saved as completed)
-            MldStart.waitFor(() => measured(control) > before ? (object)true : null, "stored jump", 120);
-            System.Reflection.PropertyInfo state = typeof(MeasureControl).GetProperty("CurrentCommonMeasureControlState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            MldStart.waitFor(() => (string)form.Invoke((Func<string>)(() => state.GetValue(form.MeasureCtrl).ToString())) == "Jumped" ? (object)true : null, "completed jump", 60);
-            return form;
+            return MldStart.waitFor(() => MldStart.find<TestExecutionForm>(), "measuring window", 60);
         }
 
         private static int measured(JumpControlBase control)
@@ -255,6 +267,38 @@ namespace BrivoNor.Tests.MLDUI
             MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
             Assert.AreEqual(jumped.ExecutedActionID, test.ExecutedActionLstObj.Cast<ExecutedActionEntity>().Single().ExecutedActionID);
             Assert.AreEqual(1, stored(_control).Count);
+        }
+
+        /// <summary>
+        /// A body weight whose load the plate cannot match (1 kg; the demo device replays 75 kg): the
+        /// lights read the refusal in their white bands (the second one red), no jump is stored, and
+        /// "Schließen" closes the window.
+        /// </summary>
+        [Test]
+        public void ALoadOutsideTheToleranceShowsTheRefusalAndCloseEndsTheWindow()
+        {
+            TestExecutionForm form = open(_control, ActionEntity.ELASTO_100, 1);
+            MldStart.waitFor(() => state(form) == "InvalidLoad" ? (object)true : null, "refused load", 120);
+            MldStart.settle("refusal");
+            form.Invoke((MethodInvoker)delegate
+            {
+                foreach (string light in new[] { "measureRobotControl1", "measureRobotControl2" })
+                    Assert.IsTrue(MldStart.control(form, light).Bottom <= MldStart.control(form, "advicePanel").Top, light + " above the lower panel");
+                Assert.AreEqual("Toleranz überschritten", ((MeasureRobotControl)MldStart.control(form, "measureRobotControl1")).TextIfLightIsOn);
+                MeasureRobotControl refused = (MeasureRobotControl)MldStart.control(form, "measureRobotControl2");
+                Assert.AreEqual("Sprung verweigert", refused.TextIfLightIsOn);
+                // what the screen shows of it
+                using (System.Drawing.Bitmap shown = new System.Drawing.Bitmap(refused.Width, refused.Height))
+                {
+                    using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(shown))
+                        g.CopyFromScreen(refused.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, refused.Size);
+                    int y = refused.Height / 2;
+                    Assert.IsTrue(Enumerable.Range(0, refused.Width).Any(x => { var c = shown.GetPixel(x, y); return c.R > 200 && c.G < 80 && c.B < 80; }), "red text in the light's band");
+                }
+            });
+            Assert.IsEmpty(stored(_control));
+            click(form, "closeUltraButton");
+            MldStart.waitFor(() => form.IsDisposed ? (object)true : null, "measuring window closed", 60);
         }
 
         /// <summary>"Rohdaten" of the evaluation lists the test's jumps; one ticked off as not valid is stored so.</summary>
