@@ -62,8 +62,8 @@ namespace BrivoNor.Tests.MLDUI
                     }
                     else
                     {
-                        // the export (a dialog) closes from its own "schließen"
-                        close(open(() => click(node), entry.Title), entry.Title == "Tests exportieren" ? "cancelButton" : null);
+                        // the export (a dialog) closes from its own "schließen", the import (not modal) from its "Schließen"
+                        close(open(() => click(node), entry.Title), entry.Title == "Tests exportieren" ? "cancelButton" : entry.Title == "Tests importieren" ? "closeButton" : null);
                     }
                     opened.Add(entry.Title);
                 }

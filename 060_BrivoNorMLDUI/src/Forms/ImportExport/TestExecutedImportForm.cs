@@ -36,6 +36,8 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
             importButton.Click += importButton_Click;
             closeButton = new Button { Name = "closeButton", Text = LocalizationManager.Instance.Translate("Schließen"), DialogResult = DialogResult.Cancel };
             closeButton.SetBounds(370, 260, 100, 30);
+            // vom Menü (ShowNonMdiForm) nicht modal gezeigt: dort schließt das DialogResult des Knopfes nicht
+            closeButton.Click += (s, e) => Close();
             Controls.AddRange(new Control[] { fileListBox, chooseButton, importButton, closeButton });
             CancelButton = closeButton;
         }
