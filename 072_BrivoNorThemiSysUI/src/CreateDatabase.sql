@@ -1,7 +1,9 @@
 -- Menü der Dokumentenverwaltung (ThemiSys, 072) und die Einstellungen, mit denen das Plug-in
--- ThemiSys lokal (ohne Dienst) einschaltet. Läuft in der Hauptdatenbank nach dem Skript von 026.
--- Die Menüaktionen öffnen die Formulare des Plug-ins (ShowForm); die Formularzuordnungen gelten,
--- sobald das Programm die Assembly der ThemiSys-Geschäftsobjekte registriert.
+-- ThemiSys lokal (ohne Dienst) einschaltet. Läuft in der Hauptdatenbank nach den Skripten von 026
+-- und der Filtersuche (034). Die Menüaktionen öffnen die Formulare des Plug-ins (ShowForm); die
+-- Formularzuordnungen gelten, sobald das Plug-in die Assembly der ThemiSys-Geschäftsobjekte
+-- registriert. Am Ende die Filtersuche des Dateiimports (Datenbanksuche) auf der DFS-Datenbank
+-- "ThemiSys", die das Plug-in auf seiner Index-Datenbank ausführt.
 INSERT INTO [Core.GlobalSetting] ([Name], [SettingValue], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (N'UseThemiSys', N'True', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 INSERT INTO [Core.GlobalSetting] ([Name], [SettingValue], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES (N'ThemiSysServiceUrl', N'', 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
@@ -229,3 +231,9 @@ INSERT INTO [Core.CfgGroupCfgTableDefinition] ([CfgGroupCfgTableDefinitionID], [
 INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1d720000-0000-0000-0000-000000000026', N'Dms.RootFolder', N'RootFolderEntity', N'BrivoNor.ThemiSys.BusinessObjects.Entities', N'RootFolder', 1, NULL, 0, 0, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 INSERT INTO [Core.CfgGroupCfgTableDefinition] ([CfgGroupCfgTableDefinitionID], [CfgGroupID], [CfgTableDefinitionID], [IsReadAllowed], [IsNewAllowed], [IsChangeAllowed], [IsDeleteAllowed], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0b720000-0000-0000-0000-000000002026', '0a000000-0000-0000-0000-000000000002', '1d720000-0000-0000-0000-000000000026', 1, 1, 1, 1, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Dfs.Database] ([DatabaseID], [Name]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000720', N'ThemiSys')
+@DELIMITER@
+INSERT INTO [Dfs.Query] ([QueryID], [DefaultDfsSavedID], [DatabaseID], [Name], [Title], [ActionName], [ActionParameter], [MainSQL], [FixedWhereConstraint], [GroupID], [SequenceNumber]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000721', NULL, N'5b1e0c3a-0000-4000-8000-000000000720', N'Datenbanksuche', N'Datenbanken des Archivs', N'ShowFormWithEntity', N'0c720000-0000-0000-0000-000000000013,BrivoNor.ThemiSys.UI.Forms.BaseForms.DatabaseForm,{0}', N'SELECT DatabaseID, Name, Title FROM [Dms.Database] WHERE @WHEREABSCHNITT', N'ObjectIsDeleted = 0', NULL, 2)
+@DELIMITER@
+INSERT INTO [Dfs.Field] ([FieldID], [QueryID], [DataTypeID], [OperatorID], [ValueListID], [FieldNameSQL], [FieldTitle], [IsActive], [IsVisible], [IsNotNull], [DefaultValue], [SequenceNumber]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000722', N'5b1e0c3a-0000-4000-8000-000000000721', N'1cd41543-1a5d-52fe-a096-3cefcff27cc3', N'a3346334-6d23-5f47-ae9b-f689b37506c2', NULL, N'Name', N'Name', 1, 1, 0, NULL, 1)

@@ -6,8 +6,8 @@ namespace BrivoNor.ThemiSys.UI
     /// <summary>
     /// Die Zeilen, die die Dokumentenverwaltung in der Hauptdatenbank braucht (Menüknoten und
     /// -aktionen ihrer Formulare, Formularzuordnungen, UseThemiSys und ThemiSysServiceUrl): das
-    /// eingebettete CreateDatabase.sql, das ein Programm beim Anlegen seiner Datenbank nach dem
-    /// Skript von 026 ausführt (Anweisungen getrennt durch @DELIMITER@).
+    /// eingebettete CreateDatabase.sql, das ein Programm beim Anlegen seiner Datenbank nach den
+    /// Skripten von 026 und 034 ausführt (Anweisungen getrennt durch @DELIMITER@).
     /// </summary>
     public static class InitializeMenu
     {

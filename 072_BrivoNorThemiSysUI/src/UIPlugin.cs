@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using BrivoNor.Businessobjects;
 using BrivoNor.BelmeVioCore.UI;
 using BrivoNor.DynamicFilterSearch.UI;
+using BrivoNor.DynamicFilterSearch.BL.Core;
+using BrivoNor.BelmeVioCore.BusinessObjects.ReflectionHelper;
 using BrivoNor.ThemiSys.BusinessObjects.Custom;
 using BrivoNor.ThemiSys.BusinessObjects.DAC;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
@@ -25,6 +27,8 @@ namespace BrivoNor.ThemiSys.UI
 {
     public class UIPlugin : IUIPlugin
     {
+        public const string DFSDATABASENAME = "ThemiSys";
+
         public bool GetThemiSysUse()
         {
             GlobalSettingEntity entity = GlobalSettingDAC.Instance.FindByName("UseThemiSys");
@@ -126,6 +130,9 @@ namespace BrivoNor.ThemiSys.UI
             }
 
             MdFactory.ThemisysGetIBOFListSource += new EventHandler<MdGetIBOFListSourceEventArgs>(MdFactory_ThemisysGetIBOFListSource);
+            DFSFactory.DfsGetListSource += new EventHandler<DfsGetListSourceEventArgs>(DFSFactory_DfsGetListSource);
+            // die Geschäftsobjekte der Formularzuordnungen (CfgFormMapping) von ThemiSys auffindbar machen
+            TypeReflector.Instance.AddAssembly(typeof(DatabaseEntity).Assembly);
             ThemiSysClientFacade.Instance.ConfigureGetSignatureDataHandler(new EventHandler<SignatureDataEventArgs>(getSignatureData));
             
         }
@@ -144,6 +151,17 @@ namespace BrivoNor.ThemiSys.UI
         void MdFactory_ThemisysGetIBOFListSource(object sender, MdGetIBOFListSourceEventArgs e)
         {
             e.Lst = (IBOFComboPool.Instance.GetRegisteredPopupForm(e.RegisteredPopupName)).GetCurrentShownList();
+        }
+
+        /// <summary>
+        /// Die Filtersuchen über die Tabellen der Dokumentenverwaltung (DFS-Datenbank "ThemiSys", z.B.
+        /// die Datenbanksuche des Dateiimports) laufen auf ihrer Index-Datenbank.
+        /// </summary>
+        void DFSFactory_DfsGetListSource(object sender, DfsGetListSourceEventArgs e)
+        {
+            if (e.DfsQueryContainer.ExecuteOnDatabase.ToLower() != DFSDATABASENAME.ToLower())
+                return;
+            ThemiSysClientFacade.Instance.IndexDBEnvironment.Database.FillDataSet(e.DfsQueryContainer.Sql, DFSFactory.ROOTDATATABLENAME, e.DataSet, e.DfsQueryContainer.Parameter);
         }
 
     }

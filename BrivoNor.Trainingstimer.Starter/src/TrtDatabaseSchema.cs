@@ -22,8 +22,8 @@ namespace BrivoNor.Trainingstimer.Starter
             get
             {
                 return BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
-                    + DELIMITER + BrivoNor.ThemiSys.UI.InitializeMenu.DbSchemaScript
                     + DELIMITER + BrivoNor.DynamicFilterSearch.BL.DAC.InitializeDAC.DbSchemaScript
+                    + DELIMITER + BrivoNor.ThemiSys.UI.InitializeMenu.DbSchemaScript
                     + DELIMITER + BrivoNor.ThemiSync.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
                     + DELIMITER + BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC.DbSchemaScript
                     + DELIMITER + BrivoNor.Trainingstimer.EnduranceBusinessObjects.DAC.InitializeDAC.DbSchemaScript

@@ -64,7 +64,8 @@ namespace BrivoNor.Tests.ThemiSys
             // The main database with the administrator, and ThemiSys switched on with its table definitions (072's seed).
             DBEnvironment main = compactDatabase(Path.Combine(folder, "main.sdf"));
             GlobalDBEnvironment.Instance.Dbenvironments.Add(main);
-            main.CreateDbSchemaIfNotExists(CoreDAC.DbSchemaScript + "@DELIMITER@" + BrivoNor.ThemiSys.UI.InitializeMenu.DbSchemaScript, "@DELIMITER@");
+            main.CreateDbSchemaIfNotExists(CoreDAC.DbSchemaScript + "@DELIMITER@" + BrivoNor.DynamicFilterSearch.BL.DAC.InitializeDAC.DbSchemaScript
+                + "@DELIMITER@" + BrivoNor.ThemiSys.UI.InitializeMenu.DbSchemaScript, "@DELIMITER@");
             CoreDAC.DoInitialisation();
             UserRightsManager.Instance.Login("admin", "admin123");
             // The index and the data database that the configuration names, as the program makes them at its first start.

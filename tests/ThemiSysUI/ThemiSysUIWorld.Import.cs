@@ -56,7 +56,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// Imports the file through the file import form: the user opens the file's folder in the
+        /// Imports the file through the file import form: the user finds the business object with the
+        /// form's filter search and clicks it, opens the file's folder in the
         /// explorer (My Computer, the drive, each folder), marks the file and the target folder in
         /// the document tree of the business object and presses "archivieren"; the details dialog
         /// that follows the upload is handed to details until it is done (null: closed with "Abbruch").
@@ -72,11 +73,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                 {
                     form.Show();
                     pump();
-                    // the search result list of the form puts the chosen business object here (its
-                    // "Filtersuche" offers no query for the archive's databases: 034 seeds none)
-                    BindingSource businessObject = (BindingSource)field(form, "_bs");
-                    businessObject.DataSource = new List<DatabaseEntity> { entry };
+                    // the business object from the form's "Filtersuche": "Datenbanksuche", "Suchen", a click on its row
+                    Control search = (Control)field(form, "fileImportDfsControl1");
+                    chooseFromList((BrivoNor.Win.IBOFListControls.IBOFCombo)field(search, "queryIDIBOFCombo"), "Datenbanksuche");
+                    ((Button)field(search, "searchButton")).PerformClick();
                     pump();
+                    clickCell(((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single(), entry.Name);
 
                     FileSystemObjectControl documents = (FileSystemObjectControl)field(form, "fileSystemObjectControl1");
                     FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");

@@ -105,8 +105,13 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             ((Button)combo.Controls.Find("dropDownButton", true)[0]).PerformClick();
             pump();
-            DataGridView list = Application.OpenForms.OfType<PopupForm>().Where(f => f.Visible)
-                .SelectMany(f => f.Controls.Find("popupGridEx", true)).Single().Controls.OfType<DataGridView>().Single();
+            clickCell(Application.OpenForms.OfType<PopupForm>().Where(f => f.Visible)
+                .SelectMany(f => f.Controls.Find("popupGridEx", true)).Single().Controls.OfType<DataGridView>().Single(), text);
+        }
+
+        /// <summary>A click on the cell with the text in the grid's rows.</summary>
+        private static void clickCell(DataGridView list, string text)
+        {
             DataGridViewCell row = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => text.Equals(c.FormattedValue));
             Rectangle cell = list.GetCellDisplayRectangle(row.ColumnIndex, row.RowIndex, false);
             MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);

@@ -423,6 +423,14 @@ namespace BrivoNor.ThemiSys.UI.Controls
         /// </summary>
         private void _mainBindingSource_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // Mono's binding source raises no CurrentChanged when a record is added to its empty list
+            // (the search result grid's business object), .NET's does before this
+            if (e.ListChangedType == ListChangedType.ItemAdded && _mainBindingSource != null
+                && _mainBindingSource.Count == 1 && _mainBindingSource.Current != _lastCurrentObject)
+            {
+                _mainBindingSource_CurrentChanged(sender, e);
+                return;
+            }
             // Only a Reset triggers a reload, and only when the current record differs from the
             // one last loaded and the last load is more than 100 ms old. Example: a load at t=0 ms
             // suppresses Reset events until t=100 ms, which keeps bursts of resets from rebuilding

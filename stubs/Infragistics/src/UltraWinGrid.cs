@@ -55,6 +55,7 @@ namespace Infragistics.Win.UltraWinGrid
         private string dataMember = "";
         private bool binding;
         private bool layoutPending;
+        private bool selectionChangedWhileBinding;
 
         public UltraGridBase()
         {
@@ -65,7 +66,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.DataBindingComplete += (s, e) => { if (!binding) BuildRows(); };
             View.CellClick += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellClicked(CellAt(e.RowIndex, e.ColumnIndex)); };
             View.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OnRowDoubleClicked(RowAt(e.RowIndex), e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null); };
-            View.SelectionChanged += (s, e) => OnViewSelectionChanged();
+            // a selection change while the grid binds comes once its rows are built; none while the view is disposed (Mono clears its selection)
+            View.SelectionChanged += (s, e) => { if (binding) selectionChangedWhileBinding = true; else if (!Disposing) OnViewSelectionChanged(); };
             View.MouseClick += (s, e) => OnViewMouseClick(e);
             View.CellValueChanged += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) OnCellUpdated(CellAt(e.RowIndex, e.ColumnIndex)); };
             View.MouseDown += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseDown(e); };
@@ -105,6 +107,7 @@ namespace Infragistics.Win.UltraWinGrid
             // taken it: Mono's DataGridView raises no DataBindingComplete for it
             if (dataSource is BindingSource source) source.ListChanged += DataSourceListChanged;
             BuildRows();
+            if (selectionChangedWhileBinding) { selectionChangedWhileBinding = false; OnViewSelectionChanged(); }
         }
 
         private void DataSourceListChanged(object sender, ListChangedEventArgs e)
