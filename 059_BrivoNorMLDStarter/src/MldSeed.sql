@@ -21,6 +21,35 @@ INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID
 @DELIMITER@
 INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('4d1c0000-0000-0000-0000-000000000004', '4d1c0000-0000-0000-0000-000000000002', '4d1d0000-0000-0000-0000-000000000002', 1, 1, 1, N'Tests importieren', NULL, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
+-- Tests exportieren: das Format 'ImportExport' der Tests (links) mit der Spalte zum Ankreuzen, in der Standard-Ablage der Grid-Formate
+INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('4d1b0000-0000-0000-0000-000000000001', N'GFDefaultLayoutStorage')
+@DELIMITER@
+INSERT INTO [Core.GFDefaultLayoutStorage] ([GFDefaultLayoutStorageID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000001', N'DEFAULT')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000002', '6c91f6fd-308c-58e0-b032-920123b2d6b5', N'ImportExport')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000003', '4d1b0000-0000-0000-0000-000000000002', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('4d1b0000-0000-0000-0000-000000000004', '4d1b0000-0000-0000-0000-000000000002', '4d1b0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 0, 0, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('4d1b0000-0000-0000-0000-000000000005', '4d1b0000-0000-0000-0000-000000000003', '4d1b0000-0000-0000-0000-000000000004', 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000010', '4d1b0000-0000-0000-0000-000000000003', N'ChoosenForImportExport')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('4d1b0000-0000-0000-0000-000000000020', '4d1b0000-0000-0000-0000-000000000005', '4d1b0000-0000-0000-0000-000000000010', 0, 1, 0, N'Export', 50, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000011', '4d1b0000-0000-0000-0000-000000000003', N'DateTime')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('4d1b0000-0000-0000-0000-000000000021', '4d1b0000-0000-0000-0000-000000000005', '4d1b0000-0000-0000-0000-000000000011', 1, 1, 1, N'Datum', 120, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000012', '4d1b0000-0000-0000-0000-000000000003', N'Weight')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('4d1b0000-0000-0000-0000-000000000022', '4d1b0000-0000-0000-0000-000000000005', '4d1b0000-0000-0000-0000-000000000012', 2, 1, 1, N'Gewicht', 60, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000013', '4d1b0000-0000-0000-0000-000000000003', N'Comment')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('4d1b0000-0000-0000-0000-000000000023', '4d1b0000-0000-0000-0000-000000000005', '4d1b0000-0000-0000-0000-000000000013', 3, 1, 1, N'Kommentar', 150, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0)
+@DELIMITER@
 -- Gast (MldConstants.PERSON_GUEST_GUID): erste Kachel der Startseite, ein Athlet ohne Gruppe unter Athleten
 INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('43d66786-0d3f-465d-a907-5df5201f41b5', N'OpenCalendarResouce', N'43d66786-0d3f-465d-a907-5df5201f41b5', N'Gast', NULL, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -124,24 +125,21 @@ namespace BrivoNor.Tests.MLDUI
             MldStartPage startPage = MldStart.find<MldStartPage>();
             Form export = open(() => ((Button)MldStart.control(startPage, "exportUltraButton")).PerformClick(), "export form");
             Assert.IsInstanceOf<TestExecutedExportForm>(export);
-            int chosen = (int)export.Invoke((Func<int>)delegate
+            DataGridView tests = MldStart.control(export, "belmeVioUltraGrid").Controls.OfType<DataGridView>().Single();
+            ui(() =>
             {
                 // the header shows the form mapping's title and subtitle, not the base form's placeholders
                 Assert.AreEqual("Tests exportieren", MldStart.control(export, "headerLabel").Text);
                 Assert.AreEqual("Gewählte Tests als MLD-Datei oder CSV-Datei exportieren", MldStart.control(export, "subtitleLabel").Text);
                 // the left grid shows the athlete's tests in columns (its layout's root band)
-                Assert.That(MldStart.control(export, "belmeVioUltraGrid").Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Count(c => c.Visible), Is.GreaterThan(0));
-                // the person chosen in the person combo
-                BindingSource persons = (BindingSource)typeof(TestExecutedExportForm).GetField("personEntityLstBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
-                ((IBOFCombo)MldStart.control(export, "personIDIBOFCombo")).SelectedObject = persons.List.Cast<PersonEntity>().Single(p => p.PersonID == person.PersonID);
-                // the test ticked in the list of the guest's completed tests
-                BindingSource tests = (BindingSource)typeof(TestExecutedExportForm).GetField("testExecutedEntityBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export);
-                foreach (TestExecutedEntity t in tests.List)
-                    t.ChoosenForImportExport = t.TestExecutedID == test.TestExecutedID;
-                ((Button)MldStart.control(export, "addUltraButton")).PerformClick();
-                return ((BindingSource)typeof(TestExecutedExportForm).GetField("selectedTestExecutedEntityBindingSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(export)).Count;
+                Assert.That(tests.Columns.Cast<DataGridViewColumn>().Count(c => c.Visible), Is.GreaterThan(0));
             });
-            Assert.AreEqual(1, chosen);
+            // the guest chosen from the person combo's list, his test ticked in the grid's check cell and added
+            clickCell(open(() => ((Button)MldStart.control(export, "personIDIBOFCombo").Controls.Find("dropDownButton", true)[0]).PerformClick(), "person list")
+                .Controls.Find("popupGridEx", true)[0].Controls.OfType<DataGridView>().Single(), v => v.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => "Gast".Equals(c.FormattedValue)));
+            clickCell(tests, v => v.Rows.Cast<DataGridViewRow>().Single(r => ((TestExecutedEntity)r.DataBoundItem).TestExecutedID == test.TestExecutedID).Cells["ChoosenForImportExport"]);
+            ui(() => ((Button)MldStart.control(export, "addUltraButton")).PerformClick());
+            ui(() => Assert.AreEqual(1, MldStart.control(export, "selectedTestExecutedBelmeVioUltraGrid").Controls.OfType<DataGridView>().Single().Rows.Count));
             string csv = runExport(export, "exportCSVButton", folder).Single(f => f.EndsWith(".csv"));
             StringAssert.IsMatch(@"mldexport_\d\d\.\d\d\.\d{4}_\d\d_\d\d_\d\d\.csv$", csv);
             string[] lines = File.ReadAllLines(csv);
@@ -185,6 +183,11 @@ namespace BrivoNor.Tests.MLDUI
             Assert.AreEqual(ActionEntity.ELASTO_100, importedAction.ActionID);
             foreach (ParameterEntity parameter in parameters)
                 Assert.AreEqual(action.GetParameterValue(parameter.Number), importedAction.GetParameterValue(parameter.Number), parameter.Name);
+            // the imported test is listed among the guest's tests to export
+            export = open(() => ((Button)MldStart.control(startPage, "exportUltraButton")).PerformClick(), "export form");
+            tests = MldStart.control(export, "belmeVioUltraGrid").Controls.OfType<DataGridView>().Single();
+            ui(() => Assert.IsTrue(tests.Rows.Cast<DataGridViewRow>().Any(r => ((TestExecutedEntity)r.DataBoundItem).TestExecutedID == testID)));
+            close(export, "cancelButton");
         }
 
         [Test]
@@ -373,6 +376,19 @@ namespace BrivoNor.Tests.MLDUI
                 }
                 return form.IsDisposed || !form.Visible ? (object)true : null;
             }, "closing " + form.GetType().Name + " '" + form.Text + "'", 30);
+        }
+
+        /// <summary>A click of the mouse into the cell of the view.</summary>
+        private static void clickCell(DataGridView view, Func<DataGridView, DataGridViewCell> which)
+        {
+            ui(() =>
+            {
+                DataGridViewCell cell = which(view);
+                Rectangle place = view.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, place.X + place.Width / 2, place.Y + place.Height / 2, 0);
+                foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(view, new object[] { at });
+            });
         }
 
         /// <summary>The text of a message box (Mono's MessageBoxForm keeps it in a field).</summary>

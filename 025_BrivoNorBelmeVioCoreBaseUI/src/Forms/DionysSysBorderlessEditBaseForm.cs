@@ -1122,6 +1122,11 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             {
                 return;
             }
+            // Mono: the form mapping that OnLoad takes again is needed here already (ShowDialog(Type) runs this before the load)
+            if (cfgFormMappingEntityBindingSource.Count == 0)
+            {
+                initializeGeneralSettings();
+            }
             base.initializeBeforeShow();
             enableButtons();
             // Each call adds another CurrentChanged handler to the main binding source.

@@ -335,7 +335,20 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnCellClicked(UltraGridCell cell)
         {
             if (cell == null) return;
+            // a click on the check box of an updatable bool column ticks it (the view itself is read-only)
+            if ((cell.Column.DataType == typeof(bool) || cell.Column.Style == ColumnStyle.CheckBox) && AllowsUpdate(cell))
+            {
+                cell.Value = !(cell.Value is bool ticked && ticked);
+                OnCellUpdated(cell);
+            }
             ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+        }
+        /// <summary>As Infragistics resolves it: AllowUpdate of the band, else of the layout (default yes), and the column's and cell's activation.</summary>
+        private bool AllowsUpdate(UltraGridCell cell)
+        {
+            var band = cell.Column.Band?.Override ?? new UltraGridOverride();
+            var allow = band.AllowUpdate != DefaultableBoolean.Default ? band.AllowUpdate : DisplayLayout.Override.AllowUpdate;
+            return allow != DefaultableBoolean.False && cell.Column.CellActivation == Activation.AllowEdit && cell.Activation == Activation.AllowEdit;
         }
         protected override void OnRowDoubleClicked(UltraGridRow row, UltraGridCell cell)
         {

@@ -1555,7 +1555,7 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClearDatasourceBeforeShowEntity = true;
       this.ClientSize = new System.Drawing.Size(925, 400);
-      this.FormType = EFormType.Clear;
+      this.FormType = EFormType.Single;
       this.KeyPreview = true;
       this.Location = new System.Drawing.Point(0, 0);
       this.lockProvider.SetLockType((Control) this, LockType.Default);
