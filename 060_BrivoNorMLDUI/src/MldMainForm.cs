@@ -51,6 +51,8 @@ namespace BrivoNor.MLD.UI
             #region Registrieren der standard Actions
             ActionRegistry.Instance.Register(new OpenCalendarResouce());
             #endregion
+            // die Liste der Subgruppen (Tests exportieren): ihre Zeilen lesen die Aktion oben
+            BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.RegisterPopup("SubGroup", new BrivoNor.Win.IBOFListControls.ReloadDataHandler(SubGroupDAC.Instance.FindAll));
 
             GlobalExceptionHandler.GlobalException += new EventHandler<ExceptionEventArgs>(GlobalExceptionHandler_GlobalException);
             mainMenuINodeUserControl.MainContextMenuStrip.Opening += new CancelEventHandler(MainContextMenuStrip_Opening);

@@ -23,9 +23,6 @@ namespace BrivoNor.MLD.UI
 
             BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC.DoInitialisation();
             BrivoNor.MLD.BusinessObjects.DAC.InitializeDAC.DoInitialisation();
-
-            // die Liste der Subgruppen (Tests exportieren)
-            BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.RegisterPopup("SubGroup", new BrivoNor.Win.IBOFListControls.ReloadDataHandler(BrivoNor.Trainingstimer.BusinessObjects.DAC.SubGroupDAC.Instance.FindAll));
         }
     }
 }

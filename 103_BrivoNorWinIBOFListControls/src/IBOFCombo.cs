@@ -2092,6 +2092,14 @@ namespace BrivoNor.Win.IBOFListControls
                     dac.ReloadCachedObjects = isReadCache;
                 }
             }
+            // the list takes its grid format (and so its width) before it is placed
+            if (this.UseDisplayMemberAsSortedColumn == true)
+            {
+                pfrm.DisplayMember = this.DisplayMember;
+            }
+            pfrm.SetGridFormat(_gridFormatName);
+            pfrm.SetCurrentParent(this);
+
             // The popup opens below the control, offset by the button height. Example: control top
             // on screen at 900, button at Top 1, height 18, popup 200 high, working area 1040
             // high. Then 918 + 200 = 1118 exceeds 1040, so the popup opens above at 901 - 200 =
@@ -2130,13 +2138,6 @@ namespace BrivoNor.Win.IBOFListControls
             {
                 parent = parent.MdiParent;
             }
-
-            if (this.UseDisplayMemberAsSortedColumn == true)
-            {
-                pfrm.DisplayMember = this.DisplayMember;
-            }
-            pfrm.SetGridFormat(_gridFormatName);
-            pfrm.SetCurrentParent(this);
 
             // The last argument is the control's width with AutoAdjustDropDownlistToComboWidth,
             // and 0 otherwise.

@@ -107,8 +107,6 @@ namespace BrivoNor.Tests.MLDUI
 
         private static void onDatabaseConnected(object sender, EventArgs e)
         {
-            // the list form of the combos, as DoMainInitialisation sets it before it loads the plug-ins
-            BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.DefaultPopupForm = typeof(BrivoNor.Win.IBOFListControlsInfragistics.InfragisticsPopupForm);
             new UIPlugin().DoInitialisation();
             Registration.RegisterActionsAndForms(true, new List<Assembly> { typeof(MldMainForm).Assembly, Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).Assembly });
         }
