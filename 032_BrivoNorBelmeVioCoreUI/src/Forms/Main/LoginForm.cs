@@ -147,11 +147,19 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main
             loginButton.Enabled = enabled;
         }
 
+        private bool _handleDestroyed;
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            _handleDestroyed = !this.RecreatingHandle;
+            base.OnHandleDestroyed(e);
+        }
+
         private void onUiThread(MethodInvoker action)
         {
             // Beenden während der Initialisierung: das Fenster ist schon zu, es gibt nichts mehr zu zeigen
             // (sonst öffnete der Bootstrapper eine Fehlermeldung, deren Schleife das Beenden verschluckt)
-            if (this.IsDisposed || !this.IsHandleCreated)
+            if (this.IsDisposed || _handleDestroyed)
             {
                 return;
             }
