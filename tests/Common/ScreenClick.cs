@@ -1,0 +1,128 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace BrivoNor.Tests.Common
+{
+    /// <summary>
+    /// The user's hand on the X display (xdotool): a click goes to the visible centre of a control,
+    /// after the window that the X server finds under that point has been checked to belong to the
+    /// control (a control under another, beyond its window or the screen, is not clickable).
+    /// </summary>
+    public static class ScreenClick
+    {
+        /// <summary>Left click (button 1, or 3 for the right one) at the visible centre of the control; count 2 is a double click.</summary>
+        public static void At(Control control, int button = 1, int count = 1)
+        {
+            click(control, VisibleCentre(control), button, count);
+        }
+
+        /// <summary>A click at a point of the control (in its client coordinates), which must be visible there.</summary>
+        public static void At(Control control, Point point, int button = 1, int count = 1)
+        {
+            click(control, (Point)control.Invoke((Func<Point>)(() => control.PointToScreen(point))), button, count);
+        }
+
+        private static void click(Control control, Point p, int button, int count)
+        {
+            Xdotool("mousemove --sync " + p.X + " " + p.Y);
+            Control found = Under(control, p);
+            if (found != control && !(bool)control.Invoke((Func<bool>)(() => found != null && control.Contains(found))))
+            {
+                throw new Exception(Describe(control) + " at " + p + " lies under " + Describe(found));
+            }
+            Xdotool("click --repeat " + count + " --delay 120 " + button);
+            Settle(control);
+        }
+
+        /// <summary>Types the text into the window that has the focus.</summary>
+        public static void Type(Control anyOnThread, string text)
+        {
+            Xdotool("type --delay 40 -- \"" + text.Replace("\"", "\\\"") + "\"");
+            Settle(anyOnThread);
+        }
+
+        /// <summary>Presses keys, such as "Return", "Escape", "ctrl+n", "Down".</summary>
+        public static void Key(Control anyOnThread, string keys)
+        {
+            Xdotool("key --delay 80 " + keys);
+            Settle(anyOnThread);
+        }
+
+        /// <summary>The centre of the part of the control that its parents and the screen leave visible, in screen coordinates.</summary>
+        public static Point VisibleCentre(Control control)
+        {
+            return (Point)control.Invoke((Func<Point>)delegate
+            {
+                if (!control.Visible) throw new Exception(Describe(control) + " is not visible");
+                Rectangle r = control.RectangleToScreen(control.ClientRectangle);
+                for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+                {
+                    r.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+                }
+                r.Intersect(Screen.PrimaryScreen.Bounds);
+                if (r.Width <= 0 || r.Height <= 0) throw new Exception(Describe(control) + " lies outside its window or the screen");
+                return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            });
+        }
+
+        /// <summary>The control whose window the X server has under the point (the pointer stands there).</summary>
+        public static Control Under(Control anyOnThread, Point p)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            try
+            {
+                IntPtr window = XDefaultRootWindow(display), child;
+                IntPtr root;
+                int rx, ry, wx, wy;
+                uint mask;
+                while (XQueryPointer(display, window, out root, out child, out rx, out ry, out wx, out wy, out mask) && child != IntPtr.Zero)
+                {
+                    window = child;
+                }
+                return (Control)anyOnThread.Invoke((Func<Control>)(() => Control.FromChildHandle(window)));
+            }
+            finally
+            {
+                XCloseDisplay(display);
+            }
+        }
+
+        /// <summary>Lets the window thread take the input before the test goes on.</summary>
+        private static void Settle(Control control)
+        {
+            Thread.Sleep(400);
+            try { control.Invoke((MethodInvoker)delegate { }); }
+            catch (Exception) { /* the click closed the control's window */ }
+            Thread.Sleep(200);
+        }
+
+        private static string Describe(Control control)
+        {
+            return control == null ? "no control" : control.GetType().Name + " '" + control.Name + "' (" + control.Text + ")";
+        }
+
+        private static void Xdotool(string arguments)
+        {
+            using (Process process = Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }))
+            {
+                if (!process.WaitForExit(60000) || process.ExitCode != 0) throw new Exception("xdotool " + arguments + " failed");
+            }
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        [DllImport("libX11")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+
+        [DllImport("libX11")]
+        private static extern bool XQueryPointer(IntPtr display, IntPtr window, out IntPtr root, out IntPtr child, out int rootX, out int rootY, out int winX, out int winY, out uint mask);
+    }
+}
