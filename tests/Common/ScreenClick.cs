@@ -38,6 +38,20 @@ namespace BrivoNor.Tests.Common
             Settle(control);
         }
 
+        /// <summary>Presses the left button at one point of the control (client coordinates), moves to the other and lets go there.</summary>
+        public static void Drag(Control control, Point from, Point to)
+        {
+            Point a = (Point)control.Invoke((Func<Point>)(() => control.PointToScreen(from))), b = (Point)control.Invoke((Func<Point>)(() => control.PointToScreen(to)));
+            Xdotool("mousemove --sync " + a.X + " " + a.Y);
+            Control found = Under(control, a);
+            if (found != control && !(bool)control.Invoke((Func<bool>)(() => found != null && control.Contains(found))))
+            {
+                throw new Exception(Describe(control) + " at " + a + " lies under " + Describe(found));
+            }
+            Xdotool("mousedown 1 sleep 0.2 mousemove --sync " + (a.X + b.X) / 2 + " " + (a.Y + b.Y) / 2 + " sleep 0.2 mousemove --sync " + b.X + " " + b.Y + " sleep 0.2 mouseup 1");
+            Settle(control);
+        }
+
         /// <summary>Types the text into the window that has the focus.</summary>
         public static void Type(Control anyOnThread, string text)
         {

@@ -65,7 +65,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
 
         private Dictionary<string, CfgControlTooltipEntity> _cfgControlTooltips;
         private Dictionary<string, Control> _tooltipableControls;
-        private List<BindingSource> _childBindingSources = new List<BindingSource>();
+        private List<object[]> _childBindingSources = new List<object[]>();
         private static List<Type> _tooltipableTypes;
         private ContextMenuStrip _tooltipContextMenuStrip;
         private ToolStripMenuItem _editTooltipToolStripItem;
@@ -132,7 +132,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             base.addToBindings(bindingName, restoreDataMember(bindingName, bindingSource));
             if (bindingSource.DataSource is BindingSource && bindingSource.DataMember != "")
-                _childBindingSources.Add(bindingSource);
+                _childBindingSources.Add(new object[] { bindingSource, bindingSource.DataSource, bindingSource.DataMember });
         }
 
         /// <summary>
@@ -142,13 +142,16 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// </summary>
         protected override void setDataSource(Type type, object o)
         {
-            List<object[]> detached = new List<object[]>();
-            foreach (BindingSource child in _childBindingSources)
-                detached.Add(new object[] { child, child.DataSource, child.DataMember });
-            for (int i = detached.Count - 1; i >= 0; i--)
-                ((BindingSource)detached[i][0]).DataSource = null;
+            for (int i = _childBindingSources.Count - 1; i >= 0; i--)
+            {
+                ((BindingSource)_childBindingSources[i][0]).DataSource = null;
+                // a member set in the initialization (restoreDataMember) is attached now that its parent gets records
+                if (!((ISupportInitializeNotification)_childBindingSources[i][0]).IsInitialized)
+                    ((ISupportInitialize)_childBindingSources[i][0]).EndInit();
+            }
             base.setDataSource(type, o);
-            foreach (object[] child in detached)
+            // each with its member as registered (Mono drops a member that its parent's records lack)
+            foreach (object[] child in _childBindingSources)
             {
                 ((BindingSource)child[0]).DataMember = (string)child[2];
                 ((BindingSource)child[0]).DataSource = child[1];
@@ -1124,10 +1127,26 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             BindingSource parent = child.DataSource as BindingSource;
             if (child.DataMember != "" || parent == null || (parent.DataSource is BindingSource && parent.DataMember == ""))
                 return child;
-            foreach (PropertyDescriptor property in parent.GetItemProperties(null))
-                if (typeof(System.Collections.IList).IsAssignableFrom(property.PropertyType) && name.EndsWith(property.Name + "BindingSource", StringComparison.OrdinalIgnoreCase) && property.Name.Length > child.DataMember.Length)
-                    child.DataMember = property.Name;
+            string member = "";
+            foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(recordType(parent)))
+                if (typeof(System.Collections.IList).IsAssignableFrom(property.PropertyType) && name.EndsWith(property.Name + "BindingSource", StringComparison.OrdinalIgnoreCase) && property.Name.Length > member.Length)
+                    member = property.Name;
+            // the records of Mono's parent without records are of its member's list type, which lack the member: set in the initialization
+            if (member != "" && parent.GetItemProperties(null)[member] == null)
+                ((ISupportInitialize)child).BeginInit();
+            child.DataMember = member;
             return child;
+        }
+
+        /// <summary>The type of a binding source's records by its designer's data sources and members.</summary>
+        private static Type recordType(BindingSource source)
+        {
+            BindingSource parent = source.DataSource as BindingSource;
+            if (parent == null)
+                return source.DataSource as Type ?? ListBindingHelper.GetListItemType(source.DataSource) ?? typeof(object);
+            PropertyDescriptor member = TypeDescriptor.GetProperties(recordType(parent))[source.DataMember];
+            Type list = member == null ? null : member.PropertyType.GetInterface("IList`1");
+            return list == null ? recordType(parent) : list.GetGenericArguments()[0];
         }
 
         /// <summary>

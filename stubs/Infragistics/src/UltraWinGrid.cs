@@ -81,6 +81,42 @@ namespace Infragistics.Win.UltraWinGrid
             View.Click += (s, e) => OnClick(e);
             View.Enter += (s, e) => OnEnter(e);
             View.Leave += (s, e) => OnLeave(e);
+            // the user sizes a column at its header's border and moves one by dragging its header onto another's
+            View.ColumnWidthChanged += (s, e) => { var c = applyingColumns ? null : ColumnOf(e.Column); if (c != null) c.Width = e.Column.Width; };
+            View.MouseDown += (s, e) => { var hit = View.HitTest(e.X, e.Y); var r = hit.Type == DataGridViewHitTestType.ColumnHeader ? View.GetColumnDisplayRectangle(hit.ColumnIndex, false) : Rectangle.Empty; pressedHeader = e.Button == MouseButtons.Left && e.X > r.Left + 4 && e.X < r.Right - 4 ? View.Columns[hit.ColumnIndex] : null; };
+            View.MouseUp += (s, e) => MoveColumn(View.HitTest(e.X, e.Y));
+        }
+
+        private UltraGridBand shownBand;
+        private bool applyingColumns;
+        private DataGridViewColumn pressedHeader;
+
+        private UltraGridColumn ColumnOf(DataGridViewColumn vc)
+        {
+            string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
+            return shownBand != null && shownBand.Columns.Exists(key) ? shownBand.Columns[key] : null;
+        }
+
+        /// <summary>A header dropped onto another's moves its column to that place where the band allows moving (Mono's view moves none).</summary>
+        private void MoveColumn(DataGridView.HitTestInfo hit)
+        {
+            var pressed = pressedHeader;
+            pressedHeader = null;
+            if (pressed == null || hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex == pressed.Index || ColumnOf(pressed) == null
+                || (shownBand.Override.AllowColMoving != AllowColMoving.WithinBand && shownBand.Override.AllowColMoving != AllowColMoving.WithinGroup)) return;
+            var order = View.Columns.Cast<DataGridViewColumn>().OrderBy(vc => vc.DisplayIndex).ToList();
+            int to = order.IndexOf(View.Columns[hit.ColumnIndex]);
+            order.Remove(pressed);
+            order.Insert(to, pressed);
+            ShowInOrder(order);
+            foreach (DataGridViewColumn vc in View.Columns) { var c = ColumnOf(vc); if (c != null) c.Header.VisiblePosition = vc.DisplayIndex; }
+        }
+
+        /// <summary>Each column to the end in turn (Mono sorts the view's columns by their display index anew at each, equal ones in no set order).</summary>
+        private void ShowInOrder(List<DataGridViewColumn> order)
+        {
+            if (order.Select(vc => vc.DisplayIndex).SequenceEqual(Enumerable.Range(0, order.Count))) return;
+            for (int i = 0; i < order.Count; i++) order[i].DisplayIndex = order.Count + i;
         }
 
         public UltraGridLayout DisplayLayout { get; }
@@ -251,6 +287,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal void ApplyColumns(UltraGridBand band)
         {
             View.RowHeadersVisible = ColumnChooserButtonShown;
+            shownBand = band;
+            applyingColumns = true;
             // an unbound image column of the band (drawn by the draw filter) gets a column in the view
             foreach (var c in band.Columns)
                 if (c.PropertyDescriptor == null && c.Style == ColumnStyle.Image && !View.Columns.Contains(c.Key))
@@ -265,9 +303,11 @@ namespace Infragistics.Win.UltraWinGrid
                 if (c.MinWidth > 0) vc.MinimumWidth = Math.Max(2, c.MinWidth);
                 if (c.Width > 0) vc.Width = Math.Max(c.Width, vc.MinimumWidth);
                 if (!string.IsNullOrEmpty(c.Format)) vc.DefaultCellStyle.Format = c.Format;
-                if (c.Header.VisiblePosition >= 0 && c.Header.VisiblePosition < View.Columns.Count) vc.DisplayIndex = c.Header.VisiblePosition;
             }
+            // the view's columns in the order of their headers' visible positions (gaps and equal ones as Infragistics takes them)
+            ShowInOrder(View.Columns.Cast<DataGridViewColumn>().OrderBy(vc => ColumnOf(vc)?.Header.VisiblePosition >= 0 ? ColumnOf(vc).Header.VisiblePosition : vc.DisplayIndex).ThenBy(vc => vc.DisplayIndex).ToList());
             View.ColumnHeadersVisible = band.ColHeadersVisible;
+            applyingColumns = false;
         }
 
         internal void ApplyRow(UltraGridRow row)
@@ -648,7 +688,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridColumn
     {
-        public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); }
+        public UltraGridColumn(string key) { Key = key; Header = new ColumnHeader(this); RowLayoutColumnInfo.Column = this; }
         public UltraGridColumn(string key, int visiblePosition) : this(key) { Header.VisiblePosition = visiblePosition; }
         public UltraGridColumn(string key, int visiblePosition, object valueList, int sortPosition, SortIndicator sortIndicator, bool hidden) : this(key, visiblePosition) { ValueList = valueList; SortIndicator = sortIndicator; Hidden = hidden; }
         public UltraGridLayout Layout { get { return Band?.Layout; } }
@@ -716,7 +756,9 @@ namespace Infragistics.Win.UltraWinGrid
         public int OriginY { get; set; } = -1;
         public int SpanX { get; set; } = 2;
         public int SpanY { get; set; } = 2;
-        public int OriginXResolved { get { return OriginX; } }
+        internal UltraGridColumn Column;
+        /// <summary>Without an origin of its own a column lies at its place in the row: after the spans of the shown columns before it.</summary>
+        public int OriginXResolved { get { return OriginX >= 0 || Column?.Band == null ? OriginX : Column.Band.Columns.Where(c => !c.Hidden && c.Header.VisiblePosition < Column.Header.VisiblePosition).Sum(c => c.RowLayoutColumnInfo.SpanX); } }
     }
 
     public class SummarySettingsCollection : List<SummarySettings>
