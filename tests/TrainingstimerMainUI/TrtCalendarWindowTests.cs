@@ -3,8 +3,8 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.TrainingstimerMainUI
 {
     /// <summary>
-    /// The calendar window of an athlete and of a sub-group, through its own clicks and menus;
-    /// each change read back from the database.
+    /// The calendar window of an athlete and of a sub-group, opened and used by clicks and keys at
+    /// its controls' places on the screen; each change read back from the database.
     /// </summary>
     [TestFixture]
     public class TrtCalendarWindowTests
@@ -24,9 +24,16 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
-        public void APeriodAppointmentIsMadeEditedAndDeletedInThePeriodLine()
+        public void APeriodWithoutANameIsRefusedAndItsDialogKeepsTheInput()
         {
-            CollectionAssert.AreEqual(new[] { "Termin Wed-Wed", "Trainingslager Wed-Wed", "" }, World.PeriodAppointment("Moser"));
+            CollectionAssert.AreEqual(new[] { "Geben Sie bitte noch einen Namen für die Periode an!", "Dialog offen: True, Beschreibung: Basis", "Grundlage Basis" },
+                World.PeriodWithoutName("Brandl"));
+        }
+
+        [Test]
+        public void APeriodAppointmentIsMadeEditedAndDeletedInThePeriodLineAndShowsThereWithItsName()
+        {
+            CollectionAssert.AreEqual(new[] { "Termin Wed-Wed / Balken mit Namen", "Trainingslager Wed-Wed / Balken mit Namen", "" }, World.PeriodAppointment("Moser"));
         }
 
         [Test]
@@ -43,9 +50,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
-        public void ASubGroupsDoubleClickInTheTreeOpensItsCalendar()
+        public void ASubGroupsDoubleClickInTheTreeOpensItsCalendarWithReadableDates()
         {
-            CollectionAssert.AreEqual(new[] { "MajorForm: Trainingskalender - Junioren" }, World.SubGroupDoubleClick("Junioren"));
+            CollectionAssert.AreEqual(new[] { "MajorForm: Trainingskalender - Junioren", "Daten frei: 28" }, World.SubGroupDoubleClick("Junioren"));
         }
     }
 }

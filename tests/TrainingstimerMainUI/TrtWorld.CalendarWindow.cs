@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.UI;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects;
 using BrivoNor.Trainingstimer.UI.Forms.Major;
@@ -50,27 +52,55 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 Func<AbstractWeekSummaryObject> week = () => TrtStart.OnUi(() => calendarObjects<AbstractWeekSummaryObject>(control, "_weekSummaryObjects").First());
                 Point at = TrtStart.OnUi(() => new Point(week().Rectangle.X + 50, week().Rectangle.Y + 50));
                 List<string> shown = new List<string>();
-                enter(TrtStart.OpenWindow<CalendarEntryForm>(guarded(() => click(control, at, MouseButtons.Left)), "new period"), "Name", "Grundlage");
-                shown.Add(periods(calendar) + " / " + ((WeekSummaryWellBeingObject)week()).WeekSummaryEntity.Name);
-                enter(TrtStart.OpenWindow<CalendarEntryForm>(guarded(() => click(control, at, MouseButtons.Left)), "period"), "Name", "Aufbau");
+                enter(opened<CalendarEntryForm>(() => ScreenClick.At(control, at), "new period"), "Name", "Grundlage");
+                shown.Add(periods(calendar) + " / " + TrtStart.OnUi(() => ((WeekSummaryWellBeingObject)week()).WeekSummaryEntity.Name));
+                enter(opened<CalendarEntryForm>(() => ScreenClick.At(control, at), "period"), "Name", "Aufbau");
                 shown.Add(periods(calendar));
-                answer(TrtStart.OpenWindow<Form>(guarded(() => click(control, at, MouseButtons.Right)), "question"));
+                answer(opened<Form>(() => ScreenClick.At(control, at, 3), "question"));
                 shown.Add(periods(calendar));
                 TrtStart.Close(calendar);
                 return shown.ToArray();
             });
         }
 
+        /// <summary>
+        /// A click on the first week's summary, a description typed into the new period's dialog and
+        /// OK without a name: the message shown, OK on it, and then what the dialog still shows; a
+        /// name typed and OK: the athlete's periods in the database.
+        /// </summary>
+        public string[] PeriodWithoutName(string athlete)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = openCalendar(athlete);
+                CalendarControl control = calendar.CalendarControl;
+                Point at = TrtStart.OnUi(() => { Rectangle week = calendarObjects<AbstractWeekSummaryObject>(control, "_weekSummaryObjects").First().Rectangle; return new Point(week.X + 50, week.Y + 50); });
+                CalendarEntryForm dialog = opened<CalendarEntryForm>(() => ScreenClick.At(control, at), "new period");
+                type(dialog, "Description", "Basis");
+                Form message = opened<Form>(() => ScreenClick.At(TrtStart.OnUi(() => (Button)dialog.AcceptButton)), "message");
+                string text = TrtStart.OnUi(() => (string)message.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(message));
+                ScreenClick.At(TrtStart.OnUi(() => message.Controls.OfType<Button>().First()));
+                TrtStart.waitFor(() => TrtStart.OnUi(() => message.Visible) ? null : (object)true, "message closed", 30);
+                string kept = TrtStart.OnUi(() => "Dialog offen: " + dialog.Visible + ", Beschreibung: " + TrtStart.Find(dialog, "Description").Text);
+                enter(dialog, "Name", "Grundlage");
+                string saved = TrtStart.OnUi(() => string.Join(", ", PeriodDAC.Instance.FindAll().Where(p => p.CalendarResourceID == calendar.CalendarResource.CalendarResourceID)
+                    .Select(p => p.Name + " " + p.Description).ToArray()));
+                TrtStart.Close(calendar);
+                return new[] { text, kept, saved };
+            });
+        }
+
         private static string periods(MajorForm calendar)
         {
-            return checkedInWindow(TrtStart.OnUi(() => string.Join(", ", PeriodDAC.Instance.FindAll().Where(p => p.CalendarResourceID == calendar.CalendarResource.CalendarResourceID)
-                .Select(p => p.Name + " " + p.StartDate.ToString("ddd HH:mm") + "-" + p.EndDate.ToString("ddd HH:mm:ss")).ToArray())));
+            return TrtStart.OnUi(() => string.Join(", ", PeriodDAC.Instance.FindAll().Where(p => p.CalendarResourceID == calendar.CalendarResource.CalendarResourceID)
+                .Select(p => p.Name + " " + p.StartDate.ToString("ddd HH:mm") + "-" + p.EndDate.ToString("ddd HH:mm:ss")).ToArray()));
         }
 
         /// <summary>
         /// In the period line of the calendar's third day: a left click (a new period appointment),
         /// another (its dialog, renamed), a right click ("Termin ... löschen?" Ja): the athlete's
-        /// period appointments in the database after each.
+        /// period appointments in the database after each, with what the calendar draws at the
+        /// clicked point (the appointment's bar, with its name written in it).
         /// </summary>
         public string[] PeriodAppointment(string athlete)
         {
@@ -81,11 +111,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 // the period line lies below the day's label, above its time slots
                 Point at = TrtStart.OnUi(() => new Point(control.WeekBoxNumberRectWidth + control.DayImage.Width * 5 / 2, 32));
                 List<string> shown = new List<string>();
-                TrtStart.OnUi(() => { click(control, at, MouseButtons.Left); return true; });
-                shown.Add(periodAppointments(calendar));
-                enter(TrtStart.OpenWindow<CalendarEntryForm>(guarded(() => click(control, at, MouseButtons.Left)), "period appointment"), "Name", "Trainingslager");
-                shown.Add(periodAppointments(calendar));
-                answer(TrtStart.OpenWindow<Form>(guarded(() => click(control, at, MouseButtons.Right)), "question"));
+                ScreenClick.At(control, at);
+                shown.Add(periodAppointments(calendar) + bar(control, at));
+                enter(opened<CalendarEntryForm>(() => ScreenClick.At(control, at), "period appointment"), "Name", "Trainingslager");
+                shown.Add(periodAppointments(calendar) + bar(control, at));
+                answer(opened<Form>(() => ScreenClick.At(control, at, 3), "question"));
                 shown.Add(periodAppointments(calendar));
                 TrtStart.Close(calendar);
                 return shown.ToArray();
@@ -94,8 +124,23 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
 
         private static string periodAppointments(MajorForm calendar)
         {
-            return checkedInWindow(TrtStart.OnUi(() => string.Join(", ", PeriodAppointmentDAC.Instance.FindAll().Where(p => p.CalendarResourceID == calendar.CalendarResource.CalendarResourceID)
-                .Select(p => p.Name + " " + p.StartDate.ToString("ddd") + "-" + p.EndDate.ToString("ddd")).ToArray())));
+            return TrtStart.OnUi(() => string.Join(", ", PeriodAppointmentDAC.Instance.FindAll().Where(p => p.CalendarResourceID == calendar.CalendarResource.CalendarResourceID)
+                .Select(p => p.Name + " " + p.StartDate.ToString("ddd") + "-" + p.EndDate.ToString("ddd")).ToArray()));
+        }
+
+        /// <summary>" / Balken mit Namen" where the calendar's image has the appointments' colour at the point and white writing in the bar's line there.</summary>
+        private static string bar(CalendarControl control, Point at)
+        {
+            return TrtStart.OnUi(() =>
+            {
+                Bitmap drawn = control.BufferedBitmap;
+                if (drawn.GetPixel(at.X, at.Y).ToArgb() != Color.SteelBlue.ToArgb()) return " / kein Balken";
+                Rectangle line = calendarObjects<PeriodAppointmentObject>(control).Select(p => p.Rectangle).First(r => r.Y <= at.Y && at.Y < r.Bottom);
+                for (int x = line.Left; x < line.Right; x++)
+                    for (int y = line.Top; y < line.Bottom; y++)
+                        if (drawn.GetPixel(x, y).R > 200 && drawn.GetPixel(x, y).B > 200 && drawn.GetPixel(x, y).G > 200) return " / Balken mit Namen";
+                return " / Balken ohne Namen";
+            });
         }
 
         /// <summary>
@@ -111,13 +156,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 Func<string> saved = () => string.Join(", ", CalendarResourceWellBeingDAC.Instance.FindAll()
                     .Where(w => w.Date == control.CalendarStartDate && w.CalendarResourceID == calendar.CalendarResource.CalendarResourceID)
                     .Select(w => WellBeingStateDAC.Instance.FindByWellBeingStateID(w.WellBeingStateID).Name).ToArray());
-                string[] shown = TrtStart.OnUi(() =>
-                {
-                    string before = saved();
-                    Rectangle square = calendarObjects<WellBeingObject>(control).OrderBy(w => w.Date).First().Rectangle;
-                    click(control, new Point(square.X + 3, square.Y + 3), MouseButtons.Right);
-                    return new[] { before, saved() };
-                });
+                string before = TrtStart.OnUi(saved);
+                Rectangle square = TrtStart.OnUi(() => calendarObjects<WellBeingObject>(control).OrderBy(w => w.Date).First().Rectangle);
+                ScreenClick.At(control, new Point(square.X + 3, square.Y + 3), 3);
+                string[] shown = new[] { before, TrtStart.OnUi(saved) };
                 TrtStart.Close(calendar);
                 return shown;
             });
@@ -134,7 +176,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 MajorForm calendar = openCalendar(athlete);
                 CalendarControl control = calendar.CalendarControl;
                 Rectangle symbol = TrtStart.OnUi(() => calendarObjects<CalendarDayFreeTextObject>(control).OrderBy(t => t.CalendarDayFreeTextEntity.Date).First().Rectangle);
-                enter(TrtStart.OpenWindow<CalendarEntryForm>(guarded(() => click(control, new Point(symbol.X + 3, symbol.Y + 3), MouseButtons.Left)), "day text"), "Text", text);
+                enter(opened<CalendarEntryForm>(() => ScreenClick.At(control, new Point(symbol.X + 3, symbol.Y + 3)), "day text"), "Text", text);
                 string saved = TrtStart.OnUi(() => string.Join(", ", CalendarDayFreeTextDAC.Instance.FindAll()
                     .Where(t => t.CalendarResourceID == calendar.CalendarResource.CalendarResourceID).Select(t => t.Date.ToString("ddd") + " " + t.Text).ToArray()));
                 TrtStart.Close(calendar);
@@ -146,70 +188,49 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
-        /// <summary>The text typed into the field of the calendar's entry dialog, then OK.</summary>
+        /// <summary>The text typed into the field of the calendar's entry dialog, then OK; waits until the dialog is closed.</summary>
         private static void enter(CalendarEntryForm form, string field, string text)
         {
-            TrtStart.OnUi(() =>
-            {
-                TrtStart.Find(form, field).Text = text;
-                form.AcceptButton.PerformClick();
-                return true;
-            });
-            TrtStart.waitFor(() => _actionDone ? (object)true : null, "dialog closed", 30);
+            type(form, field, text);
+            ScreenClick.At(TrtStart.OnUi(() => (Button)form.AcceptButton));
+            TrtStart.waitFor(() => TrtStart.OnUi(() => form.Visible) ? null : (object)true, "dialog closed", 30);
         }
 
-        private static Exception _windowError;
-        private static volatile bool _actionDone;
-
-        /// <summary>
-        /// The user's action; the dialogs' helpers wait for its end (after its dialog), and what it
-        /// throws is thrown by the next look at the database.
-        /// </summary>
-        private static MethodInvoker guarded(MethodInvoker action)
+        /// <summary>A click into the field of the dialog, what it holds erased, the text typed.</summary>
+        private static void type(Form form, string field, string text)
         {
-            _actionDone = false;
-            return () => { try { action(); } catch (Exception ex) { _windowError = ex; } finally { _actionDone = true; } };
+            Control box = TrtStart.OnUi(() => TrtStart.Find(form, field));
+            ScreenClick.At(box);
+            int length = TrtStart.OnUi(() => box.Text.Length);
+            if (length > 0) ScreenClick.Key(box, "End " + string.Join(" ", Enumerable.Repeat("BackSpace", length).ToArray()));
+            ScreenClick.Type(box, text);
         }
 
-        private static string checkedInWindow(string shown)
+        /// <summary>The new window of type T that the user's click opens, once shown.</summary>
+        private static T opened<T>(Action click, string what) where T : Form
         {
-            Exception error = _windowError;
-            _windowError = null;
-            if (error != null) throw new Exception("in the calendar window", error);
-            return shown;
+            List<T> before = TrtStart.OnUi(() => Application.OpenForms.OfType<T>().ToList());
+            click();
+            return TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible)), what, 60);
         }
 
         /// <summary>A question answered with its "Ja" button.</summary>
         private static void answer(Form question)
         {
-            TrtStart.OnUi(() =>
+            Button yes = TrtStart.OnUi(() =>
             {
                 Button[] buttons = question.Controls.OfType<Button>().ToArray();
-                Button yes = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Yes || new[] { "Ja", "Yes" }.Contains(b.Text.Replace("&", "")));
-                if (yes == null) throw new Exception(question.GetType().Name + ": " + string.Join("|", buttons.Select(b => b.Text + "/" + b.DialogResult).ToArray()) + " " + question.Controls.Count);
-                yes.PerformClick();
-                return true;
+                Button found = buttons.FirstOrDefault(b => b.DialogResult == DialogResult.Yes || new[] { "Ja", "Yes" }.Contains(b.Text.Replace("&", "")));
+                if (found == null) throw new Exception(question.GetType().Name + ": " + string.Join("|", buttons.Select(b => b.Text + "/" + b.DialogResult).ToArray()) + " " + question.Controls.Count);
+                return found;
             });
-            TrtStart.waitFor(() => _actionDone ? (object)true : null, "question answered", 30);
-        }
-
-        /// <summary>A press and a release of the mouse button at the point of the calendar, as the window system hands them on.</summary>
-        private static void click(Control control, Point point, MouseButtons button)
-        {
-            bool left = button == MouseButtons.Left;
-            send(control, left ? TrtStart.WM_LBUTTONDOWN : 0x0204, point, left ? 1 : 2);
-            send(control, left ? TrtStart.WM_LBUTTONUP : 0x0205, point, 0);
-        }
-
-        private static void send(Control control, int message, Point point, int buttons)
-        {
-            Cursor.Position = control.PointToScreen(point);
-            Message m = Message.Create(control.Handle, message, (IntPtr)buttons, (IntPtr)((point.Y << 16) | point.X));
-            control.WindowTarget.OnMessage(ref m);
+            ScreenClick.At(yes);
+            TrtStart.waitFor(() => TrtStart.OnUi(() => question.Visible) ? null : (object)true, "question answered", 30);
         }
 
         /// <summary>
-        /// A new sub-group in the main window's tree, double-clicked: the windows that open.
+        /// A new sub-group in the main window's tree, double-clicked: the windows that open, and of
+        /// the days of its calendar those whose label ends before the day's symbols (the group's "G").
         /// </summary>
         public string[] SubGroupDoubleClick(string subGroup)
         {
@@ -224,19 +245,21 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     TrtStart.MainForm.RefreshMenuTree();
                     return treeNodes(((TreeView)TrtStart.MainForm.MenuUltraTree).Nodes).First(n => n.Text == subGroup);
                 });
-                List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-                TrtStart.MainForm.BeginInvoke((MethodInvoker)delegate
-                {
-                    Point at = new Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2);
-                    foreach (int message in new[] { TrtStart.WM_LBUTTONDOWN, TrtStart.WM_LBUTTONUP, 0x0203, TrtStart.WM_LBUTTONUP })
-                        send(node.TreeView, message, at, message == TrtStart.WM_LBUTTONUP ? 0 : 1);
-                });
-                TrtStart.waitFor(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible) ? (object)true : null, "window", 60);
+                List<Form> before = TrtStart.OnUi(() => Application.OpenForms.Cast<Form>().ToList());
+                ScreenClick.At(node.TreeView, TrtStart.OnUi(() => new Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2)), count: 2);
+                TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible)) ? (object)true : null, "window", 60);
                 System.Threading.Thread.Sleep(2000);
-                List<Form> opened = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList();
-                string[] shown = opened.Select(f => f.GetType().Name + ": " + f.Text).ToArray();
+                List<Form> opened = TrtStart.OnUi(() => Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList());
+                List<string> shown = TrtStart.OnUi(() => opened.Select(f => f.GetType().Name + ": " + f.Text).ToList());
+                MajorForm calendar = opened.OfType<MajorForm>().FirstOrDefault();
+                if (calendar != null) shown.Add(TrtStart.OnUi(() =>
+                {
+                    // the label's writing ends before the leftmost symbol: the two columns left of the "G" stay clear
+                    CalendarControl control = calendar.CalendarControl;
+                    return "Daten frei: " + calendarObjects<CalendarDayGroupSummaryObject>(control).Distinct().Count(g => !inked(control.BufferedBitmap, new Rectangle(g.Rectangle.X - 2, g.Rectangle.Y, 2, g.Rectangle.Height)));
+                }));
                 opened.ForEach(TrtStart.Close);
-                return shown;
+                return shown.ToArray();
             });
         }
 
@@ -245,9 +268,23 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(treeNodes(n.Nodes)));
         }
 
+        /// <summary>
+        /// The athlete's row of the start page's list clicked, then "Kalender öffnen" (a new athlete
+        /// saved first, as startPageButton saves him: no screen of the Trainingstimer makes one).
+        /// </summary>
         private static MajorForm openCalendar(string athlete)
         {
-            return TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+            TrtStartPage page = TrtStart.OnUi(() => TrtStart.MainForm.MdiChildren.OfType<TrtStartPage>().First());
+            ListBox list = (ListBox)field(page, "_calendarResourceListBox");
+            Rectangle row = TrtStart.OnUi(() =>
+            {
+                if (!PersonDAC.Instance.FindAll().Any(p => p.LastName == athlete)) new PersonEntity { LastName = athlete, FirstName = "Lena" }.Save();
+                page.ReloadCalendarResources();
+                return list.GetItemRectangle(list.Items.IndexOf(list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete)));
+            });
+            ScreenClick.At(list, new Point(row.X + 20, row.Y + row.Height / 2));
+            Button open = TrtStart.OnUi(() => page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Kalender öffnen"));
+            return opened<MajorForm>(() => ScreenClick.At(open), "calendar");
         }
 
         private static IEnumerable<T> calendarObjects<T>(CalendarControl control, string list = "_abstractCalendarObjects")

@@ -7,7 +7,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
 {
     /// <summary>
     /// Eingabe eines Kalendereintrags (Periode, Periodentermin, Tagestext): je Feld eine
-    /// Beschriftung und ein Eingabefeld (Text oder Datum); OK schreibt die Werte in den Eintrag.
+    /// Beschriftung und ein Eingabefeld (Text oder Datum); OK schreibt die Werte in den Eintrag und speichert ihn.
     /// Ein Datum behält seine Uhrzeit (eine Periode endet um 23:59:59 ihres letzten Tages).
     /// </summary>
     public class CalendarEntryForm : Form
@@ -17,10 +17,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             { "Name", "Name" }, { "Description", "Beschreibung" }, { "StartDate", "Beginn" }, { "EndDate", "Ende" }, { "Text", "Text" }
         };
 
-        private readonly AbstractObject _entry;
+        private readonly AbstractBusinessObject _entry;
         private readonly Dictionary<string, Control> _inputs = new Dictionary<string, Control>();
 
-        public CalendarEntryForm(string title, AbstractObject entry, params string[] propertyNames)
+        public CalendarEntryForm(string title, AbstractBusinessObject entry, params string[] propertyNames)
         {
             _entry = entry;
             Text = title;
@@ -47,7 +47,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             }
 
             FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
-            Button okButton = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            Button okButton = new Button { Text = "OK" };
             Button cancelButton = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel };
             okButton.Click += okButton_Click;
             buttons.Controls.Add(okButton);
@@ -68,6 +68,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 else
                     _entry.SetPropertyValue(input.Key, input.Value.Text);
             }
+            // gespeichert, solange der Dialog offen ist: lehnt der Eintrag das Speichern ab (eine neue Periode ohne Namen), bleibt die Eingabe stehen
+            _entry.Save();
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -204,8 +204,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                 case CalendarActionEnum.EditPeriodAppoimtment:
                     {
                         PeriodAppointmentEntity pae = ((PeriodAppointmentObject)cae.Arg).PeriodAppointmentEntity;
-                        if (new CalendarEntryForm("Termin", pae, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) == DialogResult.OK)
-                            pae.Save();
+                        new CalendarEntryForm("Termin", pae, "Name", "Description", "StartDate", "EndDate").ShowDialog(this);
                         break;
                     }
                 case CalendarActionEnum.AddPeriod:
@@ -218,14 +217,12 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
                         period.Color = System.Drawing.Color.MediumSeaGreen.ToArgb();
                         if (new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) != DialogResult.OK)
                             return;
-                        period.Save();
                         break;
                     }
                 case CalendarActionEnum.EditPeriod:
                     {
                         PeriodEntity period = ((WeekSummaryWellBeingObject)cae.Arg).WeekSummaryEntity.PeriodEntity;
-                        if (new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this) == DialogResult.OK)
-                            period.Save();
+                        new CalendarEntryForm("Periode", period, "Name", "Description", "StartDate", "EndDate").ShowDialog(this);
                         break;
                     }
                 default:

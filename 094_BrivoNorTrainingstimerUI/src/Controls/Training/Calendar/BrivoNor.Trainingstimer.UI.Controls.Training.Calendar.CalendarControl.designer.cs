@@ -55,7 +55,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
 
         // Fields
         private const int BORDERTOPDAY = 5;
-        private const int BORDERTOPINFOBOX = 25;
+        internal const int BORDERTOPINFOBOX = 25;
         private const int MAXNUMDAYSPERWEEK = 7;
         private const int CATEGORYBOXHEIGHT = 62;
         private const int SYMBOLBOXSIZE = 13;
@@ -846,8 +846,6 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
             _bufferedGraphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
             Font d = new Font(this.WeekBoxDateFont, ((date.Date == DateTime.Now.Date) ? FontStyle.Bold | FontStyle.Underline : FontStyle.Regular));
             
-            _bufferedGraphics.DrawString(date.ToString("ddd. dd.MM"), d, this.WeekBoxDateFontColor, new Point(x + 4, y + 4 + 5));
-
             int startRight = x + DayImage.Width - 8 - SYMBOLBOXSIZE;
             int symbolY = y + 9;
             addWellBeingControl(date, startRight, symbolY);
@@ -863,6 +861,11 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
 
             startRight -= 14;
             this.addDayGroupSummaryBox(date, startRight, symbolY);
+
+            // Die Beschriftung steht links der Symbole (von rechts angelegt, das zuletzt angelegte liegt links): lassen sie dem längsten Wochentag
+            // zu wenig Platz (das "G" einer Gruppe), stehen die Tage ohne Wochentag (die Spalten laufen von Montag bis Sonntag).
+            float labelWidth = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.AbbreviatedDayNames.Max(n => GdiDrawingUtils.Instance.GetTextWidth(n + ". " + date.ToString("dd.MM"), d));
+            _bufferedGraphics.DrawString(date.ToString(x + 4 + labelWidth + 2 > _abstractCalendarObjects[_abstractCalendarObjects.Count - 1].Rectangle.X ? "dd.MM" : "ddd. dd.MM"), d, this.WeekBoxDateFontColor, new Point(x + 4, y + 4 + 5));
         }
 
         #region Add new symbol controls

@@ -45,10 +45,9 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
         {
             base.ParentCalendarControl_MouseClick(sender, e);
             if (e.Button != MouseButtons.Left || _parentCalendarControl.CurrentCalendarResource == null) return;
+            _calendarDayFreeTextEntity.CalendarResourceID = _parentCalendarControl.CurrentCalendarResource.CalendarResourceID;
             CalendarEntryForm form = new CalendarEntryForm("Tagestext " + _calendarDayFreeTextEntity.Date.ToString("dd.MM.yyyy"), _calendarDayFreeTextEntity, "Text");
             if (form.ShowDialog(_parentCalendarControl) != DialogResult.OK) return;
-            _calendarDayFreeTextEntity.CalendarResourceID = _parentCalendarControl.CurrentCalendarResource.CalendarResourceID;
-            _calendarDayFreeTextEntity.Save();
             _parentCalendarControl.RefreshData();
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using BrivoNor.Win.GdiControls;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 
 namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
@@ -9,8 +10,6 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
     /// </summary>
     public class PeriodAppointmentObject : AbstractCalenderObject
     {
-        private const int LINEHEIGHT = 6;
-
         private readonly PeriodAppointmentEntity _periodAppointmentEntity;
         private readonly Color _color;
 
@@ -59,7 +58,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 
             using (Brush b = new SolidBrush(_color))
             {
-                // Ein Balken je Woche, am unteren Rand der Tageszellen.
+                // Ein Balken je Woche mit dem Namen des Termins, in der Periodenzeile unter der Beschriftung der Tage (wo CalendarControl.mouseIsInPeriodLine den Klick trifft).
                 for (DateTime weekStart = start; weekStart <= end; )
                 {
                     int dayIndex = (weekStart - first).Days;
@@ -67,8 +66,11 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
                     int dayOfWeek = dayIndex % 7;
                     int days = Math.Min(7 - dayOfWeek, (end - weekStart).Days + 1);
                     Rectangle r = new Rectangle(_parentCalendarControl.WeekBoxNumberRectWidth + dayOfWeek * DayImageWidth,
-                        (week + 1) * DayImageHeight - LINEHEIGHT, days * DayImageWidth, LINEHEIGHT);
+                        week * (DayImageHeight + _parentCalendarControl.WeekBoxSpaceingBottom + 5) + CalendarControl.BORDERTOPINFOBOX + _parentCalendarControl.InfoBoxPadding,
+                        days * DayImageWidth, _parentCalendarControl.InfoBoxHeight);
                     g.FillRectangle(b, r);
+                    using (Font f = new Font("Arial", 6f))
+                        g.DrawString(GdiDrawingUtils.Instance.GetFittingString(_periodAppointmentEntity.Name, f, r.Width), f, Brushes.White, r.X + 1, r.Y);
                     _rectangle = r;
                     weekStart = weekStart.AddDays(days);
                 }
