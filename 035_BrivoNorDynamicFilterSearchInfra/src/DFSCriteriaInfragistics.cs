@@ -105,6 +105,9 @@ namespace BrivoNor.DynamicFilterSearch.InfragisticsUI
                 for (int i = 0; i < criterias.Count; i++)
                 {
                     DfsCriteriaLineDefault line = new DfsCriteriaLineDefault();
+                    // no narrower than it comes (Mono scales its size once per designer level, its own
+                    // controls once: narrowed to the panel, its value box had no width); the panel scrolls
+                    line.MinimumSize = line.Size;
                     // the line places its value box by its width when it gets its criterion
                     line.Width = Math.Max(ClientSize.Width - 2 * _controlSpacingX, 0);
                     line.DfsBindingSource = _dfsBindingSource;

@@ -1467,6 +1467,9 @@ namespace BrivoNor.Win.IBOFListControls
             {
                  initializeNonParentIBOFEntity();
             }
+            // nothing chosen gives a Nullable<T> key null, as .NET's binding parses it; Mono's hands the
+            // control DBNull for a null key and writes that back, which the key refuses (a binding error)
+            if (_isNullableSelectedValueType && _binding != null) _binding.Parse += (s, e) => { if (e.Value == DBNull.Value) e.Value = null; };
             // A throw leaves this flag false, so referencedDAC tries the initialization again on
             // its next read.
             _isIbofComboInitialized = true;

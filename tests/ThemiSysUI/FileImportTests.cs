@@ -100,12 +100,12 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
-        public void OutlookMailArchivedFromTheMailImportShowsInTheFolder()
+        public void OutlookMailArchivedFromTheMailExplorerPaneShowsInTheFolder()
         {
             List<string> seen = _world.ArchiveOutlookMail("Rechnungen", "Rechnung 17");
 
-            // the two mails of the Outlook folder with subject and sender, the folder's documents, the dialog and the archived mail's details
-            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "Rechnung_17.msg", "OutlookMailImportForm", "DocumentForm" }, seen);
+            // the two mails of the Outlook folder with subject and sender, the archived mail's details, the folder's documents
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "DocumentForm", "Rechnung_17.msg" }, seen);
         }
     }
 }

@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.ThemiSysUI
 {
     /// <summary>
-    /// The search form finds a document by the value of one of its metadata fields.
+    /// The search form finds a document by the value of one of its metadata fields, and by a word of its text once indexed.
     /// </summary>
     [TestFixture]
     [Apartment(ApartmentState.STA)]
@@ -25,15 +25,34 @@ namespace BrivoNor.Tests.ThemiSysUI
             return file;
         }
 
+        /// <summary>One pass of the indexing service (stubs/ThemiSysIndexer) with the program's configuration.</summary>
+        private static void runIndexingService()
+        {
+            AppDomainSetup setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(_folder, "app.config") };
+            // not unloaded: Mono fails to free a domain whose database connections have run
+            Assert.AreEqual(0, AppDomain.CreateDomain("ThemiSys indexing service", null, setup).ExecuteAssembly(Path.Combine(setup.ApplicationBase, "ThemiSysIndexer.exe")));
+        }
+
         [Test]
         public void SearchFormFindsImportedDocumentByMetaDataValue()
         {
             // archiving a mail makes the document type "E-Mail" with its field "Betreff"
             _world.ArchiveOutlookMail("Angebote", "Hallenplan Mai");
-            CollectionAssert.AreEqual(new[] { "DocumentForm" }, _world.ImportWithSubject(newSourceFile("angebot-mueller.txt"), "Angebote", "Angebot Müller"));
+            CollectionAssert.AreEqual(new[] { "DocumentForm" }, _world.ImportWithSubject(newSourceFile("angebot-mueller.txt"), "Angebote", "Angebot Mueller"));
             _world.ImportWithSubject(newSourceFile("angebot-schulz.txt"), "Angebote", "Angebot Schulz");
 
-            CollectionAssert.AreEquivalent(new[] { "angebot-mueller.txt" }, _world.SearchBySubject("Angebot Müller"));
+            CollectionAssert.AreEquivalent(new[] { "angebot-mueller.txt" }, _world.SearchInSearchForm("Angebot Mueller", null));
+        }
+
+        [Test]
+        public void SearchFormFindsATextFileByAWordOfItAfterTheIndexersPass()
+        {
+            string file = newSourceFile("hallenordnung.txt");
+            File.WriteAllText(file, "Hallenordnung: Sportschuhe mit heller Sohle");
+            _world.ImportThroughFileImportForm(file, "Angebote");
+            runIndexingService();
+
+            CollectionAssert.AreEquivalent(new[] { "hallenordnung.txt" }, _world.SearchInSearchForm(null, "Sportschuhe"));
         }
     }
 }

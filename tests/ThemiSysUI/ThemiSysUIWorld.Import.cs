@@ -73,12 +73,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                 {
                     form.Show();
                     pump();
-                    // the business object from the form's "Filtersuche": "Datenbanksuche", "Suchen", a click on its row
-                    Control search = (Control)field(form, "fileImportDfsControl1");
-                    chooseFromList((BrivoNor.Win.IBOFListControls.IBOFCombo)field(search, "queryIDIBOFCombo"), "Datenbanksuche");
-                    ((Button)field(search, "searchButton")).PerformClick();
-                    pump();
-                    clickCell(((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single(), entry.Name);
+                    chooseArchive(form, entry);
 
                     FileSystemObjectControl documents = (FileSystemObjectControl)field(form, "fileSystemObjectControl1");
                     FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
@@ -144,6 +139,16 @@ namespace BrivoNor.Tests.ThemiSysUI
                 });
                 return result;
             });
+        }
+
+        /// <summary>The business object from the import form's "Filtersuche": "Datenbanksuche", "Suchen", a click on its row.</summary>
+        private static void chooseArchive(Form form, DatabaseEntity entry)
+        {
+            Control search = (Control)field(form, "fileImportDfsControl1");
+            chooseFromList((BrivoNor.Win.IBOFListControls.IBOFCombo)field(search, "queryIDIBOFCombo"), "Datenbanksuche");
+            ((Button)field(search, "searchButton")).PerformClick();
+            pump();
+            clickCell(((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single(), entry.Name);
         }
 
         /// <summary>The document tree of the business object, as an edit form shows it.</summary>

@@ -13,6 +13,7 @@ using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Controls.MetaData;
 using BrivoNor.ThemiSys.UI.Forms.Search;
+using BrivoNor.Tests.Common;
 using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
 
@@ -21,38 +22,70 @@ namespace BrivoNor.Tests.ThemiSysUI
     public partial class ThemiSysUIWorld
     {
         /// <summary>
-        /// Imports the file; in its details dialog the user ticks the document type "E-Mail",
-        /// types the subject into its field "Betreff" and presses "Speichern".
+        /// Imports the file; in its details dialog the user ticks the document type "E-Mail" (a click
+        /// on its check box, a second one where the first only marked it), clicks into its field
+        /// "Betreff", types the subject and presses "Speichern".
         /// </summary>
         public List<string> ImportWithSubject(string sourceFile, string targetFolder, string subject)
         {
-            bool ticked = false;
-            return ImportThroughFileImportForm(sourceFile, targetFolder, dialog =>
+            Thread clicks = null;
+            Exception failed = null;
+            List<string> dialogs = ImportThroughFileImportForm(sourceFile, targetFolder, dialog =>
             {
-                CheckedListBox types = (CheckedListBox)field(field(dialog, "documentTypeDataBoundCheckedListBox"), "innerCheckedListBox");
-                if (!ticked)
+                if (clicks == null)
                 {
-                    ticked = true;
-                    types.SetItemChecked(types.Items.Cast<object>().Select(t => t.ToString()).ToList().IndexOf("E-Mail"), true);
+                    // the hand's thread, while the dialog's message loop runs
+                    clicks = new Thread(() =>
+                    {
+                        try
+                        {
+                            CheckedListBox types = ui(dialog, () => (CheckedListBox)field(field(dialog, "documentTypeDataBoundCheckedListBox"), "innerCheckedListBox"));
+                            int index = ui(types, () => types.Items.Cast<object>().Select(t => t.ToString()).ToList().IndexOf("E-Mail"));
+                            Rectangle item = ui(types, () => types.GetItemRectangle(index));
+                            ScreenClick.At(types, new Point(item.X + 8, item.Y + item.Height / 2));
+                            if (!ui(types, () => types.GetItemChecked(index)))
+                            {
+                                ScreenClick.At(types, new Point(item.X + 8, item.Y + item.Height / 2));
+                            }
+                            TextBox value = waitFor(dialog, () => ((Control)field(field(dialog, "mdControl1"), "panel1")).Controls.OfType<MdLineControl>()
+                                .Where(line => ((Label)field(line, "fieldLabel")).Text == "Betreff")
+                                .Select(line => ((Control)field(line, "editorPanel")).Controls.OfType<TextBox>().Single()).FirstOrDefault());
+                            ScreenClick.At(value);
+                            ScreenClick.Type(value, subject);
+                            ScreenClick.At(ui(dialog, () => (Button)field(dialog, "saveButton")));
+                        }
+                        catch (Exception ex)
+                        {
+                            failed = ex;
+                        }
+                    });
+                    clicks.IsBackground = true;
+                    clicks.Start();
+                }
+                if (clicks.IsAlive)
+                {
                     return false;
                 }
-                foreach (MdLineControl line in ((Control)field(field(dialog, "mdControl1"), "panel1")).Controls.OfType<MdLineControl>())
+                if (failed != null)
                 {
-                    if (((Label)field(line, "fieldLabel")).Text == "Betreff")
-                    {
-                        ((Control)field(line, "editorPanel")).Controls.OfType<TextBox>().Single().Text = subject;
-                    }
+                    dialog.Close();
                 }
-                ((Button)field(dialog, "saveButton")).PerformClick();
                 return true;
             }).Dialogs;
+            if (failed != null)
+            {
+                throw new Exception("On the screen: " + failed);
+            }
+            return dialogs;
         }
 
         /// <summary>
-        /// Searches in the search form: document type "E-Mail", the criterion
-        /// "Betreff" = value in the metadata criteria, "Suchen"; returns the names found.
+        /// Searches in the search form: with a subject, the document type "E-Mail" typed into its
+        /// combo, "+ Kriterium", the field "Betreff" chosen in the new line's field list (arrow keys)
+        /// and the value typed; with a word, the word typed into "Textinhalt"; then "Suchen". Returns
+        /// the names found.
         /// </summary>
-        public List<string> SearchBySubject(string subject)
+        public List<string> SearchInSearchForm(string subject, string word)
         {
             return remote(() =>
             {
@@ -63,24 +96,41 @@ namespace BrivoNor.Tests.ThemiSysUI
                     pump();
                     DmsSearchControl search = (DmsSearchControl)field(form, "dmsSearchControl1");
                     IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
-                    chooseFromList(documentType, "E-Mail");
-                    if (!(documentType.SelectedObject is DocumentTypeEntity) || ((DocumentTypeEntity)documentType.SelectedObject).Title != "E-Mail")
-                    {
-                        throw new Exception("the document type was not chosen from the combo's list");
-                    }
-
-                    // "+ Kriterium", the field "Betreff" chosen in the new line's field list, the value typed
                     Control criteria = (Control)field(search, "dfsCriteriaInfragistics1");
-                    ((Button)field(criteria, "_addButton")).PerformClick();
-                    pump();
-                    DFSCriteriaLine line = criteria.Controls.OfType<DFSCriteriaLine>().Single();
-                    ComboBox fields = (ComboBox)field(line, "fieldComboBox");
-                    fields.SelectedIndex = fields.Items.Cast<IDFSField>().ToList().FindIndex(f => f.FieldTitle == "Betreff");
-                    pump();
-                    ((Control)field(line, "actualControl")).Text = subject;
-                    pump();
-
-                    ((Button)field(search, "searchButton")).PerformClick();
+                    hand(() =>
+                    {
+                        if (subject != null)
+                        {
+                            // typed into the combo and taken with Return (its list opens beyond the screen here)
+                            ScreenClick.At((Control)field(documentType, "textBoxIntern"));
+                            ScreenClick.Type(documentType, "E-Mail");
+                            ScreenClick.Key(documentType, "Return");
+                            ScreenClick.At((Button)field(criteria, "_addButton"));
+                            DFSCriteriaLine line = waitFor(criteria, () => criteria.Controls.OfType<DFSCriteriaLine>().SingleOrDefault());
+                            ComboBox fields = (ComboBox)field(line, "fieldComboBox");
+                            ScreenClick.At(fields);
+                            // arrow keys through the fields until the combo shows "Betreff" (down, then up from the last)
+                            string key = "Down", shown = null;
+                            while (ui(fields, () => fields.Text) != "Betreff")
+                            {
+                                if (shown == ui(fields, () => fields.Text))
+                                {
+                                    key = key == "Down" ? "Up" : throw new Exception("no field Betreff");
+                                }
+                                shown = ui(fields, () => fields.Text);
+                                ScreenClick.Key(fields, key);
+                            }
+                            Control value = waitFor(line, () => (Control)field(line, "actualControl"));
+                            ScreenClick.At(value);
+                            ScreenClick.Type(value, subject);
+                        }
+                        if (word != null)
+                        {
+                            ScreenClick.At((Control)field(search, "contentTextBox"));
+                            ScreenClick.Type(search, word);
+                        }
+                        ScreenClick.At((Button)field(search, "searchButton"));
+                    });
                     Thread searchThread = (Thread)field(search, "_searchThread");
                     while (searchThread.IsAlive)
                     {
@@ -92,9 +142,19 @@ namespace BrivoNor.Tests.ThemiSysUI
                     {
                         found.Add(((DocumentEntity)document).Name);
                     }
-                    // the form counts the shown document as changed: "Rückgängig" before it is closed
-                    ((Button)field(form, "undoButton")).PerformClick();
-                    form.Close();
+                    // the form can count a shown document as changed: closing asks then, "No" discards
+                    using (Control thread = new Control())
+                    {
+                        thread.CreateControl();
+                        hand(() =>
+                        {
+                            Form question = waitFor(thread, () => form.IsDisposed ? form : Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+                            if (question != form)
+                            {
+                                ScreenClick.At(ui(question, () => question.Controls.OfType<Button>().First(b => b.Text == "No")));
+                            }
+                        }, form.Close);
+                    }
                 }
                 return found;
             });

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
@@ -10,6 +11,9 @@ using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Forms;
+using BrivoNor.ThemiSys.UI.Forms.FileImportForms;
+using BrivoNor.Tests.Common;
+using BrivoNor.UIFramework;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 
@@ -257,47 +261,53 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// "Mail archivieren" on the folder: in the mail import the user opens the Outlook folder
-        /// "Posteingang", marks the mail with the subject and chooses "Archivieren". Returns the
-        /// mails that the list showed ("subject / sender"), the dialogs and the folder's nodes
-        /// in a document tree opened afterwards.
+        /// Archives the mail through Dateiimport's "Mail-Explorer" pane: the archive chosen in the
+        /// Filtersuche, the target folder marked in its document tree, a click on the pane's tab (its
+        /// mail folders load), on "Posteingang", a right click on the mail and "Archivieren" in its menu;
+        /// the details dialog that follows is left with "Abbruch". Returns the mails listed (subject /
+        /// sender), the dialogs and the folder's documents.
         /// </summary>
         public List<string> ArchiveOutlookMail(string folder, string subject)
         {
             return remote(() =>
             {
                 List<string> seen = new List<string>();
-                bool folderOpened = false;
-                seen.AddRange(clickInContextMenu(folder, "Mail archivieren", dialog =>
+                DatabaseEntity entry = archiveEntry();
+                using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
                 {
-                    OutlookMailExplorerControl mails = (OutlookMailExplorerControl)field(dialog, "outlookMailExplorerControl");
-                    OutlookMailFolderExplorer folders = (OutlookMailFolderExplorer)field(mails, "outlookMailFolderExplorer1");
+                    form.Show();
+                    pump();
+                    chooseArchive(form, entry);
+                    FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(field(form, "fileSystemObjectControl1"), "fileSystemObjectTreeControl");
+                    OutlookMailExplorerControl mails = (OutlookMailExplorerControl)field(form, "outlookMailExplorerControl1");
+                    var folders = ((OutlookMailFolderExplorer)field(mails, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
                     UltraGrid list = (UltraGrid)field(mails, "grdMail");
-                    if (!folderOpened)
+                    DataGridView rows = list.Controls.OfType<DataGridView>().Single();
+                    TabControl pane = (TabControl)mails.Parent.Parent;
+                    Menu menu = (Menu)field(mails, "contextMenu1");
+                    MenuItem archivate = (MenuItem)field(mails, "ArchivateButton");
+                    // the target folder as the import marks it (the form's document tree lies under its split panel here)
+                    findNode(tree.ultraTree.Nodes, folder).Selected = true;
+                    hand(() =>
                     {
-                        folderOpened = true;
-                        folders.AllMailFoldersExplorer.ActiveNode = folders.AllMailFoldersExplorer.GetNodeByFolderName(null, "Posteingang");
-                        return false;
-                    }
-                    // the mails are read in the background
-                    if (list.Rows.Count < 2)
-                    {
-                        return false;
-                    }
-                    foreach (UltraGridRow row in list.Rows)
-                    {
-                        MailObject mail = (MailObject)row.ListObject;
-                        seen.Add(mail.Subject + " / " + mail.Name);
-                        row.Selected = mail.Subject == subject;
-                    }
-                    ((MenuItem)field(mails, "ArchivateButton")).PerformClick();
-                    if (dialog.DialogResult != DialogResult.OK)
-                    {
-                        dialog.Close();
-                    }
-                    return true;
-                }));
-                showDocumentTree(archiveEntry(), tree =>
+                        ScreenClick.At(pane, ui(pane, () => { Rectangle tab = pane.GetTabRect(0); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
+                        clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                        // the mails are read in the background
+                        waitFor(rows, () => list.Rows.Count < 2 ? null : list);
+                        seen.AddRange(ui(rows, () => list.Rows.Cast<UltraGridRow>().Select(r => ((MailObject)r.ListObject).Subject + " / " + ((MailObject)r.ListObject).Name).ToList()));
+                        clickCellOnScreen(rows, subject, 3);
+                        // the menu's window and its entry's place in it (Mono's Menu.Wnd, MenuItem.bounds)
+                        Control popup = waitFor(rows, () => (Control)typeof(Menu).GetField("Wnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu));
+                        Rectangle item = ui(rows, () => (Rectangle)typeof(MenuItem).GetField("bounds", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(archivate));
+                        ScreenClick.At(popup, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
+                        // the details dialog after the upload
+                        Form dialog = waitFor(rows, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is PleaseWaitForm)));
+                        seen.Add(ui(dialog, () => dialog.GetType().Name));
+                        ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")));
+                    });
+                    form.Close();
+                }
+                showDocumentTree(entry, tree =>
                 {
                     tree.ultraTree.ExpandAll();
                     seen.AddRange(childTexts(findNode(tree.ultraTree.Nodes, folder)));

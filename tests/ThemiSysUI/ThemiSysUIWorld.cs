@@ -2,7 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
@@ -12,6 +14,7 @@ using BrivoNor.Datenbank;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI;
+using BrivoNor.Tests.Common;
 using Infragistics.Win.UltraWinTree;
 using CoreDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
 using ThemiSysDAC = BrivoNor.ThemiSys.BusinessObjects.DAC.InitializeDAC;
@@ -137,6 +140,79 @@ namespace BrivoNor.Tests.ThemiSysUI
             {
                 Application.DoEvents();
             }
+        }
+
+        /// <summary>
+        /// The user's hand: the clicks and keys (ScreenClick, at the controls' places on the screen) run on
+        /// a thread of their own while this thread, the forms' thread, handles the windows' messages (after
+        /// running meanwhile, whose dialogs the clicks may answer).
+        /// </summary>
+        private static void hand(Action clicks, Action meanwhile = null)
+        {
+            Exception failed = null;
+            Thread thread = new Thread(() => { try { clicks(); } catch (Exception ex) { failed = ex; } });
+            thread.IsBackground = true;
+            thread.Start();
+            if (meanwhile != null)
+            {
+                meanwhile();
+            }
+            while (thread.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            pump();
+            if (failed != null)
+            {
+                throw new Exception("On the screen: " + failed);
+            }
+        }
+
+        /// <summary>Reads on the forms' thread (from the hand's thread).</summary>
+        private static T ui<T>(Control control, Func<T> read)
+        {
+            return (T)control.Invoke(read);
+        }
+
+        /// <summary>Waits on the hand's thread until read gives something on the forms' thread (at most 30 s).</summary>
+        private static T waitFor<T>(Control control, Func<T> read) where T : class
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                T found = ui(control, read);
+                if (found != null)
+                {
+                    return found;
+                }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("waited 30 s on the screen");
+        }
+
+        /// <summary>A click at the node's text in its tree (the node made visible first, as a scroll would).</summary>
+        private static void clickNode(UltraTree tree, UltraTreeNode node, int button = 1)
+        {
+            System.Drawing.Rectangle r = ui(tree, () =>
+            {
+                TreeNode view = (TreeNode)field(node, "ViewNode");
+                view.EnsureVisible();
+                return view.Bounds;
+            });
+            ScreenClick.At(tree, new System.Drawing.Point(r.X + Math.Min(r.Width / 2, 12), r.Y + r.Height / 2), button);
+        }
+
+        /// <summary>A click at the cell with the text among the grid's rows.</summary>
+        private static void clickCellOnScreen(DataGridView grid, string text, int button = 1)
+        {
+            System.Drawing.Point p = ui(grid, () =>
+            {
+                DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => text.Equals(c.FormattedValue));
+                grid.FirstDisplayedScrollingColumnIndex = cell.ColumnIndex;
+                System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                return new System.Drawing.Point(r.X + Math.Min(r.Width / 2, 30), r.Y + r.Height / 2);
+            });
+            ScreenClick.At(grid, p, button);
         }
 
         private static UltraTreeNode findNode(TreeNodesCollection nodes, string text)

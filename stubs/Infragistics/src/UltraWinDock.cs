@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinDock (UltraDockManager): the manager holds its dock
 // areas and control panes and, once initialised, shows each dock area as a WinForms TabControl
-// docked on its host with one page per pane. Pin/unpin and flyouts have no counterpart.
+// docked on its host with one page per pane. Pin/unpin has no counterpart; focus entering an unpinned
+// pane raises BeforeShowFlyout (there the real control flies it out).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -142,6 +143,8 @@ namespace Infragistics.Win.UltraWinDock
                         case DockedLocation.DockedBottom: area.View.Dock = DockStyle.Bottom; break;
                     }
                     area.View.SizeChanged += (s, e) => PropertyChanged?.Invoke(this, new Infragistics.Win.PropertyChangedEventArgs());
+                    // an unpinned pane shows here docked: the user's first click into it stands for its flyout
+                    area.View.Enter += (s, e) => { var p = area.Panes.OfType<DockableControlPane>().FirstOrDefault(c => c.Page == area.View.SelectedTab); if (p != null && !p.Pinned) BeforeShowFlyout?.Invoke(this, new CancelableControlPaneEventArgs(p)); };
                     HostControl.Controls.Add(area.View);
                     area.View.SendToBack();
                 }

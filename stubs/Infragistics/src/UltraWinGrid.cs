@@ -74,6 +74,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.MouseUp += (s, e) => OnMouseUp(e);
             View.MouseMove += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseMove(e); };
             View.CellPainting += (s, e) => PaintThroughDrawFilter(e);
+            // an enum value without a member shows as its number (the view's EnumConverter throws for it)
+            View.CellFormatting += (s, e) => { if (e.Value is Enum && !Enum.IsDefined(e.Value.GetType(), e.Value)) { e.Value = e.Value.ToString(); e.FormattingApplied = true; } };
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
             View.KeyUp += (s, e) => OnKeyUp(e);

@@ -194,7 +194,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             this.Controls.Add(this.dmsSearchResultControl1);
             this.Controls.Add(this.dmsSearchControl1);
             this.Controls.Add(this.moreResultsLabel);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Clear;
             this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.Name = "ThemiSysSearchForm";
             this.Text = "ThemiSysSearchForm";
