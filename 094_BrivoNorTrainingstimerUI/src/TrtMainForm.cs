@@ -50,6 +50,10 @@ namespace BrivoNor.Trainingstimer.UI {
 
             // wie MldMainForm: die eigene Baumaktion der Kalenderressourcen, nicht die gleichnamige von MLD (060)
             BrivoNor.BelmeVioCore.Menu.Actions.ActionRegistry.Instance.Register(new BrivoNor.Trainingstimer.UI.TreeActions.OpenCalendarResouce());
+            // die Listen der Gruppen, Subgruppen und Athleten: ihre Zeilen lesen die Aktion oben (Image)
+            BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.RegisterPopup("Group", new BrivoNor.Win.IBOFListControls.ReloadDataHandler(GroupDAC.Instance.FindAllWithoutGuest));
+            BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.RegisterPopup("SubGroup", new BrivoNor.Win.IBOFListControls.ReloadDataHandler(SubGroupDAC.Instance.FindAll));
+            BrivoNor.Win.IBOFListControls.IBOFComboPool.Instance.RegisterPopup("Person", new BrivoNor.Win.IBOFListControls.ReloadDataHandler(PersonDAC.Instance.FindAll));
             //FORM ANDOCKEN
             //****START*****
 

@@ -44,14 +44,11 @@ namespace BrivoNor.Trainingstimer.UI
             // popup initialisieren
             IBOFComboPool.Instance.RegisterPopup("Country", new ReloadDataHandler(CountryDAC.Instance.FindAll));
             // Each popup is keyed by name and reloads through the given delegate, bound to the DAC
-            // instance at registration. "Group" uses FindAllWithoutGuest instead of FindAll.
-            IBOFComboPool.Instance.RegisterPopup("Group", new ReloadDataHandler(GroupDAC.Instance.FindAllWithoutGuest));
-            IBOFComboPool.Instance.RegisterPopup("SubGroup", new ReloadDataHandler(SubGroupDAC.Instance.FindAll));
+            // instance at registration.
             IBOFComboPool.Instance.RegisterPopup("Place", new ReloadDataHandler(PlaceDAC.Instance.FindAll));
             IBOFComboPool.Instance.RegisterPopup("SubCategory", new ReloadDataHandler(SubCategoryDAC.Instance.FindAll));
             IBOFComboPool.Instance.RegisterPopup("MotorActivity", new ReloadDataHandler(MotorActivityDAC.Instance.FindAll));
             IBOFComboPool.Instance.RegisterPopup("Execution", new ReloadDataHandler(ExecutionDAC.Instance.FindAll));
-            IBOFComboPool.Instance.RegisterPopup("Person", new ReloadDataHandler(PersonDAC.Instance.FindAll));
             IBOFComboPool.Instance.RegisterPopup("MotorActivity", new ReloadDataHandler(MotorActivityDAC.Instance.FindAll));
 
             //DAC events

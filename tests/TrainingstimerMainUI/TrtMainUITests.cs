@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using NUnit.Framework;
 
@@ -27,6 +28,18 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             string folder = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
+            start();
+        }
+
+        /// <summary>Ends the program and starts it again in a new domain on the same database folder (a restart).</summary>
+        public static void Restart()
+        {
+            end();
+            start();
+        }
+
+        private static void start()
+        {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = bin;
@@ -42,6 +55,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
 
         [OneTimeTearDown]
         public void Stop()
+        {
+            end();
+        }
+
+        private static void end()
         {
             World.Stop();
             Assert.IsTrue(_main.Join(TimeSpan.FromSeconds(60)), "Main still runs after its main window closed");
@@ -60,6 +78,21 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.Contains(World.MdiChildren(), "TrtStartPage");
         }
     
+        [Test]
+        public void ImportedAthletesAndTheirGroupsStartAgainOnTheStartPageAndTheirCalendarsOpenFromTheTree()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N") + ".trd");
+            string[] resources = { "Huber Anna", "Maier Anna", "Sprint" };
+            TrtWorld.WriteTrainingDataFile(file, "Kader", "Sprint", new[] { "Huber Anna", "Maier Anna" });
+            World.ImportTrainingData(file);
+            TrtMainUISetUp.Restart();
+            CollectionAssert.IsSubsetOf(resources, World.StartPage());
+            World.GrantMenuActions("Cheftrainer", new[] { "Huber Anna", "Maier Anna" });
+            TrtMainUISetUp.Restart();
+            CollectionAssert.IsSubsetOf(resources, World.StartPage());
+            CollectionAssert.AreEqual(resources.Select(r => "Trainingskalender - " + r).ToArray(), resources.Select(World.CalendarFromTree).ToArray());
+        }
+
         [Test]
         public void ThePlannersExerciseListShowsTheChoiceOfTheCategory()
         {

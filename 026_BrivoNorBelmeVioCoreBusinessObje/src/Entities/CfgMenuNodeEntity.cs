@@ -207,6 +207,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
         	get { return this.ParentCfgMenuNodeID == null; }
         }
 
+        // keine Spalte der Listen (Gruppen-Auswahl): die Bindung liest jede angebotene Eigenschaft
+        [System.ComponentModel.Browsable(false)]
         public string AbsolutePath
         {
         	get { throw new Exception("The method or operation is not implemented."); }

@@ -661,7 +661,11 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				}
 			}
 
-			return base.Import(dbSession, importConfigurationObj, out wasImported);
+			BrivoNor.Businessobjects.AbstractBusinessObject person = base.Import(dbSession, importConfigurationObj, out wasImported);
+			// der Athlet in seiner Subgruppe (sein Knoten im Baum unter dem der Subgruppe)
+			if (_subGroupID.HasValue && PersonSubGroupDAC.Instance.FindByPersonAndSubgroupUnique(_personID, _subGroupID.Value) == null)
+				new PersonSubGroupEntity(dbSession) { PersonID = _personID, SubGroupID = _subGroupID.Value }.Save();
+			return person;
 		}
 		
 		/// <summary>

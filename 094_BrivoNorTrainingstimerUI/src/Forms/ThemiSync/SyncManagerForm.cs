@@ -11,7 +11,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
 {
     /// <summary>
     /// Datenaustausch: exportiert die in der ExportConfiguration gewählten Trainingsmodul-Vorlagen
-    /// (Teilabgleich) in eine Datei, die andere Installationen importieren.
+    /// (Teilabgleich) in eine Datei, die andere Installationen importieren; importiert die
+    /// Trainingsdaten einer anderen Installation (Athleten, Gruppen, Subgruppen, Termine);
+    /// aus dem Menü "Datenaustausch" (ShowNonMdiForm) nicht modal gezeigt.
     /// </summary>
     public class SyncManagerForm : Form
     {
@@ -28,12 +30,17 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
             ShowInTaskbar = false;
             ClientSize = new System.Drawing.Size(360, 90);
             _infoLabel.SetBounds(10, 10, 340, 36);
+            Button import = new Button { Text = "Importieren..." };
+            import.SetBounds(53, 58, 95, 23);
+            import.Click += (s, e) => import_Click();
             Button export = new Button { Text = "Exportieren..." };
             export.SetBounds(154, 58, 95, 23);
             export.Click += (s, e) => export_Click();
             Button close = new Button { Text = "Schließen", DialogResult = DialogResult.Cancel };
             close.SetBounds(255, 58, 95, 23);
-            Controls.AddRange(new Control[] { _infoLabel, export, close });
+            // vom Menü (ShowNonMdiForm) nicht modal gezeigt: dort schließt das DialogResult des Knopfes nicht
+            close.Click += (s, e) => Close();
+            Controls.AddRange(new Control[] { _infoLabel, import, export, close });
             CancelButton = close;
         }
 
@@ -62,6 +69,20 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
             using (FileStream stream = File.Create(fileName))
             {
                 ImportExportFacade.Instance.ExportTrainingTemplates(templates(), new List<ExerciseParameterEntity>(), stream);
+            }
+        }
+
+        /// <summary>Importiert die Trainingsdaten der gewählten Datei (081) in die Datenbank.</summary>
+        private void import_Click()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Trainingsdaten (*.trd)|*.trd" })
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK) return;
+                using (FileStream stream = File.OpenRead(dialog.FileName))
+                {
+                    ImportExportFacade.Instance.ImportTrainingData(stream, BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Database);
+                }
+                Close();
             }
         }
 
