@@ -147,6 +147,11 @@ namespace BrivoNor.Businessobjects
             if (index > -1)
             {
                 _bindingSource.ResetItem(index);
+                // Mono's CurrencyManager does not push the current item's change to the controls
+                // bound to it (.NET does): they read it.
+                if (index == _bindingSource.Position)
+                    foreach (Binding binding in _bindingSource.CurrencyManager.Bindings)
+                        binding.ReadValue();
             }
 
             #endregion

@@ -1047,3 +1047,21 @@ INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID
 
 INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000024', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000021', 13, 1, 0, N'Benutzersuche', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
+
+-- Standard-Ablage der Grid-Formate: im Format 'Default' der Entity-Rechte einer Gruppe zuerst die Spalte mit dem Titel der Entity
+INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('0a0f0000-0000-0000-0000-000000000001', N'GFDefaultLayoutStorage')
+@DELIMITER@
+INSERT INTO [Core.GFDefaultLayoutStorage] ([GFDefaultLayoutStorageID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000001', N'DEFAULT')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000002', '0b61f3aa-96ff-5aca-31c1-e117cad86752', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000003', '0a0f0000-0000-0000-0000-000000000002', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('0a0f0000-0000-0000-0000-000000000004', '0a0f0000-0000-0000-0000-000000000002', '0a0f0000-0000-0000-0000-000000000001', 1, 1, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-000000000003', '0a0f0000-0000-0000-0000-000000000004', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000006', '0a0f0000-0000-0000-0000-000000000003', N'CfgTableDefinitionObj.Title')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('0a0f0000-0000-0000-0000-000000000007', '0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-000000000006', 0, 1, 1, N'Entity', 220, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@

@@ -21,16 +21,12 @@ INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID
 @DELIMITER@
 INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('4d1c0000-0000-0000-0000-000000000004', '4d1c0000-0000-0000-0000-000000000002', '4d1d0000-0000-0000-0000-000000000002', 1, 1, 1, N'Tests importieren', NULL, 0, '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2012-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
--- Tests exportieren: das Format 'ImportExport' der Tests (links) mit der Spalte zum Ankreuzen, in der Standard-Ablage der Grid-Formate
-INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('4d1b0000-0000-0000-0000-000000000001', N'GFDefaultLayoutStorage')
-@DELIMITER@
-INSERT INTO [Core.GFDefaultLayoutStorage] ([GFDefaultLayoutStorageID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000001', N'DEFAULT')
-@DELIMITER@
+-- Tests exportieren: das Format 'ImportExport' der Tests (links) mit der Spalte zum Ankreuzen, in der Standard-Ablage der Grid-Formate (026 legt sie an)
 INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000002', '6c91f6fd-308c-58e0-b032-920123b2d6b5', N'ImportExport')
 @DELIMITER@
 INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('4d1b0000-0000-0000-0000-000000000003', '4d1b0000-0000-0000-0000-000000000002', N'(MAIN)')
 @DELIMITER@
-INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('4d1b0000-0000-0000-0000-000000000004', '4d1b0000-0000-0000-0000-000000000002', '4d1b0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 0, 0, 0)
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('4d1b0000-0000-0000-0000-000000000004', '4d1b0000-0000-0000-0000-000000000002', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 0, 0, 0)
 @DELIMITER@
 INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('4d1b0000-0000-0000-0000-000000000005', '4d1b0000-0000-0000-0000-000000000003', '4d1b0000-0000-0000-0000-000000000004', 1, 0)
 @DELIMITER@

@@ -95,6 +95,12 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
                 CoreBelmeVioEditBaseForm frm = FindForm() as CoreBelmeVioEditBaseForm;
 
                 BindingInfo bi = new BindingInfo(LstBindingSource);
+                // No type while the edit base form has detached the list's binding source (or one
+                // it hangs on) as the main data is replaced (its setDataSource): it is set again then.
+                if (bi.Type == null)
+                {
+                    return;
+                }
 
                 // Copy follows the New right and Edit follows the Read right. There is no separate
                 // right for either.

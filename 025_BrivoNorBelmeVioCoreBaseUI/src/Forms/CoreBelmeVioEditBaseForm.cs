@@ -701,6 +701,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 // The save's binding reset reads the records' lists before the form commits its
                 // transaction (on a session that does not see it): they are read again now.
                 ReloadCurrentData();
+                // The lists of the combos take the saved records now (the main window reloads them
+                // only where the table definitions are stamped and watched; MLD switches that off).
+                IBOFListControls.IBOFComboPool.Instance.ReloadCombosWithType(MainType);
 
                 enableButtons();
 

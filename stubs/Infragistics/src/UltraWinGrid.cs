@@ -74,6 +74,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.MouseUp += (s, e) => OnMouseUp(e);
             View.MouseMove += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseMove(e); };
             View.CellPainting += (s, e) => PaintThroughDrawFilter(e);
+            // an unbound text column shows the value that the grid's cell holds
+            View.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && View.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && string.IsNullOrEmpty(View.Columns[e.ColumnIndex].DataPropertyName)) e.Value = CellAt(e.RowIndex, e.ColumnIndex)?.Value; };
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
             View.KeyUp += (s, e) => OnKeyUp(e);
@@ -251,10 +253,14 @@ namespace Infragistics.Win.UltraWinGrid
         internal void ApplyColumns(UltraGridBand band)
         {
             View.RowHeadersVisible = ColumnChooserButtonShown;
-            // an unbound image column of the band (drawn by the draw filter) gets a column in the view
+            // an unbound image column of the band (drawn by the draw filter) gets a column in the view; an
+            // unbound text column (its cells set by the grid, as a grid format's column of a property path)
+            // one while it is shown
             foreach (var c in band.Columns)
                 if (c.PropertyDescriptor == null && c.Style == ColumnStyle.Image && !View.Columns.Contains(c.Key))
                     View.Columns.Add(new DataGridViewImageColumn { Name = c.Key, DefaultCellStyle = { NullValue = null } });
+                else if (c.PropertyDescriptor == null && c.Style != ColumnStyle.Image && c.Hidden == View.Columns.Contains(c.Key))
+                    if (c.Hidden) View.Columns.Remove(c.Key); else View.Columns.Add(new DataGridViewTextBoxColumn { Name = c.Key });
             foreach (DataGridViewColumn vc in View.Columns)
             {
                 string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
