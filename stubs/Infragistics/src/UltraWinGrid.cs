@@ -76,6 +76,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.CellPainting += (s, e) => PaintThroughDrawFilter(e);
             // an enum value without a member shows as its number (the view's EnumConverter throws for it)
             View.CellFormatting += (s, e) => { if (e.Value is Enum && !Enum.IsDefined(e.Value.GetType(), e.Value)) { e.Value = e.Value.ToString(); e.FormattingApplied = true; } };
+            // an unbound text column shows the value that the grid's cell holds
+            View.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && View.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && string.IsNullOrEmpty(View.Columns[e.ColumnIndex].DataPropertyName)) e.Value = CellAt(e.RowIndex, e.ColumnIndex)?.Value; };
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
             View.KeyUp += (s, e) => OnKeyUp(e);
@@ -291,10 +293,14 @@ namespace Infragistics.Win.UltraWinGrid
             View.RowHeadersVisible = ColumnChooserButtonShown;
             shownBand = band;
             applyingColumns = true;
-            // an unbound image column of the band (drawn by the draw filter) gets a column in the view
+            // an unbound image column of the band (drawn by the draw filter) gets a column in the view; an
+            // unbound text column (its cells set by the grid, as a grid format's column of a property path)
+            // one while it is shown
             foreach (var c in band.Columns)
                 if (c.PropertyDescriptor == null && c.Style == ColumnStyle.Image && !View.Columns.Contains(c.Key))
                     View.Columns.Add(new DataGridViewImageColumn { Name = c.Key, DefaultCellStyle = { NullValue = null } });
+                else if (c.PropertyDescriptor == null && c.Style != ColumnStyle.Image && c.Hidden == View.Columns.Contains(c.Key))
+                    if (c.Hidden) View.Columns.Remove(c.Key); else View.Columns.Add(new DataGridViewTextBoxColumn { Name = c.Key });
             foreach (DataGridViewColumn vc in View.Columns)
             {
                 string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
