@@ -551,6 +551,9 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
 
             Form mainForm = FormManager.Instance.GetForm(_bootStrapperconfiguration.MainForm);
             mainForm.Shown += new EventHandler(mainForm_Shown);
+            // Mono's X11 driver maximizes only through a window manager: the main window covers the screen itself
+            mainForm.StartPosition = FormStartPosition.Manual;
+            mainForm.Bounds = Screen.PrimaryScreen.WorkingArea;
             mainForm.WindowState = FormWindowState.Maximized;
             if (_alreadyInitialized)
             {
