@@ -10,14 +10,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void ModulesMadeWithExercisesArePlannedThroughTheModuleChoiceAndFromThePlanner()
         {
-            World.NewExercise("Kraftausdauer", "Klimmzug");
             World.NewExerciseInDetailControl("Maximalkraft", "Bankdrücken");
-            Assert.IsNull(World.PlanNewModule("Huber", 0, "Drücken", "Bankdrücken", null));
-            Assert.IsNull(World.PlanNewModule("Huber", 1, "Rumpf", "Klimmzug", null)); // Kraftausdauer then has a module
-            CollectionAssert.AreEqual(new[] { "Zirkel@Wednesday:Klimmzug/Zirkel/Kraft/Entwicklung", "Woche: Kraftausdauer, Gesamt-Serien: 1" },
-                World.PlanNewModule("Huber", 1, "Zirkel", "Klimmzug", 2));
-            CollectionAssert.AreEqual(new[] { "Zirkel@Wednesday:Klimmzug/Zirkel/Kraft/Entwicklung", "Drücken@Friday:Bankdrücken/Freihantel/Kraft/Entwicklung", "Woche: Kraft+Kraftausdauer, Gesamt-Serien: 2" },
-                World.DragFromPlanner("Huber", "Drücken", 4));
+            World.NewExerciseInDetailControl("Maximalkraft", "Kreuzheben");
+            Assert.IsNull(World.PlanNewModule("Huber", "Druck", new[] { "Bankdrücken" }, null));
+            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdrücken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 2" },
+                World.PlanNewModule("Huber", "Zug", new[] { "Bankdrücken", "Kreuzheben" }, 2));
+            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdrücken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdrücken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
+                World.DragFromPlanner("Huber", "Druck", 4));
         }
     }
 }

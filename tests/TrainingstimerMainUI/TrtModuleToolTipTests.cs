@@ -11,7 +11,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         public void TheInfoSymbolOfAPlannedModuleShowsTheModulesToolTip()
         {
             World.NewExerciseInDetailControl("Maximalkraft", "Stemmen");
-            World.PlanNewModule("Keller", 0, "Kreis", "Stemmen", 3);
+            World.PlanNewModule("Keller", "Kreis", new[] { "Stemmen" }, 3);
             CollectionAssert.IsSubsetOf(new[] { "Kreis", "Kraft", "1 Übungen" }, World.ModuleToolTip("Keller", "Kreis"));
             CollectionAssert.IsSubsetOf(new[] { "Kreis", "Kraft", "1 Übungen" }, World.PlannerModuleToolTip("Keller", "Kreis"));
         }

@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI;
@@ -19,7 +23,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => startPageButton(athlete, "Trainingsmodule").PerformClick(), "module choice");
+                ChooseTrainingModule choice = fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice");
                 string[] shown = TrtStart.OnUi(() => new[] { choice.Text.Trim(),
                     ((PersonEntity)((BrivoNor.Win.IBOFListControls.IBOFCombo)TrtStart.Find(choice, "personIbofCombo")).SelectedObject).LastName,
                     ((CategoryEntity)((BrivoNor.Win.IBOFListControls.IBOFCombo)TrtStart.Find(choice, "categoryIbofCombo")).SelectedObject).Name }
@@ -34,9 +38,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => startPageButton(athlete, "Trainingsmodule").PerformClick(), "module choice");
-                Control neu = TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl");
-                Form module = TrtStart.OpenWindow<TrainingModuleBaseForm>(() => ((Infragistics.Win.Misc.UltraButton)neu.Controls[0]).PerformClick(), "module form");
+                ChooseTrainingModule choice = fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice");
+                Form module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");
                 string shown = module.GetType().Name;
                 TrtStart.Close(module);
                 TrtStart.Close(choice);
@@ -79,6 +82,34 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             ListBox list = (ListBox)field(page, "_calendarResourceListBox");
             list.SelectedItem = list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete);
             return page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == text);
+        }
+
+        /// <summary>
+        /// The athlete (saved first, as startPageButton does) clicked in the start page's list, then the
+        /// start page's button: the window of type T that opens.
+        /// </summary>
+        private static T fromStartPage<T>(string athlete, string text, string what) where T : Form
+        {
+            ListBox list = null;
+            Button button = TrtStart.OnUi(() =>
+            {
+                Button b = startPageButton(athlete, text);
+                list = (ListBox)field(b.FindForm(), "_calendarResourceListBox");
+                return b;
+            });
+            Rectangle item = TrtStart.OnUi(() => list.GetItemRectangle(list.Items.IndexOf(list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete))));
+            ScreenClick.At(list, new Point(item.X + 10, item.Y + item.Height / 2));
+            return opened<T>(() => ScreenClick.At(button), what);
+        }
+
+        /// <summary>The new window of type T that the click (on the test's thread) opens, once shown.</summary>
+        private static T opened<T>(Action click, string what) where T : Form
+        {
+            List<T> before = Application.OpenForms.OfType<T>().ToList();
+            click();
+            T form = TrtStart.waitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible), what, 60);
+            System.Threading.Thread.Sleep(500);
+            return form;
         }
 
         private static object field(object owner, string name)

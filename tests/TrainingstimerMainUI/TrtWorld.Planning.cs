@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
@@ -16,63 +17,51 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     {
         /// <summary>
         /// In the athlete's calendar the day of the given column clicked, "Trainingseinheit planen" (without
-        /// a day: the start page's "Trainingsmodule"), in the module choice the category moved down from Kraft
-        /// by the keyboard and "Neu"; in the module form its name typed, a training type picked, "Übung
-        /// hinzufügen" and the exercise's row double-clicked in the category's choice, the row's motor activity
-        /// and execution picked, OK; "Auswählen" (without a day: the choice closed). What the calendar then shows.
+        /// a day: the start page's "Trainingsmodule"), in the module choice (Kraft) "Neu"; in the module form its
+        /// name typed, a training type picked, for each exercise "Übung hinzufügen", its row double-clicked in
+        /// the category's choice and the row's motor activity and execution picked; OK; "Auswählen" (without a day: "Abbruch").
+        /// What the calendar then shows.
         /// </summary>
-        public string[] PlanNewModule(string athlete, int categoriesDown, string moduleName, string exercise, int? dayColumn)
+        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn)
         {
             return remote(() =>
             {
-                MajorForm calendar = dayColumn == null ? null : TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
-                CalendarControl control = calendar == null ? null : calendar.CalendarControl;
-                if (calendar != null) TrtStart.OnUi(() =>
+                MajorForm calendar = dayColumn == null ? null : fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
+                if (calendar != null)
                 {
-                    float dayWidth = (float)control.GetType().GetProperty("dayWidth", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
-                    Point day = new Point(control.WeekBoxNumberRectWidth + (int)(dayWidth * dayColumn) + 20, 60);
-                    TrtStart.Mouse(control, TrtStart.WM_LBUTTONDOWN, day, true);
-                    TrtStart.Mouse(control, TrtStart.WM_LBUTTONUP, day, false);
-                    return control.SelectedEmptyCellObject ?? throw new Exception("no day selected");
-                });
-                ChooseTrainingModule choice = TrtStart.OpenWindow<ChooseTrainingModule>(() => (calendar == null ? startPageButton(athlete, "Trainingsmodule") : modeButton(calendar, "Trainingseinheit planen")).PerformClick(), "module choice");
-                for (int i = 0; i < categoriesDown; i++)
-                {
-                    TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(choice, "categoryIbofCombo"), "textBoxIntern"), Keys.Down); return true; });
-                    TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(choice, "categoryIbofCombo"), "textBoxIntern"), Keys.Enter); return true; });
+                    ScreenClick.At(calendar.CalendarControl, dayPoint(calendar.CalendarControl, (int)dayColumn));
+                    TrtStart.OnUi(() => calendar.CalendarControl.SelectedEmptyCellObject ?? throw new Exception("no day selected"));
                 }
-                Control neu = TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl");
-                TrainingModuleBaseForm module = TrtStart.OpenWindow<TrainingModuleBaseForm>(() => ((Infragistics.Win.Misc.UltraButton)neu.Controls[0]).PerformClick(), "module form");
-                TrtStart.OnUi(() =>
+                ChooseTrainingModule choice = calendar == null ? fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice")
+                    : opened<ChooseTrainingModule>(() => ScreenClick.At(modeButton(calendar, "Trainingseinheit planen")), "module choice");
+                TrainingModuleBaseForm module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");
+                ScreenClick.At(TrtStart.Find(module, "nameTextBox"));
+                ScreenClick.Type(module, moduleName);
+                pick((ComboBox)TrtStart.Find(module, "trainingTypeComboBox"), 0);
+                foreach (string exercise in exercises)
                 {
-                    TrtStart.Find(module, "nameTextBox").Text = moduleName;
-                    key(TrtStart.Find(module, "trainingTypeComboBox"), Keys.Down);
-                    return true;
-                });
-                ChooseExerciseParameterBaseForm exercises = TrtStart.OpenWindow<ChooseExerciseParameterBaseForm>(() => ((Button)TrtStart.Find(module, "addExerciseButton")).PerformClick(), "exercise choice");
-                TrtStart.OnUi(() =>
-                {
-                    Control grid = TrtStart.Find(exercises, "exercisesBelmeVioUltraGrid");
+                    ChooseExerciseParameterBaseForm list = opened<ChooseExerciseParameterBaseForm>(() => ScreenClick.At(TrtStart.Find(module, "addExerciseButton")), "exercise choice");
+                    Control grid = TrtStart.Find(list, "exercisesBelmeVioUltraGrid");
                     DataGridView view = grid as DataGridView ?? grid.Controls.OfType<DataGridView>().First();
-                    int row = view.Rows.Cast<DataGridViewRow>().First(r => ((ExerciseParameterEntity)r.DataBoundItem).ExerciseName == exercise).Index;
-                    Rectangle cell = view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
-                    Point p = new Point(cell.X + 5, cell.Y + 5);
-                    TrtStart.Mouse(view, TrtStart.WM_LBUTTONDOWN, p, true);
-                    TrtStart.Mouse(view, TrtStart.WM_LBUTTONUP, p, false);
-                    TrtStart.Mouse(view, 0x0203, p, true);
-                    TrtStart.Mouse(view, TrtStart.WM_LBUTTONUP, p, false);
-                    return true;
-                });
-                TrtStart.waitFor(() => exercises.Visible ? null : (object)true, "exercise choice closed", 30);
-                // the row's motor activity in the detail control
-                TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"), Keys.Down); return true; });
-                TrtStart.OnUi(() => { key(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"), Keys.Enter); return true; });
-                TrtStart.OnUi(() => { key(TrtStart.Find(module, "executionComboBox"), Keys.Down); return true; });
-                TrtStart.OnUi(() => { Button ok = (Button)TrtStart.Find(module, "okButton"); ok.Focus(); ok.PerformClick(); return true; });
+                    Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index,
+                        view.Rows.Cast<DataGridViewRow>().First(r => ((ExerciseParameterEntity)r.DataBoundItem).ExerciseName == exercise).Index, false));
+                    ScreenClick.At(view, new Point(cell.X + 5, cell.Y + cell.Height / 2), count: 2);
+                    TrtStart.waitFor(() => list.Visible ? null : (object)true, "exercise choice closed", 30);
+                    // the row's motor activity: its list opened by Down in its field, the first entry taken by leaving the field (Tab)
+                    ScreenClick.At(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"));
+                    ScreenClick.Key(module, "Down");
+                    ScreenClick.Key(module, "Tab");
+                    pick((ComboBox)TrtStart.Find(module, "executionComboBox"), 0);
+                }
+                ScreenClick.At(TrtStart.Find(module, "okButton"));
                 TrtStart.waitFor(() => module.Visible ? null : (object)true, "module form closed", 30);
-                if (calendar == null) { TrtStart.Close(choice); return null; }
-                Control choose = TrtStart.Find(choice, "chooseButtonBelmeVioUltraButtonControl");
-                TrtStart.OnUi(() => { ((Infragistics.Win.Misc.UltraButton)choose.Controls[0]).PerformClick(); return true; });
+                if (calendar == null)
+                {
+                    ScreenClick.At(TrtStart.Find(choice, "cancelButton"));
+                    TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
+                    return null;
+                }
+                ScreenClick.At(TrtStart.Find(choice, "chooseButtonBelmeVioUltraButtonControl").Controls[0]);
                 TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
                 string[] shown = TrtStart.OnUi(() => appointments(calendar));
                 TrtStart.Close(calendar);
@@ -88,36 +77,22 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                MajorForm calendar = fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
                 CalendarControl control = calendar.CalendarControl;
                 int before = TrtStart.OnUi(() => appointments(calendar)).Length;
-                DataGridView view = TrtStart.OnUi(() =>
-                {
-                    modeButton(calendar, "Planungsassistent").PerformClick();
-                    Control grid = TrtStart.Find(control.PlanningAsssistent, "trainingModulesUltraGrid");
-                    return grid.Controls.OfType<DataGridView>().First();
-                });
+                ScreenClick.At(modeButton(calendar, "Planungsassistent"));
+                DataGridView view = TrtStart.OnUi(() => TrtStart.Find(control.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
                 DataGridViewRow row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
                     .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30);
                 System.Threading.Thread.Sleep(1000); // the list drawn, as a user sees it before pressing
-                TrtStart.OnUi(() =>
-                {
-                    Rectangle cell = view.GetCellDisplayRectangle(view.Columns["calendarObjectColumn"].Index, row.Index, false);
-                    Point p = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
-                    TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, p, false);
-                    TrtStart.Mouse(view, TrtStart.WM_LBUTTONDOWN, p, true);
-                    TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, new Point(p.X, p.Y + 60), true);
-                    return true;
-                });
+                Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns["calendarObjectColumn"].Index, row.Index, false));
+                Point p = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+                pointerTo(view, p);
+                xdotool("mousedown 1");
+                pointerTo(view, new Point(p.X, p.Y + 60));
                 System.Threading.Thread.Sleep(1000);
-                TrtStart.OnUi(() =>
-                {
-                    float dayWidth = (float)control.GetType().GetProperty("dayWidth", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
-                    Point day = new Point(control.WeekBoxNumberRectWidth + (int)(dayWidth * dayColumn) + 20, 60);
-                    TrtStart.Mouse(control, TrtStart.WM_MOUSEMOVE, day, true);
-                    TrtStart.Mouse(control, TrtStart.WM_LBUTTONUP, day, false);
-                    return true;
-                });
+                pointerTo(control, dayPoint(control, dayColumn));
+                xdotool("mouseup 1");
                 string[] shown = null;
                 try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => appointments(calendar))).Length > before ? shown : null, "dropped module saved", 10); } catch (TimeoutException) { }
                 TrtStart.Close(calendar);
@@ -169,15 +144,40 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             return calendar.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == text);
         }
 
-        /// <summary>A key pressed on the control, as the window system hands it on (key down, its character, key up).</summary>
-        private static void key(Control control, Keys key)
+        /// <summary>A point in the first week's row of the calendar: the day of the given column.</summary>
+        private static Point dayPoint(CalendarControl control, int dayColumn)
         {
-            control.Focus();
-            foreach (int message in new[] { 0x0100, 0x0102, 0x0101 })
+            float dayWidth = TrtStart.OnUi(() => (float)control.GetType().GetProperty("dayWidth", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control));
+            return new Point(control.WeekBoxNumberRectWidth + (int)(dayWidth * dayColumn) + 20, 60);
+        }
+
+        /// <summary>The combo box's list opened by a click on it, its entry of the index clicked in the list (which opens below the box).</summary>
+        private static void pick(ComboBox combo, int index)
+        {
+            ScreenClick.At(combo);
+            Point p = TrtStart.OnUi(() => combo.PointToScreen(new Point(20, combo.Height + 2 + combo.ItemHeight * index + combo.ItemHeight / 2)));
+            xdotool("mousemove --sync " + p.X + " " + p.Y);
+            Control found = ScreenClick.Under(combo, p);
+            if (found == null || !found.GetType().Name.Contains("ComboListBox")) throw new Exception(combo.Name + "'s list is not at " + p + ": " + (found == null ? "no control" : found.GetType().Name));
+            xdotool("click 1");
+            System.Threading.Thread.Sleep(500);
+        }
+
+        /// <summary>The X pointer moved onto the point of the control, which must be the control's window there.</summary>
+        private static void pointerTo(Control control, Point point)
+        {
+            Point p = TrtStart.OnUi(() => control.PointToScreen(point));
+            xdotool("mousemove --sync " + p.X + " " + p.Y);
+            Control found = ScreenClick.Under(control, p);
+            if (found != control && !TrtStart.OnUi(() => found != null && control.Contains(found))) throw new Exception(control.Name + " at " + p + " lies under " + (found == null ? "no control" : found.Name));
+            System.Threading.Thread.Sleep(300);
+        }
+
+        private static void xdotool(string arguments)
+        {
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }))
             {
-                if (message == 0x0102 && key != Keys.Enter) continue;
-                Message m = Message.Create(control.Handle, message, (IntPtr)(message == 0x0102 ? 13 : (int)key), IntPtr.Zero);
-                control.WindowTarget.OnMessage(ref m);
+                if (!process.WaitForExit(60000) || process.ExitCode != 0) throw new Exception("xdotool " + arguments + " failed");
             }
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects;
 using BrivoNor.Trainingstimer.UI.Forms.Major;
@@ -19,12 +20,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                MajorForm calendar = openCalendar(athlete);
+                MajorForm calendar = fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
                 TrainingModuleCalendarControl entry = TrtStart.OnUi(() => calendarObjects<TrainingModuleCalendarControl>(calendar.CalendarControl).First(t => t.TrainingModuleAppointmentEntity.TEName == moduleName));
                 Point info = new Point(entry.Rectangle.Right - 8, entry.Rectangle.Bottom - 8);
-                calendar.BeginInvoke((MethodInvoker)(() => TrtStart.Mouse(calendar.CalendarControl, TrtStart.WM_MOUSEMOVE, info, false)));
+                pointerTo(calendar.CalendarControl, info);
                 string[] shown = toolTipLines();
-                TrtStart.OnUi(() => { TrtStart.Mouse(calendar.CalendarControl, TrtStart.WM_MOUSEMOVE, new Point(info.X - 40, info.Y), false); return true; });
+                pointerTo(calendar.CalendarControl, new Point(info.X - 40, info.Y));
                 TrtStart.Close(calendar);
                 return shown;
             });
@@ -38,20 +39,17 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                MajorForm calendar = openCalendar(athlete);
-                DataGridView view = TrtStart.OnUi(() =>
-                {
-                    calendar.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Planungsassistent").PerformClick();
-                    return TrtStart.Find(calendar.CalendarControl.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First();
-                });
+                MajorForm calendar = fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
+                ScreenClick.At(modeButton(calendar, "Planungsassistent"));
+                DataGridView view = TrtStart.OnUi(() => TrtStart.Find(calendar.CalendarControl.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
                 DataGridViewRow row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
                     .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30);
                 System.Threading.Thread.Sleep(1000); // the list drawn, as a user sees it before pointing
                 Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns["calendarObjectColumn"].Index, row.Index, false));
                 Point info = new Point(cell.Right - 8, cell.Bottom - 8);
-                calendar.BeginInvoke((MethodInvoker)(() => TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, info, false)));
+                pointerTo(view, info);
                 string[] shown = toolTipLines();
-                TrtStart.OnUi(() => { TrtStart.Mouse(view, TrtStart.WM_MOUSEMOVE, new Point(cell.X + 5, info.Y), false); return true; });
+                pointerTo(view, new Point(cell.X + 5, info.Y));
                 TrtStart.Close(calendar);
                 return shown;
             });

@@ -1446,7 +1446,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClearDatasourceBeforeShowEntity = true;
             this.ClientSize = new System.Drawing.Size(773, 634);
-            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Full;
+            this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
             this.KeyPreview = true;
             this.Location = new System.Drawing.Point(0, 0);
             this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
