@@ -211,7 +211,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             List<T> before = TrtStart.OnUi(() => Application.OpenForms.OfType<T>().ToList());
             click();
-            return TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible)), what, 60);
+            T form = TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible)), what, 60);
+            System.Threading.Thread.Sleep(500);
+            return form;
         }
 
         /// <summary>A question answered with its "Ja" button.</summary>

@@ -102,16 +102,6 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             return opened<T>(() => ScreenClick.At(button), what);
         }
 
-        /// <summary>The new window of type T that the click (on the test's thread) opens, once shown.</summary>
-        private static T opened<T>(Action click, string what) where T : Form
-        {
-            List<T> before = Application.OpenForms.OfType<T>().ToList();
-            click();
-            T form = TrtStart.waitFor(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible), what, 60);
-            System.Threading.Thread.Sleep(500);
-            return form;
-        }
-
         private static object field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
