@@ -74,6 +74,8 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			add("Unterkategorie:", this.subCategoryIbofCombo, "SubCategoryObj", 50);
 			add("Last:", this.loadValueTextBox, "LoadValue", 80);
 			add("Wiederholungen:", this.iterationsTextBox, "Iterations", 110);
+			// der Kopf der schmalen Form: Platz für Speichern und Abbruch neben dem Titel
+			this.captionPanel.Width = 250;
 			this.ClientSize = new System.Drawing.Size(500, 260);
 			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
 			this.Name = "MuscularEndExerciseParameterEditForm";

@@ -61,16 +61,25 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
     
         [Test]
-        public void ThePlannersExerciseListShowsTheChoiceOfTheCategory()
+        public void ThePlannersExerciseListShowsTheChoiceOfTheCategoryAndClosesByItsButton()
         {
-            Assert.AreEqual("MuscularEndChooseExerciseForm", World.ExerciseList("Kraftausdauer")[0]);
-            CollectionAssert.AreEqual(new[] { "PowerChooseExerciseForm" }, World.ExerciseList("Maximalkraft"));
+            CollectionAssert.AreEqual(new[] { "MuscularEndChooseExerciseForm", "offen: False" }, World.ExerciseList("Kraftausdauer"));
+            CollectionAssert.AreEqual(new[] { "PowerChooseExerciseForm", "offen: False" }, World.ExerciseList("Maximalkraft"));
         }
 
         [Test]
-        public void ANewExerciseSavedInItsEditFormLandsInTheDatabase()
+        public void ANewExerciseMadeThroughNeuOfTheExerciseListLandsInTheDatabase()
         {
-            Assert.AreEqual("Kniebeuge mit Hantel|Kraftausdauer/null", string.Join("|", World.NewExercise("Kraftausdauer", "Kniebeuge mit Hantel")));
+            CollectionAssert.AreEqual(new[] { "Bitte geben Sie den Namen der Übung ein.", "Kniebeuge mit Hantel", "Kraftausdauer/null" }, World.NewExercise("Kraftausdauer", "Kniebeuge mit Hantel", refuseEmpty: true));
+            CollectionAssert.AreEqual(new[] { "Sprungkniebeuge", "Kraft/null" }, World.NewExercise("Explosivkraft", "Sprungkniebeuge"));
+        }
+
+        [Test]
+        public void TheExerciseListTakesCtrlNAndItsFilterFieldFiltersByTheTypedName()
+        {
+            World.NewExercise("Schnellkraft", "Sprint", byKey: true);
+            World.NewExercise("Schnellkraft", "Antritt", byKey: true);
+            CollectionAssert.AreEqual(new[] { "Sprint" }, World.FilteredExercises("Schnellkraft", "Spr"));
         }
     
         [Test]

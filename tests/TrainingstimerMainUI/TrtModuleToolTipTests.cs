@@ -10,7 +10,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void TheInfoSymbolOfAPlannedModuleShowsTheModulesToolTip()
         {
-            World.NewExerciseInDetailControl("Maximalkraft", "Stemmen");
+            World.NewExercise("Maximalkraft", "Stemmen");
             World.PlanNewModule("Keller", 0, "Kreis", "Stemmen", 3);
             CollectionAssert.IsSubsetOf(new[] { "Kreis", "Kraft", "1 Übungen" }, World.ModuleToolTip("Keller", "Kreis"));
             CollectionAssert.IsSubsetOf(new[] { "Kreis", "Kraft", "1 Übungen" }, World.PlannerModuleToolTip("Keller", "Kreis"));

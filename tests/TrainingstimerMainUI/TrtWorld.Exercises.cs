@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BaseUI.Forms;
+using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
-using BrivoNor.Trainingstimer.UI;
+using BrivoNor.Trainingstimer.UI.Forms.Major;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 
 namespace BrivoNor.Tests.TrainingstimerMainUI
@@ -11,51 +14,123 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     public partial class TrtWorld
     {
         /// <summary>
-        /// The planner's exercise list of a sub-category (its "Übungsliste": ExerciseParameterFormFactory.Show):
-        /// the form's type, then the exercises it lists.
+        /// The planner's exercise list of a sub-category ("Übungsliste" of its button's right click), closed
+        /// by its "Abbruch"/"Schließen": the form's type, whether it is still open.
         /// </summary>
         public string[] ExerciseList(string subCategoryName)
         {
             return remote(() =>
             {
-                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName);
-                string[] shown = TrtStart.OnUi(() => new[] { form.GetType().Name }.Concat(listed(form)).ToArray());
+                MajorForm calendar;
+                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName, out calendar);
+                string type = form.GetType().Name;
+                ScreenClick.At(button(form, "cancelButton"));
+                string[] shown = new[] { type, "offen: " + TrtStart.OnUi(() => form.Visible) };
                 TrtStart.Close(form);
+                TrtStart.Close(calendar);
                 return shown;
             });
         }
 
         /// <summary>
-        /// "Neu" in the exercise list of the sub-category, the exercise's name typed into the edit form,
-        /// saved there: the exercises the list shows then, and the exercise as the database holds it.
+        /// "Neu" clicked in the planner's exercise list of the sub-category (byKey: Ctrl+N in its filter field); in the edit form (with refuseEmpty
+        /// first a name typed and deleted again and "Speichern": the message that refuses it, closed by Return) the name typed into its name
+        /// field (Kraftausdauer's own or the detail control's), "Speichern", "Schließen": the exercises the
+        /// list shows then and the exercise as the database holds it.
         /// </summary>
-        public string[] NewExercise(string subCategoryName, string name)
+        public string[] NewExercise(string subCategoryName, string name, bool refuseEmpty = false, bool byKey = false)
         {
             return remote(() =>
             {
-                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName);
-                Form edit = TrtStart.OpenWindow<Form>(() => form.New(), "exercise edit form");
-                TrtStart.OnUi(() =>
+                MajorForm calendar;
+                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName, out calendar);
+                DionysSysBorderlessEditBaseForm edit = opens<DionysSysBorderlessEditBaseForm>(() =>
                 {
-                    TrtStart.Find(edit, "exerciseNameTextBox").Text = name;
-                    ((Infragistics.Win.Misc.UltraButton)TrtStart.Find(edit, "saveButton")).PerformClick();
-                    return true;
-                });
-                TrtStart.Close(edit);
+                    if (!byKey) ScreenClick.At(button(form, "newButton"));
+                    else { ScreenClick.At(button(form, "nameTransparentTextBox")); ScreenClick.Key(form, "ctrl+n"); }
+                }, "exercise edit form");
+                List<string> shown = new List<string>();
+                Control nameBox = TrtStart.OnUi(() => edit.Controls.Find("exerciseNameTextBox", true).Concat(edit.Controls.Find("exerciseNameAutoSuggestTextBox", true)).First());
+                if (refuseEmpty)
+                {
+                    ScreenClick.At(nameBox);
+                    ScreenClick.Type(edit, "x");
+                    ScreenClick.Key(edit, "BackSpace");
+                    Form message = opens<Form>(() => ScreenClick.At(button(edit, "saveButton")), "message");
+                    shown.Add(TrtStart.OnUi(() => string.Join(" ", message.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)).Where(t => t != null && t.StartsWith("Bitte")))));
+                    ScreenClick.Key(message, "Return");
+                }
+                ScreenClick.At(nameBox);
+                ScreenClick.Type(edit, name);
+                ScreenClick.At(button(edit, "saveButton"));
+                ScreenClick.At(button(edit, "cancelButton"));
                 TrtStart.waitFor(() => edit.Visible ? null : (object)true, "edit form closed", 30);
-                // the list is read again once the edit form's dialog has returned
-                string[] shown = null;
-                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => listed(form))).Contains(name) ? shown : null, "new exercise listed", 10); } catch (TimeoutException) { }
+                string[] listedNow = null;
+                try { TrtStart.waitFor(() => (listedNow = TrtStart.OnUi(() => listed(form))).Contains(name) ? listedNow : null, "new exercise listed", 10); } catch (TimeoutException) { }
+                shown.AddRange(listedNow);
                 TrtStart.Close(form);
+                TrtStart.Close(calendar);
                 ExerciseEntity saved = ExerciseDAC.Instance.FindAll().FirstOrDefault(x => x.Name == name);
-                return shown.Concat(new[] { saved == null ? "not saved" : saved.CategoryObj.Name + "/" + (saved.ObjectIsDeleted == null ? "null" : saved.ObjectIsDeleted.ToString()) }).ToArray();
+                shown.Add(saved == null ? "not saved" : saved.CategoryObj.Name + "/" + (saved.ObjectIsDeleted == null ? "null" : saved.ObjectIsDeleted.ToString()));
+                return shown.ToArray();
             });
         }
 
-        private static ChooseExerciseParameterBaseForm openExerciseList(string subCategoryName)
+        /// <summary>In the planner's exercise list of the sub-category the text typed into the filter field "Übung:": the exercises listed then.</summary>
+        public string[] FilteredExercises(string subCategoryName, string text)
         {
-            SubCategoryEntity sub = SubCategoryDAC.Instance.FindAll().First(s => s.Name == subCategoryName);
-            return TrtStart.OpenWindow<ChooseExerciseParameterBaseForm>(() => ExerciseParameterFormFactory.Instance.Show(sub), "exercise list");
+            return remote(() =>
+            {
+                MajorForm calendar;
+                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName, out calendar);
+                ScreenClick.At(button(form, "nameTransparentTextBox"));
+                ScreenClick.Type(form, text);
+                string[] shown = TrtStart.OnUi(() => listed(form));
+                TrtStart.Close(form);
+                TrtStart.Close(calendar);
+                return shown;
+            });
+        }
+
+        /// <summary>
+        /// An athlete's calendar ("Kalender öffnen" of the start page), "Planungsassistent", the tab of the
+        /// sub-category's category, a right click on the sub-category's button and "Übungsliste" of its menu:
+        /// the list it opens.
+        /// </summary>
+        private static ChooseExerciseParameterBaseForm openExerciseList(string subCategoryName, out MajorForm calendar)
+        {
+            string category = SubCategoryDAC.Instance.FindAll().First(s => s.Name == subCategoryName).CategoryObj.Name;
+            Button open = TrtStart.OnUi(() => startPageButton("Berger", "Kalender öffnen"));
+            calendar = opens<MajorForm>(() => ScreenClick.At(open), "calendar");
+            MajorForm c = calendar;
+            ScreenClick.At(TrtStart.OnUi(() => modeButton(c, "Planungsassistent")));
+            var planner = c.CalendarControl.PlanningAsssistent;
+            ScreenClick.At(TrtStart.OnUi(() => planner.FilterTabControl.TabControl.Controls.OfType<CheckBox>().First(b => b.Text == category)));
+            CheckBox sub = TrtStart.waitFor(() => TrtStart.OnUi(() => planner.FilterTabControl.TabControlContent.Controls.OfType<CheckBox>().FirstOrDefault(b => b.Text == subCategoryName && b.Visible)), "sub-category " + subCategoryName, 30);
+            ScreenClick.At(sub, button: 3);
+            ContextMenuStrip menu = (ContextMenuStrip)field(planner, "subCategoryContextMenuStrip");
+            TrtStart.waitFor(() => TrtStart.OnUi(() => menu.Visible) ? menu : null, "sub-category menu", 30);
+            System.Drawing.Rectangle item = TrtStart.OnUi(() => menu.Items.Cast<ToolStripItem>().First(i => i.Text == "Übungsliste").Bounds);
+            return opens<ChooseExerciseParameterBaseForm>(() => ScreenClick.At(menu, new System.Drawing.Point(item.X + item.Width / 2, item.Y + item.Height / 2)), "exercise list");
+        }
+
+        /// <summary>The user's hand (clicks, keys on the screen): the new window of type T that it opens.</summary>
+        private static T opens<T>(Action hand, string what) where T : Form
+        {
+            List<T> before = TrtStart.OnUi(() => Application.OpenForms.OfType<T>().ToList());
+            hand();
+            return TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => !before.Contains(f) && f.Visible)), what, 60);
+        }
+
+        /// <summary>A control of the form's base forms by its field (the header's buttons; the IBOF combos hold buttons of the same names).</summary>
+        private static Control button(Form form, string name)
+        {
+            for (Type type = form.GetType(); ; type = type.BaseType)
+            {
+                System.Reflection.FieldInfo field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (field != null) return (Control)field.GetValue(form);
+            }
         }
 
         private static string[] listed(ChooseExerciseParameterBaseForm form)

@@ -125,33 +125,6 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
-        /// <summary>
-        /// "Neu" in the exercise list of the sub-category, the name typed into the edit form's detail
-        /// control, saved there: the exercises the list shows then.
-        /// </summary>
-        public string[] NewExerciseInDetailControl(string subCategoryName, string name)
-        {
-            return remote(() =>
-            {
-                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName);
-                Form edit = TrtStart.OpenWindow<Form>(() => form.New(), "exercise edit form");
-                TrtStart.OnUi(() =>
-                {
-                    Control box = TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox");
-                    box.Focus();
-                    box.Text = name;
-                    ((Infragistics.Win.Misc.UltraButton)TrtStart.Find(edit, "saveButton")).PerformClick();
-                    return true;
-                });
-                TrtStart.Close(edit);
-                TrtStart.waitFor(() => edit.Visible ? null : (object)true, "edit form closed", 30);
-                string[] shown = null;
-                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => listed(form))).Contains(name) ? shown : null, "new exercise listed", 10); } catch (TimeoutException) { }
-                TrtStart.Close(form);
-                return shown;
-            });
-        }
-
         /// <summary>The calendar's appointments as drawn (module, day, rows with exercise, execution, motor activity, type) and the first week's summary (its categories, its series as the box shows them).</summary>
         private static string[] appointments(MajorForm calendar)
         {

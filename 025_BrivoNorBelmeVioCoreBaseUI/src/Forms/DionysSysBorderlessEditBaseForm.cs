@@ -1435,6 +1435,11 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             UndoChanges();
             DialogResult = DialogResult.Cancel;
+            // DialogResult schließt nur einen Dialog; eine nicht modal gezeigte Form schließt sich selbst
+            if (!Modal)
+            {
+                Close();
+            }
         }
 
         public override void Copy()

@@ -54,6 +54,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 			if (IsSaved == false)
 				if (SubCategoryObj == null)
 					throw new IBOFException(this, "Bitte wählen Sie eine Subkategorie.", null);
+				else if (string.IsNullOrEmpty(ExerciseName))
+					throw new IBOFException(this, "Bitte geben Sie den Namen der Übung ein.", null);
 			// Every step below runs on this transaction, so a failure in any of them rolls back
 			// the parameter, its exercise and the sub-group copies together.
 			Database _SaveDatabase = base.Database.BeginTransaction();

@@ -23,8 +23,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
         #region members
 
         private System.ComponentModel.IContainer components = null;
-        protected BindingSource personEntityBindingSource;
+        // die erste BindingSource ist die Hauptbindung der Form (findBindingSources): die Übungsparameter der Liste
         protected BindingSource exerciseParameterEntityBindingSource;
+        protected BindingSource personEntityBindingSource;
         protected BindingSource ageGroupEntityBindingSource;
         protected Infragistics.Win.Misc.UltraExpandableGroupBox ultraExpandableGroupBox1;
         protected Infragistics.Win.Misc.UltraExpandableGroupBoxPanel ultraExpandableGroupBoxPanel1;
@@ -117,6 +118,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
 
         protected override void OnLoad(EventArgs e)
         {
+            // die Filter gehören zur Liste, nicht zum bearbeiteten Datensatz: dessen Sperrzustand gilt für sie nicht
+            foreach (Control filter in new Control[] { exercisePatternsRadioButton, usedExercisesRadioButton, nameTransparentTextBox, deleteName, ageGroupIDIBOFCombo, deleteAgeGroupButton,
+                selfmadeCheckBox, istCheckBox, sollCheckBox, userIbofCombo, deletePersonButton, fromUltraDateTimeEditor, deleteFromDateButton, toUltraDateTimeEditor, deleteToDateButton })
+                lockProvider.SetLockType(filter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             base.OnLoad(e);
             this.headerLabel.DataBindings.Clear();
             this.subtitleLabel.DataBindings.Clear();
@@ -337,6 +342,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.deletePersonButton.Click += (s, e) => userIbofCombo.SelectedObject = null;
             this.deleteFromDateButton.Click += (s, e) => fromUltraDateTimeEditor.Value = null;
             this.deleteToDateButton.Click += (s, e) => toUltraDateTimeEditor.Value = null;
+            // der Kopf zeigt nur "Übungen" und die Unterkategorie: die Knöpfe brauchen die Breite der Form neben ihm
+            this.captionPanel.Width = 150;
             this.ClientSize = new System.Drawing.Size(649, 688);
             this.Name = "ChooseExerciseParameterBaseForm";
             this.Text = "Übung auswählen";

@@ -41,6 +41,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.exerciseDetailControl.Location = new System.Drawing.Point(20, 20);
             this.exerciseDetailControl.Name = "exerciseDetailControl";
             this.editPanel.Controls.Add(this.exerciseDetailControl);
+            // der Kopf der schmalen Form: Platz für Speichern und Abbruch neben dem Titel
+            this.captionPanel.Width = 250;
             this.ClientSize = new System.Drawing.Size(500, 460);
             this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
             this.Name = "ExerciseParameterEditForm";
