@@ -10,12 +10,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void ModulesMadeWithExercisesArePlannedThroughTheModuleChoiceAndFromThePlanner()
         {
-            World.NewExerciseInDetailControl("Maximalkraft", "Bankdrücken");
-            World.NewExerciseInDetailControl("Maximalkraft", "Kreuzheben");
-            Assert.IsNull(World.PlanNewModule("Huber", "Druck", new[] { "Bankdrücken" }, null));
-            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdrücken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 2" },
-                World.PlanNewModule("Huber", "Zug", new[] { "Bankdrücken", "Kreuzheben" }, 2));
-            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdrücken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdrücken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
+            World.NewExercise("Maximalkraft", "Bankdruecken");
+            World.NewExercise("Maximalkraft", "Kreuzheben");
+            Assert.IsNull(World.PlanNewModule("Huber", "Druck", new[] { "Bankdruecken" }, null));
+            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 2" },
+                World.PlanNewModule("Huber", "Zug", new[] { "Bankdruecken", "Kreuzheben" }, 2));
+            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdruecken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
                 World.DragFromPlanner("Huber", "Druck", 4));
         }
     }
