@@ -31,6 +31,10 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             ImportResult result = _world.ImportThroughFileImportForm(newSourceFile("angebot-4711.txt", "Angebot 4711"), "Angebote");
 
+            // the Filtersuche's list opened on the screen; the explorer's pane flew out at its width
+            Assert.IsTrue(result.ListOnScreen, "the list of the Filtersuche lies on the screen");
+            Assert.That(result.ExplorerWidth, Is.GreaterThanOrEqualTo(300));
+
             // the details dialog after the upload
             CollectionAssert.AreEqual(new[] { "DocumentForm" }, result.Dialogs);
             CollectionAssert.Contains(result.NodesUnderChosenFolderInImportForm, "angebot-4711.txt");

@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using BrivoNor.Tests.Common;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Controls.FileImport;
 using BrivoNor.ThemiSys.UI.Forms.FileImportForms;
 using BrivoNor.UIFramework;
+using BrivoNor.Win.IBOFListControls;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 
@@ -25,6 +29,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         public List<string> NodesUnderOtherFolderInDocumentTree = new List<string>();
         public Guid DocumentID;
         public List<string> Dialogs;
+        public bool ListOnScreen;
+        public int ExplorerWidth;
     }
 
     public partial class ThemiSysUIWorld
@@ -57,7 +63,7 @@ namespace BrivoNor.Tests.ThemiSysUI
 
         /// <summary>
         /// Imports the file through the file import form: the user finds the business object with the
-        /// form's filter search and clicks it, opens the file's folder in the
+        /// form's filter search and clicks it (on the screen), flies the explorer's pane out, opens the file's folder in the
         /// explorer (My Computer, the drive, each folder), marks the file and the target folder in
         /// the document tree of the business object and presses "archivieren"; the details dialog
         /// that follows the upload is handed to details until it is done (null: closed with "Abbruch").
@@ -73,12 +79,16 @@ namespace BrivoNor.Tests.ThemiSysUI
                 {
                     form.Show();
                     pump();
-                    // the business object from the form's "Filtersuche": "Datenbanksuche", "Suchen", a click on its row
+                    // the business object from the form's "Filtersuche" by clicks on the screen: its arrow, "Datenbanksuche"
+                    // in its list (which lies on the screen), "Suchen", the archive's row
                     Control search = (Control)field(form, "fileImportDfsControl1");
-                    chooseFromList((BrivoNor.Win.IBOFListControls.IBOFCombo)field(search, "queryIDIBOFCombo"), "Datenbanksuche");
-                    ((Button)field(search, "searchButton")).PerformClick();
-                    pump();
-                    clickCell(((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single(), entry.Name);
+                    Control queries = (Control)field(search, "queryIDIBOFCombo");
+                    onScreen(() => ScreenClick.At(queries.Controls.Find("dropDownButton", true)[0]));
+                    Form list = Application.OpenForms.OfType<PopupForm>().Single(f => f.Visible);
+                    result.ListOnScreen = Screen.FromControl(list).Bounds.Contains(list.Bounds);
+                    clickCellOnScreen(list.Controls.Find("popupGridEx", true)[0].Controls.OfType<DataGridView>().Single(), "Datenbanksuche");
+                    onScreen(() => ScreenClick.At((Button)field(search, "searchButton")));
+                    clickCellOnScreen(((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single(), entry.Name);
 
                     FileSystemObjectControl documents = (FileSystemObjectControl)field(form, "fileSystemObjectControl1");
                     FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
@@ -86,6 +96,11 @@ namespace BrivoNor.Tests.ThemiSysUI
                     target.Selected = true;
 
                     FileExplorerControl explorer = (FileExplorerControl)field(form, "fileExplorerControl1");
+                    // its pane flies out on a click on its tab
+                    TabControl tabs = (TabControl)explorer.Parent.Parent;
+                    Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex);
+                    onScreen(() => ScreenClick.At(tabs, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2)));
+                    result.ExplorerWidth = explorer.Width;
                     UltraTree folders = (UltraTree)field(explorer, "fileExplorerUltraTree");
                     // a click on a folder lists its subfolders and files
                     UltraTreeNode node = findNode(folders.Nodes, "My Computer");
@@ -144,6 +159,29 @@ namespace BrivoNor.Tests.ThemiSysUI
                 });
                 return result;
             });
+        }
+
+        /// <summary>The user's hand on the screen (ScreenClick) on a thread of its own, while this window thread takes the input.</summary>
+        private static void onScreen(Action hand)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() => { try { hand(); } catch (Exception ex) { error = ex; } });
+            thread.Start();
+            while (thread.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            pump();
+            if (error != null) throw error;
+        }
+
+        /// <summary>A click on the screen at the cell with the text in the grid's rows.</summary>
+        private static void clickCellOnScreen(DataGridView list, string text)
+        {
+            DataGridViewCell row = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => text.Equals(c.FormattedValue));
+            Rectangle cell = list.GetCellDisplayRectangle(row.ColumnIndex, row.RowIndex, false);
+            onScreen(() => ScreenClick.At(list, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2)));
         }
 
         /// <summary>The document tree of the business object, as an edit form shows it.</summary>

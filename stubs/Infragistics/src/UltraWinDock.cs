@@ -1,6 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinDock (UltraDockManager): the manager holds its dock
 // areas and control panes and, once initialised, shows each dock area as a WinForms TabControl
-// docked on its host with one page per pane. Pin/unpin and flyouts have no counterpart.
+// docked on its host with one page per pane. An unpinned pane whose flyout is wider than its area shows
+// its tab; a click on it flies the pane out at its FlyoutSize (raising BeforeShowFlyout), another hides it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -65,6 +66,7 @@ namespace Infragistics.Win.UltraWinDock
         public Guid DockedBefore { get; set; }
         public Point FloatingLocation { get; set; }
         internal TabControl View;
+        internal bool FliesOut, FlownOut;
         public new Size Size
         {
             get { return View != null ? View.Size : size; }
@@ -142,6 +144,10 @@ namespace Infragistics.Win.UltraWinDock
                         case DockedLocation.DockedBottom: area.View.Dock = DockStyle.Bottom; break;
                     }
                     area.View.SizeChanged += (s, e) => PropertyChanged?.Invoke(this, new Infragistics.Win.PropertyChangedEventArgs());
+                    // unpinned panes whose flyout is wider than their dock area fly out: a click on the tab shows the pane
+                    // at its FlyoutSize, another hides it again (the others stay docked, as the main window's navigation)
+                    area.FliesOut = area.Panes.OfType<DockableControlPane>().All(p => !p.Pinned && p.FlyoutSize.Width > area.Size.Width);
+                    if (area.FliesOut) area.View.MouseDown += (s, e) => Flyout(area, !area.FlownOut);
                     HostControl.Controls.Add(area.View);
                     area.View.SendToBack();
                 }
@@ -159,7 +165,20 @@ namespace Infragistics.Win.UltraWinDock
                 }
                 if (area.SelectedTabIndex >= 0 && area.SelectedTabIndex < area.View.TabPages.Count) area.View.SelectedIndex = area.SelectedTabIndex;
                 area.View.Visible = area.View.TabPages.Count > 0;
+                if (area.FliesOut) Flyout(area, area.FlownOut);
             }
+        }
+
+        /// <summary>An unpinned area: as wide as its tabs, or (shown, when BeforeShowFlyout lets it) as its selected pane's FlyoutSize.</summary>
+        private void Flyout(DockAreaPane area, bool show)
+        {
+            var pane = area.View.SelectedTab == null ? null : area.Panes.OfType<DockableControlPane>().FirstOrDefault(p => p.Page == area.View.SelectedTab);
+            if (pane == null) return;
+            var e = new CancelableControlPaneEventArgs(pane);
+            if (show && !area.FlownOut) BeforeShowFlyout?.Invoke(this, e);
+            area.FlownOut = show && !e.Cancel;
+            if (pane.Control != null) pane.Control.Visible = area.FlownOut;
+            area.View.Width = area.FlownOut ? pane.FlyoutSize.Width + area.View.Width - area.View.DisplayRectangle.Width : TextRenderer.MeasureText(pane.Text ?? "", area.View.Font).Width + 24;
         }
     }
 }

@@ -582,8 +582,8 @@ namespace Infragistics.Win.UltraWinGrid
         public string AutoPreviewField { get; set; }
         public int AutoPreviewIndentation { get; set; }
         public int AutoPreviewMaxLines { get; set; }
-        /// <summary>The width the band's shown columns take (104's popup sizes itself by it).</summary>
-        public int CardLabelWidthResolved { get { return Columns.Where(c => !c.Hidden).Sum(c => c.Width > 0 ? c.Width : c.CalculateAutoResizeWidth(PerformAutoSizeType.VisibleRows, true)); } }
+        /// <summary>The width the band's shown columns take, at most the screen's (104's popup sizes itself by it; a wider band scrolls).</summary>
+        public int CardLabelWidthResolved { get { return Math.Min(Columns.Where(c => !c.Hidden).Sum(c => c.Width > 0 ? c.Width : c.CalculateAutoResizeWidth(PerformAutoSizeType.VisibleRows, true)), Screen.FromControl(Layout.Grid).WorkingArea.Width - 2); } }
         public RowLayoutStyle RowLayoutStyle { get; set; }
         public UltraGridBand ParentBand { get { return null; } }
     }
