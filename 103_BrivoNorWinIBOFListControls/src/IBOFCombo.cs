@@ -896,6 +896,14 @@ namespace BrivoNor.Win.IBOFListControls
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void IBOFCombo_Disposed(object sender, EventArgs e)
         {
+            // A list still open when the combo goes with its screen (Ctrl+F4) is hidden without a
+            // choice: its closing no longer comes to this combo.
+            if (_currentPopupForm != null)
+            {
+                this._popupHelper.PopupClosed -= new PopupClosedEventHandler(_popupHelper_PopupClosed);
+                _currentPopupForm.Hide();
+                _currentPopupForm = null;
+            }
             /** Although IBOFCombo is a control, it has to handle the disposing event that the created
                * popup registered to if the popup is temporary. It is not wanted that the popup
                * is reused if this combobox is going to be disposed.*/

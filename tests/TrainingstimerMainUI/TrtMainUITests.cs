@@ -61,6 +61,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
     
         [Test]
+        public void CtrlF4ClosesAScreenWithItsComboListOpenWithoutAnError()
+        {
+            CollectionAssert.AreEqual(new[] { "list on the screen: True", "lists shown: 0", "error boxes: 0" }, World.CloseScreenWithOpenList());
+        }
+
+        [Test]
         public void ThePlannersExerciseListShowsTheChoiceOfTheCategory()
         {
             Assert.AreEqual("MuscularEndChooseExerciseForm", World.ExerciseList("Kraftausdauer")[0]);
