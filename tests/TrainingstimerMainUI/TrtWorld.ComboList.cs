@@ -21,6 +21,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             return remote(() =>
             {
                 List<string> seen = new List<string>();
+                Func<TreeNodeCollection, IEnumerable<TreeNode>> nodes = null;
+                nodes = list => list.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(nodes(n.Nodes)));
                 TreeView tree = TrtStart.MainForm.MenuUltraTree;
                 // the navigation turned to its top with its scroll bar's arrow, "Benutzer" in sight
                 VScrollBar bar = (VScrollBar)typeof(TreeView).GetField("vbar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tree);
@@ -48,15 +50,6 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 seen.Add("error boxes: " + TrtStart.OnUi(() => Application.OpenForms.OfType<GeneralExceptionForm>().Count()));
                 return seen;
             });
-        }
-
-        private static IEnumerable<TreeNode> nodes(TreeNodeCollection level)
-        {
-            foreach (TreeNode n in level)
-            {
-                yield return n;
-                foreach (TreeNode child in nodes(n.Nodes)) yield return child;
-            }
         }
     }
 }

@@ -169,16 +169,18 @@ namespace Infragistics.Win.UltraWinDock
             }
         }
 
-        /// <summary>An unpinned area: as wide as its tabs, or (shown, when BeforeShowFlyout lets it) as its selected pane's FlyoutSize.</summary>
+        /// <summary>An unpinned area: as wide as its tabs, or (shown, unless BeforeShowFlyout cancels) as its selected pane's FlyoutSize.</summary>
         private void Flyout(DockAreaPane area, bool show)
         {
             var pane = area.View.SelectedTab == null ? null : area.Panes.OfType<DockableControlPane>().FirstOrDefault(p => p.Page == area.View.SelectedTab);
             if (pane == null) return;
+            bool flying = show && !area.FlownOut;
+            area.FlownOut = show;
+            if (pane.Control != null) pane.Control.Visible = show;
+            area.View.Width = show ? pane.FlyoutSize.Width + area.View.Width - area.View.DisplayRectangle.Width : TextRenderer.MeasureText(pane.Text ?? "", area.View.Font).Width + 24;
             var e = new CancelableControlPaneEventArgs(pane);
-            if (show && !area.FlownOut) BeforeShowFlyout?.Invoke(this, e);
-            area.FlownOut = show && !e.Cancel;
-            if (pane.Control != null) pane.Control.Visible = area.FlownOut;
-            area.View.Width = area.FlownOut ? pane.FlyoutSize.Width + area.View.Width - area.View.DisplayRectangle.Width : TextRenderer.MeasureText(pane.Text ?? "", area.View.Font).Width + 24;
+            if (flying) BeforeShowFlyout?.Invoke(this, e);
+            if (e.Cancel) Flyout(area, false);
         }
     }
 }
