@@ -79,6 +79,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
     
         [Test]
+        public void CtrlF4ClosesAScreenWithItsComboListOpenWithoutAnError()
+        {
+            CollectionAssert.AreEqual(new[] { "list on the screen: True", "lists shown: 0", "error boxes: 0" }, World.CloseScreenWithOpenList());
+        }
+
+        [Test]
         public void ImportedAthletesAndTheirGroupsStartAgainOnTheStartPageAndTheirCalendarsOpenFromTheTree()
         {
             string file = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N") + ".trd");

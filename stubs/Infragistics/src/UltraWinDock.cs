@@ -1,7 +1,7 @@
 // Stand-in for Infragistics.Win.UltraWinDock (UltraDockManager): the manager holds its dock
 // areas and control panes and, once initialised, shows each dock area as a WinForms TabControl
-// docked on its host with one page per pane. Pin/unpin has no counterpart; focus entering an unpinned
-// pane raises BeforeShowFlyout (there the real control flies it out).
+// docked on its host with one page per pane. An unpinned pane whose flyout is wider than its area shows
+// its tab; a click on it flies the pane out at its FlyoutSize (raising BeforeShowFlyout), another hides it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,6 +66,7 @@ namespace Infragistics.Win.UltraWinDock
         public Guid DockedBefore { get; set; }
         public Point FloatingLocation { get; set; }
         internal TabControl View;
+        internal bool FliesOut, FlownOut;
         public new Size Size
         {
             get { return View != null ? View.Size : size; }
@@ -143,8 +144,10 @@ namespace Infragistics.Win.UltraWinDock
                         case DockedLocation.DockedBottom: area.View.Dock = DockStyle.Bottom; break;
                     }
                     area.View.SizeChanged += (s, e) => PropertyChanged?.Invoke(this, new Infragistics.Win.PropertyChangedEventArgs());
-                    // an unpinned pane shows here docked: the user's first click into it stands for its flyout
-                    area.View.Enter += (s, e) => { var p = area.Panes.OfType<DockableControlPane>().FirstOrDefault(c => c.Page == area.View.SelectedTab); if (p != null && !p.Pinned) BeforeShowFlyout?.Invoke(this, new CancelableControlPaneEventArgs(p)); };
+                    // unpinned panes whose flyout is wider than their dock area fly out: a click on the tab shows the pane
+                    // at its FlyoutSize, another hides it again (the others stay docked, as the main window's navigation)
+                    area.FliesOut = area.Panes.OfType<DockableControlPane>().All(p => !p.Pinned && p.FlyoutSize.Width > area.Size.Width);
+                    if (area.FliesOut) area.View.MouseDown += (s, e) => Flyout(area, !area.FlownOut);
                     HostControl.Controls.Add(area.View);
                     area.View.SendToBack();
                 }
@@ -162,7 +165,22 @@ namespace Infragistics.Win.UltraWinDock
                 }
                 if (area.SelectedTabIndex >= 0 && area.SelectedTabIndex < area.View.TabPages.Count) area.View.SelectedIndex = area.SelectedTabIndex;
                 area.View.Visible = area.View.TabPages.Count > 0;
+                if (area.FliesOut) Flyout(area, area.FlownOut);
             }
+        }
+
+        /// <summary>An unpinned area: as wide as its tabs, or (shown, unless BeforeShowFlyout cancels) as its selected pane's FlyoutSize.</summary>
+        private void Flyout(DockAreaPane area, bool show)
+        {
+            var pane = area.View.SelectedTab == null ? null : area.Panes.OfType<DockableControlPane>().FirstOrDefault(p => p.Page == area.View.SelectedTab);
+            if (pane == null) return;
+            bool flying = show && !area.FlownOut;
+            area.FlownOut = show;
+            if (pane.Control != null) pane.Control.Visible = show;
+            area.View.Width = show ? pane.FlyoutSize.Width + area.View.Width - area.View.DisplayRectangle.Width : TextRenderer.MeasureText(pane.Text ?? "", area.View.Font).Width + 24;
+            var e = new CancelableControlPaneEventArgs(pane);
+            if (flying) BeforeShowFlyout?.Invoke(this, e);
+            if (e.Cancel) Flyout(area, false);
         }
     }
 }
