@@ -314,6 +314,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
             // the view's columns in the order of their headers' visible positions (gaps and equal ones as Infragistics takes them)
             ShowInOrder(View.Columns.Cast<DataGridViewColumn>().OrderBy(vc => ColumnOf(vc)?.Header.VisiblePosition >= 0 ? ColumnOf(vc).Header.VisiblePosition : vc.DisplayIndex).ThenBy(vc => vc.DisplayIndex).ToList());
+            // the current cell in the first shown column (Mono takes the shown column of the lowest index and scrolls to it)
+            var first = View.Columns.Cast<DataGridViewColumn>().Where(vc => vc.Visible).OrderBy(vc => vc.DisplayIndex).FirstOrDefault();
+            if (first != null && View.CurrentCell == null && View.Rows.Count > 0) View.CurrentCell = View[first.Index, 0];
             View.ColumnHeadersVisible = band.ColHeadersVisible;
             applyingColumns = false;
         }
