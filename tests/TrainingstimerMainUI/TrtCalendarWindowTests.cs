@@ -33,14 +33,14 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void APeriodAppointmentIsMadeEditedAndDeletedInThePeriodLineAndShowsThereWithItsName()
         {
-            CollectionAssert.AreEqual(new[] { "Termin Wed-Wed / Balken mit Namen", "Trainingslager Wed-Wed / Balken mit Namen", "" }, World.PeriodAppointment("Moser"));
+            CollectionAssert.AreEqual(new[] { "Termin Wed-Wed / Balken mit Namen", "Trainingslager Wed-Wed / Balken mit Namen", "" }, World.PeriodAppointment("Lechner"));
         }
 
         [Test]
         public void AWellBeingEntryIsDeletedByARightClick()
         {
-            World.WellBeing("Huber");
-            CollectionAssert.AreEqual(new[] { "sehr gut", "" }, World.DeleteWellBeing("Huber"));
+            World.WellBeing("Wagner");
+            CollectionAssert.AreEqual(new[] { "sehr gut", "" }, World.DeleteWellBeing("Wagner"));
         }
 
         [Test]

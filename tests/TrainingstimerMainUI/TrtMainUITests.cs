@@ -29,6 +29,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
             start();
+            // the tests' athletes, their group and sub-group: another installation's export imported, then
+            // the restart that lists them (Moser's and Brandl's periods stay their tests' own)
+            string file = Path.Combine(folder, "athletes.trd");
+            TrtWorld.WriteTrainingDataFile(file, "Kader Junioren", "Junioren", new[] { "Berger Lena", "Moser Lena", "Brandl Lena", "Lechner Lena", "Wagner Lena", "Keller Lena" },
+                new[] { "Moser Lena", "Brandl Lena" });
+            World.ImportTrainingData(file);
+            Restart();
         }
 
         /// <summary>Ends the program and starts it again in a new domain on the same database folder (a restart).</summary>

@@ -12,11 +12,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             World.NewExercise("Maximalkraft", "Bankdruecken");
             World.NewExercise("Maximalkraft", "Kreuzheben");
-            Assert.IsNull(World.PlanNewModule("Huber", "Druck", new[] { "Bankdruecken" }, null));
+            Assert.IsNull(World.PlanNewModule("Wagner", "Druck", new[] { "Bankdruecken" }, null));
             CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 2" },
-                World.PlanNewModule("Huber", "Zug", new[] { "Bankdruecken", "Kreuzheben" }, 2));
+                World.PlanNewModule("Wagner", "Zug", new[] { "Bankdruecken", "Kreuzheben" }, 2));
             CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdruecken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
-                World.DragFromPlanner("Huber", "Druck", 4));
+                World.DragFromPlanner("Wagner", "Druck", 4));
         }
     }
 }

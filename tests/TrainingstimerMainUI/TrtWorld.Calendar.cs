@@ -21,7 +21,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                MajorForm calendar = openCalendar(athlete);
                 CalendarControl control = calendar.CalendarControl;
                 WellBeingObject day = TrtStart.OnUi(() =>
                 {
@@ -57,7 +57,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                MajorForm calendar = TrtStart.OpenWindow<MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                MajorForm calendar = openCalendar(athlete);
                 string[] shown = TrtStart.OnUi(() =>
                 {
                     calendar.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Planungsassistent").PerformClick();

@@ -231,24 +231,15 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         /// <summary>
-        /// A new sub-group in the main window's tree, double-clicked: the windows that open, and of
+        /// An (imported) sub-group in the main window's tree, double-clicked: the windows that open, and of
         /// the days of its calendar those whose label ends before the day's symbols (the group's "G").
         /// </summary>
         public string[] SubGroupDoubleClick(string subGroup)
         {
             return remote(() =>
             {
-                TreeNode node = TrtStart.OnUi(() =>
-                {
-                    // saved as MLD's screens save them (the Trainingstimer's menu has none), the tree read again
-                    GroupEntity group = new GroupEntity { Name = "Kader " + subGroup };
-                    group.Save();
-                    new SubGroupEntity { GroupID = group.GroupID, Name = subGroup }.Save();
-                    TrtStart.MainForm.RefreshMenuTree();
-                    return treeNodes(((TreeView)TrtStart.MainForm.MenuUltraTree).Nodes).First(n => n.Text == subGroup);
-                });
                 List<Form> before = TrtStart.OnUi(() => Application.OpenForms.Cast<Form>().ToList());
-                ScreenClick.At(node.TreeView, TrtStart.OnUi(() => new Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2)), count: 2);
+                clickTreeNode(subGroup, 2);
                 TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible)) ? (object)true : null, "window", 60);
                 System.Threading.Thread.Sleep(2000);
                 List<Form> opened = TrtStart.OnUi(() => Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList());
@@ -265,28 +256,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
-        private static IEnumerable<TreeNode> treeNodes(TreeNodeCollection nodes)
-        {
-            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(treeNodes(n.Nodes)));
-        }
-
-        /// <summary>
-        /// The athlete's row of the start page's list clicked, then "Kalender öffnen" (a new athlete
-        /// saved first, as startPageButton saves him: no screen of the Trainingstimer makes one).
-        /// </summary>
+        /// <summary>The athlete's row of the start page's list clicked, then "Kalender öffnen".</summary>
         private static MajorForm openCalendar(string athlete)
         {
-            TrtStartPage page = TrtStart.OnUi(() => TrtStart.MainForm.MdiChildren.OfType<TrtStartPage>().First());
-            ListBox list = (ListBox)field(page, "_calendarResourceListBox");
-            Rectangle row = TrtStart.OnUi(() =>
-            {
-                if (!PersonDAC.Instance.FindAll().Any(p => p.LastName == athlete)) new PersonEntity { LastName = athlete, FirstName = "Lena" }.Save();
-                page.ReloadCalendarResources();
-                return list.GetItemRectangle(list.Items.IndexOf(list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete)));
-            });
-            ScreenClick.At(list, new Point(row.X + 20, row.Y + row.Height / 2));
-            Button open = TrtStart.OnUi(() => page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Kalender öffnen"));
-            return opened<MajorForm>(() => ScreenClick.At(open), "calendar");
+            return fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
         }
 
         private static IEnumerable<T> calendarObjects<T>(CalendarControl control, string list = "_abstractCalendarObjects")

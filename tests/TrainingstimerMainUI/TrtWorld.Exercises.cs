@@ -101,8 +101,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         private static ChooseExerciseParameterBaseForm openExerciseList(string subCategoryName, out MajorForm calendar)
         {
             string category = SubCategoryDAC.Instance.FindAll().First(s => s.Name == subCategoryName).CategoryObj.Name;
-            Button open = TrtStart.OnUi(() => startPageButton("Berger", "Kalender öffnen"));
-            calendar = opens<MajorForm>(() => ScreenClick.At(open), "calendar");
+            calendar = openCalendar("Berger");
             MajorForm c = calendar;
             ScreenClick.At(TrtStart.OnUi(() => modeButton(c, "Planungsassistent")));
             var planner = c.CalendarControl.PlanningAsssistent;

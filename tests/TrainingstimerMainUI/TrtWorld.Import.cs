@@ -107,10 +107,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
 
         /// <summary>
         /// The file of another installation's export (081's layout: its TrainingDataContainer as
-        /// DataContract XML in the zip entry "Content"): the athletes, each with a period, in the
-        /// sub-group of a group.
+        /// DataContract XML in the zip entry "Content"): the athletes, each with last year's period
+        /// (those of byAppointment with a period appointment instead), in the sub-group of a group.
         /// </summary>
-        public static void WriteTrainingDataFile(string path, string group, string subGroup, string[] athletes)
+        public static void WriteTrainingDataFile(string path, string group, string subGroup, string[] athletes, string[] byAppointment = null)
         {
             DateTime now = DateTime.Now;
             Guid user = new Guid("0a000000-0000-0000-0000-000000000001"), groupID = Guid.NewGuid(), subGroupID = Guid.NewGuid();
@@ -119,18 +119,24 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             SubGroupVO subGroupVO = new SubGroupVO { SubGroupID = subGroupID, CalendarResourceID = subGroupID, CfgMenuActionID = subGroupID, GroupID = groupID, GroupObj = groupVO, Name = subGroup, Title = subGroup,
                 ResourceTypeID = 2, ActionName = "OpenCalendarResouce", Parameter = subGroupID.ToString(), ObjectCreatedDateTime = now, ObjectChangedDateTime = now, ObjectCreatedUserID = user, ObjectChangedUserID = user };
             List<PeriodVO> periods = new List<PeriodVO>();
+            List<PeriodAppointmentVO> appointments = new List<PeriodAppointmentVO>();
+            DateTime start = now.Date.AddYears(-1);
             foreach (string athlete in athletes)
             {
                 Guid id = Guid.NewGuid();
                 PersonVO person = new PersonVO { PersonID = id, CalendarResourceID = id, CfgMenuActionID = id, LastName = athlete.Split(' ')[0], FirstName = athlete.Split(' ')[1], Title = athlete, SubGroupObj = subGroupVO,
                     ResourceTypeID = 1, ActionName = "OpenCalendarResouce", Parameter = id.ToString(), ObjectCreatedDateTime = now, ObjectChangedDateTime = now, ObjectCreatedUserID = user, ObjectChangedUserID = user };
-                periods.Add(new PeriodVO { PeriodID = Guid.NewGuid(), CalendarResourceID = id, CalendarResourceObj = person, Name = "Vorbereitung", StartDate = now.Date, EndDate = now.Date.AddDays(6),
-                    ObjectCreatedDateTime = now, ObjectChangedDateTime = now, ObjectCreatedUserID = user, ObjectChangedUserID = user });
+                if (byAppointment != null && byAppointment.Contains(athlete))
+                    appointments.Add(new PeriodAppointmentVO { PeriodAppointmentID = Guid.NewGuid(), CalendarResourceID = id, CalendarResourceObj = person, Name = "Trainingslager", Description = "", StartDate = start, EndDate = start.AddDays(6),
+                        ObjectCreatedDateTime = now, ObjectChangedDateTime = now, ObjectCreatedUserID = user, ObjectChangedUserID = user });
+                else
+                    periods.Add(new PeriodVO { PeriodID = Guid.NewGuid(), CalendarResourceID = id, CalendarResourceObj = person, Name = "Vorbereitung", StartDate = start, EndDate = start.AddDays(6),
+                        ObjectCreatedDateTime = now, ObjectChangedDateTime = now, ObjectCreatedUserID = user, ObjectChangedUserID = user });
             }
             using (ZipOutputStream zip = new ZipOutputStream(File.Create(path)))
             {
                 zip.PutNextEntry(new ZipEntry("Content"));
-                new DataContractSerializer(typeof(TrainingDataContainer)).WriteObject(zip, new TrainingDataContainer { TrainingModuleAppointmentLstObj = new List<TrainingModuleAppointmentVO>(), PeriodLstObj = periods });
+                new DataContractSerializer(typeof(TrainingDataContainer)).WriteObject(zip, new TrainingDataContainer { TrainingModuleAppointmentLstObj = new List<TrainingModuleAppointmentVO>(), PeriodLstObj = periods, PeriodAppointmentLstObj = appointments });
                 zip.CloseEntry();
             }
         }

@@ -55,7 +55,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                BrivoNor.Trainingstimer.UI.Forms.Major.MajorForm calendar = TrtStart.OpenWindow<BrivoNor.Trainingstimer.UI.Forms.Major.MajorForm>(() => startPageButton(athlete, "Kalender öffnen").PerformClick(), "calendar");
+                BrivoNor.Trainingstimer.UI.Forms.Major.MajorForm calendar = openCalendar(athlete);
                 string[] shown = TrtStart.OnUi(() =>
                 {
                     object control = field(calendar, "_calendarControl");
@@ -68,37 +68,16 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         /// <summary>
-        /// A button of the start page with the athlete chosen in its list (a new athlete saved first,
-        /// as the athletes' screen of MLD saves him; the Trainingstimer's menu has none).
-        /// </summary>
-        private static Button startPageButton(string athlete, string text)
-        {
-            if (!PersonDAC.Instance.FindAll().Any(p => p.LastName == athlete))
-            {
-                new PersonEntity { LastName = athlete, FirstName = "Lena" }.Save();
-            }
-            TrtStartPage page = TrtStart.MainForm.MdiChildren.OfType<TrtStartPage>().First();
-            page.ReloadCalendarResources();
-            ListBox list = (ListBox)field(page, "_calendarResourceListBox");
-            list.SelectedItem = list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete);
-            return page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == text);
-        }
-
-        /// <summary>
-        /// The athlete (saved first, as startPageButton does) clicked in the start page's list, then the
-        /// start page's button: the window of type T that opens.
+        /// The athlete (imported) clicked in the start page's list, then the start page's button: the
+        /// window of type T that opens.
         /// </summary>
         private static T fromStartPage<T>(string athlete, string text, string what) where T : Form
         {
-            ListBox list = null;
-            Button button = TrtStart.OnUi(() =>
-            {
-                Button b = startPageButton(athlete, text);
-                list = (ListBox)field(b.FindForm(), "_calendarResourceListBox");
-                return b;
-            });
+            TrtStartPage page = TrtStart.OnUi(() => TrtStart.MainForm.MdiChildren.OfType<TrtStartPage>().First());
+            ListBox list = (ListBox)field(page, "_calendarResourceListBox");
             Rectangle item = TrtStart.OnUi(() => list.GetItemRectangle(list.Items.IndexOf(list.Items.OfType<PersonEntity>().First(p => p.LastName == athlete))));
             ScreenClick.At(list, new Point(item.X + 10, item.Y + item.Height / 2));
+            Button button = TrtStart.OnUi(() => page.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == text));
             return opened<T>(() => ScreenClick.At(button), what);
         }
 
