@@ -5,7 +5,7 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.ThemiSysUI
 {
     /// <summary>
-    /// The seeded menu of the document management opens each ThemiSys screen.
+    /// The seeded menu of the document management opens each ThemiSys screen on a click on its entry.
     /// </summary>
     [TestFixture]
     [Apartment(ApartmentState.STA)]
@@ -38,7 +38,9 @@ namespace BrivoNor.Tests.ThemiSysUI
         [TestCase("Wertelisten", "ValueName", "valueNameTextBox", "Rot", "valueTitleTextBox", "Rot", "metaDataValueListTypeIDIBOFCombo", "SQL", "valueTextBox", "select 1")]
         public void AMetaDataScreenOpenedWithAnEmptyListTakesANewRecord(string title, string property, params string[] fieldTexts)
         {
-            CollectionAssert.AreEqual(new[] { "Neu enabled", fieldTexts[1], "saved" }, ThemiSysUISetUp.World.NewRecordThroughMenuScreen(title, property, fieldTexts));
+            // each combo's list opens on the screen with its rows
+            string[] lists = fieldTexts.Where(f => f.EndsWith("IBOFCombo")).Select(f => f + ": list on the screen with its rows").ToArray();
+            CollectionAssert.AreEqual(new[] { "Neu enabled" }.Concat(lists).Concat(new[] { fieldTexts[1], "saved" }), ThemiSysUISetUp.World.NewRecordThroughMenuScreen(title, property, fieldTexts));
         }
 
         [Test]

@@ -41,7 +41,7 @@ namespace BrivoNor.Tests.ThemiSysUI
             CollectionAssert.AreEqual(new[] { "DocumentForm" }, _world.ImportWithSubject(newSourceFile("angebot-mueller.txt"), "Angebote", "Angebot Mueller"));
             _world.ImportWithSubject(newSourceFile("angebot-schulz.txt"), "Angebote", "Angebot Schulz");
 
-            CollectionAssert.AreEquivalent(new[] { "angebot-mueller.txt" }, _world.SearchInSearchForm("Angebot Mueller", null));
+            CollectionAssert.AreEquivalent(new[] { "list on the screen with its rows", "angebot-mueller.txt" }, _world.SearchInSearchForm("Angebot Mueller", null));
         }
 
         [Test]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.DynamicFilterSearch.BL.Interfaces;
@@ -12,9 +11,7 @@ using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Controls.MetaData;
-using BrivoNor.ThemiSys.UI.Forms.Search;
 using BrivoNor.Tests.Common;
-using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
 
 namespace BrivoNor.Tests.ThemiSysUI
@@ -80,20 +77,20 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// Searches in the search form: with a subject, the document type "E-Mail" typed into its
-        /// combo, "+ Kriterium", the field "Betreff" chosen in the new line's field list (arrow keys)
+        /// Searches in the search form, opened by a click on "Dokumentensuche" in the navigation: with a subject,
+        /// the document type "E-Mail" chosen from its combo's list, "+ Kriterium", the field "Betreff" chosen in the new line's field list (arrow keys)
         /// and the value typed; with a word, the word typed into "Textinhalt"; then "Suchen". Returns
-        /// the names found.
+        /// whether the combo's list lay on the screen
+        /// with its rows, and the names found.
         /// </summary>
         public List<string> SearchInSearchForm(string subject, string word)
         {
             return remote(() =>
             {
                 List<string> found = new List<string>();
-                using (Form form = FormManager.Instance.GetForm(typeof(ThemiSysSearchForm)))
+                using (Form menu = showMenu())
+                using (Form form = openFromMenu(menu, "Dokumentensuche"))
                 {
-                    form.Show();
-                    pump();
                     DmsSearchControl search = (DmsSearchControl)field(form, "dmsSearchControl1");
                     IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
                     Control criteria = (Control)field(search, "dfsCriteriaInfragistics1");
@@ -101,10 +98,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                     {
                         if (subject != null)
                         {
-                            // typed into the combo and taken with Return (its list opens beyond the screen here)
-                            ScreenClick.At((Control)field(documentType, "textBoxIntern"));
-                            ScreenClick.Type(documentType, "E-Mail");
-                            ScreenClick.Key(documentType, "Return");
+                            found.Add(chooseFromList(documentType, "E-Mail"));
                             ScreenClick.At((Button)field(criteria, "_addButton"));
                             DFSCriteriaLine line = waitFor(criteria, () => criteria.Controls.OfType<DFSCriteriaLine>().SingleOrDefault());
                             ComboBox fields = (ComboBox)field(line, "fieldComboBox");
@@ -160,26 +154,19 @@ namespace BrivoNor.Tests.ThemiSysUI
             });
         }
 
-        /// <summary>Chooses from the combo's list: its arrow, then a click on the row with the text.</summary>
-        private static void chooseFromList(IBOFCombo combo, string text)
+        /// <summary>
+        /// Chooses from the combo's list (on the hand's thread): a click on its arrow, then on the row with the text.
+        /// Returns whether the list lay on the screen with its rows in sight.
+        /// </summary>
+        private static string chooseFromList(IBOFCombo combo, string text)
         {
-            ((Button)combo.Controls.Find("dropDownButton", true)[0]).PerformClick();
-            pump();
-            clickCell(Application.OpenForms.OfType<PopupForm>().Where(f => f.Visible)
-                .SelectMany(f => f.Controls.Find("popupGridEx", true)).Single().Controls.OfType<DataGridView>().Single(), text);
-        }
-
-        /// <summary>A click on the cell with the text in the grid's rows.</summary>
-        private static void clickCell(DataGridView list, string text)
-        {
-            DataGridViewCell row = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => text.Equals(c.FormattedValue));
-            Rectangle cell = list.GetCellDisplayRectangle(row.ColumnIndex, row.RowIndex, false);
-            MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-            {
-                typeof(DataGridView).GetMethod(e, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(list, new object[] { at });
-            }
-            pump();
+            ScreenClick.At(combo.Controls.Find("dropDownButton", true)[0]);
+            Form list = waitFor(combo, () => Application.OpenForms.OfType<PopupForm>().FirstOrDefault(f => f.Visible));
+            DataGridView rows = list.Controls.Find("popupGridEx", true)[0].Controls.OfType<DataGridView>().Single();
+            string seen = ui(list, () => Screen.FromControl(list).Bounds.Contains(list.Bounds) && rows.Rows.Count > 0 && rows.DisplayedRowCount(false) > 0
+                ? "list on the screen with its rows" : "list at " + list.Bounds + ", " + rows.DisplayedRowCount(false) + " of " + rows.Rows.Count + " rows in sight");
+            clickCellOnScreen(rows, text);
+            return seen;
         }
     }
 }

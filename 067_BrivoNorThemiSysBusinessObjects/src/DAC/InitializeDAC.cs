@@ -144,6 +144,12 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             //DocumentVersionDAC
             DocumentVersionDAC.CreateInstanceWithoutInitialization();
             initDACPrivate(DocumentVersionDAC.Instance);
+            //DocumentVersionHistoryDAC
+            DocumentVersionHistoryDAC.CreateInstanceWithoutInitialization();
+            initDACPrivate(DocumentVersionHistoryDAC.Instance);
+            //DocumentVersionHistoryTypeDAC
+            DocumentVersionHistoryTypeDAC.CreateInstanceWithoutInitialization();
+            initDACPrivate(DocumentVersionHistoryTypeDAC.Instance);
             //FileSystemObjectDAC
             FileSystemObjectDAC.CreateInstanceWithoutInitialization();
             initDACPrivate(FileSystemObjectDAC.Instance);
