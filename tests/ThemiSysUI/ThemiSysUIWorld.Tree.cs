@@ -89,139 +89,199 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// In the business object's document tree: marks the node, opens its context menu as a
-        /// right click does and clicks the entry; its dialogs go to step (see whileDialogs).
+        /// In the business object's document tree, on the screen: a click on the node, a right click
+        /// on it, a click on the entry in its context menu; its dialogs go to step (see whileDialogs).
         /// </summary>
         private List<string> clickInContextMenu(string nodeText, string entry, Func<Form, bool> step, Func<Form, bool> nested = null)
         {
             List<string> opened = null;
+            showDocumentTree(archiveEntry(), tree => opened = whileDialogs(() => hand(() => clickMenuEntry(tree, nodeText, entry)), step, nested));
+            return opened;
+        }
+
+        /// <summary>A click on the node, a right click on it and a click at the entry's place in the menu that opens.</summary>
+        private static void clickMenuEntry(FileSystemObjectTreeControl tree, string nodeText, string entry)
+        {
+            UltraTreeNode node = ui(tree, () => { tree.ultraTree.ExpandAll(); return findNode(tree.ultraTree.Nodes, nodeText); });
+            clickNode(tree.ultraTree, node);
+            clickNode(tree.ultraTree, node, 3);
+            ContextMenuStrip menu = ui(tree, () => (ContextMenuStrip)field(tree, "contextMenuStrip"));
+            Rectangle item = (Rectangle)waitFor(tree, () => menu.Visible ? (object)menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).Bounds : null);
+            ScreenClick.At(menu, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
+        }
+
+        /// <summary>
+        /// As clickInContextMenu, the dialogs answered on the screen: each answer gets the next dialog
+        /// that opens (on the hand's thread) and returns when it has closed it. Returns the dialogs'
+        /// types (a message box by its caption); one left open is recorded and closed.
+        /// </summary>
+        private List<string> answerContextMenu(string nodeText, string entry, params Action<Form>[] answers)
+        {
+            List<string> opened = new List<string>();
             showDocumentTree(archiveEntry(), tree =>
             {
-                tree.ultraTree.ExpandAll();
-                findNode(tree.ultraTree.Nodes, nodeText).Selected = true;
-                ContextMenuStrip menu = (ContextMenuStrip)field(tree, "contextMenuStrip");
-                menu.Show(tree.ultraTree, new Point(5, 5));
-                opened = whileDialogs(() => menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).PerformClick(), step, nested);
-                menu.Close();
+                List<Form> before = Application.OpenForms.Cast<Form>().ToList(), known = before.ToList();
+                hand(() =>
+                {
+                    try
+                    {
+                        clickMenuEntry(tree, nodeText, entry);
+                        foreach (Action<Form> answer in answers)
+                        {
+                            answer(nextDialog(tree, known, opened));
+                        }
+                    }
+                    finally
+                    {
+                        // what is left open (a fault) is closed, so that the call returns
+                        System.Threading.Thread.Sleep(500);
+                        foreach (Form left in ui(tree, () => Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).Reverse().ToList()))
+                        {
+                            opened.Add("left open: " + ui(tree, () => left.Text));
+                            ui(tree, () => { left.Close(); return true; });
+                        }
+                    }
+                });
             });
             return opened;
+        }
+
+        /// <summary>Waits for the next modal dialog not known yet (not the upload's wait dialog) and records it.</summary>
+        private static Form nextDialog(Control any, List<Form> known, List<string> opened)
+        {
+            Form dialog = waitFor(any, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !known.Contains(f) && f.Modal && f.Visible && !(f is PleaseWaitForm)));
+            known.Add(dialog);
+            // the dialog's Shown (its lists bound) before the user's first click
+            System.Threading.Thread.Sleep(1000);
+            opened.Add(ui(dialog, () => dialog.GetType().Name == "MessageBoxForm" ? dialog.Text : dialog.GetType().Name));
+            return dialog;
+        }
+
+        /// <summary>A click on the dialog's button (its field) and a wait until the dialog has closed.</summary>
+        private static void clickButton(Form dialog, string button)
+        {
+            ScreenClick.At(ui(dialog, () => (Button)field(dialog, button)));
+            for (int i = 0; i < 300 && dialog.IsHandleCreated && !dialog.IsDisposed && ui(dialog, () => dialog.Visible); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>A click on the first shown cell of the grid's row whose list object matches.</summary>
+        private static void clickRow(UltraGrid grid, Func<object, bool> match)
+        {
+            DataGridView view = ui(grid, () => grid.Controls.OfType<DataGridView>().Single());
+            Point p = ui(view, () =>
+            {
+                int row = grid.Rows.Cast<UltraGridRow>().First(r => match(r.ListObject)).Index;
+                DataGridViewColumn column = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First();
+                Rectangle r = view.GetCellDisplayRectangle(column.Index, row, false);
+                return new Point(r.X + Math.Min(r.Width / 2, 30), r.Y + r.Height / 2);
+            });
+            ScreenClick.At(view, p);
+        }
+
+        /// <summary>The version numbers that the history dialog lists; closed with its button.</summary>
+        private static Action<Form> readVersions(List<string> seen)
+        {
+            return dialog =>
+            {
+                seen.AddRange(ui(dialog, () => ((DataGridView)field(dialog, "documentVersionGrid")).Rows.Cast<DataGridViewRow>().Select(row => "Version " + row.Cells["VersionNumber"].Value).ToList()));
+                clickButton(dialog, "cancelButton");
+            };
         }
 
         /// <summary>
         /// Opens each screen of the document tree's context menu with an imported document in the
         /// folder "Angebote": "Berechtigung" (and there "Hinzufügen"), "Dokument verlinken" and
-        /// "Mail archivieren" on the folder, "Versionsgeschichte" on the document.
+        /// "Mail archivieren" on the folder, "Versionsgeschichte" on the document; each closed with its button.
         /// </summary>
         public List<string> OpenEachScreenOfTheDocumentTree(string document)
         {
             return remote(() =>
             {
-                // "Hinzufügen" in the dialog's own message loop, where its dialog can be found
-                List<string> opened = clickInContextMenu("Angebote", "Berechtigung", dialog => dialog.BeginInvoke((MethodInvoker)delegate
+                List<string> add = new List<string>();
+                List<string> opened = answerContextMenu("Angebote", "Berechtigung", dialog =>
                 {
-                    ((Button)field(dialog, "addButton")).PerformClick();
-                    dialog.Close();
-                }) != null);
-                Func<Form, bool> close = dialog => { dialog.Close(); return true; };
-                opened.AddRange(clickInContextMenu("Angebote", "Dokument verlinken", close));
-                opened.AddRange(clickInContextMenu("Angebote", "Mail archivieren", close));
-                opened.AddRange(clickInContextMenu(document, "Versionsgeschichte", close));
+                    ScreenClick.At(ui(dialog, () => (Button)field(dialog, "addButton")));
+                    clickButton(nextDialog(dialog, new List<Form> { dialog }, add), "cancelRightButton");
+                    clickButton(dialog, "cancelButton");
+                });
+                opened.AddRange(add);
+                opened.AddRange(answerContextMenu("Angebote", "Dokument verlinken", dialog => clickButton(dialog, "closeButton")));
+                // the mail import has no button of its own to close it (a window manager's, none under Xvfb): closed in code
+                opened.AddRange(answerContextMenu("Angebote", "Mail archivieren", dialog => ui(dialog, () => { dialog.Close(); return true; })));
+                opened.AddRange(answerContextMenu(document, "Versionsgeschichte", dialog => clickButton(dialog, "cancelButton")));
                 return opened;
             });
         }
     
         /// <summary>
-        /// "Auschecken und Bearbeiten" on the document, the checked-out file (in the program's
-        /// check-out folder) changed, "Einchecken", then "Versionsgeschichte": returns the dialogs
-        /// of the check-in and the version numbers that the history lists.
+        /// "Auschecken und Bearbeiten" on the document (the system has no program to open it: its
+        /// error box answered with Return), the checked-out file (in the program's check-out folder)
+        /// changed, "Einchecken", then "Versionsgeschichte": returns the dialogs of the check-in and
+        /// the version numbers that the history lists.
         /// </summary>
         public List<string> CheckOutChangeCheckIn(string document, string newContent)
         {
             return remote(() =>
             {
-                Func<Form, bool> close = dialog => { dialog.Close(); return true; };
-                // the check-out opens the file with the system's program (none here: its error box is closed)
-                clickInContextMenu(document, "Auschecken und Bearbeiten", close);
+                answerContextMenu(document, "Auschecken und Bearbeiten", dialog => ScreenClick.Key(dialog, "Return"));
                 List<string> seen = new List<string>();
                 File.WriteAllText(ThemiSysClientFacade.Instance.CheckOutFolder + document, newContent);
-                seen.AddRange(clickInContextMenu(document, "Einchecken", close));
-                seen.AddRange(clickInContextMenu(document, "Versionsgeschichte", dialog =>
-                {
-                    DataGridView grid = (DataGridView)field(dialog, "documentVersionGrid");
-                    foreach (DataGridViewRow row in grid.Rows)
-                    {
-                        seen.Add("Version " + row.Cells["VersionNumber"].Value);
-                    }
-                    dialog.Close();
-                    return true;
-                }));
+                seen.AddRange(answerContextMenu(document, "Einchecken"));
+                seen.AddRange(answerContextMenu(document, "Versionsgeschichte", readVersions(seen)));
                 return seen;
             });
         }
 
         /// <summary>
         /// "Dokument signieren" on the PDF: the certificate file and its password typed into the
-        /// signature dialog, "Signieren"; then "Versionsgeschichte" on the same node of the tree.
+        /// signature dialog's fields, "Signieren"; then "Versionsgeschichte" on the same node of the tree.
         /// Returns the dialogs and the version numbers listed.
         /// </summary>
         public List<string> SignAndShowVersions(string document, string certificate, string password)
         {
             return remote(() =>
             {
-                List<string> seen = clickInContextMenu(document, "Dokument signieren", dialog =>
+                List<string> seen = answerContextMenu(document, "Dokument signieren", dialog =>
                 {
-                    ((TextBox)field(dialog, "certificateTextBox")).Text = certificate;
-                    ((TextBox)field(dialog, "passwordTextBox")).Text = password;
-                    ((Button)field(dialog, "okButton")).PerformClick();
-                    return true;
-                });
-                seen.AddRange(clickInContextMenu(document, "Versionsgeschichte", dialog =>
-                {
-                    foreach (DataGridViewRow row in ((DataGridView)field(dialog, "documentVersionGrid")).Rows)
+                    foreach (var typed in new[] { Tuple.Create("certificateTextBox", certificate), Tuple.Create("passwordTextBox", password) })
                     {
-                        seen.Add("Version " + row.Cells["VersionNumber"].Value);
+                        TextBox box = ui(dialog, () => (TextBox)field(dialog, typed.Item1));
+                        ScreenClick.At(box);
+                        ScreenClick.Type(box, typed.Item2);
                     }
-                    dialog.Close();
-                    return true;
-                }));
+                    clickButton(dialog, "okButton");
+                });
+                seen.AddRange(answerContextMenu(document, "Versionsgeschichte", readVersions(seen)));
                 return seen;
             });
         }
 
         /// <summary>
-        /// "Berechtigung" on the folder: "Hinzufügen ...", the group's row chosen and added, "OK";
+        /// "Berechtigung" on the folder: "Hinzufügen ...", a click on the group's row, "Hinzufügen", "OK";
         /// then "Berechtigung" again. Returns the groups and users listed there the second time.
         /// </summary>
         public List<string> GrantAccessRight(string folder, string group)
         {
             return remote(() =>
             {
-                int step = 0;
-                clickInContextMenu(folder, "Berechtigung", dialog =>
+                answerContextMenu(folder, "Berechtigung", dialog =>
                 {
-                    if (step++ == 0)
-                    {
-                        dialog.BeginInvoke((MethodInvoker)(() => ((Button)field(dialog, "addButton")).PerformClick()));
-                        return false;
-                    }
-                    ((Button)field(dialog, "okButton")).PerformClick();
-                    return true;
-                }, add =>
-                {
-                    UltraGrid rights = (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid");
-                    rights.ActiveRow = rights.Rows.First(r => ((CfgGroupCfgUserFileSystemObjectEntity)r.ListObject).CfgGroupObj?.Name == group);
-                    ((Button)field(add, "addRightButton")).PerformClick();
-                    return true;
+                    ScreenClick.At(ui(dialog, () => (Button)field(dialog, "addButton")));
+                    Form add = nextDialog(dialog, new List<Form> { dialog }, new List<string>());
+                    clickRow(ui(add, () => (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid")),
+                        right => ((CfgGroupCfgUserFileSystemObjectEntity)right).CfgGroupObj?.Name == group);
+                    clickButton(add, "addRightButton");
+                    clickButton(dialog, "okButton");
                 });
                 List<string> shown = new List<string>();
-                clickInContextMenu(folder, "Berechtigung", dialog =>
+                answerContextMenu(folder, "Berechtigung", dialog =>
                 {
-                    foreach (CfgGroupCfgUserFileSystemObjectEntity right in ((BindingSource)field(dialog, "accessRightsBindingSource")).List)
-                    {
-                        shown.Add(right.CfgGroupObj != null ? right.CfgGroupObj.Name : right.CfgUserObj != null ? right.CfgUserObj.UserName : "Ersteller");
-                    }
-                    dialog.Close();
-                    return true;
+                    shown.AddRange(ui(dialog, () => ((BindingSource)field(dialog, "accessRightsBindingSource")).List.Cast<CfgGroupCfgUserFileSystemObjectEntity>()
+                        .Select(right => right.CfgGroupObj != null ? right.CfgGroupObj.Name : right.CfgUserObj != null ? right.CfgUserObj.UserName : "Ersteller").ToList()));
+                    clickButton(dialog, "cancelButton");
                 });
                 return shown;
             });

@@ -292,7 +292,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.GridFormat = "unusedCfgGroupCfgUserFileSystemObjectBelmeVioUltraGrid";
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.HideColHeaders = false;
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.Location = new System.Drawing.Point(12, 132);
-            this.lockProvider.SetLockType(this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.AlwaysEnabled);
+            this.lockProvider.SetLockType(this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.Name = "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid";
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.Size = new System.Drawing.Size(360, 314);
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.TabIndex = 22;
