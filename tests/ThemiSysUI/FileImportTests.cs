@@ -46,6 +46,45 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
     
         [Test]
+        public void TwoTextFilesAndAPdfUploadedFromAFolderEachWithItsDetailsDialog()
+        {
+            string folder = Path.GetDirectoryName(newSourceFile("protokoll-1.txt", "Protokoll 1"));
+            File.WriteAllText(Path.Combine(folder, "protokoll-2.txt"), "Protokoll 2");
+            File.WriteAllText(Path.Combine(folder, "hallenplan.pdf"), "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n2 0 obj << /Type /Pages /Kids [3 0 R] /Count 1 >> endobj\n"
+                + "3 0 obj << /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] >> endobj\ntrailer << /Root 1 0 R >>\n%%EOF\n");
+            List<string> dialogs = new List<string>();
+            ImportResult result = null;
+            foreach (string name in new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" })
+            {
+                result = _world.ImportThroughFileImportForm(Path.Combine(folder, name), "Angebote");
+                dialogs.AddRange(result.Dialogs);
+            }
+
+            // the details dialog after each upload; all three in the folder
+            CollectionAssert.AreEqual(new[] { "DocumentForm", "DocumentForm", "DocumentForm" }, dialogs);
+            CollectionAssert.IsSubsetOf(new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" }, result.NodesInDocumentTree);
+        }
+
+        [Test]
+        public void FolderMadeAndRenamedShowsItsNewName()
+        {
+            List<string> folders = _world.NewFolderRenamed("Angebote", "Entwurf", "Vorlagen");
+
+            CollectionAssert.Contains(folders, "Vorlagen");
+            CollectionAssert.DoesNotContain(folders, "Entwurf");
+        }
+
+        [Test]
+        public void DocumentDeletedAfterTheQuestionIsGoneFromTheTree()
+        {
+            _world.ImportThroughFileImportForm(newSourceFile("entwurf.txt", "Entwurf"), "Angebote");
+
+            List<string> seen = _world.DeleteInDocumentTree("entwurf.txt", "Angebote");
+            Assert.AreEqual("Löschen?", seen[0]);
+            CollectionAssert.DoesNotContain(seen, "entwurf.txt");
+        }
+
+        [Test]
         public void EachScreenOfTheDocumentTreeOpensFromItsContextMenu()
         {
             _world.ImportThroughFileImportForm(newSourceFile("preisliste.txt", "Preisliste"), "Angebote");
@@ -106,7 +145,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         [Test]
         public void OutlookMailArchivedFromTheMailExplorerPaneShowsInTheFolder()
         {
-            List<string> seen = _world.ArchiveOutlookMail("Rechnungen", "Rechnung 17");
+            List<string> seen = _world.ArchiveMailIntoClickedFolder("Rechnungen", "Rechnung 17");
 
             // the two mails of the Outlook folder with subject and sender, the archived mail's details, the folder's documents
             CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "DocumentForm", "Rechnung_17.msg" }, seen);

@@ -3,16 +3,20 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.OutlookMailExplorer;
 using BrivoNor.Tests.Common;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
 using BrivoNor.ThemiSys.ClientInterface;
 using BrivoNor.ThemiSys.UI.Controls;
 using BrivoNor.ThemiSys.UI.Controls.FileImport;
+using BrivoNor.ThemiSys.UI.Forms;
 using BrivoNor.ThemiSys.UI.Forms.FileImportForms;
 using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
 
@@ -48,25 +52,123 @@ namespace BrivoNor.Tests.ThemiSysUI
             {
                 _archiveEntry = BrivoNor.ThemiSys.BusinessObjects.DAC.DatabaseDAC.Instance.FindByDatabaseStateID(
                     ThemiSysClientFacade.Instance.IndexDBEnvironment.Database, 1)[0];
-                foreach (string name in new[] { "Angebote", "Rechnungen" })
+                showDocumentTree(_archiveEntry, tree => hand(() =>
                 {
-                    clickInContextMenu(RootFolderEntity.ROOTFOLDERNAME, "Neuer Ordner", dialog =>
-                    {
-                        ((TextBox)field(dialog, "_folderNameTextBox")).Text = name;
-                        ((Button)field(dialog, "okButton")).PerformClick();
-                        return true;
-                    });
-                }
+                    newFolder(tree, RootFolderEntity.ROOTFOLDERNAME, "Angebote");
+                    newFolder(tree, RootFolderEntity.ROOTFOLDERNAME, "Rechnungen");
+                }));
             }
             return _archiveEntry;
         }
 
+        /// <summary>On the hand's thread: a right click on the node in the document tree, a click on the entry of its context menu.</summary>
+        private static void contextMenuOnScreen(FileSystemObjectTreeControl tree, string nodeText, string entry)
+        {
+            clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, nodeText)), 3);
+            ContextMenuStrip menu = (ContextMenuStrip)field(tree, "contextMenuStrip");
+            waitFor(menu, () => menu.Visible ? menu : null);
+            Rectangle item = ui(menu, () => menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text.Replace("&", "") == entry).Bounds);
+            ScreenClick.At(menu, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
+        }
+
+        /// <summary>On the hand's thread: "Neuer Ordner" on the node, a click into the dialog's name field, the name typed, Return.</summary>
+        private static void newFolder(FileSystemObjectTreeControl tree, string parent, string name)
+        {
+            contextMenuOnScreen(tree, parent, "Neuer Ordner");
+            Form dialog = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+            TextBox box = ui(dialog, () => (TextBox)field(dialog, "_folderNameTextBox"));
+            ScreenClick.At(box);
+            ScreenClick.Type(box, name);
+            ScreenClick.Key(tree, "Return");
+        }
+
+        /// <summary>The child nodes of the node in the business object's document tree opened anew.</summary>
+        private List<string> childrenInNewTree(string nodeText)
+        {
+            List<string> children = null;
+            showDocumentTree(archiveEntry(), tree =>
+            {
+                tree.ultraTree.ExpandAll();
+                children = childTexts(findNode(tree.ultraTree.Nodes, nodeText));
+            });
+            return children;
+        }
+
         /// <summary>
-        /// Imports the file through the file import form: the user finds the business object with the
-        /// form's filter search and clicks it (on the screen), flies the explorer's pane out, opens the file's folder in the
-        /// explorer (My Computer, the drive, each folder), marks the file and the target folder in
-        /// the document tree of the business object and presses "archivieren"; the details dialog
-        /// that follows the upload is handed to details until it is done (null: closed with "Abbruch").
+        /// A folder made with "Neuer Ordner" on the parent, renamed with "Umbenennen" (its name typed over, Return).
+        /// Returns the parent's folders in the document tree opened anew.
+        /// </summary>
+        public List<string> NewFolderRenamed(string parent, string name, string newName)
+        {
+            return remote(() =>
+            {
+                showDocumentTree(archiveEntry(), tree => hand(() =>
+                {
+                    newFolder(tree, parent, name);
+                    contextMenuOnScreen(tree, name, "Umbenennen");
+                    ScreenClick.Key(tree, "ctrl+a");
+                    ScreenClick.Type(tree, newName);
+                    ScreenClick.Key(tree, "Return");
+                }));
+                return childrenInNewTree(parent);
+            });
+        }
+
+        /// <summary>
+        /// "Löschen" on the node of the document tree, "Yes" in the question that follows. Returns the
+        /// caption of the question and the parent's nodes in the document tree opened anew.
+        /// </summary>
+        public List<string> DeleteInDocumentTree(string nodeText, string parent)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                showDocumentTree(archiveEntry(), tree => hand(() =>
+                {
+                    contextMenuOnScreen(tree, nodeText, "Löschen");
+                    Form question = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+                    seen.Add(ui(question, () => question.Text));
+                    ScreenClick.At(ui(question, () => question.Controls.OfType<Button>().First(b => b.Text == "Yes")));
+                }));
+                seen.AddRange(childrenInNewTree(parent));
+                return seen;
+            });
+        }
+
+        /// <summary>
+        /// A step of whileDialogs whose clicks run on the hand's thread while the dialog's message loop
+        /// runs; it is done when they are.
+        /// </summary>
+        private static Func<Form, bool> handStep(Action<Form> clicks)
+        {
+            Thread thread = null;
+            Exception failed = null;
+            return dialog =>
+            {
+                if (thread == null)
+                {
+                    thread = new Thread(() => { try { clicks(dialog); } catch (Exception ex) { failed = ex; } });
+                    thread.IsBackground = true;
+                    thread.Start();
+                }
+                if (thread.IsAlive)
+                {
+                    return false;
+                }
+                if (failed != null)
+                {
+                    throw new Exception("On the screen: " + failed);
+                }
+                return true;
+            };
+        }
+
+        /// <summary>
+        /// Imports the file through the file import form, by clicks on the screen: the user finds the business
+        /// object with the form's filter search and clicks it, clicks the target folder in its document tree,
+        /// flies the explorer's pane out, clicks My Computer and the drive in the explorer's tree, double clicks
+        /// each folder in its list, clicks the file and presses "markierte Dateien archivieren"; the details dialog
+        /// that follows the upload is handed to details until it is done (null: "Abbruch" clicked).
         /// Then the business object's document tree is opened anew.
         /// </summary>
         public ImportResult ImportThroughFileImportForm(string sourceFile, string targetFolder, Func<Form, bool> details = null)
@@ -83,42 +185,30 @@ namespace BrivoNor.Tests.ThemiSysUI
 
                     FileSystemObjectControl documents = (FileSystemObjectControl)field(form, "fileSystemObjectControl1");
                     FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
-                    UltraTreeNode target = findNode(tree.ultraTree.Nodes, targetFolder);
-                    target.Selected = true;
-
                     FileExplorerControl explorer = (FileExplorerControl)field(form, "fileExplorerControl1");
-                    // its pane flies out on a click on its tab
                     TabControl tabs = (TabControl)explorer.Parent.Parent;
-                    Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex);
-                    hand(() => ScreenClick.At(tabs, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2)));
-                    result.ExplorerWidth = explorer.Width;
                     UltraTree folders = (UltraTree)field(explorer, "fileExplorerUltraTree");
-                    // a click on a folder lists its subfolders and files
-                    UltraTreeNode node = findNode(folders.Nodes, "My Computer");
-                    node.Selected = true;
-                    string path = Path.GetDirectoryName(sourceFile), root = Path.GetPathRoot(path);
-                    node = node.Nodes.Cast<UltraTreeNode>().First(d => ((DirectoryInfo)d.Tag).FullName == root);
-                    node.Selected = true;
-                    foreach (string part in path.Substring(root.Length).Split(Path.DirectorySeparatorChar))
-                    {
-                        node = node.Nodes[Path.Combine(((DirectoryInfo)node.Tag).FullName, part)];
-                        node.Selected = true;
-                    }
-                    pump();
                     UltraListView files = (UltraListView)field(explorer, "fileExplorerUltraListView");
-                    foreach (UltraListViewItem item in files.Items)
+                    string path = Path.GetDirectoryName(sourceFile), root = Path.GetPathRoot(path);
+                    hand(() =>
                     {
-                        if (item.Text == Path.GetFileName(sourceFile))
+                        // the target folder, then the explorer's pane flies out on a click on its tab
+                        clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, targetFolder)));
+                        ScreenClick.At(tabs, ui(tabs, () => { Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
+                        result.ExplorerWidth = ui(explorer, () => explorer.Width);
+                        // My Computer and the drive in its tree, then a double click on each folder in the list, a click on the file
+                        UltraTreeNode computer = ui(folders, () => findNode(folders.Nodes, "My Computer"));
+                        clickNode(folders, computer);
+                        clickNode(folders, ui(folders, () => computer.Nodes.Cast<UltraTreeNode>().First(d => ((DirectoryInfo)d.Tag).FullName == root)));
+                        foreach (string part in path.Substring(root.Length).Split(Path.DirectorySeparatorChar).Concat(new[] { Path.GetFileName(sourceFile) }))
                         {
-                            files.SelectedItems.Add(item);
+                            ListViewItem view = waitFor(files, () => files.Items.Cast<UltraListViewItem>().Where(i => i.Text == part).Select(i => (ListViewItem)field(i, "ViewItem")).FirstOrDefault());
+                            Rectangle item = ui(files, () => { view.EnsureVisible(); return view.Bounds; });
+                            ScreenClick.At(files, new Point(item.X + Math.Min(item.Width / 2, 30), item.Y + item.Height / 2), count: part == Path.GetFileName(sourceFile) ? 1 : 2);
                         }
-                    }
-                    result.Dialogs = whileDialogs(() => explorer.ArchivateButtonClicked(), dialog =>
-                    {
-                        if (details != null) return details(dialog);
-                        ((Button)field(dialog, "cancelButton")).PerformClick();
-                        return true;
                     });
+                    Button archivate = (Button)field(form, "addSystemObjectButton");
+                    result.Dialogs = whileDialogs(() => hand(() => ScreenClick.At(archivate)), details ?? handStep(dialog => ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")))));
                     pump();
 
                     result.SourceFileRemoved = !File.Exists(sourceFile);
@@ -149,6 +239,57 @@ namespace BrivoNor.Tests.ThemiSysUI
                     result.NodesUnderOtherFolderInDocumentTree = childTexts(findNode(tree.ultraTree.Nodes, targetFolder == "Angebote" ? "Rechnungen" : "Angebote"));
                 });
                 return result;
+            });
+        }
+
+        /// <summary>
+        /// Archives the mail through Dateiimport's "Mail-Explorer" pane: the archive chosen in the
+        /// Filtersuche, a click on the target folder in its document tree, on the pane's tab (its mail
+        /// folders load), on "Posteingang", a right click on the mail and "Archivieren" in its menu; the
+        /// details dialog that follows is left with "Abbruch". Returns the mails listed (subject /
+        /// sender), the dialogs and the folder's documents.
+        /// </summary>
+        public List<string> ArchiveMailIntoClickedFolder(string folder, string subject)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                DatabaseEntity entry = archiveEntry();
+                using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
+                {
+                    form.Show();
+                    pump();
+                    chooseArchive(form, entry);
+                    FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(field(form, "fileSystemObjectControl1"), "fileSystemObjectTreeControl");
+                    OutlookMailExplorerControl mails = (OutlookMailExplorerControl)field(form, "outlookMailExplorerControl1");
+                    var folders = ((OutlookMailFolderExplorer)field(mails, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
+                    UltraGrid list = (UltraGrid)field(mails, "grdMail");
+                    DataGridView rows = list.Controls.OfType<DataGridView>().Single();
+                    TabControl pane = (TabControl)mails.Parent.Parent;
+                    Menu menu = (Menu)field(mails, "contextMenu1");
+                    MenuItem archivate = (MenuItem)field(mails, "ArchivateButton");
+                    hand(() =>
+                    {
+                        clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder)));
+                        ScreenClick.At(pane, ui(pane, () => { Rectangle tab = pane.GetTabRect(0); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
+                        clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                        // the mails are read in the background
+                        waitFor(rows, () => list.Rows.Count < 2 ? null : list);
+                        seen.AddRange(ui(rows, () => list.Rows.Cast<UltraGridRow>().Select(r => ((MailObject)r.ListObject).Subject + " / " + ((MailObject)r.ListObject).Name).ToList()));
+                        clickCellOnScreen(rows, subject, 3);
+                        // the menu's window and its entry's place in it (Mono's Menu.Wnd, MenuItem.bounds)
+                        Control popup = waitFor(rows, () => (Control)typeof(Menu).GetField("Wnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu));
+                        Rectangle item = ui(rows, () => (Rectangle)typeof(MenuItem).GetField("bounds", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(archivate));
+                        ScreenClick.At(popup, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
+                        // the details dialog after the upload
+                        Form dialog = waitFor(rows, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is PleaseWaitForm)));
+                        seen.Add(ui(dialog, () => dialog.GetType().Name));
+                        ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")));
+                    });
+                    form.Close();
+                }
+                seen.AddRange(childrenInNewTree(folder));
+                return seen;
             });
         }
 

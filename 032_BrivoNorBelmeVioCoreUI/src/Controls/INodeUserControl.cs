@@ -439,7 +439,8 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
 
         protected virtual void ultraTree_SelectionDragStart(object sender, EventArgs e)
         {
-            if (_allowRepositioning && selectedNode != null)
+            // AllowRepositioning betrifft nur die Reihenfolge unter Geschwistern (saveChanges): Verschieben in einen anderen Knoten geht immer
+            if (selectedNode != null)
             {
                 ultraTree.DoDragDrop(selectedNode, DragDropEffects.Move);
             }
@@ -537,7 +538,7 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
             for (int i = 0; i < siblings.Count; i++)
             {
                 INode sibling = siblings[i].Tag as INode;
-                if (sibling != null && (sibling.SequenceNumber != i || sibling == changed))
+                if (sibling != null && ((_allowRepositioning && sibling.SequenceNumber != i) || sibling == changed))
                 {
                     sibling.SequenceNumber = i;
                     save(sibling);

@@ -33,7 +33,7 @@ namespace Infragistics.Win.UltraWinTree
     {
         internal readonly TreeNode ViewNode;
         public UltraTreeNode() : this(null, null) { }
-        public UltraTreeNode(string key) : this(key, null) { }
+        public UltraTreeNode(string key) : this(key, key) { }
         public UltraTreeNode(string key, string text)
         {
             ViewNode = new TreeNode(text ?? "") { Tag = this };
