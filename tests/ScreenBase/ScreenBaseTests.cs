@@ -36,6 +36,9 @@ namespace BrivoNor.Tests.ScreenBase
         {
             _db = new TestDatabase().MakeGlobal();
             _db.Environment.DbNameGenerator = new CETableNameGenerator();
+            // the column caches of these DAC singletons outlive an earlier fixture's database (the seeded default layout has the same keys)
+            GFColumnDAC.Instance.ResetColumnCache();
+            GFBandLayoutStorageColumnDAC.Instance.ResetColumnCache();
             _db.Environment.CreateDbSchemaIfNotExists(CoreInitializeDAC.DbSchemaScript, "@DELIMITER@");
             CoreInitializeDAC.DoInitialisation();
             Assert.IsTrue(UserRightsManager.Instance.Login("admin"), "the seeded user logs in");
