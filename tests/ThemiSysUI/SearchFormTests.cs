@@ -37,7 +37,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         public void SearchFormFindsImportedDocumentByMetaDataValue()
         {
             // archiving a mail makes the document type "E-Mail" with its field "Betreff"
-            _world.ArchiveOutlookMail("Angebote", "Hallenplan Mai");
+            _world.ArchiveMailIntoClickedFolder("Angebote", "Hallenplan Mai");
             CollectionAssert.AreEqual(new[] { "DocumentForm" }, _world.ImportWithSubject(newSourceFile("angebot-mueller.txt"), "Angebote", "Angebot Mueller"));
             _world.ImportWithSubject(newSourceFile("angebot-schulz.txt"), "Angebote", "Angebot Schulz");
 
