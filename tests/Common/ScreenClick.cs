@@ -48,7 +48,9 @@ namespace BrivoNor.Tests.Common
             {
                 throw new Exception(Describe(control) + " at " + a + " lies under " + Describe(found));
             }
-            Xdotool("mousedown 1 sleep 0.2 mousemove --sync " + (a.X + b.X) / 2 + " " + (a.Y + b.Y) / 2 + " sleep 0.2 mousemove --sync " + b.X + " " + b.Y + " sleep 0.2 mouseup 1");
+            // two short moves on the pressed point start the drag (a list takes the first move's point as its start), then on to the target and a last move there
+            Xdotool("mousedown 1 sleep 0.2 mousemove --sync " + (a.X + 4) + " " + a.Y + " sleep 0.2 mousemove --sync " + (a.X + 10) + " " + a.Y + " sleep 0.3 mousemove --sync "
+                + (a.X + b.X) / 2 + " " + (a.Y + b.Y) / 2 + " sleep 0.2 mousemove --sync " + b.X + " " + b.Y + " sleep 0.2 mousemove --sync " + (b.X + 2) + " " + b.Y + " sleep 0.3 mouseup 1");
             Settle(control);
         }
 

@@ -75,6 +75,16 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void DocumentDraggedOntoAFolderMovesThere()
+        {
+            _world.ImportThroughFileImportForm(newSourceFile("hallenordnung.txt", "Hallenordnung"), "Angebote");
+
+            List<string>[] folders = _world.MoveByDrag("hallenordnung.txt", "Hauptordner", "Angebote");
+            CollectionAssert.Contains(folders[0], "hallenordnung.txt");
+            CollectionAssert.DoesNotContain(folders[1], "hallenordnung.txt");
+        }
+
+        [Test]
         public void DocumentDeletedAfterTheQuestionIsGoneFromTheTree()
         {
             _world.ImportThroughFileImportForm(newSourceFile("entwurf.txt", "Entwurf"), "Angebote");

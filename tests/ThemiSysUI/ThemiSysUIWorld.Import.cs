@@ -115,6 +115,24 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
+        /// A click on the document, then the document dragged onto the folder. Returns the folder's
+        /// nodes and those of the document's former folder in the document tree opened anew.
+        /// </summary>
+        public List<string>[] MoveByDrag(string document, string folder, string former)
+        {
+            return remote(() =>
+            {
+                showDocumentTree(archiveEntry(), tree => hand(() =>
+                {
+                    UltraTreeNode node = ui(tree, () => { tree.ultraTree.ExpandAll(); return findNode(tree.ultraTree.Nodes, document); });
+                    clickNode(tree.ultraTree, node);
+                    ScreenClick.Drag(tree.ultraTree, nodePoint(tree.ultraTree, node), nodePoint(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder))));
+                }));
+                return new[] { childrenInNewTree(folder), childrenInNewTree(former) };
+            });
+        }
+
+        /// <summary>
         /// "Löschen" on the node of the document tree, "Yes" in the question that follows. Returns the
         /// caption of the question and the parent's nodes in the document tree opened anew.
         /// </summary>

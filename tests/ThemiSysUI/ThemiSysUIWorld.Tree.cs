@@ -194,7 +194,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// <summary>
         /// Opens each screen of the document tree's context menu with an imported document in the
         /// folder "Angebote": "Berechtigung" (and there "Hinzufügen"), "Dokument verlinken" and
-        /// "Mail archivieren" on the folder, "Versionsgeschichte" on the document; each closed with its button.
+        /// "Mail archivieren" on the folder, "Versionsgeschichte" on the document; each closed with its button (the mail import with Esc).
         /// </summary>
         public List<string> OpenEachScreenOfTheDocumentTree(string document)
         {
@@ -209,8 +209,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                 });
                 opened.AddRange(add);
                 opened.AddRange(answerContextMenu("Angebote", "Dokument verlinken", dialog => clickButton(dialog, "closeButton")));
-                // the mail import has no button of its own to close it (a window manager's, none under Xvfb): closed in code
-                opened.AddRange(answerContextMenu("Angebote", "Mail archivieren", dialog => ui(dialog, () => { dialog.Close(); return true; })));
+                // the mail import has no button of its own to close it: Esc
+                opened.AddRange(answerContextMenu("Angebote", "Mail archivieren", dialog => ScreenClick.Key(dialog, "Escape")));
                 opened.AddRange(answerContextMenu(document, "Versionsgeschichte", dialog => clickButton(dialog, "cancelButton")));
                 return opened;
             });

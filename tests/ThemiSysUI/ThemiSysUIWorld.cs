@@ -193,13 +193,19 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// <summary>A click at the node's text in its tree (the node made visible first, as a scroll would).</summary>
         private static void clickNode(UltraTree tree, UltraTreeNode node, int button = 1)
         {
+            ScreenClick.At(tree, nodePoint(tree, node), button);
+        }
+
+        /// <summary>A point on the node's text (in the tree's client coordinates), scrolled into view.</summary>
+        private static System.Drawing.Point nodePoint(UltraTree tree, UltraTreeNode node)
+        {
             System.Drawing.Rectangle r = ui(tree, () =>
             {
                 TreeNode view = (TreeNode)field(node, "ViewNode");
                 view.EnsureVisible();
                 return view.Bounds;
             });
-            ScreenClick.At(tree, new System.Drawing.Point(r.X + Math.Min(r.Width / 2, 12), r.Y + r.Height / 2), button);
+            return new System.Drawing.Point(r.X + Math.Min(r.Width / 2, 12), r.Y + r.Height / 2);
         }
 
         /// <summary>A click at the cell with the text among the grid's rows.</summary>

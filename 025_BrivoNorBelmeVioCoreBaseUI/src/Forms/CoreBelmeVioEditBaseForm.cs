@@ -1069,7 +1069,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// and fails in them on the next resize or title change: they are taken off (also for the
         /// borderless base form's dialogs).
         /// </summary>
-        internal static void removeMdiHandlers(Form form)
+        public static void removeMdiHandlers(Form form)
         {
             if (form.MdiParent != null) return;
             EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form, null);

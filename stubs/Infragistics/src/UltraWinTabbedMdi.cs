@@ -98,7 +98,8 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         {
             var f = mdiParent.ActiveMdiChild;
             if (f == null) return;
-            if (f.WindowState != FormWindowState.Maximized) f.WindowState = FormWindowState.Maximized;
+            // Mono does not resize an MDI child maximized while it is being shown (the first one kept its size): maximized after that
+            if (f.WindowState != FormWindowState.Maximized) f.BeginInvoke((MethodInvoker)delegate { if (!f.IsDisposed) f.WindowState = FormWindowState.Maximized; });
             TabFromForm(f);
         }
         public void BeginInit() { }

@@ -37,6 +37,17 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
             get { return _createdMsgFiles; }
         }
 
+        /// <summary>
+        /// Modal anzeigen: der FormManager hängt jede neue Form an das MDI-Hauptfenster, ein
+        /// MDI-Kind kann nicht modal angezeigt werden (wie UIFrameworkBaseForm.ShowDialog).
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            MdiParent = null;
+            BrivoNor.BelmeVioCore.BaseUI.Forms.CoreBelmeVioEditBaseForm.removeMdiHandlers(this);
+            return base.ShowDialog();
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
@@ -45,6 +56,17 @@ namespace BrivoNor.ThemiSys.UI.Forms.FileImportForms
             {
                 DialogResult = DialogResult.Cancel;
             }
+        }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Ohne eigenen Abbrechen-Knopf: Esc schließt ohne zu archivieren.
+            if (keyData == Keys.Escape)
+            {
+                DialogResult = DialogResult.Cancel;
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         private void outlookMailExplorerControl_MsgFileCreated(object sender, MsgFileCreatedEventArgs e)

@@ -78,6 +78,9 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             AccessRightsChanged = false;
             Text = "Zugriffsrechte - " + fileSystemObject.Name;
             accessRightsBindingSource.DataSource = fileSystemObject.CfgGroupCfgUserFileSystemObjectLstObj;
+            // der FormManager hängt die Form an das MDI-Hauptfenster; modal nur ohne MDI-Eltern
+            MdiParent = null;
+            BrivoNor.BelmeVioCore.BaseUI.Forms.CoreBelmeVioEditBaseForm.removeMdiHandlers(this);
             return ShowDialog();
         }
 
