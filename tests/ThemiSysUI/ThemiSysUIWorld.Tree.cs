@@ -279,8 +279,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                 List<string> shown = new List<string>();
                 answerContextMenu(folder, "Berechtigung", dialog =>
                 {
-                    shown.AddRange(ui(dialog, () => ((BindingSource)field(dialog, "accessRightsBindingSource")).List.Cast<CfgGroupCfgUserFileSystemObjectEntity>()
-                        .Select(right => right.CfgGroupObj != null ? right.CfgGroupObj.Name : right.CfgUserObj != null ? right.CfgUserObj.UserName : "Ersteller").ToList()));
+                    // the names that its list shows
+                    shown.AddRange(ui(dialog, () => ((DataGridView)field(dialog, "accessRightsGrid")).Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].FormattedValue).ToList()));
                     clickButton(dialog, "cancelButton");
                 });
                 return shown;

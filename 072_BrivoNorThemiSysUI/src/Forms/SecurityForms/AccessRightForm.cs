@@ -34,6 +34,10 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             accessRightsGrid.SetBounds(10, 10, 620, 300);
             accessRightsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             accessRightsGrid.AllowUserToAddRows = false;
+            // die Anzeigefelder der Zugriffsrechte (CfgGroupCfgUserFileSystemObjectEntity): Name und Art
+            accessRightsGrid.AutoGenerateColumns = false;
+            accessRightsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "GroupUserCreatorName", HeaderText = "Gruppe / Benutzer", Width = 300 });
+            accessRightsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AccessRightType", HeaderText = "Art", Width = 150 });
             accessRightsGrid.DataSource = accessRightsBindingSource;
 
             addButton = newButton("addButton", "Hinzufügen ...", 10);
