@@ -68,19 +68,20 @@ namespace BrivoNor.Tests.Common
             Settle(anyOnThread);
         }
 
-        /// <summary>The centre of the part of the control that its parents and the screen leave visible, in screen coordinates.</summary>
+        /// <summary>The centre of the part of the control that its parents and the screen leave visible, in screen coordinates (a button must be wholly visible).</summary>
         public static Point VisibleCentre(Control control)
         {
             return (Point)control.Invoke((Func<Point>)delegate
             {
                 if (!control.Visible) throw new Exception(Describe(control) + " is not visible");
-                Rectangle r = control.RectangleToScreen(control.ClientRectangle);
+                Rectangle r = control.RectangleToScreen(control.ClientRectangle), whole = r;
                 for (Control parent = control.Parent; parent != null; parent = parent.Parent)
                 {
                     r.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
                 }
                 r.Intersect(Screen.PrimaryScreen.Bounds);
                 if (r.Width <= 0 || r.Height <= 0) throw new Exception(Describe(control) + " lies outside its window or the screen");
+                if (control is Button && r != whole) throw new Exception(Describe(control) + " is cut off by its window or the screen");
                 return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
             });
         }

@@ -56,6 +56,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "Indexdienst: form enabled, Neu enabled, locked: ",
             }, new[] { "Dokumentversionen", "Zugriffs- und Änderungshistorie", "Steuerelement-Eigenschaften", "Datentyp-Eigenschaften", "Ablagestruktur", "Indexdienst" }
                 .Select(ThemiSysUISetUp.World.EditStateOfMenuScreen).ToList());
+            // "Rückgängig" drops the new document (the list of its referenced folders, on a hidden tab, had listed the documents)
+            StringAssert.StartsWith("Dokumente: form enabled, Neu enabled", ThemiSysUISetUp.World.EditStateOfMenuScreen("Dokumente"));
         }
     }
 }

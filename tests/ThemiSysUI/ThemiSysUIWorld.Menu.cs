@@ -173,6 +173,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                     if (undoButton.Visible && undoButton.Enabled)
                     {
                         hand(() => ScreenClick.At(undoButton));
+                        // an error there leaves the record, and closing would wait on its question
+                        if (_uiExceptions.Count > 0) throw new Exception("Rückgängig: " + _uiExceptions[0]);
                     }
                     foreach (Form left in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
                     {

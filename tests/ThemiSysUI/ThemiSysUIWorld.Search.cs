@@ -163,7 +163,9 @@ namespace BrivoNor.Tests.ThemiSysUI
             ScreenClick.At(combo.Controls.Find("dropDownButton", true)[0]);
             Form list = waitFor(combo, () => Application.OpenForms.OfType<PopupForm>().FirstOrDefault(f => f.Visible));
             DataGridView rows = list.Controls.Find("popupGridEx", true)[0].Controls.OfType<DataGridView>().Single();
+            // its scroll bars at its bottom and right edges, not over its titles and rows
             string seen = ui(list, () => Screen.FromControl(list).Bounds.Contains(list.Bounds) && rows.Rows.Count > 0 && rows.DisplayedRowCount(false) > 0
+                && rows.Controls.Cast<Control>().All(bar => !bar.Visible || bar.Bottom >= rows.ClientSize.Height - 2 || bar.Right >= rows.ClientSize.Width - 2)
                 ? "list on the screen with its rows" : "list at " + list.Bounds + ", " + rows.DisplayedRowCount(false) + " of " + rows.Rows.Count + " rows in sight");
             clickCellOnScreen(rows, text);
             return seen;

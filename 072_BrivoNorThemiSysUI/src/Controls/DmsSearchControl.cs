@@ -784,7 +784,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
             // DmsSearchControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.ultraExpandableGroupBox1);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.dfsCriteriaInfragistics1);

@@ -60,7 +60,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBase()
         {
             DisplayLayout = new UltraGridLayout(this);
-            View = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
+            View = new GridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = true };
             Controls.Add(View);
             View.DataBindingComplete += (s, e) => { if (!binding) BuildRows(); };
@@ -301,6 +301,9 @@ namespace Infragistics.Win.UltraWinGrid
                     View.Columns.Add(new DataGridViewImageColumn { Name = c.Key, DefaultCellStyle = { NullValue = null } });
                 else if (c.PropertyDescriptor == null && c.Style != ColumnStyle.Image && c.Hidden == View.Columns.Contains(c.Key))
                     if (c.Hidden) View.Columns.Remove(c.Key); else View.Columns.Add(new DataGridViewTextBoxColumn { Name = c.Key });
+            // an unbound column that the list's binding has since bound is shown by the view's bound column
+            foreach (var vc in View.Columns.Cast<DataGridViewColumn>().Where(vc => string.IsNullOrEmpty(vc.DataPropertyName) && band.Columns.Exists(vc.Name) && band.Columns[vc.Name].PropertyDescriptor != null).ToList())
+                View.Columns.Remove(vc);
             foreach (DataGridViewColumn vc in View.Columns)
             {
                 string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
@@ -373,6 +376,15 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ExcludeFromColumnChooser { Default, True, False }
     public enum ChildRow { First, Last, Next, Previous }
 
+    /// <summary>The grid's view: Mono's DataGridView places its scroll bars in its layout only while it is visible (a drop-down list laid out while hidden showed its bar at the top left).</summary>
+    internal class GridView : DataGridView
+    {
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) PerformLayout();
+        }
+    }
     /// <summary>The grid.</summary>
     public class UltraGrid : UltraGridBase
     {

@@ -40,6 +40,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             documentEntityBindingSource.CurrentChanged += new  EventHandler(documentEntityBindingSource_CurrentChanged);
 
 
+            // Mono drops the member in the designer's initialization (as for the registered ones, 025)
+            referencedFolderFileSystemObjectLstObjBindingSource.DataMember = "ReferencedFolderFileSystemObjectLstObj";
             referencedBelmeVioUltraGrid.DataSource = referencedFolderFileSystemObjectLstObjBindingSource;
 
 
