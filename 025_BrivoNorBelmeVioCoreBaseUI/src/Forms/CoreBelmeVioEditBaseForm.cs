@@ -132,7 +132,30 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             base.addToBindings(bindingName, restoreDataMember(bindingName, bindingSource));
             if (bindingSource.DataSource is BindingSource && bindingSource.DataMember != "")
+            {
                 _childBindingSources.Add(new object[] { bindingSource, bindingSource.DataSource, bindingSource.DataMember });
+                // .NET's child moves to its first record when its parent's current record changes;
+                // Mono's keeps its position and has its own children read its current record in
+                // its new list before it limits the position to that list: it and its children
+                // move first now (the parent's CurrentChanged comes before its children take it).
+                BindingSource parent = (BindingSource)bindingSource.DataSource;
+                object former = null;
+                parent.CurrentChanged += delegate
+                {
+                    if (parent.Current != former)
+                        moveToFirst(bindingSource);
+                    former = parent.Current;
+                };
+            }
+        }
+
+        private void moveToFirst(BindingSource bindingSource)
+        {
+            if (bindingSource.Count > 0)
+                bindingSource.Position = 0;
+            foreach (object[] child in _childBindingSources)
+                if (child[1] == bindingSource)
+                    moveToFirst((BindingSource)child[0]);
         }
 
         /// <summary>

@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BaseUI.Controls;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
+using BrivoNor.Tests.Common;
+using NUnit.Framework;
+
+namespace BrivoNor.Tests.MainUI
+{
+    /// <summary>Grid-Formate switching formats with any band current; a group made listed in an open users screen.</summary>
+    public partial class MainUITests
+    {
+        [Test]
+        public void GridFormateSwitchesFormatsWithAnyBandOrBandLayoutCurrent()
+        {
+            // the users' format (three bands) is stored with the users' grid layout
+            Form screen = clickTreeEntry("Benutzer");
+            try
+            {
+                saveLayoutForMe((GFUltraGrid)MainUIStart.Find(screen, "belmeVioUltraGridMain"));
+            }
+            finally
+            {
+                MainUIStart.Close(screen, DialogResult.Cancel);
+            }
+            screen = clickTreeEntry("Grid-Formate");
+            try
+            {
+                GFUltraGrid formats = (GFUltraGrid)MainUIStart.Find(screen, "belmeVioUltraGridMain");
+                GFGridFormatEntity users = null, other = null;
+                MainUIStart.OnUi(() =>
+                {
+                    users = formats.Rows.Select(r => (GFGridFormatEntity)r.ListObject).First(f => f.GFBandLstObj.Count > 2);
+                    other = formats.Rows.Select(r => (GFGridFormatEntity)r.ListObject).First(f => f.GFBandLstObj.Count == 1);
+                });
+                Func<string, GFUltraGrid> list = name => (GFUltraGrid)((BelmeVioEditBasicDataPopupControl)MainUIStart.Find(screen, name)).belmeVioUltraGrid;
+                Func<string, object[]> rows = name => list(name).Rows.Select(r => r.ListObject).ToArray();
+                TabControl tabs = (TabControl)MainUIStart.Find(screen, "ultraTabControl1");
+
+                // "Band's and Column's": the users' format's second band, then the other format
+                clickTab(tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "Band's and Column's"));
+                clickRow(formats, users);
+                clickRow(list("gFBandBelmeVioEditBasicDataControl"), users.GFBandLstObj[1]);
+                MainUIStart.OnUi(() => CollectionAssert.AreEqual(users.GFBandLstObj[1].GFColumnLstObj, rows("gFColumnBelmeVioEditBasicDataPopupControl"), "the second band's columns"));
+                clickRow(formats, other);
+                assertNoErrorBox();
+                Assert.AreEqual(other.Name, MainUIStart.Text(screen, "nameTextBox"));
+                MainUIStart.OnUi(() =>
+                {
+                    CollectionAssert.AreEqual(other.GFBandLstObj, rows("gFBandBelmeVioEditBasicDataControl"), "the other format's bands");
+                    CollectionAssert.AreEqual(other.GFBandLstObj[0].GFColumnLstObj, rows("gFColumnBelmeVioEditBasicDataPopupControl"), "its band's columns");
+                });
+
+                // "Layout's": the users' format's last band layout, then the other format
+                clickRow(formats, users);
+                clickTab(tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "Layout's"));
+                GFGridFormatLayoutStorageEntity usersLayout = users.GFGridFormatLayoutStorageLstObj[0], otherLayout = other.GFGridFormatLayoutStorageLstObj[0];
+                clickRow(list("gFBandLayoutStorageBelmeVioEditBasicDataPopupControl"), usersLayout.GFBandLayoutStorageLstObj.Last());
+                clickRow(formats, other);
+                assertNoErrorBox();
+                Assert.AreEqual(other.Name, MainUIStart.Text(screen, "nameTextBox"));
+                MainUIStart.OnUi(() =>
+                {
+                    CollectionAssert.AreEqual(other.GFGridFormatLayoutStorageLstObj, rows("gfGridFormatLayoutStorageBelmeVioEditBasicDataControl"), "the other format's layouts");
+                    CollectionAssert.AreEqual(otherLayout.GFBandLayoutStorageLstObj, rows("gFBandLayoutStorageBelmeVioEditBasicDataPopupControl"), "its band layouts");
+                    CollectionAssert.AreEqual(otherLayout.GFBandLayoutStorageLstObj[0].GFBandLayoutStorageColumnLstObj, rows("gFBandLayoutStorageColumnBelmeVioEditBasicDataPopupControl"), "its column layouts");
+                });
+                clickRow(formats, users);
+                assertNoErrorBox();
+                MainUIStart.OnUi(() => CollectionAssert.AreEqual(usersLayout.GFBandLayoutStorageLstObj, rows("gFBandLayoutStorageBelmeVioEditBasicDataPopupControl"), "the users' band layouts again"));
+            }
+            finally
+            {
+                MainUIStart.Close(screen, DialogResult.Cancel);
+            }
+        }
+
+        /// <summary>A click on the first shown text cell of the grid's row that shows the object.</summary>
+        private static void clickRow(GFUltraGrid grid, object shown)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            System.Drawing.Rectangle cell = System.Drawing.Rectangle.Empty;
+            MainUIStart.OnUi(() =>
+            {
+                int row = grid.Rows.Select(r => r.ListObject).ToList().IndexOf(shown);
+                Assert.GreaterOrEqual(row, 0, "the row of " + shown);
+                DataGridViewColumn text = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn)).OrderBy(c => c.DisplayIndex).First();
+                cell = view.GetCellDisplayRectangle(text.Index, row, false);
+            });
+            clickAt(view, cell);
+        }
+
+        /// <summary>No error box ("Applikationsfehler", under the test host a message box with the trace) is open.</summary>
+        private static void assertNoErrorBox()
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "GeneralExceptionForm"));
+            if (box != null)
+            {
+                string message = box.GetType().Name == "MessageBoxForm"
+                    ? (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(box)
+                    : box.Text;
+                box.BeginInvoke((MethodInvoker)(() => box.DialogResult = DialogResult.OK));
+                Assert.Fail("an error box: " + message);
+            }
+        }
+    }
+}
