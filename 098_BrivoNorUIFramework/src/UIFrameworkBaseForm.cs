@@ -595,6 +595,19 @@ namespace BrivoNor.UIFramework
             }
         }
 
+        /// <summary>
+        /// Shows the form in front of the others. Mono's BringToFront does not activate a form
+        /// shown again (.NET's does): it is activated, so its Activated handlers reload its lists.
+        /// </summary>
+        private void showInFront()
+        {
+            bool shownAgain = Visible;
+            base.Show();
+            BringToFront();
+            if (shownAgain)
+                Activate();
+        }
+
         /*öffnen eines Fensters im nonModal Zustand Datenquelle vom Typ businessObjectType*/
         public virtual void Show(Type businessObjectType)
         {
@@ -602,8 +615,7 @@ namespace BrivoNor.UIFramework
             setDataSource(businessObjectType, businessObjectType);
             _dialogCreatedByMS = false;
             initializeBeforeShow();
-            base.Show();
-            BringToFront();
+            showInFront();
         }
         /*öffnen eines Fensters im nonModal Zustand Datenquelle vom Typ abstractBusinessObject.GetType() */
         public virtual void Show(AbstractBusinessObject abstractBusinessObject)
@@ -611,8 +623,7 @@ namespace BrivoNor.UIFramework
             setDataSource(abstractBusinessObject.GetType(), abstractBusinessObject);
             _dialogCreatedByMS = false;
             initializeBeforeShow();
-            base.Show();
-            BringToFront();
+            showInFront();
         }
         /*öffnen eines Fensters im nonModal Zustand Datenquelle vom Typ businessObjectsList */
         public virtual void Show(IList businessObjectsList)
@@ -620,8 +631,7 @@ namespace BrivoNor.UIFramework
             setDataSource(Tools.GetTypeFromObject(businessObjectsList), businessObjectsList);
             _dialogCreatedByMS = false;
             initializeBeforeShow();
-            base.Show();
-            BringToFront();
+            showInFront();
         }
 
         /*öffnen eines Fensters im modal Zustand*/

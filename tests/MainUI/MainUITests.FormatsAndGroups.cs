@@ -77,6 +77,31 @@ namespace BrivoNor.Tests.MainUI
             }
         }
 
+        [Test]
+        public void AGroupMadeIsListedInTheOpenUsersScreensGroupsForRights()
+        {
+            Form users = clickTreeEntry("Benutzer");
+            Form groups = null;
+            try
+            {
+                groups = clickTreeEntry("Gruppen und Rechte");
+                ScreenClick.At(groups.Controls.Find("newButton", true).Last());
+                ScreenClick.At(MainUIStart.Find(groups, "nameTextBox"));
+                ScreenClick.Type(groups, "Ergo");
+                ScreenClick.At(groups.Controls.Find("saveButton", true).Last());
+                Assert.IsFalse(MainUIStart.Find(groups, "statusLabel").Visible, "saved");
+                Assert.AreSame(users, clickTreeEntry("Benutzer"));
+                CheckedListBox list = MainUIStart.Find(users, "coreCfgUserGroupDataBoundCheckedListBox").Controls.OfType<CheckedListBox>().Single();
+                MainUIStart.OnUi(() => CollectionAssert.Contains(list.Items.Cast<object>().Select(g => g.ToString()).ToList(), "Ergo"));
+            }
+            finally
+            {
+                if (groups != null)
+                    MainUIStart.Close(groups, DialogResult.Cancel);
+                MainUIStart.Close(users, DialogResult.Cancel);
+            }
+        }
+
         /// <summary>A click on the first shown text cell of the grid's row that shows the object.</summary>
         private static void clickRow(GFUltraGrid grid, object shown)
         {
