@@ -510,9 +510,10 @@ namespace BrivoNor.Installer.SystemCheck
                 // Pumps pending window messages so the wizard can repaint and handle input between
                 // checks.
                 Application.DoEvents();
-                // A check whose system query fails (WMI under Mono) counts as not met, as an aborted one.
+                // A check whose system query fails (WMI under Mono) counts as not met, as an aborted one;
+                // the state info takes the result too, as the slide shows it again from there.
                 try { checkOS(); }
-                catch (Exception ex) { OnRequirementsOptionsChanged(RequirementMatch.NoMatch, "OS check failed: " + ex.Message, InstallRequirement.OperatingSystem, true); }
+                catch (Exception ex) { checkFailed(InstallRequirement.OperatingSystem, "OS check failed", ex); }
                 _currentCheckStateInfo.Progress = 1;
                 OnPropertyChanged("SystemCheck");
             }
@@ -526,7 +527,7 @@ namespace BrivoNor.Installer.SystemCheck
             {
                 Application.DoEvents();
                 try { checkProcessor(); }
-                catch (Exception ex) { OnRequirementsOptionsChanged(RequirementMatch.NoMatch, "Processor-Speed check failed: " + ex.Message, InstallRequirement.ProcessorSpeed, true); }
+                catch (Exception ex) { checkFailed(InstallRequirement.ProcessorSpeed, "Processor-Speed check failed", ex); }
                 _currentCheckStateInfo.Progress = 2;
                 OnPropertyChanged("SystemCheck");
             }
@@ -538,7 +539,7 @@ namespace BrivoNor.Installer.SystemCheck
             {
                 Application.DoEvents();
                 try { checkRAM(); }
-                catch (Exception ex) { OnRequirementsOptionsChanged(RequirementMatch.NoMatch, "RAM check failed: " + ex.Message, InstallRequirement.RAM, true); }
+                catch (Exception ex) { checkFailed(InstallRequirement.RAM, "RAM check failed", ex); }
                 _currentCheckStateInfo.Progress = 3;
                 OnPropertyChanged("SystemCheck");
             }
@@ -562,6 +563,34 @@ namespace BrivoNor.Installer.SystemCheck
             OnPropertyChanged("SystemCheck");
         }
         
+
+        /// <summary>
+        /// A check that failed is not met: the state info shows it in the check's row (the message
+        /// goes to the log) and its info panel, as the check's own NoMatch would.
+        /// </summary>
+        private void checkFailed(InstallRequirement requirement, string description, Exception ex)
+        {
+            Logger.LogText(description + ": " + ex.Message, TokenName, "Error");
+            switch (requirement)
+            {
+                case InstallRequirement.OperatingSystem:
+                    _currentCheckStateInfo.OsMatch = RequirementMatch.NoMatch;
+                    _currentCheckStateInfo.OsDescription = description;
+                    _currentCheckStateInfo.ShowSystemRequirementsInfo = true;
+                    break;
+                case InstallRequirement.ProcessorSpeed:
+                    _currentCheckStateInfo.ProcessorSpeedMatch = RequirementMatch.NoMatch;
+                    _currentCheckStateInfo.ProcessorSpeedDescription = description;
+                    _currentCheckStateInfo.ShowProcessorRamInfo = true;
+                    break;
+                case InstallRequirement.RAM:
+                    _currentCheckStateInfo.RamMatch = RequirementMatch.NoMatch;
+                    _currentCheckStateInfo.RamDescription = description;
+                    _currentCheckStateInfo.ShowProcessorRamInfo = true;
+                    break;
+            }
+            OnRequirementsOptionsChanged(RequirementMatch.NoMatch, description, requirement, true);
+        }
 
         /// <summary>
         /// Checks if the IIS matches the min. requirements
@@ -651,7 +680,8 @@ namespace BrivoNor.Installer.SystemCheck
             // outcome.
             _currentCheckStateInfo.OsMatch = MatchesOSRequirement ? RequirementMatch.Match : RequirementMatch.NoMatch;
             _osName = BrivoNor.Util.SystemCheck.SystemCheck.GetOperatingSystemName();
-            _currentCheckStateInfo.OsDescription = _osName;
+            // Without WMI (Mono) the name is empty: the row names the system the check has read.
+            _currentCheckStateInfo.OsDescription = string.IsNullOrEmpty(_osName) ? Environment.OSVersion.VersionString : _osName;
 
             // Unlike the processor/RAM flag, this is overwritten on every run.
             _currentCheckStateInfo.ShowSystemRequirementsInfo = _currentCheckStateInfo.OsMatch != RequirementMatch.Match;

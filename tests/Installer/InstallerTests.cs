@@ -102,6 +102,46 @@ namespace BrivoNor.Tests.Installer
                 queueOf(newInstallProcess(EInstallType.Uninstall), EInstallType.Uninstall));
         }
 
+        /// <summary>
+        /// The first page as the wizard shows it at its start: the system check runs once the window
+        /// is shown, and the page shows its header and each checked row with its result.
+        /// </summary>
+        [Test]
+        public void SystemCheckPageShowsItsHeaderAndTheRowsWithTheirResults()
+        {
+            object process = newInstallProcess(EInstallType.Basic);
+            queueOf(process, EInstallType.Basic);
+            Type type = process.GetType();
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            var form = (System.Windows.Forms.Form)type.GetField("_wizardForm", all).GetValue(process);
+            try
+            {
+                // As the process's constructor and start do: the check starts when the window is shown.
+                form.Shown += (s, e) => type.GetMethod("WizardViewOfProcess_Shown", all).Invoke(process, new[] { s, e });
+                typeof(AbstractInstallProcess).GetMethod("setActiveSlideToView", all).Invoke(process, null);
+                form.Show();
+                for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+
+                var slide = (BrivoNor.Installer.SystemCheck.Slides.SystemCheckSlide)form.Controls.Find("SystemCheckSlide", true).Single();
+                var shown = new List<string>();
+                foreach (string name in new[] { "captionLabel", "osLabel", "osDescriptionLabel", "processorSpeedLabel",
+                    "processorSpeedDescriptionLabel", "ramLabel", "ramDescriptionLabel" })
+                {
+                    var label = slide.Controls.Find(name, true).Single();
+                    BrivoNor.Tests.Common.ScreenClick.VisibleCentre(label);
+                    shown.Add(label.Text);
+                }
+                Assert.AreEqual("System Check", shown[0]);
+                CollectionAssert.AreEqual(new[] { "Operating System", "Processor Speed", "RAM" }, new[] { shown[1], shown[3], shown[5] });
+                // The results (under Mono, without WMI: the system's version, processor and RAM not met).
+                Assert.IsFalse(new[] { shown[2], shown[4], shown[6] }.Any(string.IsNullOrEmpty), string.Join(" | ", shown));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         [Test]
         public void ConfiguratorWrittenBySaveToXMLReadsBackTheSame()
         {
