@@ -87,6 +87,15 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Exceptions
 
         }
 
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            // Mono centres the box on its parent (the active window) and, unlike .NET, does not keep it
+            // on the screen: on a small dialog near the screen's edge its title and buttons lay beyond it.
+            Rectangle area = Screen.FromControl(this).WorkingArea;
+            Location = new Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+        }
+
         string getMainMessage(Exception ex)
         {
             if (ex == null)
