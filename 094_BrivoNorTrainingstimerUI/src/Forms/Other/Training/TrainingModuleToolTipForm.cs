@@ -55,6 +55,15 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 trainingModuleAppointmentEntityBindingSource.Clear();
                 if (_trainingModuleAppointmentEntity != null) trainingModuleAppointmentEntityBindingSource.Add(_trainingModuleAppointmentEntity);
                 trainingModuleAppointmentEntityBindingSource.ResetBindings(false);
+                // the module's and the category's name and picture (bound through TrainingModuleFromCommonObj and
+                // CategoryFromCommonObj) read anew: Mono's binding source of such a member keeps the first entity's
+                // object (it does not follow its parent's current item), so each tooltip showed the first module's
+                foreach (string member in new[] { "TrainingModuleFromCommonObj", "CategoryFromCommonObj" })
+                {
+                    System.ComponentModel.ISupportInitialize related = (BindingSource)trainingModuleAppointmentEntityBindingSource.GetRelatedCurrencyManager(member).List;
+                    related.BeginInit();
+                    related.EndInit();
+                }
             }
 
             Show(p);
