@@ -13,8 +13,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             World.NewExercise("Maximalkraft", "Bankdruecken");
             World.NewExercise("Maximalkraft", "Kreuzheben");
             Assert.IsNull(World.PlanNewModule("Wagner", "Druck", new[] { "Bankdruecken" }, null));
-            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 2" },
-                World.PlanNewModule("Wagner", "Zug", new[] { "Bankdruecken", "Kreuzheben" }, 2));
+            // made in the module choice while the planner is open: listed there at once
+            CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 2", "im Planer: True" },
+                World.PlanNewModule("Wagner", "Zug", new[] { "Bankdruecken", "Kreuzheben" }, 2, withPlanner: true));
             CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdruecken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
                 World.DragFromPlanner("Wagner", "Druck", 4));
         }

@@ -19,16 +19,18 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// In the athlete's calendar the day of the given column clicked, "Trainingseinheit planen" (without
         /// a day: the start page's "Trainingsmodule"), in the module choice (Kraft) "Neu"; in the module form its
         /// name typed, a training type picked, for each exercise "Übung hinzufügen", its row double-clicked in
-        /// the category's choice and the row's motor activity and execution picked; OK; "Auswählen" (without a day: "Abbruch").
-        /// What the calendar then shows.
+        /// the category's choice and the row's motor activity and execution picked; OK; the new module's row clicked in the
+        /// choice's list, "Auswählen" (without a day: "Abbruch"). What the calendar then shows (withPlanner: the calendar's
+        /// "Planungsassistent" open first, and whether its list shows the new module then).
         /// </summary>
-        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn)
+        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false)
         {
             return remote(() =>
             {
                 MajorForm calendar = dayColumn == null ? null : fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
                 if (calendar != null)
                 {
+                    if (withPlanner) ScreenClick.At(modeButton(calendar, "Planungsassistent"));
                     ScreenClick.At(calendar.CalendarControl, dayPoint(calendar.CalendarControl, (int)dayColumn));
                     TrtStart.OnUi(() => calendar.CalendarControl.SelectedEmptyCellObject ?? throw new Exception("no day selected"));
                 }
@@ -61,9 +63,23 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
                     return null;
                 }
+                DataGridView modules = TrtStart.OnUi(() => TrtStart.Find(choice, "trainingModulesBelmeVioUltraGrid").Controls.OfType<DataGridView>().First());
+                Rectangle made = TrtStart.OnUi(() => modules.GetCellDisplayRectangle(modules.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index,
+                    modules.Rows.Cast<DataGridViewRow>().First(r => ((TrainingModuleCommonEntity)r.DataBoundItem).TrainingModuleName == moduleName).Index, false));
+                try { ScreenClick.At(modules, new Point(made.X + made.Width / 2, made.Y + made.Height / 2)); }
+                catch (Exception) { TrtStart.Close(choice); TrtStart.Close(calendar); throw; }
                 ScreenClick.At(TrtStart.Find(choice, "chooseButtonBelmeVioUltraButtonControl").Controls[0]);
                 TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
                 string[] shown = TrtStart.OnUi(() => appointments(calendar));
+                if (withPlanner)
+                {
+                    DataGridView planner = TrtStart.OnUi(() => TrtStart.Find(calendar.CalendarControl.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
+                    bool listed = false;
+                    // the module's entry (its calendar cell) in sight in the planner's list
+                    try { TrtStart.waitFor(() => (listed = TrtStart.OnUi(() => planner.Rows.Cast<DataGridViewRow>().Any(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName
+                        && planner.GetCellDisplayRectangle(planner.Columns["calendarObjectColumn"].Index, r.Index, false).Width > 0))) ? (object)true : null, "module listed in the planner", 5); } catch (TimeoutException) { }
+                    shown = shown.Concat(new[] { "im Planer: " + listed }).ToArray();
+                }
                 TrtStart.Close(calendar);
                 return shown;
             });

@@ -317,9 +317,12 @@ namespace Infragistics.Win.UltraWinGrid
             }
             // the view's columns in the order of their headers' visible positions (gaps and equal ones as Infragistics takes them)
             ShowInOrder(View.Columns.Cast<DataGridViewColumn>().OrderBy(vc => ColumnOf(vc)?.Header.VisiblePosition >= 0 ? ColumnOf(vc).Header.VisiblePosition : vc.DisplayIndex).ThenBy(vc => vc.DisplayIndex).ToList());
-            // the current cell in the first shown column (Mono takes the shown column of the lowest index and scrolls to it)
+            // the current cell in the first shown column (Mono takes the shown column of the lowest index and scrolls to it,
+            // also when the bound list is reset: the planner's list, read anew, showed its module entries scrolled off)
             var first = View.Columns.Cast<DataGridViewColumn>().Where(vc => vc.Visible).OrderBy(vc => vc.DisplayIndex).FirstOrDefault();
+            var lowest = View.Columns.Cast<DataGridViewColumn>().Where(vc => vc.Visible).OrderBy(vc => vc.Index).FirstOrDefault();
             if (first != null && View.CurrentCell == null && View.Rows.Count > 0) View.CurrentCell = View[first.Index, 0];
+            else if (first != lowest && View.CurrentCell != null && View.CurrentCell.ColumnIndex == lowest.Index && !View.IsCurrentCellInEditMode) View.CurrentCell = View[first.Index, View.CurrentCell.RowIndex];
             View.ColumnHeadersVisible = band.ColHeadersVisible;
             applyingColumns = false;
         }

@@ -247,7 +247,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Major
             }
             using (Forms.Other.Training.ChooseTrainingModule choice = new Forms.Other.Training.ChooseTrainingModule())
             {
-                if (choice.ShowDialog(_calendarResource.RealCalendarResource ?? _calendarResource) != DialogResult.OK || choice.ChosenTrainingModule == null) return;
+                DialogResult result = choice.ShowDialog(_calendarResource.RealCalendarResource ?? _calendarResource);
+                // a module made in the choice is listed in the planner at once (its list is read when a category tab is clicked)
+                if (_calendarControl.PlanningAsssistent != null && _calendarControl.PlanningAsssistent.Visible) _calendarControl.PlanningAsssistent.updateDataSource();
+                if (result != DialogResult.OK || choice.ChosenTrainingModule == null) return;
                 TrainingModuleAppointmentEntity tma = new TrainingModuleAppointmentEntity();
                 tma.AssignTrainingModule(choice.ChosenTrainingModule.RealTrainingModule);
                 tma.CalendarResourceObj = _calendarResource;

@@ -662,10 +662,11 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             this.trainingModulesBelmeVioUltraGrid.GfGridFormat = null;
             this.trainingModulesBelmeVioUltraGrid.GridFormat = "TrainigModuleChooserNew";
             this.trainingModulesBelmeVioUltraGrid.HideColHeaders = true;
-            this.trainingModulesBelmeVioUltraGrid.Location = new System.Drawing.Point(0, 184);
+            // below the buttons (flowLayoutPanel1, 184 to 219): Infragistics drew its group-by box there, under them
+            this.trainingModulesBelmeVioUltraGrid.Location = new System.Drawing.Point(0, 219);
             this.lockProvider.SetLockType(this.trainingModulesBelmeVioUltraGrid, BrivoNor.UIFramework.LockType.Default);
             this.trainingModulesBelmeVioUltraGrid.Name = "trainingModulesBelmeVioUltraGrid";
-            this.trainingModulesBelmeVioUltraGrid.Size = new System.Drawing.Size(754, 310);
+            this.trainingModulesBelmeVioUltraGrid.Size = new System.Drawing.Size(754, 275);
             this.trainingModulesBelmeVioUltraGrid.TabIndex = 0;
             this.trainingModulesBelmeVioUltraGrid.Text = "belmeVioUltraGrid";
             this.trainingModulesBelmeVioUltraGrid.TextRenderingMode = Infragistics.Win.TextRenderingMode.ClearType;
