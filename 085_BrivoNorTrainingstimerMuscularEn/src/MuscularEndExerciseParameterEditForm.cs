@@ -31,6 +31,11 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			ExerciseParameterEntity exerciseParameter = exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity;
 			if (exerciseParameter != null && exerciseParameter.UsedExerciseObj.CategoryObj != null)
 				subCategoryEntityBindingSource.DataSource = SubCategoryDAC.Instance.FindByCategoryID(exerciseParameter.UsedExerciseObj.CategoryObj.CategoryID);
+			// der Kopf zeigt "Übung" und die Unterkategorie der Übung (die Form hat keine Formular-Zuordnung)
+			this.headerLabel.DataBindings.Clear();
+			this.subtitleLabel.DataBindings.Clear();
+			this.headerLabel.Text = "Übung";
+			this.subtitleLabel.Text = exerciseParameter != null && exerciseParameter.SubCategoryObj != null ? exerciseParameter.SubCategoryObj.Name : "";
 		}
 
 		protected override void Dispose(bool disposing)
@@ -74,9 +79,9 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI
 			add("Unterkategorie:", this.subCategoryIbofCombo, "SubCategoryObj", 50);
 			add("Last:", this.loadValueTextBox, "LoadValue", 80);
 			add("Wiederholungen:", this.iterationsTextBox, "Iterations", 110);
-			// der Kopf der schmalen Form: Platz für Speichern und Abbruch neben dem Titel
-			this.captionPanel.Width = 250;
-			this.ClientSize = new System.Drawing.Size(500, 260);
+			// der Kopf zeigt nur "Übung" und die Unterkategorie: seine Knöpfe (Neu bis Abbruch) brauchen die Breite der Form neben ihm
+			this.captionPanel.Width = 150;
+			this.ClientSize = new System.Drawing.Size(640, 260);
 			this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
 			this.Name = "MuscularEndExerciseParameterEditForm";
 			this.Text = "Übung";

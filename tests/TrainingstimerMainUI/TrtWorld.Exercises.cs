@@ -42,38 +42,48 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         {
             return remote(() =>
             {
-                MajorForm calendar;
-                ChooseExerciseParameterBaseForm form = openExerciseList(subCategoryName, out calendar);
-                DionysSysBorderlessEditBaseForm edit = opens<DionysSysBorderlessEditBaseForm>(() =>
+                MajorForm calendar = null;
+                ChooseExerciseParameterBaseForm form = null;
+                DionysSysBorderlessEditBaseForm edit = null;
+                try
                 {
-                    if (!byKey) ScreenClick.At(button(form, "newButton"));
-                    else { ScreenClick.At(button(form, "nameTransparentTextBox")); ScreenClick.Key(form, "ctrl+n"); }
-                }, "exercise edit form");
-                List<string> shown = new List<string>();
-                Control nameBox = TrtStart.OnUi(() => edit.Controls.Find("exerciseNameTextBox", true).Concat(edit.Controls.Find("exerciseNameAutoSuggestTextBox", true)).First());
-                if (refuseEmpty)
-                {
+                    form = openExerciseList(subCategoryName, out calendar);
+                    ChooseExerciseParameterBaseForm list = form;
+                    edit = opens<DionysSysBorderlessEditBaseForm>(() =>
+                    {
+                        if (!byKey) ScreenClick.At(button(list, "newButton"));
+                        else { ScreenClick.At(button(list, "nameTransparentTextBox")); ScreenClick.Key(list, "ctrl+n"); }
+                    }, "exercise edit form");
+                    DionysSysBorderlessEditBaseForm shownEdit = edit;
+                    List<string> shown = new List<string>();
+                    Control nameBox = TrtStart.OnUi(() => shownEdit.Controls.Find("exerciseNameTextBox", true).Concat(shownEdit.Controls.Find("exerciseNameAutoSuggestTextBox", true)).First());
+                    if (refuseEmpty)
+                    {
+                        ScreenClick.At(nameBox);
+                        ScreenClick.Type(edit, "x");
+                        ScreenClick.Key(edit, "BackSpace");
+                        Form message = opens<Form>(() => ScreenClick.At(button(edit, "saveButton")), "message");
+                        shown.Add(TrtStart.OnUi(() => string.Join(" ", message.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)).Where(t => t != null && t.StartsWith("Bitte")))));
+                        ScreenClick.Key(message, "Return");
+                    }
                     ScreenClick.At(nameBox);
-                    ScreenClick.Type(edit, "x");
-                    ScreenClick.Key(edit, "BackSpace");
-                    Form message = opens<Form>(() => ScreenClick.At(button(edit, "saveButton")), "message");
-                    shown.Add(TrtStart.OnUi(() => string.Join(" ", message.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(message)).Where(t => t != null && t.StartsWith("Bitte")))));
-                    ScreenClick.Key(message, "Return");
+                    ScreenClick.Type(edit, name);
+                    ScreenClick.At(button(edit, "saveButton"));
+                    ScreenClick.At(button(edit, "cancelButton"));
+                    TrtStart.waitFor(() => shownEdit.Visible ? null : (object)true, "edit form closed", 30);
+                    string[] listedNow = null;
+                    try { TrtStart.waitFor(() => (listedNow = TrtStart.OnUi(() => listed(list))).Contains(name) ? listedNow : null, "new exercise listed", 10); } catch (TimeoutException) { }
+                    shown.AddRange(listedNow);
+                    ExerciseEntity saved = ExerciseDAC.Instance.FindAll().FirstOrDefault(x => x.Name == name);
+                    shown.Add(saved == null ? "not saved" : saved.CategoryObj.Name + "/" + (saved.ObjectIsDeleted == null ? "null" : saved.ObjectIsDeleted.ToString()));
+                    return shown.ToArray();
                 }
-                ScreenClick.At(nameBox);
-                ScreenClick.Type(edit, name);
-                ScreenClick.At(button(edit, "saveButton"));
-                ScreenClick.At(button(edit, "cancelButton"));
-                TrtStart.waitFor(() => edit.Visible ? null : (object)true, "edit form closed", 30);
-                string[] listedNow = null;
-                try { TrtStart.waitFor(() => (listedNow = TrtStart.OnUi(() => listed(form))).Contains(name) ? listedNow : null, "new exercise listed", 10); } catch (TimeoutException) { }
-                shown.AddRange(listedNow);
-                TrtStart.Close(form);
-                TrtStart.Close(calendar);
-                ExerciseEntity saved = ExerciseDAC.Instance.FindAll().FirstOrDefault(x => x.Name == name);
-                shown.Add(saved == null ? "not saved" : saved.CategoryObj.Name + "/" + (saved.ObjectIsDeleted == null ? "null" : saved.ObjectIsDeleted.ToString()));
-                return shown.ToArray();
+                finally
+                {
+                    // also when the test failed: the next tests find the start page free
+                    closeAll(edit, form, calendar);
+                }
             });
         }
 

@@ -427,6 +427,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 // Repainting directly on resize keeps the custom frame current on every size
                 // change. Exceptions are swallowed because CreateGraphics can fail while the
                 // handle is not available.
+                // Mono: drawing before the window exists created it at the base form's size (the designer's resize): the
+                // size that a derived form takes then reached it late from X, while its panels were being laid out, and left
+                // them laid out for the base size (the header's buttons beyond its toolbar, Speichern not shown)
+                if (IsHandleCreated)
                 using (Graphics graph = this.CreateGraphics())
                 {
                     this.OnPaint(new PaintEventArgs(graph, new Rectangle(0, 0, this.Width, this.Height)));
@@ -447,6 +451,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (topBorderPanel.IsHandleCreated)
                 using (Graphics graph = topBorderPanel.CreateGraphics())
                 {
                     topBorderPanel_Paint(topBorderPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.topBorderPanel.Width, this.topBorderPanel.Height)));
@@ -466,6 +471,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (rightBorderPanel.IsHandleCreated)
                 using (Graphics graph = rightBorderPanel.CreateGraphics())
                 {
                     rightBorderPanel_Paint(rightBorderPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.rightBorderPanel.Width, this.rightBorderPanel.Height)));
@@ -485,6 +491,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (bottomBorderPanel.IsHandleCreated)
                 using (Graphics graph = bottomBorderPanel.CreateGraphics())
                 {
                     bottomBorderPanel_Paint(bottomBorderPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.bottomBorderPanel.Width, this.bottomBorderPanel.Height)));
@@ -504,6 +511,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (leftBorderPanel.IsHandleCreated)
                 using (Graphics graph = leftBorderPanel.CreateGraphics())
                 {
                     leftBorderPanel_Paint(leftBorderPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.leftBorderPanel.Width, this.leftBorderPanel.Height)));
@@ -523,6 +531,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (captionPanel.IsHandleCreated)
                 using (Graphics graph = captionPanel.CreateGraphics())
                 {
                     captionPanel_Paint(captionPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.captionPanel.Width, this.captionPanel.Height)));
@@ -542,6 +551,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (toolBarPanel.IsHandleCreated)
                 using (Graphics graph = toolBarPanel.CreateGraphics())
                 {
                     toolBarPanel_Paint(captionPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.toolBarPanel.Width, this.toolBarPanel.Height)));
@@ -565,6 +575,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             try
             {
+                if (buttonPanel.IsHandleCreated)
                 using (Graphics graph = buttonPanel.CreateGraphics())
                 {
                     buttonPanel_Paint(buttonPanel, new PaintEventArgs(graph, new Rectangle(0, 0, this.buttonPanel.Width, this.buttonPanel.Height)));

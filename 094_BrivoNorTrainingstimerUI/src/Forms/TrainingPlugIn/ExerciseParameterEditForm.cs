@@ -22,6 +22,17 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.exerciseDetailControl.BindingSource = this.exerciseParameterEntityBindingSource;
         }
 
+        /// <summary>Der Kopf zeigt "Übung" und die Unterkategorie der Übung (die Form hat keine Formular-Zuordnung).</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity exerciseParameter = exerciseParameterEntityBindingSource.Current as BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity;
+            this.headerLabel.DataBindings.Clear();
+            this.subtitleLabel.DataBindings.Clear();
+            this.headerLabel.Text = "Übung";
+            this.subtitleLabel.Text = exerciseParameter != null && exerciseParameter.SubCategoryObj != null ? exerciseParameter.SubCategoryObj.Name : "";
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -41,9 +52,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.exerciseDetailControl.Location = new System.Drawing.Point(20, 20);
             this.exerciseDetailControl.Name = "exerciseDetailControl";
             this.editPanel.Controls.Add(this.exerciseDetailControl);
-            // der Kopf der schmalen Form: Platz für Speichern und Abbruch neben dem Titel
-            this.captionPanel.Width = 250;
-            this.ClientSize = new System.Drawing.Size(500, 460);
+            // der Kopf zeigt nur "Übung" und die Unterkategorie: seine Knöpfe (Neu bis Abbruch) brauchen die Breite der Form neben ihm
+            this.captionPanel.Width = 150;
+            this.ClientSize = new System.Drawing.Size(640, 460);
             this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
             this.Name = "ExerciseParameterEditForm";
             this.Text = "Übung";
