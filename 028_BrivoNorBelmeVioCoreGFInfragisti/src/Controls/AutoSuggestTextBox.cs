@@ -12,6 +12,9 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls
         public AutoSuggestTextBox()
         {
             InitializeComponent();
+            // Mono: once the focus had left for a control outside (Speichern), a click into the box left the focus with the
+            // user controls around it, and typing went nowhere: the clicked box takes the focus itself
+            richTextBox.MouseDown += delegate { if (!richTextBox.Focused) richTextBox.Focus(); };
         }
 
         private int _letterCountToShowAutoSuggestion = 3;

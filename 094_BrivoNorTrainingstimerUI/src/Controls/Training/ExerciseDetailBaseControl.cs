@@ -223,8 +223,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training
 
         private void descriptionTextBox_EnabledChanged(object sender, System.EventArgs e)
         {
-            // With no current entity, nothing is restricted.
-            if (CurrentExerciseParameter != null)
+            // With no current entity, nothing is restricted; a new exercise has no last changer yet: its maker edits it
+            if (CurrentExerciseParameter != null && !CurrentExerciseParameter.UsedExerciseObj.IsNew)
             {
                 if (!BusinessObjects.Custom.TrtUserRightsManager.Instance.EqualsCurrentUser(CurrentExerciseParameter.UsedExerciseObj.ObjectChangedCfgUserObj))
                 {
@@ -242,7 +242,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training
 
         private void exerciseNameAutoSuggestTextBox_EnabledChanged(object sender, System.EventArgs e)
         {
-            if (CurrentExerciseParameter != null)
+            if (CurrentExerciseParameter != null && !CurrentExerciseParameter.UsedExerciseObj.IsNew)
             {
                 if (!BusinessObjects.Custom.TrtUserRightsManager.Instance.EqualsCurrentUser(CurrentExerciseParameter.UsedExerciseObj.ObjectChangedCfgUserObj))
                 {
