@@ -1002,6 +1002,20 @@ namespace BrivoNor.Win.IBOFListControls
         }
 
         /// <summary>
+        /// Escape with the list open closes the list only: it is taken before the form's Cancel button or key preview
+        /// (the module form closed with it, its unsaved module lost).
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if ((keyData == Keys.Escape) && (_currentPopupForm != null))
+            {
+                textBoxIntern_KeyDown(textBoxIntern, new KeyEventArgs(keyData));
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
         /// key pressed: display popupform or select a value if return is pressed
         /// </summary>
         private void textBoxIntern_KeyPress(object sender, KeyPressEventArgs e)

@@ -49,6 +49,10 @@ namespace BrivoNor.Win.Common
             popup.Location = location;
             popup.VisibleChanged += new EventHandler(popup_VisibleChanged);
             Application.AddMessageFilter(_filter);
+            // Mono: a dialog's modal loop disables every window of the program, the hidden popup too (Windows only the
+            // visible ones), so a popup shown over a dialog took no click: its window is enabled again
+            popup.Enabled = false;
+            popup.Enabled = true;
             popup.Show();
             popup.Location = location;
         }
