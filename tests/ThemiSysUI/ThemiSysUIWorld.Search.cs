@@ -47,6 +47,19 @@ namespace BrivoNor.Tests.ThemiSysUI
                             TextBox value = waitFor(dialog, () => ((Control)field(field(dialog, "mdControl1"), "panel1")).Controls.OfType<MdLineControl>()
                                 .Where(line => ((Label)field(line, "fieldLabel")).Text == "Betreff")
                                 .Select(line => ((Control)field(line, "editorPanel")).Controls.OfType<TextBox>().Single()).FirstOrDefault());
+                            // the field shows whole in its line (its line had left it 10 px, its text cut in half)
+                            if (!ui(value, () =>
+                            {
+                                Rectangle whole = value.Parent.RectangleToScreen(value.Bounds), shown = whole;
+                                for (Control parent = value.Parent; parent != null; parent = parent.Parent)
+                                {
+                                    shown.Intersect(parent.RectangleToScreen(parent.ClientRectangle));
+                                }
+                                return shown == whole;
+                            }))
+                            {
+                                throw new Exception("the field Betreff is cut off in its line");
+                            }
                             ScreenClick.At(value);
                             ScreenClick.Type(value, subject);
                             ScreenClick.At(ui(dialog, () => (Button)field(dialog, "saveButton")));

@@ -37,6 +37,8 @@ namespace BrivoNor.ThemiSys.UI.Controls.MetaData
             Controls.Add(editorPanel);
             Controls.Add(fieldLabel);
             Controls.Add(headerLabel);
+            // the header shows from the start (ShowHeaderLine): the line is the field's height and the header's
+            Height += HEADER_HEIGHT;
 
             documentMetaDataValueBindingSource.CurrentChanged += delegate { refreshLabels(); };
             // Mono's binding source raises no CurrentChanged when the value is added to its empty list
