@@ -33,6 +33,23 @@ namespace BrivoNor.UIFramework
 			set { _mdiParentForm = value; }
 		}
 		
+		/// <summary>
+		/// The owner that Windows gives a dialog shown without one: the window holding the focus, else the main window.
+		/// Mono finds no active window without a window manager, so a dialog centered on its parent stayed at
+		/// its cascaded default place, each one further down the screen.
+		/// </summary>
+		public Form DialogOwner(Form dialog)
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form != dialog && form.Visible && form.ContainsFocus)
+				{
+					return form;
+				}
+			}
+			return _mdiParentForm;
+		}
+		
 		private DataSourceUpdateModeType _dataSourceUpdateModeType = DataSourceUpdateModeType.DontChange;
 		public DataSourceUpdateModeType DataSourceUpdateModeType
 		{

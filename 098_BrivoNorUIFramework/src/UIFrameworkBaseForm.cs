@@ -651,7 +651,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /*öffnen eines Fensters im modal Zustand*/
         public new DialogResult ShowDialog()
@@ -671,7 +671,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /*öffnen eines Fensters im modal Zustand Datenquelle vom Typ abstractBusinessObject.GetType() */
         public virtual DialogResult ShowDialog(AbstractBusinessObject abstractBusinessObject)
@@ -692,7 +692,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /*öffnen eines Fensters im modal Zustand Datenquelle vom Typ businessObjectsList */
         public virtual DialogResult ShowDialog(IList businessObjectsList)
@@ -713,7 +713,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /// <summary>
         /// The sum covers bound and manual observers, and 0 means nothing is pending.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using NUnit.Framework;
 
@@ -52,17 +53,26 @@ namespace BrivoNor.Tests.ThemiSysUI
             File.WriteAllText(Path.Combine(folder, "protokoll-2.txt"), "Protokoll 2");
             File.WriteAllText(Path.Combine(folder, "hallenplan.pdf"), "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n2 0 obj << /Type /Pages /Kids [3 0 R] /Count 1 >> endobj\n"
                 + "3 0 obj << /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] >> endobj\ntrailer << /Root 1 0 R >>\n%%EOF\n");
-            List<string> dialogs = new List<string>();
+            List<string> dialogs = new List<string>(), places = new List<string>();
             ImportResult result = null;
             foreach (string name in new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" })
             {
                 result = _world.ImportThroughFileImportForm(Path.Combine(folder, name), "Angebote");
                 dialogs.AddRange(result.Dialogs);
+                places.AddRange(result.DialogPlaces);
             }
 
-            // the details dialog after each upload; all three in the folder
+            // the details dialog after each upload, each centered on the import's window (Mono had put each
+            // further down the screen); all three in the folder
             CollectionAssert.AreEqual(new[] { "DocumentForm", "DocumentForm", "DocumentForm" }, dialogs);
+            CollectionAssert.AreEqual(new[] { "centered, on the screen", "centered, on the screen", "centered, on the screen" }, places);
             CollectionAssert.IsSubsetOf(new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" }, result.NodesInDocumentTree);
+        }
+
+        [Test]
+        public void FoldersMadeOneAfterTheOtherEachShowTheirDialogCenteredOnTheScreen()
+        {
+            CollectionAssert.AreEqual(Enumerable.Repeat("centered, on the screen", 5), _world.NewFolders("Angebote", "Mappe 1", "Mappe 2", "Mappe 3", "Mappe 4", "Mappe 5"));
         }
 
         [Test]

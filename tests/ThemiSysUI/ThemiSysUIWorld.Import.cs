@@ -35,6 +35,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         public List<string> Dialogs;
         public bool ListOnScreen;
         public int ExplorerWidth;
+        public List<string> DialogPlaces = new List<string>();
     }
 
     public partial class ThemiSysUIWorld
@@ -71,15 +72,49 @@ namespace BrivoNor.Tests.ThemiSysUI
             ScreenClick.At(menu, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
         }
 
-        /// <summary>On the hand's thread: "Neuer Ordner" on the node, a click into the dialog's name field, the name typed, Return.</summary>
-        private static void newFolder(FileSystemObjectTreeControl tree, string parent, string name)
+        /// <summary>
+        /// On the hand's thread: "Neuer Ordner" on the node, a click into the dialog's name field, the name typed, Return.
+        /// Returns where its dialog lay (dialogPlace).
+        /// </summary>
+        private static string newFolder(FileSystemObjectTreeControl tree, string parent, string name)
         {
             contextMenuOnScreen(tree, parent, "Neuer Ordner");
             Form dialog = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+            string place = dialogPlace(dialog, tree);
             TextBox box = ui(dialog, () => (TextBox)field(dialog, "_folderNameTextBox"));
             ScreenClick.At(box);
             ScreenClick.Type(box, name);
             ScreenClick.Key(tree, "Return");
+            return place;
+        }
+
+        /// <summary>On the hand's thread: whether the dialog lies centered on the window it was opened from (within 2 px), and on the screen.</summary>
+        private static string dialogPlace(Form dialog, Control from)
+        {
+            Rectangle window = ui(from, () => from.FindForm().Bounds);
+            return ui(dialog, () =>
+            {
+                Rectangle d = dialog.Bounds;
+                bool centered = Math.Abs(d.X + d.Width / 2 - window.X - window.Width / 2) <= 2 && Math.Abs(d.Y + d.Height / 2 - window.Y - window.Height / 2) <= 2;
+                return (centered ? "centered" : "at " + d.Location + " off the center of " + window) + (Screen.FromControl(dialog).Bounds.Contains(d) ? ", on the screen" : ", beyond the screen");
+            });
+        }
+
+        /// <summary>Folders made one after the other with "Neuer Ordner" on the parent; returns where each one's dialog lay.</summary>
+        public List<string> NewFolders(string parent, params string[] names)
+        {
+            return remote(() =>
+            {
+                List<string> places = new List<string>();
+                showDocumentTree(archiveEntry(), tree => hand(() =>
+                {
+                    foreach (string name in names)
+                    {
+                        places.Add(newFolder(tree, parent, name));
+                    }
+                }));
+                return places;
+            });
         }
 
         /// <summary>The child nodes of the node in the business object's document tree opened anew.</summary>
@@ -197,6 +232,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 DatabaseEntity entry = archiveEntry();
                 using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
                 {
+                    // on the screen, as the program's main window shows it
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Bounds = Screen.PrimaryScreen.WorkingArea;
                     form.Show();
                     pump();
                     result.ListOnScreen = chooseArchive(form, entry);
@@ -226,7 +264,11 @@ namespace BrivoNor.Tests.ThemiSysUI
                         }
                     });
                     Button archivate = (Button)field(form, "addSystemObjectButton");
-                    result.Dialogs = whileDialogs(() => hand(() => ScreenClick.At(archivate)), details ?? handStep(dialog => ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")))));
+                    result.Dialogs = whileDialogs(() => hand(() => ScreenClick.At(archivate)), details ?? handStep(dialog =>
+                    {
+                        result.DialogPlaces.Add(dialogPlace(dialog, form));
+                        ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")));
+                    }));
                     pump();
 
                     result.SourceFileRemoved = !File.Exists(sourceFile);
@@ -275,6 +317,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 DatabaseEntity entry = archiveEntry();
                 using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
                 {
+                    // on the screen, as the program's main window shows it
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Bounds = Screen.PrimaryScreen.WorkingArea;
                     form.Show();
                     pump();
                     chooseArchive(form, entry);

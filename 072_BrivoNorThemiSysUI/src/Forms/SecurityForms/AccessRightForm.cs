@@ -85,7 +85,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             // der FormManager hängt die Form an das MDI-Hauptfenster; modal nur ohne MDI-Eltern
             MdiParent = null;
             BrivoNor.BelmeVioCore.BaseUI.Forms.CoreBelmeVioEditBaseForm.removeMdiHandlers(this);
-            return ShowDialog();
+            return ShowDialog(FormManager.Instance.DialogOwner(this));
         }
 
         private void addButton_Click(object sender, EventArgs e)
