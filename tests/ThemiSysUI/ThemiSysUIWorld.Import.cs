@@ -304,8 +304,8 @@ namespace BrivoNor.Tests.ThemiSysUI
 
         /// <summary>
         /// Archives the mail through Dateiimport's "Mail-Explorer" pane: the archive chosen in the
-        /// Filtersuche, a click on the target folder in its document tree, on the pane's tab (its mail
-        /// folders load), on "Posteingang", a right click on the mail and "Archivieren" in its menu; the
+        /// Filtersuche, a click on the pane's tab (its mail folders load), on "Posteingang", on the target
+        /// folder in the document tree beside the flown-out pane, a right click on the mail and "Archivieren" in its menu; the
         /// details dialog that follows is left with "Abbruch". Returns the mails listed (subject /
         /// sender), the dialogs and the folder's documents.
         /// </summary>
@@ -333,9 +333,10 @@ namespace BrivoNor.Tests.ThemiSysUI
                     MenuItem archivate = (MenuItem)field(mails, "ArchivateButton");
                     hand(() =>
                     {
-                        clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder)));
                         ScreenClick.At(pane, ui(pane, () => { Rectangle tab = pane.GetTabRect(0); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
                         clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                        // the target folder in the document tree beside the flown-out pane
+                        clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder)));
                         // the mails are read in the background
                         waitFor(rows, () => list.Rows.Count < 2 ? null : list);
                         seen.AddRange(ui(rows, () => list.Rows.Cast<UltraGridRow>().Select(r => ((MailObject)r.ListObject).Subject + " / " + ((MailObject)r.ListObject).Name).ToList()));

@@ -1,7 +1,8 @@
 // Stand-in for Infragistics.Win.UltraWinDock (UltraDockManager): the manager holds its dock
 // areas and control panes and, once initialised, shows each dock area as a WinForms TabControl
 // docked on its host with one page per pane. An unpinned pane whose flyout is wider than its area shows
-// its tab; a click on it flies the pane out at its FlyoutSize (raising BeforeShowFlyout), another hides it.
+// its tab; a click on it flies the pane out at its FlyoutSize (raising BeforeShowFlyout) over the host's other
+// controls, another hides it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -66,6 +67,7 @@ namespace Infragistics.Win.UltraWinDock
         public Guid DockedBefore { get; set; }
         public Point FloatingLocation { get; set; }
         internal TabControl View;
+        internal Control Spacer;
         internal bool FliesOut, FlownOut;
         public new Size Size
         {
@@ -177,6 +179,26 @@ namespace Infragistics.Win.UltraWinDock
             bool flying = show && !area.FlownOut;
             area.FlownOut = show;
             if (pane.Control != null) pane.Control.Visible = show;
+            if (flying && area.Spacer == null) HostControl.Controls.Add(area.Spacer = new Control { Visible = false });
+            if (flying)
+            {
+                // flown out, the pane lies over the host's other controls, as Infragistics' flyout does (widening the
+                // docked area had pushed them aside, beyond the screen); its tab's place in the dock stays taken meanwhile
+                Rectangle docked = area.View.Bounds;
+                area.Spacer.Dock = area.View.Dock;
+                area.Spacer.Bounds = docked;
+                HostControl.Controls.SetChildIndex(area.Spacer, HostControl.Controls.GetChildIndex(area.View));
+                area.Spacer.Visible = true;
+                area.View.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+                area.View.Bounds = docked;
+                area.View.BringToFront();
+            }
+            else if (!show && area.Spacer != null && area.Spacer.Visible)
+            {
+                HostControl.Controls.SetChildIndex(area.View, HostControl.Controls.GetChildIndex(area.Spacer));
+                area.View.Dock = area.Spacer.Dock;
+                area.Spacer.Visible = false;
+            }
             area.View.Width = show ? pane.FlyoutSize.Width + area.View.Width - area.View.DisplayRectangle.Width : TextRenderer.MeasureText(pane.Text ?? "", area.View.Font).Width + 24;
             var e = new CancelableControlPaneEventArgs(pane);
             if (flying) BeforeShowFlyout?.Invoke(this, e);
