@@ -239,15 +239,31 @@ INSERT INTO [Dfs.Query] ([QueryID], [DefaultDfsSavedID], [DatabaseID], [Name], [
 INSERT INTO [Dfs.Field] ([FieldID], [QueryID], [DataTypeID], [OperatorID], [ValueListID], [FieldNameSQL], [FieldTitle], [IsActive], [IsVisible], [IsNotNull], [DefaultValue], [SequenceNumber]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000722', N'5b1e0c3a-0000-4000-8000-000000000721', N'1cd41543-1a5d-52fe-a096-3cefcff27cc3', N'a3346334-6d23-5f47-ae9b-f689b37506c2', NULL, N'Name', N'Name', 1, 1, 0, NULL, 1)
 @DELIMITER@
 
--- Grid-Format 'Default' der Zugriffsrechte (Berechtigung > Hinzufügen): Name der Gruppe bzw. des Benutzers, in der Standard-Ablage aus 026
+-- Grid-Format 'Default' der Zugriffsrechte (Berechtigung > Hinzufügen): Name der Gruppe bzw. des Benutzers und ihre Rechte (Lesen, Neu, Ändern, Löschen; zum Ankreuzen), in der Standard-Ablage aus 026
 INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000001', '1d720000-0000-0000-0000-000000000001', N'Default')
 @DELIMITER@
 INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000002', '1f720000-0000-0000-0000-000000000001', N'(MAIN)')
 @DELIMITER@
-INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f720000-0000-0000-0000-000000000003', '1f720000-0000-0000-0000-000000000001', '0a0f0000-0000-0000-0000-000000000001', 1, 1, 0, 0, 1, 18, 0)
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f720000-0000-0000-0000-000000000003', '1f720000-0000-0000-0000-000000000001', '0a0f0000-0000-0000-0000-000000000001', 1, 1, 0, 0, 0, 18, 0)
 @DELIMITER@
 INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000002', '1f720000-0000-0000-0000-000000000003', 1, 18)
 @DELIMITER@
 INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000005', '1f720000-0000-0000-0000-000000000002', N'GroupUserCreatorName')
 @DELIMITER@
-INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f720000-0000-0000-0000-000000000007', '1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000005', 0, 1, 1, N'Gruppe / Benutzer', 200, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f720000-0000-0000-0000-000000000007', '1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000005', 0, 1, 1, N'Gruppe / Benutzer', 150, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000008', '1f720000-0000-0000-0000-000000000002', N'IsReadAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f720000-0000-0000-0000-000000000009', '1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000008', 1, 1, 0, N'Lesen', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000010', '1f720000-0000-0000-0000-000000000002', N'IsNewAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f720000-0000-0000-0000-000000000011', '1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000010', 2, 1, 0, N'Neu', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000012', '1f720000-0000-0000-0000-000000000002', N'IsChangeAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f720000-0000-0000-0000-000000000013', '1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000012', 3, 1, 0, N'Ändern', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f720000-0000-0000-0000-000000000014', '1f720000-0000-0000-0000-000000000002', N'IsDeleteAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f720000-0000-0000-0000-000000000015', '1f720000-0000-0000-0000-000000000004', '1f720000-0000-0000-0000-000000000014', 4, 1, 0, N'Löschen', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)

@@ -147,19 +147,22 @@ namespace BrivoNor.Tests.ThemiSysUI
         [Test]
         public void AccessRightGrantedToAGroupIsSavedAndShownAgainAndAUserWithoutItIsRefused()
         {
-            CollectionAssert.Contains(_world.GrantAccessRight("Rechnungen", "Administratoren"), "Administratoren");
+            // "Hinzufügen ..." shows its toolbar whole and its buttons apart from its list
+            CollectionAssert.IsSubsetOf(new[] { "toolbar whole, buttons apart from the list", "Administratoren" }, _world.GrantAccessRight("Rechnungen", "Administratoren"));
 
             // a group and its user made in the program's own screens; the group may read the main folder
             _world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Trainer");
             _world.NewRecordThroughMenuScreen("Benutzer", "UserName", "userNameTextBox", "trainer1", "passwordTextBox", "trainer42", "lastNameTextBox", "Trainer",
                 "firstNameTextBox", "Tom", "primaryCfgGroupIDIBOFCombo", "Trainer", "coreCfgUserGroupDataBoundCheckedListBox", "Trainer", "isThemiSysActiveCheckBox", "true");
-            CollectionAssert.Contains(_world.GrantAccessRight("Hauptordner", "Trainer"), "Trainer");
+            CollectionAssert.Contains(_world.GrantAccessRight("Hauptordner", "Trainer", "IsNewAllowed", "IsChangeAllowed", "IsDeleteAllowed"), "Trainer");
 
             // "Rechnungen" holds its own rights now, none for the trainers: hidden in their tree
             List<string> tree = _world.DocumentTreeAs("trainer1", "trainer42");
             CollectionAssert.Contains(tree, "Hauptordner");
             CollectionAssert.Contains(tree, "Angebote");
             CollectionAssert.DoesNotContain(tree, "Rechnungen");
+            // the new right ticked for the trainers is in force: a trainer makes a folder in "Angebote"
+            CollectionAssert.Contains(_world.NewFolderAs("trainer1", "trainer42", "Angebote", "Training"), "Training");
         }
 
         [Test]

@@ -386,6 +386,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 FileSystemObjectControl documents = new FileSystemObjectControl();
                 documents.Dock = DockStyle.Fill;
                 form.Controls.Add(documents);
+                // on the screen, as the program's main window shows it (its dialogs are centered on it)
+                form.StartPosition = FormStartPosition.Manual;
+                form.Bounds = Screen.PrimaryScreen.WorkingArea;
                 form.Show();
                 BindingSource businessObject = new BindingSource();
                 businessObject.DataSource = new List<DatabaseEntity> { entry };

@@ -260,23 +260,49 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// "Berechtigung" on the folder: "Hinzufügen ...", a click on the group's row, "Hinzufügen", "OK";
-        /// then "Berechtigung" again. Returns the groups and users listed there the second time.
+        /// "Berechtigung" on the folder: "Hinzufügen ...", a click on the group's row and on its check boxes of the
+        /// rights (by their properties), "Hinzufügen", "OK"; then "Berechtigung" again. Returns whether the
+        /// "Hinzufügen ..." dialog showed its toolbar whole and its buttons apart from its list, and the groups and
+        /// users listed the second time.
         /// </summary>
-        public List<string> GrantAccessRight(string folder, string group)
+        public List<string> GrantAccessRight(string folder, string group, params string[] rights)
         {
             return remote(() =>
             {
+                List<string> shown = new List<string>();
                 answerContextMenu(folder, "Berechtigung", dialog =>
                 {
                     ScreenClick.At(ui(dialog, () => (Button)field(dialog, "addButton")));
                     Form add = nextDialog(dialog, new List<Form> { dialog }, new List<string>());
-                    clickRow(ui(add, () => (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid")),
-                        right => ((CfgGroupCfgUserFileSystemObjectEntity)right).CfgGroupObj?.Name == group);
+                    UltraGrid list = ui(add, () => (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid"));
+                    shown.Add(ui(add, () =>
+                    {
+                        Rectangle client = add.RectangleToScreen(add.ClientRectangle);
+                        bool whole = ((Control)field(add, "toolbarFlowLayoutPanel")).Controls.Cast<Control>().Where(b => b.Visible).All(b => client.Contains(b.RectangleToScreen(b.ClientRectangle)));
+                        bool apart = new[] { "addRightButton", "cancelRightButton" }.All(b => !((Control)field(add, b)).Bounds.IntersectsWith(list.Bounds));
+                        return (whole ? "toolbar whole" : "toolbar cut off") + ", " + (apart ? "buttons apart from the list" : "buttons on the list");
+                    }));
+                    Func<object, bool> isGroup = right => ((CfgGroupCfgUserFileSystemObjectEntity)right).CfgGroupObj?.Name == group;
+                    clickRow(list, isGroup);
+                    DataGridView view = ui(list, () => list.Controls.OfType<DataGridView>().Single());
+                    foreach (string right in rights)
+                    {
+                        // apart in time, so that no click counts as a double click
+                        System.Threading.Thread.Sleep(800);
+                        int column = ui(view, () => view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && (c.DataPropertyName == right || c.Name == right)).Index);
+                        int index = ui(view, () => list.Rows.Cast<UltraGridRow>().First(row => isGroup(row.ListObject)).Index);
+                        // the list scrolled by its scroll bar's right arrow until the cell shows whole
+                        for (int i = 0; i < 30 && ui(view, () => view.GetCellDisplayRectangle(column, index, false).Right > view.DisplayRectangle.Right); i++)
+                        {
+                            HScrollBar bar = ui(view, () => view.Controls.OfType<HScrollBar>().First());
+                            ScreenClick.At(bar, ui(bar, () => new Point(bar.Width - bar.Height / 2, bar.Height / 2)));
+                        }
+                        Rectangle cell = ui(view, () => view.GetCellDisplayRectangle(column, index, false));
+                        ScreenClick.At(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    }
                     clickButton(add, "addRightButton");
                     clickButton(dialog, "okButton");
                 });
-                List<string> shown = new List<string>();
                 answerContextMenu(folder, "Berechtigung", dialog =>
                 {
                     // the names that its list shows
@@ -284,6 +310,47 @@ namespace BrivoNor.Tests.ThemiSysUI
                     clickButton(dialog, "cancelButton");
                 });
                 return shown;
+            });
+        }
+
+        /// <summary>
+        /// Logs in as the user (as the login form does), "Neuer Ordner" on the parent in the business object's
+        /// document tree with the name typed (another dialog is recorded by its caption and closed); returns what
+        /// was seen and the parent's folders in the tree opened anew; then logs in as the administrator again.
+        /// </summary>
+        public List<string> NewFolderAs(string user, string password, string parent, string name)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                if (!UserRightsManager.Instance.Login(user, password))
+                {
+                    throw new Exception(user + " cannot log in");
+                }
+                try
+                {
+                    showDocumentTree(archiveEntry(), tree => hand(() =>
+                    {
+                        contextMenuOnScreen(tree, parent, "Neuer Ordner");
+                        Form dialog = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+                        if (ui(dialog, () => dialog.GetType().Name != "NewMenuFolderForm"))
+                        {
+                            seen.Add(ui(dialog, () => dialog.Text));
+                            ui(dialog, () => { dialog.Close(); return true; });
+                            return;
+                        }
+                        TextBox box = ui(dialog, () => (TextBox)field(dialog, "_folderNameTextBox"));
+                        ScreenClick.At(box);
+                        ScreenClick.Type(box, name);
+                        ScreenClick.Key(tree, "Return");
+                    }));
+                    seen.AddRange(childrenInNewTree(parent));
+                }
+                finally
+                {
+                    UserRightsManager.Instance.Login("admin", "admin123");
+                }
+                return seen;
             });
         }
 

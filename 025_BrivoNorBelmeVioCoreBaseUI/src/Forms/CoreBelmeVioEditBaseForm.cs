@@ -1440,8 +1440,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 foreach (Control cont in Controls)
                 {
                     // Panels are skipped because the docked grid and edit panels would otherwise
-                    // set the lowest point.
-                    if (cont.Bottom > bottom && cont.GetType().Name != "Panel")
+                    // set the lowest point; so is the docked splitter between them (it reaches the
+                    // form's bottom, so each dialog grew by the spacing below it).
+                    if (cont.Bottom > bottom && cont.GetType().Name != "Panel" && cont.Dock == DockStyle.None)
                     {
                         bottom = cont.Bottom;
                     }
@@ -1450,9 +1451,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 gridPanel.Height = 0;
                 hSplitter.Visible = false;
 
-                // Dialog height is the lowest control plus 10 spacing plus 65 for title bar and
-                // borders; for example a bottom of 300 gives 375.
-                Height = bottom + DEFAULTSPACING + 65;
+                // Dialog client height is the lowest control plus 10 spacing (65 more for an assumed
+                // title bar and borders grew the controls anchored to the bottom over the buttons below
+                // them where the frame is smaller, as Mono's without a window manager).
+                ClientSize = new Size(ClientSize.Width, bottom + DEFAULTSPACING);
             }
             else
             {
