@@ -170,8 +170,9 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             List<string> seen = _world.ArchiveMailIntoClickedFolder("Rechnungen", "Rechnung 17");
 
-            // the two mails of the Outlook folder with subject and sender, the archived mail's details, the folder's documents
-            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "DocumentForm", "Rechnung_17.msg" }, seen);
+            // the two mails of the Outlook folder with subject and sender, the document tree in its place beside the
+            // flown-out pane, the archived mail's details, the folder's documents
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "document tree in place", "DocumentForm", "Rechnung_17.msg" }, seen);
         }
     }
 }

@@ -333,9 +333,11 @@ namespace BrivoNor.Tests.ThemiSysUI
                     MenuItem archivate = (MenuItem)field(mails, "ArchivateButton");
                     hand(() =>
                     {
+                        Point place = ui(tree, () => tree.ultraTree.PointToScreen(Point.Empty));
                         ScreenClick.At(pane, ui(pane, () => { Rectangle tab = pane.GetTabRect(0); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
                         clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
-                        // the target folder in the document tree beside the flown-out pane
+                        // the target folder in the document tree beside the flown-out pane (which lies over the form, the tree in its place)
+                        seen.Add(ui(tree, () => tree.ultraTree.PointToScreen(Point.Empty)) == place ? "document tree in place" : "document tree pushed aside");
                         clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder)));
                         // the mails are read in the background
                         waitFor(rows, () => list.Rows.Count < 2 ? null : list);
