@@ -661,7 +661,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /*öffnen eines Fensters im modal Zustand*/
         public new DialogResult ShowDialog()
@@ -681,7 +681,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /*öffnen eines Fensters im modal Zustand Datenquelle vom Typ abstractBusinessObject.GetType() */
         public virtual DialogResult ShowDialog(AbstractBusinessObject abstractBusinessObject)
@@ -702,7 +702,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /*öffnen eines Fensters im modal Zustand Datenquelle vom Typ businessObjectsList */
         public virtual DialogResult ShowDialog(IList businessObjectsList)
@@ -723,7 +723,7 @@ namespace BrivoNor.UIFramework
             }
             _dialogCreatedByMS = false;
             beforeShowDialog();
-            return base.ShowDialog();
+            return base.ShowDialog(FormManager.Instance.DialogOwner(this));
         }
         /// <summary>
         /// The sum covers bound and manual observers, and 0 means nothing is pending.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using NUnit.Framework;
 
@@ -52,17 +53,26 @@ namespace BrivoNor.Tests.ThemiSysUI
             File.WriteAllText(Path.Combine(folder, "protokoll-2.txt"), "Protokoll 2");
             File.WriteAllText(Path.Combine(folder, "hallenplan.pdf"), "%PDF-1.4\n1 0 obj << /Type /Catalog /Pages 2 0 R >> endobj\n2 0 obj << /Type /Pages /Kids [3 0 R] /Count 1 >> endobj\n"
                 + "3 0 obj << /Type /Page /Parent 2 0 R /MediaBox [0 0 200 200] >> endobj\ntrailer << /Root 1 0 R >>\n%%EOF\n");
-            List<string> dialogs = new List<string>();
+            List<string> dialogs = new List<string>(), places = new List<string>();
             ImportResult result = null;
             foreach (string name in new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" })
             {
                 result = _world.ImportThroughFileImportForm(Path.Combine(folder, name), "Angebote");
                 dialogs.AddRange(result.Dialogs);
+                places.AddRange(result.DialogPlaces);
             }
 
-            // the details dialog after each upload; all three in the folder
+            // the details dialog after each upload, each centered on the import's window (Mono had put each
+            // further down the screen); all three in the folder
             CollectionAssert.AreEqual(new[] { "DocumentForm", "DocumentForm", "DocumentForm" }, dialogs);
+            CollectionAssert.AreEqual(new[] { "centered, on the screen", "centered, on the screen", "centered, on the screen" }, places);
             CollectionAssert.IsSubsetOf(new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" }, result.NodesInDocumentTree);
+        }
+
+        [Test]
+        public void FoldersMadeOneAfterTheOtherEachShowTheirDialogCenteredOnTheScreen()
+        {
+            CollectionAssert.AreEqual(Enumerable.Repeat("centered, on the screen", 5), _world.NewFolders("Angebote", "Mappe 1", "Mappe 2", "Mappe 3", "Mappe 4", "Mappe 5"));
         }
 
         [Test]
@@ -137,19 +147,22 @@ namespace BrivoNor.Tests.ThemiSysUI
         [Test]
         public void AccessRightGrantedToAGroupIsSavedAndShownAgainAndAUserWithoutItIsRefused()
         {
-            CollectionAssert.Contains(_world.GrantAccessRight("Rechnungen", "Administratoren"), "Administratoren");
+            // "Hinzufügen ..." shows its toolbar whole and its buttons apart from its list
+            CollectionAssert.IsSubsetOf(new[] { "toolbar whole, buttons apart from the list", "Administratoren" }, _world.GrantAccessRight("Rechnungen", "Administratoren"));
 
             // a group and its user made in the program's own screens; the group may read the main folder
             _world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Trainer");
             _world.NewRecordThroughMenuScreen("Benutzer", "UserName", "userNameTextBox", "trainer1", "passwordTextBox", "trainer42", "lastNameTextBox", "Trainer",
                 "firstNameTextBox", "Tom", "primaryCfgGroupIDIBOFCombo", "Trainer", "coreCfgUserGroupDataBoundCheckedListBox", "Trainer", "isThemiSysActiveCheckBox", "true");
-            CollectionAssert.Contains(_world.GrantAccessRight("Hauptordner", "Trainer"), "Trainer");
+            CollectionAssert.Contains(_world.GrantAccessRight("Hauptordner", "Trainer", "IsNewAllowed", "IsChangeAllowed", "IsDeleteAllowed"), "Trainer");
 
             // "Rechnungen" holds its own rights now, none for the trainers: hidden in their tree
             List<string> tree = _world.DocumentTreeAs("trainer1", "trainer42");
             CollectionAssert.Contains(tree, "Hauptordner");
             CollectionAssert.Contains(tree, "Angebote");
             CollectionAssert.DoesNotContain(tree, "Rechnungen");
+            // the new right ticked for the trainers is in force: a trainer makes a folder in "Angebote"
+            CollectionAssert.Contains(_world.NewFolderAs("trainer1", "trainer42", "Angebote", "Training"), "Training");
         }
 
         [Test]
@@ -157,8 +170,9 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             List<string> seen = _world.ArchiveMailIntoClickedFolder("Rechnungen", "Rechnung 17");
 
-            // the two mails of the Outlook folder with subject and sender, the archived mail's details, the folder's documents
-            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "DocumentForm", "Rechnung_17.msg" }, seen);
+            // the two mails of the Outlook folder with subject and sender, the document tree in its place beside the
+            // flown-out pane, the archived mail's details, the folder's documents
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "document tree in place", "DocumentForm", "Rechnung_17.msg" }, seen);
         }
     }
 }

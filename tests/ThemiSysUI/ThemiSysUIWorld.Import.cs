@@ -35,6 +35,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         public List<string> Dialogs;
         public bool ListOnScreen;
         public int ExplorerWidth;
+        public List<string> DialogPlaces = new List<string>();
     }
 
     public partial class ThemiSysUIWorld
@@ -71,15 +72,49 @@ namespace BrivoNor.Tests.ThemiSysUI
             ScreenClick.At(menu, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
         }
 
-        /// <summary>On the hand's thread: "Neuer Ordner" on the node, a click into the dialog's name field, the name typed, Return.</summary>
-        private static void newFolder(FileSystemObjectTreeControl tree, string parent, string name)
+        /// <summary>
+        /// On the hand's thread: "Neuer Ordner" on the node, a click into the dialog's name field, the name typed, Return.
+        /// Returns where its dialog lay (dialogPlace).
+        /// </summary>
+        private static string newFolder(FileSystemObjectTreeControl tree, string parent, string name)
         {
             contextMenuOnScreen(tree, parent, "Neuer Ordner");
             Form dialog = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+            string place = dialogPlace(dialog, tree);
             TextBox box = ui(dialog, () => (TextBox)field(dialog, "_folderNameTextBox"));
             ScreenClick.At(box);
             ScreenClick.Type(box, name);
             ScreenClick.Key(tree, "Return");
+            return place;
+        }
+
+        /// <summary>On the hand's thread: whether the dialog lies centered on the window it was opened from (within 2 px), and on the screen.</summary>
+        private static string dialogPlace(Form dialog, Control from)
+        {
+            Rectangle window = ui(from, () => from.FindForm().Bounds);
+            return ui(dialog, () =>
+            {
+                Rectangle d = dialog.Bounds;
+                bool centered = Math.Abs(d.X + d.Width / 2 - window.X - window.Width / 2) <= 2 && Math.Abs(d.Y + d.Height / 2 - window.Y - window.Height / 2) <= 2;
+                return (centered ? "centered" : "at " + d.Location + " off the center of " + window) + (Screen.FromControl(dialog).Bounds.Contains(d) ? ", on the screen" : ", beyond the screen");
+            });
+        }
+
+        /// <summary>Folders made one after the other with "Neuer Ordner" on the parent; returns where each one's dialog lay.</summary>
+        public List<string> NewFolders(string parent, params string[] names)
+        {
+            return remote(() =>
+            {
+                List<string> places = new List<string>();
+                showDocumentTree(archiveEntry(), tree => hand(() =>
+                {
+                    foreach (string name in names)
+                    {
+                        places.Add(newFolder(tree, parent, name));
+                    }
+                }));
+                return places;
+            });
         }
 
         /// <summary>The child nodes of the node in the business object's document tree opened anew.</summary>
@@ -197,6 +232,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 DatabaseEntity entry = archiveEntry();
                 using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
                 {
+                    // on the screen, as the program's main window shows it
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Bounds = Screen.PrimaryScreen.WorkingArea;
                     form.Show();
                     pump();
                     result.ListOnScreen = chooseArchive(form, entry);
@@ -226,7 +264,11 @@ namespace BrivoNor.Tests.ThemiSysUI
                         }
                     });
                     Button archivate = (Button)field(form, "addSystemObjectButton");
-                    result.Dialogs = whileDialogs(() => hand(() => ScreenClick.At(archivate)), details ?? handStep(dialog => ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")))));
+                    result.Dialogs = whileDialogs(() => hand(() => ScreenClick.At(archivate)), details ?? handStep(dialog =>
+                    {
+                        result.DialogPlaces.Add(dialogPlace(dialog, form));
+                        ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")));
+                    }));
                     pump();
 
                     result.SourceFileRemoved = !File.Exists(sourceFile);
@@ -262,8 +304,8 @@ namespace BrivoNor.Tests.ThemiSysUI
 
         /// <summary>
         /// Archives the mail through Dateiimport's "Mail-Explorer" pane: the archive chosen in the
-        /// Filtersuche, a click on the target folder in its document tree, on the pane's tab (its mail
-        /// folders load), on "Posteingang", a right click on the mail and "Archivieren" in its menu; the
+        /// Filtersuche, a click on the pane's tab (its mail folders load), on "Posteingang", on the target
+        /// folder in the document tree beside the flown-out pane, a right click on the mail and "Archivieren" in its menu; the
         /// details dialog that follows is left with "Abbruch". Returns the mails listed (subject /
         /// sender), the dialogs and the folder's documents.
         /// </summary>
@@ -275,6 +317,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 DatabaseEntity entry = archiveEntry();
                 using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
                 {
+                    // on the screen, as the program's main window shows it
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Bounds = Screen.PrimaryScreen.WorkingArea;
                     form.Show();
                     pump();
                     chooseArchive(form, entry);
@@ -288,9 +333,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                     MenuItem archivate = (MenuItem)field(mails, "ArchivateButton");
                     hand(() =>
                     {
-                        clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder)));
+                        Point place = ui(tree, () => tree.ultraTree.PointToScreen(Point.Empty));
                         ScreenClick.At(pane, ui(pane, () => { Rectangle tab = pane.GetTabRect(0); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
                         clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                        // the target folder in the document tree beside the flown-out pane (which lies over the form, the tree in its place)
+                        seen.Add(ui(tree, () => tree.ultraTree.PointToScreen(Point.Empty)) == place ? "document tree in place" : "document tree pushed aside");
+                        clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, folder)));
                         // the mails are read in the background
                         waitFor(rows, () => list.Rows.Count < 2 ? null : list);
                         seen.AddRange(ui(rows, () => list.Rows.Cast<UltraGridRow>().Select(r => ((MailObject)r.ListObject).Subject + " / " + ((MailObject)r.ListObject).Name).ToList()));
@@ -340,6 +388,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 FileSystemObjectControl documents = new FileSystemObjectControl();
                 documents.Dock = DockStyle.Fill;
                 form.Controls.Add(documents);
+                // on the screen, as the program's main window shows it (its dialogs are centered on it)
+                form.StartPosition = FormStartPosition.Manual;
+                form.Bounds = Screen.PrimaryScreen.WorkingArea;
                 form.Show();
                 BindingSource businessObject = new BindingSource();
                 businessObject.DataSource = new List<DatabaseEntity> { entry };
