@@ -149,7 +149,7 @@ namespace BrivoNor.BelmeVioCore.GF.Formatter
                     _col.Visible = createColumnsVisible;
                     
                     //Visibility
-                    _col.Visible = !(metaData.Name.EndsWith("ID") || metaData.Name.StartsWith("ObjectCreated") || metaData.Name.StartsWith("ObjectChanged") || metaData.Name.StartsWith("ObjectIsDeleted"));
+                    _col.Visible = createColumnsVisible && !(metaData.Name.EndsWith("ID") || metaData.Name.StartsWith("ObjectCreated") || metaData.Name.StartsWith("ObjectChanged") || metaData.Name.StartsWith("ObjectIsDeleted"));
 
                     band.Columns.Add(_col);
                 }

@@ -655,3 +655,140 @@ INSERT INTO [Core.CfgGroupCfgTableDefinition] ([CfgGroupCfgTableDefinitionID], [
 INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('76505705-d365-56d1-9b4e-bb437824453f', N'Swimming.ExerciseParameter', N'ExerciseParameterEntity', N'BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities', N'ExerciseParameter', 1, NULL, 0, 0, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 INSERT INTO [Core.CfgGroupCfgTableDefinition] ([CfgGroupCfgTableDefinitionID], [CfgGroupID], [CfgTableDefinitionID], [IsReadAllowed], [IsNewAllowed], [IsChangeAllowed], [IsDeleteAllowed], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('aad12b60-856d-5a78-b50e-db08d5514696', '0a000000-0000-0000-0000-000000000002', '76505705-d365-56d1-9b4e-bb437824453f', 1, 1, 1, 1, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+-- Tabellen der Auswahllisten Kategorie und Motorik (die Grid-Formate unten verweisen auf sie)
+INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1d740000-0000-0000-0000-000000000001', N'Trt.Category', N'CategoryEntity', N'BrivoNor.Trainingstimer.BusinessObjects.Entities', N'Category', 1, NULL, 0, 0, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1d740000-0000-0000-0000-000000000002', N'Trt.MotorActivity', N'MotorActivityEntity', N'BrivoNor.Trainingstimer.BusinessObjects.Entities', N'MotorActivity', 1, NULL, 0, 0, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
+-- Grid-Formate 'Default' der Übungslisten (Übungsliste, Übung hinzufügen) mit dem Namen der Übung, der Kategorie- und
+-- der Motorik-Auswahl mit ihrem Namen, in der Standard-Ablage aus 026; die übrigen Eigenschaften bleiben verborgen
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000001', 'c04950bc-ca74-57d4-a3f3-0da1f01935d5', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000002', '1f740000-0000-0000-0000-000000000001', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000003', '1f740000-0000-0000-0000-000000000001', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000004', '1f740000-0000-0000-0000-000000000002', '1f740000-0000-0000-0000-000000000003', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000005', '1f740000-0000-0000-0000-000000000002', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000006', '1f740000-0000-0000-0000-000000000004', '1f740000-0000-0000-0000-000000000005', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000007', '1f740000-0000-0000-0000-000000000002', N'LoadValue')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000008', '1f740000-0000-0000-0000-000000000004', '1f740000-0000-0000-0000-000000000007', 1, 1, 1, N'Last', 60, N'0.##', 2, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000009', '482296df-b338-5d28-9792-fa976b7d73a6', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000010', '1f740000-0000-0000-0000-000000000009', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000011', '1f740000-0000-0000-0000-000000000009', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000012', '1f740000-0000-0000-0000-000000000010', '1f740000-0000-0000-0000-000000000011', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000013', '1f740000-0000-0000-0000-000000000010', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000014', '1f740000-0000-0000-0000-000000000012', '1f740000-0000-0000-0000-000000000013', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000015', '1f740000-0000-0000-0000-000000000010', N'LoadValue')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000016', '1f740000-0000-0000-0000-000000000012', '1f740000-0000-0000-0000-000000000015', 1, 1, 1, N'Last', 60, N'0.##', 2, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000017', 'bb04dd13-1bdc-518f-a894-62d2717757db', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000018', '1f740000-0000-0000-0000-000000000017', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000019', '1f740000-0000-0000-0000-000000000017', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000020', '1f740000-0000-0000-0000-000000000018', '1f740000-0000-0000-0000-000000000019', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000021', '1f740000-0000-0000-0000-000000000018', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000022', '1f740000-0000-0000-0000-000000000020', '1f740000-0000-0000-0000-000000000021', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000023', 'd5a7af4b-db4b-54a8-a47a-eac6dc216799', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000024', '1f740000-0000-0000-0000-000000000023', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000025', '1f740000-0000-0000-0000-000000000023', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000026', '1f740000-0000-0000-0000-000000000024', '1f740000-0000-0000-0000-000000000025', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000027', '1f740000-0000-0000-0000-000000000024', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000028', '1f740000-0000-0000-0000-000000000026', '1f740000-0000-0000-0000-000000000027', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000029', 'bcc819d2-33eb-54c2-90cc-de75cdffb0b5', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000030', '1f740000-0000-0000-0000-000000000029', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000031', '1f740000-0000-0000-0000-000000000029', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000032', '1f740000-0000-0000-0000-000000000030', '1f740000-0000-0000-0000-000000000031', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000033', '1f740000-0000-0000-0000-000000000030', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000034', '1f740000-0000-0000-0000-000000000032', '1f740000-0000-0000-0000-000000000033', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000035', '843d5735-8c33-5db3-a35b-00d02689a6fe', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000036', '1f740000-0000-0000-0000-000000000035', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000037', '1f740000-0000-0000-0000-000000000035', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000038', '1f740000-0000-0000-0000-000000000036', '1f740000-0000-0000-0000-000000000037', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000039', '1f740000-0000-0000-0000-000000000036', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000040', '1f740000-0000-0000-0000-000000000038', '1f740000-0000-0000-0000-000000000039', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000041', '212dfe2e-593a-526e-af22-27a4999d87a9', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000042', '1f740000-0000-0000-0000-000000000041', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000043', '1f740000-0000-0000-0000-000000000041', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000044', '1f740000-0000-0000-0000-000000000042', '1f740000-0000-0000-0000-000000000043', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000045', '1f740000-0000-0000-0000-000000000042', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000046', '1f740000-0000-0000-0000-000000000044', '1f740000-0000-0000-0000-000000000045', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000047', '76505705-d365-56d1-9b4e-bb437824453f', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000048', '1f740000-0000-0000-0000-000000000047', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000049', '1f740000-0000-0000-0000-000000000047', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000050', '1f740000-0000-0000-0000-000000000048', '1f740000-0000-0000-0000-000000000049', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000051', '1f740000-0000-0000-0000-000000000048', N'ExerciseName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000052', '1f740000-0000-0000-0000-000000000050', '1f740000-0000-0000-0000-000000000051', 0, 1, 1, N'Übung', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000053', '1d740000-0000-0000-0000-000000000001', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000054', '1f740000-0000-0000-0000-000000000053', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000055', '1f740000-0000-0000-0000-000000000053', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000056', '1f740000-0000-0000-0000-000000000054', '1f740000-0000-0000-0000-000000000055', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000057', '1f740000-0000-0000-0000-000000000054', N'Name')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000058', '1f740000-0000-0000-0000-000000000056', '1f740000-0000-0000-0000-000000000057', 0, 1, 1, N'Kategorie', 200, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000059', '1d740000-0000-0000-0000-000000000002', N'Default')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000060', '1f740000-0000-0000-0000-000000000059', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000061', '1f740000-0000-0000-0000-000000000059', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000062', '1f740000-0000-0000-0000-000000000060', '1f740000-0000-0000-0000-000000000061', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000063', '1f740000-0000-0000-0000-000000000060', N'Name')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000064', '1f740000-0000-0000-0000-000000000062', '1f740000-0000-0000-0000-000000000063', 0, 1, 1, N'Motorik', 150, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)

@@ -62,6 +62,9 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
             // An empty name or the format already in use leaves the grid unchanged.
             if (formatName != "" && this.popupGridEx.GridFormat != formatName)
                 this.popupGridEx.GridFormat = formatName;            
+            // a list bound before the grid formats were loaded (the plug-ins register theirs before) binds again to take its format
+            else if (this.popupGridEx.GfGridFormat == null && this.popupGridEx.DataSource != null)
+                this.popupGridEx.DataSource = this.popupGridEx.DataSource;
         }
 
         private Color selectedColor = Color.White;
