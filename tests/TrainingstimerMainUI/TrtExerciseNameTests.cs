@@ -16,5 +16,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.IsSubsetOf(new[] { "Übung|Last", "Rumpfheben|", "Liegestuetz|", "gewählt: Liegestuetz" }, World.ExerciseListShown("Kraftausdauer", "Liegestuetz"));
             CollectionAssert.AreEqual(new[] { "Kategorie: Kategorie", "Motorik: Motorik" }, World.ChoiceListTitles("Berger"));
         }
+
+        [Test]
+        public void TheModuleFormsRowsShowTheirExercises()
+        {
+            World.NewExercise("Maximalkraft", "Klimmzug");
+            World.NewExercise("Maximalkraft", "Rudern");
+            CollectionAssert.AreEqual(new[] { "Rudern", "Klimmzug" }, World.ModuleRowsShown("Berger", new[] { "Rudern", "Klimmzug" }));
+        }
     }
 }

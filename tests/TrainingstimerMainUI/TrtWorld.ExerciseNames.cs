@@ -79,3 +79,39 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
+        /// <summary>
+        /// The athlete's module choice, "Neu"; in the module form for each exercise "Übung hinzufügen" and a double
+        /// click on the row of the list that shows its name: the texts that the module form's rows show, top down.
+        /// </summary>
+        public string[] ModuleRowsShown(string athlete, string[] exercises)
+        {
+            return remote(() =>
+            {
+                ChooseTrainingModule choice = fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice");
+                TrainingModuleBaseForm module = null;
+                try
+                {
+                    module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");
+                    foreach (string exercise in exercises)
+                    {
+                        ChooseExerciseParameterBaseForm list = opened<ChooseExerciseParameterBaseForm>(() => ScreenClick.At(TrtStart.Find(module, "addExerciseButton")), "exercise choice");
+                        DataGridView view = TrtStart.OnUi(() => TrtStart.Find(list, "exercisesBelmeVioUltraGrid").Controls.OfType<DataGridView>().First());
+                        Rectangle cell = TrtStart.OnUi(() =>
+                        {
+                            DataGridViewCell c = view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(x => x.Visible && exercise.Equals(x.FormattedValue));
+                            return view.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
+                        });
+                        ScreenClick.At(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), count: 2);
+                        TrtStart.waitFor(() => list.Visible ? null : (object)true, "exercise choice closed", 30);
+                    }
+                    return TrtStart.OnUi(() => TrtStart.Find(module, "mainpanel").Controls.OfType<TrainingGridRow>().Where(r => r.Visible).OrderBy(r => r.Top)
+                        .Select(r => string.Join(" ", r.Controls.OfType<Label>().Where(l => l.Visible && l.Text.Length > 0).Select(l => l.Text))).ToArray());
+                }
+                finally
+                {
+                    if (module != null) TrtStart.Close(module);
+                    TrtStart.Close(choice);
+                }
+            });
+        }
+

@@ -11,6 +11,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
     public class TrainingGridRow : UserControl
     {
         private IContainer components = null;
+        private Label exerciseNameLabel;
 
         public TrainingGridRow()
         {
@@ -67,7 +68,13 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
         public virtual ExerciseParameterEntity ExerciseParameterEntity
         {
             get { return _exerciseParameterEntity; }
-            set { _exerciseParameterEntity = value; }
+            set
+            {
+                _exerciseParameterEntity = value;
+                // the row shows the name of its exercise (and follows its change in the detail control)
+                exerciseNameLabel.DataBindings.Clear();
+                if (value != null) exerciseNameLabel.DataBindings.Add("Text", value, "ExerciseName");
+            }
         }
 
         protected override void OnLoad(EventArgs e)
@@ -103,7 +110,15 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
 
         private void InitializeComponent()
         {
+            this.exerciseNameLabel = new Label();
             this.SuspendLayout();
+            // 
+            // exerciseNameLabel (above the values of the plug-ins' rows)
+            // 
+            this.exerciseNameLabel.AutoSize = true;
+            this.exerciseNameLabel.BackColor = Color.Transparent;
+            this.exerciseNameLabel.Location = new Point(50, 3);
+            this.exerciseNameLabel.Name = "exerciseNameLabel";
             // 
             // TrainingGridRow
             // 
@@ -114,7 +129,9 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.Name = "TrainingGridRow";
             this.Size = new System.Drawing.Size(561, 56);
+            this.Controls.Add(this.exerciseNameLabel);
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
     }
