@@ -11,9 +11,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void TheExerciseListsAndTheModuleChoicesListsShowNamesAndAClickedRowIsChosen()
         {
-            World.NewExercise("Kraftausdauer", "Rumpfheben");
-            World.NewExercise("Kraftausdauer", "Liegestuetz");
-            CollectionAssert.IsSubsetOf(new[] { "Übung|Last", "Rumpfheben|", "Liegestuetz|", "gewählt: Liegestuetz" }, World.ExerciseListShown("Kraftausdauer", "Liegestuetz"));
+            World.NewExercise("Kraft dynamisch", "Rumpfheben");
+            World.NewExercise("Kraft dynamisch", "Liegestuetz");
+            CollectionAssert.IsSubsetOf(new[] { "Übung|Last", "Rumpfheben|", "Liegestuetz|", "gewählt: Liegestuetz" }, World.ExerciseListShown("Kraft dynamisch", "Liegestuetz"));
+            // Kraftausdauer's list (its exercises are other tests' own)
+            Assert.AreEqual("Übung|Last", World.ExerciseListShown("Kraftausdauer", null)[0]);
             CollectionAssert.AreEqual(new[] { "Kategorie: Kategorie", "Motorik: Motorik" }, World.ChoiceListTitles("Berger"));
         }
 
@@ -23,6 +25,14 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             World.NewExercise("Maximalkraft", "Klimmzug");
             World.NewExercise("Maximalkraft", "Rudern");
             CollectionAssert.AreEqual(new[] { "Rudern", "Klimmzug" }, World.ModuleRowsShown("Berger", new[] { "Rudern", "Klimmzug" }));
+        }
+
+        [Test]
+        public void ALoadTypedIntoANewExerciseIsSavedAndShownAfterARestart()
+        {
+            Assert.AreEqual("80", World.NewExerciseWithLoad("Maximalkraft", "Nackendruecken", "80"));
+            TrtMainUISetUp.Restart();
+            CollectionAssert.Contains(World.ExerciseListShown("Maximalkraft", "Nackendruecken"), "Nackendruecken|80");
         }
     }
 }

@@ -17,7 +17,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     {
         /// <summary>
         /// The planner's exercise list of the sub-category as it shows: its column titles, then each row's
-        /// texts (a row's shown cells joined by "|"); then a click on the row that shows the exercise's name
+        /// texts (a row's shown cells joined by "|"); then (with an exercise's name) a click on the row that shows it
         /// and the exercise that the list has chosen then.
         /// </summary>
         public string[] ExerciseListShown(string subCategoryName, string clickedExercise)
@@ -31,6 +31,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     form = openExerciseList(subCategoryName, out calendar);
                     DataGridView view = TrtStart.OnUi(() => TrtStart.Find(form, "exercisesBelmeVioUltraGrid").Controls.OfType<DataGridView>().First());
                     List<string> shown = TrtStart.OnUi(() => shownTexts(view));
+                    if (clickedExercise == null) return shown.ToArray();
                     Rectangle cell = TrtStart.OnUi(() =>
                     {
                         DataGridViewCell c = view.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(x => x.Visible && clickedExercise.Equals(x.FormattedValue));
@@ -115,3 +116,58 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
+        /// <summary>
+        /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name typed, the load typed
+        /// into "Last" (its text selected first), "Speichern": the load that the form shows then; "Schließen".
+        /// </summary>
+        public string NewExerciseWithLoad(string subCategoryName, string name, string load)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = null;
+                ChooseExerciseParameterBaseForm form = null;
+                DionysSysBorderlessEditBaseForm edit = null;
+                try
+                {
+                    form = openExerciseList(subCategoryName, out calendar);
+                    ChooseExerciseParameterBaseForm list = form;
+                    edit = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(button(list, "newButton")), "exercise edit form");
+                    ScreenClick.At(TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox"));
+                    ScreenClick.Type(edit, name);
+                    Control loadBox = TrtStart.Find(edit, "loadValueTextBox");
+                    ScreenClick.At(loadBox);
+                    ScreenClick.Key(edit, "ctrl+a");
+                    ScreenClick.Type(edit, load);
+                    ScreenClick.At(button(edit, "saveButton"));
+                    string shown = TrtStart.OnUi(() => loadBox.Text);
+                    ScreenClick.At(button(edit, "cancelButton"));
+                    TrtStart.waitFor(() => edit.Visible ? null : (object)true, "edit form closed", 30);
+                    return shown;
+                }
+                finally
+                {
+                    if (edit != null) TrtStart.Close(edit);
+                    if (form != null) TrtStart.Close(form);
+                    if (calendar != null) TrtStart.Close(calendar);
+                }
+            });
+        }
+
+        /// <summary>The list of the combo opened by a click on its arrow (the grid of the list that then shows).</summary>
+        private static DataGridView openList(IBOFCombo combo)
+        {
+            ScreenClick.At(TrtStart.Find(combo, "dropDownButton"));
+            Form list = TrtStart.waitFor(() => TrtStart.OnUi(() => Application.OpenForms.OfType<PopupForm>().FirstOrDefault(f => f.Visible)), "list of " + combo.Name, 30);
+            return TrtStart.OnUi(() => list.Controls.Find("popupGridEx", true).First().Controls.OfType<DataGridView>().First());
+        }
+
+        /// <summary>The view as it shows: the titles of its shown columns, then each row's shown cells (in the columns' order), joined by "|".</summary>
+        private static List<string> shownTexts(DataGridView view)
+        {
+            List<DataGridViewColumn> columns = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            List<string> shown = new List<string> { string.Join("|", columns.Select(c => c.HeaderText)) };
+            shown.AddRange(view.Rows.Cast<DataGridViewRow>().Where(r => r.Visible).Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)))));
+            return shown;
+        }
+    }
+}

@@ -97,7 +97,20 @@ namespace Infragistics.Win.UltraWinEditors
     public class UltraNumericEditor : NumericUpDown, ISupportInitialize
     {
         private NumericType numericType = NumericType.Integer;
-        public UltraNumericEditor() { Minimum = int.MinValue; Maximum = int.MaxValue; }
+        public UltraNumericEditor()
+        {
+            Minimum = int.MinValue; Maximum = int.MaxValue;
+            // its value reaches a bound nullable property of another number type (an Integer editor on a decimal?),
+            // which Mono's binding does not convert (.NET's does): it is given in the property's type
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Parse += (b, p) =>
+                {
+                    Type type = p.DesiredType == null ? null : Nullable.GetUnderlyingType(p.DesiredType);
+                    if (type != null && p.Value is IConvertible && !type.IsInstanceOfType(p.Value)) p.Value = Convert.ChangeType(p.Value, type);
+                };
+            };
+        }
         public NumericType NumericType { get { return numericType; } set { numericType = value; DecimalPlaces = value == NumericType.Integer ? 0 : 2; } }
         public new object Value
         {
