@@ -100,7 +100,19 @@ namespace BrivoNor.Tests.Common
                 {
                     window = child;
                 }
-                return (Control)anyOnThread.Invoke((Func<Control>)(() => Control.FromChildHandle(window)));
+                // a point in a form's frame (Mono draws an MDI child's title bar and the main window's menu bar
+                // in its outer window) belongs to the control of the inner window inside it
+                IntPtr parent, children;
+                uint count;
+                Control found = (Control)anyOnThread.Invoke((Func<Control>)(() => Control.FromChildHandle(window)));
+                if (XQueryTree(display, window, out root, out parent, out children, out count) != 0 && count > 0)
+                {
+                    IntPtr inner = Marshal.ReadIntPtr(children);
+                    XFree(children);
+                    Control form = count == 1 ? (Control)anyOnThread.Invoke((Func<Control>)(() => Control.FromChildHandle(inner))) : null;
+                    if (form is Form) found = form;
+                }
+                return found;
             }
             finally
             {
@@ -138,6 +150,12 @@ namespace BrivoNor.Tests.Common
 
         [DllImport("libX11")]
         private static extern IntPtr XDefaultRootWindow(IntPtr display);
+
+        [DllImport("libX11")]
+        private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out uint count);
+
+        [DllImport("libX11")]
+        private static extern int XFree(IntPtr data);
 
         [DllImport("libX11")]
         private static extern bool XQueryPointer(IntPtr display, IntPtr window, out IntPtr root, out IntPtr child, out int rootX, out int rootY, out int winX, out int winY, out uint mask);

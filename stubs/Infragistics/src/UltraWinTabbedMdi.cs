@@ -90,7 +90,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 tab = new MdiTab(this, form);
                 tabs[form] = tab;
-                form.FormClosed += (s, e) => tabs.Remove(form);
+                form.FormClosed += (s, e) => { tabs.Remove(form); shownForms.Remove(form); awaitingShown.Remove(form); };
             }
             return tab;
         }
@@ -98,9 +98,26 @@ namespace Infragistics.Win.UltraWinTabbedMdi
         {
             var f = mdiParent.ActiveMdiChild;
             if (f == null) return;
-            // Mono does not resize an MDI child maximized while it is being shown (the first one kept its size): maximized after that
-            if (f.WindowState != FormWindowState.Maximized) f.BeginInvoke((MethodInvoker)delegate { if (!f.IsDisposed) f.WindowState = FormWindowState.Maximized; });
+            // Mono does not resize an MDI child maximized while it is being shown (the first one kept its size): maximized after that,
+            // once its Shown has come (before, as behind MLD's licence dialog on the start page, Mono keeps the state without the size)
+            if (shownForms.Contains(f)) f.BeginInvoke((MethodInvoker)delegate { Maximize(f); });
+            else if (awaitingShown.Add(f)) f.Shown += (s, a) => { shownForms.Add(f); f.BeginInvoke((MethodInvoker)delegate { Maximize(f); }); };
             TabFromForm(f);
+        }
+        private readonly HashSet<Form> shownForms = new HashSet<Form>(), awaitingShown = new HashSet<Form>();
+        /// <summary>
+        /// The child maximized if it is still the active one: Mono takes the state of an inactive child (or of one not yet shown)
+        /// without its size, and that screen's maximize button and title bar then do nothing.
+        /// </summary>
+        private void Maximize(Form f)
+        {
+            if (f.IsDisposed || mdiParent.ActiveMdiChild != f || f.WindowState == FormWindowState.Maximized) return;
+            // without its scrolling while the menu bar of the maximized child comes and shrinks the MDI area (Mono left the controls
+            // of a scrolling screen laid out for the larger area: the start page's buttons lay below the window)
+            bool scroll = f.AutoScroll;
+            f.AutoScroll = false;
+            f.WindowState = FormWindowState.Maximized;
+            f.BeginInvoke((MethodInvoker)delegate { if (!f.IsDisposed) f.AutoScroll = scroll; });
         }
         public void BeginInit() { }
         public void EndInit() { }
