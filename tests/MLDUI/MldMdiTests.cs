@@ -46,6 +46,29 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
+        [Test]
+        public void MenueaktionenShowsItsListsFirstColumnAtOnce()
+        {
+            Form screen = clickTreeEntry("Menüaktionen");
+            try
+            {
+                DataGridView view = MldStart.control(screen, "belmeVioUltraGridMain").Controls.OfType<DataGridView>().Single();
+                string first = null, shown = null;
+                view.Invoke((MethodInvoker)delegate
+                {
+                    first = view.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().HeaderText;
+                    // the column whose header the view shows right of its row selectors
+                    var hit = view.HitTest((view.RowHeadersVisible ? view.RowHeadersWidth : 0) + 3, view.ColumnHeadersHeight / 2);
+                    shown = hit.ColumnIndex < 0 ? "no column" : view.Columns[hit.ColumnIndex].HeaderText;
+                });
+                Assert.AreEqual(first, shown);
+            }
+            finally
+            {
+                MldStart.closeWindow(screen);
+            }
+        }
+
         private static void assertMaximized(Form form)
         {
             string state = null;
