@@ -17,7 +17,7 @@ namespace BrivoNor.Installer.Starter
         private string _changeButtonText = "Change...";
         private string _errorWhileCreatingAppUser = "The application user could not be created. Please create it later in the application.";
         private string _errorWhileCreatingAppUserCaption = "Error while creating the user";
-        private string _estimatedTimeLeftText = "Estimated time left: ";
+        private string _estimatedTimeLeftText = "Estimated time left";
         private string _fileCopyErrorText = "Error while copying ";
         private string _fileCopyToText = " to ";
         private string _fileDeleErroText = "Error while deleting ";

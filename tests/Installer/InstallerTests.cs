@@ -104,7 +104,7 @@ namespace BrivoNor.Tests.Installer
 
         /// <summary>
         /// The first page as the wizard shows it at its start: the system check runs once the window
-        /// is shown, and the page shows its header and each checked row with its result.
+        /// is shown, and the page shows its header and each checked row with its result; Install leads on to the introduction.
         /// </summary>
         [Test]
         public void SystemCheckPageShowsItsHeaderAndTheRowsWithTheirResults()
@@ -118,6 +118,7 @@ namespace BrivoNor.Tests.Installer
             {
                 // As the process's constructor and start do: the check starts when the window is shown.
                 form.Shown += (s, e) => type.GetMethod("WizardViewOfProcess_Shown", all).Invoke(process, new[] { s, e });
+                typeof(AbstractInstallProcess).GetMethod("initButtonEvents", all).Invoke(process, null);
                 typeof(AbstractInstallProcess).GetMethod("setActiveSlideToView", all).Invoke(process, null);
                 form.Show();
                 for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
@@ -135,6 +136,17 @@ namespace BrivoNor.Tests.Installer
                 CollectionAssert.AreEqual(new[] { "Operating System", "Processor Speed", "RAM" }, new[] { shown[1], shown[3], shown[5] });
                 // The results (under Mono, without WMI: the system's version, processor and RAM not met).
                 Assert.IsFalse(new[] { shown[2], shown[4], shown[6] }.Any(string.IsNullOrEmpty), string.Join(" | ", shown));
+
+                // Install leads to the introduction: its buttons read Back and Next, the time left has one colon.
+                var wizard = (BrivoNor.Installer.WizardView)form;
+                BrivoNor.Tests.Common.ScreenClick.At(wizard.WVNextButton);
+                for (int i = 0; i < 40 && form.Controls.Find("RTFTextSlide", true).Length == 0; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                BrivoNor.Tests.Common.ScreenClick.VisibleCentre(wizard.WVPreviousButton);
+                BrivoNor.Tests.Common.ScreenClick.VisibleCentre(wizard.WVNextButton);
+                CollectionAssert.AreEqual(new[] { "Back", "Next" }, new[] { wizard.WVPreviousButton.Text, wizard.WVNextButton.Text });
+                var time = form.Controls.Find("estimatedTimeLabel", true).Single();
+                BrivoNor.Tests.Common.ScreenClick.VisibleCentre(time);
+                StringAssert.IsMatch(@"^Estimated time left: \d+ min$", time.Text);
             }
             finally
             {
