@@ -10,10 +10,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         private static TrtWorld World { get { return TrtMainUISetUp.World; } }
 
         [Test]
-        public void TheExerciseFormsShowTheirTitleAndAllTheirButtons()
+        public void TheExerciseFormsShowTheirTitleAllTheirButtonsAndTheirFields()
         {
             string[] buttons = { "Neu", "Kopieren", "Löschen", "Speichern", "Rückgängig", "Abbruch" };
-            CollectionAssert.AreEqual(new[] { "Übung", "Maximalkraft" }.Concat(buttons).ToArray(), World.ExerciseFormHeader("Maximalkraft"));
+            // the power form's fields "Frequenz" and "Pause" drawn as fields (white), not see-through
+            CollectionAssert.AreEqual(new[] { "Übung", "Maximalkraft" }.Concat(buttons).Concat(new[] { "Frequenz: weiß", "Pause: weiß" }).ToArray(), World.ExerciseFormHeader("Maximalkraft"));
             CollectionAssert.AreEqual(new[] { "Übung", "Kraftausdauer" }.Concat(buttons).ToArray(), World.ExerciseFormHeader("Kraftausdauer"));
         }
 

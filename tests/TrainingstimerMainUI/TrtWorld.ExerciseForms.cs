@@ -16,7 +16,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     {
         /// <summary>
         /// "Neu" clicked in the planner's exercise list of the sub-category: the title and subtitle of the exercise edit form
-        /// it opens, then the texts of its header's buttons, each of which lies wholly in its window (else the test fails).
+        /// it opens, then the texts of its header's buttons, each of which lies wholly in its window (else the test fails), then
+        /// the colour that the screen shows in its fields "Frequenz" and "Pause" where it has them (the power plug-in's).
         /// </summary>
         public string[] ExerciseFormHeader(string subCategoryName)
         {
@@ -37,6 +38,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                         Control header = button(edit, name);
                         ScreenClick.VisibleCentre(header);
                         shown.Add(TrtStart.OnUi(() => header.Text));
+                    }
+                    foreach (string[] field in new[] { new[] { "Frequenz", "frequenceTransparentTextBox" }, new[] { "Pause", "seriesBrakTtransparentTextBox" } })
+                    {
+                        Control box = edit.Controls.Find(field[1], true).FirstOrDefault();
+                        if (box == null) continue;
+                        ScreenClick.VisibleCentre(box);
+                        shown.Add(field[0] + ": " + shownColour(box));
                     }
                     return shown.ToArray();
                 }
@@ -94,6 +102,20 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     closeAll(module, choice);
                 }
             });
+        }
+
+        /// <summary>"weiß" where the screen shows white at the right end of the (empty) field, else the colour it shows there.</summary>
+        private static string shownColour(Control box)
+        {
+            Point at = TrtStart.OnUi(() => box.PointToScreen(new Point(box.Width - 4, box.Height / 2)));
+            Color c = Color.Empty;
+            for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && c.ToArgb() != Color.White.ToArgb(); System.Threading.Thread.Sleep(250))
+                using (Bitmap shot = new Bitmap(1, 1))
+                {
+                    using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(at, Point.Empty, new Size(1, 1));
+                    c = shot.GetPixel(0, 0);
+                }
+            return c.ToArgb() == Color.White.ToArgb() ? "weiß" : c.ToString();
         }
 
         private static PopupForm openList(Control dropDown)

@@ -17,13 +17,14 @@ namespace BrivoNor.Trainingstimer.UI.Controls
         protected override void OnParentBackColorChanged(System.EventArgs e)
         {
             base.OnParentBackColorChanged(e);
-            if (Parent != null) BackColor = Parent.BackColor;
+            if (Parent != null && Parent.BackColor.A == 255) BackColor = Parent.BackColor;
         }
 
         protected override void OnParentChanged(System.EventArgs e)
         {
             base.OnParentChanged(e);
-            if (Parent != null) BackColor = Parent.BackColor;
+            // .NET draws no text box see-through: in a transparent container the box keeps its own colour
+            if (Parent != null && Parent.BackColor.A == 255) BackColor = Parent.BackColor;
         }
     }
 }
