@@ -952,6 +952,9 @@ INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenu
 INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000012', N'GFColumnForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFColumnEntity', N'Spalten', N'Spalten der Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 
+INSERT INTO [Core.CfgFormMapping] ([CfgFormMappingID], [FormClassName], [EntityClassName], [Title], [SubTitle], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0f000000-0000-0000-0000-000000000020', N'GFBandForm', N'BrivoNor.BelmeVioCore.BusinessObjects.Entities.GFBandEntity', N'Bänder', N'Bänder der Grid-Formate', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+
 INSERT INTO [Core.CfgMenuAction] ([CfgMenuActionID], [ActionName], [Parameter], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0d000000-0000-0000-0000-000000000014', N'ShowFormAndFindAll', N'GFBandLayoutStorageEntity', N'Layout-Speicher der Bänder', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 

@@ -93,7 +93,7 @@ namespace BrivoNor.Tests.MLDUI
             ScreenClick.At(screen, (Point)screen.Invoke((Func<Point>)(() => screen.PointToClient(at))));
         }
 
-        private static Form clickTreeEntry(string title)
+        internal static Form clickTreeEntry(string title)
         {
             TreeView tree = MldStart.MainForm.MenuUltraTree;
             Rectangle entry = Rectangle.Empty;

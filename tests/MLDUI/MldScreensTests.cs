@@ -24,6 +24,7 @@ using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
 using Infragistics.Win.UltraWinTree;
 using BrivoNor.MLD.UI.Controls.Widgets;
+using BrivoNor.Tests.Common;
 using NUnit.Framework;
 using PersonEntity = BrivoNor.Trainingstimer.BusinessObjects.Entities.PersonEntity;
 
@@ -259,6 +260,47 @@ namespace BrivoNor.Tests.MLDUI
                 ui(() => ((Button)MldStart.control(screen, "saveButton")).PerformClick());
                 ui(() => CollectionAssert.AreEquivalent(new[] { "Administratoren", "Trainer" }, groups.CheckedItems.Cast<object>().Select(o => o.ToString())));
                 Assert.AreEqual(2, CfgUserGroupDAC.Instance.FindAll().Count(g => g.CfgUserObj.UserName == "admin"));
+            }
+            finally
+            {
+                close(screen);
+            }
+        }
+
+        [Test]
+        public void ABandOfAGridFormatIsEditedInItsFormAndTheListShowsTheNewName()
+        {
+            Form screen = MldMdiTests.clickTreeEntry("Grid-Formate");
+            try
+            {
+                BrivoNor.BelmeVioCore.BaseUI.Controls.BelmeVioEditBasicDataPopupControl bands = (BrivoNor.BelmeVioCore.BaseUI.Controls.BelmeVioEditBasicDataPopupControl)MldStart.control(screen, "gFBandBelmeVioEditBasicDataControl");
+                DataGridView view = bands.belmeVioUltraGrid.Controls.OfType<DataGridView>().Single();
+                Func<string> firstName = () => (string)view.Invoke((Func<string>)(() => Convert.ToString(view.Rows[0].Cells["Name"].FormattedValue)));
+                string before = firstName();
+                List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                ScreenClick.At(bands.EditButton);
+                Form edit = MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !open.Contains(f) && f.Visible), "band form", 30);
+                Assert.AreEqual("GFBandForm", edit.GetType().Name, messageText(edit));
+                try
+                {
+                    // wholly on the screen with its name field and its save button inside it
+                    edit.Invoke((MethodInvoker)(() => Assert.IsTrue(Screen.PrimaryScreen.Bounds.Contains(edit.Bounds), edit.Bounds.ToString())));
+                    MldStart.assertInside(edit, "nameTextBox");
+                    MldStart.assertInside(edit, "saveButton");
+                    ScreenClick.At(MldStart.control(edit, "nameTextBox"));
+                    ScreenClick.Key(edit, "End");
+                    ScreenClick.Type(edit, "2");
+                    ScreenClick.At(MldStart.control(edit, "saveButton"));
+                    MldStart.waitFor(() => edit.IsDisposed || !edit.Visible ? (object)true : null, "band form closed", 30);
+                }
+                finally
+                {
+                    if (!edit.IsDisposed && edit.Visible) close(edit);
+                }
+                Assert.AreEqual(before + "2", firstName());
+                // the change undone on the screen
+                ScreenClick.At(MldStart.control(screen, "undoButton"));
+                Assert.AreEqual(before, firstName());
             }
             finally
             {

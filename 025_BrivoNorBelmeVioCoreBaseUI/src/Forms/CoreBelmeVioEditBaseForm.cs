@@ -1460,6 +1460,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             // set for dialog form 
             if (dialogForm)
             {
+                // the edit panel's controls lie below the toolbar (their lowest point in the form;
+                // without it a dialog ended above its edit controls)
+                bottom += editPanel.Top;
                 foreach (Control cont in Controls)
                 {
                     // Panels are skipped because the docked grid and edit panels would otherwise
