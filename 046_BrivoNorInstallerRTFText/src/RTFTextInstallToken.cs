@@ -26,8 +26,8 @@ namespace BrivoNor.Installer.RTFText
 
         public override string GetButtonText(EControlButton butt)
         {
-            // The install button shows the next button's label: this page installs nothing.
-            if (butt == EControlButton.Install)
+            // The back button shows the next button's label instead of its own.
+            if (butt == EControlButton.Previous)
                 return base.GetButtonText(EControlButton.Next);
             else
                 return base.GetButtonText(butt);

@@ -98,7 +98,7 @@ namespace BrivoNor.Installer.Starter {
                 this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true));
             }
             else if (buttonText == "Next") {
-                // the database page (047) labels its back button so
+                // the welcome text (046) and the database page (047) label their back button so
                 this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true));
             }
             else {

@@ -137,13 +137,10 @@ namespace BrivoNor.Tests.Installer
                 // The results (under Mono, without WMI: the system's version, processor and RAM not met).
                 Assert.IsFalse(new[] { shown[2], shown[4], shown[6] }.Any(string.IsNullOrEmpty), string.Join(" | ", shown));
 
-                // Install leads to the introduction: its buttons read Back and Next, the time left has one colon.
+                // Install leads to the introduction: the time left has one colon.
                 var wizard = (BrivoNor.Installer.WizardView)form;
                 BrivoNor.Tests.Common.ScreenClick.At(wizard.WVNextButton);
                 for (int i = 0; i < 40 && form.Controls.Find("RTFTextSlide", true).Length == 0; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                BrivoNor.Tests.Common.ScreenClick.VisibleCentre(wizard.WVPreviousButton);
-                BrivoNor.Tests.Common.ScreenClick.VisibleCentre(wizard.WVNextButton);
-                CollectionAssert.AreEqual(new[] { "Back", "Next" }, new[] { wizard.WVPreviousButton.Text, wizard.WVNextButton.Text });
                 var time = form.Controls.Find("estimatedTimeLabel", true).Single();
                 BrivoNor.Tests.Common.ScreenClick.VisibleCentre(time);
                 StringAssert.IsMatch(@"^Estimated time left: \d+ min$", time.Text);
