@@ -147,8 +147,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         [Test]
         public void AccessRightGrantedToAGroupIsSavedAndShownAgainAndAUserWithoutItIsRefused()
         {
-            // "Hinzufügen ..." shows its toolbar whole and its buttons apart from its list
-            CollectionAssert.IsSubsetOf(new[] { "toolbar whole, buttons apart from the list", "Administratoren" }, _world.GrantAccessRight("Rechnungen", "Administratoren"));
+            // "Hinzufügen ..." shows its toolbar whole and its buttons apart from its list, the image of each row's kind
+            CollectionAssert.IsSubsetOf(new[] { "toolbar whole, buttons apart from the list", "an image in each row", "Administratoren" }, _world.GrantAccessRight("Rechnungen", "Administratoren"));
 
             // a group and its user made in the program's own screens; the group may read the main folder
             _world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Trainer");

@@ -262,8 +262,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// <summary>
         /// "Berechtigung" on the folder: "Hinzufügen ...", a click on the group's row and on its check boxes of the
         /// rights (by their properties), "Hinzufügen", "OK"; then "Berechtigung" again. Returns whether the
-        /// "Hinzufügen ..." dialog showed its toolbar whole and its buttons apart from its list, and the groups and
-        /// users listed the second time.
+        /// "Hinzufügen ..." dialog showed its toolbar whole and its buttons apart from its list, whether its list showed
+        /// an image in each row once scrolled to the column of the kinds' images, and the groups and users listed the second time.
         /// </summary>
         public List<string> GrantAccessRight(string folder, string group, params string[] rights)
         {
@@ -285,21 +285,31 @@ namespace BrivoNor.Tests.ThemiSysUI
                     Func<object, bool> isGroup = right => ((CfgGroupCfgUserFileSystemObjectEntity)right).CfgGroupObj?.Name == group;
                     clickRow(list, isGroup);
                     DataGridView view = ui(list, () => list.Controls.OfType<DataGridView>().Single());
+                    // the list scrolled by its scroll bar's right arrow (or a page, by its track left of the arrow) until the
+                    // group's cell of the column shows whole
+                    Func<string, bool, int> scrollTo = (name, page) =>
+                    {
+                        int column = ui(view, () => view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && (c.DataPropertyName == name || c.Name == name)).Index);
+                        int index = ui(view, () => list.Rows.Cast<UltraGridRow>().First(row => isGroup(row.ListObject)).Index);
+                        for (int i = 0; i < 30 && ui(view, () => { Rectangle r = view.GetCellDisplayRectangle(column, index, false); return r.Width == 0 || r.Right > view.DisplayRectangle.Right; }); i++)
+                        {
+                            HScrollBar bar = ui(view, () => view.Controls.OfType<HScrollBar>().First());
+                            ScreenClick.At(bar, ui(bar, () => new Point(bar.Width - bar.Height * (page ? 3 : 1) / 2, bar.Height / 2)));
+                        }
+                        return column;
+                    };
                     foreach (string right in rights)
                     {
                         // apart in time, so that no click counts as a double click
                         System.Threading.Thread.Sleep(800);
-                        int column = ui(view, () => view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible && (c.DataPropertyName == right || c.Name == right)).Index);
+                        int column = scrollTo(right, false);
                         int index = ui(view, () => list.Rows.Cast<UltraGridRow>().First(row => isGroup(row.ListObject)).Index);
-                        // the list scrolled by its scroll bar's right arrow until the cell shows whole
-                        for (int i = 0; i < 30 && ui(view, () => view.GetCellDisplayRectangle(column, index, false).Right > view.DisplayRectangle.Right); i++)
-                        {
-                            HScrollBar bar = ui(view, () => view.Controls.OfType<HScrollBar>().First());
-                            ScreenClick.At(bar, ui(bar, () => new Point(bar.Width - bar.Height / 2, bar.Height / 2)));
-                        }
                         Rectangle cell = ui(view, () => view.GetCellDisplayRectangle(column, index, false));
                         ScreenClick.At(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
                     }
+                    // the column of the kinds' images scrolled into view shows an image in each row (group, user, creator)
+                    int images = scrollTo("AccessRightTypeImage", true);
+                    shown.Add(ui(view, () => view.Rows.Cast<DataGridViewRow>().All(row => row.Cells[images].FormattedValue is Image) ? "an image in each row" : "a row without its image"));
                     clickButton(add, "addRightButton");
                     clickButton(dialog, "okButton");
                 });

@@ -304,6 +304,13 @@ namespace Infragistics.Win.UltraWinGrid
             // an unbound column that the list's binding has since bound is shown by the view's bound column
             foreach (var vc in View.Columns.Cast<DataGridViewColumn>().Where(vc => string.IsNullOrEmpty(vc.DataPropertyName) && band.Columns.Exists(vc.Name) && band.Columns[vc.Name].PropertyDescriptor != null).ToList())
                 View.Columns.Remove(vc);
+            // a bound property of images shows them (Mono's view makes a text column for a property of type Image)
+            foreach (var vc in View.Columns.OfType<DataGridViewTextBoxColumn>().Where(vc => !string.IsNullOrEmpty(vc.DataPropertyName) && typeof(Image).IsAssignableFrom(vc.ValueType)).ToList())
+            {
+                int index = vc.Index;
+                View.Columns.Remove(vc);
+                View.Columns.Insert(index, new DataGridViewImageColumn { Name = vc.Name, DataPropertyName = vc.DataPropertyName, HeaderText = vc.HeaderText, ValueType = vc.ValueType, DefaultCellStyle = { NullValue = null } });
+            }
             foreach (DataGridViewColumn vc in View.Columns)
             {
                 string key = string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName;
