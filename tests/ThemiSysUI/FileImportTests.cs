@@ -47,6 +47,15 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
     
         [Test]
+        public void UserSearchThenDatabaseSearchInTheImportFormEachShowTheirRows()
+        {
+            // the user search's row names its screen as "<menu node>,<form>,{0}" (a bare form name failed on "Suchen"); then
+            // the database search's rows in columns of their own (the user search's columns had stayed in the grid)
+            CollectionAssert.AreEqual(new[] { "Benutzersuche: CfgUserID, UserName, FirstName, LastName: admin", "Datenbanksuche: DatabaseID, Name, Title: DATADB1" },
+                _world.SearchesInFileImportForm("Benutzersuche", "Datenbanksuche"));
+        }
+
+        [Test]
         public void TwoTextFilesAndAPdfUploadedFromAFolderEachWithItsDetailsDialog()
         {
             string folder = Path.GetDirectoryName(newSourceFile("protokoll-1.txt", "Protokoll 1"));

@@ -366,18 +366,60 @@ namespace BrivoNor.Tests.ThemiSysUI
         private static bool chooseArchive(Form form, DatabaseEntity entry)
         {
             Control search = (Control)field(form, "fileImportDfsControl1");
-            Control queries = (Control)field(search, "queryIDIBOFCombo");
             bool onScreen = false;
             hand(() =>
             {
-                ScreenClick.At(queries.Controls.Find("dropDownButton", true)[0]);
-                Form list = waitFor(queries, () => Application.OpenForms.OfType<PopupForm>().FirstOrDefault(f => f.Visible));
-                onScreen = ui(list, () => Screen.FromControl(list).Bounds.Contains(list.Bounds));
-                clickCellOnScreen(list.Controls.Find("popupGridEx", true)[0].Controls.OfType<DataGridView>().Single(), "Datenbanksuche");
-                ScreenClick.At((Button)field(search, "searchButton"));
+                onScreen = searchWith(search, "Datenbanksuche");
                 clickCellOnScreen(((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single(), entry.Name);
             });
             return onScreen;
+        }
+
+        /// <summary>On the hand's thread: the Filtersuche's arrow, the query in its list, "Suchen". Returns whether the list lay on the screen.</summary>
+        private static bool searchWith(Control search, string query)
+        {
+            Control queries = (Control)field(search, "queryIDIBOFCombo");
+            ScreenClick.At(queries.Controls.Find("dropDownButton", true)[0]);
+            Form list = waitFor(queries, () => Application.OpenForms.OfType<PopupForm>().FirstOrDefault(f => f.Visible));
+            bool onScreen = ui(list, () => Screen.FromControl(list).Bounds.Contains(list.Bounds));
+            clickCellOnScreen(list.Controls.Find("popupGridEx", true)[0].Controls.OfType<DataGridView>().Single(), query);
+            ScreenClick.At((Button)field(search, "searchButton"));
+            return onScreen;
+        }
+
+        /// <summary>
+        /// In the import form's "Filtersuche" one query after the other by clicks on the screen (searchWith), each
+        /// followed by a click on the second cell of the result's first row. Returns per query the result's column
+        /// headers and that cell's text.
+        /// </summary>
+        public List<string> SearchesInFileImportForm(params string[] queries)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
+                {
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Bounds = Screen.PrimaryScreen.WorkingArea;
+                    form.Show();
+                    pump();
+                    Control search = (Control)field(form, "fileImportDfsControl1");
+                    DataGridView result = ((Control)field(search, "resultBelmeVioUltraGrid")).Controls.OfType<DataGridView>().Single();
+                    foreach (string query in queries)
+                    {
+                        hand(() =>
+                        {
+                            searchWith(search, query);
+                            string headers = waitFor(result, () => result.Rows.Count == 0 ? null : string.Join(", ", result.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText)));
+                            string cell = ui(result, () => (string)result.Rows[0].Cells[result.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ElementAt(1).Index].FormattedValue);
+                            clickCellOnScreen(result, cell);
+                            seen.Add(query + ": " + headers + ": " + cell);
+                        });
+                    }
+                    form.Close();
+                }
+                return seen;
+            });
         }
 
         /// <summary>The document tree of the business object, as an edit form shows it.</summary>

@@ -53,6 +53,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal readonly DataGridView View;
         private object dataSource;
         private string dataMember = "";
+        private bool firstTableTaken;
         private bool binding;
         private bool layoutPending;
         private bool selectionChangedWhileBinding;
@@ -127,7 +128,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridLayout Layout { get { return DisplayLayout; } }
 
         [DefaultValue(null), AttributeProvider(typeof(IListSource))]
-        public object DataSource { get { return dataSource; } set { SetDataBinding(value, dataMember); } }
+        public object DataSource { get { return dataSource; } set { SetDataBinding(value, firstTableTaken ? "" : dataMember); } }
         [DefaultValue("")]
         public string DataMember { get { return dataMember; } set { SetDataBinding(dataSource, value); } }
 
@@ -138,7 +139,9 @@ namespace Infragistics.Win.UltraWinGrid
             this.dataSource = dataSource;
             this.dataMember = dataMember ?? "";
             // a data set without a member shows its first table as the root band
-            if (this.dataMember.Length == 0 && dataSource is System.Data.DataSet set && set.Tables.Count > 0) this.dataMember = set.Tables[0].TableName;
+            // (a data set set later without a member shows its own first table, or none)
+            firstTableTaken = this.dataMember.Length == 0 && dataSource is System.Data.DataSet set && set.Tables.Count > 0;
+            if (firstTableTaken) this.dataMember = ((System.Data.DataSet)dataSource).Tables[0].TableName;
             layoutPending = true;
             binding = true;
             try { View.DataSource = dataSource; View.DataMember = this.dataMember; }
@@ -251,7 +254,10 @@ namespace Infragistics.Win.UltraWinGrid
             if (list != null)
             {
                 band.Key = ListBindingHelper.GetListName(list, null);
-                foreach (PropertyDescriptor pd in ListBindingHelper.GetListItemProperties(list))
+                // a bound column of another list (a data set's table of the same name) goes with it, as Infragistics lays the band out anew
+                var properties = ListBindingHelper.GetListItemProperties(list);
+                foreach (var c in band.Columns.Where(c => c.PropertyDescriptor != null && properties.Find(c.Key, false) == null).ToList()) band.Columns.Remove(c);
+                foreach (PropertyDescriptor pd in properties)
                 {
                     if (!band.Columns.Exists(pd.Name)) band.Columns.Add(pd.Name);
                     band.Columns[pd.Name].DataType = pd.PropertyType;
@@ -705,7 +711,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void AddRange(object[] columns) { foreach (UltraGridColumn c in columns) if (!Exists(c.Key)) Add(c); }
         public bool Exists(string key) { return columns.Any(c => c.Key == key); }
         public bool Contains(object column) { return column is string s ? Exists(s) : columns.Contains(column as UltraGridColumn); }
-        public void Remove(object column) { columns.Remove(column is string s ? this[s] : (UltraGridColumn)column); }
+        public void Remove(object column) { columns.Remove(column is string s ? this[s] : (UltraGridColumn)column); for (int i = 0; i < columns.Count; i++) columns[i].Index = i; }
         public void Clear() { columns.Clear(); }
         public void CopyTo(UltraGridColumn[] array, int index) { columns.CopyTo(array, index); }
         public IEnumerator<UltraGridColumn> GetEnumerator() { return columns.GetEnumerator(); }
