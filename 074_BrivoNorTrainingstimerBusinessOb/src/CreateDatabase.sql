@@ -792,3 +792,20 @@ INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GF
 INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000063', '1f740000-0000-0000-0000-000000000060', N'Name')
 @DELIMITER@
 INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000064', '1f740000-0000-0000-0000-000000000062', '1f740000-0000-0000-0000-000000000063', 0, 1, 1, N'Motorik', 150, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+
+-- Grid-Format 'TrainigModuleChooserNew' der Modulauswahl (094 ChooseTrainingModule) mit dem Namen des Moduls
+-- (Tabelle der Trainingsmodule, auf die es verweist, wie oben die der Auswahllisten)
+INSERT INTO [Core.CfgTableDefinition] ([CfgTableDefinitionID], [Name], [EntityName], [EntityNamespace], [Title], [IsLoggingEnabled], [LastChangeDateTime], [IsVirtual], [IsSecurityCheckEnabled], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('1d740000-0000-0000-0000-000000000003', N'Trt.TrainingModuleCommon', N'TrainingModuleCommonEntity', N'BrivoNor.Trainingstimer.BusinessObjects.Entities', N'TrainingModuleCommon', 1, NULL, 0, 0, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormat] ([GFGridFormatID], [CfgTableDefinitionID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000065', '1d740000-0000-0000-0000-000000000003', N'TrainigModuleChooserNew')
+@DELIMITER@
+INSERT INTO [Core.GFBand] ([GFBandID], [GFGridFormatID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000066', '1f740000-0000-0000-0000-000000000065', N'(MAIN)')
+@DELIMITER@
+INSERT INTO [Core.GFGridFormatLayoutStorage] ([GFGridFormatLayoutStorageID], [GFGridFormatID], [GFLayoutStorageID], [AllowFiltering], [AllowGroupBy], [AutoAdjustToTableWidth], [RecordNavigatorVisible], [ReadOnly], [RowHeight], [ExpandRows]) VALUES ('1f740000-0000-0000-0000-000000000067', '1f740000-0000-0000-0000-000000000065', '0a0f0000-0000-0000-0000-000000000001', 0, 0, 0, 0, 1, 18, 0)
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GFGridFormatLayoutStorageID], [Visible], [RowHeight]) VALUES ('1f740000-0000-0000-0000-000000000068', '1f740000-0000-0000-0000-000000000066', '1f740000-0000-0000-0000-000000000067', 1, 18)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('1f740000-0000-0000-0000-000000000069', '1f740000-0000-0000-0000-000000000066', N'TrainingModuleName')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [FormatString], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('1f740000-0000-0000-0000-000000000070', '1f740000-0000-0000-0000-000000000068', '1f740000-0000-0000-0000-000000000069', 0, 1, 1, N'Trainingseinheit', 250, NULL, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)

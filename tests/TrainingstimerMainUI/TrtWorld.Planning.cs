@@ -64,9 +64,18 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     return null;
                 }
                 DataGridView modules = TrtStart.OnUi(() => TrtStart.Find(choice, "trainingModulesBelmeVioUltraGrid").Controls.OfType<DataGridView>().First());
-                Rectangle made = TrtStart.OnUi(() => modules.GetCellDisplayRectangle(modules.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index,
-                    modules.Rows.Cast<DataGridViewRow>().First(r => ((TrainingModuleCommonEntity)r.DataBoundItem).TrainingModuleName == moduleName).Index, false));
-                try { ScreenClick.At(modules, new Point(made.X + made.Width / 2, made.Y + made.Height / 2)); }
+                // the new module's row by the name that its first shown cell reads, as a user finds it
+                try
+                {
+                    Rectangle made = TrtStart.OnUi(() =>
+                    {
+                        int shownColumn = modules.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index;
+                        DataGridViewRow row = modules.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToString(r.Cells[shownColumn].FormattedValue) == moduleName);
+                        if (row == null) throw new Exception("no row of the module choice reads " + moduleName + ": " + string.Join(", ", modules.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[shownColumn].FormattedValue)));
+                        return modules.GetCellDisplayRectangle(shownColumn, row.Index, false);
+                    });
+                    ScreenClick.At(modules, new Point(made.X + made.Width / 2, made.Y + made.Height / 2));
+                }
                 catch (Exception) { TrtStart.Close(choice); TrtStart.Close(calendar); throw; }
                 ScreenClick.At(TrtStart.Find(choice, "chooseButtonBelmeVioUltraButtonControl").Controls[0]);
                 TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
