@@ -163,7 +163,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void ThePlannerOpensOverTheCalendarWithItsCategories()
         {
-            CollectionAssert.AreEqual(new[] { "sichtbar: True", "Kraft", "Ausdauer", "Ski", "Skisprung", "Kraftausdauer", "Spiel", "Koordination, Mobilität, Balance", "Schwimmen" },
+            CollectionAssert.AreEqual(new[] { "sichtbar: True", "Kraft", "Ausdauer", "Ski", "Skisprung", "Kraftausdauer", "Spiel", "Koordination, Mobilität, Balance", "Schwimmen", "Spaltentitel: " },
                 World.Planner("Berger"));
         }
     }
