@@ -285,7 +285,7 @@ INSERT INTO [Dfs.ValueListType] ([ValueListTypeID], [Name]) VALUES (N'd7f7de5d-e
 @DELIMITER@
 INSERT INTO [Dfs.Database] ([DatabaseID], [Name]) VALUES (N'2dd7bec0-b6b8-55ea-b718-3e0988d6b235', N'Default')
 @DELIMITER@
-INSERT INTO [Dfs.Query] ([QueryID], [DefaultDfsSavedID], [DatabaseID], [Name], [Title], [ActionName], [ActionParameter], [MainSQL], [FixedWhereConstraint], [GroupID], [SequenceNumber]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000001', NULL, N'2dd7bec0-b6b8-55ea-b718-3e0988d6b235', N'Benutzersuche', N'Benutzer suchen', N'ShowFormWithEntity', NULL, N'SELECT CfgUserID, UserName, FirstName, LastName FROM [Core.CfgUser] WHERE @WHEREABSCHNITT', NULL, NULL, 0)
+INSERT INTO [Dfs.Query] ([QueryID], [DefaultDfsSavedID], [DatabaseID], [Name], [Title], [ActionName], [ActionParameter], [MainSQL], [FixedWhereConstraint], [GroupID], [SequenceNumber]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000001', NULL, N'2dd7bec0-b6b8-55ea-b718-3e0988d6b235', N'Benutzersuche', N'Benutzer suchen', N'ShowFormWithEntity', N'CfgUserForm', N'SELECT CfgUserID, UserName, FirstName, LastName FROM [Core.CfgUser] WHERE @WHEREABSCHNITT', NULL, NULL, 0)
 @DELIMITER@
 INSERT INTO [Dfs.Field] ([FieldID], [QueryID], [DataTypeID], [OperatorID], [ValueListID], [FieldNameSQL], [FieldTitle], [IsActive], [IsVisible], [IsNotNull], [DefaultValue], [SequenceNumber]) VALUES (N'5b1e0c3a-0000-4000-8000-000000000002', N'5b1e0c3a-0000-4000-8000-000000000001', N'1cd41543-1a5d-52fe-a096-3cefcff27cc3', N'a3346334-6d23-5f47-ae9b-f689b37506c2', NULL, N'UserName', N'Benutzername', 1, 1, 0, NULL, 1)
 @DELIMITER@

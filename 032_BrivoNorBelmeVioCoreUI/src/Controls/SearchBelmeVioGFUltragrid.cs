@@ -132,6 +132,10 @@ namespace BrivoNor.BelmeVioCore.UI.Controls
             // is a composite format string. For example, "<guid>,Id={0}" with a row key of 42
             // gives the parameter "Id=42".
             int index = _dFSBindingSource.Dfs.DFSQuery.ActionParameter.IndexOf(',');
+            if (index < 0) //no menu node in the ActionParameter
+            {
+                return;
+            }
             string guid = _dFSBindingSource.Dfs.DFSQuery.ActionParameter.Substring(0, index);
             string parameters = _dFSBindingSource.Dfs.DFSQuery.ActionParameter.Substring(index + 1);
 
