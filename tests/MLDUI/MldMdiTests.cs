@@ -79,6 +79,7 @@ namespace BrivoNor.Tests.MLDUI
         /// <summary>The restore button that Mono draws for the maximized screen in the main window's menu bar: the screen is small then, with its own title bar.</summary>
         private static void clickRestore(Form screen)
         {
+            MldStart.settle("the maximized screen"); // its menu bar drawn
             Form main = MldStart.MainForm;
             Point at = Point.Empty;
             screen.Invoke((MethodInvoker)delegate
@@ -90,9 +91,8 @@ namespace BrivoNor.Tests.MLDUI
                 at = main.PointToClient(new Point(main.Left + r.X + r.Width / 2, main.Top + r.Y + r.Height / 2));
             });
             ScreenClick.At(main, at);
-            string state = null;
-            screen.Invoke((MethodInvoker)(() => state = screen.WindowState + " " + (screen.Width < screen.Parent.ClientSize.Width)));
-            Assert.AreEqual(FormWindowState.Normal + " True", state, "restored");
+            // on a busy machine the click reaches the menu bar a moment later
+            MldStart.waitFor(() => (bool)screen.Invoke((Func<bool>)(() => screen.WindowState == FormWindowState.Normal && screen.Width < screen.Parent.ClientSize.Width)) ? (object)true : null, "the screen restored", 30);
             MldStart.settle("the restored screen");
         }
 
