@@ -247,8 +247,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (list == null && dataSource != null) list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
             // the band laid out for the list (by the list's name; the designer adds it after the data source), else the first
-            // (an empty typed list by its own name: Mono's helper names an empty binding source's list "Object", after its indexer)
-            string listName = list == null ? null : list.Count == 0 && list is ITypedList typed ? typed.GetListName(null) : ListBindingHelper.GetListName(list, null);
+            // (a typed list's own name: Mono's helper names an empty binding source's list "Object", after its indexer)
+            string listName = list == null ? null : list is ITypedList typed ? typed.GetListName(null) : ListBindingHelper.GetListName(list, null);
             var band = DisplayLayout.Bands.LastOrDefault(b => !string.IsNullOrEmpty(listName) && b.Key == listName)
                 ?? (DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1) { MadeByGrid = true }));
             band.Layout = DisplayLayout;
