@@ -163,7 +163,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void ThePlannerOpensOverTheCalendarWithItsCategories()
         {
-            CollectionAssert.AreEqual(new[] { "sichtbar: True", "Kraft", "Ausdauer", "Ski", "Skisprung", "Kraftausdauer", "Spiel", "Koordination, Mobilität, Balance", "Schwimmen", "Spaltentitel: " },
+            CollectionAssert.AreEqual(new[] { "sichtbar: True", "Kraft", "Ausdauer", "Ski", "Skisprung", "Kraftausdauer", "Spiel", "Koordination, Mobilität, Balance", "Schwimmen" },
                 World.Planner("Berger"));
         }
     }

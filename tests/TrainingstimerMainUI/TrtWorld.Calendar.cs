@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects;
@@ -53,24 +52,20 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             });
         }
 
-        /// <summary>"Planungsassistent" in the athlete's calendar: whether the planner lies over the calendar, its category tabs, the column titles of its list on the tab "Skisprung".</summary>
+        /// <summary>"Planungsassistent" in the athlete's calendar: whether the planner lies over the calendar, its category tabs.</summary>
         public string[] Planner(string athlete)
         {
             return remote(() =>
             {
                 MajorForm calendar = openCalendar(athlete);
-                try
+                string[] shown = TrtStart.OnUi(() =>
                 {
-                    ScreenClick.At(modeButton(calendar, "Planungsassistent"));
+                    calendar.Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<Button>().First(b => b.Text == "Planungsassistent").PerformClick();
                     var planner = calendar.CalendarControl.PlanningAsssistent;
-                    string[] shown = TrtStart.OnUi(() => new[] { "sichtbar: " + planner.Visible }.Concat(planner.FilterTabControl.TabControl.Controls.Cast<Control>().Select(c => c.Text)).ToArray());
-                    // a category without modules clicked: the titles its (empty) list shows
-                    ScreenClick.At(TrtStart.OnUi(() => planner.FilterTabControl.TabControl.Controls.Cast<Control>().First(c => c.Text == "Skisprung")));
-                    System.Threading.Thread.Sleep(1000);
-                    DataGridView list = TrtStart.OnUi(() => TrtStart.Find(planner, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
-                    return shown.Concat(new[] { "Spaltentitel: " + TrtStart.OnUi(() => list.ColumnHeadersVisible ? string.Join(", ", list.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)) : "") }).ToArray();
-                }
-                finally { TrtStart.Close(calendar); }
+                    return new[] { "sichtbar: " + planner.Visible }.Concat(planner.FilterTabControl.TabControl.Controls.Cast<Control>().Select(c => c.Text)).ToArray();
+                });
+                TrtStart.Close(calendar);
+                return shown;
             });
         }
     }

@@ -247,14 +247,13 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (list == null && dataSource != null) list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
             // the band laid out for the list (by the list's name; the designer adds it after the data source), else the first
-            // (a typed list's own name: Mono's helper names an empty binding source's list "Object", after its indexer)
-            string listName = list == null ? null : list is ITypedList typed ? typed.GetListName(null) : ListBindingHelper.GetListName(list, null);
+            string listName = list == null ? null : ListBindingHelper.GetListName(list, null);
             var band = DisplayLayout.Bands.LastOrDefault(b => !string.IsNullOrEmpty(listName) && b.Key == listName)
                 ?? (DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1) { MadeByGrid = true }));
             band.Layout = DisplayLayout;
             if (list != null)
             {
-                band.Key = listName;
+                band.Key = ListBindingHelper.GetListName(list, null);
                 // a bound column of another list (a data set's table of the same name) goes with it, as Infragistics lays the band out anew
                 var properties = ListBindingHelper.GetListItemProperties(list);
                 foreach (var c in band.Columns.Where(c => c.PropertyDescriptor != null && properties.Find(c.Key, false) == null).ToList()) band.Columns.Remove(c);
