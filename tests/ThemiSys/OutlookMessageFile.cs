@@ -5,8 +5,8 @@ namespace BrivoNor.Tests.ThemiSys
 {
     public static class OutlookMessageFile
     {
-        /// <summary>A minimal Outlook message file: a compound file with the MAPI property streams.</summary>
-        public static byte[] Create(string subject, string from, string to)
+        /// <summary>A minimal Outlook message file: a compound file with the MAPI property streams (the text only where given).</summary>
+        public static byte[] Create(string subject, string from, string to, string body = null)
         {
             MemoryStream result = new MemoryStream();
             using (OpenMcdf.RootStorage root = OpenMcdf.RootStorage.Create(result, OpenMcdf.Version.V3, OpenMcdf.StorageModeFlags.LeaveOpen))
@@ -17,6 +17,10 @@ namespace BrivoNor.Tests.ThemiSys
                 writeStream(root.CreateStream("__substg1.0_0037001F"), Encoding.Unicode.GetBytes(subject));
                 writeStream(root.CreateStream("__substg1.0_0C1F001F"), Encoding.Unicode.GetBytes(from));
                 writeStream(root.CreateStream("__substg1.0_0C1A001F"), Encoding.Unicode.GetBytes(from));
+                if (body != null)
+                {
+                    writeStream(root.CreateStream("__substg1.0_1000001F"), Encoding.Unicode.GetBytes(body));
+                }
                 OpenMcdf.Storage recipient = root.CreateStorage("__recip_version1.0_#00000000");
                 writeStream(recipient.CreateStream("__properties_version1.0"), new byte[8]);
                 writeStream(recipient.CreateStream("__substg1.0_3003001F"), Encoding.Unicode.GetBytes(to));

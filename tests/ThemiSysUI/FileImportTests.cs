@@ -183,5 +183,15 @@ namespace BrivoNor.Tests.ThemiSysUI
             // flown-out pane, the archived mail's details, the folder's documents
             CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "document tree in place", "DocumentForm", "Rechnung_17.msg" }, seen);
         }
+
+        [Test]
+        public void MailReadersAutoPreviewShowsAMailsTextUnderItsRowUntilUnticked()
+        {
+            List<int> blue = _world.MailReaderPreviewTickedAndUnticked();
+
+            // ticked: the mail's text in blue under its row; unticked: none
+            Assert.That(blue[0], Is.GreaterThan(20), "the preview is drawn");
+            Assert.AreEqual(0, blue[1], "the preview is gone");
+        }
     }
 }

@@ -360,6 +360,77 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
+        /// The mail reader (003's program) with "Posteingang" clicked; "AutoPreview" ticked and then unticked in the mail list's
+        /// menu (a right click on "Rechnung 17"). Returns after each click the blue pixels on the screen in the row of
+        /// "Hallenplan Mai" (a row's preview shows its mail's text in blue).
+        /// </summary>
+        public List<int> MailReaderPreviewTickedAndUnticked()
+        {
+            return remote(() =>
+            {
+                List<int> blue = new List<int>();
+                using (Form form = new Infragistics.Samples.frmMailReader())
+                {
+                    form.Show();
+                    pump();
+                    var folders = ((OutlookMailFolderExplorer)field(form, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
+                    UltraGrid list = (UltraGrid)field(form, "grdMail");
+                    DataGridView rows = list.Controls.OfType<DataGridView>().Single();
+                    Menu menu = (Menu)field(form, "contextMenu1");
+                    MenuItem preview = (MenuItem)field(form, "mnuAutoPreview");
+                    hand(() =>
+                    {
+                        clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                        waitFor(rows, () => list.Visible && list.Rows.Count >= 2 ? list : null);
+                        foreach (bool ticked in new[] { true, false })
+                        {
+                            clickCellOnScreen(rows, "Rechnung 17", 3);
+                            Control popup = waitFor(rows, () => { Control w = (Control)typeof(Menu).GetField("Wnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu); return w != null && w.Visible ? w : null; });
+                            Rectangle item = ui(rows, () => (Rectangle)typeof(MenuItem).GetField("bounds", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview));
+                            ScreenClick.At(popup, new Point(item.X + item.Width / 2, item.Y + item.Height / 2));
+                            // the grid draws its rows anew
+                            int count = 0;
+                            for (int i = 0; i < 50 && (count = bluePixels(rows, "Hallenplan Mai")) > 0 != ticked; i++)
+                            {
+                                Thread.Sleep(100);
+                            }
+                            blue.Add(count);
+                        }
+                    });
+                    form.Close();
+                }
+                return blue;
+            });
+        }
+
+        /// <summary>The pixels of blue text on the screen within the grid's row that shows the text.</summary>
+        private static int bluePixels(DataGridView grid, string text)
+        {
+            Rectangle row = ui(grid, () =>
+            {
+                int index = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => text.Equals(c.FormattedValue))).Index;
+                return grid.RectangleToScreen(grid.GetRowDisplayRectangle(index, true));
+            });
+            int count = 0;
+            using (Bitmap shot = new Bitmap(row.Width, row.Height))
+            {
+                using (Graphics g = Graphics.FromImage(shot))
+                {
+                    g.CopyFromScreen(row.Location, Point.Empty, row.Size);
+                }
+                for (int x = 0; x < shot.Width; x++)
+                {
+                    for (int y = 0; y < shot.Height; y++)
+                    {
+                        Color c = shot.GetPixel(x, y);
+                        count += c.B > 150 && c.R < 60 && c.G < 60 ? 1 : 0;
+                    }
+                }
+            }
+            return count;
+        }
+
+        /// <summary>
         /// The business object from the import form's "Filtersuche" by clicks on the screen: its arrow, "Datenbanksuche"
         /// in its list, "Suchen", the archive's row. Returns whether the list lay on the screen.
         /// </summary>

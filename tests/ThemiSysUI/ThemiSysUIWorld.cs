@@ -47,7 +47,8 @@ namespace BrivoNor.Tests.ThemiSysUI
             // the mailbox that the Outlook stand-in serves: store "Postfach", folder "Posteingang"
             string inbox = Path.Combine(folder, "outlook", "Postfach", "Posteingang");
             Directory.CreateDirectory(inbox);
-            File.WriteAllBytes(Path.Combine(inbox, "1.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Hallenplan Mai", "trainer@verein.example", "halle@stadt.example"));
+            File.WriteAllBytes(Path.Combine(inbox, "1.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Hallenplan Mai", "trainer@verein.example", "halle@stadt.example",
+                "Die Halle ist im Mai montags und mittwochs ab 18 Uhr frei."));
             File.WriteAllBytes(Path.Combine(inbox, "2.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Rechnung 17", "kasse@stadt.example", "trainer@verein.example"));
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;

@@ -75,6 +75,7 @@ namespace Infragistics.Win.UltraWinGrid
             View.MouseUp += (s, e) => OnMouseUp(e);
             View.MouseMove += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseMove(e); };
             View.CellPainting += (s, e) => PaintThroughDrawFilter(e);
+            View.RowPostPaint += (s, e) => DrawPreview(e);
             // an enum value without a member shows as its number (the view's EnumConverter throws for it)
             View.CellFormatting += (s, e) => { if (e.Value is Enum && !Enum.IsDefined(e.Value.GetType(), e.Value)) { e.Value = e.Value.ToString(); e.FormattingApplied = true; } };
             // an unbound text column shows the value that the grid's cell holds
@@ -237,6 +238,30 @@ namespace Infragistics.Win.UltraWinGrid
             e.Handled = true;
         }
 
+        /// <summary>The rows of the shown band with auto preview are taller by its lines, their cells' content above them.</summary>
+        internal void ApplyPreview(UltraGridBand band)
+        {
+            if (band != shownBand) return;
+            int height = band.AutoPreviewEnabled ? band.AutoPreviewMaxLines * TextRenderer.MeasureText("Ag", View.Font).Height : 0;
+            foreach (DataGridViewRow vr in View.Rows)
+                if (vr.DefaultCellStyle.Padding.Bottom != height) { vr.Height += height - vr.DefaultCellStyle.Padding.Bottom; vr.DefaultCellStyle.Padding = new Padding(0, 0, 0, height); }
+        }
+
+        /// <summary>A row's preview: the text of its band's preview field under its cells, indented, in the layout's preview appearance.</summary>
+        private void DrawPreview(DataGridViewRowPostPaintEventArgs e)
+        {
+            var row = RowAt(e.RowIndex);
+            int height = View.Rows[e.RowIndex].DefaultCellStyle.Padding.Bottom;
+            if (row == null || height == 0 || !row.Cells.Exists(row.Band.AutoPreviewField ?? "")) return;
+            var look = DisplayLayout.Override.RowPreviewAppearance;
+            var area = new Rectangle(e.RowBounds.X, e.RowBounds.Bottom - height - 1, e.RowBounds.Width, height);
+            using (var back = new SolidBrush(look.BackColor.IsEmpty ? View.DefaultCellStyle.BackColor : look.BackColor)) e.Graphics.FillRectangle(back, area);
+            area.X += row.Band.AutoPreviewIndentation;
+            area.Width -= row.Band.AutoPreviewIndentation;
+            TextRenderer.DrawText(e.Graphics, row.Cells[row.Band.AutoPreviewField].Text, View.Font, area, look.ForeColor.IsEmpty ? View.DefaultCellStyle.ForeColor : look.ForeColor,
+                TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+        }
+
         /// <summary>Builds bands, columns and rows from the bound list and raises the initialize events.</summary>
         internal void BuildRows()
         {
@@ -270,6 +295,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (layoutPending && !initializing) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
             ApplyColumns(band);
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
+            ApplyPreview(band);
         }
 
         private bool ColumnChooserButtonShown { get { return this is UltraGrid && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton && DisplayLayout.ColumnChooserEnabled != DefaultableBoolean.False; } }
@@ -657,10 +683,13 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Hidden { get; set; }
         public bool Expandable { get; set; } = true;
         public int Indentation { get; set; }
-        public bool AutoPreviewEnabled { get; set; }
+        private bool autoPreviewEnabled;
+        private int autoPreviewMaxLines;
+        /// <summary>Shows under each row the text of the AutoPreviewField in up to AutoPreviewMaxLines lines (its grid's rows grow by them).</summary>
+        public bool AutoPreviewEnabled { get { return autoPreviewEnabled; } set { autoPreviewEnabled = value; Layout?.Grid.ApplyPreview(this); } }
         public string AutoPreviewField { get; set; }
         public int AutoPreviewIndentation { get; set; }
-        public int AutoPreviewMaxLines { get; set; }
+        public int AutoPreviewMaxLines { get { return autoPreviewMaxLines; } set { autoPreviewMaxLines = value; Layout?.Grid.ApplyPreview(this); } }
         /// <summary>The width the band's shown columns take, at most the screen's (104's popup sizes itself by it; a wider band scrolls).</summary>
         public int CardLabelWidthResolved { get { return Math.Min(Columns.Where(c => !c.Hidden).Sum(c => c.Width > 0 ? c.Width : c.CalculateAutoResizeWidth(PerformAutoSizeType.VisibleRows, true)), Screen.FromControl(Layout.Grid).WorkingArea.Width - 2); } }
         public RowLayoutStyle RowLayoutStyle { get; set; }

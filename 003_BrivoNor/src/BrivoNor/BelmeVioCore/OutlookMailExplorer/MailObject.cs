@@ -27,6 +27,8 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
             _entryId = mailItem.EntryID;
             _subject = mailItem.Subject;
             _receivedTime = mailItem.ReceivedTime;
+            // the mail's text, which the reader's auto preview shows under its row
+            _body = mailItem.Body;
             // Read and importance are captured at construction and do not follow later changes in
             // Outlook.
             _additionalInfo = new MailItemAdditionalInfo(mailItem.UnRead, mailItem.Importance);
@@ -96,7 +98,6 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
         {
             get
             {
-                // Body is never filled by the constructor and stays an empty string.
                 return _body;
             }
         }
