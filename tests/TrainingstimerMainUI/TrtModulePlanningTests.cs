@@ -19,5 +19,14 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdruecken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
                 World.DragFromPlanner("Wagner", "Druck", 4));
         }
+
+        [Test]
+        public void TheModuleChoicesFieldTrainingseinheitIsShownAndFiltersByPartOfTheName()
+        {
+            World.NewExercise("Maximalkraft", "Reissen");
+            World.PlanNewModule("Lechner", "Oberkoerper", new[] { "Reissen" }, null);
+            World.PlanNewModule("Lechner", "Beine", new[] { "Reissen" }, null);
+            CollectionAssert.AreEqual(new[] { "Trainingseinheit: weiß", "Oberkoerper" }, World.FilteredModules("Lechner", "berk"));
+        }
     }
 }

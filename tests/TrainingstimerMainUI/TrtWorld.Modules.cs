@@ -48,6 +48,29 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         /// <summary>
+        /// The athlete's module choice: the colour that the screen shows in its (empty) filter field "Trainingseinheit", then
+        /// the text typed into that field and the modules it lists then.
+        /// </summary>
+        public string[] FilteredModules(string athlete, string text)
+        {
+            return remote(() =>
+            {
+                ChooseTrainingModule choice = fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice");
+                try
+                {
+                    Control box = TrtStart.Find(choice, "trainingmoduleTransparentTextBox");
+                    List<string> shown = new List<string> { "Trainingseinheit: " + shownColour(box) };
+                    ScreenClick.At(box);
+                    ScreenClick.Type(choice, text);
+                    Func<string[]> listed = () => TrtStart.OnUi(() => ((BindingSource)field(choice, "trainingModuleCommonEntityBindingSource")).Cast<TrainingModuleCommonEntity>().Select(m => m.TrainingModuleFromCommonObj.Name).ToArray());
+                    try { TrtStart.waitFor(() => listed().All(n => n.Contains(text)) ? (object)true : null, "list filtered", 10); } catch (TimeoutException) { }
+                    return shown.Concat(listed()).ToArray();
+                }
+                finally { TrtStart.Close(choice); }
+            });
+        }
+
+        /// <summary>
         /// The athlete's calendar opened from the start page: its title, whether it shows the month
         /// summary, and the kinds of objects it draws (days, week summaries, ...).
         /// </summary>

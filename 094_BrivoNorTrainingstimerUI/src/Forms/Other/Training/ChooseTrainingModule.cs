@@ -2041,7 +2041,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     " JOIN " + CfgUserTrainingModuleEntityInfo.CLASSNAME + " ON " +
                     CfgUserTrainingModuleEntityInfo.TRAININGMODULEIDFULL +
                     " = " + TrainingModuleEntityInfo.TRAININGMODULEIDFULL + " ";
-                cf.AddSingleField(ELogicType.Or,
+                cf.AddSingleField(ELogicType.And,
                                   CfgUserTrainingModuleEntityInfo.CFGUSERIDFULL,
                                   UserRightsManager.Instance.CurrentCfgUser.CfgUserID);
 
@@ -2057,7 +2057,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 // editable only then.
                 if (personIbofCombo.SelectedObject != null)
                 {
-                    cf.AddSingleField(ELogicType.Or,
+                    cf.AddSingleField(ELogicType.And,
                                       TrainingModuleAppointmentEntityInfo.
                                           CALENDARRESOURCEIDFULL,
                                       (personIbofCombo.SelectedObject as PersonEntity).PersonID);
@@ -2065,7 +2065,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 // The lower bound is the start of the chosen day; a cleared editor adds no bound.
                 if (fromUltraDateTimeEditor.Value != null &&
                     !String.IsNullOrEmpty(fromUltraDateTimeEditor.Value.ToString()))
-                    cf.AddSingleField(ELogicType.Or,
+                    cf.AddSingleField(ELogicType.And,
                                       TrainingModuleAppointmentEntityInfo.
                                           STARTDATEFULL,
                                       ECompareType.GreaterOrEqual,
@@ -2075,7 +2075,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 // the whole of 8 July is included.
                 if (toUltraDateTimeEditor2.Value != null &&
                     !String.IsNullOrEmpty(toUltraDateTimeEditor2.Value.ToString()))
-                    cf.AddSingleField(ELogicType.Or,
+                    cf.AddSingleField(ELogicType.And,
                                       TrainingModuleAppointmentEntityInfo.
                                           STARTDATEFULL,
                                       ECompareType.LessOrEqual,
@@ -2085,14 +2085,14 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // The category, name, creator, diagnostic, age-group, competition, package and
             // training-type filters below apply in every mode.
             if (_category != null)
-                cf.AddToken(new FinderSingleToken(ELogicType.Or,
+                cf.AddToken(new FinderSingleToken(ELogicType.And,
                                                        TrainingModuleEntityInfo.CATEGORYIDFULL,
                                                        _category.CategoryID
                         ));
 
             if (!string.IsNullOrEmpty(trainingmoduleTransparentTextBox.Text))
             {
-                cf.AddSingleField(ELogicType.Or,
+                cf.AddSingleField(ELogicType.And,
                                   TrainingModuleEntityInfo.NAMEFULL,
                                   ECompareType.Like, "%" + trainingmoduleTransparentTextBox.Text + "%");
             }
@@ -2109,7 +2109,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                   ExerciseEntityInfo.EXERCISEIDFULL +
                   " = " + ExerciseParameterEntityInfo.EXERCISEIDFULL + " ";
 
-                cf.AddSingleField(ELogicType.Or,
+                cf.AddSingleField(ELogicType.And,
                                   ExerciseEntityInfo.NAMEFULL,
                                   ECompareType.Like, "%" + exerciseTransparentTextBox.Text + "%");
 
@@ -2121,13 +2121,13 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
 
             if (selfmadeCheckBox.Checked)
             {
-                cf.AddSingleField(ELogicType.Or, TrainingModuleCommonEntityInfo.OBJECTCREATEDUSERIDFULL,
+                cf.AddSingleField(ELogicType.And, TrainingModuleCommonEntityInfo.OBJECTCREATEDUSERIDFULL,
                                   UserRightsManager.Instance.CurrentCfgUser.CfgUserID);
             }
 
             if (diagnosticCheckBox.Checked)
             {
-                cf.AddSingleField(ELogicType.Or, TrainingModuleCommonEntityInfo.ISDIAGNOSTICMODULEFULL, true);
+                cf.AddSingleField(ELogicType.And, TrainingModuleCommonEntityInfo.ISDIAGNOSTICMODULEFULL, true);
             }
 
             // age  group
@@ -2161,13 +2161,13 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     // IS NULL instead of an ID comparison.
                     if (ageGroupEntity.AgeGroupID == Guid.Empty)
                     {
-                        cf.AddSingleField(ELogicType.Or,
+                        cf.AddSingleField(ELogicType.And,
                                           AgeGroupEntityInfo.AGEGROUPIDFULL,
                                           ECompareType.Equals, null);
                     }
                     else
                     {
-                        cf.AddSingleField(ELogicType.Or,
+                        cf.AddSingleField(ELogicType.And,
                                           AgeGroupEntityInfo.AGEGROUPIDFULL,
                                           ageGroupEntity.AgeGroupID
                             );
@@ -2179,7 +2179,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             if (competitionCheckBox.Checked)
             {
                 // The competition check box keeps only modules whose competition ID is null.
-                cf.AddSingleField(ELogicType.Or, TrainingModuleCommonEntityInfo.COMPETITIONIDFULL, ECompareType.Equals, null);
+                cf.AddSingleField(ELogicType.And, TrainingModuleCommonEntityInfo.COMPETITIONIDFULL, ECompareType.Equals, null);
             }
 
             // package
@@ -2192,12 +2192,12 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     if (packageID == new Guid())
                     {
                         // Show all TMs that do not have a package assigned.
-                        cf.AddSingleField(ELogicType.Or, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, ECompareType.Equals, null);
+                        cf.AddSingleField(ELogicType.And, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, ECompareType.Equals, null);
                     }
                     else
                     {
                         // Show all TMs that have package selected.
-                        cf.AddSingleField(ELogicType.Or, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, package.TrainingModulePackageID);
+                        cf.AddSingleField(ELogicType.And, TrainingModuleEntityInfo.TRAININGMODULEPACKAGEIDFULL, package.TrainingModulePackageID);
                     }
                 }
             }
@@ -2208,7 +2208,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 var selectedType = (TrainingTypeEntity)trainingTypeEntityBindingSource.Current;
                 if (selectedType != null)
                 {
-                    cf.AddToken(new FinderSingleToken(ELogicType.Or,
+                    cf.AddToken(new FinderSingleToken(ELogicType.And,
                                                       TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL,
                                                       selectedType.TrainingTypeID
                                                             ));
