@@ -1051,7 +1051,7 @@ INSERT INTO [Core.CfgGroupCfgMenuAction] ([CfgGroupCfgMenuActionID], [CfgGroupID
 INSERT INTO [Core.CfgMenuNode] ([CfgMenuNodeID], [ParentCfgMenuNodeID], [CfgMenuActionID], [SequenceNumber], [IsActive], [IsExpanded], [Title], [Picture], [ObjectIsDeleted], [ObjectCreatedDateTime], [ObjectCreatedUserID], [ObjectChangedDateTime], [ObjectChangedUserID]) VALUES ('0c000000-0000-0000-0000-000000000024', '0c000000-0000-0000-0000-000000000001', '0d000000-0000-0000-0000-000000000021', 13, 1, 0, N'Benutzersuche', NULL, 0, '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001', '2010-01-01 00:00:00', '0a000000-0000-0000-0000-000000000001')
 @DELIMITER@
 
--- Standard-Ablage der Grid-Formate: im Format 'Default' der Entity-Rechte einer Gruppe zuerst die Spalte mit dem Titel der Entity
+-- Standard-Ablage der Grid-Formate: im Format 'Default' der Entity-Rechte einer Gruppe zuerst die Spalte mit dem Titel der Entity, dann ihre Rechte (Lesen, Neu, Ändern, Löschen)
 INSERT INTO [Core.GFLayoutStorage] ([GFLayoutStorageID], [EntityType]) VALUES ('0a0f0000-0000-0000-0000-000000000001', N'GFDefaultLayoutStorage')
 @DELIMITER@
 INSERT INTO [Core.GFDefaultLayoutStorage] ([GFDefaultLayoutStorageID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000001', N'DEFAULT')
@@ -1067,4 +1067,20 @@ INSERT INTO [Core.GFBandLayoutStorage] ([GFBandLayoutStorageID], [GFBandID], [GF
 INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000006', '0a0f0000-0000-0000-0000-000000000003', N'CfgTableDefinitionObj.Title')
 @DELIMITER@
 INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('0a0f0000-0000-0000-0000-000000000007', '0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-000000000006', 0, 1, 1, N'Entity', 220, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('0a0f0000-0000-0000-0000-000000000008', '0a0f0000-0000-0000-0000-000000000003', N'IsReadAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('0a0f0000-0000-0000-0000-000000000009', '0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-000000000008', 1, 1, 1, N'Lesen', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('0a0f0000-0000-0000-0000-00000000000a', '0a0f0000-0000-0000-0000-000000000003', N'IsNewAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('0a0f0000-0000-0000-0000-00000000000b', '0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-00000000000a', 2, 1, 1, N'Neu', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('0a0f0000-0000-0000-0000-00000000000c', '0a0f0000-0000-0000-0000-000000000003', N'IsChangeAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('0a0f0000-0000-0000-0000-00000000000d', '0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-00000000000c', 3, 1, 1, N'Ändern', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
+@DELIMITER@
+INSERT INTO [Core.GFColumn] ([GFColumnID], [GFBandID], [Name]) VALUES ('0a0f0000-0000-0000-0000-00000000000e', '0a0f0000-0000-0000-0000-000000000003', N'IsDeleteAllowed')
+@DELIMITER@
+INSERT INTO [Core.GFBandLayoutStorageColumn] ([GFBandLayoutStorageColumnID], [CfgBandLayoutStorageID], [GFColumnID], [SequenceNumber], [Visible], [ReadOnly], [Caption], [Width], [HorizontalAlign], [VerticalAlign], [SummaryAverage], [SummaryCount], [SummaryMaximum], [SummaryMinimum], [SummarySum], [AllowGroupBy], [AllowRowFiltering], [CellMultiLine]) VALUES ('0a0f0000-0000-0000-0000-00000000000f', '0a0f0000-0000-0000-0000-000000000005', '0a0f0000-0000-0000-0000-00000000000e', 4, 1, 1, N'Löschen', 50, 0, 1, 0, 0, 0, 0, 0, 1, 1, 0)
 @DELIMITER@

@@ -268,6 +268,27 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         [Test]
+        public void TheEntityRightsOfTheAdministratorsListEachEntityOnce()
+        {
+            var screen = (BrivoNor.BelmeVioCore.UI.Forms.Rights.CfgGroupForm)MldMdiTests.clickTreeEntry("Gruppen und Rechte");
+            try
+            {
+                TabPage page = screen.ultraTabPageControl5;
+                Rectangle tab = (Rectangle)page.Invoke((Func<Rectangle>)(() => ((TabControl)page.Parent).GetTabRect(((TabControl)page.Parent).TabPages.IndexOf(page))));
+                ScreenClick.At(page.Parent, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2));
+                DataGridView view = screen.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.belmeVioUltraGrid.Controls.OfType<DataGridView>().Single();
+                string[] names = (string[])view.Invoke((Func<string[]>)(() => view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CfgTableDefinitionObj.Title"].FormattedValue)).ToArray()));
+                // the Trainingstimer's tables that 074 and the MLD's seed both named
+                CollectionAssert.IsSubsetOf(new[] { "AgeGroup", "Category", "ExerciseParameter", "MotorActivity", "TestExecuted" }, names);
+                CollectionAssert.AllItemsAreUnique(names);
+            }
+            finally
+            {
+                close(screen);
+            }
+        }
+
+        [Test]
         public void ABandOfAGridFormatIsEditedInItsFormAndTheListShowsTheNewName()
         {
             Form screen = MldMdiTests.clickTreeEntry("Grid-Formate");
