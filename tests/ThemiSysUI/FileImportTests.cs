@@ -114,6 +114,12 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void AFolderAddedToTheTemplateIsMadeInANewBusinessObjectsDocumentTree()
+        {
+            CollectionAssert.AreEqual(new[] { "FileSystemBaseStructureForm", "Vorlagenordner" }, _world.FolderAddedToTheTemplate("Vorlagenordner"));
+        }
+
+        [Test]
         public void EachScreenOfTheDocumentTreeOpensFromItsContextMenu()
         {
             _world.ImportThroughFileImportForm(newSourceFile("preisliste.txt", "Preisliste"), "Angebote");

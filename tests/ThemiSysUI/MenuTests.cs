@@ -29,7 +29,6 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "Metadatenwerte: DocumentMetaDataValueForm",
                 "Datenbanken: DatabaseForm",
                 "Poststempel: PostMarkForm",
-                "Ablagestruktur: FileSystemBaseStructureForm",
                 "Indexdienst: IndexingServiceSettingsForm",
             }, ThemiSysUISetUp.World.OpenEachDocumentManagementMenuEntry());
         }
@@ -52,9 +51,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                 "Zugriffs- und Änderungshistorie: form enabled, Neu enabled, locked: ",
                 "Steuerelement-Eigenschaften: form enabled, Neu enabled, locked: ",
                 "Datentyp-Eigenschaften: form enabled, Neu enabled, locked: ",
-                "Ablagestruktur: form enabled, Neu -, locked: ",
                 "Indexdienst: form enabled, Neu enabled, locked: ",
-            }, new[] { "Dokumentversionen", "Zugriffs- und Änderungshistorie", "Steuerelement-Eigenschaften", "Datentyp-Eigenschaften", "Ablagestruktur", "Indexdienst" }
+            }, new[] { "Dokumentversionen", "Zugriffs- und Änderungshistorie", "Steuerelement-Eigenschaften", "Datentyp-Eigenschaften", "Indexdienst" }
                 .Select(ThemiSysUISetUp.World.EditStateOfMenuScreen).ToList());
             // "Rückgängig" drops the new document (the list of its referenced folders, on a hidden tab, had listed the documents)
             StringAssert.StartsWith("Dokumente: form enabled, Neu enabled", ThemiSysUISetUp.World.EditStateOfMenuScreen("Dokumente"));

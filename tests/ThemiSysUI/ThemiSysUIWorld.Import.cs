@@ -79,7 +79,9 @@ namespace BrivoNor.Tests.ThemiSysUI
         private static string newFolder(FileSystemObjectTreeControl tree, string parent, string name)
         {
             contextMenuOnScreen(tree, parent, "Neuer Ordner");
-            Form dialog = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+            // the tree's own window may be a dialog too (the template's)
+            Form own = ui(tree, () => tree.FindForm());
+            Form dialog = waitFor(tree, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f != own));
             string place = dialogPlace(dialog, tree);
             TextBox box = ui(dialog, () => (TextBox)field(dialog, "_folderNameTextBox"));
             ScreenClick.At(box);
@@ -114,6 +116,28 @@ namespace BrivoNor.Tests.ThemiSysUI
                     }
                 }));
                 return places;
+            });
+        }
+
+        /// <summary>
+        /// "Vorlage bearbeiten" on the main folder of the business object's document tree, "Neuer Ordner" on the main
+        /// folder of the template that opens, the template closed. Returns the dialogs and the folders under the main
+        /// folder of the document tree of a new business object (as the program makes one for a data database).
+        /// </summary>
+        public List<string> FolderAddedToTheTemplate(string name)
+        {
+            return remote(() =>
+            {
+                archiveEntry();
+                List<string> seen = answerContextMenu(RootFolderEntity.ROOTFOLDERNAME, "Vorlage bearbeiten", template =>
+                {
+                    newFolder(ui(template, () => (FileSystemObjectTreeControl)field(template, "fileSystemObjectTreeControl1")), RootFolderEntity.ROOTFOLDERNAME, name);
+                    // the template has no button to close it (its window's own): as the window's close box does
+                    ui(template, () => { template.Close(); return true; });
+                });
+                DatabaseEntity record = new DatabaseEntity(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database) { Name = "DATADB2" };
+                showDocumentTree(record, tree => seen.AddRange(ui(tree, () => childTexts(findNode(tree.ultraTree.Nodes, RootFolderEntity.ROOTFOLDERNAME)))));
+                return seen;
             });
         }
 
