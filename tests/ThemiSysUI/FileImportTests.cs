@@ -156,8 +156,11 @@ namespace BrivoNor.Tests.ThemiSysUI
         [Test]
         public void AccessRightGrantedToAGroupIsSavedAndShownAgainAndAUserWithoutItIsRefused()
         {
-            // "Hinzufügen ..." shows its toolbar whole and its buttons apart from its list, the image of each row's kind
-            CollectionAssert.IsSubsetOf(new[] { "toolbar whole, buttons apart from the list", "an image in each row", "Administratoren" }, _world.GrantAccessRight("Rechnungen", "Administratoren"));
+            // "Hinzufügen ..." shows its toolbar whole and its buttons apart from its list, its own header beside the toolbar
+            // (it had shown the placeholders over "Sicherheit") and no change on opening (it had counted the row offered
+            // first), the image of each row's kind
+            CollectionAssert.IsSubsetOf(new[] { "toolbar whole, buttons apart from the list, Rechte / hinzufügen beside the toolbar, no change", "an image in each row", "Administratoren" },
+                _world.GrantAccessRight("Rechnungen", "Administratoren"));
 
             // a group and its user made in the program's own screens; the group may read the main folder
             _world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Trainer");
@@ -172,6 +175,29 @@ namespace BrivoNor.Tests.ThemiSysUI
             CollectionAssert.DoesNotContain(tree, "Rechnungen");
             // the new right ticked for the trainers is in force: a trainer makes a folder in "Angebote"
             CollectionAssert.Contains(_world.NewFolderAs("trainer1", "trainer42", "Angebote", "Training"), "Training");
+        }
+
+        [Test]
+        public void AccessRightOfAGroupNarrowedToReadOnlyOnASubFolderRefusesItsUserANewFolderThere()
+        {
+            // a group with full rights on the main folder, its user, and a sub-folder that inherits them
+            _world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Betreuer");
+            _world.NewRecordThroughMenuScreen("Benutzer", "UserName", "userNameTextBox", "betreuer1", "passwordTextBox", "betreuer42", "lastNameTextBox", "Betreuer",
+                "firstNameTextBox", "Bea", "primaryCfgGroupIDIBOFCombo", "Betreuer", "coreCfgUserGroupDataBoundCheckedListBox", "Betreuer", "isThemiSysActiveCheckBox", "true");
+            CollectionAssert.Contains(_world.GrantAccessRight("Hauptordner", "Betreuer", "IsNewAllowed", "IsChangeAllowed", "IsDeleteAllowed"), "Betreuer");
+            _world.NewFolders("Hauptordner", "Protokolle");
+
+            // "Berechtigung" on the sub-folder: "Hinzufügen ..." takes over the rights of the main folder and does not offer
+            // the group again (its copied row had no folder, so the group got a second row whose full rights won); the list
+            // shows the row's four rights, clicks untick three of them, OK saves them
+            CollectionAssert.AreEqual(new[] { "Betreuer not offered once more", "Betreuer: Lesen, Neu, Ändern, Löschen", "Betreuer: Lesen" },
+                _world.ChangeAccessRights("Protokolle", "Betreuer", "IsNewAllowed", "IsChangeAllowed", "IsDeleteAllowed"));
+
+            // its user may read the sub-folder only: refused a new folder there, allowed one in the main folder
+            List<string> refused = _world.NewFolderAs("betreuer1", "betreuer42", "Protokolle", "Entwurf");
+            CollectionAssert.Contains(refused, "Keine Berechtigung");
+            CollectionAssert.DoesNotContain(refused, "Entwurf");
+            CollectionAssert.Contains(_world.NewFolderAs("betreuer1", "betreuer42", "Hauptordner", "Ablage"), "Ablage");
         }
 
         [Test]

@@ -280,7 +280,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                         Rectangle client = add.RectangleToScreen(add.ClientRectangle);
                         bool whole = ((Control)field(add, "toolbarFlowLayoutPanel")).Controls.Cast<Control>().Where(b => b.Visible).All(b => client.Contains(b.RectangleToScreen(b.ClientRectangle)));
                         bool apart = new[] { "addRightButton", "cancelRightButton" }.All(b => !((Control)field(add, b)).Bounds.IntersectsWith(list.Bounds));
-                        return (whole ? "toolbar whole" : "toolbar cut off") + ", " + (apart ? "buttons apart from the list" : "buttons on the list");
+                        // its own header and subtitle (its form mapping's), beside the toolbar's buttons; the strip of changes hidden
+                        Control[] header = { (Control)field(add, "headerLabel"), (Control)field(add, "subtitleLabel") };
+                        bool beside = ((Control)field(add, "toolbarFlowLayoutPanel")).Controls.Cast<Control>().Where(b => b.Visible).All(b => header.All(h => !h.RectangleToScreen(h.ClientRectangle).IntersectsWith(b.RectangleToScreen(b.ClientRectangle))));
+                        Control changes = (Control)field(add, "statusLabel");
+                        return (whole ? "toolbar whole" : "toolbar cut off") + ", " + (apart ? "buttons apart from the list" : "buttons on the list")
+                            + ", " + header[0].Text + " / " + header[1].Text + (beside ? " beside the toolbar" : " over the toolbar") + ", " + (changes.Visible ? changes.Text : "no change");
                     }));
                     Func<object, bool> isGroup = right => ((CfgGroupCfgUserFileSystemObjectEntity)right).CfgGroupObj?.Name == group;
                     clickRow(list, isGroup);
@@ -317,6 +322,54 @@ namespace BrivoNor.Tests.ThemiSysUI
                 {
                     // the names that its list shows
                     shown.AddRange(ui(dialog, () => ((DataGridView)field(dialog, "accessRightsGrid")).Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[0].FormattedValue).ToList()));
+                    clickButton(dialog, "cancelButton");
+                });
+                return shown;
+            });
+        }
+
+        /// <summary>
+        /// "Berechtigung" on the folder: "Hinzufügen ..." (whether it offers the group once more) and "Abbrechen";
+        /// the group's row as the list shows it, a click on its cell of each right named (by its property), "OK";
+        /// then "Berechtigung" again and the group's row. A row is shown as "group: " and the titles of its ticked rights.
+        /// </summary>
+        public List<string> ChangeAccessRights(string folder, string group, params string[] rights)
+        {
+            return remote(() =>
+            {
+                List<string> shown = new List<string>();
+                // (waited for: the list shows the rights taken over once "Hinzufügen ..." has closed)
+                Func<DataGridView, string> groupRow = grid => waitFor(grid, () =>
+                {
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => group.Equals(r.Cells[0].FormattedValue));
+                    return row == null ? null : group + ": " + string.Join(", ", grid.Columns.OfType<DataGridViewCheckBoxColumn>().Where(c => true.Equals(row.Cells[c.Index].Value)).Select(c => c.HeaderText));
+                });
+                answerContextMenu(folder, "Berechtigung", dialog =>
+                {
+                    ScreenClick.At(ui(dialog, () => (Button)field(dialog, "addButton")));
+                    Form add = nextDialog(dialog, new List<Form> { dialog }, new List<string>());
+                    UltraGrid list = ui(add, () => (UltraGrid)field(add, "unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid"));
+                    bool offered = ui(add, () => list.Rows.Cast<UltraGridRow>().Any(r => ((CfgGroupCfgUserFileSystemObjectEntity)r.ListObject).GroupUserCreatorName == group));
+                    shown.Add(group + (offered ? " offered once more" : " not offered once more"));
+                    clickButton(add, "cancelRightButton");
+                    DataGridView grid = ui(dialog, () => (DataGridView)field(dialog, "accessRightsGrid"));
+                    shown.Add(groupRow(grid));
+                    foreach (string right in rights)
+                    {
+                        // apart in time, so that no click counts as a double click
+                        System.Threading.Thread.Sleep(800);
+                        Rectangle cell = ui(grid, () =>
+                        {
+                            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => group.Equals(r.Cells[0].FormattedValue));
+                            return grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == right).Index, row.Index, false);
+                        });
+                        ScreenClick.At(grid, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    }
+                    clickButton(dialog, "okButton");
+                });
+                answerContextMenu(folder, "Berechtigung", dialog =>
+                {
+                    shown.Add(groupRow(ui(dialog, () => (DataGridView)field(dialog, "accessRightsGrid"))));
                     clickButton(dialog, "cancelButton");
                 });
                 return shown;

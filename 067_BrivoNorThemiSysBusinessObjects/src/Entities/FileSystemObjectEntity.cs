@@ -538,6 +538,8 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
                 throw new Exception("There must be exactly 1 FolderFileSystemObject to this FileSystemObject, when IsInherited==true! "
                     +"(FileSystemObjectName='"+this.Name+"', FileSystemObjectID='"+this.FileSystemObjectID.ToString()+"')");
 			FileSystemObjectEntity fso = this.ReferencedFolderFileSystemObjectLstObj[0].ParentFolderObj.GetParentWithAccessRights(true, rootFolderInCurrentContext);
+            // the parent's rights as stored now (as AssignAccessRightsFromParent reads them), not as first read
+            fso.ResetAllLists();
             // Stored rights are deleted and the list cleared before copying, so the result holds
             // only the parent's rights, each a fresh copy bound to this object.
             this.CfgGroupCfgUserFileSystemObjectLstObj.DeleteAll();
@@ -546,6 +548,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
             {
                 CfgGroupCfgUserFileSystemObjectEntity newCcgufso = CfgGroupCfgUserFileSystemObjectDAC.CreateStandardAccessRight(this.Database, ccgufso);
                 newCcgufso.FileSystemObjectObj = this;
+                newCcgufso.FileSystemObjectID = this.FileSystemObjectID;
                 CfgGroupCfgUserFileSystemObjectLstObj.Add(newCcgufso);
             }
 		}

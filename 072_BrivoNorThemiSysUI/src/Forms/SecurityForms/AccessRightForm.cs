@@ -34,10 +34,16 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             accessRightsGrid.SetBounds(10, 10, 620, 300);
             accessRightsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             accessRightsGrid.AllowUserToAddRows = false;
-            // die Anzeigefelder der Zugriffsrechte (CfgGroupCfgUserFileSystemObjectEntity): Name und Art
+            // die Anzeigefelder der Zugriffsrechte (CfgGroupCfgUserFileSystemObjectEntity): Name und Art,
+            // dann die Rechte zum Ankreuzen (ein Klick ändert sie, OK speichert sie)
             accessRightsGrid.AutoGenerateColumns = false;
-            accessRightsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "GroupUserCreatorName", HeaderText = "Gruppe / Benutzer", Width = 300 });
-            accessRightsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AccessRightType", HeaderText = "Art", Width = 150 });
+            accessRightsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "GroupUserCreatorName", HeaderText = "Gruppe / Benutzer", Width = 200, ReadOnly = true });
+            accessRightsGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AccessRightType", HeaderText = "Art", Width = 100, ReadOnly = true });
+            accessRightsGrid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsReadAllowed", HeaderText = "Lesen", Width = 65 });
+            accessRightsGrid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsNewAllowed", HeaderText = "Neu", Width = 65 });
+            accessRightsGrid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsChangeAllowed", HeaderText = "Ändern", Width = 65 });
+            accessRightsGrid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsDeleteAllowed", HeaderText = "Löschen", Width = 65 });
+            accessRightsGrid.CurrentCellDirtyStateChanged += (sender, e) => accessRightsGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
             accessRightsGrid.DataSource = accessRightsBindingSource;
 
             addButton = newButton("addButton", "Hinzufügen ...", 10);

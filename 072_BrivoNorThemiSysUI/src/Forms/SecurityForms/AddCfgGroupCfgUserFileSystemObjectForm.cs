@@ -38,6 +38,15 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.DisplayLayout.Bands[0].Override.AllowRowLayoutCellSizing = RowLayoutSizing.Width;
             this.unusedCfgGroupCfgUserAccessRightsBelmeVioUltraGrid.DisplayLayout.Bands[0].Override.AllowRowLayoutCellSpanSizing = Infragistics.Win.Layout.GridBagLayoutAllowSpanSizing.Width;
         }
+
+        /// <summary>
+        /// The dialog saves nothing: the rights offered are new rows, and the folder (with the rights
+        /// that it took over from its parent) is saved by the rights dialog's OK. No change is counted.
+        /// </summary>
+        protected override void updateChangedBusinessObjectsInfo(int changedCount)
+        {
+            base.updateChangedBusinessObjectsInfo(0);
+        }
         #endregion initialization
 
         #region event handlers
