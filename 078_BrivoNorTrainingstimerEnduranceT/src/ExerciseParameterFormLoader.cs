@@ -30,7 +30,7 @@ namespace BrivoNor.Trainingstimer.EnduranceTrainingUI
 
         public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
         {
-            ChooseExerciseParameterBaseForm chooseExerciseForm = FormManager.Instance.GetForm(typeof(EnduranceChooseExerciseForm)) as EnduranceChooseExerciseForm;
+            ChooseExerciseParameterBaseForm chooseExerciseForm = new EnduranceChooseExerciseForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             // Category is set on every call, before the caller shows the form.
             chooseExerciseForm.CategoryEntity = subCategoryEntity.CategoryObj;
             chooseExerciseForm.MdiParent = null;

@@ -40,7 +40,7 @@ namespace BrivoNor.Trainingstimer.GameTrainingUI
 
         public ChooseExerciseParameterBaseForm GetForm(SubCategoryEntity subCategoryEntity)
         {
-            ChooseExerciseParameterBaseForm chooseExerciseParameterForm =FormManager.Instance.GetForm(typeof(GameChooseExerciseForm)) as GameChooseExerciseForm;
+            ChooseExerciseParameterBaseForm chooseExerciseParameterForm = new GameChooseExerciseForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             chooseExerciseParameterForm.CategoryEntity = subCategoryEntity.CategoryObj;
             // A form cannot be shown modally while it is an MDI child, so it must be top-level.
             chooseExerciseParameterForm.MdiParent = null;

@@ -19,5 +19,21 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.AreEqual(new[] { "Zug@Wednesday:Bankdruecken/Freihantel/Kraft,Kreuzheben/Freihantel/Kraft/Entwicklung", "Druck@Friday:Bankdruecken/Freihantel/Kraft/Entwicklung", "Woche: Kraft, Gesamt-Serien: 3" },
                 World.DragFromPlanner("Wagner", "Druck", 4));
         }
+
+        [Test]
+        public void AnExerciseOfANewCategoryIsMadeInItsExerciseListPutIntoAModuleOfItsCategoryAndPlanned()
+        {
+            CollectionAssert.AreEqual(new[] { "Riesentorlauf", "Ski/null" }, World.NewExercise("Ski", "Riesentorlauf"));
+            Assert.IsNull(World.PlanNewModule("Keller", "Skitechnik", new[] { "Riesentorlauf" }, null, category: "Ski", motorActivity: false));
+            CollectionAssert.Contains(World.DragFromPlanner("Keller", "Skitechnik", 1, "Ski"), "Skitechnik@Tuesday:Riesentorlauf/Technik/-/Entwicklung");
+        }
+
+        [Test]
+        public void AModuleWhoseRowHasNoMotorikIsListedInThePlanner()
+        {
+            World.NewExercise("Maximalkraft", "Klimmzug");
+            Assert.IsNull(World.PlanNewModule("Keller", "Ohne Motorik", new[] { "Klimmzug" }, null, motorActivity: false));
+            CollectionAssert.Contains(World.DragFromPlanner("Keller", "Ohne Motorik", 5), "Ohne Motorik@Saturday:Klimmzug/Freihantel/-/Entwicklung");
+        }
     }
 }

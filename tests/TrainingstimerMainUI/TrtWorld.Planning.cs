@@ -17,13 +17,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     {
         /// <summary>
         /// In the athlete's calendar the day of the given column clicked, "Trainingseinheit planen" (without
-        /// a day: the start page's "Trainingsmodule"), in the module choice (Kraft) "Neu"; in the module form its
+        /// a day: the start page's "Trainingsmodule"), in the module choice (Kraft, else the category given) "Neu"; in the module form its
         /// name typed, a training type picked, for each exercise "Übung hinzufügen", its row double-clicked in
-        /// the category's choice and the row's motor activity and execution picked; OK; the new module's row clicked in the
+        /// the category's choice and the row's motor activity (unless motorActivity is false) and execution picked; OK; the new module's row clicked in the
         /// choice's list, "Auswählen" (without a day: "Abbruch"). What the calendar then shows (withPlanner: the calendar's
         /// "Planungsassistent" open first, and whether its list shows the new module then).
         /// </summary>
-        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false)
+        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false, string category = null, bool motorActivity = true)
         {
             return remote(() =>
             {
@@ -36,6 +36,14 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 }
                 ChooseTrainingModule choice = calendar == null ? fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice")
                     : opened<ChooseTrainingModule>(() => ScreenClick.At(modeButton(calendar, "Trainingseinheit planen")), "module choice");
+                if (category != null)
+                {
+                    // another category: Up in the category combo's field (from Kraft up the list) until it reads it, taken by Return
+                    Control categoryField = TrtStart.Find(TrtStart.Find(choice, "categoryIbofCombo"), "textBoxIntern");
+                    ScreenClick.At(categoryField);
+                    for (int i = 0; i < 8 && TrtStart.OnUi(() => categoryField.Text) != category; i++) ScreenClick.Key(choice, "Up");
+                    ScreenClick.Key(choice, "Return");
+                }
                 TrainingModuleBaseForm module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");
                 ScreenClick.At(TrtStart.Find(module, "nameTextBox"));
                 ScreenClick.Type(module, moduleName);
@@ -50,9 +58,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ScreenClick.At(view, new Point(cell.X + 5, cell.Y + cell.Height / 2), count: 2);
                     TrtStart.waitFor(() => list.Visible ? null : (object)true, "exercise choice closed", 30);
                     // the row's motor activity: its list opened by Down in its field, the first entry taken by leaving the field (Tab)
-                    ScreenClick.At(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"));
-                    ScreenClick.Key(module, "Down");
-                    ScreenClick.Key(module, "Tab");
+                    if (motorActivity)
+                    {
+                        ScreenClick.At(TrtStart.Find(TrtStart.Find(module, "headerlessIBOFCombo2"), "textBoxIntern"));
+                        ScreenClick.Key(module, "Down");
+                        ScreenClick.Key(module, "Tab");
+                    }
                     pick((ComboBox)TrtStart.Find(module, "executionComboBox"), 0);
                 }
                 ScreenClick.At(TrtStart.Find(module, "okButton"));
@@ -95,10 +106,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         /// <summary>
-        /// "Planungsassistent" in the athlete's calendar; the module's entry in the planner's list pressed,
+        /// "Planungsassistent" in the athlete's calendar (and the tab of the category given); the module's entry in the planner's list pressed,
         /// dragged off the list and let go on the day of the given column. What the calendar then shows.
         /// </summary>
-        public string[] DragFromPlanner(string athlete, string moduleName, int dayColumn)
+        public string[] DragFromPlanner(string athlete, string moduleName, int dayColumn, string category = null)
         {
             return remote(() =>
             {
@@ -106,6 +117,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 CalendarControl control = calendar.CalendarControl;
                 int before = TrtStart.OnUi(() => appointments(calendar)).Length;
                 ScreenClick.At(modeButton(calendar, "Planungsassistent"));
+                if (category != null) ScreenClick.At(TrtStart.OnUi(() => control.PlanningAsssistent.FilterTabControl.TabControl.Controls.OfType<CheckBox>().First(b => b.Text == category)));
                 DataGridView view = TrtStart.OnUi(() => TrtStart.Find(control.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
                 DataGridViewRow row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
                     .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30);

@@ -173,7 +173,7 @@ namespace BrivoNor.Trainingstimer.UI.Assistent
             comFinder.AddJoin(JoinType.InnerJoin,ExerciseParameterEntityInfo.CLASSNAME,TrainingModuleEntityInfo.TRAININGMODULEIDFULL,ExerciseParameterEntityInfo.TRAININGMODULECOMMONIDFULL);
             comFinder.AddJoin(JoinType.InnerJoin,ExerciseEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXERCISEIDFULL,ExerciseEntityInfo.EXERCISEIDFULL);
             comFinder.AddJoin(JoinType.LeftOuterJoin,ExecutionEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXECUTIONIDFULL,ExecutionEntityInfo.EXECUTIONIDFULL);
-            comFinder.AddJoin(JoinType.InnerJoin,MotorActivityEntityInfo.CLASSNAME,MotorActivityEntityInfo.MOTORACTIVITYIDFULL,ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL);
+            comFinder.AddJoin(JoinType.LeftOuterJoin,MotorActivityEntityInfo.CLASSNAME,MotorActivityEntityInfo.MOTORACTIVITYIDFULL,ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL);
             comFinder.AddJoin(JoinType.LeftOuterJoin, TrainingModuleAppointmentEntityInfo.CLASSNAME, TrainingModuleAppointmentEntityInfo.TRAININGMODULEIDFULL, TrainingModuleEntityInfo.TRAININGMODULEIDFULL); 
             comFinder.AddJoin(JoinType.InnerJoin,TrainingTypeEntityInfo.CLASSNAME,TrainingTypeEntityInfo.TRAININGTYPEIDFULL,TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL);
             FinderComplexToken finderComToken = new FinderComplexToken();

@@ -225,7 +225,16 @@ namespace Infragistics.Win.UltraWinEditors
     /// <summary>A track bar: a WinForms TrackBar (the base of the training UIs' UltraTrackBarEx).</summary>
     public class UltraTrackBar : TrackBar, ISupportInitialize
     {
-        public UltraTrackBar() { AutoSize = false; TickStyle = TickStyle.None; }
+        public UltraTrackBar()
+        {
+            AutoSize = false; TickStyle = TickStyle.None;
+            // a bound property without a value leaves the track bar where it stands, as .NET's binding does (it formats no
+            // null into the Int32 Value); Mono's made 0 of it, below a MinValue of 1 (Ski's "Platzierung"), and threw
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add) ((Binding)e.Element).Format += (b, f) => { if (f.Value == null || f.Value is DBNull) f.Value = Value; };
+            };
+        }
         public int MinValue { get { return Minimum; } set { Minimum = value; } }
         public int MaxValue { get { return Maximum; } set { Maximum = value; } }
         public object ValueObject { get { return Value; } set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); } }

@@ -54,7 +54,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.editPanel.Controls.Add(this.exerciseDetailControl);
             // der Kopf zeigt nur "Übung" und die Unterkategorie: seine Knöpfe (Neu bis Abbruch) brauchen die Breite der Form neben ihm
             this.captionPanel.Width = 150;
-            this.ClientSize = new System.Drawing.Size(640, 460);
+            // fasst das Detail-Steuerelement ganz (350 hoch, mit seiner Schrift skaliert; bei 460 fehlte Skis Beschreibung unten)
+            this.ClientSize = new System.Drawing.Size(640, 500);
             this.FormType = BrivoNor.BelmeVioCore.BaseUI.Forms.EFormType.Single;
             this.Name = "ExerciseParameterEditForm";
             this.Text = "Übung";
