@@ -27,7 +27,7 @@ namespace BrivoNor.Trainingstimer.GameTrainingUI
 
         public TrainingModuleBaseForm GetForm(TrainingModuleCommonEntity trainingModuleAppointmentEntity)
         {
-            GameTrainingModuleForm trainingModuleForm = FormManager.Instance.GetForm(typeof(GameTrainingModuleForm)) as GameTrainingModuleForm;
+            GameTrainingModuleForm trainingModuleForm = new GameTrainingModuleForm(); // top-level: under Mono an MDI child of FormManager fails at its MDI handlers once detached
             trainingModuleForm.CategoryEntity = trainingModuleAppointmentEntity.CategoryFromCommonObj;
             trainingModuleForm.MdiParent = null;
             return trainingModuleForm;
