@@ -1387,6 +1387,8 @@ namespace BrivoNor.Win.IBOFListControls
             if (_binding != null)
             {
                 initializeIbofCombo();
+                // the row that the binding showed before the combo knew its entity: its object shown, as binding_BindingComplete shows a later row's
+                this.SelectedObject = getCurrentReferencedObject();
             }
         }
         /// <summary>
@@ -1410,6 +1412,9 @@ namespace BrivoNor.Win.IBOFListControls
                     if (bnd.PropertyName == "SelectedValue")
                     {
                         bnd.BindingComplete += new BindingCompleteEventHandler(binding_BindingComplete);
+                        // Mono's Binding constructor drops formattingEnabled, and without it Mono raises no
+                        // BindingComplete: the text would not follow the row that the binding shows
+                        bnd.FormattingEnabled = true;
                         _selectedValueBinding = bnd;
                         // initializeIbofCombo reads the entity type from a BindingSource, so any
                         // other data source for SelectedValue throws here.

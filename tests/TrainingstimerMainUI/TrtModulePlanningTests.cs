@@ -21,6 +21,17 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void AMotorikChosenInAChangedModulesRowIsSavedAndTheDetailShowsEachRowsOwn()
+        {
+            World.NewExercise("Maximalkraft", "Umsetzen");
+            World.NewExercise("Maximalkraft", "Stossen");
+            World.PlanNewModule("Brandl", "Technik", new[] { "Umsetzen", "Stossen" }, null);
+            // the second row's Motorik chosen in "Ändern" and saved; opened again, each row's own shown
+            CollectionAssert.AreEqual(new[] { "gespeichert: Umsetzen/Kraft,Stossen/Ausdauer", "Umsetzen: Kraft", "Stossen: Ausdauer", "Umsetzen: Kraft" },
+                World.ChangedMotorActivity("Brandl", "Technik", "Stossen", "Ausdauer"));
+        }
+
+        [Test]
         public void TheModuleChoicesFieldTrainingseinheitIsShownAndFiltersByPartOfTheName()
         {
             World.NewExercise("Maximalkraft", "Reissen");

@@ -8,8 +8,10 @@ using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI;
+using BrivoNor.Trainingstimer.UI.Controls.Training.GridControl;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
+using BrivoNor.Win.IBOFListControls;
 
 namespace BrivoNor.Tests.TrainingstimerMainUI
 {
@@ -67,6 +69,67 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     return shown.Concat(listed()).ToArray();
                 }
                 finally { TrtStart.Close(choice); }
+            });
+        }
+
+        /// <summary>
+        /// The athlete's module choice, the module's row clicked, "Ändern"; in the module form the exercise's row clicked, the entry
+        /// clicked in its "Motorik" list, OK: the rows' motor activities as the database holds them. "Ändern" again: each row
+        /// clicked top down and the first again, the Motorik its detail shows; "Abbrechen".
+        /// </summary>
+        public string[] ChangedMotorActivity(string athlete, string moduleName, string exercise, string motorActivity)
+        {
+            return remote(() =>
+            {
+                ChooseTrainingModule choice = null;
+                Form module = null;
+                try
+                {
+                    choice = fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice");
+                    ChooseTrainingModule shownChoice = choice;
+                    List<string> shown = new List<string>();
+                    foreach (bool change in new[] { true, false })
+                    {
+                        DataGridView modules = TrtStart.OnUi(() => TrtStart.Find(shownChoice, "trainingModulesBelmeVioUltraGrid").Controls.OfType<DataGridView>().First());
+                        Rectangle made = TrtStart.OnUi(() =>
+                        {
+                            DataGridViewCell c = modules.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(x => x.Visible && moduleName.Equals(x.FormattedValue));
+                            return modules.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
+                        });
+                        ScreenClick.At(modules, new Point(made.X + made.Width / 2, made.Y + made.Height / 2));
+                        module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(shownChoice, "editTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");
+                        Form shownModule = module;
+                        IBOFCombo combo = (IBOFCombo)TrtStart.Find(module, "headerlessIBOFCombo2");
+                        List<TrainingGridRow> rows = TrtStart.OnUi(() => TrtStart.Find(shownModule, "mainpanel").Controls.OfType<TrainingGridRow>().Where(r => r.Visible).OrderBy(r => r.Top).ToList());
+                        if (change)
+                        {
+                            ScreenClick.At(rows.First(r => r.ExerciseParameterEntity.ExerciseName == exercise));
+                            DataGridView list = openList(combo);
+                            Rectangle cell = TrtStart.OnUi(() =>
+                            {
+                                DataGridViewCell c = list.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(x => motorActivity.Equals(x.FormattedValue));
+                                return list.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
+                            });
+                            ScreenClick.At(list, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                            TrtStart.waitFor(() => TrtStart.OnUi(() => list.FindForm().Visible) ? null : (object)true, "Motorik list closed", 30);
+                        }
+                        else
+                            foreach (TrainingGridRow row in rows.Concat(rows.Take(1)))
+                            {
+                                ScreenClick.At(row);
+                                shown.Add(TrtStart.OnUi(() => row.ExerciseParameterEntity.ExerciseName + ": " + combo.Text));
+                            }
+                        ScreenClick.At(TrtStart.Find(module, change ? "okButton" : "cancelButton"));
+                        TrtStart.waitFor(() => TrtStart.OnUi(() => shownModule.Visible) ? null : (object)true, "module form closed", 30);
+                        if (change)
+                        {
+                            TrainingModuleEntity saved = TrainingModuleDAC.Instance.FindAll().First(m => m.Name == moduleName);
+                            shown.Add("gespeichert: " + string.Join(",", saved.ExerciseParameterLstObj.OrderBy(p => p.SequenceNr).Select(p => p.ExerciseName + "/" + (p.MotorActivityObj == null ? "-" : p.MotorActivityObj.Name))));
+                        }
+                    }
+                    return shown.ToArray();
+                }
+                finally { closeAll(module, choice); }
             });
         }
 
