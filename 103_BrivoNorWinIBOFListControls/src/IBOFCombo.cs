@@ -1639,7 +1639,8 @@ namespace BrivoNor.Win.IBOFListControls
                 default:
                     return;
             }
-            if (this._selectedValueBinding != null)
+            // before OnLoad's initialization the combo doesn't know its entity yet (OnLoad shows the row then)
+            if (this._selectedValueBinding != null && this._selectedValueEntityType != null)
             {
                 // Reading from the bound row means that changes to the row made elsewhere appear
                 // in the text box.
