@@ -32,6 +32,17 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void AMotorikChosenInAChangedModulesRowWithoutOneIsSavedWhenAnotherRowIsCurrentAtOK()
+        {
+            World.NewExercise("Maximalkraft", "Hocke");
+            World.NewExercise("Maximalkraft", "Ausstossen");
+            World.PlanNewModule("Brandl", "Beinarbeit", new[] { "Hocke", "Ausstossen" }, null, motorActivity: false);
+            // the first row's Motorik chosen in "Ändern", the second row clicked, OK: the database holds it (the module itself unchanged)
+            CollectionAssert.AreEqual(new[] { "gespeichert: Hocke/Ausdauer,Ausstossen/-", "Hocke: Ausdauer", "Ausstossen: ", "Hocke: Ausdauer" },
+                World.ChangedMotorActivity("Brandl", "Beinarbeit", "Hocke", "Ausdauer", "Ausstossen"));
+        }
+
+        [Test]
         public void TheModuleChoicesFieldTrainingseinheitIsShownAndFiltersByPartOfTheName()
         {
             World.NewExercise("Maximalkraft", "Reissen");

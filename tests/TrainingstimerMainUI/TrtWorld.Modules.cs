@@ -4,9 +4,12 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BrivoNor.Datenbank;
+using BrivoNor.Datenbank.Util;
 using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.BusinessObjects.Info;
 using BrivoNor.Trainingstimer.UI;
 using BrivoNor.Trainingstimer.UI.Controls.Training.GridControl;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
@@ -74,10 +77,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
 
         /// <summary>
         /// The athlete's module choice, the module's row clicked, "Ändern"; in the module form the exercise's row clicked, the entry
-        /// clicked in its "Motorik" list, OK: the rows' motor activities as the database holds them. "Ändern" again: each row
-        /// clicked top down and the first again, the Motorik its detail shows; "Abbrechen".
+        /// clicked in its "Motorik" list (then the row thenClicked clicked), OK: the rows' motor activities as the database holds them.
+        /// "Ändern" again: each row clicked top down and the first again, the Motorik its detail shows; "Abbrechen".
         /// </summary>
-        public string[] ChangedMotorActivity(string athlete, string moduleName, string exercise, string motorActivity)
+        public string[] ChangedMotorActivity(string athlete, string moduleName, string exercise, string motorActivity, string thenClicked = null)
         {
             return remote(() =>
             {
@@ -112,6 +115,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                             });
                             ScreenClick.At(list, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
                             TrtStart.waitFor(() => TrtStart.OnUi(() => list.FindForm().Visible) ? null : (object)true, "Motorik list closed", 30);
+                            if (thenClicked != null) ScreenClick.At(rows.First(r => r.ExerciseParameterEntity.ExerciseName == thenClicked));
                         }
                         else
                             foreach (TrainingGridRow row in rows.Concat(rows.Take(1)))
@@ -124,13 +128,27 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                         if (change)
                         {
                             TrainingModuleEntity saved = TrainingModuleDAC.Instance.FindAll().First(m => m.Name == moduleName);
-                            shown.Add("gespeichert: " + string.Join(",", saved.ExerciseParameterLstObj.OrderBy(p => p.SequenceNr).Select(p => p.ExerciseName + "/" + (p.MotorActivityObj == null ? "-" : p.MotorActivityObj.Name))));
+                            shown.Add("gespeichert: " + string.Join(",", saved.ExerciseParameterLstObj.OrderBy(p => p.SequenceNr).Select(p => p.ExerciseName + "/" + storedMotorActivity(p))));
                         }
                     }
                     return shown.ToArray();
                 }
                 finally { closeAll(module, choice); }
             });
+        }
+
+        /// <summary>The name of the row's motor activity as the database holds it ("-": none); the DACs answer from their cache, which keeps what is not saved.</summary>
+        private static string storedMotorActivity(ExerciseParameterEntity row)
+        {
+            Database db = ExerciseParameterDAC.Instance.DefaultDBEnvironment.Database;
+            IPReader reader = db.GetReader("SELECT MotorActivityID FROM " + ExerciseParameterEntityInfo.CLASSNAME + " WHERE ExerciseParameterID = " + db.GetEncodedParameter("id"));
+            try
+            {
+                reader.SetParam(db.GetEncodedParameter("id"), row.ExerciseParameterID);
+                Guid? id = reader.Read() ? reader.GetNullableGuid(0) : null;
+                return id == null ? "-" : MotorActivityDAC.Instance.FindByPrimaryKey(id.Value).Name;
+            }
+            finally { reader.Close(); }
         }
 
         /// <summary>

@@ -88,6 +88,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
         private void okButton_Click(object sender, EventArgs e)
         {
             this.Validate();
+            // a module whose own fields are unchanged is not saved, nor then its rows: a row changed here changes the module
+            this.TrainingModuleCommonEntity.ObjectChanged();
             this.TrainingModuleCommonEntity.Save();
             this.DialogResult = DialogResult.OK;
         }
