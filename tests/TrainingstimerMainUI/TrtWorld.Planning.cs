@@ -51,6 +51,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 foreach (string exercise in exercises)
                 {
                     ChooseExerciseParameterBaseForm list = opened<ChooseExerciseParameterBaseForm>(() => ScreenClick.At(TrtStart.Find(module, "addExerciseButton")), "exercise choice");
+                    // the exercise choice wholly on the screen
+                    Rectangle window = TrtStart.OnUi(() => list.Bounds);
+                    if (!Screen.PrimaryScreen.Bounds.Contains(window)) { closeAll(list, module, choice, calendar); throw new Exception("the exercise choice lies beyond the screen: " + window); }
                     Control grid = TrtStart.Find(list, "exercisesBelmeVioUltraGrid");
                     DataGridView view = grid as DataGridView ?? grid.Controls.OfType<DataGridView>().First();
                     Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index,

@@ -123,6 +123,9 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
                 selfmadeCheckBox, istCheckBox, sollCheckBox, userIbofCombo, deletePersonButton, fromUltraDateTimeEditor, deleteFromDateButton, toUltraDateTimeEditor, deleteToDateButton })
                 lockProvider.SetLockType(filter, BrivoNor.UIFramework.LockType.AlwaysEnabled);
             base.OnLoad(e);
+            // as a dialog ("Übung hinzufügen") on the screen's centre: the base's OnLoad sets CenterParent, which Mono applies after OnLoad and,
+            // centred on the lower module form, above the screen (Windows keeps a window centred on its parent on the screen)
+            if (Modal) this.StartPosition = FormStartPosition.CenterScreen;
             this.headerLabel.DataBindings.Clear();
             this.subtitleLabel.DataBindings.Clear();
             this.headerLabel.Text = "Übungen";
