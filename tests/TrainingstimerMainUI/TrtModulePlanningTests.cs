@@ -60,6 +60,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void AnEnduranceExerciseIsPutIntoAModuleWithItsDuration()
+        {
+            World.NewExercise("Ausdauer", "Dauerlauf");
+            Assert.IsNull(World.PlanNewModule("Keller", "Grundlage", new[] { "Dauerlauf" }, null, category: "Ausdauer", motorActivity: false));
+        }
+
+        [Test]
         public void AModuleWhoseRowHasNoMotorikIsListedInThePlanner()
         {
             World.NewExercise("Maximalkraft", "Klimmzug");

@@ -26,7 +26,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
     public class UltraMaskedEdit : MaskedTextBox
     {
         public EditAsType EditAs { get; set; }
-        public string InputMask { get { return Mask; } set { Mask = value; } }
+        // Infragistics' "{LOC}hh:mm:ss" (hours, minutes, seconds with the locale's separators) as the MaskedTextBox's digits "00:00:00"
+        public string InputMask { get { return inputMask; } set { inputMask = value; Mask = value.Replace("{LOC}", "").Replace('h', '0').Replace('m', '0').Replace('s', '0'); } }
+        private string inputMask;
         public object Value { get { return Text; } set { Text = Convert.ToString(value); } }
         public new UIElementBorderStyle BorderStyle { get; set; }
         public bool UseAppStyling { get; set; }
