@@ -49,6 +49,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void ACategoryClickedInTheModuleChoicesKategorieListIsChosen()
+        {
+            CollectionAssert.AreEqual(new[] { "Schwimmen", "Liste offen: False" }, World.ClickedCategory("Keller", "Schwimmen"));
+        }
+
+        [Test]
         public void AModuleWhoseRowHasNoMotorikIsListedInThePlanner()
         {
             World.NewExercise("Maximalkraft", "Klimmzug");

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.UI.Forms.Exceptions;
 using BrivoNor.Tests.Common;
+using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using BrivoNor.Win.IBOFListControls;
 
 namespace BrivoNor.Tests.TrainingstimerMainUI
@@ -47,6 +48,40 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 seen.Add("lists shown: " + TrtStart.OnUi(() => Application.OpenForms.OfType<PopupForm>().Count(f => f.Visible)));
                 seen.Add("error boxes: " + TrtStart.OnUi(() => Application.OpenForms.OfType<GeneralExceptionForm>().Count()));
                 return seen;
+            });
+        }
+
+        /// <summary>
+        /// The athlete's module choice, its "Kategorie" list opened by its button, the category's row clicked where it reads its
+        /// name: what the field then reads and whether the list is still shown.
+        /// </summary>
+        public string[] ClickedCategory(string athlete, string category)
+        {
+            return remote(() =>
+            {
+                ChooseTrainingModule choice = null;
+                IBOFCombo combo = null;
+                PopupForm list = null;
+                try
+                {
+                    choice = fromStartPage<ChooseTrainingModule>(athlete, "Trainingsmodule", "module choice");
+                    combo = (IBOFCombo)TrtStart.Find(choice, "categoryIbofCombo");
+                    list = openList(TrtStart.Find(combo, "dropDownButton"));
+                    DataGridView rows = list.Controls.Find("popupGridEx", true).Single().Controls.OfType<DataGridView>().Single();
+                    Rectangle cell = TrtStart.OnUi(() =>
+                    {
+                        DataGridViewCell c = rows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(x => x.Visible && category.Equals(x.FormattedValue));
+                        return rows.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
+                    });
+                    ScreenClick.At(rows, new Point(cell.X + 10, cell.Y + cell.Height / 2));
+                    try { TrtStart.waitFor(() => TrtStart.OnUi(() => list.Visible) ? null : (object)true, "Kategorie list closed", 10); } catch (TimeoutException) { }
+                    return new[] { TrtStart.OnUi(() => combo.Text), "Liste offen: " + TrtStart.OnUi(() => list.Visible) };
+                }
+                finally
+                {
+                    if (list != null && TrtStart.OnUi(() => list.Visible)) ScreenClick.Key(combo, "Escape");
+                    closeAll(choice);
+                }
             });
         }
     }

@@ -354,8 +354,12 @@ namespace Infragistics.Win.UltraWinGrid
                 if (c.Width > 0) vc.Width = Math.Max(c.Width, vc.MinimumWidth);
                 if (!string.IsNullOrEmpty(c.Format)) vc.DefaultCellStyle.Format = c.Format;
             }
-            // the view's columns in the order of their headers' visible positions (gaps and equal ones as Infragistics takes them)
-            ShowInOrder(View.Columns.Cast<DataGridViewColumn>().OrderBy(vc => ColumnOf(vc)?.Header.VisiblePosition >= 0 ? ColumnOf(vc).Header.VisiblePosition : vc.DisplayIndex).ThenBy(vc => vc.DisplayIndex).ToList());
+            // the view's columns in the order of their headers' visible positions (gaps and equal ones as Infragistics takes them),
+            // the first shown one before the hidden ones: Mono's view scrolls the column of the current cell out of sight when hidden
+            // columns lie before it and it is wider than the view (a click on a row of a drop-down list emptied it and chose nothing)
+            var order = View.Columns.Cast<DataGridViewColumn>().OrderBy(vc => ColumnOf(vc)?.Header.VisiblePosition >= 0 ? ColumnOf(vc).Header.VisiblePosition : vc.DisplayIndex).ThenBy(vc => vc.DisplayIndex).ToList();
+            var firstShown = order.FirstOrDefault(vc => vc.Visible);
+            ShowInOrder(order.OrderBy(vc => vc != firstShown).ToList());
             // the current cell in the first shown column (Mono takes the shown column of the lowest index and scrolls to it,
             // also when the bound list is reset: the planner's list, read anew, showed its module entries scrolled off)
             var first = View.Columns.Cast<DataGridViewColumn>().Where(vc => vc.Visible).OrderBy(vc => vc.DisplayIndex).FirstOrDefault();
