@@ -22,8 +22,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void TheModuleFormsRowsShowTheirExercises()
         {
-            World.NewExercise("Maximalkraft", "Klimmzug");
-            World.NewExercise("Maximalkraft", "Rudern");
+            // two exercises one after the other in the edit form ("Neu" after "Speichern")
+            World.NewExercise("Maximalkraft", "Klimmzug", next: "Rudern");
             CollectionAssert.AreEqual(new[] { "Rudern", "Klimmzug" }, World.ModuleRowsShown("Berger", new[] { "Rudern", "Klimmzug" }));
         }
 

@@ -35,10 +35,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// <summary>
         /// "Neu" clicked in the planner's exercise list of the sub-category (byKey: Ctrl+N in its filter field); in the edit form (with refuseEmpty
         /// first a name typed and deleted again and "Speichern": the message that refuses it, closed by Return) the name typed into its name
-        /// field (Kraftausdauer's own or the detail control's), "Speichern", "Schließen": the exercises the
-        /// list shows then and the exercise as the database holds it.
+        /// field (Kraftausdauer's own or the detail control's), "Speichern" (with next: the edit form's "Neu", next typed, "Speichern"), "Schließen":
+        /// the exercises the list shows then and the exercise as the database holds it.
         /// </summary>
-        public string[] NewExercise(string subCategoryName, string name, bool refuseEmpty = false, bool byKey = false)
+        public string[] NewExercise(string subCategoryName, string name, bool refuseEmpty = false, bool byKey = false, string next = null)
         {
             return remote(() =>
             {
@@ -70,6 +70,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ScreenClick.At(nameBox);
                     ScreenClick.Type(edit, name);
                     ScreenClick.At(button(edit, "saveButton"));
+                    if (next != null)
+                    {
+                        ScreenClick.At(button(edit, "newButton"));
+                        ScreenClick.At(nameBox);
+                        ScreenClick.Type(edit, next);
+                        ScreenClick.At(button(edit, "saveButton"));
+                    }
                     ScreenClick.At(button(edit, "cancelButton"));
                     TrtStart.waitFor(() => shownEdit.Visible ? null : (object)true, "edit form closed", 30);
                     string[] listedNow = null;

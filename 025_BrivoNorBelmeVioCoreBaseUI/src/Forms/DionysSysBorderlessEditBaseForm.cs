@@ -1491,6 +1491,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             if (_showdialogWithList || !Modal)
             {
                 base.New();
+                // Mono's BindingSource.AddNew leaves the position where it was; .NET's moves it to
+                // the new record at the end.
+                getDataSourceObjectObserver().BindingSource.MoveLast();
             }
             enableButtons();
             if (_lastBeforeNavigatePreviousControl != null)

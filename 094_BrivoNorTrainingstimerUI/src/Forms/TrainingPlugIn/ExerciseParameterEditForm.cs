@@ -33,6 +33,19 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.subtitleLabel.Text = exerciseParameter != null && exerciseParameter.SubCategoryObj != null ? exerciseParameter.SubCategoryObj.Name : "";
         }
 
+        public override void New()
+        {
+            // the edit form's "Neu" makes an exercise of the shown one's sub-category, as the list's "Neu" does
+            BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity shown = exerciseParameterEntityBindingSource.Current as BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity;
+            base.New();
+            BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity exerciseParameter = exerciseParameterEntityBindingSource.Current as BrivoNor.Trainingstimer.BusinessObjects.Entities.ExerciseParameterEntity;
+            if (shown != null && exerciseParameter != shown)
+            {
+                exerciseParameter.SubCategoryObj = shown.SubCategoryObj;
+                exerciseParameter.UsedExerciseObj.CategoryObj = shown.UsedExerciseObj.CategoryObj;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
