@@ -289,6 +289,36 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         [Test]
+        public void EntitiesMadeForAGroupWithoutEntityRightsAreShownByTheirTitles()
+        {
+            // the athletes' group (no entity rights) chosen before the tab is first opened, then "Entities erstellen"
+            var screen = (BrivoNor.BelmeVioCore.UI.Forms.Rights.CfgGroupForm)MldMdiTests.clickTreeEntry("Gruppen und Rechte");
+            try
+            {
+                DataGridView groups = MldStart.control(screen, "belmeVioUltraGridMain").Controls.OfType<DataGridView>().Single();
+                Rectangle row = (Rectangle)groups.Invoke((Func<Rectangle>)(() =>
+                {
+                    DataGridViewCell cell = groups.Rows.Cast<DataGridViewRow>().Single(r => ((CfgGroupEntity)r.DataBoundItem).Name == "Athlet").Cells["Name"];
+                    return groups.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+                }));
+                ScreenClick.At(groups, new Point(row.X + row.Width / 2, row.Y + row.Height / 2));
+                TabPage page = screen.ultraTabPageControl5;
+                Rectangle tab = (Rectangle)page.Invoke((Func<Rectangle>)(() => ((TabControl)page.Parent).GetTabRect(((TabControl)page.Parent).TabPages.IndexOf(page))));
+                ScreenClick.At(page.Parent, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2));
+                Rectangle button = (Rectangle)screen.Invoke((Func<Rectangle>)(() => screen.updateEntitiesToolStripButton.Bounds));
+                ScreenClick.At(screen.entityToolStrip, new Point(button.X + button.Width / 2, button.Y + button.Height / 2));
+                DataGridView view = screen.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.belmeVioUltraGrid.Controls.OfType<DataGridView>().Single();
+                string[] names = MldStart.waitFor(() => (string[])view.Invoke((Func<string[]>)(() => view.Rows.Count == 0 ? null
+                    : view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["CfgTableDefinitionObj.Title"].FormattedValue)).ToArray())), "the entities made", 30);
+                CollectionAssert.IsSubsetOf(new[] { "AgeGroup", "Category" }, names);
+            }
+            finally
+            {
+                close(screen);
+            }
+        }
+
+        [Test]
         public void ABandOfAGridFormatIsEditedInItsFormAndTheListShowsTheNewName()
         {
             Form screen = MldMdiTests.clickTreeEntry("Grid-Formate");

@@ -49,6 +49,14 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void AModuleMadeInTheEmptyModuleChoiceOfItsCategoryIsListedByItsName()
+        {
+            // no module of the category yet: the choice's list is empty until the new module comes into it
+            World.NewExercise("Skisprung", "Telemark");
+            CollectionAssert.Contains(World.PlanNewModule("Berger", "Sprung", new[] { "Telemark" }, 2, category: "Skisprung", motorActivity: false), "Sprung@Wednesday:Telemark/Imitation/-/Entwicklung");
+        }
+
+        [Test]
         public void AModuleWhoseRowHasNoMotorikIsListedInThePlanner()
         {
             World.NewExercise("Maximalkraft", "Klimmzug");

@@ -158,6 +158,20 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (e.ListChangedType == ListChangedType.Reset && !binding && IsHandleCreated)
                 BeginInvoke((MethodInvoker)BuildRows);
+            // the first row of an empty list of another type than the list's (a derived one): Mono describes the list by that row's
+            // type from then on (its name and its properties, in another order); the view's bound columns read their property by its
+            // index, taken when they came into the view: they come in again
+            else if (e.ListChangedType == ListChangedType.ItemAdded && ((IList)sender).Count == 1 && !binding && IsHandleCreated && shownBand != null && ListName((IList)sender) != shownBand.Key)
+                BeginInvoke((MethodInvoker)(() =>
+                {
+                    foreach (var vc in View.Columns.Cast<DataGridViewColumn>().Where(vc => !string.IsNullOrEmpty(vc.DataPropertyName)).ToList())
+                    {
+                        int index = vc.Index;
+                        View.Columns.Remove(vc);
+                        View.Columns.Insert(index, vc);
+                    }
+                    BuildRows();
+                }));
         }
 
         public RowsCollection Rows { get; } = new RowsCollection();
@@ -272,13 +286,13 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (list == null && dataSource != null) list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
             // the band laid out for the list (by the list's name; the designer adds it after the data source), else the first
-            string listName = list == null ? null : ListBindingHelper.GetListName(list, null);
+            string listName = list == null ? null : ListName(list);
             var band = DisplayLayout.Bands.LastOrDefault(b => !string.IsNullOrEmpty(listName) && b.Key == listName)
                 ?? (DisplayLayout.Bands.Count > 0 ? DisplayLayout.Bands[0] : DisplayLayout.Bands.Add(new UltraGridBand("", -1) { MadeByGrid = true }));
             band.Layout = DisplayLayout;
             if (list != null)
             {
-                band.Key = ListBindingHelper.GetListName(list, null);
+                if (listName != null) band.Key = listName;
                 // a bound column of another list (a data set's table of the same name) goes with it, as Infragistics lays the band out anew
                 var properties = ListBindingHelper.GetListItemProperties(list);
                 foreach (var c in band.Columns.Where(c => c.PropertyDescriptor != null && properties.Find(c.Key, false) == null).ToList()) band.Columns.Remove(c);
@@ -296,6 +310,17 @@ namespace Infragistics.Win.UltraWinGrid
             ApplyColumns(band);
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
             ApplyPreview(band);
+        }
+
+        /// <summary>
+        /// The list's name as .NET gives it: an empty binding source's that of the list it binds (Mono's helper names it
+        /// "Object", after the source's indexer); none for a list of plain objects (a binding source in its initialization).
+        /// </summary>
+        private static string ListName(IList list)
+        {
+            if (list.Count == 0 && list is BindingSource source) return ListName(source.List);
+            string name = ListBindingHelper.GetListName(list, null);
+            return name == typeof(object).Name ? null : name;
         }
 
         private bool ColumnChooserButtonShown { get { return this is UltraGrid && DisplayLayout.Override.RowSelectorHeaderStyle == RowSelectorHeaderStyle.ColumnChooserButton && DisplayLayout.ColumnChooserEnabled != DefaultableBoolean.False; } }
