@@ -98,8 +98,9 @@ namespace BrivoNor.Installer.Starter {
                 this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true));
             }
             else if (buttonText == "Next") {
-                // the welcome text (046) and the database page (047) label their back button so
-                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true));
+                // the welcome text (046) and the database page (047) label their back button so;
+                // it only reads the label: Mono's validation wrote the button's shown "Back" into it
+                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true, DataSourceUpdateMode.Never));
             }
             else {
                 throw new NotImplementedException("SetPreviousButtonText");

@@ -151,6 +151,44 @@ namespace BrivoNor.Tests.Installer
             }
         }
 
+        /// <summary>
+        /// Back from the introduction and Next again: Next leads on and reads "Next" on the
+        /// introduction and the licence agreement (it read the back button's "Back" there).
+        /// </summary>
+        [Test]
+        public void BackThenNextLeadOnWithNextReadingNext()
+        {
+            object process = newInstallProcess(EInstallType.Basic);
+            queueOf(process, EInstallType.Basic);
+            Type type = process.GetType();
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            var form = (System.Windows.Forms.Form)type.GetField("_wizardForm", all).GetValue(process);
+            try
+            {
+                form.Shown += (s, e) => type.GetMethod("WizardViewOfProcess_Shown", all).Invoke(process, new[] { s, e });
+                typeof(AbstractInstallProcess).GetMethod("initButtonEvents", all).Invoke(process, null);
+                typeof(AbstractInstallProcess).GetMethod("setActiveSlideToView", all).Invoke(process, null);
+                form.Show();
+                var wizard = (BrivoNor.Installer.WizardView)form;
+                Func<string, string> click = slide =>
+                {
+                    BrivoNor.Tests.Common.ScreenClick.At(slide == "SystemCheckSlide" ? wizard.WVPreviousButton : wizard.WVNextButton);
+                    for (int i = 0; i < 40 && form.Controls.Find(slide, true).Length == 0; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    BrivoNor.Tests.Common.ScreenClick.VisibleCentre(wizard.WVNextButton);
+                    return slide + ": " + wizard.WVPreviousButton.Text + " " + wizard.WVNextButton.Text;
+                };
+                for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+
+                // Install, Back, Next, Next: the introduction's back button reads "Next" as 046 labels it.
+                CollectionAssert.AreEqual(new[] { "RTFTextSlide: Next Next", "SystemCheckSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next" },
+                    new[] { click("RTFTextSlide"), click("SystemCheckSlide"), click("RTFTextSlide"), click("LicenceAgreementSlide") });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         [Test]
         public void ConfiguratorWrittenBySaveToXMLReadsBackTheSame()
         {
