@@ -87,12 +87,18 @@ namespace BrivoNor.MLD.UI.Controls.Analyse
         }
 
         /// <summary>
-        /// Der Bereich geht in die Auswertung ein.
+        /// Der Bereich geht in die Auswertung ein; gesetzt meldet er CheckedChanged auch ohne Änderung
+        /// (das Laden der Entwicklung setzt den im Designer schon angekreuzten Bereich, um die erste
+        /// Auswertung zu starten).
         /// </summary>
         public bool IsChecked
         {
             get { return headerCheckBox.Checked; }
-            set { headerCheckBox.Checked = value; }
+            set
+            {
+                if (headerCheckBox.Checked == value && CheckedChanged != null) CheckedChanged(this, EventArgs.Empty);
+                headerCheckBox.Checked = value;
+            }
         }
 
         /// <summary>

@@ -26,6 +26,9 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
             YMin = YMinDefault;
             YMax = YMaxDefault;
             AllowHZoom = true;
+            // ZedGraph reckons the steps of the axis labels only in AxisChange, by the graph's size then:
+            // a graph drawn before its window was laid out kept a step as high as its range (only "0")
+            _graphControl.SizeChanged += (sender, e) => _graphControl.AxisChange();
         }
 
         /// <summary>
