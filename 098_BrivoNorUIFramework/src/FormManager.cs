@@ -259,6 +259,7 @@ namespace BrivoNor.UIFramework
 					(form as UIFrameworkBaseForm).RefreshBOInfo();
 				}
 				
+				bool shownAgain = form.Visible;
 				form.Show();
 				
 				if (form is UIFrameworkBaseForm)
@@ -266,7 +267,8 @@ namespace BrivoNor.UIFramework
 					(form as UIFrameworkBaseForm).InitializeBeforeShow();
 				}
 				
-				form.BringToFront();
+				// a form shown again is activated, as .NET's BringToFront does
+				UIFrameworkBaseForm.bringToFront(form, shownAgain);
 			}
 			
 			return form;

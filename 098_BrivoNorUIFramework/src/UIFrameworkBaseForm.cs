@@ -603,9 +603,25 @@ namespace BrivoNor.UIFramework
         {
             bool shownAgain = Visible;
             base.Show();
-            BringToFront();
+            bringToFront(this, shownAgain);
+        }
+
+        /// <summary>
+        /// Mono deactivates the MDI child in front when another one is activated only while that
+        /// child holds its main window's focus (a click in the menu tree took it), and raises no
+        /// Activated for a child not deactivated since its last one: the focus goes back to the
+        /// child in front, then the form is activated (and maximized as that one is) before it is
+        /// brought to the front.
+        /// </summary>
+        internal static void bringToFront(Form form, bool shownAgain)
+        {
             if (shownAgain)
-                Activate();
+            {
+                if (form.IsMdiChild && form.MdiParent.ActiveMdiChild != null)
+                    form.MdiParent.ActiveControl = form.MdiParent.ActiveMdiChild;
+                form.Activate();
+            }
+            form.BringToFront();
         }
 
         /*öffnen eines Fensters im nonModal Zustand Datenquelle vom Typ businessObjectType*/

@@ -69,7 +69,7 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
-        private static void assertMaximized(Form form)
+        internal static void assertMaximized(Form form)
         {
             string state = null;
             form.Invoke((MethodInvoker)(() => state = form.WindowState + " " + form.ClientSize));
@@ -77,7 +77,7 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         /// <summary>The restore button that Mono draws for the maximized screen in the main window's menu bar: the screen is small then, with its own title bar.</summary>
-        private static void clickRestore(Form screen)
+        internal static void clickRestore(Form screen)
         {
             MldStart.settle("the maximized screen"); // its menu bar drawn
             Form main = MldStart.MainForm;
@@ -103,7 +103,7 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         /// <summary>A click at a button that Mono draws in the screen's title bar (its place in the screen's window).</summary>
-        private static void clickTitleButton(Form screen, string button)
+        internal static void clickTitleButton(Form screen, string button)
         {
             Point at = Point.Empty;
             screen.Invoke((MethodInvoker)delegate
@@ -116,13 +116,13 @@ namespace BrivoNor.Tests.MLDUI
             ScreenClick.At(screen, (Point)screen.Invoke((Func<Point>)(() => screen.PointToClient(at))));
         }
 
-        internal static Form clickTreeEntry(string title)
+        internal static Form clickTreeEntry(string title, string formText = null)
         {
             TreeView tree = MldStart.MainForm.MenuUltraTree;
             Rectangle entry = Rectangle.Empty;
             tree.Invoke((MethodInvoker)(() => entry = flatten(tree.Nodes).Last(n => n.Text == title).Bounds));
             ScreenClick.At(tree, new Point(entry.X + entry.Width / 2, entry.Y + entry.Height / 2));
-            return MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == title && f.IsMdiChild), title, 60);
+            return MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == (formText ?? title) && f.IsMdiChild), title, 60);
         }
 
         private static System.Collections.Generic.IEnumerable<TreeNode> flatten(TreeNodeCollection nodes)
