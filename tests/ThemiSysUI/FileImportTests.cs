@@ -211,9 +211,18 @@ namespace BrivoNor.Tests.ThemiSysUI
         {
             List<string> seen = _world.ArchiveMailIntoClickedFolder("Rechnungen", "Rechnung 17");
 
-            // the two mails of the Outlook folder with subject and sender, the document tree in its place beside the
-            // flown-out pane, the archived mail's details, the folder's documents
-            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "document tree in place", "DocumentForm", "Rechnung_17.msg" }, seen);
+            // the two mails of the Outlook folder with subject and sender (its column reads "From"), the document tree in its
+            // place beside the flown-out pane, the archived mail's details, the folder's documents
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "sender column: From", "document tree in place", "DocumentForm", "Rechnung_17.msg" }, seen);
+        }
+
+        [Test]
+        public void MailReaderShowsIconColumnsTheSenderAsFromAndItsMailsUnderDateGroupRows()
+        {
+            // each mail shows under the group row that the reader's evaluator makes for its date (today, ten days ago), the
+            // sender column reads "From", the icon columns show their images (no text "System.Drawing.Bitmap")
+            CollectionAssert.AreEqual(new[] { "Rechnung 17: Date: Today (shown above it)", "Hallenplan Mai: One week ago or earlier: (shown above it)",
+                "sender column: From", "4 icon cells, dark pixels: 0" }, _world.MailReaderColumnsAndGroups());
         }
 
         [Test]

@@ -331,7 +331,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// Filtersuche, a click on the pane's tab (its mail folders load), on "Posteingang", on the target
         /// folder in the document tree beside the flown-out pane, a right click on the mail and "Archivieren" in its menu; the
         /// details dialog that follows is left with "Abbruch". Returns the mails listed (subject /
-        /// sender), the dialogs and the folder's documents.
+        /// sender), the header of the sender column, the dialogs and the folder's documents.
         /// </summary>
         public List<string> ArchiveMailIntoClickedFolder(string folder, string subject)
         {
@@ -366,6 +366,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                         // the mails are read in the background
                         waitFor(rows, () => list.Rows.Count < 2 ? null : list);
                         seen.AddRange(ui(rows, () => list.Rows.Cast<UltraGridRow>().Select(r => ((MailObject)r.ListObject).Subject + " / " + ((MailObject)r.ListObject).Name).ToList()));
+                        seen.Add("sender column: " + ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name").HeaderText));
                         clickCellOnScreen(rows, subject, 3);
                         // the menu's window and its entry's place in it (Mono's Menu.Wnd, MenuItem.bounds)
                         Control popup = waitFor(rows, () => (Control)typeof(Menu).GetField("Wnd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(menu));
@@ -427,6 +428,74 @@ namespace BrivoNor.Tests.ThemiSysUI
             });
         }
 
+        /// <summary>
+        /// The mail reader (003's program) with "Posteingang" clicked. Returns for each mail the description of its group row
+        /// (as the reader's InitializeGroupByRow leaves it) and whether its row on the screen shows a group row's text, the
+        /// header of the sender column and the dark (text) pixels on the screen in the cells of the columns "!" and "/".
+        /// </summary>
+        public List<string> MailReaderColumnsAndGroups()
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                Dictionary<string, string> groups = new Dictionary<string, string>();
+                using (Form form = new Infragistics.Samples.frmMailReader())
+                {
+                    form.Show();
+                    pump();
+                    var folders = ((OutlookMailFolderExplorer)field(form, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
+                    UltraGrid list = (UltraGrid)field(form, "grdMail");
+                    DataGridView rows = list.Controls.OfType<DataGridView>().Single();
+                    // the group rows as the grid makes them (after the reader's own handler has named them)
+                    list.InitializeGroupByRow += (s, e) => e.Row.Rows.ForEach(r => groups[((MailObject)r.ListObject).Subject] = e.Row.Description);
+                    hand(() =>
+                    {
+                        clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                        waitFor(rows, () => list.Visible && list.Rows.Count >= 2 ? list : null);
+                        foreach (string subject in new[] { "Rechnung 17", "Hallenplan Mai" })
+                        {
+                            // the group row's text in its colour in the mail's row (the grid draws its rows anew)
+                            Rectangle row = ui(rows, () => rows.RectangleToScreen(rows.GetRowDisplayRectangle(rows.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => subject.Equals(c.FormattedValue))).Index, true)));
+                            bool shown = false;
+                            for (int i = 0; i < 50 && !(shown = pixels(row, c => c.R == 0 && c.G == 45 && c.B == 150) > 10); i++)
+                            {
+                                Thread.Sleep(100);
+                            }
+                            string group;
+                            seen.Add(subject + ": " + (groups.TryGetValue(subject, out group) ? group : "no group row") + (shown ? " (shown above it)" : " (not shown)"));
+                        }
+                        seen.Add("sender column: " + ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name").HeaderText));
+                        List<Rectangle> icons = ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Where(c => c.HeaderText == "!" || c.HeaderText == "/")
+                            .SelectMany(c => Enumerable.Range(0, rows.Rows.Count).Select(r => rows.RectangleToScreen(rows.GetCellDisplayRectangle(c.Index, r, false)))).ToList());
+                        seen.Add(icons.Count + " icon cells, dark pixels: " + icons.Sum(r => pixels(new Rectangle(r.X + 1, r.Y + 1, r.Width - 2, r.Height - 2), c => c.R < 100 && c.G < 100 && c.B < 100)));
+                    });
+                    form.Close();
+                }
+                return seen;
+            });
+        }
+
+        /// <summary>The pixels on the screen within the rectangle that are of the colour.</summary>
+        private static int pixels(Rectangle area, Func<Color, bool> colour)
+        {
+            int count = 0;
+            using (Bitmap shot = new Bitmap(area.Width, area.Height))
+            {
+                using (Graphics g = Graphics.FromImage(shot))
+                {
+                    g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+                }
+                for (int x = 0; x < shot.Width; x++)
+                {
+                    for (int y = 0; y < shot.Height; y++)
+                    {
+                        count += colour(shot.GetPixel(x, y)) ? 1 : 0;
+                    }
+                }
+            }
+            return count;
+        }
+
         /// <summary>The pixels of blue text on the screen within the grid's row that shows the text.</summary>
         private static int bluePixels(DataGridView grid, string text)
         {
@@ -447,7 +516,8 @@ namespace BrivoNor.Tests.ThemiSysUI
                     for (int y = 0; y < shot.Height; y++)
                     {
                         Color c = shot.GetPixel(x, y);
-                        count += c.B > 150 && c.R < 60 && c.G < 60 ? 1 : 0;
+                        // the preview's blue, not the dark blue of a group row's text above the row's cells (0, 45, 150)
+                        count += c.B > 200 && c.R < 60 && c.G < 60 ? 1 : 0;
                     }
                 }
             }

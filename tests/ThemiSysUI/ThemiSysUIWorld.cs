@@ -49,7 +49,9 @@ namespace BrivoNor.Tests.ThemiSysUI
             Directory.CreateDirectory(inbox);
             File.WriteAllBytes(Path.Combine(inbox, "1.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Hallenplan Mai", "trainer@verein.example", "halle@stadt.example",
                 "Die Halle ist im Mai montags und mittwochs ab 18 Uhr frei."));
-            File.WriteAllBytes(Path.Combine(inbox, "2.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Rechnung 17", "kasse@stadt.example", "trainer@verein.example"));
+            // received (its file's time, as the stand-in reads a mail without one) ten days ago; the other one today, of high importance
+            File.SetLastWriteTime(Path.Combine(inbox, "1.msg"), DateTime.Now.AddDays(-10));
+            File.WriteAllBytes(Path.Combine(inbox, "2.msg"), BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Rechnung 17", "kasse@stadt.example", "trainer@verein.example", null, 2));
             AppDomainSetup setup = new AppDomainSetup();
             setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
             setup.ConfigurationFile = config;

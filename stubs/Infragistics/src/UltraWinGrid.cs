@@ -75,7 +75,9 @@ namespace Infragistics.Win.UltraWinGrid
             View.MouseUp += (s, e) => OnMouseUp(e);
             View.MouseMove += (s, e) => { DisplayLayout.UIElement.LastElementEntered = ElementAt(e.Location); OnMouseMove(e); };
             View.CellPainting += (s, e) => PaintThroughDrawFilter(e);
+            View.CellPainting += (s, e) => PaintImage(e);
             View.RowPostPaint += (s, e) => DrawPreview(e);
+            View.RowPostPaint += (s, e) => DrawGroupByRow(e);
             // an enum value without a member shows as its number (the view's EnumConverter throws for it)
             View.CellFormatting += (s, e) => { if (e.Value is Enum && !Enum.IsDefined(e.Value.GetType(), e.Value)) { e.Value = e.Value.ToString(); e.FormattingApplied = true; } };
             // an unbound text column shows the value that the grid's cell holds
@@ -156,6 +158,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void DataSourceListChanged(object sender, ListChangedEventArgs e)
         {
+            // the binding source's list replaced (its DataSource set anew): Infragistics lays the band out anew with the
+            // rows that the reset after it brings (InitializeLayout; the mail grids name their sender column there)
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged && !binding) layoutPending = true;
             if (e.ListChangedType == ListChangedType.Reset && !binding && IsHandleCreated)
                 BeginInvoke((MethodInvoker)BuildRows);
             // the first row of an empty list of another type than the list's (a derived one): Mono describes the list by that row's
@@ -252,13 +257,31 @@ namespace Infragistics.Win.UltraWinGrid
             e.Handled = true;
         }
 
+        /// <summary>
+        /// An unbound image column's cell shows the image that the grid's cell holds, in the cell's place between a group's row
+        /// above it and a preview under it (Mono's view centres an image in the whole row, and shows its error image for none).
+        /// </summary>
+        private void PaintImage(DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || !(View.Columns[e.ColumnIndex] is DataGridViewImageColumn) || !string.IsNullOrEmpty(View.Columns[e.ColumnIndex].DataPropertyName)) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+            var image = CellAt(e.RowIndex, e.ColumnIndex)?.Value as Image;
+            var padding = View.Rows[e.RowIndex].DefaultCellStyle.Padding;
+            var area = new Rectangle(e.CellBounds.X, e.CellBounds.Y + padding.Top, e.CellBounds.Width, e.CellBounds.Height - padding.Vertical);
+            var state = e.Graphics.Save();
+            e.Graphics.SetClip(area);
+            if (image != null) e.Graphics.DrawImage(image, area.X + (area.Width - image.Width) / 2, area.Y + (area.Height - image.Height) / 2, image.Width, image.Height);
+            e.Graphics.Restore(state);
+            e.Handled = true;
+        }
+
         /// <summary>The rows of the shown band with auto preview are taller by its lines, their cells' content above them.</summary>
         internal void ApplyPreview(UltraGridBand band)
         {
             if (band != shownBand) return;
             int height = band.AutoPreviewEnabled ? band.AutoPreviewMaxLines * TextRenderer.MeasureText("Ag", View.Font).Height : 0;
             foreach (DataGridViewRow vr in View.Rows)
-                if (vr.DefaultCellStyle.Padding.Bottom != height) { vr.Height += height - vr.DefaultCellStyle.Padding.Bottom; vr.DefaultCellStyle.Padding = new Padding(0, 0, 0, height); }
+                if (vr.DefaultCellStyle.Padding.Bottom != height) { vr.Height += height - vr.DefaultCellStyle.Padding.Bottom; vr.DefaultCellStyle.Padding = new Padding(0, vr.DefaultCellStyle.Padding.Top, 0, height); }
         }
 
         /// <summary>A row's preview: the text of its band's preview field under its cells, indented, in the layout's preview appearance.</summary>
@@ -309,8 +332,62 @@ namespace Infragistics.Win.UltraWinGrid
             if (layoutPending && !initializing) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
             ApplyColumns(band);
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
+            ApplyGroups(band);
             ApplyPreview(band);
         }
+
+        private readonly Dictionary<int, UltraGridGroupByRow> groupAbove = new Dictionary<int, UltraGridGroupByRow>();
+
+        /// <summary>
+        /// The rows grouped by the band's group-by column in the Outlook group-by style, in the view's order: a row that the
+        /// group before it does not contain (by the column's group-by evaluator, else by an equal value) begins a new group.
+        /// The view of a bound list takes no rows of its own, so a group's row shows in the top of its first row.
+        /// </summary>
+        private void ApplyGroups(UltraGridBand band)
+        {
+            var column = DisplayLayout.ViewStyleBand == ViewStyleBand.OutlookGroupBy ? band.SortedColumns.FirstOrDefault(c => c.IsGroupByColumn) : null;
+            if (column == null && groupAbove.Count == 0) return;
+            groupAbove.Clear();
+            UltraGridGroupByRow group = null;
+            if (column != null)
+                foreach (var row in Rows)
+                {
+                    if (group == null || !(column.GroupByEvaluator != null ? column.GroupByEvaluator.DoesGroupContainRow(group, row) : Equals(group.Value, row.Cells[column.Key].Value)))
+                    {
+                        group = new UltraGridGroupByRow { Column = column, Value = row.Cells[column.Key].Value };
+                        if (column.GroupByEvaluator != null) group.Value = column.GroupByEvaluator.GetGroupByValue(group, row);
+                        groupAbove[row.Index] = group;
+                    }
+                    group.Rows.Add(row);
+                }
+            foreach (var g in groupAbove.Values)
+            {
+                g.Description = (g.Column.Header.Caption ?? g.Column.Key) + " : " + g.Value + " (" + g.Rows.Count + " items)";
+                OnInitializeGroupByRow(new InitializeGroupByRowEventArgs(g));
+            }
+            int height = TextRenderer.MeasureText("Ag", View.Font).Height + 6;
+            foreach (DataGridViewRow vr in View.Rows)
+            {
+                int top = groupAbove.ContainsKey(vr.Index) ? height : 0;
+                if (vr.DefaultCellStyle.Padding.Top != top) { vr.Height += top - vr.DefaultCellStyle.Padding.Top; vr.DefaultCellStyle.Padding = new Padding(0, top, 0, vr.DefaultCellStyle.Padding.Bottom); }
+            }
+        }
+
+        /// <summary>A group's row above its first row: its description in the layout's group-by row appearance.</summary>
+        private void DrawGroupByRow(DataGridViewRowPostPaintEventArgs e)
+        {
+            UltraGridGroupByRow group;
+            if (!groupAbove.TryGetValue(e.RowIndex, out group)) return;
+            var look = DisplayLayout.Override.GroupByRowAppearance;
+            var area = new Rectangle(e.RowBounds.X, e.RowBounds.Y, e.RowBounds.Width, View.Rows[e.RowIndex].DefaultCellStyle.Padding.Top);
+            using (var back = new SolidBrush(look.BackColor.IsEmpty ? SystemColors.Control : look.BackColor)) e.Graphics.FillRectangle(back, area);
+            using (var line = new Pen(View.GridColor)) e.Graphics.DrawLine(line, area.Left, area.Bottom - 1, area.Right, area.Bottom - 1);
+            using (var font = new Font(View.Font, look.FontData.Bold == DefaultableBoolean.True ? FontStyle.Bold : FontStyle.Regular))
+                TextRenderer.DrawText(e.Graphics, group.Description, font, area, look.ForeColor.IsEmpty ? View.DefaultCellStyle.ForeColor : look.ForeColor,
+                    TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+        }
+
+        protected virtual void OnInitializeGroupByRow(InitializeGroupByRowEventArgs e) { }
 
         /// <summary>
         /// The list's name as .NET gives it: an empty binding source's that of the list it binds (Mono's helper names it
@@ -350,13 +427,13 @@ namespace Infragistics.Win.UltraWinGrid
             View.RowHeadersVisible = ColumnChooserButtonShown;
             shownBand = band;
             applyingColumns = true;
-            // an unbound image column of the band (drawn by the draw filter) gets a column in the view; an
-            // unbound text column (its cells set by the grid, as a grid format's column of a property path)
+            // an unbound image column of the band (drawn by the draw filter, or of images that the grid's cells hold) gets a
+            // column in the view; an unbound text column (its cells set by the grid, as a grid format's column of a property path)
             // one while it is shown
             foreach (var c in band.Columns)
-                if (c.PropertyDescriptor == null && c.Style == ColumnStyle.Image && !View.Columns.Contains(c.Key))
+                if (c.PropertyDescriptor == null && c.ShowsImages && !View.Columns.Contains(c.Key))
                     View.Columns.Add(new DataGridViewImageColumn { Name = c.Key, DefaultCellStyle = { NullValue = null } });
-                else if (c.PropertyDescriptor == null && c.Style != ColumnStyle.Image && c.Hidden == View.Columns.Contains(c.Key))
+                else if (c.PropertyDescriptor == null && !c.ShowsImages && c.Hidden == View.Columns.Contains(c.Key))
                     if (c.Hidden) View.Columns.Remove(c.Key); else View.Columns.Add(new DataGridViewTextBoxColumn { Name = c.Key });
             // an unbound column that the list's binding has since bound is shown by the view's bound column
             foreach (var vc in View.Columns.Cast<DataGridViewColumn>().Where(vc => string.IsNullOrEmpty(vc.DataPropertyName) && band.Columns.Exists(vc.Name) && band.Columns[vc.Name].PropertyDescriptor != null).ToList())
@@ -466,6 +543,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event DoubleClickRowEventHandler DoubleClickRow;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event InitializeGroupByRowEventHandler InitializeGroupByRow;
+        protected override void OnInitializeGroupByRow(InitializeGroupByRowEventArgs e) { InitializeGroupByRow?.Invoke(this, e); }
 
         private UltraGridRow lastActive;
 
@@ -731,7 +809,7 @@ namespace Infragistics.Win.UltraWinGrid
         public void Add(string key, bool descending) { Add(key, descending, false); }
         public void Add(string key, bool descending, bool groupBy) { if (Band != null && Band.Columns.Exists(key)) Add(Band.Columns[key], descending, groupBy); }
         public void Add(UltraGridColumn column, bool descending) { Add(column, descending, false); }
-        public void Add(UltraGridColumn column, bool descending, bool groupBy) { if (Contains(column)) Remove(column); column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending; Add(column); RefreshSort(false); }
+        public void Add(UltraGridColumn column, bool descending, bool groupBy) { if (Contains(column)) Remove(column); column.IsGroupByColumn = groupBy; column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending; Add(column); RefreshSort(false); }
         /// <summary>Sorts the view by the first sorted column (the view sorts one column).</summary>
         public void RefreshSort(bool regroup)
         {
@@ -795,7 +873,7 @@ namespace Infragistics.Win.UltraWinGrid
         public CellClickAction CellClickAction { get; set; }
         public ExcludeFromColumnChooser ExcludeFromColumnChooser { get; set; }
         public DefaultableBoolean HiddenWhenGroupBy { get; set; }
-        public bool IsGroupByColumn { get { return false; } }
+        public bool IsGroupByColumn { get; internal set; }
         public bool TabStop { get; set; } = true;
         public string Formula { get; set; }
         public IGroupByEvaluator GroupByEvaluator { get; set; }
@@ -815,6 +893,8 @@ namespace Infragistics.Win.UltraWinGrid
         public Infragistics.Win.AutoCompleteMode AutoCompleteMode { get; set; }
         public ColumnStyle Style { get; set; }
         public Type DataType { get; set; }
+        /// <summary>The column's cells show images: of the image style, or of an image type (the mail grids' icon columns).</summary>
+        internal bool ShowsImages { get { return Style == ColumnStyle.Image || (DataType != null && typeof(Image).IsAssignableFrom(DataType)); } }
         internal PropertyDescriptor PropertyDescriptor { get; set; }
         public string Format { get; set; }
         public AppearanceBase CellAppearance { get; set; } = new Appearance();
@@ -955,7 +1035,7 @@ namespace Infragistics.Win.UltraWinGrid
         public new Color ForeColor { get { return base.ForeColor; } set { base.ForeColor = value; PropertyChangedHook?.Invoke(); } }
     }
 
-    /// <summary>A group-by row (the stand-in groups nothing; it exists for the callers' type tests).</summary>
+    /// <summary>A group-by row: the rows of one group (the grid's rows hold the data rows only; the view shows it above its first row).</summary>
     public class UltraGridGroupByRow : UltraGridRow
     {
         public override bool IsGroupByRow { get { return true; } }
