@@ -122,7 +122,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             MajorForm c = calendar;
             ScreenClick.At(TrtStart.OnUi(() => modeButton(c, "Planungsassistent")));
             var planner = c.CalendarControl.PlanningAsssistent;
-            ScreenClick.At(TrtStart.OnUi(() => planner.FilterTabControl.TabControl.Controls.OfType<CheckBox>().First(b => b.Text == category)));
+            CheckBox tab = TrtStart.OnUi(() => planner.FilterTabControl.TabControl.Controls.OfType<CheckBox>().First(b => b.Text == category));
+            // a tab below the bar's shown rows (Schwimmen): the down arrow of the bar's scroll bar (bottom right) clicked until the tab is in sight
+            for (int i = 0; i < 20 && TrtStart.OnUi(() => tab.Bottom > tab.Parent.ClientSize.Height); i++) ScreenClick.At(tab.Parent, TrtStart.OnUi(() => new System.Drawing.Point(tab.Parent.Width - 8, tab.Parent.Height - 8)));
+            ScreenClick.At(tab);
             CheckBox sub = TrtStart.waitFor(() => TrtStart.OnUi(() => planner.FilterTabControl.TabControlContent.Controls.OfType<CheckBox>().FirstOrDefault(b => b.Text == subCategoryName && b.Visible)), "sub-category " + subCategoryName, 30);
             ScreenClick.At(sub, button: 3);
             ContextMenuStrip menu = (ContextMenuStrip)field(planner, "subCategoryContextMenuStrip");

@@ -38,10 +38,11 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     : opened<ChooseTrainingModule>(() => ScreenClick.At(modeButton(calendar, "Trainingseinheit planen")), "module choice");
                 if (category != null)
                 {
-                    // another category: Up in the category combo's field (from Kraft up the list) until it reads it, taken by Return
+                    // another category: Up in the category combo's field (from Kraft up the list, else down) until it reads it, taken by Return
                     Control categoryField = TrtStart.Find(TrtStart.Find(choice, "categoryIbofCombo"), "textBoxIntern");
                     ScreenClick.At(categoryField);
                     for (int i = 0; i < 8 && TrtStart.OnUi(() => categoryField.Text) != category; i++) ScreenClick.Key(choice, "Up");
+                    for (int i = 0; i < 8 && TrtStart.OnUi(() => categoryField.Text) != category; i++) ScreenClick.Key(choice, "Down"); // the categories below Kraft (Schwimmen)
                     ScreenClick.Key(choice, "Return");
                 }
                 TrainingModuleBaseForm module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");

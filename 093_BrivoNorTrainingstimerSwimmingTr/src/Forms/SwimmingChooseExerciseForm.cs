@@ -13,6 +13,12 @@ namespace BrivoNor.Trainingstimer.SwimmingTrainingUI.Forms
             this.Name = "SwimmingChooseExerciseForm";
         }
 
+        /// <summary>"Neu": das Bearbeitungsformular mit dem ExerciseDetailBaseControl (Name, Beschreibung, Altersgruppe); das Modul hat kein eigenes.</summary>
+        protected override Type getExerciseParameterEditFormType()
+        {
+            return typeof(ExerciseParameterEditForm<BrivoNor.Trainingstimer.UI.Controls.Training.ExerciseDetailBaseControl>);
+        }
+
         protected override Type ExerciseType
         {
             get { return typeof(BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities.ExerciseParameterEntity); }

@@ -134,11 +134,27 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training
         {
             set
             {
+                // its current exercise parameter is shown, as the plug-ins' detail controls show it (a plug-in without one of its own uses this control)
+                if (_externalBindingSource != null) _externalBindingSource.CurrentChanged -= externalBindingSource_CurrentChanged;
+                _externalBindingSource = value;
+                if (_externalBindingSource != null)
+                {
+                    _externalBindingSource.CurrentChanged += externalBindingSource_CurrentChanged;
+                    externalBindingSource_CurrentChanged(_externalBindingSource, EventArgs.Empty);
+                }
             }
             get
             {
-                return null;
+                return _externalBindingSource;
             }
+        }
+
+        private System.Windows.Forms.BindingSource _externalBindingSource = null;
+
+        private void externalBindingSource_CurrentChanged(object sender, EventArgs e)
+        {
+            baseExerciseParameterEntityBindingSource.Clear();
+            if (_externalBindingSource.Current != null) baseExerciseParameterEntityBindingSource.Add(_externalBindingSource.Current);
         }
 
         protected override void OnLoad(EventArgs e)
