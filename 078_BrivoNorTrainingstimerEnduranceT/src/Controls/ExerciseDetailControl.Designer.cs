@@ -283,6 +283,11 @@ namespace BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls
             this.label7.Name = "label7";
             this.label7.Text = "km/h";
             // 
+            // descriptionTextBox
+            // 
+            this.descriptionTextBox.Location = new System.Drawing.Point(5, 231);
+            this.descriptionTextBox.Size = new System.Drawing.Size(239, 116);
+            // 
             // ExerciseDetailControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

@@ -17,7 +17,27 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training
 
         public ExerciseDetailBaseControl()
         {
+            // Mono scales all controls again at each designer's ResumeLayout that set AutoScaleDimensions
+            // (this one's and the plug-in's), .NET each control once: the layout stays suspended through
+            // the plug-in's designer, so that Mono scales once, when the control is placed (OnParentChanged).
+            SuspendLayout();
             InitializeComponent();
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            if (!_scaled)
+            {
+                _scaled = true;
+                // Mono scales only the location of a user control in it (a combo, the name box), .NET its size too
+                SizeF factor = AutoScaleFactor;
+                foreach (Control control in Controls)
+                {
+                    if (control is ContainerControl) control.Size = new Size((int)Math.Round(control.Width * factor.Width), (int)Math.Round(control.Height * factor.Height));
+                }
+                ResumeLayout(false);
+            }
+            base.OnParentChanged(e);
         }
 
         #endregion
@@ -30,6 +50,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training
         private bool _allowCopyingExercise = true;
         private AgeGroupSetterControl ageGroupSetterControl1;
         private List<String> _exerciseEntityList = null;
+        private bool _scaled = false;
         protected System.Windows.Forms.ErrorProvider exerciseParameterErrorProvider;
 
         protected override void Dispose(bool disposing)

@@ -189,6 +189,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             // TrainingModuleForm
             // 
             this.AcceptButton = this.okButton;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelButton;
             this.ClientSize = new System.Drawing.Size(845, 435);
             this.Controls.Add(this.nameTextBox);
