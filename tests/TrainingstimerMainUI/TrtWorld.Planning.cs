@@ -21,9 +21,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// name typed, a training type picked, for each exercise "Übung hinzufügen", its row double-clicked in
         /// the category's choice and the row's motor activity (unless motorActivity is false) and execution picked; OK; the new module's row clicked in the
         /// choice's list, "Auswählen" (without a day: "Abbruch"). What the calendar then shows (withPlanner: the calendar's
-        /// "Planungsassistent" open first, and whether its list shows the new module then).
+        /// "Planungsassistent" open first, and whether its list shows the new module then; trainingType false: the training type left empty).
         /// </summary>
-        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false, string category = null, bool motorActivity = true)
+        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false, string category = null, bool motorActivity = true, bool trainingType = true)
         {
             return remote(() =>
             {
@@ -47,7 +47,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 TrainingModuleBaseForm module = opened<TrainingModuleBaseForm>(() => ScreenClick.At(TrtStart.Find(choice, "newTrainingModuleBelmeVioUltraButtonControl").Controls[0]), "module form");
                 ScreenClick.At(TrtStart.Find(module, "nameTextBox"));
                 ScreenClick.Type(module, moduleName);
-                pick((ComboBox)TrtStart.Find(module, "trainingTypeComboBox"), 0);
+                if (trainingType) pick((ComboBox)TrtStart.Find(module, "trainingTypeComboBox"), 0);
                 foreach (string exercise in exercises)
                 {
                     ChooseExerciseParameterBaseForm list = opened<ChooseExerciseParameterBaseForm>(() => ScreenClick.At(TrtStart.Find(module, "addExerciseButton")), "exercise choice");
@@ -122,8 +122,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 ScreenClick.At(modeButton(calendar, "Planungsassistent"));
                 if (category != null) ScreenClick.At(TrtStart.OnUi(() => control.PlanningAsssistent.FilterTabControl.TabControl.Controls.OfType<CheckBox>().First(b => b.Text == category)));
                 DataGridView view = TrtStart.OnUi(() => TrtStart.Find(control.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
-                DataGridViewRow row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
-                    .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30);
+                DataGridViewRow row;
+                try { row = TrtStart.waitFor(() => TrtStart.OnUi(() => view.Rows.Cast<DataGridViewRow>()
+                    .FirstOrDefault(r => r.DataBoundItem is TrainingModuleEntity && ((TrainingModuleEntity)r.DataBoundItem).Name == moduleName)), "module listed in the planner", 30); }
+                catch (TimeoutException) { TrtStart.Close(calendar); throw; }
                 System.Threading.Thread.Sleep(1000); // the list drawn, as a user sees it before pressing
                 Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns["calendarObjectColumn"].Index, row.Index, false));
                 Point p = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);

@@ -175,7 +175,7 @@ namespace BrivoNor.Trainingstimer.UI.Assistent
             comFinder.AddJoin(JoinType.LeftOuterJoin,ExecutionEntityInfo.CLASSNAME,ExerciseParameterEntityInfo.EXECUTIONIDFULL,ExecutionEntityInfo.EXECUTIONIDFULL);
             comFinder.AddJoin(JoinType.LeftOuterJoin,MotorActivityEntityInfo.CLASSNAME,MotorActivityEntityInfo.MOTORACTIVITYIDFULL,ExerciseParameterEntityInfo.MOTORACTIVITYIDFULL);
             comFinder.AddJoin(JoinType.LeftOuterJoin, TrainingModuleAppointmentEntityInfo.CLASSNAME, TrainingModuleAppointmentEntityInfo.TRAININGMODULEIDFULL, TrainingModuleEntityInfo.TRAININGMODULEIDFULL); 
-            comFinder.AddJoin(JoinType.InnerJoin,TrainingTypeEntityInfo.CLASSNAME,TrainingTypeEntityInfo.TRAININGTYPEIDFULL,TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL);
+            comFinder.AddJoin(JoinType.LeftOuterJoin,TrainingTypeEntityInfo.CLASSNAME,TrainingTypeEntityInfo.TRAININGTYPEIDFULL,TrainingModuleCommonEntityInfo.TRAININGTYPEIDFULL);
             FinderComplexToken finderComToken = new FinderComplexToken();
             // The active category tab is always a filter; the other filters are added only when
             // set.
