@@ -2252,6 +2252,11 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     }
                 }
 
+                // A current row beyond the shorter list's end is moved onto its last row first, as .NET's
+                // CurrencyManager moves it on the reset: Mono's keeps the old position while it tells the grid and
+                // the bound fields of the new list, which then fail.
+                if (result.Count > 0 && trainingModuleCommonEntityBindingSource.Position >= result.Count)
+                    trainingModuleCommonEntityBindingSource.Position = result.Count - 1;
                 trainingModuleCommonEntityBindingSource.DataSource = result;
 
                 // This switch to templates happens on the very first load only, when the
