@@ -17,10 +17,12 @@ namespace BrivoNor.Tests.MLDUI
 {
     /// <summary>
     /// The guest's development: "Entwicklung" when first opened, and an evaluation's development
-    /// graph when his window is opened with tests already measured.
+    /// graph when his window is opened with tests already measured. Named to run after
+    /// MldEvaluationTests (NUnit runs the fixtures by name): the base jump's development (Linear)
+    /// shows the first test of a day, which that fixture expects to be its own.
     /// </summary>
     [TestFixture]
-    public class MldDevelopmentViewTests
+    public class MldGuestDevelopmentTests
     {
         private MldMajorForm _major;
 
