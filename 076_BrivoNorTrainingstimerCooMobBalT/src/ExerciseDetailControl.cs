@@ -198,9 +198,9 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls
             this.imagePictureBoxEx.ErrorImage = null;
             this.imagePictureBoxEx.ImageLocation = "MiddleCenter";
             this.imagePictureBoxEx.InitialImage = null;
-            this.imagePictureBoxEx.Location = new System.Drawing.Point(133, 40);
+            this.imagePictureBoxEx.Location = new System.Drawing.Point(155, 40);
             this.imagePictureBoxEx.Name = "imagePictureBoxEx";
-            this.imagePictureBoxEx.Size = new System.Drawing.Size(108, 128);
+            this.imagePictureBoxEx.Size = new System.Drawing.Size(86, 128);
             this.imagePictureBoxEx.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imagePictureBoxEx.TabIndex = 62;
             this.imagePictureBoxEx.TabStop = false;
@@ -252,7 +252,7 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls
             this.headerlessIBOFCombo2.SelectionLength = 0;
             this.headerlessIBOFCombo2.SelectionStart = 0;
             this.headerlessIBOFCombo2.SingleMode = false;
-            this.headerlessIBOFCombo2.Size = new System.Drawing.Size(67, 20);
+            this.headerlessIBOFCombo2.Size = new System.Drawing.Size(95, 20);
             this.headerlessIBOFCombo2.TabIndex = 4;
             this.headerlessIBOFCombo2.UseDisplayMemberAsSortedColumn = true;
             this.headerlessIBOFCombo2.UseUIFrameworkForAddNewObject = false;

@@ -211,8 +211,8 @@ namespace BrivoNor.Trainingstimer.GameTrainingUI.Controls
             // 
             // descriptionTextBox
             // 
-            this.descriptionTextBox.Location = new System.Drawing.Point(0, 230);
-            this.descriptionTextBox.Size = new System.Drawing.Size(131, 96);
+            this.descriptionTextBox.Location = new System.Drawing.Point(5, 153);
+            this.descriptionTextBox.Size = new System.Drawing.Size(239, 98);
             this.descriptionTextBox.TabIndex = 9;
             // 
             // ExerciseDetailControl
