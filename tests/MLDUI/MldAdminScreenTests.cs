@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.UI.Forms.Rights;
 using BrivoNor.Tests.Common;
 using NUnit.Framework;
@@ -74,6 +76,63 @@ namespace BrivoNor.Tests.MLDUI
             {
                 MldStart.closeWindow(users);
             }
+        }
+
+        [Test]
+        public void UndoingTheEntitiesMadeForAGroupLeavesNoErrorOnTheNextGroup()
+        {
+            var screen = (CfgGroupForm)MldMdiTests.clickTreeEntry("Gruppen und Rechte");
+            try
+            {
+                MldStart.settle("Gruppen und Rechte");
+                DataGridView groups = MldStart.control(screen, "belmeVioUltraGridMain").Controls.OfType<DataGridView>().Single();
+                DataGridView entities = screen.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.belmeVioUltraGrid.Controls.OfType<DataGridView>().Single();
+                TabPage page = screen.ultraTabPageControl5;
+                Rectangle tab = (Rectangle)page.Invoke((Func<Rectangle>)(() => ((TabControl)page.Parent).GetTabRect(((TabControl)page.Parent).TabPages.IndexOf(page))));
+                ScreenClick.At(page.Parent, new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2));
+                // a group saved without its first entity right
+                ScreenClick.At(button(screen, "newButton"));
+                ScreenClick.At((Control)typeof(CfgGroupForm).GetField("nameTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen));
+                ScreenClick.Type(screen, "Gruppe E" + DateTime.Now.Ticks);
+                clickRow(entities, 0);
+                ScreenClick.At(screen.cfgGroupCfgTableDefinitionBelmeVioEditBasicDataPopupControl.DeleteButton);
+                ScreenClick.At(button(screen, "saveButton"));
+                MldStart.waitFor(() => (bool)screen.Invoke((Func<bool>)(() => !button(screen, "saveButton").Enabled)) ? (object)true : null, "the group saved", 30);
+                // "Entities erstellen" adds it again at the end, its row chosen, "Rückgängig", another group
+                Rectangle made = (Rectangle)screen.Invoke((Func<Rectangle>)(() => screen.updateEntitiesToolStripButton.Bounds));
+                ScreenClick.At(screen.entityToolStrip, new Point(made.X + made.Width / 2, made.Y + made.Height / 2));
+                clickRow(entities, 0);
+                ScreenClick.Key(entities, "ctrl+End");
+                ScreenClick.At(button(screen, "undoButton"));
+                MldStart.settle("Rückgängig");
+                foreach (string name in new[] { "Administratoren", "Athlet" })
+                {
+                    clickRow(groups, (int)groups.Invoke((Func<int>)(() => groups.Rows.Cast<DataGridViewRow>().Single(r => ((CfgGroupEntity)r.DataBoundItem).Name == name).Index)));
+                    MldStart.settle(name);
+                    Assert.IsFalse(Application.OpenForms.Cast<Form>().Any(isError), "Applikationsfehler on " + name);
+                }
+            }
+            finally
+            {
+                MldStart.waitFor(() =>
+                {
+                    foreach (Form error in Application.OpenForms.Cast<Form>().Where(isError).ToList())
+                        error.BeginInvoke((MethodInvoker)error.Close);
+                    return Application.OpenForms.Cast<Form>().Any(isError) ? null : (object)true;
+                }, "the error boxes closed", 30);
+                MldStart.closeWindow(screen);
+            }
+        }
+
+        private static bool isError(Form f)
+        {
+            return f.GetType().Name == "GeneralExceptionForm" || (f.GetType().Name == "MessageBoxForm" && f.Text == "Applikationsfehler");
+        }
+
+        private static void clickRow(DataGridView view, int row)
+        {
+            Rectangle cell = (Rectangle)view.Invoke((Func<Rectangle>)(() => view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false)));
+            ScreenClick.At(view, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
         }
 
         /// <summary>The edit form's own button (the entity rights' strip has buttons of the same names).</summary>

@@ -1577,6 +1577,18 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         public override void UndoChanges()
         {
             base.UndoChanges();
+            // The undo takes rows out of a child's list without notice: Mono's currency manager keeps
+            // its position beyond the list and reads the row there on the next move (.NET limits it);
+            // the child starts over at its first row and shows the rows left.
+            foreach (object[] child in _childBindingSources)
+            {
+                BindingSource bindingSource = (BindingSource)child[0];
+                if (bindingSource.Position >= bindingSource.Count)
+                {
+                    typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bindingSource.CurrencyManager, -1);
+                    bindingSource.ResetBindings(false);
+                }
+            }
         }
 
         protected override void initializeBeforeShow()
