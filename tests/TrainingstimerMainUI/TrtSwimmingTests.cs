@@ -12,8 +12,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         public void ASwimmingExerciseIsMadeInItsExerciseListPutIntoAPlannedModuleAndItsRowsChangedSeriesIsSaved()
         {
             CollectionAssert.AreEqual(new[] { "Kraul", "Schwimmen/null" }, World.NewExercise("Schwimmen", "Kraul"));
-            CollectionAssert.Contains(World.PlanNewModule("Keller", "Bahnen", new[] { "Kraul" }, 3, category: "Schwimmen", motorActivity: false), "Bahnen@Thursday:Kraul/Kraul/-/Entwicklung");
-            CollectionAssert.AreEqual(new[] { "Kraul/Serien 6" }, World.ChangedSwimmingRow("Keller", "Bahnen", "6"));
+            CollectionAssert.Contains(World.PlanNewModule("Lechner", "Bahnen", new[] { "Kraul" }, 3, category: "Schwimmen", motorActivity: false), "Bahnen@Thursday:Kraul/Kraul/-/Entwicklung");
+            CollectionAssert.AreEqual(new[] { "Kraul/Serien 6" }, World.ChangedSwimmingRow("Lechner", "Bahnen", "6"));
         }
     }
 }

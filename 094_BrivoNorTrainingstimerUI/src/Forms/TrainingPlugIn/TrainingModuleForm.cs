@@ -122,26 +122,26 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             // 
             this.nameTextBox.Location = new System.Drawing.Point(12, 12);
             this.nameTextBox.Name = "nameTextBox";
-            this.nameTextBox.Size = new System.Drawing.Size(650, 20);
+            this.nameTextBox.Size = new System.Drawing.Size(770, 20);
             this.nameTextBox.TabIndex = 0;
             // 
             // trainingGridContainer
             // 
             this.trainingGridContainer.Location = new System.Drawing.Point(12, 40);
             this.trainingGridContainer.Name = "trainingGridContainer";
-            this.trainingGridContainer.Size = new System.Drawing.Size(650, 350); // the widest row (Schwimmen's, 631) and the list's scroll bar
+            this.trainingGridContainer.Size = new System.Drawing.Size(770, 350); // the widest row (Schwimmen's, 631, with the font scaled as under Mono 747) and the list's scroll bar
             this.trainingGridContainer.TabIndex = 1;
             // 
             // exerciseDetailControl
             // 
-            this.exerciseDetailControl.Location = new System.Drawing.Point(672, 40);
+            this.exerciseDetailControl.Location = new System.Drawing.Point(792, 40);
             this.exerciseDetailControl.Name = "exerciseDetailControl";
             this.exerciseDetailControl.Size = new System.Drawing.Size(250, 350);
             this.exerciseDetailControl.TabIndex = 2;
             // 
             // okButton
             // 
-            this.okButton.Location = new System.Drawing.Point(506, 400);
+            this.okButton.Location = new System.Drawing.Point(626, 400);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.TabIndex = 3;
@@ -151,7 +151,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             // cancelButton
             // 
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.cancelButton.Location = new System.Drawing.Point(587, 400);
+            this.cancelButton.Location = new System.Drawing.Point(707, 400);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
             this.cancelButton.TabIndex = 4;
@@ -162,7 +162,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.trainingTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.trainingTypeComboBox.DisplayMember = "Name";
             this.trainingTypeComboBox.ValueMember = "TrainingTypeID";
-            this.trainingTypeComboBox.Location = new System.Drawing.Point(672, 12);
+            this.trainingTypeComboBox.Location = new System.Drawing.Point(792, 12);
             this.trainingTypeComboBox.Name = "trainingTypeComboBox";
             this.trainingTypeComboBox.Size = new System.Drawing.Size(250, 21);
             this.trainingTypeComboBox.TabIndex = 5;
@@ -190,7 +190,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             // 
             this.AcceptButton = this.okButton;
             this.CancelButton = this.cancelButton;
-            this.ClientSize = new System.Drawing.Size(934, 435);
+            this.ClientSize = new System.Drawing.Size(1054, 435);
             this.Controls.Add(this.nameTextBox);
             this.Controls.Add(this.trainingGridContainer);
             this.Controls.Add(this.exerciseDetailControl);
