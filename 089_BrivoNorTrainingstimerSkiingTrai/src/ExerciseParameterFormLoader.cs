@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.ReflectionHelper;
 using BrivoNor.Trainingstimer.SkiingTrainingUI.Forms;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
@@ -12,6 +13,16 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI
     /// </summary>
     public class ExerciseParameterFormLoader : IExerciseParameterFormLoader
     {
+        /// <summary>
+        /// Created as the plug-ins start, before the forms of the form mappings (CfgFormMapping) are registered: the
+        /// forms of the exercise's value lists (Form.Basic) and their business objects are found there by name.
+        /// </summary>
+        public ExerciseParameterFormLoader()
+        {
+            TypeReflector.Instance.AddAssembly(typeof(ExerciseParameterFormLoader).Assembly);
+            TypeReflector.Instance.AddAssembly(typeof(BrivoNor.Trainingstimer.SkiingBusinessObjects.Entities.RadiusEntity).Assembly);
+        }
+
         public DialogResult ShowDialog(SubCategoryEntity subCategoryEntity)
         {
             // The form is disposed when the dialog returns.

@@ -118,22 +118,22 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
       // 
       // headerPanel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.headerPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.headerPanel ), BrivoNor.UIFramework.LockType.Default );
       this.headerPanel.Size = new System.Drawing.Size( 738, 50 );
       // 
       // headerPictureBox
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.headerPictureBox ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.headerPictureBox ), BrivoNor.UIFramework.LockType.Default );
       // 
       // objectStateInfoLabel
       // 
       this.objectStateInfoLabel.Location = new System.Drawing.Point( 218, 3 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.objectStateInfoLabel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.objectStateInfoLabel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // statusLabel
       // 
       this.statusLabel.Location = new System.Drawing.Point( 260, 54 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.statusLabel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.statusLabel ), BrivoNor.UIFramework.LockType.Default );
       this.statusLabel.Size = new System.Drawing.Size( 476, 15 );
       // 
       // mainBelmeVioUltraGrid
@@ -185,35 +185,35 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
       this.mainBelmeVioUltraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
       this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
       this.mainBelmeVioUltraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainBelmeVioUltraGrid ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainBelmeVioUltraGrid ), BrivoNor.UIFramework.LockType.Default );
       this.mainBelmeVioUltraGrid.Size = new System.Drawing.Size( 296, 230 );
       // 
       // subtitleLabel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.subtitleLabel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.subtitleLabel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // headerLabel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.headerLabel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.headerLabel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // captionPanel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.captionPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.captionPanel ), BrivoNor.UIFramework.LockType.Default );
       this.captionPanel.Size = new System.Drawing.Size( 260, 50 );
       // 
       // toolBarPanel
       // 
       this.toolBarPanel.Location = new System.Drawing.Point( 260, 0 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.toolBarPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.toolBarPanel ), BrivoNor.UIFramework.LockType.Default );
       this.toolBarPanel.Size = new System.Drawing.Size( 478, 50 );
       // 
       // mainSplitContainer
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainSplitContainer ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainSplitContainer ), BrivoNor.UIFramework.LockType.Default );
       // 
       // mainSplitContainer.Panel1
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainSplitContainer.Panel1 ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainSplitContainer.Panel1 ), BrivoNor.UIFramework.LockType.Default );
       // 
       // mainSplitContainer.Panel2
       // 
@@ -221,105 +221,105 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
       this.mainSplitContainer.Panel2.Controls.Add( this.nameTextBox );
       this.mainSplitContainer.Panel2.Controls.Add( this.titleTextBox );
       this.mainSplitContainer.Panel2.Controls.Add( titleLabel );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainSplitContainer.Panel2 ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainSplitContainer.Panel2 ), BrivoNor.UIFramework.LockType.Default );
       this.mainSplitContainer.Size = new System.Drawing.Size( 738, 238 );
       this.mainSplitContainer.SplitterDistance = 300;
       this.mainSplitContainer.SplitterWidth = 8;
       // 
       // editPanel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.editPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.editPanel ), BrivoNor.UIFramework.LockType.Default );
       this.editPanel.Size = new System.Drawing.Size( 738, 238 );
       // 
       // mainPanel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.mainPanel ), BrivoNor.UIFramework.LockType.Default );
       this.mainPanel.Size = new System.Drawing.Size( 738, 288 );
       // 
       // buttonPanel
       // 
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.buttonPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.buttonPanel ), BrivoNor.UIFramework.LockType.Default );
       this.buttonPanel.Size = new System.Drawing.Size( 478, 50 );
       // 
       // newButton
       // 
       this.newButton.Location = new System.Drawing.Point( 83, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.newButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.newButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // copyButton
       // 
       this.copyButton.Location = new System.Drawing.Point( 150, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.copyButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.copyButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // undoButton
       // 
       this.undoButton.Location = new System.Drawing.Point( 418, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.undoButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.undoButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // deleteButton
       // 
       this.deleteButton.Location = new System.Drawing.Point( 217, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.deleteButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.deleteButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // cancelButton
       // 
       this.cancelButton.Location = new System.Drawing.Point( 418, 50 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.cancelButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.cancelButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // saveButton
       // 
       this.saveButton.Location = new System.Drawing.Point( 351, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // newSplitPanel
       // 
       this.newSplitPanel.Location = new System.Drawing.Point( 76, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.newSplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.newSplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // deleteSplitPanel
       // 
       this.deleteSplitPanel.Location = new System.Drawing.Point( 210, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.deleteSplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.deleteSplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // copySplitPanel
       // 
       this.copySplitPanel.Location = new System.Drawing.Point( 143, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.copySplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.copySplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // saveSplitPanel
       // 
       this.saveSplitPanel.Location = new System.Drawing.Point( 344, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveSplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveSplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // undoSplitPanel
       // 
       this.undoSplitPanel.Location = new System.Drawing.Point( 411, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.undoSplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.undoSplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // securitySplitPanel
       // 
       this.securitySplitPanel.Location = new System.Drawing.Point( 9, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.securitySplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.securitySplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // securityButton
       // 
       this.securityButton.Location = new System.Drawing.Point( 16, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.securityButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.securityButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // saveAsTemplateSplitPanel
       // 
       this.saveAsTemplateSplitPanel.Location = new System.Drawing.Point( 277, 6 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveAsTemplateSplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveAsTemplateSplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // saveAsTemplateButton
       // 
       this.saveAsTemplateButton.Location = new System.Drawing.Point( 284, 5 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveAsTemplateButton ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.saveAsTemplateButton ), BrivoNor.UIFramework.LockType.Default );
       // 
       // cancelSplitPanel
       // 
       this.cancelSplitPanel.Location = new System.Drawing.Point( 411, 51 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.cancelSplitPanel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.cancelSplitPanel ), BrivoNor.UIFramework.LockType.Default );
       // 
       // mainErrorProvider
       // 
@@ -329,7 +329,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
       // 
       nameLabel.AutoSize = true;
       nameLabel.Location = new System.Drawing.Point( 13, 32 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( nameLabel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( nameLabel ), BrivoNor.UIFramework.LockType.Default );
       nameLabel.Name = "nameLabel";
       nameLabel.Size = new System.Drawing.Size( 38, 13 );
       nameLabel.TabIndex = 0;
@@ -339,7 +339,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
       // 
       titleLabel.AutoSize = true;
       titleLabel.Location = new System.Drawing.Point( 13, 58 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( titleLabel ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( titleLabel ), BrivoNor.UIFramework.LockType.Default );
       titleLabel.Name = "titleLabel";
       titleLabel.Size = new System.Drawing.Size( 30, 13 );
       titleLabel.TabIndex = 2;
@@ -355,7 +355,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
                   | System.Windows.Forms.AnchorStyles.Right ) ) );
       this.nameTextBox.DataBindings.Add( new System.Windows.Forms.Binding( "Text", this.radiusEntityBindingSource, "Name", true ) );
       this.nameTextBox.Location = new System.Drawing.Point( 57, 29 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.nameTextBox ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.nameTextBox ), BrivoNor.UIFramework.LockType.Default );
       this.nameTextBox.Name = "nameTextBox";
       this.nameTextBox.ReadOnly = true;
       this.nameTextBox.Size = new System.Drawing.Size( 366, 20 );
@@ -367,7 +367,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
                   | System.Windows.Forms.AnchorStyles.Right ) ) );
       this.titleTextBox.DataBindings.Add( new System.Windows.Forms.Binding( "Text", this.radiusEntityBindingSource, "Title", true ) );
       this.titleTextBox.Location = new System.Drawing.Point( 57, 55 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.titleTextBox ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this.titleTextBox ), BrivoNor.UIFramework.LockType.Default );
       this.titleTextBox.Name = "titleTextBox";
       this.titleTextBox.ReadOnly = true;
       this.titleTextBox.Size = new System.Drawing.Size( 366, 20 );
@@ -379,7 +379,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size( 750, 300 );
       this.Location = new System.Drawing.Point( 0, 0 );
-      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this ), BrivoNor.UIFramework.LockType.AlwaysLocked );
+      this.lockProvider.SetLockType( (System.Windows.Forms.Control)( this ), BrivoNor.UIFramework.LockType.Default );
       this.Name = "RadiusForm";
       this.ShowInTaskbar = false;
       this.Text = "RadiusForm";
