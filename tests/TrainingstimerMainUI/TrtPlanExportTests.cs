@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.UI.Forms.Exceptions;
 using BrivoNor.Tests.Common;
+using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
+using BrivoNor.Trainingstimer.UI.Forms.Major;
+using BrivoNor.Trainingstimer.UI.Forms.ThemiSync;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using NUnit.Framework;
 
@@ -33,10 +37,77 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             // the last row current, the first module's name typed (no space, which would press a button of an error box)
             CollectionAssert.AreEqual(new[] { "Trainingseinheit: Liegestuetze", "Liegestuetze", "Fehlermeldungen: 0" }, World.FilteredFromLastRow("Wagner", "Liegestuetze"));
         }
+
+        [Test]
+        public void WhatDatenaustauschExportsAFreshDatabaseImports()
+        {
+            World.NewExercise("Maximalkraft", "Nackendruecken");
+            World.PlanNewModule("Keller", "Ausgetauscht", new[] { "Nackendruecken" }, 4);
+            string file = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N") + ".trd");
+            World.Export(file);
+            string home = Environment.CurrentDirectory, fresh = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(fresh);
+            try
+            {
+                // another installation: a new database in its own folder, both files imported, started again
+                Environment.CurrentDirectory = fresh;
+                TrtMainUISetUp.Restart();
+                World.ImportTrainingData(file);
+                World.ImportTrainingData(Path.ChangeExtension(file, ".trt"));
+                TrtMainUISetUp.Restart();
+                CollectionAssert.IsSubsetOf(new[] { "Keller Lena", "Moser Lena" }, World.StartPage());
+                CollectionAssert.IsSubsetOf(new[] { "Ausgetauscht@Friday:Nackendruecken/Freihantel/Kraft/Entwicklung", "Periode: Vorbereitung", "Periodentermin: Trainingslager" }, World.Exchanged("Keller"));
+                CollectionAssert.Contains(World.ModuleChoice("Keller"), "Ausgetauscht");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = home;
+                TrtMainUISetUp.Restart();
+            }
+        }
     }
 
     public partial class TrtWorld
     {
+        /// <summary>
+        /// "Datenaustausch" from the tree, "Exportieren...", the file's path typed into the file dialog and Return
+        /// (the templates come beside it as *.trt); "Schließen".
+        /// </summary>
+        public void Export(string file)
+        {
+            remote(() =>
+            {
+                clickTreeNode("Datenaustausch", 1);
+                SyncManagerForm exchange = TrtStart.waitFor(() => Application.OpenForms.OfType<SyncManagerForm>().FirstOrDefault(f => f.Visible), "Datenaustausch", 30);
+                try
+                {
+                    ScreenClick.At(exchange.Controls.OfType<Button>().First(b => b.Text == "Exportieren..."));
+                    Form dialog = TrtStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal), "file dialog", 30);
+                    System.Threading.Thread.Sleep(500);
+                    ScreenClick.Type(dialog, file);
+                    ScreenClick.Key(dialog, "Return");
+                    TrtStart.waitFor(() => File.Exists(Path.ChangeExtension(file, ".trt")) && !TrtStart.OnUi(() => dialog.Visible) ? (object)true : null, "export", 60);
+                    ScreenClick.At(exchange.Controls.OfType<Button>().First(b => b.Text == "Schließen"));
+                    return true;
+                }
+                finally { if (!exchange.IsDisposed) TrtStart.Close(exchange); }
+            });
+        }
+
+        /// <summary>The athlete's calendar from the start page: its appointments as drawn; the names of the periods and period appointments that the database holds.</summary>
+        public string[] Exchanged(string athlete)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = fromStartPage<MajorForm>(athlete, "Kalender öffnen", "calendar");
+                try
+                {
+                    return TrtStart.OnUi(() => appointments(calendar)).Concat(PeriodDAC.FindAllStatic().Select(p => "Periode: " + p.Name))
+                        .Concat(PeriodAppointmentDAC.FindAllStatic().Select(p => "Periodentermin: " + p.Name)).Distinct().ToArray();
+                }
+                finally { TrtStart.Close(calendar); }
+            });
+        }
         /// <summary>
         /// The athlete's module choice, its last row clicked (scrolled to by the wheel), the text typed into its filter field "Trainingseinheit": the field's text,
         /// the modules listed then and the error boxes shown (ignored again).

@@ -56,9 +56,18 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     if (!Screen.PrimaryScreen.Bounds.Contains(window)) { closeAll(list, module, choice, calendar); throw new Exception("the exercise choice lies beyond the screen: " + window); }
                     Control grid = TrtStart.Find(list, "exercisesBelmeVioUltraGrid");
                     DataGridView view = grid as DataGridView ?? grid.Controls.OfType<DataGridView>().First();
-                    Rectangle cell = TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index,
+                    Func<Rectangle> cellOf = () => TrtStart.OnUi(() => view.GetCellDisplayRectangle(view.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index,
                         view.Rows.Cast<DataGridViewRow>().First(r => ((ExerciseParameterEntity)r.DataBoundItem).ExerciseName == exercise).Index, false));
-                    ScreenClick.At(view, new Point(cell.X + 5, cell.Y + cell.Height / 2), count: 2);
+                    Rectangle cell = cellOf();
+                    try { if (cell.Height == 0) throw new Exception("out of sight"); ScreenClick.At(view, new Point(cell.X + 5, cell.Y + cell.Height / 2), count: 2); }
+                    catch (Exception ex) when (cell.Height == 0 || ex.Message.Contains(" lies under "))
+                    {
+                        // the row out of sight in a long list: its name typed into the choice's filter field "Übung", as a user finds it
+                        ScreenClick.At(button(list, "nameTransparentTextBox"));
+                        ScreenClick.Type(list, exercise);
+                        cell = cellOf();
+                        ScreenClick.At(view, new Point(cell.X + 5, cell.Y + cell.Height / 2), count: 2);
+                    }
                     TrtStart.waitFor(() => list.Visible ? null : (object)true, "exercise choice closed", 30);
                     // the row's motor activity: its list opened by Down in its field, the first entry taken by leaving the field (Tab)
                     if (motorActivity)

@@ -11,9 +11,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
 {
     /// <summary>
     /// Datenaustausch: exportiert die in der ExportConfiguration gewählten Trainingsmodul-Vorlagen
-    /// (Teilabgleich) in eine Datei, die andere Installationen importieren; importiert die
-    /// Trainingsdaten einer anderen Installation (Athleten, Gruppen, Subgruppen, Termine);
-    /// aus dem Menü "Datenaustausch" (ShowNonMdiForm) nicht modal gezeigt.
+    /// (Teilabgleich) in eine Datei, die andere Installationen importieren; aus dem Menü
+    /// "Datenaustausch" (ShowNonMdiForm, nicht modal, ohne Auswahl) die Trainingsdaten (*.trd) und
+    /// daneben alle Vorlagen (*.trt); importiert beides (nach der Endung) aus einer anderen
+    /// Installation (Athleten, Gruppen, Subgruppen, Termine; Vorlagen).
     /// </summary>
     public class SyncManagerForm : Form
     {
@@ -40,6 +41,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
             close.SetBounds(255, 58, 95, 23);
             // vom Menü (ShowNonMdiForm) nicht modal gezeigt: dort schließt das DialogResult des Knopfes nicht
             close.Click += (s, e) => Close();
+            _infoLabel.Text = "Exportiert die Trainingsdaten (*.trd) und alle Trainingsmodul-Vorlagen (*.trt).";
             Controls.AddRange(new Control[] { _infoLabel, import, export, close });
             CancelButton = close;
         }
@@ -63,24 +65,42 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
             return list;
         }
 
-        /// <summary>Schreibt die Vorlagen in die gewählte Datei.</summary>
+        /// <summary>
+        /// Schreibt die Vorlagen in die gewählte Datei; ohne Auswahl (aus dem Menü) dorthin die Trainingsdaten
+        /// und alle Vorlagen daneben (*.trt).
+        /// </summary>
         public void ExportTo(string fileName)
         {
+            if (_exportConfiguration == null)
+            {
+                using (FileStream stream = File.Create(fileName))
+                {
+                    ImportExportFacade.Instance.ExportTrainingModuleAppointments(stream);
+                }
+                using (FileStream stream = File.Create(Path.ChangeExtension(fileName, ".trt")))
+                {
+                    ImportExportFacade.Instance.ExportTrainingTemplates(null, null, stream);
+                }
+                return;
+            }
             using (FileStream stream = File.Create(fileName))
             {
                 ImportExportFacade.Instance.ExportTrainingTemplates(templates(), new List<ExerciseParameterEntity>(), stream);
             }
         }
 
-        /// <summary>Importiert die Trainingsdaten der gewählten Datei (081) in die Datenbank.</summary>
+        /// <summary>Importiert die Trainingsdaten oder (*.trt) die Vorlagen der gewählten Datei (081) in die Datenbank.</summary>
         private void import_Click()
         {
-            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Trainingsdaten (*.trd)|*.trd" })
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Trainingsdaten und -vorlagen (*.trd, *.trt)|*.trd;*.trt" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
                 using (FileStream stream = File.OpenRead(dialog.FileName))
                 {
-                    ImportExportFacade.Instance.ImportTrainingData(stream, BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Database);
+                    if (Path.GetExtension(dialog.FileName).Equals(".trt", StringComparison.OrdinalIgnoreCase))
+                        ImportExportFacade.Instance.ImportTrainingTemplates(stream, BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Database);
+                    else
+                        ImportExportFacade.Instance.ImportTrainingData(stream, BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Database);
                 }
                 Close();
             }
@@ -88,7 +108,8 @@ namespace BrivoNor.Trainingstimer.UI.Forms.ThemiSync
 
         private void export_Click()
         {
-            using (SaveFileDialog dialog = new SaveFileDialog { Filter = "Trainingsvorlagen (*.trt)|*.trt", FileName = "Vorlagen.trt" })
+            using (SaveFileDialog dialog = _exportConfiguration == null ? new SaveFileDialog { Filter = "Trainingsdaten (*.trd)|*.trd", FileName = "Trainingsdaten.trd" }
+                : new SaveFileDialog { Filter = "Trainingsvorlagen (*.trt)|*.trt", FileName = "Vorlagen.trt" })
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK) return;
                 ExportTo(dialog.FileName);
