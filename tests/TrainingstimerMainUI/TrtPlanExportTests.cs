@@ -42,7 +42,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         public void WhatDatenaustauschExportsAFreshDatabaseImports()
         {
             World.NewExercise("Maximalkraft", "Nackendruecken");
-            World.PlanNewModule("Keller", "Ausgetauscht", new[] { "Nackendruecken" }, 4);
+            World.PlanNewModule("Lechner", "Ausgetauscht", new[] { "Nackendruecken" }, 4);
             string file = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N") + ".trd");
             World.Export(file);
             string home = Environment.CurrentDirectory, fresh = Path.Combine(Path.GetTempPath(), "brivonor-trt-" + Guid.NewGuid().ToString("N"));
@@ -55,9 +55,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 World.ImportTrainingData(file);
                 World.ImportTrainingData(Path.ChangeExtension(file, ".trt"));
                 TrtMainUISetUp.Restart();
-                CollectionAssert.IsSubsetOf(new[] { "Keller Lena", "Moser Lena" }, World.StartPage());
-                CollectionAssert.IsSubsetOf(new[] { "Ausgetauscht@Friday:Nackendruecken/Freihantel/Kraft/Entwicklung", "Periode: Vorbereitung", "Periodentermin: Trainingslager" }, World.Exchanged("Keller"));
-                CollectionAssert.Contains(World.ModuleChoice("Keller"), "Ausgetauscht");
+                CollectionAssert.IsSubsetOf(new[] { "Lechner Lena", "Moser Lena" }, World.StartPage());
+                CollectionAssert.IsSubsetOf(new[] { "Ausgetauscht@Friday:Nackendruecken/Freihantel/Kraft/Entwicklung", "Periode: Vorbereitung", "Periodentermin: Trainingslager" }, World.Exchanged("Lechner"));
+                CollectionAssert.Contains(World.ModuleChoice("Lechner"), "Ausgetauscht");
             }
             finally
             {
