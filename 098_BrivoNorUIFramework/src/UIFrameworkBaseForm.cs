@@ -593,6 +593,13 @@ namespace BrivoNor.UIFramework
             {
                 beforeShowDialog();
             }
+            // Mono centres a dialog on its parent and, unlike .NET, does not keep it on the screen:
+            // a dialog wider than its parent near the screen's edge lay partly beyond it.
+            if (Modal)
+            {
+                System.Drawing.Rectangle area = Screen.FromControl(this).WorkingArea;
+                Location = new System.Drawing.Point(Math.Max(area.Left, Math.Min(Left, area.Right - Width)), Math.Max(area.Top, Math.Min(Top, area.Bottom - Height)));
+            }
         }
 
         /// <summary>

@@ -376,7 +376,9 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
             // data sources.
             if (this.popupGridEx.DataSource is System.Collections.IList)
             {
-                (this.popupGridEx.DataSource as System.Collections.IList).Add(obj);
+                // a list first made after the object's save holds it already
+                if (!(this.popupGridEx.DataSource as System.Collections.IList).Contains(obj))
+                    (this.popupGridEx.DataSource as System.Collections.IList).Add(obj);
                 this.popupGridEx.Rows.Refresh(Infragistics.Win.UltraWinGrid.RefreshRow.ReloadData, true);
             }
             else
