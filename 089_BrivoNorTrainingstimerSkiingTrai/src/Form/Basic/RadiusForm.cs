@@ -69,7 +69,7 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Form.Basic
     /// Typed to RadiusEntity at design time, so Name and Title bindings resolve before any entry is
     /// assigned.
     /// </summary>
-    private System.Windows.Forms.BindingSource radiusEntityBindingSource;
+    protected System.Windows.Forms.BindingSource radiusEntityBindingSource;
     private System.Windows.Forms.TextBox nameTextBox;
 
     #endregion
