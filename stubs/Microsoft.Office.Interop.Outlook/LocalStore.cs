@@ -163,7 +163,7 @@ namespace Microsoft.Office.Interop.Outlook
                 ReceivedTime = (message.ReceivedOn ?? message.SentOn ?? new DateTimeOffset(File.GetLastWriteTime(file))).LocalDateTime;
                 Importance = (OlImportance)(int)(message.Importance ?? MsgReader.Outlook.MessageImportance.Normal);
                 foreach (MsgReader.Outlook.Storage.Recipient recipient in message.Recipients)
-                    ((LocalList<Recipient>)Recipients).Add(new LocalRecipient(recipient.DisplayName ?? recipient.Email));
+                    ((LocalList<Recipient>)Recipients).Add(new LocalRecipient(string.IsNullOrEmpty(recipient.DisplayName) ? recipient.Email : recipient.DisplayName));
             }
         }
 
