@@ -92,7 +92,7 @@ namespace BrivoNor.Installer.Starter {
             this._previousButton.DataBindings.Clear();
 
             if (buttonText == "Back") {
-                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "BackButtonText", true));
+                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "BackButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Uninstall") {
                 this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true));
@@ -284,7 +284,7 @@ namespace BrivoNor.Installer.Starter {
             // 
             // _previousButton
             // 
-            this._previousButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.uiIdentifierConfiguratorBindingSource, "BackButtonText", true));
+            this._previousButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.uiIdentifierConfiguratorBindingSource, "BackButtonText", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this._previousButton.Font = new System.Drawing.Font("Tahoma", 7.5F);
             // 
             // topTitlePictureBox

@@ -152,7 +152,7 @@ namespace BrivoNor.Tests.Installer
         }
 
         /// <summary>
-        /// Back from the introduction and Next again: Next leads on and reads "Next" on the
+        /// Back and Next again: each button reads its own page's text; Next reads "Next" on the
         /// introduction and the licence agreement (it read the back button's "Back" there).
         /// </summary>
         [Test]
@@ -170,18 +170,18 @@ namespace BrivoNor.Tests.Installer
                 typeof(AbstractInstallProcess).GetMethod("setActiveSlideToView", all).Invoke(process, null);
                 form.Show();
                 var wizard = (BrivoNor.Installer.WizardView)form;
-                Func<string, string> click = slide =>
+                Func<string, bool, string> click = (slide, back) =>
                 {
-                    BrivoNor.Tests.Common.ScreenClick.At(slide == "SystemCheckSlide" ? wizard.WVPreviousButton : wizard.WVNextButton);
+                    BrivoNor.Tests.Common.ScreenClick.At(back ? wizard.WVPreviousButton : wizard.WVNextButton);
                     for (int i = 0; i < 40 && form.Controls.Find(slide, true).Length == 0; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                     BrivoNor.Tests.Common.ScreenClick.VisibleCentre(wizard.WVNextButton);
                     return slide + ": " + wizard.WVPreviousButton.Text + " " + wizard.WVNextButton.Text;
                 };
                 for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
 
-                // Install, Back, Next, Next: the introduction's back button reads "Next" as 046 labels it.
-                CollectionAssert.AreEqual(new[] { "RTFTextSlide: Next Next", "SystemCheckSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next" },
-                    new[] { click("RTFTextSlide"), click("SystemCheckSlide"), click("RTFTextSlide"), click("LicenceAgreementSlide") });
+                // Install, Back, Next, Next, Back, Next: the introduction's back button reads "Next" as 046 labels it.
+                CollectionAssert.AreEqual(new[] { "RTFTextSlide: Next Next", "SystemCheckSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next" },
+                    new[] { click("RTFTextSlide", false), click("SystemCheckSlide", true), click("RTFTextSlide", false), click("LicenceAgreementSlide", false), click("RTFTextSlide", true), click("LicenceAgreementSlide", false) });
             }
             finally
             {
