@@ -4,7 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
+using BrivoNor.Datenbank;
 using BrivoNor.BelmeVioCore.UI.Forms.Rights;
 using BrivoNor.Tests.Common;
 using NUnit.Framework;
@@ -122,6 +124,88 @@ namespace BrivoNor.Tests.MLDUI
                 }, "the error boxes closed", 30);
                 MldStart.closeWindow(screen);
             }
+        }
+
+        [Test]
+        public void ANewUserWhoseFirstSaveWasRefusedLogsInWithHisPasswordAfterTheSecond()
+        {
+            Form users = MldMdiTests.clickTreeEntry("Benutzer");
+            try
+            {
+                // refused: "Benutzername" empty
+                newUser(users, "");
+                ScreenClick.At(button(users, "saveButton"));
+                Form refusal = MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "the refusal", 30);
+                MldStart.settle("the refusal");
+                ScreenClick.Key(refusal, "Return");
+                string name = "Benutzer P" + DateTime.Now.Ticks;
+                typeInto(users, "userNameTextBox", name);
+                save(users);
+                // the login after a restart reads the user anew and checks the password typed
+                CfgUserDAC.Instance.ReloadCachedObjects = true;
+                var stored = CfgUserDAC.Instance.FindByUserName(GlobalDBEnvironment.Instance.Database, name);
+                CfgUserDAC.Instance.ReloadCachedObjects = false;
+                Assert.IsTrue(stored.Single().CheckPassword("geheim7"));
+            }
+            finally
+            {
+                closeUsers(users);
+            }
+        }
+
+        [Test]
+        public void UndoingAChangeOfAUserMadeInTheSessionShowsHisGroupTicksAsBefore()
+        {
+            Form users = MldMdiTests.clickTreeEntry("Benutzer");
+            try
+            {
+                CheckedListBox list = MldStart.control(users, "coreCfgUserGroupDataBoundCheckedListBox").Controls.OfType<CheckedListBox>().Single();
+                newUser(users, "Benutzer R" + DateTime.Now.Ticks);
+                Rectangle athlete = (Rectangle)list.Invoke((Func<Rectangle>)(() => list.GetItemRectangle(list.Items.Cast<object>().Select(o => o.ToString()).ToList().IndexOf("Athlet"))));
+                ScreenClick.At(list, new Point(athlete.X + 7, athlete.Y + athlete.Height / 2)); // its tick box
+                save(users);
+                typeInto(users, "titleTextBox", "Dr.");
+                ScreenClick.At(button(users, "undoButton"));
+                MldStart.settle("Rückgängig");
+                CollectionAssert.AreEqual(new[] { "Athlet" }, (string[])list.Invoke((Func<string[]>)(() => list.CheckedItems.Cast<object>().Select(o => o.ToString()).ToArray())));
+            }
+            finally
+            {
+                closeUsers(users);
+            }
+        }
+
+        /// <summary>"Neu", then the fields that a user must fill (the name unless empty) and the password "geheim7".</summary>
+        private static void newUser(Form users, string name)
+        {
+            MldStart.settle("Benutzer");
+            ScreenClick.At(button(users, "newButton"));
+            if (name != "") typeInto(users, "userNameTextBox", name);
+            typeInto(users, "passwordTextBox", "geheim7");
+            typeInto(users, "firstNameTextBox", "Eva");
+            typeInto(users, "lastNameTextBox", "Muster");
+            typeInto(users, "primaryCfgGroupIDIBOFCombo", "Athlet");
+            ScreenClick.Key(users, "Return");
+        }
+
+        private static void typeInto(Form form, string box, string text)
+        {
+            ScreenClick.At(MldStart.control(form, box));
+            ScreenClick.Type(form, text);
+        }
+
+        private static void save(Form form)
+        {
+            ScreenClick.At(button(form, "saveButton"));
+            MldStart.waitFor(() => (bool)form.Invoke((Func<bool>)(() => !button(form, "saveButton").Enabled)) ? (object)true : null, "saved", 30);
+        }
+
+        /// <summary>Closes what a failed test left open, undoes what it left unsaved and closes the screen.</summary>
+        private static void closeUsers(Form users)
+        {
+            MldStart.closeLeftovers();
+            if ((bool)users.Invoke((Func<bool>)(() => button(users, "undoButton").Enabled))) ScreenClick.At(button(users, "undoButton"));
+            MldStart.closeWindow(users);
         }
 
         private static bool isError(Form f)

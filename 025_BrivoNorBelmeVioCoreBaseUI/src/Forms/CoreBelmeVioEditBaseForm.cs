@@ -1579,15 +1579,16 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             base.UndoChanges();
             // The undo takes rows out of a child's list without notice: Mono's currency manager keeps
             // its position beyond the list and reads the row there on the next move (.NET limits it);
-            // the child starts over at its first row and shows the rows left.
+            // the child starts over at its first row and shows the rows left. The lists that the record
+            // had loaded are emptied to be read again: .NET's child reads them on the parent's ResetItem,
+            // Mono's only when the parent moves (the user's group ticks were shown empty): read now.
             foreach (object[] child in _childBindingSources)
             {
                 BindingSource bindingSource = (BindingSource)child[0];
+                ListBindingHelper.GetList(child[1], (string)child[2]);
                 if (bindingSource.Position >= bindingSource.Count)
-                {
                     typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bindingSource.CurrencyManager, -1);
-                    bindingSource.ResetBindings(false);
-                }
+                bindingSource.ResetBindings(false);
             }
         }
 

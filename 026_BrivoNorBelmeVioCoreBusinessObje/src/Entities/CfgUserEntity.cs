@@ -150,11 +150,21 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
 
         public override void Save()
         {
+            string plainPassword = this.Password;
             if (this.IsNew)
             {
                 this.Password = encryptPasswort(Password);
             }
-            base.Save();
+            try
+            {
+                base.Save();
+            }
+            catch
+            {
+                // abgelehnt: der Datensatz bleibt neu, das nächste Speichern verschlüsselt das eingegebene Passwort
+                this.Password = plainPassword;
+                throw;
+            }
         }
 
         override public string IDName
