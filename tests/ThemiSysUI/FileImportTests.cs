@@ -219,10 +219,11 @@ namespace BrivoNor.Tests.ThemiSysUI
         [Test]
         public void MailReaderShowsIconColumnsTheSenderAsFromAndItsMailsUnderDateGroupRows()
         {
-            // each mail shows under the group row that the reader's evaluator makes for its date (today, ten days ago), the
+            // the newest mails first (the reader sorts by date descending, whatever order the folder holds them in); each mail shows
+            // under the group row that the reader's evaluator makes for its date (today, ten days ago), the
             // sender column reads "From", the icon columns show their images (no text "System.Drawing.Bitmap")
-            CollectionAssert.AreEqual(new[] { "Rechnung 17: Date: Today (shown above it)", "Hallenplan Mai: One week ago or earlier: (shown above it)",
-                "sender column: From", "4 icon cells, dark pixels: 0" }, _world.MailReaderColumnsAndGroups());
+            CollectionAssert.AreEqual(new[] { "from the top: Rechnung 17, Platzbelegung, Hallenplan Mai", "Rechnung 17: Date: Today (shown above it)",
+                "Hallenplan Mai: One week ago or earlier: (shown above it)", "sender column: From", "6 icon cells, dark pixels: 0" }, _world.MailReaderColumnsAndGroups());
         }
 
         [Test]

@@ -429,7 +429,8 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// The mail reader (003's program) with "Posteingang" clicked. Returns for each mail the description of its group row
+        /// The mail reader (003's program) with "Posteingang" clicked (a mail of yesterday added). Returns its mails from the top, for
+        /// "Rechnung 17" and "Hallenplan Mai" the description of its group row
         /// (as the reader's InitializeGroupByRow leaves it) and whether its row on the screen shows a group row's text, the
         /// header of the sender column and the dark (text) pixels on the screen in the cells of the columns "!" and "/".
         /// </summary>
@@ -439,38 +440,47 @@ namespace BrivoNor.Tests.ThemiSysUI
             {
                 List<string> seen = new List<string>();
                 Dictionary<string, string> groups = new Dictionary<string, string>();
-                using (Form form = new Infragistics.Samples.frmMailReader())
+                // a mail of yesterday that the folder holds first (before the older one; the reader reads the folder from its end)
+                string yesterday = Path.Combine(_folder, "outlook", "Postfach", "Posteingang", "0.msg");
+                File.WriteAllBytes(yesterday, BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Platzbelegung", "platz@stadt.example", "trainer@verein.example"));
+                File.SetLastWriteTime(yesterday, DateTime.Now.AddDays(-1));
+                try
                 {
-                    form.Show();
-                    pump();
-                    var folders = ((OutlookMailFolderExplorer)field(form, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
-                    UltraGrid list = (UltraGrid)field(form, "grdMail");
-                    DataGridView rows = list.Controls.OfType<DataGridView>().Single();
-                    // the group rows as the grid makes them (after the reader's own handler has named them)
-                    list.InitializeGroupByRow += (s, e) => e.Row.Rows.ForEach(r => groups[((MailObject)r.ListObject).Subject] = e.Row.Description);
-                    hand(() =>
+                    using (Form form = new Infragistics.Samples.frmMailReader())
                     {
-                        clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
-                        waitFor(rows, () => list.Visible && list.Rows.Count >= 2 ? list : null);
-                        foreach (string subject in new[] { "Rechnung 17", "Hallenplan Mai" })
+                        form.Show();
+                        pump();
+                        var folders = ((OutlookMailFolderExplorer)field(form, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
+                        UltraGrid list = (UltraGrid)field(form, "grdMail");
+                        DataGridView rows = list.Controls.OfType<DataGridView>().Single();
+                        // the group rows as the grid makes them (after the reader's own handler has named them)
+                        list.InitializeGroupByRow += (s, e) => e.Row.Rows.ForEach(r => groups[((MailObject)r.ListObject).Subject] = e.Row.Description);
+                        hand(() =>
                         {
-                            // the group row's text in its colour in the mail's row (the grid draws its rows anew)
-                            Rectangle row = ui(rows, () => rows.RectangleToScreen(rows.GetRowDisplayRectangle(rows.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => subject.Equals(c.FormattedValue))).Index, true)));
-                            bool shown = false;
-                            for (int i = 0; i < 50 && !(shown = pixels(row, c => c.R == 0 && c.G == 45 && c.B == 150) > 10); i++)
+                            clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                            waitFor(rows, () => list.Visible && list.Rows.Count >= 3 ? list : null);
+                            seen.Add("from the top: " + ui(rows, () => string.Join(", ", rows.Rows.Cast<DataGridViewRow>().Select(r => ((MailObject)r.DataBoundItem).Subject))));
+                            foreach (string subject in new[] { "Rechnung 17", "Hallenplan Mai" })
                             {
-                                Thread.Sleep(100);
+                                // the group row's text in its colour in the mail's row (the grid draws its rows anew)
+                                Rectangle row = ui(rows, () => rows.RectangleToScreen(rows.GetRowDisplayRectangle(rows.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => subject.Equals(c.FormattedValue))).Index, true)));
+                                bool shown = false;
+                                for (int i = 0; i < 50 && !(shown = pixels(row, c => c.R == 0 && c.G == 45 && c.B == 150) > 10); i++)
+                                {
+                                    Thread.Sleep(100);
+                                }
+                                string group;
+                                seen.Add(subject + ": " + (groups.TryGetValue(subject, out group) ? group : "no group row") + (shown ? " (shown above it)" : " (not shown)"));
                             }
-                            string group;
-                            seen.Add(subject + ": " + (groups.TryGetValue(subject, out group) ? group : "no group row") + (shown ? " (shown above it)" : " (not shown)"));
-                        }
-                        seen.Add("sender column: " + ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name").HeaderText));
-                        List<Rectangle> icons = ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Where(c => c.HeaderText == "!" || c.HeaderText == "/")
-                            .SelectMany(c => Enumerable.Range(0, rows.Rows.Count).Select(r => rows.RectangleToScreen(rows.GetCellDisplayRectangle(c.Index, r, false)))).ToList());
-                        seen.Add(icons.Count + " icon cells, dark pixels: " + icons.Sum(r => pixels(new Rectangle(r.X + 1, r.Y + 1, r.Width - 2, r.Height - 2), c => c.R < 100 && c.G < 100 && c.B < 100)));
-                    });
-                    form.Close();
+                            seen.Add("sender column: " + ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "Name").HeaderText));
+                            List<Rectangle> icons = ui(rows, () => rows.Columns.Cast<DataGridViewColumn>().Where(c => c.HeaderText == "!" || c.HeaderText == "/")
+                                .SelectMany(c => Enumerable.Range(0, rows.Rows.Count).Select(r => rows.RectangleToScreen(rows.GetCellDisplayRectangle(c.Index, r, false)))).ToList());
+                            seen.Add(icons.Count + " icon cells, dark pixels: " + icons.Sum(r => pixels(new Rectangle(r.X + 1, r.Y + 1, r.Width - 2, r.Height - 2), c => c.R < 100 && c.G < 100 && c.B < 100)));
+                        });
+                        form.Close();
+                    }
                 }
+                finally { File.Delete(yesterday); }
                 return seen;
             });
         }

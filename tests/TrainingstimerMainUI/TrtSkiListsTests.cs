@@ -12,29 +12,34 @@ using Ski = BrivoNor.Trainingstimer.SkiingBusinessObjects;
 
 namespace BrivoNor.Tests.TrainingstimerMainUI
 {
-    /// <summary>The value lists of Ski's exercise ("Abstände", "Radien", ...): a value added by the list's add button is chosen.</summary>
+    /// <summary>The value lists of Ski's exercise ("Abstände", "Radien", ...): values added by the list's add button are chosen from it.</summary>
     [TestFixture]
     public class TrtSkiListsTests
     {
         private static TrtWorld World { get { return TrtMainUISetUp.World; } }
 
-        // Radien has the first commit's form, Abstände one written in its style
+        // Radien has the first commit's form, the others take it; each list is opened while empty first
         [TestCase("radiusIDIBOFCombo", "RadiusObj", "Radius 25m")]
         [TestCase("distanceIDIBOFCombo", "DistanceObj", "Abstand 5m")]
-        public void AValueAddedByTheListsAddButtonIsChosenAndSavedWithTheExercise(string combo, string property, string value)
+        [TestCase("groundIDIBOFCombo", "GroundObj", "Hang steil")]
+        [TestCase("snowCharacterIDIBOFCombo", "SnowCharacterObj", "Schneeart Pulver")]
+        [TestCase("snowConditionIDIBOFCombo", "SnowConditionObj", "Schneebed. hart")]
+        public void ValuesAddedByTheListsAddButtonAreChosenFromItAndSavedWithTheExercise(string combo, string property, string value)
         {
-            CollectionAssert.AreEqual(new[] { value, value }, World.NewSkiListValue(combo, property, value, "Slalom " + value));
+            CollectionAssert.AreEqual(new[] { value, value, value + " 2", value + " 2", value + " 2" },
+                World.NewSkiListValues(combo, property, new[] { value, value + " 2" }, "Slalom " + value));
         }
     }
 
     public partial class TrtWorld
     {
         /// <summary>
-        /// "Neu" in the planner's exercise list of "Ski"; in the edit form the list's add button (beside its arrow), the value typed into
-        /// "Name:" of the form it opens, "Speichern": what the list's field shows; then the exercise's name typed, "Speichern": the value
-        /// that the saved exercise holds in the database.
+        /// "Neu" in the planner's exercise list of "Ski"; in the edit form the list opened by its arrow (empty); for each value the
+        /// list's add button (beside its arrow), the value typed into "Name:" of the form it opens, "Speichern": what the list's field
+        /// shows, then the list opened again and the value's row clicked: what the field shows; then the exercise's name typed,
+        /// "Speichern": the value that the saved exercise holds in the database.
         /// </summary>
-        public string[] NewSkiListValue(string comboName, string property, string value, string exercise)
+        public string[] NewSkiListValues(string comboName, string property, string[] values, string exercise)
         {
             return remote(() =>
             {
@@ -47,13 +52,29 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ChooseExerciseParameterBaseForm list = form;
                     edit = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(button(list, "newButton")), "exercise edit form");
                     IBOFCombo combo = (IBOFCombo)TrtStart.Find(edit, comboName);
-                    valueForm = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(TrtStart.Find(combo, "newButton")), "form of the new value");
-                    ScreenClick.At(TrtStart.Find(valueForm, "nameTextBox"));
-                    ScreenClick.Type(valueForm, value);
-                    ScreenClick.At(button(valueForm, "saveButton"));
-                    DionysSysBorderlessEditBaseForm shownValueForm = valueForm;
-                    TrtStart.waitFor(() => TrtStart.OnUi(() => shownValueForm.Visible) ? null : (object)true, "form of the new value closed", 30);
-                    List<string> shown = new List<string> { TrtStart.OnUi(() => combo.Text) };
+                    openList(TrtStart.Find(combo, "dropDownButton"));
+                    List<string> shown = new List<string>();
+                    foreach (string value in values)
+                    {
+                        valueForm = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(TrtStart.Find(combo, "newButton")), "form of the new value");
+                        ScreenClick.At(TrtStart.Find(valueForm, "nameTextBox"));
+                        ScreenClick.Key(valueForm, "ctrl+a"); // the field holds the list's text
+                        ScreenClick.Type(valueForm, value);
+                        ScreenClick.At(button(valueForm, "saveButton"));
+                        DionysSysBorderlessEditBaseForm shownValueForm = valueForm;
+                        TrtStart.waitFor(() => TrtStart.OnUi(() => shownValueForm.Visible) ? null : (object)true, "form of the new value closed", 30);
+                        shown.Add(TrtStart.OnUi(() => combo.Text));
+                        PopupForm opened = openList(TrtStart.Find(combo, "dropDownButton"));
+                        DataGridView rows = opened.Controls.Find("popupGridEx", true).Single().Controls.OfType<DataGridView>().Single();
+                        System.Drawing.Rectangle cell = TrtStart.OnUi(() =>
+                        {
+                            DataGridViewCell c = rows.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(x => x.Visible && value.Equals(x.FormattedValue));
+                            return rows.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
+                        });
+                        ScreenClick.At(rows, new System.Drawing.Point(cell.X + 10, cell.Y + cell.Height / 2));
+                        TrtStart.waitFor(() => TrtStart.OnUi(() => opened.Visible) ? null : (object)true, "list closed", 10);
+                        shown.Add(TrtStart.OnUi(() => combo.Text));
+                    }
                     Control nameBox = TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox");
                     ScreenClick.At(nameBox);
                     ScreenClick.Type(edit, exercise);

@@ -61,6 +61,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBase()
         {
             DisplayLayout = new UltraGridLayout(this);
+            Rows = new RowsCollection { Grid = this };
             View = new GridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersVisible = false, AutoGenerateColumns = true };
             Controls.Add(View);
@@ -82,6 +83,8 @@ namespace Infragistics.Win.UltraWinGrid
             View.CellFormatting += (s, e) => { if (e.Value is Enum && !Enum.IsDefined(e.Value.GetType(), e.Value)) { e.Value = e.Value.ToString(); e.FormattingApplied = true; } };
             // an unbound text column shows the value that the grid's cell holds
             View.CellFormatting += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && View.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && string.IsNullOrEmpty(View.Columns[e.ColumnIndex].DataPropertyName)) e.Value = CellAt(e.RowIndex, e.ColumnIndex)?.Value; };
+            // the row made current in rows that the grid sorts itself is the bound list's current one (as where the view shows the list)
+            View.CurrentCellChanged += (s, e) => { if (View.DataSource == sortedRows && !binding && ActiveRow != null) BindingContext[dataSource, dataMember].Position = ActiveRow.ListIndex; };
             View.KeyDown += (s, e) => OnKeyDown(e);
             View.KeyPress += (s, e) => OnKeyPress(e);
             View.KeyUp += (s, e) => OnKeyUp(e);
@@ -161,7 +164,8 @@ namespace Infragistics.Win.UltraWinGrid
             // the binding source's list replaced (its DataSource set anew): Infragistics lays the band out anew with the
             // rows that the reset after it brings (InitializeLayout; the mail grids name their sender column there)
             if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged && !binding) layoutPending = true;
-            if (e.ListChangedType == ListChangedType.Reset && !binding && IsHandleCreated)
+            // a reset rebuilds the rows; so does an object added or removed where the grid sorts the rows itself (its view does not show the list)
+            if ((e.ListChangedType == ListChangedType.Reset || View.DataSource == sortedRows && (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)) && !binding && IsHandleCreated)
                 BeginInvoke((MethodInvoker)BuildRows);
             // the first row of an empty list of another type than the list's (a derived one): Mono describes the list by that row's
             // type from then on (its name and its properties, in another order); the view's bound columns read their property by its
@@ -179,7 +183,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }));
         }
 
-        public RowsCollection Rows { get; } = new RowsCollection();
+        public RowsCollection Rows { get; }
         public UltraGridRow ActiveRow
         {
             get { var r = View.CurrentRow; return r == null ? null : RowAt(r.Index); }
@@ -299,8 +303,8 @@ namespace Infragistics.Win.UltraWinGrid
                 TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
         }
 
-        /// <summary>Builds bands, columns and rows from the bound list and raises the initialize events.</summary>
-        internal void BuildRows()
+        /// <summary>The bound list (a data set's table by the data member).</summary>
+        internal IList BoundList()
         {
             IList list = null;
             if (dataSource != null && BindingContext != null)
@@ -308,6 +312,24 @@ namespace Infragistics.Win.UltraWinGrid
                 try { list = ((CurrencyManager)BindingContext[dataSource, dataMember]).List; } catch (ArgumentException) { }
             }
             if (list == null && dataSource != null) list = ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            return list;
+        }
+
+        internal bool Building { get; private set; }
+
+        /// <summary>Builds bands, columns and rows from the bound list and raises the initialize events.</summary>
+        internal void BuildRows()
+        {
+            bool outer = !Building;
+            Building = true;
+            try { BuildRows(BoundList()); }
+            finally { if (outer) Building = false; }
+            // a selection changed while the view took the sorted rows comes once the rows are built (as one while the grid binds)
+            if (outer && selectionChangedWhileBinding) { selectionChangedWhileBinding = false; OnViewSelectionChanged(); }
+        }
+
+        private void BuildRows(IList list)
+        {
             // the band laid out for the list (by the list's name; the designer adds it after the data source), else the first
             string listName = list == null ? null : ListName(list);
             var band = DisplayLayout.Bands.LastOrDefault(b => !string.IsNullOrEmpty(listName) && b.Key == listName)
@@ -328,12 +350,51 @@ namespace Infragistics.Win.UltraWinGrid
             }
             Rows.Clear();
             if (list != null)
-                for (int i = 0; i < list.Count; i++) Rows.Add(new UltraGridRow(this, band, i, list[i]));
+                for (int i = 0; i < list.Count; i++) Rows.Add(new UltraGridRow(this, band, i, list[i], i));
             if (layoutPending && !initializing) { layoutPending = false; OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout)); }
+            SortRows(band, list);
             ApplyColumns(band);
             foreach (var row in Rows.ToArray()) OnInitializeRow(new InitializeRowEventArgs(row, false));
             ApplyGroups(band);
             ApplyPreview(band);
+        }
+
+        /// <summary>The list that the view shows where the grid sorts the rows itself: the bound list's objects in the rows' order, described as the bound list.</summary>
+        private class SortedRows : List<object>, ITypedList
+        {
+            internal IList Source;
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) { return ListBindingHelper.GetListItemProperties(Source); }
+            public string GetListName(PropertyDescriptor[] listAccessors) { return ListBindingHelper.GetListName(Source, null); }
+        }
+        private readonly SortedRows sortedRows = new SortedRows();
+
+        /// <summary>
+        /// A bound list that does not sort itself is shown in the order of the band's sorted columns, as Infragistics sorts its rows
+        /// (equal ones in the list's order), the list left in its own: the rows take that order and the view shows their objects in it.
+        /// </summary>
+        private void SortRows(UltraGridBand band, IList list)
+        {
+            var columns = band.SortedColumns.Where(c => band.Columns.Exists(c.Key)).ToList();
+            binding = true;
+            try
+            {
+                if (list == null || columns.Count == 0 || list is IBindingList bl && bl.SupportsSorting)
+                {
+                    if (View.DataSource == sortedRows) { View.DataSource = dataSource; View.DataMember = dataMember; }
+                    return;
+                }
+                var order = Rows.OrderBy(r => r, Comparer<UltraGridRow>.Create((a, b) => columns.Select(c => Comparer.Default.Compare(a.Cells[c.Key].Value, b.Cells[c.Key].Value)
+                    * (c.SortIndicator == SortIndicator.Descending ? -1 : 1)).FirstOrDefault(d => d != 0))).ToList();
+                Rows.Clear();
+                foreach (var r in order) Rows.Add(new UltraGridRow(this, band, Rows.Count, r.ListObject, r.ListIndex));
+                sortedRows.Source = list;
+                sortedRows.Clear();
+                sortedRows.AddRange(order.Select(r => r.ListObject));
+                // the view keeps its columns while it reads the list anew (bound anew it makes them anew)
+                if (View.DataSource != sortedRows) { View.DataMember = ""; View.DataSource = sortedRows; }
+                else ((CurrencyManager)View.BindingContext[sortedRows]).Refresh();
+            }
+            finally { binding = false; }
         }
 
         private readonly Dictionary<int, UltraGridGroupByRow> groupAbove = new Dictionary<int, UltraGridGroupByRow>();
@@ -810,11 +871,13 @@ namespace Infragistics.Win.UltraWinGrid
         public void Add(string key, bool descending, bool groupBy) { if (Band != null && Band.Columns.Exists(key)) Add(Band.Columns[key], descending, groupBy); }
         public void Add(UltraGridColumn column, bool descending) { Add(column, descending, false); }
         public void Add(UltraGridColumn column, bool descending, bool groupBy) { if (Contains(column)) Remove(column); column.IsGroupByColumn = groupBy; column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending; Add(column); RefreshSort(false); }
-        /// <summary>Sorts the view by the first sorted column (the view sorts one column).</summary>
+        /// <summary>Sorts the view by the first sorted column (the view sorts one column); a list that does not sort itself the grid sorts, as it builds its rows.</summary>
         public void RefreshSort(bool regroup)
         {
             var grid = Band?.Layout?.Grid;
             if (grid == null || Count == 0) return;
+            var list = grid.BoundList();
+            if (list != null && !(list is IBindingList sl && sl.SupportsSorting)) { if (!grid.Building) grid.BuildRows(); return; }
             var c = this[0];
             foreach (DataGridViewColumn vc in grid.View.Columns)
                 if ((string.IsNullOrEmpty(vc.DataPropertyName) ? vc.Name : vc.DataPropertyName) == c.Key && grid.View.DataSource is IBindingList bl && bl.SupportsSorting)
@@ -957,9 +1020,10 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public UltraGridRow[] All { get { return ToArray(); } }
         public UltraGridRow GetRowWithListIndex(int listIndex) { return Find(r => r.ListIndex == listIndex); }
+        internal UltraGridBase Grid; // the grid whose rows these are (an empty list's too)
         public void Refresh(RefreshRow action)
         {
-            var grid = Count > 0 ? this[0].Grid : null;
+            var grid = Grid ?? (Count > 0 ? this[0].Grid : null);
             if (grid == null) return;
             if (action == RefreshRow.ReloadData) { var cm = grid.DataSource != null && grid.BindingContext != null ? grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager : null; cm?.Refresh(); grid.BuildRows(); }
             else grid.View.Refresh();
@@ -984,9 +1048,9 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridRow
     {
         private bool hidden;
-        internal UltraGridRow(UltraGridBase grid, UltraGridBand band, int index, object listObject)
+        internal UltraGridRow(UltraGridBase grid, UltraGridBand band, int index, object listObject, int listIndex)
         {
-            Grid = grid; Band = band; Index = index; ListIndex = index; ListObject = listObject;
+            Grid = grid; Band = band; Index = index; ListIndex = listIndex; ListObject = listObject;
             Cells = new CellsCollection(this);
             Appearance.PropertyChangedHook = () => Grid.ApplyRow(this);
         }
