@@ -5,7 +5,8 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.ThemiSysUI
 {
     /// <summary>
-    /// The seeded menu of the document management opens each ThemiSys screen on a click on its entry.
+    /// The seeded menu of the document management opens each ThemiSys screen on a click on its entry; a right changed
+    /// in a folder's "Berechtigung" is kept.
     /// </summary>
     [TestFixture]
     [Apartment(ApartmentState.STA)]
@@ -56,6 +57,24 @@ namespace BrivoNor.Tests.ThemiSysUI
                 .Select(ThemiSysUISetUp.World.EditStateOfMenuScreen).ToList());
             // "Rückgängig" drops the new document (the list of its referenced folders, on a hidden tab, had listed the documents)
             StringAssert.StartsWith("Dokumente: form enabled, Neu enabled", ThemiSysUISetUp.World.EditStateOfMenuScreen("Dokumente"));
+        }
+
+        [Test]
+        public void ARightUntickedOnAFolderWithItsOwnRightsIsSavedAndRefusesItsGroup()
+        {
+            // a group and its user made in the menu's screens, given full rights on the main folder (which holds its own rights)
+            ThemiSysUIWorld world = ThemiSysUISetUp.World;
+            world.NewRecordThroughMenuScreen("Gruppen und Rechte", "Name", "nameTextBox", "Helfer");
+            world.NewRecordThroughMenuScreen("Benutzer", "UserName", "userNameTextBox", "helfer1", "passwordTextBox", "helfer42", "lastNameTextBox", "Helfer",
+                "firstNameTextBox", "Hans", "primaryCfgGroupIDIBOFCombo", "Helfer", "coreCfgUserGroupDataBoundCheckedListBox", "Helfer", "isThemiSysActiveCheckBox", "true");
+            world.GrantAccessRight("Hauptordner", "Helfer", "IsNewAllowed", "IsChangeAllowed", "IsDeleteAllowed");
+
+            // "Neu" unticked on the group's row alone, OK: the folder itself unchanged, its row is saved all the same
+            CollectionAssert.AreEqual(new[] { "Helfer not offered once more", "Helfer: Lesen, Neu, Ändern, Löschen", "Helfer: Lesen, Ändern, Löschen" },
+                world.ChangeAccessRights("Hauptordner", "Helfer", "IsNewAllowed"));
+            // as a restarted program reads it, and in force for the group's user
+            CollectionAssert.AreEqual(new[] { "Lesen, Ändern, Löschen" }, world.StoredRightsOfGroup("Helfer"));
+            CollectionAssert.Contains(world.NewFolderAs("helfer1", "helfer42", "Hauptordner", "Notizen"), "Keine Berechtigung");
         }
     }
 }

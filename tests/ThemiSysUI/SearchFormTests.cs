@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.ThemiSysUI
 {
     /// <summary>
-    /// The search form finds a document by the value of one of its metadata fields, and by a word of its text once indexed.
+    /// The search form finds a document by the value of one of its metadata fields, by a word of its text once indexed, and by its name and size.
     /// </summary>
     [TestFixture]
     [Apartment(ApartmentState.STA)]
@@ -53,6 +53,20 @@ namespace BrivoNor.Tests.ThemiSysUI
             runIndexingService();
 
             CollectionAssert.AreEquivalent(new[] { "hallenordnung.txt" }, _world.SearchInSearchForm(null, "Sportschuhe"));
+        }
+
+        [Test]
+        public void SearchFormFindsAnUploadedFileByAPartOfItsNameAndNarrowsByItsSize()
+        {
+            _world.ImportThroughFileImportForm(newSourceFile("ordnerA-notiz.txt"), "Angebote");
+            string report = newSourceFile("ordnerB-sprintbericht.txt");
+            File.WriteAllText(report, new string('x', 200 * 1024));
+            _world.ImportThroughFileImportForm(report, "Angebote");
+
+            // each search lists what it finds, none an empty list (the list had kept the rows of the search before)
+            CollectionAssert.AreEqual(new[] { "Gefundene Dokumente: 2: ordnerA-notiz.txt, ordnerB-sprintbericht.txt", "Gefundene Dokumente: 1: ordnerB-sprintbericht.txt",
+                "Gefundene Dokumente: 0: ", "Gefundene Dokumente: 1: ordnerA-notiz.txt" },
+                _world.SearchesByFileName("ordner", "sprint", "zzz", "ordner|klein (kleiner als 100 KB)"));
         }
     }
 }

@@ -98,57 +98,109 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// </summary>
         public List<string> SearchInSearchForm(string subject, string word)
         {
-            return remote(() =>
+            List<string> found = new List<string>();
+            inSearchForm(search =>
             {
-                List<string> found = new List<string>();
-                using (Form menu = showMenu())
-                using (Form form = openFromMenu(menu, "Dokumentensuche"))
+                IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
+                Control criteria = (Control)field(search, "dfsCriteriaInfragistics1");
+                hand(() =>
                 {
-                    DmsSearchControl search = (DmsSearchControl)field(form, "dmsSearchControl1");
-                    IBOFCombo documentType = (IBOFCombo)field(search, "documentTypeIDIbofCombo");
-                    Control criteria = (Control)field(search, "dfsCriteriaInfragistics1");
+                    if (subject != null)
+                    {
+                        found.Add(chooseFromList(documentType, "E-Mail"));
+                        ScreenClick.At((Button)field(criteria, "_addButton"));
+                        DFSCriteriaLine line = waitFor(criteria, () => criteria.Controls.OfType<DFSCriteriaLine>().SingleOrDefault());
+                        ComboBox fields = (ComboBox)field(line, "fieldComboBox");
+                        ScreenClick.At(fields);
+                        // arrow keys through the fields until the combo shows "Betreff" (down, then up from the last)
+                        string key = "Down", shown = null;
+                        while (ui(fields, () => fields.Text) != "Betreff")
+                        {
+                            if (shown == ui(fields, () => fields.Text))
+                            {
+                                key = key == "Down" ? "Up" : throw new Exception("no field Betreff");
+                            }
+                            shown = ui(fields, () => fields.Text);
+                            ScreenClick.Key(fields, key);
+                        }
+                        Control value = waitFor(line, () => (Control)field(line, "actualControl"));
+                        ScreenClick.At(value);
+                        ScreenClick.Type(value, subject);
+                    }
+                    if (word != null)
+                    {
+                        ScreenClick.At((Control)field(search, "contentTextBox"));
+                        ScreenClick.Type(search, word);
+                    }
+                    ScreenClick.At((Button)field(search, "searchButton"));
+                });
+                found.AddRange(waitForResult(search));
+            });
+            return found;
+        }
+
+        /// <summary>
+        /// In "Dokumentensuche" one search after another, each "name" or "name|size": the name typed into "Dateiname" (its
+        /// text selected by End, Shift+Home), with a size "Erweitert" opened by a click on its header once and the size
+        /// clicked in its list, then "Suchen". Returns for each the label and the names listed, sorted.
+        /// </summary>
+        public List<string> SearchesByFileName(params string[] searches)
+        {
+            List<string> seen = new List<string>();
+            inSearchForm(search =>
+            {
+                foreach (string[] parts in searches.Select(s => s.Split('|')))
+                {
                     hand(() =>
                     {
-                        if (subject != null)
+                        ScreenClick.At((Control)field(search, "fileNameTextBox"));
+                        ScreenClick.Key(search, "End shift+Home");
+                        ScreenClick.Type(search, parts[0]);
+                        if (parts.Length > 1)
                         {
-                            found.Add(chooseFromList(documentType, "E-Mail"));
-                            ScreenClick.At((Button)field(criteria, "_addButton"));
-                            DFSCriteriaLine line = waitFor(criteria, () => criteria.Controls.OfType<DFSCriteriaLine>().SingleOrDefault());
-                            ComboBox fields = (ComboBox)field(line, "fieldComboBox");
-                            ScreenClick.At(fields);
-                            // arrow keys through the fields until the combo shows "Betreff" (down, then up from the last)
-                            string key = "Down", shown = null;
-                            while (ui(fields, () => fields.Text) != "Betreff")
+                            Control advanced = (Control)field(search, "ultraExpandableGroupBox1");
+                            ComboBox sizes = (ComboBox)field(search, "fileSizeComboBox");
+                            if (!ui(sizes, () => sizes.Visible))
                             {
-                                if (shown == ui(fields, () => fields.Text))
-                                {
-                                    key = key == "Down" ? "Up" : throw new Exception("no field Betreff");
-                                }
-                                shown = ui(fields, () => fields.Text);
-                                ScreenClick.Key(fields, key);
+                                ScreenClick.At(advanced, new Point(20, 8));
                             }
-                            Control value = waitFor(line, () => (Control)field(line, "actualControl"));
-                            ScreenClick.At(value);
-                            ScreenClick.Type(value, subject);
-                        }
-                        if (word != null)
-                        {
-                            ScreenClick.At((Control)field(search, "contentTextBox"));
-                            ScreenClick.Type(search, word);
+                            // a click on the size's row in the list that opens below the box (Mono's list window of the combo)
+                            ScreenClick.At(sizes);
+                            Control list = waitFor(sizes, () => (Control)field(sizes, "listbox_ctrl") is Control l && l.Visible ? l : null);
+                            ScreenClick.At(list, ui(sizes, () => new Point(20, sizes.ItemHeight * sizes.FindStringExact(parts[1]) + sizes.ItemHeight / 2 + 1)));
                         }
                         ScreenClick.At((Button)field(search, "searchButton"));
                     });
-                    Thread searchThread = (Thread)field(search, "_searchThread");
-                    while (searchThread.IsAlive)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(10);
-                    }
-                    pump();
-                    foreach (object document in search.DocumentEntityBindingSource.List)
-                    {
-                        found.Add(((DocumentEntity)document).Name);
-                    }
+                    List<string> names = waitForResult(search);
+                    names.Sort();
+                    seen.Add(((Label)field(search, "moreResultsLabel")).Text + ": " + string.Join(", ", names));
+                }
+            });
+            return seen;
+        }
+
+        /// <summary>Waits for the search's thread and returns the names of the documents listed.</summary>
+        private static List<string> waitForResult(DmsSearchControl search)
+        {
+            Thread searchThread = (Thread)field(search, "_searchThread");
+            while (searchThread.IsAlive)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            pump();
+            return search.DocumentEntityBindingSource.List.Cast<DocumentEntity>().Select(d => d.Name).ToList();
+        }
+
+        /// <summary>"Dokumentensuche" opened by a click in the navigation, handed to act, then closed.</summary>
+        private static void inSearchForm(Action<DmsSearchControl> act)
+        {
+            remote(() =>
+            {
+                using (Form menu = showMenu())
+                using (Form form = openFromMenu(menu, "Dokumentensuche"))
+                {
+                    act((DmsSearchControl)field(form, "dmsSearchControl1"));
                     // the form can count a shown document as changed: closing asks then, "No" discards
                     using (Control thread = new Control())
                     {
@@ -163,7 +215,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                         }, form.Close);
                     }
                 }
-                return found;
+                return true;
             });
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.BelmeVioCore.OutlookMailExplorer;
 using BrivoNor.ThemiSys.BusinessObjects.Entities;
@@ -373,6 +374,23 @@ namespace BrivoNor.Tests.ThemiSysUI
                     clickButton(dialog, "cancelButton");
                 });
                 return shown;
+            });
+        }
+
+        /// <summary>
+        /// The group's rights as a restarted program reads them: from the index database opened anew (an environment of
+        /// its own, whose objects nothing has cached), each row of the group as the titles of its rights.
+        /// </summary>
+        public List<string> StoredRightsOfGroup(string group)
+        {
+            return remote(() =>
+            {
+                Guid id = CfgGroupDAC.Instance.FindAll(BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Database).First(g => g.Name == group).CfgGroupID;
+                BrivoNor.Datenbank.Database index = compactDatabase(Path.Combine(_folder, "index.sdf")).Database;
+                List<string> rows = BrivoNor.ThemiSys.BusinessObjects.DAC.CfgGroupCfgUserFileSystemObjectDAC.Instance.FindByCfgGroupID(index, id).Select(r => string.Join(", ",
+                    new[] { r.IsReadAllowed ? "Lesen" : null, r.IsNewAllowed ? "Neu" : null, r.IsChangeAllowed ? "Ändern" : null, r.IsDeleteAllowed ? "Löschen" : null }.Where(t => t != null))).ToList();
+                index.CloseConnection();
+                return rows;
             });
         }
 

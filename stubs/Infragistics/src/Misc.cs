@@ -142,6 +142,16 @@ namespace Infragistics.Win.Misc
         public Size ExpandedSize { get; set; }
         public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
         public UltraExpandableGroupBoxPanel Panel { get { foreach (Control c in Controls) if (c is UltraExpandableGroupBoxPanel p) return p; return null; } }
+        /// <summary>A click on a header at the top (the caption's line) expands or collapses the box, as Infragistics' header does;
+        /// expanded, it takes its ExpandedSize's height and its panel (a collapsed one is stored beyond the box) fills it.</summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            if (e.Button != MouseButtons.Left || e.Y > Font.Height + 2 || HeaderPosition > GroupBoxHeaderPosition.TopOutsideBorder || ExpansionIndicator == GroupBoxExpansionIndicator.None) return;
+            Expanded = !Expanded;
+            if (Expanded && ExpandedSize.Height > 0) Height = ExpandedSize.Height;
+            if (Expanded && Panel != null) Panel.Bounds = DisplayRectangle;
+        }
     }
 
     public class UltraExpandableGroupBoxPanel : Panel { }

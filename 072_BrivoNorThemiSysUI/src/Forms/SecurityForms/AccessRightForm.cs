@@ -121,6 +121,8 @@ namespace BrivoNor.ThemiSys.UI.Forms.SecurityForms
 
         private void okButton_Click(object sender, EventArgs e)
         {
+            // die geänderten Rechte selbst: ein unveränderter Ordner kehrt beim Speichern sofort zurück
+            _fileSystemObject.CfgGroupCfgUserFileSystemObjectLstObj.SaveAll();
             _fileSystemObject.Save();
             AccessRightsChanged = true;
             DialogResult = DialogResult.OK;
