@@ -63,22 +63,22 @@ namespace BrivoNor.Installer.Starter {
             this._nextButton.DataBindings.Clear();
 
             if (buttonText == "Install") {
-                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "InstallButtonText", true));
+                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "InstallButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Next") {
-                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true));
+                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Reinstall") {
-                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "ReinstallButtonText", true));
+                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "ReinstallButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Uninstall") {
-                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true));
+                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Finish") {
-                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "FinishButtonText", true));
+                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "FinishButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Install MS-SQL") {
-                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "InstallMSSQLButtonText", true));
+                this._nextButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "InstallMSSQLButtonText", true, DataSourceUpdateMode.Never));
             }
             else {
                 // Matching is exact and case-sensitive; any other caption throws, and the button
@@ -95,7 +95,7 @@ namespace BrivoNor.Installer.Starter {
                 this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "BackButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Uninstall") {
-                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true));
+                this._previousButton.DataBindings.Add(new Binding("Text", this.uiIdentifierConfiguratorBindingSource, "UninstallButtonText", true, DataSourceUpdateMode.Never));
             }
             else if (buttonText == "Next") {
                 // the welcome text (046) and the database page (047) label their back button so;
@@ -279,7 +279,7 @@ namespace BrivoNor.Installer.Starter {
             // 
             // _nextButton
             // 
-            this._nextButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true));
+            this._nextButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.uiIdentifierConfiguratorBindingSource, "NextButtonText", true, System.Windows.Forms.DataSourceUpdateMode.Never));
             this._nextButton.Font = new System.Drawing.Font("Tahoma", 7.5F);
             // 
             // _previousButton

@@ -152,7 +152,7 @@ namespace BrivoNor.Tests.Installer
         }
 
         /// <summary>
-        /// Back and Next again: each button reads its own page's text; Next reads "Next" on the
+        /// Back and Next again: each button reads its own page's text ("Install" on the system check); Next reads "Next" on the
         /// introduction and the licence agreement (it read the back button's "Back" there).
         /// </summary>
         [Test]
@@ -180,7 +180,7 @@ namespace BrivoNor.Tests.Installer
                 for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
 
                 // Install, Back, Next, Next, Back, Next: the introduction's back button reads "Next" as 046 labels it.
-                CollectionAssert.AreEqual(new[] { "RTFTextSlide: Next Next", "SystemCheckSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next" },
+                CollectionAssert.AreEqual(new[] { "RTFTextSlide: Next Next", "SystemCheckSlide: Back Install", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next", "RTFTextSlide: Next Next", "LicenceAgreementSlide: Back Next" },
                     new[] { click("RTFTextSlide", false), click("SystemCheckSlide", true), click("RTFTextSlide", false), click("LicenceAgreementSlide", false), click("RTFTextSlide", true), click("LicenceAgreementSlide", false) });
             }
             finally
