@@ -138,6 +138,10 @@ namespace BrivoNor.Tests.MLDUI
                 Form refusal = MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "the refusal", 30);
                 MldStart.settle("the refusal");
                 ScreenClick.Key(refusal, "Return");
+                // its record is logged with the password hashed, not as typed
+                var logged = LogExceptionDAC.Instance.FindAll().Where(l => l.StackTrace.Contains("CfgUserEntity [")).ToList();
+                Assert.IsTrue(logged.Any(), "logged");
+                Assert.IsFalse(logged.Any(l => l.StackTrace.Contains("geheim7")), "in clear");
                 string name = "Benutzer P" + DateTime.Now.Ticks;
                 typeInto(users, "userNameTextBox", name);
                 save(users);
@@ -149,6 +153,29 @@ namespace BrivoNor.Tests.MLDUI
             }
             finally
             {
+                closeUsers(users);
+            }
+        }
+
+        [Test]
+        public void TheUsersScreenBroughtBackFromTheTreeKeepsItsRowUnchanged()
+        {
+            Form users = MldMdiTests.clickTreeEntry("Benutzer"), groups = null;
+            try
+            {
+                string name = "Benutzer T" + DateTime.Now.Ticks;
+                newUser(users, name);
+                save(users);
+                groups = MldMdiTests.clickTreeEntry("Gruppen und Rechte");
+                MldStart.settle("Gruppen und Rechte");
+                Assert.AreSame(users, MldMdiTests.clickTreeEntry("Benutzer"));
+                MldStart.settle("Benutzer");
+                Assert.AreEqual(name, (string)users.Invoke((Func<string>)(() => MldStart.control(users, "userNameTextBox").Text)));
+                Assert.IsFalse((bool)users.Invoke((Func<bool>)(() => button(users, "saveButton").Enabled)), "a change marked");
+            }
+            finally
+            {
+                if (groups != null && !groups.IsDisposed) MldStart.closeWindow(groups);
                 closeUsers(users);
             }
         }

@@ -165,6 +165,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// </summary>
         protected override void setDataSource(Type type, object o)
         {
+            // a screen brought back keeps its record while the list read anew holds it
+            object former = Visible && o is System.Collections.IList ? getDataSourceObjectObserver().BindingSource.Current : null;
             for (int i = _childBindingSources.Count - 1; i >= 0; i--)
             {
                 ((BindingSource)_childBindingSources[i][0]).DataSource = null;
@@ -179,6 +181,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 ((BindingSource)child[0]).DataMember = (string)child[2];
                 ((BindingSource)child[0]).DataSource = child[1];
             }
+            if (former != null && getDataSourceObjectObserver().BindingSource.IndexOf(former) >= 0)
+                getDataSourceObjectObserver().BindingSource.Position = getDataSourceObjectObserver().BindingSource.IndexOf(former);
         }
 
         /// <summary>
@@ -2111,10 +2115,11 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// <param name="businessObjectsList">Collecation of business objects</param>
         public override void Show(System.Collections.IList businessObjectsList)
         {
+            object former = Visible ? getDataSourceObjectObserver().BindingSource.Current : null;
             base.Show(businessObjectsList);
             // After showing a list, the record of the first grid row becomes current, which
-            // matches the grid's sort order.
-            if (belmeVioUltraGridMain.Rows.All.Length > 0)
+            // matches the grid's sort order (a screen brought back keeps its record, see setDataSource).
+            if (belmeVioUltraGridMain.Rows.All.Length > 0 && (former == null || getDataSourceObjectObserver().BindingSource.Current != former))
             {
                 UltraGridRow row = belmeVioUltraGridMain.GetRow(ChildRow.First);
                 object obj = row.ListObject;

@@ -148,23 +148,16 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
 
         #endregion
 
+        // Hash eines abgelehnten Speicherns: bleibt der Datensatz neu, wird er nicht noch einmal verschlüsselt
+        private string _encryptedPassword;
+
         public override void Save()
         {
-            string plainPassword = this.Password;
-            if (this.IsNew)
+            if (this.IsNew && (_encryptedPassword == null || this.Password != _encryptedPassword))
             {
-                this.Password = encryptPasswort(Password);
+                this.Password = _encryptedPassword = encryptPasswort(Password);
             }
-            try
-            {
-                base.Save();
-            }
-            catch
-            {
-                // abgelehnt: der Datensatz bleibt neu, das nächste Speichern verschlüsselt das eingegebene Passwort
-                this.Password = plainPassword;
-                throw;
-            }
+            base.Save();
         }
 
         override public string IDName
