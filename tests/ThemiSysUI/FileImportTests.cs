@@ -47,6 +47,26 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
     
         [Test]
+        public void FileExplorersReturnOpensTheFolderChosenByArrowKeyAndAPathSegmentGoesBackToItsFolder()
+        {
+            // a short path, whole in the path bar
+            string folder = Path.Combine(Path.GetTempPath(), "fe-" + Guid.NewGuid().ToString("N").Substring(0, 4), "ordner");
+            foreach (string sub in new[] { "a1", "a2", "a3" })
+            {
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(folder, sub)).FullName, "in-" + sub + ".txt"), "");
+            }
+            try
+            {
+                // a click on "a1", Down, Return opened "a2" (it had opened the row above, "a1"); a click on the path bar's
+                // segment of "ordner" shows its folders again (it had left the list as it was)
+                List<string> seen = _world.ExplorerReturnThenPathSegment(folder, "a1");
+                StringAssert.EndsWith(" > ordner > a2: in-a2.txt", seen[0]);
+                StringAssert.EndsWith(" > ordner: a1, a2, a3", seen[1]);
+            }
+            finally { Directory.Delete(Path.GetDirectoryName(folder), true); }
+        }
+
+        [Test]
         public void UserSearchThenDatabaseSearchInTheImportFormEachShowTheirRows()
         {
             // the user search's row names its screen as "<menu node>,<form>,{0}" (a bare form name failed on "Suchen"); then

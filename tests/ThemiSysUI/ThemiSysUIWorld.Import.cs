@@ -266,26 +266,12 @@ namespace BrivoNor.Tests.ThemiSysUI
                     FileSystemObjectControl documents = (FileSystemObjectControl)field(form, "fileSystemObjectControl1");
                     FileSystemObjectTreeControl tree = (FileSystemObjectTreeControl)field(documents, "fileSystemObjectTreeControl");
                     FileExplorerControl explorer = (FileExplorerControl)field(form, "fileExplorerControl1");
-                    TabControl tabs = (TabControl)explorer.Parent.Parent;
-                    UltraTree folders = (UltraTree)field(explorer, "fileExplorerUltraTree");
-                    UltraListView files = (UltraListView)field(explorer, "fileExplorerUltraListView");
-                    string path = Path.GetDirectoryName(sourceFile), root = Path.GetPathRoot(path);
                     hand(() =>
                     {
-                        // the target folder, then the explorer's pane flies out on a click on its tab
+                        // the target folder, then the explorer's pane
                         clickNode(tree.ultraTree, ui(tree, () => findNode(tree.ultraTree.Nodes, targetFolder)));
-                        ScreenClick.At(tabs, ui(tabs, () => { Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
+                        browseTo(explorer, sourceFile);
                         result.ExplorerWidth = ui(explorer, () => explorer.Width);
-                        // My Computer and the drive in its tree, then a double click on each folder in the list, a click on the file
-                        UltraTreeNode computer = ui(folders, () => findNode(folders.Nodes, "My Computer"));
-                        clickNode(folders, computer);
-                        clickNode(folders, ui(folders, () => computer.Nodes.Cast<UltraTreeNode>().First(d => ((DirectoryInfo)d.Tag).FullName == root)));
-                        foreach (string part in path.Substring(root.Length).Split(Path.DirectorySeparatorChar).Concat(new[] { Path.GetFileName(sourceFile) }))
-                        {
-                            ListViewItem view = waitFor(files, () => files.Items.Cast<UltraListViewItem>().Where(i => i.Text == part).Select(i => (ListViewItem)field(i, "ViewItem")).FirstOrDefault());
-                            Rectangle item = ui(files, () => { view.EnsureVisible(); return view.Bounds; });
-                            ScreenClick.At(files, new Point(item.X + Math.Min(item.Width / 2, 30), item.Y + item.Height / 2), count: part == Path.GetFileName(sourceFile) ? 1 : 2);
-                        }
                     });
                     Button archivate = (Button)field(form, "addSystemObjectButton");
                     result.Dialogs = whileDialogs(() => hand(() => ScreenClick.At(archivate)), details ?? handStep(dialog =>
@@ -323,6 +309,69 @@ namespace BrivoNor.Tests.ThemiSysUI
                     result.NodesUnderOtherFolderInDocumentTree = childTexts(findNode(tree.ultraTree.Nodes, targetFolder == "Angebote" ? "Rechnungen" : "Angebote"));
                 });
                 return result;
+            });
+        }
+
+        /// <summary>
+        /// On the hand's thread: the explorer's pane flies out on a click on its tab; My Computer and the drive in its tree,
+        /// then a double click on each folder in the list, a click on the last entry (a file or folder).
+        /// </summary>
+        private static void browseTo(FileExplorerControl explorer, string sourceFile)
+        {
+            TabControl tabs = ui(explorer, () => (TabControl)explorer.Parent.Parent);
+            UltraTree folders = (UltraTree)field(explorer, "fileExplorerUltraTree");
+            UltraListView files = (UltraListView)field(explorer, "fileExplorerUltraListView");
+            string path = Path.GetDirectoryName(sourceFile), root = Path.GetPathRoot(path);
+            ScreenClick.At(tabs, ui(tabs, () => { Rectangle tab = tabs.GetTabRect(tabs.SelectedIndex); return new Point(tab.X + tab.Width / 2, tab.Y + tab.Height / 2); }));
+            UltraTreeNode computer = ui(folders, () => findNode(folders.Nodes, "My Computer"));
+            clickNode(folders, computer);
+            clickNode(folders, ui(folders, () => computer.Nodes.Cast<UltraTreeNode>().First(d => ((DirectoryInfo)d.Tag).FullName == root)));
+            foreach (string part in path.Substring(root.Length).Split(Path.DirectorySeparatorChar).Concat(new[] { Path.GetFileName(sourceFile) }))
+            {
+                ListViewItem view = waitFor(files, () => files.Items.Cast<UltraListViewItem>().Where(i => i.Text == part).Select(i => (ListViewItem)field(i, "ViewItem")).FirstOrDefault());
+                Rectangle item = ui(files, () => { view.EnsureVisible(); return view.Bounds; });
+                ScreenClick.At(files, new Point(item.X + Math.Min(item.Width / 2, 30), item.Y + item.Height / 2), count: part == Path.GetFileName(sourceFile) ? 1 : 2);
+            }
+        }
+
+        /// <summary>
+        /// In Dateiimport's File-Explorer in the folder: a click on its sub-folder, Down, Return; then a click on the folder's
+        /// segment of the path bar. Returns after each the path bar's text and the list's entries.
+        /// </summary>
+        public List<string> ExplorerReturnThenPathSegment(string folder, string subFolder)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                using (Form form = FormManager.Instance.GetForm(typeof(FileImportForm)))
+                {
+                    form.StartPosition = FormStartPosition.Manual;
+                    form.Bounds = Screen.PrimaryScreen.WorkingArea;
+                    form.Show();
+                    pump();
+                    chooseArchive(form, archiveEntry());
+                    FileExplorerControl explorer = (FileExplorerControl)field(form, "fileExplorerControl1");
+                    UltraListView files = (UltraListView)field(explorer, "fileExplorerUltraListView");
+                    TextBox bar = (TextBox)field(explorer, "unbFolders");
+                    Func<string> shown = () => ui(bar, () => bar.Text + ": " + string.Join(", ", files.Items.Select(i => i.Text)));
+                    hand(() => browseTo(explorer, Path.Combine(folder, subFolder)));
+                    // the keys in a message loop as the program's (Mono's list takes arrow keys in PreProcessMessage, which DoEvents skips)
+                    ApplicationContext loop = new ApplicationContext();
+                    hand(() =>
+                    {
+                        try
+                        {
+                            ScreenClick.Key(files, "Down Return");
+                            seen.Add(shown());
+                            // the folder's segment: the one before the last
+                            ScreenClick.At(bar, ui(bar, () => new Point(bar.GetPositionFromCharIndex(bar.Text.LastIndexOf(" > ") - 2).X, bar.ClientSize.Height / 2)));
+                            seen.Add(shown());
+                        }
+                        finally { ui(files, () => { loop.ExitThread(); return true; }); }
+                    }, () => Application.Run(loop));
+                    form.Close();
+                }
+                return seen;
             });
         }
 

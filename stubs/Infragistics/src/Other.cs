@@ -97,11 +97,11 @@ namespace Infragistics.Win.Misc
         public UltraNavigationBarLocation SelectedLocation
         {
             get { return selected; }
-            set { selected = value; Text = value?.FullPath ?? ""; if (EventManager.IsEnabled(UltraNavigationBarEventIds.SelectedLocationChanged)) SelectedLocationChanged?.Invoke(this, new SelectedLocationChangedEventArgs(value)); }
+            set { selected = value; Show(value); if (EventManager.IsEnabled(UltraNavigationBarEventIds.SelectedLocationChanged)) SelectedLocationChanged?.Invoke(this, new SelectedLocationChangedEventArgs(value)); }
         }
         public int NonAutoSizeHeight { get; set; }
         public UltraNavigationBarLocationSettings LocationSettings { get; } = new UltraNavigationBarLocationSettings();
-        public void NavigateTo(string fullPath, bool raiseEvents) { var l = FromFullPath(fullPath); if (l == null) return; if (raiseEvents) SelectedLocation = l; else { selected = l; Text = l.FullPath; } }
+        public void NavigateTo(string fullPath, bool raiseEvents) { var l = FromFullPath(fullPath); if (l == null) return; if (raiseEvents) SelectedLocation = l; else { selected = l; Show(l); } }
         public event InitializeLocationsHandler InitializeLocations;
         public UltraNavigationBarEventManager EventManager { get; } = new UltraNavigationBarEventManager();
         public UltraNavigationBarLocation FromFullPath(string path)
@@ -118,6 +118,17 @@ namespace Infragistics.Win.Misc
             return loc;
         }
         public event SelectedLocationChangedHandler SelectedLocationChanged;
+        // the bar shows the texts of the locations below the root as its segments, the last one in view
+        private static string Shown(UltraNavigationBarLocation l) { return l?.Parent == null ? "" : (l.Parent.Parent == null ? "" : Shown(l.Parent) + " > ") + l.Text; }
+        private void Show(UltraNavigationBarLocation l) { Text = Shown(l); Select(Text.Length, 0); ScrollToCaret(); }
+        // a click on a segment (where it put the caret) selects its location
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            var l = selected;
+            while (l?.Parent != null && Shown(l.Parent).Length > SelectionStart) l = l.Parent;
+            if (l != selected) SelectedLocation = l;
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }

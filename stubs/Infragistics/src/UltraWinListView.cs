@@ -287,10 +287,11 @@ namespace Infragistics.Win.UltraWinListView
         public event ToolTipDisplayingEventHandler ToolTipDisplaying;
         public event EventHandler ViewChanged;
 
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        protected override void OnItemSelectionChanged(ListViewItemSelectionChangedEventArgs e)
         {
-            base.OnSelectedIndexChanged(e);
-            var item = FocusedItem?.Tag as UltraListViewItem;
+            base.OnItemSelectionChanged(e);
+            // the item just selected (Mono moves the focus only after the selection, on arrow keys)
+            var item = e.IsSelected ? e.Item.Tag as UltraListViewItem : null;
             if (item != null && item != active) { active = item; ItemActivated?.Invoke(this, new ItemActivatedEventArgs(item)); }
         }
         protected override void OnDoubleClick(EventArgs e)
