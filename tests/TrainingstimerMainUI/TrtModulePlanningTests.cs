@@ -81,6 +81,14 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void AModuleMadeInTheEmptyModuleChoiceKeepsItsNameThroughTheFilter()
+        {
+            // Kraftausdauer has no module yet: its list opens empty, the module made there by "Neu" is then found by part of its name
+            World.NewExercise("Kraftausdauer", "Zugseil");
+            CollectionAssert.Contains(World.PlanNewModule("Moser", "Zugkraft", new[] { "Zugseil" }, 1, category: "Kraftausdauer", motorActivity: false, filter: "Zug"), "Zugkraft@Tuesday:Zugseil/Zirkel/-/Entwicklung");
+        }
+
+        [Test]
         public void AModuleWhoseRowHasNoMotorikIsListedInThePlanner()
         {
             World.NewExercise("Maximalkraft", "Klimmzug");

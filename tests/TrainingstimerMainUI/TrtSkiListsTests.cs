@@ -29,6 +29,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             CollectionAssert.AreEqual(new[] { value, value, value + " 2", value + " 2", value + " 2" },
                 World.NewSkiListValues(combo, property, new[] { value, value + " 2" }, "Slalom " + value));
         }
+
+        [Test]
+        public void AValueListDropsDownAsWideAsItsFieldAndShowsWholeNames()
+        {
+            CollectionAssert.AreEqual(new[] { "so breit wie das Feld: True", "abgeschnitten: " },
+                World.NewSkiListValues("distanceIDIBOFCombo", "DistanceObj", new[] { "10 Meter", "20 Meter" }, null));
+        }
     }
 
     public partial class TrtWorld
@@ -37,7 +44,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// "Neu" in the planner's exercise list of "Ski"; in the edit form the list opened by its arrow (empty); for each value the
         /// list's add button (beside its arrow), the value typed into "Name:" of the form it opens, "Speichern": what the list's field
         /// shows, then the list opened again and the value's row clicked: what the field shows; then the exercise's name typed,
-        /// "Speichern": the value that the saved exercise holds in the database.
+        /// "Speichern": the value that the saved exercise holds in the database (without an exercise: the list opened once more,
+        /// whether it is as wide as the field and the names that its cells cut off).
         /// </summary>
         public string[] NewSkiListValues(string comboName, string property, string[] values, string exercise)
         {
@@ -74,6 +82,15 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                         ScreenClick.At(rows, new System.Drawing.Point(cell.X + 10, cell.Y + cell.Height / 2));
                         TrtStart.waitFor(() => TrtStart.OnUi(() => opened.Visible) ? null : (object)true, "list closed", 10);
                         shown.Add(TrtStart.OnUi(() => combo.Text));
+                    }
+                    if (exercise == null)
+                    {
+                        PopupForm opened = openList(TrtStart.Find(combo, "dropDownButton"));
+                        DataGridView rows = opened.Controls.Find("popupGridEx", true).Single().Controls.OfType<DataGridView>().Single();
+                        shown = TrtStart.OnUi(() => new List<string> { "so breit wie das Feld: " + (opened.Width >= combo.Width), "abgeschnitten: " + string.Join(",", rows.Rows.Cast<DataGridViewRow>()
+                            .SelectMany(r => r.Cells.Cast<DataGridViewCell>()).Where(c => c.Visible && TextRenderer.MeasureText(c.FormattedValue + "", rows.Font).Width > rows.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false).Width).Select(c => c.FormattedValue)) });
+                        ScreenClick.Key(combo, "Escape");
+                        return shown.ToArray();
                     }
                     Control nameBox = TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox");
                     ScreenClick.At(nameBox);

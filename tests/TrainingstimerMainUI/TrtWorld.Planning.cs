@@ -21,9 +21,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// name typed, a training type picked, for each exercise "Übung hinzufügen", its row double-clicked in
         /// the category's choice and the row's motor activity (unless motorActivity is false) and execution picked; OK; the new module's row clicked in the
         /// choice's list, "Auswählen" (without a day: "Abbruch"). What the calendar then shows (withPlanner: the calendar's
-        /// "Planungsassistent" open first, and whether its list shows the new module then; trainingType false: the training type left empty).
+        /// "Planungsassistent" open first, and whether its list shows the new module then; trainingType false: the training type left empty;
+        /// filter: typed into the choice's field "Trainingseinheit" before the row is clicked).
         /// </summary>
-        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false, string category = null, bool motorActivity = true, bool trainingType = true)
+        public string[] PlanNewModule(string athlete, string moduleName, string[] exercises, int? dayColumn, bool withPlanner = false, string category = null, bool motorActivity = true, bool trainingType = true, string filter = null)
         {
             return remote(() =>
             {
@@ -81,6 +82,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 }
                 ScreenClick.At(TrtStart.Find(module, "okButton"));
                 TrtStart.waitFor(() => module.Visible ? null : (object)true, "module form closed", 30);
+                if (filter != null) { ScreenClick.At(TrtStart.Find(choice, "trainingmoduleTransparentTextBox")); ScreenClick.Type(choice, filter); }
                 if (calendar == null)
                 {
                     ScreenClick.At(TrtStart.Find(choice, "cancelButton"));

@@ -152,6 +152,7 @@ namespace Infragistics.Win.UltraWinGrid
             binding = true;
             try { View.DataSource = dataSource; View.DataMember = this.dataMember; }
             finally { binding = false; }
+            boundDescription = Described(BoundList());
             // a reset of a bound BindingSource (ResetBindings) rebuilds the rows after the view has
             // taken it: Mono's DataGridView raises no DataBindingComplete for it
             if (dataSource is BindingSource source) source.ListChanged += DataSourceListChanged;
@@ -164,13 +165,11 @@ namespace Infragistics.Win.UltraWinGrid
             // the binding source's list replaced (its DataSource set anew): Infragistics lays the band out anew with the
             // rows that the reset after it brings (InitializeLayout; the mail grids name their sender column there)
             if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged && !binding) layoutPending = true;
-            // a reset rebuilds the rows; so does an object added or removed where the grid sorts the rows itself (its view does not show the list)
-            if ((e.ListChangedType == ListChangedType.Reset || View.DataSource == sortedRows && (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)) && !binding && IsHandleCreated)
-                BeginInvoke((MethodInvoker)BuildRows);
-            // the first row of an empty list of another type than the list's (a derived one): Mono describes the list by that row's
-            // type from then on (its name and its properties, in another order); the view's bound columns read their property by its
-            // index, taken when they came into the view: they come in again
-            else if (e.ListChangedType == ListChangedType.ItemAdded && ((IList)sender).Count == 1 && !binding && IsHandleCreated && shownBand != null && ListName((IList)sender) != shownBand.Key)
+            // the list described otherwise than when the view's bound columns came into it: Mono describes a list by its first row
+            // (its type's name and its properties, in another order: the first row of an empty list of another type than the list's,
+            // a derived one; the rows read anew after one made new); the view's bound columns read their property by its index, taken
+            // when they came into the view: they come in again
+            if ((e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemAdded && ((IList)sender).Count == 1) && !binding && IsHandleCreated && shownBand != null && Described(BoundList()) != boundDescription)
                 BeginInvoke((MethodInvoker)(() =>
                 {
                     foreach (var vc in View.Columns.Cast<DataGridViewColumn>().Where(vc => !string.IsNullOrEmpty(vc.DataPropertyName)).ToList())
@@ -179,9 +178,17 @@ namespace Infragistics.Win.UltraWinGrid
                         View.Columns.Remove(vc);
                         View.Columns.Insert(index, vc);
                     }
+                    boundDescription = Described(BoundList());
                     BuildRows();
                 }));
+            // a reset rebuilds the rows; so does an object added or removed where the grid sorts the rows itself (its view does not show the list)
+            else if ((e.ListChangedType == ListChangedType.Reset || View.DataSource == sortedRows && (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)) && !binding && IsHandleCreated)
+                BeginInvoke((MethodInvoker)BuildRows);
         }
+
+        /// <summary>The names of the list's properties in the order that describes it (the view's bound columns were bound by the last one seen).</summary>
+        private string boundDescription;
+        private static string Described(IList list) { return list == null ? null : string.Join(",", ListBindingHelper.GetListItemProperties(list).Cast<PropertyDescriptor>().Select(p => p.Name)); }
 
         public RowsCollection Rows { get; }
         public UltraGridRow ActiveRow
@@ -859,7 +866,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int AutoPreviewIndentation { get; set; }
         public int AutoPreviewMaxLines { get { return autoPreviewMaxLines; } set { autoPreviewMaxLines = value; Layout?.Grid.ApplyPreview(this); } }
         /// <summary>The width the band's shown columns take, at most the screen's (104's popup sizes itself by it; a wider band scrolls).</summary>
-        public int CardLabelWidthResolved { get { return Math.Min(Columns.Where(c => !c.Hidden).Sum(c => c.Width > 0 ? c.Width : c.CalculateAutoResizeWidth(PerformAutoSizeType.VisibleRows, true)), Screen.FromControl(Layout.Grid).WorkingArea.Width - 2); } }
+        public int CardLabelWidthResolved { get { return Math.Min(Columns.Where(c => !c.Hidden).Sum(c => c.Width > 0 ? c.Width : c.CalculateAutoResizeWidth(PerformAutoSizeType.AllRowsInBand, true)), Screen.FromControl(Layout.Grid).WorkingArea.Width - 2); } }
         public RowLayoutStyle RowLayoutStyle { get; set; }
         public UltraGridBand ParentBand { get { return null; } }
     }
@@ -941,7 +948,11 @@ namespace Infragistics.Win.UltraWinGrid
         public string Formula { get; set; }
         public IGroupByEvaluator GroupByEvaluator { get; set; }
         public Size CellSizeResolved { get { return new Size(Width > 0 ? Width : 100, 20); } }
-        public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader) { int w = includeHeader ? TextRenderer.MeasureText(Header.Caption ?? Key, SystemFonts.DefaultFont).Width : 0; var rows = Band?.Layout?.Grid.Rows; if (rows != null) foreach (var r in rows) w = Math.Max(w, TextRenderer.MeasureText(r.Cells[Key].Text, SystemFonts.DefaultFont).Width); return w + 8; }
+        /// <summary>
+        /// The width that shows the header and the cells whole; by the visible rows a column of a grid without rows has none to size it
+        /// by: 0 (the grid format then gives it its least width, 100: a drop-down list measured while empty kept its header's width).
+        /// </summary>
+        public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader) { if (type == PerformAutoSizeType.VisibleRows && Band?.Layout?.Grid.Rows.Count == 0) return 0; int w = includeHeader ? TextRenderer.MeasureText(Header.Caption ?? Key, SystemFonts.DefaultFont).Width : 0; var rows = Band?.Layout?.Grid.Rows; if (rows != null) foreach (var r in rows) w = Math.Max(w, TextRenderer.MeasureText(r.Cells[Key].Text, SystemFonts.DefaultFont).Width); return w + 8; }
         public string Key { get; set; }
         public int Index { get; internal set; }
         public UltraGridBand Band { get; internal set; }
