@@ -46,6 +46,13 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 			UsedExerciseObj = new ExerciseEntity();
 		}
 
+		/// <summary>A copy ("Kopieren" in a list) uses the exercise of its source, as CopyExerciseParameters does, not the new one of initializeNewObject.</summary>
+		protected override void OnAfterCopy(AbstractObject abstractObject)
+		{
+			base.OnAfterCopy(abstractObject);
+			UsedExerciseObj = ((ExerciseParameterEntity)abstractObject).UsedExerciseObj;
+		}
+
 		/// <summary>Saves the Object to the database, performs an insert if the object is new or performs an update if the object already exists.</summary>
 		public override void Save()
 		{

@@ -133,7 +133,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             ageGroupEntityBindingSource.DataSource = AgeGroupDAC.Instance.FindAll();
             personEntityBindingSource.DataSource = PersonDAC.Instance.FindAll();
             ageGroupIDIBOFCombo.Text = "";
-            userIbofCombo.Text = "";
+            userIbofCombo.SelectedObject = null;
             updateExercises();
         }
 
@@ -160,7 +160,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
                 cf.AddSingleField(ELogicType.And, ExerciseParameterEntityInfo.OBJECTCREATEDUSERIDFULL, UserRightsManager.Instance.CurrentCfgUser.CfgUserID);
             if (usedExercisesRadioButton.Checked)
             {
-                cf.JoinStatement += " JOIN " + TrainingModuleAppointmentEntityInfo.CLASSNAME + " ON " + TrainingModuleAppointmentEntityInfo.TRAININGMODULECOMMONIDFULL
+                cf.JoinStatement += " JOIN " + TrainingModuleAppointmentEntityInfo.CLASSNAME + " ON " + TrainingModuleAppointmentEntityInfo.TRAININGMODULEAPPOINTMENTIDFULL
                     + " = " + ExerciseParameterEntityInfo.TRAININGMODULECOMMONIDFULL + " ";
                 if (userIbofCombo.SelectedObject is PersonEntity)
                     cf.AddSingleField(ELogicType.And, TrainingModuleAppointmentEntityInfo.CALENDARRESOURCEIDFULL, (userIbofCombo.SelectedObject as PersonEntity).PersonID);
@@ -232,7 +232,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.exerciseParameterEntityBindingSource = new BindingSource(this.components);
             this.ageGroupEntityBindingSource = new BindingSource(this.components);
             this.personEntityBindingSource.DataSource = typeof(PersonEntity);
-            this.exerciseParameterEntityBindingSource.DataSource = typeof(ExerciseParameterEntity);
+            this.exerciseParameterEntityBindingSource.DataSource = ExerciseType;
             this.ageGroupEntityBindingSource.DataSource = typeof(AgeGroupEntity);
             this.ultraExpandableGroupBox1 = new Infragistics.Win.Misc.UltraExpandableGroupBox();
             this.ultraExpandableGroupBoxPanel1 = new Infragistics.Win.Misc.UltraExpandableGroupBoxPanel();
