@@ -33,7 +33,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             World.PlanNewModule("Keller", "Wurfkraft", new[] { "Medizinball" }, 3);
             World.PlanNewModule("Lechner", "Sprungkraft", new[] { "Hocksprung" }, 3);
             World.PlanNewModule("Keller", "Ungeplant", new[] { "Standweitsprung" }, null);
-            CollectionAssert.AreEqual(new[] { "Hocksprung,Medizinball", "Medizinball" }, World.UsedExercises("Kraftpotenzial", "Keller"));
+            CollectionAssert.AreEqual(new[] { "Hocksprung,Medizinball", "Medizinball", "" }, World.UsedExercises("Kraftpotenzial", "Keller"));
         }
     }
 
@@ -76,7 +76,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
 
         /// <summary>
         /// In the planner's exercise list of the sub-category "Verwendete Übungen" clicked: the exercises listed (by name); then the athlete
-        /// picked in its list "Sportler:": the exercises listed.
+        /// picked in its list "Sportler:": the exercises listed; then "Bis:" clicked and turned back by ten Down keys: the exercises listed.
         /// </summary>
         public string[] UsedExercises(string subCategoryName, string athlete)
         {
@@ -97,6 +97,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                         return rows.GetCellDisplayRectangle(c.ColumnIndex, c.RowIndex, false);
                     });
                     ScreenClick.At(rows, new Point(cell.X + 10, cell.Y + cell.Height / 2));
+                    shown.Add(string.Join(",", TrtStart.OnUi(() => listed(list)).OrderBy(n => n)));
+                    ScreenClick.At(button(list, "toUltraDateTimeEditor"));
+                    for (int i = 0; i < 10; i++) ScreenClick.Key(list, "Down");
                     shown.Add(string.Join(",", TrtStart.OnUi(() => listed(list)).OrderBy(n => n)));
                     return shown.ToArray();
                 }

@@ -21,15 +21,17 @@ namespace Infragistics.Win.UltraWinSchedule
         public new object Value
         {
             get { return isNull ? null : (object)base.Value; }
-            set { isNull = value == null || value == DBNull.Value; if (!isNull) base.Value = Convert.ToDateTime(value); else OnValueChanged(EventArgs.Empty); }
+            set { isNull = value == null || value == DBNull.Value; if (!isNull) base.Value = Convert.ToDateTime(value); else OnValueChanged(nulled); }
         }
+        // the change that a null value raises; Mono's picker raises its own changes (a date picked) with EventArgs.Empty too
+        private static readonly EventArgs nulled = new EventArgs();
         public List<CalendarCombo.DateButton> DateButtons { get; } = new List<CalendarCombo.DateButton>();
         public int NonAutoSizeHeight { get; set; }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; } }
         public string NullDateLabel { get; set; }
         public AppearanceBase Appearance { get; set; } = new Infragistics.Win.Appearance();
         public bool UseAppStyling { get; set; }
-        protected override void OnValueChanged(EventArgs eventargs) { if (isNull && eventargs != EventArgs.Empty) isNull = false; base.OnValueChanged(eventargs); }
+        protected override void OnValueChanged(EventArgs eventargs) { if (isNull && eventargs != nulled) isNull = false; base.OnValueChanged(eventargs); }
         protected override void OnKeyDown(KeyEventArgs e) { if (readOnly) e.SuppressKeyPress = true; base.OnKeyDown(e); }
         public void BeginInit() { }
         public void EndInit() { }
