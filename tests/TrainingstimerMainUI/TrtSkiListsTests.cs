@@ -30,11 +30,13 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 World.NewSkiListValues(combo, property, new[] { value, value + " 2" }, "Slalom " + value));
         }
 
-        [Test]
-        public void AValueListDropsDownAsWideAsItsFieldAndShowsWholeNames()
+        // opened while empty, after each value; or first after the values (the Radien list, not opened before in the run)
+        [TestCase("distanceIDIBOFCombo", "DistanceObj", true)]
+        [TestCase("radiusIDIBOFCombo", "RadiusObj", false)]
+        public void AValueListDropsDownAsWideAsItsFieldAndShowsWholeNames(string combo, string property, bool opened)
         {
             CollectionAssert.AreEqual(new[] { "so breit wie das Feld: True", "abgeschnitten: " },
-                World.NewSkiListValues("distanceIDIBOFCombo", "DistanceObj", new[] { "10 Meter", "20 Meter" }, null));
+                World.NewSkiListValues(combo, property, new[] { "10 Meter", "20 Meter" }, null, opened));
         }
     }
 
@@ -45,9 +47,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// list's add button (beside its arrow), the value typed into "Name:" of the form it opens, "Speichern": what the list's field
         /// shows, then the list opened again and the value's row clicked: what the field shows; then the exercise's name typed,
         /// "Speichern": the value that the saved exercise holds in the database (without an exercise: the list opened once more,
-        /// whether it is as wide as the field and the names that its cells cut off).
+        /// whether it is as wide as the field and the names that its cells cut off). Not openEach: the list opened first after the values.
         /// </summary>
-        public string[] NewSkiListValues(string comboName, string property, string[] values, string exercise)
+        public string[] NewSkiListValues(string comboName, string property, string[] values, string exercise, bool openEach = true)
         {
             return remote(() =>
             {
@@ -60,7 +62,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ChooseExerciseParameterBaseForm list = form;
                     edit = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(button(list, "newButton")), "exercise edit form");
                     IBOFCombo combo = (IBOFCombo)TrtStart.Find(edit, comboName);
-                    openList(TrtStart.Find(combo, "dropDownButton"));
+                    if (openEach) openList(TrtStart.Find(combo, "dropDownButton"));
                     List<string> shown = new List<string>();
                     foreach (string value in values)
                     {
@@ -72,6 +74,7 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                         DionysSysBorderlessEditBaseForm shownValueForm = valueForm;
                         TrtStart.waitFor(() => TrtStart.OnUi(() => shownValueForm.Visible) ? null : (object)true, "form of the new value closed", 30);
                         shown.Add(TrtStart.OnUi(() => combo.Text));
+                        if (!openEach) continue;
                         PopupForm opened = openList(TrtStart.Find(combo, "dropDownButton"));
                         DataGridView rows = opened.Controls.Find("popupGridEx", true).Single().Controls.OfType<DataGridView>().Single();
                         System.Drawing.Rectangle cell = TrtStart.OnUi(() =>

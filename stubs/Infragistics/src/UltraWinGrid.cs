@@ -949,10 +949,11 @@ namespace Infragistics.Win.UltraWinGrid
         public IGroupByEvaluator GroupByEvaluator { get; set; }
         public Size CellSizeResolved { get { return new Size(Width > 0 ? Width : 100, 20); } }
         /// <summary>
-        /// The width that shows the header and the cells whole; by the visible rows a column of a grid without rows has none to size it
-        /// by: 0 (the grid format then gives it its least width, 100: a drop-down list measured while empty kept its header's width).
+        /// The width that shows the header and the cells whole; by the visible rows a column of a grid without rows, or whose cells are all
+        /// empty (an edit form's list of its new record), has none to size it by: 0 (the grid format then gives it its least width, 100: a
+        /// drop-down list measured while empty, or whose format the form of a new value measured first, kept its header's width).
         /// </summary>
-        public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader) { if (type == PerformAutoSizeType.VisibleRows && Band?.Layout?.Grid.Rows.Count == 0) return 0; int w = includeHeader ? TextRenderer.MeasureText(Header.Caption ?? Key, SystemFonts.DefaultFont).Width : 0; var rows = Band?.Layout?.Grid.Rows; if (rows != null) foreach (var r in rows) w = Math.Max(w, TextRenderer.MeasureText(r.Cells[Key].Text, SystemFonts.DefaultFont).Width); return w + 8; }
+        public int CalculateAutoResizeWidth(PerformAutoSizeType type, bool includeHeader) { if (type == PerformAutoSizeType.VisibleRows && Band?.Layout?.Grid.Rows.All(r => string.IsNullOrEmpty(r.Cells[Key].Text)) == true) return 0; int w = includeHeader ? TextRenderer.MeasureText(Header.Caption ?? Key, SystemFonts.DefaultFont).Width : 0; var rows = Band?.Layout?.Grid.Rows; if (rows != null) foreach (var r in rows) w = Math.Max(w, TextRenderer.MeasureText(r.Cells[Key].Text, SystemFonts.DefaultFont).Width); return w + 8; }
         public string Key { get; set; }
         public int Index { get; internal set; }
         public UltraGridBand Band { get; internal set; }
