@@ -30,8 +30,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         public void UsedExercisesListsTheExercisesOfPlannedModulesOfTheChosenAthlete()
         {
             foreach (string exercise in new[] { "Medizinball", "Hocksprung", "Standweitsprung" }) World.NewExercise("Kraftpotenzial", exercise);
-            World.PlanNewModule("Keller", "Wurfkraft", new[] { "Medizinball" }, 3);
-            World.PlanNewModule("Lechner", "Sprungkraft", new[] { "Hocksprung" }, 3);
+            World.PlanNewModule("Keller", "Wurfkraft", new[] { "Medizinball" }, 2);
+            World.PlanNewModule("Lechner", "Sprungkraft", new[] { "Hocksprung" }, 2);
             World.PlanNewModule("Keller", "Ungeplant", new[] { "Standweitsprung" }, null);
             CollectionAssert.AreEqual(new[] { "Hocksprung,Medizinball", "Medizinball", "" }, World.UsedExercises("Kraftpotenzial", "Keller"));
         }
