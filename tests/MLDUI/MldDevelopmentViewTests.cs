@@ -57,6 +57,56 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
+        /// <summary>A click on the window's major tab: "MLD" (0) or "Entwicklung" (1).</summary>
+        private void majorTab(int index)
+        {
+            ScreenClick.At(MldStart.control(_major, "majorTabControl"), new Point(4 + 80 + 125 * index, 20));
+            MldStart.settle(index == 0 ? "MLD" : "Entwicklung");
+        }
+
+        /// <summary>The last value of each "Fitnessfaktor" bar in the development graph (none where no test has one).</summary>
+        private double[] fitnessBar()
+        {
+            Control development = MldStart.control(_major, "developmentControl");
+            var graph = (MldDevGraphController)typeof(MldDevelopmentControl).GetField("_mldDevGraphController", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(development);
+            return (double[])_major.Invoke((Func<double[]>)(() => graph.CurrentGraphPane.CurveList.OfType<BarItem>()
+                .Where(b => b.Label.Text == WidgetDAC.Instance.GetTranslatedWidgetOneName() && b.Points.Count > 0).Select(b => b.Points[b.Points.Count - 1].Y).ToArray()));
+        }
+
+        /// <summary>
+        /// "Entwicklung" opened before the jumps shows no fitness factor (the guest's earlier tests have
+        /// no one-legged jumps); after "MLD" and a whole base jump test in that window, "Entwicklung"
+        /// again shows its bar at once (the control analysed only when it was loaded, its first showing).
+        /// </summary>
+        [Test]
+        public void EntwicklungAgainAfterJumpsInItsWindowShowsTheirFitnessFactorBar()
+        {
+            majorTab(1);
+            CollectionAssert.IsEmpty(fitnessBar().Where(y => y > 0), "before the jumps");
+            majorTab(0);
+            measure(ActionEntity.ELASTO_100, ActionEntity.ELASTO_100, ActionEntity.STATO_100, ActionEntity.STATO_100, ActionEntity.SINGLE_LEFT, ActionEntity.SINGLE_RIGHT);
+            majorTab(1);
+            double[] bar = MldStart.waitFor(() => fitnessBar() is double[] y && y.Length == 1 ? y : null, "fitness factor bar", 60);
+            Assert.Greater(bar[0], 0.0);
+        }
+
+        /// <summary>
+        /// One click on the fitness section's header, on its caption's line, opens it with its fields
+        /// (the section toggled on the click and the group box's header again: it stayed an empty frame).
+        /// </summary>
+        [Test]
+        public void OneClickOnTheFitnessSectionsCaptionOpensItWithItsFields()
+        {
+            majorTab(1);
+            Control section = MldStart.control(_major, "fitnessExpander1");
+            Control header = section.Controls.Find("expandableGroupBox", false)[0];
+            ScreenClick.At(header, new Point((int)_major.Invoke((Func<int>)(() => header.Width)) - 20, 5));
+            MldStart.settle("fitness section opened");
+            Control jumpType = MldStart.control(_major, "jumpTypeComboBox");
+            Assert.IsTrue((bool)_major.Invoke((Func<bool>)(() => jumpType.Visible && section.RectangleToClient(jumpType.RectangleToScreen(jumpType.ClientRectangle)).Bottom <= section.Height)),
+                "\"Sprungtyp\" shown in the opened section");
+        }
+
         /// <summary>
         /// With "Fitnessfaktor" ticked (the designer's state) the first opening of "Entwicklung"
         /// draws the fitness factor of the guest's base jump test (two-legged and one-legged jumps
@@ -67,17 +117,10 @@ namespace BrivoNor.Tests.MLDUI
         {
             measure(ActionEntity.ELASTO_100, ActionEntity.ELASTO_100, ActionEntity.STATO_100, ActionEntity.STATO_100, ActionEntity.SINGLE_LEFT, ActionEntity.SINGLE_RIGHT);
 
-            // a click on the "Entwicklung" tab beside "MLD"
-            Control tabs = MldStart.control(_major, "majorTabControl");
-            ScreenClick.At(tabs, new Point(4 + 200, 20));
-            MldStart.settle("Entwicklung");
-            Control development = MldStart.control(_major, "developmentControl");
-            var graph = (MldDevGraphController)typeof(MldDevelopmentControl).GetField("_mldDevGraphController", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(development);
-            string fitness = (string)_major.Invoke((Func<string>)(() => WidgetDAC.Instance.GetTranslatedWidgetOneName()));
-            double[] bar = MldStart.waitFor(() => (double[])_major.Invoke((Func<double[]>)(() => graph.CurrentGraphPane.CurveList.OfType<BarItem>()
-                .Where(b => b.Label.Text == fitness).Select(b => b.Points[b.Points.Count - 1].Y).ToArray())) is double[] y && y.Length == 1 ? y : null, "fitness factor bar", 120);
+            majorTab(1);
+            double[] bar = MldStart.waitFor(() => fitnessBar() is double[] y && y.Length == 1 ? y : null, "fitness factor bar", 120);
             Assert.Greater(bar[0], 0.0);
-            ScreenClick.VisibleCentre(development);
+            ScreenClick.VisibleCentre(MldStart.control(_major, "developmentControl"));
         }
 
         /// <summary>

@@ -931,5 +931,19 @@ namespace BrivoNor.MLD.UI.Controls
             trtExpander.IsChecked = true;
             fitnessExpander1.IsChecked = true;
         }
+
+        /// <summary>
+        /// Shown again (its window's "Entwicklung" after a test page): the curves are analysed anew, so
+        /// the jumps measured meanwhile are drawn; the first showing analyses in OnLoad.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && _hiddenAfterLoad)
+                setCurveVisibility();
+            _hiddenAfterLoad = Created && !Visible;
+        }
+
+        private bool _hiddenAfterLoad;
     }
 }

@@ -142,12 +142,20 @@ namespace Infragistics.Win.Misc
         public Size ExpandedSize { get; set; }
         public GroupBoxExpansionIndicator ExpansionIndicator { get; set; }
         public UltraExpandableGroupBoxPanel Panel { get { foreach (Control c in Controls) if (c is UltraExpandableGroupBoxPanel p) return p; return null; } }
-        /// <summary>A click on a header at the top (the caption's line) expands or collapses the box, as Infragistics' header does;
-        /// expanded, it takes its ExpandedSize's height and its panel (a collapsed one is stored beyond the box) fills it.</summary>
+        private bool toggledByClick;
+        /// <summary>Whether the caller's Click handler expanded or collapsed the box (WinForms raises Click before MouseClick).</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            bool was = expanded;
+            base.OnClick(e);
+            toggledByClick = expanded != was;
+        }
+        /// <summary>A click on a header at the top (the caption's line) expands or collapses the box, as Infragistics' header does, once:
+        /// not again where the caller's Click handler did; expanded, it takes its ExpandedSize's height and its panel (a collapsed one is stored beyond the box) fills it.</summary>
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (e.Button != MouseButtons.Left || e.Y > Font.Height + 2 || HeaderPosition > GroupBoxHeaderPosition.TopOutsideBorder || ExpansionIndicator == GroupBoxExpansionIndicator.None) return;
+            if (toggledByClick || e.Button != MouseButtons.Left || e.Y > Font.Height + 2 || HeaderPosition > GroupBoxHeaderPosition.TopOutsideBorder || ExpansionIndicator == GroupBoxExpansionIndicator.None) return;
             Expanded = !Expanded;
             if (Expanded && ExpandedSize.Height > 0) Height = ExpandedSize.Height;
             if (Expanded && Panel != null) Panel.Bounds = DisplayRectangle;
