@@ -27,6 +27,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
+        public void AOneDigitLoadIsSavedAndTheExerciseCopiedInItsOwnFormIsSavedAndListed()
+        {
+            CollectionAssert.AreEqual(new[] { "Sprint Start|4", "Sprint Start|4", "0 error boxes; 2 exercise rows" }, World.NewExerciseCopiedInItsForm("Schnellkraft", "Sprint Start", "4"));
+        }
+
+        [Test]
         public void UsedExercisesListsTheExercisesOfPlannedModulesOfTheChosenAthlete()
         {
             foreach (string exercise in new[] { "Medizinball", "Hocksprung", "Standweitsprung" }) World.NewExercise("Kraftpotenzial", exercise);
@@ -107,6 +113,44 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 {
                     foreach (Form box in TrtStart.OnUi(() => Application.OpenForms.OfType<BrivoNor.BelmeVioCore.UI.Forms.Exceptions.GeneralExceptionForm>().ToList())) ScreenClick.At(TrtStart.Find(box, "ignoreButton"));
                     closeAll(form, calendar);
+                }
+            });
+        }
+
+        /// <summary>
+        /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name typed, the load typed into "Last" (its text
+        /// selected first), "Speichern", the form's own "Kopieren", "Speichern", "Schließen": the list's rows of the name (shown cells joined by "|"),
+        /// the error boxes and the database's exercise rows of the name.
+        /// </summary>
+        public string[] NewExerciseCopiedInItsForm(string subCategoryName, string name, string load)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = null;
+                ChooseExerciseParameterBaseForm form = null;
+                BrivoNor.BelmeVioCore.BaseUI.Forms.DionysSysBorderlessEditBaseForm edit = null;
+                try
+                {
+                    form = openExerciseList(subCategoryName, out calendar);
+                    ChooseExerciseParameterBaseForm list = form;
+                    edit = opens<BrivoNor.BelmeVioCore.BaseUI.Forms.DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(button(list, "newButton")), "exercise edit form");
+                    ScreenClick.At(TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox"));
+                    ScreenClick.Type(edit, name);
+                    ScreenClick.At(TrtStart.Find(edit, "loadValueTextBox"));
+                    ScreenClick.Key(edit, "ctrl+a");
+                    ScreenClick.Type(edit, load);
+                    foreach (string step in new[] { "saveButton", "copyButton", "saveButton", "cancelButton" }) ScreenClick.At(button(edit, step));
+                    TrtStart.waitFor(() => edit.Visible ? null : (object)true, "edit form closed", 30);
+                    DataGridView view = TrtStart.OnUi(() => TrtStart.Find(list, "exercisesBelmeVioUltraGrid").Controls.OfType<DataGridView>().First());
+                    List<string> shown = TrtStart.OnUi(() => shownTexts(view)).Where(r => r.StartsWith(name + "|")).ToList();
+                    shown.Add(TrtStart.OnUi(() => Application.OpenForms.OfType<BrivoNor.BelmeVioCore.UI.Forms.Exceptions.GeneralExceptionForm>().Count()) + " error boxes; "
+                        + ExerciseParameterDAC.Instance.FindAll().Count(p => p.ExerciseName == name && !p.ObjectIsDeleted) + " exercise rows");
+                    return shown.ToArray();
+                }
+                finally
+                {
+                    foreach (Form box in TrtStart.OnUi(() => Application.OpenForms.OfType<BrivoNor.BelmeVioCore.UI.Forms.Exceptions.GeneralExceptionForm>().ToList())) ScreenClick.At(TrtStart.Find(box, "ignoreButton"));
+                    closeAll(edit, form, calendar);
                 }
             });
         }

@@ -117,6 +117,9 @@ namespace Infragistics.Win.UltraWinEditors
             get { return numericType == NumericType.Integer ? (object)(int)base.Value : numericType == NumericType.Double ? (object)(double)base.Value : base.Value; }
             set { base.Value = value == null || value == DBNull.Value ? 0m : Math.Max(Minimum, Math.Min(Maximum, Convert.ToDecimal(value))); }
         }
+        // Mono's UpdateEditText marks the coming text change as its own (ChangingText) and writes the value's text; where that text shows already
+        // (NumericType's DecimalPlaces, a parsed "4") no change comes and the mark stays: the user's first key was taken as its own, never read as Value
+        protected override void UpdateEditText() { base.UpdateEditText(); ChangingText = false; }
         public object MinValue { get { return Minimum; } set { Minimum = Convert.ToDecimal(value); } }
         public object MaxValue { get { return Maximum; } set { Maximum = Convert.ToDecimal(value); } }
         public string MaskInput { get; set; }

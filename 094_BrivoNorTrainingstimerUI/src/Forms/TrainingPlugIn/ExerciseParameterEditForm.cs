@@ -33,6 +33,14 @@ namespace BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn
             this.subtitleLabel.Text = exerciseParameter != null && exerciseParameter.SubCategoryObj != null ? exerciseParameter.SubCategoryObj.Name : "";
         }
 
+        /// <summary>The binding source takes the type of the module's exercise parameters handed in, as the list's takes ExerciseType: "Kopieren" copies into it.</summary>
+        protected override void setDataSource(System.Type type, object o)
+        {
+            exerciseParameterEntityBindingSource.DataSource = type;
+            this.addToBindings("exerciseParameterEntityBindingSource", exerciseParameterEntityBindingSource);
+            base.setDataSource(type, o);
+        }
+
         public override void New()
         {
             // the edit form's "Neu" makes an exercise of the shown one's sub-category, as the list's "Neu" does
