@@ -232,8 +232,12 @@ namespace BrivoNor.Tests.ThemiSysUI
             List<string> seen = _world.ArchiveMailIntoClickedFolder("Rechnungen", "Rechnung 17");
 
             // the two mails of the Outlook folder with subject and sender (its column reads "From"), the document tree in its
-            // place beside the flown-out pane, the archived mail's details, the folder's documents
-            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "sender column: From", "document tree in place", "DocumentForm", "Rechnung_17.msg" }, seen);
+            // place beside the flown-out pane, the archived mail's details without their hidden test tab (it had shown), the
+            // mail's Metadaten with each field's title and value and its Verknüpfungen with its folder's name (both had listed
+            // "BrivoNor.ThemiSys.BusinessObjects.En…"), the folder's documents
+            CollectionAssert.AreEquivalent(new[] { "Hallenplan Mai / trainer@verein.example", "Rechnung 17 / kasse@stadt.example", "sender column: From", "document tree in place", "DocumentForm",
+                "dialog's tabs: Metadaten, Versionsierung, Verknüpfungen", "metaDataListBox: Betreff: Rechnung 17 | Absender: kasse@stadt.example | Empfänger: trainer@verein.example",
+                "linkListBox: Rechnungen", "Rechnung_17.msg" }, seen);
         }
 
         [Test]

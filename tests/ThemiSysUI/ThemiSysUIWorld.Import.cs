@@ -379,8 +379,9 @@ namespace BrivoNor.Tests.ThemiSysUI
         /// Archives the mail through Dateiimport's "Mail-Explorer" pane: the archive chosen in the
         /// Filtersuche, a click on the pane's tab (its mail folders load), on "Posteingang", on the target
         /// folder in the document tree beside the flown-out pane, a right click on the mail and "Archivieren" in its menu; the
-        /// details dialog that follows is left with "Abbruch". Returns the mails listed (subject /
-        /// sender), the header of the sender column, the dialogs and the folder's documents.
+        /// details dialog that follows is left with "Abbruch", the mail clicked in the tree. Returns the mails listed (subject /
+        /// sender), the header of the sender column, the dialogs with the dialog's tabs, the lines of the mail's
+        /// Metadaten and Verknüpfungen and the folder's documents.
         /// </summary>
         public List<string> ArchiveMailIntoClickedFolder(string folder, string subject)
         {
@@ -424,7 +425,15 @@ namespace BrivoNor.Tests.ThemiSysUI
                         // the details dialog after the upload
                         Form dialog = waitFor(rows, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is PleaseWaitForm)));
                         seen.Add(ui(dialog, () => dialog.GetType().Name));
+                        seen.Add("dialog's tabs: " + ui(dialog, () => string.Join(", ", ((TabControl)field(dialog, "documentUltraTabControl")).TabPages.Cast<TabPage>().Select(p => p.Text))));
                         ScreenClick.At(ui(dialog, () => (Button)field(dialog, "cancelButton")));
+                        // the mail chosen in the tree: the lines of its panel's Metadaten and Verknüpfungen
+                        clickNode(tree.ultraTree, waitFor(tree, () => findNode(tree.ultraTree.Nodes, subject.Replace(' ', '_') + ".msg")));
+                        foreach (string name in new[] { "metaDataListBox", "linkListBox" })
+                        {
+                            ListBox lines = (ListBox)field(field(field(form, "fileSystemObjectControl1"), "fileSystemObjectDetailControl"), name);
+                            seen.Add(name + ": " + waitFor(lines, () => lines.Items.Count == 0 ? null : string.Join(" | ", lines.Items.Cast<object>().Select(lines.GetItemText))));
+                        }
                     });
                     form.Close();
                 }

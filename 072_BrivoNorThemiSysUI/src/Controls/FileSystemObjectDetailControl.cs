@@ -132,11 +132,11 @@ namespace BrivoNor.ThemiSys.UI.Controls
             }
             foreach (var value in document.DocumentMetaDataValueLstObj)
             {
-                metaDataListBox.Items.Add(value);
+                metaDataListBox.Items.Add(value.MetaDataObj.FieldTitle + ": " + value.ValueAsString);
             }
             foreach (var link in document.ReferencedFolderFileSystemObjectLstObj)
             {
-                linkListBox.Items.Add(link);
+                linkListBox.Items.Add(link.ParentFolderObj.Name);
             }
         }
     }
