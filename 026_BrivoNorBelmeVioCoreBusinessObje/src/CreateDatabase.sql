@@ -270,7 +270,8 @@ CREATE TABLE [Core.CfgUser] (
     [ObjectCreatedUserID] uniqueidentifier NOT NULL,
     [ObjectChangedDateTime] datetime NOT NULL,
     [ObjectChangedUserID] uniqueidentifier NOT NULL,
-    CONSTRAINT [PK_Core_CfgUser] PRIMARY KEY ([CfgUserID])
+    CONSTRAINT [PK_Core_CfgUser] PRIMARY KEY ([CfgUserID]),
+    CONSTRAINT [FK_Core_CfgUser_CfgGroup] FOREIGN KEY ([PrimaryCoreCfgGroupID]) REFERENCES [Core.CfgGroup] ([CfgGroupID])
 )
 @DELIMITER@
 

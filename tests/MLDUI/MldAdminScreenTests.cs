@@ -158,6 +158,36 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         [Test]
+        public void ANewUserWithoutPrimaryGroupIsRefusedAndOnceOneIsChosenSavedAndLogsIn()
+        {
+            Form users = MldMdiTests.clickTreeEntry("Benutzer");
+            try
+            {
+                // refused: "Primäre Gruppe" empty (it was saved with an empty group, and its login failed)
+                string name = "Benutzer K" + DateTime.Now.Ticks;
+                newUser(users, name, "");
+                ScreenClick.At(button(users, "saveButton"));
+                Form refusal = MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible), "the refusal", 30);
+                MldStart.settle("the refusal");
+                ScreenClick.Key(refusal, "Return");
+                CfgUserDAC.Instance.ReloadCachedObjects = true;
+                Assert.IsEmpty(CfgUserDAC.Instance.FindByUserName(GlobalDBEnvironment.Instance.Database, name), "stored");
+                typeInto(users, "primaryCfgGroupIDIBOFCombo", "Cheftrainer");
+                ScreenClick.Key(users, "Return");
+                save(users);
+                // the login after a restart reads the user anew, checks the password and starts with his group
+                var stored = CfgUserDAC.Instance.FindByUserName(GlobalDBEnvironment.Instance.Database, name).Single();
+                Assert.IsTrue(stored.CheckPassword("geheim7"));
+                Assert.AreEqual("Cheftrainer", stored.CfgGroupObj.Name);
+            }
+            finally
+            {
+                CfgUserDAC.Instance.ReloadCachedObjects = false;
+                closeUsers(users);
+            }
+        }
+
+        [Test]
         public void TheUsersScreenBroughtBackFromTheTreeKeepsItsRowUnchanged()
         {
             Form users = MldMdiTests.clickTreeEntry("Benutzer"), groups = null;
@@ -202,8 +232,8 @@ namespace BrivoNor.Tests.MLDUI
             }
         }
 
-        /// <summary>"Neu", then the fields that a user must fill (the name unless empty) and the password "geheim7".</summary>
-        private static void newUser(Form users, string name)
+        /// <summary>"Neu", then the fields that a user must fill (the name and the group unless empty) and the password "geheim7".</summary>
+        private static void newUser(Form users, string name, string group = "Athlet")
         {
             MldStart.settle("Benutzer");
             ScreenClick.At(button(users, "newButton"));
@@ -211,7 +241,8 @@ namespace BrivoNor.Tests.MLDUI
             typeInto(users, "passwordTextBox", "geheim7");
             typeInto(users, "firstNameTextBox", "Eva");
             typeInto(users, "lastNameTextBox", "Muster");
-            typeInto(users, "primaryCfgGroupIDIBOFCombo", "Athlet");
+            if (group == "") return;
+            typeInto(users, "primaryCfgGroupIDIBOFCombo", group);
             ScreenClick.Key(users, "Return");
         }
 

@@ -64,6 +64,9 @@ namespace System.Data.SqlServerCe
                 // Reading the schema version tells a database file from any other file.
                 using (SqliteCommand check = new SqliteCommand("PRAGMA schema_version", _inner))
                     check.ExecuteScalar();
+                // SQL Server Compact keeps the FOREIGN KEY constraints of the schema, SQLite only when told.
+                using (SqliteCommand foreignKeys = new SqliteCommand("PRAGMA foreign_keys = ON", _inner))
+                    foreignKeys.ExecuteNonQuery();
             }
             catch (SqliteException ex)
             {
