@@ -377,11 +377,11 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
         powerTrainingLoadValueForm.ExternalBindingSource = this.exerciseParameterEntityBindingSource;
         // The load value is written back only when the dialog closes with OK. ResetBindings then
         // refreshes the bound fields, because setting LoadValue directly is not pushed through the
-        // binding.
+        // binding: "Last" is bound to the load value control's own source.
         if (powerTrainingLoadValueForm.ShowDialog() == DialogResult.OK)
         {
           currentExerciseParameterEntity.LoadValue = powerTrainingLoadValueForm.NewLoadValue;
-          exerciseParameterEntityBindingSource.ResetBindings(false);
+          powerTrainingLoadValueControl.BindingSource.ResetBindings(false);
         }
       }
     }

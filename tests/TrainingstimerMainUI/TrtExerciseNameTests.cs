@@ -1,8 +1,14 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BaseUI.Forms;
+using BrivoNor.Tests.Common;
+using BrivoNor.Trainingstimer.UI.Forms.Major;
+using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 using NUnit.Framework;
 
 namespace BrivoNor.Tests.TrainingstimerMainUI
 {
-    /// <summary>The exercise lists show the exercises by name (and a module's rows show theirs); a typed load is kept.</summary>
+    /// <summary>The exercise lists show the exercises by name (and a module's rows show theirs); a typed load is kept, a load given in the dialog "Last" is shown at once.</summary>
     [TestFixture]
     public class TrtExerciseNameTests
     {
@@ -33,6 +39,55 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             Assert.AreEqual("80", World.NewExerciseWithLoad("Maximalkraft", "Nackendruecken", "80"));
             TrtMainUISetUp.Restart();
             CollectionAssert.Contains(World.ExerciseListShown("Maximalkraft", "Nackendruecken"), "Nackendruecken|80");
+        }
+
+        [Test]
+        public void ALoadGivenInTheLastDialogIsShownInLastAtOnce()
+        {
+            CollectionAssert.AreEqual(new[] { "nach OK: 95", "nach Speichern: 95" }, World.NewExerciseWithLoadDialog("Maximalkraft", "Schulterdruecken", "95"));
+        }
+    }
+
+    public partial class TrtWorld
+    {
+        /// <summary>
+        /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name typed, a click on the small picture left of
+        /// "Last", in the dialog "Last" its value selected (Ctrl+A), the load typed, OK: what "Last" shows then, and after "Speichern"; "Schließen".
+        /// </summary>
+        public string[] NewExerciseWithLoadDialog(string subCategoryName, string name, string load)
+        {
+            return remote(() =>
+            {
+                MajorForm calendar = null;
+                ChooseExerciseParameterBaseForm form = null;
+                DionysSysBorderlessEditBaseForm edit = null;
+                Form dialog = null;
+                try
+                {
+                    form = openExerciseList(subCategoryName, out calendar);
+                    ChooseExerciseParameterBaseForm list = form;
+                    edit = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(button(list, "newButton")), "exercise edit form");
+                    ScreenClick.At(TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox"));
+                    ScreenClick.Type(edit, name);
+                    Control loadBox = TrtStart.Find(edit, "loadValueTextBox");
+                    dialog = opens<BrivoNor.Trainingstimer.PowerTrainingUI.PowerTrainingLoadValueForm>(() => ScreenClick.At(TrtStart.Find(edit, "subCategoryInfoPictureBox")), "dialog Last");
+                    Form shownDialog = dialog;
+                    ScreenClick.At(TrtStart.Find(dialog, "loadValueNumericUpDown"));
+                    ScreenClick.Key(dialog, "ctrl+a");
+                    ScreenClick.Type(dialog, load);
+                    ScreenClick.At(TrtStart.Find(dialog, "okButton"));
+                    TrtStart.waitFor(() => TrtStart.OnUi(() => shownDialog.Visible) ? null : (object)true, "dialog Last closed", 30);
+                    List<string> shown = new List<string> { "nach OK: " + TrtStart.OnUi(() => loadBox.Text) };
+                    ScreenClick.At(button(edit, "saveButton"));
+                    shown.Add("nach Speichern: " + TrtStart.OnUi(() => loadBox.Text));
+                    ScreenClick.At(button(edit, "cancelButton"));
+                    return shown.ToArray();
+                }
+                finally
+                {
+                    closeAll(dialog, edit, form, calendar);
+                }
+            });
         }
     }
 }

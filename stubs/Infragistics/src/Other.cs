@@ -35,6 +35,22 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public DefaultableBoolean UseFlatMode { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public AppearanceBase Appearance { get; set; } = new Infragistics.Win.Appearance();
+        // a character typed into a full mask takes the place at the caret (MaskedTextBox would insert it, shifting the
+        // places after it, and refuses it when none is free: a time "00:00:00" took no digit)
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            InsertKeyMode mode = InsertKeyMode;
+            if (MaskFull) InsertKeyMode = InsertKeyMode.Overwrite;
+            base.OnKeyPress(e);
+            InsertKeyMode = mode;
+        }
+        // a click gives the editor the focus, as Mono's TextBox takes it (its MaskedTextBox does not while its form is not
+        // active, as after a dialog closed: the keys typed then went nowhere)
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
     }
 }
 
