@@ -300,10 +300,16 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
         // Detaches from the old source before switching, so an earlier source no longer drives
         // this control.
         if (_externalBindingSource != null)
+        {
           _externalBindingSource.CurrentChanged -= new EventHandler(_externalBindingSource_CurrentChanged);
+          _externalBindingSource.ListChanged -= new ListChangedEventHandler(_externalBindingSource_ListChanged);
+        }
         _externalBindingSource = value;
         if (_externalBindingSource != null)
+        {
           _externalBindingSource.CurrentChanged += new EventHandler(_externalBindingSource_CurrentChanged);
+          _externalBindingSource.ListChanged += new ListChangedEventHandler(_externalBindingSource_ListChanged);
+        }
       }
     }
 
@@ -321,6 +327,19 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
         exerciseParameterEntityBindingSource.Add(_externalBindingSource.Current);
         powerTrainingLoadValueControl.BindingSource = _externalBindingSource;
         this.baseExerciseParameterEntityBindingSource.Add(_externalBindingSource.Current);
+      }
+    }
+
+    /// <summary>
+    /// "Rückgängig" resets the restored item in the external source. Mono passes that on to neither
+    /// local source (.NET's bindings follow the entity's PropertyChanged): both are read anew.
+    /// </summary>
+    void _externalBindingSource_ListChanged(object sender, ListChangedEventArgs e)
+    {
+      if (e.ListChangedType == ListChangedType.ItemChanged)
+      {
+        exerciseParameterEntityBindingSource.ResetBindings(false);
+        powerTrainingLoadValueControl.BindingSource.ResetBindings(false);
       }
     }
 

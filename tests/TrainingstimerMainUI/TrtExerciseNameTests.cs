@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
@@ -42,9 +43,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         }
 
         [Test]
-        public void ALoadGivenInTheLastDialogIsShownInLastAtOnce()
+        public void ALoadGivenInTheLastDialogIsShownInLastAtOnceAndRueckgaengigShowsTheSavedLoadAgain()
         {
-            CollectionAssert.AreEqual(new[] { "nach OK: 95", "nach Speichern: 95" }, World.NewExerciseWithLoadDialog("Maximalkraft", "Schulterdruecken", "95"));
+            CollectionAssert.AreEqual(new[] { "nach OK: 95", "nach Speichern: 95", "Dialog 90, Rückgängig: 95", "getippt 9, Rückgängig: 95" },
+                World.NewExerciseWithLoadDialog("Maximalkraft", "Schulterdruecken", "95"));
         }
     }
 
@@ -52,7 +54,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     {
         /// <summary>
         /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name typed, a click on the small picture left of
-        /// "Last", in the dialog "Last" its value selected (Ctrl+A), the load typed, OK: what "Last" shows then, and after "Speichern"; "Schließen".
+        /// "Last", in the dialog "Last" its value selected (Ctrl+A), the load typed, OK: what "Last" shows then, and after "Speichern"; then
+        /// the dialog with 90 and "Rückgängig", "Last" clicked, Ctrl+A, "9", Tab and "Rückgängig": what "Last" shows after each; "Schließen".
         /// </summary>
         public string[] NewExerciseWithLoadDialog(string subCategoryName, string name, string load)
         {
@@ -70,16 +73,29 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ScreenClick.At(TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox"));
                     ScreenClick.Type(edit, name);
                     Control loadBox = TrtStart.Find(edit, "loadValueTextBox");
-                    dialog = opens<BrivoNor.Trainingstimer.PowerTrainingUI.PowerTrainingLoadValueForm>(() => ScreenClick.At(TrtStart.Find(edit, "subCategoryInfoPictureBox")), "dialog Last");
-                    Form shownDialog = dialog;
-                    ScreenClick.At(TrtStart.Find(dialog, "loadValueNumericUpDown"));
-                    ScreenClick.Key(dialog, "ctrl+a");
-                    ScreenClick.Type(dialog, load);
-                    ScreenClick.At(TrtStart.Find(dialog, "okButton"));
-                    TrtStart.waitFor(() => TrtStart.OnUi(() => shownDialog.Visible) ? null : (object)true, "dialog Last closed", 30);
+                    Action<string> giveInDialog = given =>
+                    {
+                        dialog = opens<BrivoNor.Trainingstimer.PowerTrainingUI.PowerTrainingLoadValueForm>(() => ScreenClick.At(TrtStart.Find(edit, "subCategoryInfoPictureBox")), "dialog Last");
+                        Form shownDialog = dialog;
+                        ScreenClick.At(TrtStart.Find(dialog, "loadValueNumericUpDown"));
+                        ScreenClick.Key(dialog, "ctrl+a");
+                        ScreenClick.Type(dialog, given);
+                        ScreenClick.At(TrtStart.Find(dialog, "okButton"));
+                        TrtStart.waitFor(() => TrtStart.OnUi(() => shownDialog.Visible) ? null : (object)true, "dialog Last closed", 30);
+                    };
+                    giveInDialog(load);
                     List<string> shown = new List<string> { "nach OK: " + TrtStart.OnUi(() => loadBox.Text) };
                     ScreenClick.At(button(edit, "saveButton"));
                     shown.Add("nach Speichern: " + TrtStart.OnUi(() => loadBox.Text));
+                    giveInDialog("90");
+                    ScreenClick.At(button(edit, "undoButton"));
+                    shown.Add("Dialog 90, Rückgängig: " + TrtStart.OnUi(() => loadBox.Text));
+                    ScreenClick.At(loadBox);
+                    ScreenClick.Key(edit, "ctrl+a");
+                    ScreenClick.Type(edit, "9");
+                    ScreenClick.Key(edit, "Tab");
+                    ScreenClick.At(button(edit, "undoButton"));
+                    shown.Add("getippt 9, Rückgängig: " + TrtStart.OnUi(() => loadBox.Text));
                     ScreenClick.At(button(edit, "cancelButton"));
                     return shown.ToArray();
                 }
