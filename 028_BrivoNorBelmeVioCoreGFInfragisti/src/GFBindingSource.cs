@@ -66,6 +66,15 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
             }
         }
 
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            // Mono's currency manager keeps its position beyond the outer source's list read anew
+            // shorter, as after records deleted elsewhere, and the grid reads the row there (.NET
+            // limits it): it starts over
+            if ((e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.PropertyDescriptorChanged) && this.CurrencyManager != null && this.Position >= this.Count)
+                typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(this.CurrencyManager, -1);
+            base.OnListChanged(e);
+        }
 
         public override PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
         {

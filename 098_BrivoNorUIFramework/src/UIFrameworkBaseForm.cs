@@ -539,6 +539,10 @@ namespace BrivoNor.UIFramework
                     }
                     else
                     {
+                        // Mono's currency manager keeps a position beyond a shorter list handed in and reads
+                        // the row there (.NET limits it), as after records deleted elsewhere: it starts over
+                        if (o is IList && entry.Value.DataSourceObjectObserver.BindingSource.Position >= ((IList)o).Count)
+                            typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(entry.Value.DataSourceObjectObserver.BindingSource.CurrencyManager, -1);
                         entry.Value.DataSourceObjectObserver.BindingSource.DataSource = o;
                     }
                     entry.Value.DataSourceObjectObserver.BindingSource.ResetBindings(true);

@@ -188,25 +188,50 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         [Test]
-        public void TheUsersScreenBroughtBackFromTheTreeKeepsItsRowUnchanged()
+        public void TheUsersScreenBroughtBackFromTheTreeKeepsItsRowUnchangedAndOnceItsUserWentWithHisGroupShowsAUserLeft()
         {
-            Form users = MldMdiTests.clickTreeEntry("Benutzer"), groups = null;
+            Form users = null, groups = MldMdiTests.clickTreeEntry("Gruppen und Rechte");
             try
             {
-                string name = "Benutzer T" + DateTime.Now.Ticks;
-                newUser(users, name);
+                string group = "Gruppe G" + DateTime.Now.Ticks, name = "Benutzer T" + DateTime.Now.Ticks;
+                MldStart.settle("Gruppen und Rechte");
+                ScreenClick.At(button(groups, "newButton"));
+                ScreenClick.At((Control)typeof(CfgGroupForm).GetField("nameTextBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(groups));
+                ScreenClick.Type(groups, group);
+                save(groups);
+                users = MldMdiTests.clickTreeEntry("Benutzer");
+                newUser(users, name, group);
                 save(users);
-                groups = MldMdiTests.clickTreeEntry("Gruppen und Rechte");
+                Assert.AreSame(groups, MldMdiTests.clickTreeEntry("Gruppen und Rechte"));
                 MldStart.settle("Gruppen und Rechte");
                 Assert.AreSame(users, MldMdiTests.clickTreeEntry("Benutzer"));
                 MldStart.settle("Benutzer");
                 Assert.AreEqual(name, (string)users.Invoke((Func<string>)(() => MldStart.control(users, "userNameTextBox").Text)));
                 Assert.IsFalse((bool)users.Invoke((Func<bool>)(() => button(users, "saveButton").Enabled)), "a change marked");
+                // his group deleted "mit all seinen verknüpften Daten" while his row is current (the list read anew is shorter)
+                MldMdiTests.clickTreeEntry("Gruppen und Rechte");
+                MldStart.settle("Gruppen und Rechte");
+                DataGridView rows = MldStart.control(groups, "belmeVioUltraGridMain").Controls.OfType<DataGridView>().Single();
+                clickRow(rows, (int)rows.Invoke((Func<int>)(() => rows.Rows.Cast<DataGridViewRow>().Single(r => ((CfgGroupEntity)r.DataBoundItem).Name == group).Index)));
+                ScreenClick.At(button(groups, "deleteButton"));
+                ScreenClick.At(button(groups, "saveButton"));
+                Form question = MldStart.waitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.Text == "Achtung!!"), "Achtung!!", 30);
+                MldStart.settle("Achtung!!");
+                ScreenClick.At(question.Controls.OfType<Button>().OrderBy(b => b.Left).First()); // Ja
+                MldStart.waitFor(() => (bool)groups.Invoke((Func<bool>)(() => !button(groups, "saveButton").Enabled)) ? (object)true : null, "the group deleted", 30);
+                Assert.AreSame(users, MldMdiTests.clickTreeEntry("Benutzer"));
+                MldStart.settle("Benutzer");
+                Assert.IsFalse(Application.OpenForms.Cast<Form>().Any(f => isError(f) || f.Text == "Fehler"), "an error box");
+                DataGridView shown = MldStart.control(users, "belmeVioUltraGridMain").Controls.OfType<DataGridView>().Single();
+                int last = (int)shown.Invoke((Func<int>)(() => shown.Rows.Count - 1));
+                clickRow(shown, last);
+                MldStart.settle("a user left");
+                Assert.AreEqual(shown.Invoke((Func<object>)(() => ((CfgUserEntity)shown.Rows[last].DataBoundItem).UserName)), (string)users.Invoke((Func<string>)(() => MldStart.control(users, "userNameTextBox").Text)));
             }
             finally
             {
                 if (groups != null && !groups.IsDisposed) MldStart.closeWindow(groups);
-                closeUsers(users);
+                if (users != null) closeUsers(users);
             }
         }
 
