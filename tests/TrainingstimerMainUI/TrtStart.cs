@@ -127,7 +127,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
             {
-                T result = probe();
+                T result;
+                // the window thread may change the open forms while a probe reads them: read again
+                try { result = probe(); } catch (InvalidOperationException) { result = null; }
                 if (result != null)
                 {
                     return result;
