@@ -353,6 +353,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Menu
             this.cfgMenuActionIDIBOFCombo.BackColor = System.Drawing.SystemColors.Window;
             this.cfgMenuActionIDIBOFCombo.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.cfgMenuNodeEntityBindingSource, "CfgMenuActionID", true));
             this.cfgMenuActionIDIBOFCombo.DataSource = null;
+            this.cfgMenuActionIDIBOFCombo.DisplayMember = "Title";
             this.cfgMenuActionIDIBOFCombo.DynamicBindingSource = false;
             this.cfgMenuActionIDIBOFCombo.GridFormatName = "";
             this.cfgMenuActionIDIBOFCombo.IBOFBorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
