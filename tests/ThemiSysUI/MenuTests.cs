@@ -44,6 +44,13 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void ANewFileTypeIsSavedAndListed()
+        {
+            // a new file type has no picture yet
+            CollectionAssert.AreEqual(new[] { "Neu enabled", "PDF", "saved" }, ThemiSysUISetUp.World.NewRecordThroughMenuScreen("Dateitypen", "Name", "nameTextBox", "PDF"));
+        }
+
+        [Test]
         public void EditScreensOfTheMenuOpenEnabledAndTheirFieldsUnlockOnNeu()
         {
             CollectionAssert.AreEqual(new[]

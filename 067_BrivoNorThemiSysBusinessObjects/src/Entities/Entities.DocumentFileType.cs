@@ -101,6 +101,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
 		{
 			get
 			{
+				if (OriginalImage == null) return null;
 				if (_signedImageimage == null)
 				{
 					// Painting white over the copy keeps only its size; the icon is then drawn
@@ -155,6 +156,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
 		{
 			get
 			{
+				if (OriginalImage == null) return null;
 				if (_checkeOutImageimage == null)
 				{
 					Bitmap bitmap = new Bitmap(OriginalImage);
@@ -187,6 +189,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
         {
             get
             {
+                    if (OriginalImage == null) return null;
                     // Unlike the other images, this one is rebuilt on every read, so each call
                     // returns a new bitmap.
                     Bitmap bitmap = new Bitmap(OriginalImage);

@@ -123,27 +123,27 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             // gridPanel
             // 
-            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.gridPanel, BrivoNor.UIFramework.LockType.Default);
             this.gridPanel.Size = new System.Drawing.Size(363, 306);
             // 
             // hSplitter
             // 
-            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.hSplitter, BrivoNor.UIFramework.LockType.Default);
             this.hSplitter.Size = new System.Drawing.Size(11, 306);
             // 
             // toolbarPanel
             // 
             this.toolbarPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("toolbarPanel.BackgroundImage")));
-            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.toolbarPanel, BrivoNor.UIFramework.LockType.Default);
             this.toolbarPanel.Size = new System.Drawing.Size(992, 67);
             // 
             // subtitleLabel
             // 
-            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.subtitleLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerLabel
             // 
-            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.headerLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // editPanel
             // 
@@ -156,21 +156,21 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.editPanel.Controls.Add(this.nameTextBox);
             this.editPanel.Controls.Add(descriptionLabel);
             this.editPanel.Controls.Add(this.descriptionTextBox);
-            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.editPanel, BrivoNor.UIFramework.LockType.Default);
             this.editPanel.Size = new System.Drawing.Size(618, 306);
             // 
             // objectStateInfoLabel
             // 
-            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.objectStateInfoLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // statusLabel
             // 
             this.statusLabel.Location = new System.Drawing.Point(530, 54);
-            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.statusLabel, BrivoNor.UIFramework.LockType.Default);
             // 
             // headerPictureBox
             // 
-            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.headerPictureBox, BrivoNor.UIFramework.LockType.Default);
             // 
             // belmeVioUltraGridMain
             // 
@@ -221,14 +221,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.belmeVioUltraGridMain.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
             this.belmeVioUltraGridMain.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.belmeVioUltraGridMain, BrivoNor.UIFramework.LockType.Default);
             this.belmeVioUltraGridMain.Size = new System.Drawing.Size(363, 306);
             // 
             // descriptionLabel
             // 
             descriptionLabel.AutoSize = true;
             descriptionLabel.Location = new System.Drawing.Point(8, 140);
-            this.lockProvider.SetLockType(descriptionLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(descriptionLabel, BrivoNor.UIFramework.LockType.Default);
             descriptionLabel.Name = "descriptionLabel";
             descriptionLabel.Size = new System.Drawing.Size(75, 13);
             descriptionLabel.TabIndex = 0;
@@ -238,7 +238,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             nameLabel.AutoSize = true;
             nameLabel.Location = new System.Drawing.Point(8, 20);
-            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(nameLabel, BrivoNor.UIFramework.LockType.Default);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new System.Drawing.Size(38, 13);
             nameLabel.TabIndex = 2;
@@ -248,7 +248,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             titleLabel.AutoSize = true;
             titleLabel.Location = new System.Drawing.Point(8, 48);
-            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(titleLabel, BrivoNor.UIFramework.LockType.Default);
             titleLabel.Name = "titleLabel";
             titleLabel.Size = new System.Drawing.Size(30, 13);
             titleLabel.TabIndex = 4;
@@ -258,7 +258,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             originalImageLabel.AutoSize = true;
             originalImageLabel.Location = new System.Drawing.Point(483, 20);
-            this.lockProvider.SetLockType(originalImageLabel, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(originalImageLabel, BrivoNor.UIFramework.LockType.Default);
             originalImageLabel.Name = "originalImageLabel";
             originalImageLabel.Size = new System.Drawing.Size(27, 13);
             originalImageLabel.TabIndex = 6;
@@ -270,7 +270,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             | System.Windows.Forms.AnchorStyles.Right)));
             this.descriptionTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentFileTypeEntityBindingSource, "Description", true));
             this.descriptionTextBox.Location = new System.Drawing.Point(11, 156);
-            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.descriptionTextBox, BrivoNor.UIFramework.LockType.Default);
             this.descriptionTextBox.Multiline = true;
             this.descriptionTextBox.Name = "descriptionTextBox";
             this.descriptionTextBox.ReadOnly = true;
@@ -286,7 +286,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             this.nameTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentFileTypeEntityBindingSource, "Name", true));
             this.nameTextBox.Location = new System.Drawing.Point(56, 17);
-            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.nameTextBox, BrivoNor.UIFramework.LockType.Default);
             this.nameTextBox.Name = "nameTextBox";
             this.nameTextBox.ReadOnly = true;
             this.nameTextBox.Size = new System.Drawing.Size(362, 20);
@@ -296,7 +296,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             // 
             this.titleTextBox.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.documentFileTypeEntityBindingSource, "Title", true));
             this.titleTextBox.Location = new System.Drawing.Point(56, 43);
-            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.titleTextBox, BrivoNor.UIFramework.LockType.Default);
             this.titleTextBox.Name = "titleTextBox";
             this.titleTextBox.ReadOnly = true;
             this.titleTextBox.Size = new System.Drawing.Size(362, 20);
@@ -309,7 +309,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.originalImagePictureBoxEx.Cursor = System.Windows.Forms.Cursors.Hand;
             this.originalImagePictureBoxEx.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.documentFileTypeEntityBindingSource, "OriginalImage", true));
             this.originalImagePictureBoxEx.Location = new System.Drawing.Point(516, 17);
-            this.lockProvider.SetLockType(this.originalImagePictureBoxEx, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.originalImagePictureBoxEx, BrivoNor.UIFramework.LockType.Default);
             this.originalImagePictureBoxEx.Name = "originalImagePictureBoxEx";
             this.originalImagePictureBoxEx.Size = new System.Drawing.Size(90, 80);
             this.originalImagePictureBoxEx.TabIndex = 7;
@@ -320,7 +320,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.isCompressedCheckBox.AutoSize = true;
             this.isCompressedCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.documentFileTypeEntityBindingSource, "IsCompressed", true));
             this.isCompressedCheckBox.Location = new System.Drawing.Point(11, 80);
-            this.lockProvider.SetLockType(this.isCompressedCheckBox, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this.isCompressedCheckBox, BrivoNor.UIFramework.LockType.Default);
             this.isCompressedCheckBox.Name = "isCompressedCheckBox";
             this.isCompressedCheckBox.Size = new System.Drawing.Size(101, 17);
             this.isCompressedCheckBox.TabIndex = 9;
@@ -332,7 +332,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(992, 373);
-            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.CustomHandledByEvent);
+            this.lockProvider.SetLockType(this, BrivoNor.UIFramework.LockType.Default);
             this.Name = "DocumentFileTypeForm";
             this.SecurityButtonVisible = true;
             this.Text = "DocumentFileTypeForm";
