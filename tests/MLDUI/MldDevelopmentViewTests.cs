@@ -73,6 +73,18 @@ namespace BrivoNor.Tests.MLDUI
                 .Where(b => b.Label.Text == WidgetDAC.Instance.GetTranslatedWidgetOneName() && b.Points.Count > 0).Select(b => b.Points[b.Points.Count - 1].Y).ToArray()));
         }
 
+        /// <summary>A click on a button under the base jump's development graph; then "old"/"today" where the window shows the old test's or the last (today's) bars, and the lit buttons.</summary>
+        private string shift(JumpControlBase control, string button)
+        {
+            GraphPane pane = control.MldDevGraphController.CurrentGraphPane;
+            Func<string> window = () => (string)_major.Invoke((Func<string>)(() => pane.XAxis.Scale.Min + " " + (pane.XAxis.Scale.Min < 1 ? "old " : "") + (pane.XAxis.Scale.Max > pane.CurveList[0].Points.Count ? "today " : "")
+                + string.Concat(new[] { "shiftMajorLeftUltraButton", "shiftLeftUltraButton", "shiftRightUltraButton", "shiftMajorRightUltraButton" }.Select(n => control.Controls.Find(n, true)[0]).Select(b => b.Enabled ? b.Text : "-"))));
+            string before = window();
+            ScreenClick.At(control.Controls.Find(button, true)[0]);
+            string after = MldStart.waitFor(() => window() is string now && now != before ? now : null, button + " changing " + before, 10);
+            return after.Substring(after.IndexOf(' ') + 1);
+        }
+
         /// <summary>
         /// "Entwicklung" opened before the jumps shows no fitness factor (the guest's earlier tests have
         /// no one-legged jumps); after "MLD" and a whole base jump test in that window, "Entwicklung"
@@ -142,6 +154,35 @@ namespace BrivoNor.Tests.MLDUI
                 pane.CurveList.OfType<BarItem>().Max(b => b.Points.Count == 0 ? 0 : b.Points[b.Points.Count - 1].Y) }));
             Assert.Greater(scale[3], 0.0, "the jump's bar");
             Assert.LessOrEqual(scale[2], (scale[1] - scale[0]) / 2, "y axis from " + scale[0] + " to " + scale[1] + " in steps of " + scale[2]);
+        }
+
+        /// <summary>
+        /// A test of 20 days ago (late in the evening: the Linear graph drops a test whose whole days
+        /// after the first name a column taken, today's earlier tests keep theirs) and one measured
+        /// today in the window opened again: the base jump's development graph shows today's bars,
+        /// "<<" and "<" go back to the old test, ">>" and ">" to today's, each side greyed where it can
+        /// go no further (nothing handled the buttons, the window's bound was a date, the current test
+        /// was not brought into it).
+        /// </summary>
+        [Test]
+        public void TheBaseJumpsDevelopmentGraphMovesBetweenAnOldTestAndTodays()
+        {
+            measure(ActionEntity.ELASTO_100);
+            TestExecutedEntity old = MldMeasureTests.baseJump(_major).CurrentTestExecuted;
+            old.DateTime = DateTime.Today.AddDays(-19).AddSeconds(-1);
+            old.Save();
+            MldStart.closeWindow(_major);
+            _major = MldMeasureTests.openGuest();
+            measure(ActionEntity.ELASTO_100);
+
+            JumpControlBase control = MldMeasureTests.baseJump(_major);
+            string shown;
+            Assert.AreEqual("today <<<--", shift(control, "shiftRightUltraButton"));
+            while ((shown = shift(control, "shiftMajorLeftUltraButton")) != "old <<<>>>") Assert.AreEqual("<<<>>>", shown);
+            Assert.AreEqual("old -->>>", shift(control, "shiftLeftUltraButton"));
+            while ((shown = shift(control, "shiftMajorRightUltraButton")) != "today <<<>>>") Assert.AreEqual("<<<>>>", shown);
+            Assert.AreEqual("today <<<--", shift(control, "shiftMajorRightUltraButton"));
+            Assert.AreEqual("<<<>>>", shift(control, "shiftLeftUltraButton"));
         }
     }
 }

@@ -89,7 +89,7 @@ namespace BrivoNor.MLD.UI.Controls
         }
 
         MldDevGraphController _mldDevGraphController;
-        public MldDevGraphController MldDevGraphController
+        public override MldDevGraphController MldDevGraphController
         {
             get
             {
@@ -117,10 +117,6 @@ namespace BrivoNor.MLD.UI.Controls
 
             this.mldLoadedJumpDetailGraphControl1.absRadioButton.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
             this.mldLoadedJumpDetailGraphControl1.relRadioButton.CheckedChanged += new EventHandler(radioButton_CheckedChanged);
-            this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Click += new EventHandler(shiftUltraButton_Click);
-            this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Click += new EventHandler(shiftUltraButton_Click);
-            this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Click += new EventHandler(shiftUltraButton_Click);
-            this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Click += new EventHandler(shiftUltraButton_Click);
 
             showTestExecutedAllRadioButton.CheckedChanged += new System.EventHandler(showTestExecutedRadioButton_CheckedChanged);
 

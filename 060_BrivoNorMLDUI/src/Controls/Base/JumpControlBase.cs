@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
@@ -127,6 +128,10 @@ namespace BrivoNor.MLD.UI.Controls.Base
             jumpConfigurationUltraButton.Click += jumpConfigurationUltraButton_Click;
             rawDataUltraButton.Click += rawDataUltraButton_Click;
             mldLoadedJumpDevelopmentGraphControl1.MldGraphControl.MouseClick += developmentGraph_MouseClick;
+            mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Click += new EventHandler(shiftUltraButton_Click);
+            mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Click += new EventHandler(shiftUltraButton_Click);
+            mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Click += new EventHandler(shiftUltraButton_Click);
+            mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Click += new EventHandler(shiftUltraButton_Click);
         }
 
         /// <summary>
@@ -146,6 +151,120 @@ namespace BrivoNor.MLD.UI.Controls.Base
                 return;
             CurrentTestExecuted = test;
             updateLabels();
+        }
+
+        /// <summary>
+        /// All four shift buttons are re-enabled first, and then only the side whose move was
+        /// refused is greyed out again. Because of this, a button disabled at one end of the range
+        /// becomes usable again after any move in the other direction.
+        /// </summary>
+        private void shiftUltraButton_Click(object sender, EventArgs e)
+        {
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = true;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.White;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = true;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.White;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = true;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.White;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = true;
+            this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.White;
+
+
+            // The sender is cast to UltraButton, so this handler must only be wired to
+            // UltraButtons. Any other control type would throw InvalidCastException here.
+            if ((Infragistics.Win.Misc.UltraButton)sender == this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton)
+            {
+                // ShiftTimeWindow returns false when the window cannot move any further. In that
+                // case the left buttons are disabled and silver, and the right buttons stay
+                // enabled.
+                if (!this.MldDevGraphController.ShiftTimeWindow(-1))
+                {
+                    // The minor and major buttons on the same side are always disabled together,
+                    // even though a 7-step move fails sooner than a 1-step move would.
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.Silver;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.Silver;
+                }
+                else
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.White;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.White;
+
+                }
+            }
+            else if ((Infragistics.Win.Misc.UltraButton)sender == this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton)
+            {
+                // This is a minor step to the right (+1). A false result means the window is
+                // already at its right limit.
+                if (!this.MldDevGraphController.ShiftTimeWindow(1))
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.Silver;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.Silver;
+                }
+                else
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.White;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.White;
+
+                }
+            }
+
+            // This chain is separate from the one above, but each click has only one sender, so
+            // only one of the four branches runs per click.
+            if ((Infragistics.Win.Misc.UltraButton)sender == this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton)
+            {
+                // This is a major step of 7, against a minor step of 1. For example, one major
+                // left click asks for ShiftTimeWindow(-7) in a single call.
+                if (!this.MldDevGraphController.ShiftTimeWindow(-7))
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.Silver;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.Silver;
+                }
+                else
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.White;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.White;
+
+                }
+            }
+            else if ((Infragistics.Win.Misc.UltraButton)sender == this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton)
+            {
+                // This is a major step to the right (+7). On failure both right buttons are
+                // disabled, and on success both left buttons are re-enabled.
+                if (!this.MldDevGraphController.ShiftTimeWindow(7))
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.Silver;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = false;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.Silver;
+                }
+                else
+                {
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.White;
+
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = true;
+                    this.mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.White;
+                }
+            }
         }
 
         /// <summary>
@@ -170,7 +289,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
         /// <summary>
         /// Steuert den Entwicklungsgraphen (mldLoadedJumpDevelopmentGraphControl1).
         /// </summary>
-        public MldDevGraphController MldDevGraphController
+        public virtual MldDevGraphController MldDevGraphController
         {
             get
             {

@@ -882,6 +882,7 @@ namespace BrivoNor.MLD.UI.Controls.BaseJump
                 MldDevGraphController.DrawGraph();
 
                 _devGraphTestExecutedDict = testExecutedDict;
+                ShowTestOnGraph();
 
                 int currentMaxResult = -1;
                 List<DateTime> testDates = new List<DateTime>();

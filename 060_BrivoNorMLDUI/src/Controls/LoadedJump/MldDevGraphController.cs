@@ -100,9 +100,9 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
         {
             int max = 0;
             foreach (MldDevGraphBarItem bar in _mldBarItemLst)
-                if (bar.PointPairList != null && bar.PointPairList.Count > 0) max = Math.Max(max, (int)bar.PointPairList[bar.PointPairList.Count - 1].X);
+                if (bar.PointPairList != null && bar.PointPairList.Count > 0) max = Math.Max(max, AxisType == AxisType.DateAsOrdinal ? bar.PointPairList.Count : (int)bar.PointPairList[bar.PointPairList.Count - 1].X);
             foreach (MldDevGraphLineItem line in _mldLineItemLst)
-                if (line.PointPairList != null && line.PointPairList.Count > 0) max = Math.Max(max, (int)line.PointPairList[line.PointPairList.Count - 1].X);
+                if (line.PointPairList != null && line.PointPairList.Count > 0) max = Math.Max(max, AxisType == AxisType.DateAsOrdinal ? line.PointPairList.Count : (int)line.PointPairList[line.PointPairList.Count - 1].X);
             return max;
         }
 
