@@ -331,14 +331,15 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
     }
 
     /// <summary>
-    /// "Rückgängig" resets the restored item in the external source. Mono passes that on to neither
-    /// local source (.NET's bindings follow the entity's PropertyChanged): both are read anew.
+    /// "Rückgängig" resets the restored item in the external source. Mono passes that on to no
+    /// local source (.NET's bindings follow the entity's PropertyChanged): each is read anew.
     /// </summary>
     void _externalBindingSource_ListChanged(object sender, ListChangedEventArgs e)
     {
       if (e.ListChangedType == ListChangedType.ItemChanged)
       {
         exerciseParameterEntityBindingSource.ResetBindings(false);
+        baseExerciseParameterEntityBindingSource.ResetBindings(false);
         powerTrainingLoadValueControl.BindingSource.ResetBindings(false);
       }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Forms;
 using BrivoNor.Tests.Common;
@@ -45,7 +46,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         [Test]
         public void ALoadGivenInTheLastDialogIsShownInLastAtOnceAndRueckgaengigShowsTheSavedLoadAgain()
         {
-            CollectionAssert.AreEqual(new[] { "nach OK: 95", "nach Speichern: 95", "Dialog 90, Rückgängig: 95", "getippt 9, Rückgängig: 95" },
+            CollectionAssert.AreEqual(new[] { "nach OK: 95", "nach Speichern: 95", "Dialog 90, Rückgängig: 95", "getippt 9, Rückgängig: 95",
+                "Name X, Rückgängig: Schulterdruecken", "Name leer abgelehnt, Rückgängig: Schulterdruecken", "gelistet: True" },
                 World.NewExerciseWithLoadDialog("Maximalkraft", "Schulterdruecken", "95"));
         }
     }
@@ -55,7 +57,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         /// <summary>
         /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name typed, a click on the small picture left of
         /// "Last", in the dialog "Last" its value selected (Ctrl+A), the load typed, OK: what "Last" shows then, and after "Speichern"; then
-        /// the dialog with 90 and "Rückgängig", "Last" clicked, Ctrl+A, "9", Tab and "Rückgängig": what "Last" shows after each; "Schließen".
+        /// the dialog with 90 and "Rückgängig", "Last" clicked, Ctrl+A, "9", Tab and "Rückgängig": what "Last" shows after each; then the name
+        /// clicked, End, "X", "Rückgängig", and the name emptied (Ctrl+A, BackSpace), "Speichern", the refusal closed by Return, "Rückgängig":
+        /// what the name shows after each; "Schließen": whether the list lists the name.
         /// </summary>
         public string[] NewExerciseWithLoadDialog(string subCategoryName, string name, string load)
         {
@@ -96,7 +100,21 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ScreenClick.Key(edit, "Tab");
                     ScreenClick.At(button(edit, "undoButton"));
                     shown.Add("getippt 9, Rückgängig: " + TrtStart.OnUi(() => loadBox.Text));
+                    Control nameBox = TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox");
+                    ScreenClick.At(nameBox);
+                    ScreenClick.Key(edit, "End");
+                    ScreenClick.Type(edit, "X");
+                    ScreenClick.At(button(edit, "undoButton"));
+                    shown.Add("Name X, Rückgängig: " + TrtStart.OnUi(() => nameBox.Text));
+                    ScreenClick.At(nameBox);
+                    ScreenClick.Key(edit, "ctrl+a BackSpace");
+                    Form message = opens<Form>(() => ScreenClick.At(button(edit, "saveButton")), "message");
+                    ScreenClick.Key(message, "Return");
+                    ScreenClick.At(button(edit, "undoButton"));
+                    shown.Add("Name leer abgelehnt, Rückgängig: " + TrtStart.OnUi(() => nameBox.Text));
                     ScreenClick.At(button(edit, "cancelButton"));
+                    TrtStart.waitFor(() => TrtStart.OnUi(() => edit.Visible) ? null : (object)true, "edit form closed", 30);
+                    shown.Add("gelistet: " + TrtStart.OnUi(() => listed(list).Contains(name)));
                     return shown.ToArray();
                 }
                 finally

@@ -173,6 +173,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		/// <summary>Undo All pending changes</summary>
 		public override bool UndoChanges()
 		{
+			if (UsedExerciseObj != null)
+				UsedExerciseObj.UndoChanges();							// ExerciseName is written into the exercise
 			Boolean _UndoRetVal = base.UndoChanges();
 			return _UndoRetVal;
 		}
