@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BaseUI.Controls;
+using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
 using BrivoNor.Tests.Common;
@@ -70,6 +71,50 @@ namespace BrivoNor.Tests.MainUI
                 clickRow(formats, users);
                 assertNoErrorBox();
                 MainUIStart.OnUi(() => CollectionAssert.AreEqual(usersLayout.GFBandLayoutStorageLstObj, rows("gFBandLayoutStorageBelmeVioEditBasicDataPopupControl"), "the users' band layouts again"));
+            }
+            finally
+            {
+                MainUIStart.Close(screen, DialogResult.Cancel);
+            }
+        }
+
+        [Test]
+        public void GridFormateDeletesAndUndoesTheCopyOfAFormatWithoutBands()
+        {
+            // a format made without bands (and layouts), the last row
+            Form screen = clickTreeEntry("Grid-Formate");
+            try
+            {
+                GFUltraGrid formats = (GFUltraGrid)MainUIStart.Find(screen, "belmeVioUltraGridMain");
+                Func<string, Control> button = name => screen.Controls["toolbarPanel"].Controls.Find(name, true)[0];
+                Func<GFGridFormatEntity[]> shownFormats = () => formats.Rows.Select(r => (GFGridFormatEntity)r.ListObject).ToArray();
+                GFGridFormatEntity first = null, made = null;
+                MainUIStart.OnUi(() => first = shownFormats()[0]);
+                clickRow(formats, first);
+                ScreenClick.At(button("newButton"));
+                ScreenClick.At(MainUIStart.Find(screen, "nameTextBox"));
+                ScreenClick.Type(screen, "Wegwerf F");
+                ScreenClick.At(button("saveButton"));
+                assertNoErrorBox();
+                MainUIStart.OnUi(() => made = shownFormats().Last());
+                Assert.AreEqual("Wegwerf F", made.Name);
+                // "Kopieren" of it, then "Rückgängig"
+                clickRow(formats, made);
+                ScreenClick.At(button("copyButton"));
+                ScreenClick.At(button("undoButton"));
+                assertNoErrorBox();
+                // from it to the first format, back, "Löschen" and "Speichern"
+                clickRow(formats, first);
+                assertNoErrorBox();
+                Assert.AreEqual(first.Name, MainUIStart.Text(screen, "nameTextBox"));
+                MainUIStart.OnUi(() => CollectionAssert.AreEqual(first.GFBandLstObj, ((BelmeVioEditBasicDataPopupControl)MainUIStart.Find(screen, "gFBandBelmeVioEditBasicDataControl")).belmeVioUltraGrid.Rows.Select(r => r.ListObject).ToArray(), "its bands"));
+                clickRow(formats, made);
+                ScreenClick.At(button("deleteButton"));
+                assertNoErrorBox();
+                ScreenClick.At(button("saveButton"));
+                assertNoErrorBox();
+                MainUIStart.OnUi(() => CollectionAssert.DoesNotContain(shownFormats(), made));
+                Assert.IsFalse(GFGridFormatDAC.Instance.Find(new BrivoNor.Businessobjects.Finder.ComplexFinder()).Any(f => f.Name == "Wegwerf F"), "deleted from the database");
             }
             finally
             {

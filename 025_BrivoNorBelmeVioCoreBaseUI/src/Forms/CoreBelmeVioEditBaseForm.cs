@@ -153,9 +153,15 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             if (bindingSource.Count > 0)
                 bindingSource.Position = 0;
+            else // Mono's child of an empty one reads it at -1 once it has rows, before its reset sets 0 (or -1 again)
+                typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bindingSource.CurrencyManager, 0);
             foreach (object[] child in _childBindingSources)
                 if (child[1] == bindingSource)
+                {
+                    // Mono drops a member that the records of an empty one lack (it lists the member's lists): taken again with its records
+                    typeof(BindingSource).GetField("datamember", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(child[0], child[2]);
                     moveToFirst((BindingSource)child[0]);
+                }
         }
 
         /// <summary>
@@ -1589,7 +1595,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
             foreach (object[] child in _childBindingSources)
             {
                 BindingSource bindingSource = (BindingSource)child[0];
-                ListBindingHelper.GetList(child[1], (string)child[2]);
+                ListBindingHelper.GetList(child[1], bindingSource.DataMember);
                 if (bindingSource.Position >= bindingSource.Count)
                     typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(bindingSource.CurrencyManager, -1);
                 bindingSource.ResetBindings(false);
