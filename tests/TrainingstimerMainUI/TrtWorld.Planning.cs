@@ -105,7 +105,10 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 catch (Exception) { TrtStart.Close(choice); TrtStart.Close(calendar); throw; }
                 ScreenClick.At(TrtStart.Find(choice, "chooseButtonBelmeVioUltraButtonControl").Controls[0]);
                 TrtStart.waitFor(() => choice.Visible ? null : (object)true, "module choice closed", 30);
-                string[] shown = TrtStart.OnUi(() => appointments(calendar));
+                // on a busy machine the chosen module can be drawn before its appointment is saved: read once it is drawn and saved
+                string[] shown;
+                try { shown = TrtStart.waitFor(() => { try { return TrtStart.OnUi(() => appointments(calendar)) is string[] drawn && drawn.Any(a => a.StartsWith(moduleName + "@")) ? drawn : null; } catch (Exception ex) when (ex.GetBaseException() is NullReferenceException) { return null; } }, "appointment of the chosen module saved", 30); }
+                catch (Exception) { TrtStart.Close(calendar); throw; }
                 if (withPlanner)
                 {
                     DataGridView planner = TrtStart.OnUi(() => TrtStart.Find(calendar.CalendarControl.PlanningAsssistent, "trainingModulesUltraGrid").Controls.OfType<DataGridView>().First());
