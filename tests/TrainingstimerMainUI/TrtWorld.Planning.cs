@@ -151,7 +151,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                 pointerTo(control, dayPoint(control, dayColumn));
                 xdotool("mouseup 1");
                 string[] shown = null;
-                try { TrtStart.waitFor(() => (shown = TrtStart.OnUi(() => appointments(calendar))).Length > before ? shown : null, "dropped module saved", 10); } catch (TimeoutException) { }
+                // on a busy machine the dropped module can be drawn before its appointment is saved: read once it is drawn and saved
+                try { TrtStart.waitFor(() => { try { return (shown = TrtStart.OnUi(() => appointments(calendar))).Length > before ? shown : null; } catch (Exception ex) when (ex.GetBaseException() is NullReferenceException) { return null; } }, "dropped module saved", 10); } catch (TimeoutException) { }
                 TrtStart.Close(calendar);
                 return shown;
             });
