@@ -1070,7 +1070,8 @@ namespace BrivoNor.Win.IBOFListControls
                     // text. Cancel stays false, so the close that follows is handled as a
                     // selection.
                     if ((_currentInputSelectThread != null) &&
-                        (_currentInputSelectThread.ThreadState == System.Threading.ThreadState.Running))
+                        (_currentInputSelectThread.ThreadState != System.Threading.ThreadState.Aborted &&
+                            _currentInputSelectThread.ThreadState != System.Threading.ThreadState.Stopped))
                     {
                         this.selectCurrentValueInBindingSource();
                     }

@@ -172,8 +172,7 @@ namespace BrivoNor.Tests.MLDUI
                 ScreenClick.Key(refusal, "Return");
                 CfgUserDAC.Instance.ReloadCachedObjects = true;
                 Assert.IsEmpty(CfgUserDAC.Instance.FindByUserName(GlobalDBEnvironment.Instance.Database, name), "stored");
-                typeInto(users, "primaryCfgGroupIDIBOFCombo", "Cheftrainer");
-                ScreenClick.Key(users, "Return");
+                chooseGroup(users, "Cheftrainer");
                 save(users);
                 // the login after a restart reads the user anew, checks the password and starts with his group
                 var stored = CfgUserDAC.Instance.FindByUserName(GlobalDBEnvironment.Instance.Database, name).Single();
@@ -266,9 +265,14 @@ namespace BrivoNor.Tests.MLDUI
             typeInto(users, "passwordTextBox", "geheim7");
             typeInto(users, "firstNameTextBox", "Eva");
             typeInto(users, "lastNameTextBox", "Muster");
-            if (group == "") return;
-            typeInto(users, "primaryCfgGroupIDIBOFCombo", group);
-            ScreenClick.Key(users, "Return");
+            if (group != "") chooseGroup(users, group);
+        }
+
+        /// <summary>The group typed into "Primäre Gruppe" and Return pressed right after its last letter, as a user types (its search was still pending).</summary>
+        private static void chooseGroup(Form users, string group)
+        {
+            ScreenClick.At(MldStart.control(users, "primaryCfgGroupIDIBOFCombo"));
+            ScreenClick.Key(users, string.Join(" ", group.Select(c => c == ' ' ? "space" : c.ToString()).ToArray()) + " Return");
         }
 
         private static void typeInto(Form form, string box, string text)

@@ -124,13 +124,14 @@ namespace BrivoNor.Tests.MLDUI
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(MldStart.control(_major, "fitnessExpander1").Controls.Find("expandableGroupBox", false)[0], new object[] { EventArgs.Empty });
             });
             MldStart.settle("Entwicklung");
-            // the expanded section shows its jump type choice
-            _major.Invoke((MethodInvoker)delegate
+            // the expanded section shows its jump type choice (once it is laid out)
+            Func<string> outside = () =>
             {
                 Control jumpType = MldStart.control(_major, "jumpTypeComboBox");
                 System.Drawing.Rectangle bounds = fitness.RectangleToClient(jumpType.RectangleToScreen(jumpType.ClientRectangle));
-                Assert.IsTrue(jumpType.Visible && fitness.ClientRectangle.Contains(bounds.Location) && bounds.Bottom <= fitness.ClientRectangle.Bottom, "jump type " + bounds + " inside the section " + fitness.ClientRectangle);
-            });
+                return jumpType.Visible && fitness.ClientRectangle.Contains(bounds.Location) && bounds.Bottom <= fitness.ClientRectangle.Bottom ? null : "jump type " + bounds + " inside the section " + fitness.ClientRectangle;
+            };
+            MldStart.waitFor(() => onWindowThread(outside) == null ? (object)true : null, "the jump type inside the fitness section", 30);
             _major.BeginInvoke((MethodInvoker)(() => ((ComboBox)MldStart.control(_major, "jumpTypeComboBox")).SelectedValue = TestSuiteEntity.BASE_JUMP_TEST_SUITE));
             MldStart.settle("Entwicklung of the base jump");
             var graph = (MldDevGraphController)typeof(MldDevelopmentControl).GetField("_mldDevGraphController", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(development);
