@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using BrivoNor.BelmeVioCore.BusinessObjects.Custom;
@@ -62,6 +63,7 @@ namespace BrivoNor.Tests.MLDUI
 
             MethodInfo main = Type.GetType("BrivoNor.MLD.Starter.Program, BrivoNor.MLD.Starter", true).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             _mainThread = new Thread(() => main.Invoke(null, null));
+            _mainThread.Name = "MLD window";
             _mainThread.SetApartmentState(ApartmentState.STA);
             _mainThread.IsBackground = true;
             _mainThread.Start();
@@ -268,6 +270,21 @@ namespace BrivoNor.Tests.MLDUI
             return form.Controls.Find(name, true)[0];
         }
 
+        /// <summary>The methods that the window thread runs, innermost first (Mono's state dump names each frame by its module and token).</summary>
+        private static string windowThreadStack()
+        {
+            object state = Type.GetType("Mono.Runtime").GetMethod("DumpStateTotal", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            string dump = (string)state.GetType().GetProperty("Item1").GetValue(state, null);
+            dump = dump.Substring(dump.IndexOf("\"thread_name\" : \"" + _mainThread.Name + "\""));
+            dump = dump.Substring(0, dump.IndexOf("\"unmanaged_frames\""));
+            return string.Join(" < ", Regex.Matches(dump, "\"token\" : \"(0x[0-9a-f]+)\",[^}]*?\"filename\" : \"([^\"]+)\"").Cast<Match>().Select(m =>
+            {
+                Module module = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.ManifestModule).FirstOrDefault(x => x.ScopeName == m.Groups[2].Value);
+                try { MethodBase method = module.ResolveMethod(Convert.ToInt32(m.Groups[1].Value, 16)); return method.DeclaringType.Name + "." + method.Name; }
+                catch (Exception) { return m.Groups[2].Value + " " + m.Groups[1].Value; }
+            }).ToArray());
+        }
+
         public static T waitFor<T>(Func<T> probe, string what, int seconds) where T : class
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
@@ -289,6 +306,10 @@ namespace BrivoNor.Tests.MLDUI
                 Thread.Sleep(200);
             }
             string error = "";
+            if (MainForm != null && !MainForm.IsDisposed && !MainForm.BeginInvoke((MethodInvoker)delegate { }).AsyncWaitHandle.WaitOne(10000))
+            {
+                error += "the window thread does not answer: " + windowThreadStack() + "; ";
+            }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 Control[] trace = f.Controls.Find("stacktraceTextBox", true);
