@@ -88,9 +88,14 @@ namespace BrivoNor.Tests.MainUI
                 GFUltraGrid formats = (GFUltraGrid)MainUIStart.Find(screen, "belmeVioUltraGridMain");
                 Func<string, Control> button = name => screen.Controls["toolbarPanel"].Controls.Find(name, true)[0];
                 Func<GFGridFormatEntity[]> shownFormats = () => formats.Rows.Select(r => (GFGridFormatEntity)r.ListObject).ToArray();
+                // the columns that the chosen band's column list shows
+                DataGridView columnList = ((BelmeVioEditBasicDataPopupControl)MainUIStart.Find(screen, "gFColumnBelmeVioEditBasicDataPopupControl")).belmeVioUltraGrid.Controls.OfType<DataGridView>().Single();
+                Func<string[]> shownColumns = () => columnList.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
                 GFGridFormatEntity first = null, made = null;
+                string[] firstsColumns = null;
                 MainUIStart.OnUi(() => first = shownFormats()[0]);
                 clickRow(formats, first);
+                MainUIStart.OnUi(() => firstsColumns = shownColumns());
                 ScreenClick.At(button("newButton"));
                 ScreenClick.At(MainUIStart.Find(screen, "nameTextBox"));
                 ScreenClick.Type(screen, "Wegwerf F");
@@ -107,7 +112,11 @@ namespace BrivoNor.Tests.MainUI
                 clickRow(formats, first);
                 assertNoErrorBox();
                 Assert.AreEqual(first.Name, MainUIStart.Text(screen, "nameTextBox"));
-                MainUIStart.OnUi(() => CollectionAssert.AreEqual(first.GFBandLstObj, ((BelmeVioEditBasicDataPopupControl)MainUIStart.Find(screen, "gFBandBelmeVioEditBasicDataControl")).belmeVioUltraGrid.Rows.Select(r => r.ListObject).ToArray(), "its bands"));
+                MainUIStart.OnUi(() =>
+                {
+                    CollectionAssert.AreEqual(first.GFBandLstObj, ((BelmeVioEditBasicDataPopupControl)MainUIStart.Find(screen, "gFBandBelmeVioEditBasicDataControl")).belmeVioUltraGrid.Rows.Select(r => r.ListObject).ToArray(), "its bands");
+                    CollectionAssert.AreEqual(firstsColumns, shownColumns(), "its band's columns shown as before");
+                });
                 clickRow(formats, made);
                 ScreenClick.At(button("deleteButton"));
                 assertNoErrorBox();

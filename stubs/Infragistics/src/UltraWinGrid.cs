@@ -345,14 +345,21 @@ namespace Infragistics.Win.UltraWinGrid
             if (list != null)
             {
                 if (listName != null) band.Key = listName;
-                // a bound column of another list (a data set's table of the same name) goes with it, as Infragistics lays the band out anew
+                // a bound column of another list (a data set's table of the same name) goes with it, as Infragistics lays the band out anew;
+                // not for the empty list that Mono gives a child binding source whose parent has no current row (the columns of a grid
+                // format without bands): a list of the list property's own type, not of its rows' type
                 var properties = ListBindingHelper.GetListItemProperties(list);
-                foreach (var c in band.Columns.Where(c => c.PropertyDescriptor != null && properties.Find(c.Key, false) == null).ToList()) band.Columns.Remove(c);
-                foreach (PropertyDescriptor pd in properties)
+                IList items = list;
+                while (items is BindingSource source) items = source.List;
+                if (list.Count > 0 || !typeof(IList).IsAssignableFrom(ListBindingHelper.GetListItemType(items)))
                 {
-                    if (!band.Columns.Exists(pd.Name)) band.Columns.Add(pd.Name);
-                    band.Columns[pd.Name].DataType = pd.PropertyType;
-                    band.Columns[pd.Name].PropertyDescriptor = pd;
+                    foreach (var c in band.Columns.Where(c => c.PropertyDescriptor != null && properties.Find(c.Key, false) == null).ToList()) band.Columns.Remove(c);
+                    foreach (PropertyDescriptor pd in properties)
+                    {
+                        if (!band.Columns.Exists(pd.Name)) band.Columns.Add(pd.Name);
+                        band.Columns[pd.Name].DataType = pd.PropertyType;
+                        band.Columns[pd.Name].PropertyDescriptor = pd;
+                    }
                 }
             }
             Rows.Clear();
