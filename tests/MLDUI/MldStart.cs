@@ -275,7 +275,9 @@ namespace BrivoNor.Tests.MLDUI
         {
             object state = Type.GetType("Mono.Runtime").GetMethod("DumpStateTotal", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             string dump = (string)state.GetType().GetProperty("Item1").GetValue(state, null);
-            dump = dump.Substring(dump.IndexOf("\"thread_name\" : \"" + _mainThread.Name + "\""));
+            int at = dump.IndexOf("\"thread_name\" : \"" + _mainThread.Name + "\"");
+            if (at < 0) return "not among the threads of the runtime's dump";
+            dump = dump.Substring(at);
             dump = dump.Substring(0, dump.IndexOf("\"unmanaged_frames\""));
             return string.Join(" < ", Regex.Matches(dump, "\"token\" : \"(0x[0-9a-f]+)\",[^}]*?\"filename\" : \"([^\"]+)\"").Cast<Match>().Select(m =>
             {
@@ -308,7 +310,7 @@ namespace BrivoNor.Tests.MLDUI
             string error = "";
             if (MainForm != null && !MainForm.IsDisposed && !MainForm.BeginInvoke((MethodInvoker)delegate { }).AsyncWaitHandle.WaitOne(10000))
             {
-                error += "the window thread does not answer: " + windowThreadStack() + "; ";
+                error += "the window thread (" + _mainThread.ThreadState + ") does not answer: " + windowThreadStack() + "; ";
             }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
