@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -73,16 +74,54 @@ namespace BrivoNor.Tests.MLDUI
                 .Where(b => b.Label.Text == WidgetDAC.Instance.GetTranslatedWidgetOneName() && b.Points.Count > 0).Select(b => b.Points[b.Points.Count - 1].Y).ToArray()));
         }
 
-        /// <summary>A click on a button under the base jump's development graph; then "old"/"today" where the window shows the old test's or the last (today's) bars, and the lit buttons.</summary>
-        private string shift(JumpControlBase control, string button)
+        /// <summary>The first column of the base jump's development graph's window, "old"/"today" where it shows the old test's or the last (today's) bars, and the lit buttons.</summary>
+        private string window(JumpControlBase control)
         {
             GraphPane pane = control.MldDevGraphController.CurrentGraphPane;
-            Func<string> window = () => (string)_major.Invoke((Func<string>)(() => pane.XAxis.Scale.Min + " " + (pane.XAxis.Scale.Min < 1 ? "old " : "") + (pane.XAxis.Scale.Max > pane.CurveList[0].Points.Count ? "today " : "")
+            return (string)_major.Invoke((Func<string>)(() => pane.XAxis.Scale.Min + " " + (pane.XAxis.Scale.Min < 1 ? "old " : "") + (pane.XAxis.Scale.Max > pane.CurveList[0].Points.Count ? "today " : "")
                 + string.Concat(new[] { "shiftMajorLeftUltraButton", "shiftLeftUltraButton", "shiftRightUltraButton", "shiftMajorRightUltraButton" }.Select(n => control.Controls.Find(n, true)[0]).Select(b => b.Enabled ? b.Text : "-"))));
-            string before = window();
+        }
+
+        /// <summary>A click on a button under the base jump's development graph; then the window without its first column.</summary>
+        private string shift(JumpControlBase control, string button)
+        {
+            string before = window(control);
             ScreenClick.At(control.Controls.Find(button, true)[0]);
-            string after = MldStart.waitFor(() => window() is string now && now != before ? now : null, button + " changing " + before, 10);
+            string after = MldStart.waitFor(() => window(control) is string now && now != before ? now : null, button + " changing " + before, 10);
             return after.Substring(after.IndexOf(' ') + 1);
+        }
+
+        /// <summary>The days of the tests whose bars the base jump's development graph's window shows, and the lit buttons.</summary>
+        private string days(JumpControlBase control)
+        {
+            GraphPane pane = control.MldDevGraphController.CurrentGraphPane;
+            string shown = window(control);
+            return (string)_major.Invoke((Func<string>)(() => string.Join(" ", ((Dictionary<int, TestExecutedEntity>)typeof(JumpControlBase).GetField("_devGraphTestExecutedDict", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control))
+                .Where(t => t.Key > pane.XAxis.Scale.Min && t.Key < pane.XAxis.Scale.Max).Select(t => t.Value.DateTime.ToString("dd.MM.")).Distinct()))) + " " + shown.Substring(shown.LastIndexOf(' ') + 1);
+        }
+
+        /// <summary>
+        /// A click on the day in the month calendar beside the development graph, its month brought up by the calendar's
+        /// arrows where needed; then the days the window shows, once they are the expected ones (or after 10 s).
+        /// </summary>
+        private string choose(JumpControlBase control, DateTime day, string expected)
+        {
+            MonthCalendar calendar = (MonthCalendar)control.Controls.Find("devGraphMonthCalendar", true)[0];
+            Func<MonthCalendar.HitArea, Point> at = area => (Point)_major.Invoke((Func<Point>)(() =>
+            {
+                for (int y = 0; y < calendar.Height; y += 2)
+                    for (int x = 0; x < calendar.Width; x += 2)
+                        if (calendar.HitTest(x, y) is MonthCalendar.HitTestInfo hit && hit.HitArea == area && (area != MonthCalendar.HitArea.Date || hit.Time.Date == day))
+                            return new Point(x + 2, y + 2);
+                return Point.Empty;
+            }));
+            for (int months = 0; at(MonthCalendar.HitArea.Date) == Point.Empty && months < 3; months++)
+                ScreenClick.At(calendar, at((bool)_major.Invoke((Func<bool>)(() => day < calendar.SelectionStart)) ? MonthCalendar.HitArea.PrevMonthButton : MonthCalendar.HitArea.NextMonthButton));
+            ScreenClick.At(calendar, at(MonthCalendar.HitArea.Date));
+            DateTime end = DateTime.Now.AddSeconds(10);
+            string now;
+            while ((now = days(control)) != expected && DateTime.Now < end) System.Threading.Thread.Sleep(200);
+            return now;
         }
 
         /// <summary>
@@ -162,7 +201,11 @@ namespace BrivoNor.Tests.MLDUI
         /// today in the window opened again: the base jump's development graph shows today's bars,
         /// "<<" and "<" go back to the old test, ">>" and ">" to today's, each side greyed where it can
         /// go no further (nothing handled the buttons, the window's bound was a date, the current test
-        /// was not brought into it).
+        /// was not brought into it). The window opened once more (as after a restart) shows today's bars
+        /// (a new graph started at its first column); on a screen of 900 pixels or more the month calendar
+        /// beside the graph marks the test days, a click on the old test's day brings it into the window,
+        /// one on today today's bars, each with all four buttons lit (the calendar was on no control and
+        /// its change only redrew the graph).
         /// </summary>
         [Test]
         public void TheBaseJumpsDevelopmentGraphMovesBetweenAnOldTestAndTodays()
@@ -177,12 +220,24 @@ namespace BrivoNor.Tests.MLDUI
 
             JumpControlBase control = MldMeasureTests.baseJump(_major);
             string shown;
-            Assert.AreEqual("today <<<--", shift(control, "shiftRightUltraButton"));
+            // where other tests measured the guest today the window opened on the newest tests shows the new one at its right edge, a column short of its end
+            while ((shown = shift(control, "shiftRightUltraButton")) != "today <<<--") Assert.AreEqual("today <<<>>>", shown);
             while ((shown = shift(control, "shiftMajorLeftUltraButton")) != "old <<<>>>") Assert.AreEqual("<<<>>>", shown);
             Assert.AreEqual("old -->>>", shift(control, "shiftLeftUltraButton"));
             while ((shown = shift(control, "shiftMajorRightUltraButton")) != "today <<<>>>") Assert.AreEqual("<<<>>>", shown);
             Assert.AreEqual("today <<<--", shift(control, "shiftMajorRightUltraButton"));
             Assert.AreEqual("<<<>>>", shift(control, "shiftLeftUltraButton"));
+
+            MldStart.closeWindow(_major);
+            _major = MldMeasureTests.openGuest();
+            control = MldMeasureTests.baseJump(_major);
+            shown = window(control);
+            Assert.AreEqual("today <<<>>>", shown.Substring(shown.IndexOf(' ') + 1));
+            MonthCalendar calendar = (MonthCalendar)control.Controls.Find("devGraphMonthCalendar", true)[0];
+            CollectionAssert.IsSubsetOf(new[] { old.DateTime.Date, DateTime.Today }, (DateTime[])_major.Invoke((Func<DateTime[]>)(() => calendar.BoldedDates.Select(d => d.Date).ToArray())));
+            string oldDay = old.DateTime.ToString("dd.MM.") + " <<<>>>", today = DateTime.Today.ToString("dd.MM.") + " <<<>>>";
+            Assert.AreEqual(oldDay, choose(control, old.DateTime.Date, oldDay));
+            Assert.AreEqual(today, choose(control, DateTime.Today, today));
         }
     }
 }

@@ -482,43 +482,6 @@ namespace BrivoNor.MLD.UI.Controls
 
     #endregion
 
-    private void findTestClosestToGivenDate(DateTime dateTime)
-    {
-      if (_devGraphTestExecutedDict != null)
-      {
-        TestExecutedEntity tExec = null;
-        int posInGraph = -1;
-        int lastDiff = Int32.MaxValue;
-        TimeSpan diff = new TimeSpan();
-        foreach (KeyValuePair<int, TestExecutedEntity> keyValuePair in _devGraphTestExecutedDict)
-        {
-          // TimeSpan.Days drops the partial day, so 36 hours counts as 1 day and 20 hours as 0.
-          // The strict "<" keeps the first entry found when two tests are equally close.
-          diff = keyValuePair.Value.DateTime.Subtract(dateTime);
-          if (Math.Abs(diff.Days) < lastDiff)
-          {
-            posInGraph = keyValuePair.Key;
-            tExec = keyValuePair.Value;
-            lastDiff = Math.Abs(diff.Days);
-          }
-        }
-        if (tExec != null)
-        {
-          // After jumping to a test, all four shift buttons are enabled again.
-          MldDevGraphController.ShowTest(posInGraph);
-          mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = true;
-          mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.White;
-          mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = true;
-          mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.White;
-
-          mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = true;
-          mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.White;
-          mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = true;
-          mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.White;
-        }
-      }
-    }
-
     public void ShowTestOnGraph()
     {
       if (CurrentTestExecuted != null && _devGraphTestExecutedDict != null)
@@ -533,18 +496,6 @@ namespace BrivoNor.MLD.UI.Controls
           }
         }
       }
-    }
-
-    private void devGraphmonthCalendar_DateChanged(object sender, DateRangeEventArgs e)
-    {
-      findTestClosestToGivenDate(devGraphMonthCalendar.SelectionStart);
-    }
-
-
-
-    private void devGraphUltraCalendarCombo_ValueChanged(object sender, EventArgs e)
-    {
-      findTestClosestToGivenDate((DateTime)devGraphUltraCalendarCombo.Value);
     }
 
     private void label4_Click(object sender, EventArgs e)

@@ -109,6 +109,8 @@ namespace BrivoNor.MLD.UI.Controls.Base
             jumpConfigurationUltraButton = new UltraButton { Name = "jumpConfigurationUltraButton", Text = "Konfiguration" };
             rawDataUltraButton = new UltraButton { Name = "rawDataUltraButton", Text = "Rohdaten" };
             devGraphMonthCalendar = new DevGraphMonthCalendar { Name = "devGraphMonthCalendar" };
+            // Mono's MonthCalendar draws its day names and numbers only in the 8 pt font (as in GeneralSettingsExpander)
+            devGraphMonthCalendar.Font = new Font(devGraphMonthCalendar.Font.FontFamily, 8F);
             jumpConfigurationNameLabel = new Label { Name = "jumpConfigurationNameLabel", AutoSize = true };
             detailedGraphHeadlineLeft = new Label { Name = "detailedGraphHeadlineLeft", Dock = DockStyle.Top, Height = 18 };
             detailGraphControlPanel.Controls.Add(detailedGraphHeadlineLeft);
@@ -116,7 +118,10 @@ namespace BrivoNor.MLD.UI.Controls.Base
             mldLoadedJumpDevelopmentGraphControl1 = new BrivoNor.MLD.UI.Controls.DataGraph.MldDevelopmentGraphControl { Name = "mldLoadedJumpDevelopmentGraphControl1", Dock = DockStyle.Fill };
 
             settingsFlowLayoutPanel.Controls.AddRange(new Control[] { parameterComboBox, performanceFilterComboBox, loadLevelLabel, loadLevelComboBox, loadLevelPictureBox,
-                showTestExecutedInProfileRadioButton, showAllTestExecutedRadioButton, jumpConfigurationUltraButton, rawDataUltraButton, jumpConfigurationNameLabel, devGraphUltraCalendarCombo });
+                showTestExecutedInProfileRadioButton, showAllTestExecutedRadioButton, jumpConfigurationUltraButton, rawDataUltraButton, jumpConfigurationNameLabel, devGraphUltraCalendarCombo, devGraphMonthCalendar });
+            // Linear (hier die einzige Skalierung, wie MldLoadedJumpControl.developmentGraphXAxisScaleSelection_CheckedChanged):
+            // unter 900 Pixeln Bildschirmhöhe die Kalender-Combo, sonst der Monatskalender
+            if (Screen.PrimaryScreen.Bounds.Height < 900) devGraphMonthCalendar.Visible = false; else devGraphUltraCalendarCombo.Visible = false;
 
             tableLayoutPanel7.Controls.Add(detailGraphControlPanel, 0, 0);
             tableLayoutPanel7.Controls.Add(jumpButtonFlowLayoutPanel, 1, 0);
@@ -125,6 +130,7 @@ namespace BrivoNor.MLD.UI.Controls.Base
             Controls.Add(tableLayoutPanel7);
 
             devGraphMonthCalendar.DateChanged += devGraphMonthCalendar_DateChanged;
+            devGraphUltraCalendarCombo.ValueChanged += devGraphUltraCalendarCombo_ValueChanged;
             jumpConfigurationUltraButton.Click += jumpConfigurationUltraButton_Click;
             rawDataUltraButton.Click += rawDataUltraButton_Click;
             mldLoadedJumpDevelopmentGraphControl1.MldGraphControl.MouseClick += developmentGraph_MouseClick;
@@ -279,6 +285,8 @@ namespace BrivoNor.MLD.UI.Controls.Base
             initializeTestControl();
             updateLabels();
             updateDetailGraph();
+            // der Entwicklungsverlauf beginnt bei den neuesten Tests (ein neuer Controller stünde bei Spalte 0)
+            MldDevGraphController.ResetXAxisScale = true;
             if (CurrentMldPerson != null) updateDevelopmentProfileGraph();
         }
 
@@ -521,9 +529,51 @@ namespace BrivoNor.MLD.UI.Controls.Base
             return true;
         }
 
+        private void findTestClosestToGivenDate(DateTime dateTime)
+        {
+            if (_devGraphTestExecutedDict != null)
+            {
+                TestExecutedEntity tExec = null;
+                int posInGraph = -1;
+                int lastDiff = Int32.MaxValue;
+                TimeSpan diff = new TimeSpan();
+                foreach (KeyValuePair<int, TestExecutedEntity> keyValuePair in _devGraphTestExecutedDict)
+                {
+                    // TimeSpan.Days drops the partial day, so 36 hours counts as 1 day and 20 hours as 0.
+                    // The strict "<" keeps the first entry found when two tests are equally close.
+                    diff = keyValuePair.Value.DateTime.Subtract(dateTime);
+                    if (Math.Abs(diff.Days) < lastDiff)
+                    {
+                        posInGraph = keyValuePair.Key;
+                        tExec = keyValuePair.Value;
+                        lastDiff = Math.Abs(diff.Days);
+                    }
+                }
+                if (tExec != null)
+                {
+                    // After jumping to a test, all four shift buttons are enabled again.
+                    MldDevGraphController.ShowTest(posInGraph);
+                    mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Enabled = true;
+                    mldLoadedJumpDevelopmentGraphControl1.shiftRightUltraButton.Appearance.BackColor = Color.White;
+                    mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Enabled = true;
+                    mldLoadedJumpDevelopmentGraphControl1.shiftMajorRightUltraButton.Appearance.BackColor = Color.White;
+
+                    mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Enabled = true;
+                    mldLoadedJumpDevelopmentGraphControl1.shiftLeftUltraButton.Appearance.BackColor = Color.White;
+                    mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Enabled = true;
+                    mldLoadedJumpDevelopmentGraphControl1.shiftMajorLeftUltraButton.Appearance.BackColor = Color.White;
+                }
+            }
+        }
+
         protected virtual void devGraphMonthCalendar_DateChanged(object sender, DateRangeEventArgs e)
         {
-            updateDevelopmentProfileGraph();
+            findTestClosestToGivenDate(devGraphMonthCalendar.SelectionStart);
+        }
+
+        private void devGraphUltraCalendarCombo_ValueChanged(object sender, EventArgs e)
+        {
+            findTestClosestToGivenDate((DateTime)devGraphUltraCalendarCombo.Value);
         }
 
         /// <summary>
