@@ -153,6 +153,12 @@ namespace BrivoNor.Businessobjects
                     foreach (Binding binding in _bindingSource.CurrencyManager.Bindings)
                         binding.ReadValue();
             }
+            else
+            {
+                // Taken out above (a business list tells nothing) before its undo, which may restore what the items left
+                // show (an exercise parameter's copy shares its source's exercise): the controls bound to the list read it anew.
+                _bindingSource.ResetBindings(false);
+            }
 
             #endregion
         }

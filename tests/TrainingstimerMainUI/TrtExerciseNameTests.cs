@@ -47,7 +47,8 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
         public void ALoadGivenInTheLastDialogIsShownInLastAtOnceAndRueckgaengigShowsTheSavedLoadAgain()
         {
             CollectionAssert.AreEqual(new[] { "nach OK: 95", "nach Speichern: 95", "Dialog 90, Rückgängig: 95", "getippt 9, Rückgängig: 95",
-                "Name X, Rückgängig: Schulterdruecken", "Name leer abgelehnt, Rückgängig: Schulterdruecken", "gelistet: True" },
+                "Name und Beschreibung X, Rückgängig: Schulterdruecken/Langsam", "Name leer abgelehnt, Rückgängig: Schulterdruecken",
+                "Kopie K, Rückgängig: Schulterdruecken", "gelistet: True" },
                 World.NewExerciseWithLoadDialog("Maximalkraft", "Schulterdruecken", "95"));
         }
     }
@@ -55,11 +56,12 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
     public partial class TrtWorld
     {
         /// <summary>
-        /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name typed, a click on the small picture left of
-        /// "Last", in the dialog "Last" its value selected (Ctrl+A), the load typed, OK: what "Last" shows then, and after "Speichern"; then
-        /// the dialog with 90 and "Rückgängig", "Last" clicked, Ctrl+A, "9", Tab and "Rückgängig": what "Last" shows after each; then the name
-        /// clicked, End, "X", "Rückgängig", and the name emptied (Ctrl+A, BackSpace), "Speichern", the refusal closed by Return, "Rückgängig":
-        /// what the name shows after each; "Schließen": whether the list lists the name.
+        /// "Neu" in the planner's exercise list of the sub-category; in the edit form the name and the description "Langsam" typed, a click on
+        /// the small picture left of "Last", in the dialog "Last" its value selected (Ctrl+A), the load typed, OK: what "Last" shows then, and
+        /// after "Speichern"; then the dialog with 90 and "Rückgängig", "Last" clicked, Ctrl+A, "9", Tab and "Rückgängig": what "Last" shows
+        /// after each; then the name and the description clicked, Ctrl+End, "X", "Rückgängig", the name emptied (Ctrl+A, BackSpace), "Speichern",
+        /// the refusal closed by Return, "Rückgängig", and "Kopieren", the copy's name clicked, End, "K", "Rückgängig": what the name (and the
+        /// description) show after each; "Schließen": whether the list lists the name.
         /// </summary>
         public string[] NewExerciseWithLoadDialog(string subCategoryName, string name, string load)
         {
@@ -76,6 +78,9 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     edit = opens<DionysSysBorderlessEditBaseForm>(() => ScreenClick.At(button(list, "newButton")), "exercise edit form");
                     ScreenClick.At(TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox"));
                     ScreenClick.Type(edit, name);
+                    Control descriptionBox = TrtStart.Find(edit, "descriptionTextBox");
+                    ScreenClick.At(descriptionBox);
+                    ScreenClick.Type(edit, "Langsam");
                     Control loadBox = TrtStart.Find(edit, "loadValueTextBox");
                     Action<string> giveInDialog = given =>
                     {
@@ -101,17 +106,26 @@ namespace BrivoNor.Tests.TrainingstimerMainUI
                     ScreenClick.At(button(edit, "undoButton"));
                     shown.Add("getippt 9, Rückgängig: " + TrtStart.OnUi(() => loadBox.Text));
                     Control nameBox = TrtStart.Find(edit, "exerciseNameAutoSuggestTextBox");
-                    ScreenClick.At(nameBox);
-                    ScreenClick.Key(edit, "End");
-                    ScreenClick.Type(edit, "X");
+                    foreach (Control box in new[] { nameBox, descriptionBox })
+                    {
+                        ScreenClick.At(box);
+                        ScreenClick.Key(edit, "ctrl+End");
+                        ScreenClick.Type(edit, "X");
+                    }
                     ScreenClick.At(button(edit, "undoButton"));
-                    shown.Add("Name X, Rückgängig: " + TrtStart.OnUi(() => nameBox.Text));
+                    shown.Add("Name und Beschreibung X, Rückgängig: " + TrtStart.OnUi(() => nameBox.Text + "/" + descriptionBox.Text));
                     ScreenClick.At(nameBox);
                     ScreenClick.Key(edit, "ctrl+a BackSpace");
                     Form message = opens<Form>(() => ScreenClick.At(button(edit, "saveButton")), "message");
                     ScreenClick.Key(message, "Return");
                     ScreenClick.At(button(edit, "undoButton"));
                     shown.Add("Name leer abgelehnt, Rückgängig: " + TrtStart.OnUi(() => nameBox.Text));
+                    ScreenClick.At(button(edit, "copyButton"));
+                    ScreenClick.At(nameBox);
+                    ScreenClick.Key(edit, "End");
+                    ScreenClick.Type(edit, "K");
+                    ScreenClick.At(button(edit, "undoButton"));
+                    shown.Add("Kopie K, Rückgängig: " + TrtStart.OnUi(() => nameBox.Text));
                     ScreenClick.At(button(edit, "cancelButton"));
                     TrtStart.waitFor(() => TrtStart.OnUi(() => edit.Visible) ? null : (object)true, "edit form closed", 30);
                     shown.Add("gelistet: " + TrtStart.OnUi(() => listed(list).Contains(name)));

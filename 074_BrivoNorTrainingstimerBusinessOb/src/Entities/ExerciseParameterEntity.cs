@@ -175,6 +175,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 		{
 			if (UsedExerciseObj != null)
 				UsedExerciseObj.UndoChanges();							// ExerciseName is written into the exercise
+			_exerciseDescription = null;								// read again from the exercise
 			Boolean _UndoRetVal = base.UndoChanges();
 			return _UndoRetVal;
 		}
