@@ -96,6 +96,8 @@ namespace BrivoNor.Tests.ThemiSysUI
             CollectionAssert.AreEqual(new[] { "DocumentForm", "DocumentForm", "DocumentForm" }, dialogs);
             CollectionAssert.AreEqual(new[] { "centered, on the screen", "centered, on the screen", "centered, on the screen" }, places);
             CollectionAssert.IsSubsetOf(new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" }, result.NodesInDocumentTree);
+            // and the screen "Dokumente" opened from the menu lists them
+            CollectionAssert.IsSubsetOf(new[] { "protokoll-1.txt", "protokoll-2.txt", "hallenplan.pdf" }, _world.ListOfMenuScreen("Dokumente", "Name"));
         }
 
         [Test]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using NUnit.Framework;
@@ -5,8 +6,8 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.ThemiSysUI
 {
     /// <summary>
-    /// The seeded menu of the document management opens each ThemiSys screen on a click on its entry; a right changed
-    /// in a folder's "Berechtigung" is kept.
+    /// The seeded menu of the document management opens each ThemiSys screen on a click on its entry, a list screen
+    /// with the records stored for it; a right changed in a folder's "Berechtigung" is kept.
     /// </summary>
     [TestFixture]
     [Apartment(ApartmentState.STA)]
@@ -36,18 +37,23 @@ namespace BrivoNor.Tests.ThemiSysUI
 
         [TestCase("Metadaten-Datentypen", "TypeName", "typeNameTextBox", "Datum", "typeTitleTextBox", "Datum", "controlClassNameTextBox", "System.Windows.Forms.DateTimePicker", "dataBoundControlPropertyTextBox", "Value")]
         [TestCase("Wertelisten", "ValueName", "valueNameTextBox", "Rot", "valueTitleTextBox", "Rot", "metaDataValueListTypeIDIBOFCombo", "SQL", "valueTextBox", "select 1")]
-        public void AMetaDataScreenOpenedWithAnEmptyListTakesANewRecord(string title, string property, params string[] fieldTexts)
+        public void AMetaDataScreenOpenedFromTheMenuTakesANewRecord(string title, string property, params string[] fieldTexts)
         {
-            // each combo's list opens on the screen with its rows
+            // each combo's list opens on the screen with its rows; the records that other tests stored are listed before the new one
             string[] lists = fieldTexts.Where(f => f.EndsWith("IBOFCombo")).Select(f => f + ": list on the screen with its rows").ToArray();
-            CollectionAssert.AreEqual(new[] { "Neu enabled" }.Concat(lists).Concat(new[] { fieldTexts[1], "saved" }), ThemiSysUISetUp.World.NewRecordThroughMenuScreen(title, property, fieldTexts));
+            List<string> seen = ThemiSysUISetUp.World.NewRecordThroughMenuScreen(title, property, fieldTexts);
+            CollectionAssert.AreEqual(new[] { "Neu enabled" }.Concat(lists), seen.Take(1 + lists.Length));
+            CollectionAssert.AreEqual(new[] { fieldTexts[1], "saved" }, seen.Skip(seen.Count - 2));
         }
 
         [Test]
-        public void ANewFileTypeIsSavedAndListed()
+        public void ANewFileTypeIsSavedAndListedWithTheStoredOnesAlsoWhenOpenedAgain()
         {
-            // a new file type has no picture yet
-            CollectionAssert.AreEqual(new[] { "Neu enabled", "PDF", "saved" }, ThemiSysUISetUp.World.NewRecordThroughMenuScreen("Dateitypen", "Name", "nameTextBox", "PDF"));
+            // the screen lists the seeded file types; a new file type has no picture yet
+            string[] stored = { ".txt", ".pdf", ".doc", ".docx", ".xls", ".xlsx", ".msg", ".jpg", "PDF" };
+            CollectionAssert.AreEqual(new[] { "Neu enabled" }.Concat(stored).Concat(new[] { "saved" }), ThemiSysUISetUp.World.NewRecordThroughMenuScreen("Dateitypen", "Name", "nameTextBox", "PDF"));
+            // closed and opened again from the navigation: the seeded ones and the new one
+            CollectionAssert.AreEquivalent(stored, ThemiSysUISetUp.World.ListOfMenuScreen("Dateitypen", "Name"));
         }
 
         [Test]

@@ -70,7 +70,7 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         /// <summary>
-        /// Opens the screen of the menu entry (its list empty, as the menu opens it), clicks "Neu",
+        /// Opens the screen of the menu entry (listing the records stored, as the menu opens it), clicks "Neu",
         /// clicks into the fields (name, text, ...) and types the texts, chooses them from a combo's
         /// list or ticks them (a check box, a checked list), clicks "Speichern". Returns whether "Neu" was
         /// enabled, for each combo whether its list lay on the screen with its rows, the value of the
@@ -122,10 +122,7 @@ namespace BrivoNor.Tests.ThemiSysUI
                         }
                         ScreenClick.At((Button)field(form, "saveButton"));
                     });
-                    foreach (UltraGridRow row in ((UltraGrid)field(form, "belmeVioUltraGridMain")).Rows)
-                    {
-                        seen.Add(Convert.ToString(row.ListObject.GetType().GetProperty(property).GetValue(row.ListObject, null)));
-                    }
+                    seen.AddRange(listed(form, property));
                     Control status = (Control)field(form, "statusLabel");
                     seen.Add(status.Visible ? status.Text : "saved");
                     form.Close();
@@ -133,6 +130,34 @@ namespace BrivoNor.Tests.ThemiSysUI
                     return seen;
                 }
             });
+        }
+
+        /// <summary>
+        /// Opens the screen of the menu entry from the navigation (again, as after closing it) and returns the value
+        /// of the records' property for each row of its list; the screen is closed.
+        /// </summary>
+        public List<string> ListOfMenuScreen(string title, string property)
+        {
+            return remote(() =>
+            {
+                using (Form menu = showMenu())
+                {
+                    Form form = openFromMenu(menu, title);
+                    // none opened: the error of its window message is reported
+                    if (form == null) return new List<string>();
+                    List<string> seen = listed(form, property);
+                    form.Close();
+                    form.Dispose();
+                    return seen;
+                }
+            });
+        }
+
+        /// <summary>The value of the records' property for each row of the screen's list.</summary>
+        private static List<string> listed(Form form, string property)
+        {
+            return ((UltraGrid)field(form, "belmeVioUltraGridMain")).Rows.Cast<UltraGridRow>()
+                .Select(row => Convert.ToString(row.ListObject.GetType().GetProperty(property).GetValue(row.ListObject, null))).ToList();
         }
 
         /// <summary>

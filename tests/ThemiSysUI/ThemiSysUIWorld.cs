@@ -98,6 +98,9 @@ namespace BrivoNor.Tests.ThemiSysUI
                 // the plug-in as the frame starts it: the seeded settings select the local back end
                 new UIPlugin().DoInitialisation();
                 ThemiSysDAC.DoInitialisation();
+                // and after it: the bindings write a field's value as it changes (under Mono the default, on validation, wrote
+                // an empty text over a record's null when a form closed, and a list read anew kept that record as changed)
+                BrivoNor.UIFramework.FormManager.Instance.DataSourceUpdateModeType = BrivoNor.UIFramework.DataSourceUpdateModeType.OnPropertyChanged;
                 return true;
             });
         }

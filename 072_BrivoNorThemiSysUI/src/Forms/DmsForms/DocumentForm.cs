@@ -29,6 +29,9 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             addToBindings("documentMetaDataValueLstObjBindingSource", documentMetaDataValueLstObjBindingSource);
             addToBindings("documentDocumentTypeLstObjBindingSource", documentDocumentTypeLstObjBindingSource);
             addToBindings("documentVersionLstObjBindingSource", documentVersionLstObjBindingSource);
+            // registered as the document's other lists: Mono's unregistered child read the documents' list at -1 when the
+            // menu handed it records ("list position"), and dropped its member in the designer's initialization (025)
+            addToBindings("referencedFolderFileSystemObjectLstObjBindingSource", referencedFolderFileSystemObjectLstObjBindingSource);
 
             // Versions are only viewed here, so every action except the detail view is hidden.
             documentVersionBelmeVioEditBasicDataPopupControl.NewButton.Visible = false;
@@ -40,8 +43,6 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
             documentEntityBindingSource.CurrentChanged += new  EventHandler(documentEntityBindingSource_CurrentChanged);
 
 
-            // Mono drops the member in the designer's initialization (as for the registered ones, 025)
-            referencedFolderFileSystemObjectLstObjBindingSource.DataMember = "ReferencedFolderFileSystemObjectLstObj";
             referencedBelmeVioUltraGrid.DataSource = referencedFolderFileSystemObjectLstObjBindingSource;
 
 
