@@ -14,6 +14,7 @@ using BrivoNor.MLD.UI.Controls.LoadedJump;
 using BrivoNor.MLD.UI.Controls.Major;
 using BrivoNor.MLD.UI.Controls.ReactiveJump;
 using BrivoNor.MLD.UI.Forms.Major;
+using BrivoNor.Tests.Common;
 using NUnit.Framework;
 using ZedGraph;
 
@@ -219,7 +220,7 @@ namespace BrivoNor.Tests.MLDUI
             Assert.IsNull(onWindowThread(() => TestExecutedDAC.Instance.FindLastWithTrainingFocus(control.CurrentTestExecuted.PersonObj)));
         }
 
-        /// <summary>A reactive jump from 20 cm: the reactive jump's graph shows its reactive index 1 at its drop height.</summary>
+        /// <summary>A reactive jump from 20 cm: the reactive jump's graph shows its reactive index 1 at its drop height, and its index 2 once that is chosen above the graph.</summary>
         [Test]
         public void TheReactiveJumpShowsTheReactiveIndexAtItsDropHeight()
         {
@@ -229,6 +230,11 @@ namespace BrivoNor.Tests.MLDUI
             PointPair shown = curves(control)[0].Value.Single();
             Assert.AreEqual(20, shown.X);
             Assert.AreEqual((double)jump.GetParameterValue(ParameterDAC.Instance.FindByParameterID(ParameterEntity.PARAMETER_REACTIVE_INDEX_1_GUID).Number).Value, shown.Y, 1e-4);
+
+            // "Reaktivindex 2" above the graph (it lay under the graph's headline), clicked where it shows: the graph shows index 2
+            dynamic c = control;
+            ScreenClick.At((RadioButton)c.DetailGraphControl.reactiveIndex2RadioButton);
+            Assert.AreEqual((double)jump.GetParameterValue(ParameterDAC.Instance.FindByParameterID(ParameterEntity.PARAMETER_REACTIVE_INDEX_2_GUID).Number).Value, curves(control)[0].Value.Single().Y, 1e-4);
         }
     }
 }

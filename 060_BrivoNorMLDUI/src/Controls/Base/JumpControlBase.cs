@@ -283,6 +283,8 @@ namespace BrivoNor.MLD.UI.Controls.Base
             Control lastControl = getLastControlForRightPanel();
             if (lastControl != null) jumpButtonFlowLayoutPanel.Controls.Add(lastControl);
             initializeTestControl();
+            // die Detailgrafik (nach ihrer Überschrift eingefügt, DockStyle.Fill) füllt, was die Überschrift lässt
+            detailedGraphHeadlineLeft.SendToBack();
             updateLabels();
             updateDetailGraph();
             // der Entwicklungsverlauf beginnt bei den neuesten Tests (ein neuer Controller stünde bei Spalte 0)
