@@ -32,8 +32,9 @@ namespace BrivoNor.SqlCeTools.Lib {
         /// </summary>
         public bool RepairDatabase(string connectionString, RepairOption repairOption) {
             try {
-                SqlCeEngine sqlCeEngine = getSqlCeEngine(connectionString);
-                sqlCeEngine.Repair(connectionString, repairOption);
+                using (SqlCeEngine sqlCeEngine = getSqlCeEngine(connectionString)) {
+                    sqlCeEngine.Repair(connectionString, repairOption);
+                }
                 return true;
             } catch {
                 return false;
@@ -43,8 +44,9 @@ namespace BrivoNor.SqlCeTools.Lib {
 
         public bool ShrinkDatabase(string connectionString) {
             try {
-                SqlCeEngine sqlCeEngine = getSqlCeEngine(connectionString);
-                sqlCeEngine.Shrink();
+                using (SqlCeEngine sqlCeEngine = getSqlCeEngine(connectionString)) {
+                    sqlCeEngine.Shrink();
+                }
                 return true;
             } catch {
                 return false;
@@ -53,21 +55,23 @@ namespace BrivoNor.SqlCeTools.Lib {
 
         public bool UpgradeDatabase(string connectionString) {
             try {
-                SqlCeConnection sqlCeConn = new SqlCeConnection(connectionString);
-                try {
-                    sqlCeConn.Open();
-                } catch (SqlCeInvalidDatabaseFormatException) {
-                    SqlCeEngine sqlCeEngine = new SqlCeEngine(connectionString);
-                    sqlCeEngine.Upgrade();
-                }
+                using (SqlCeConnection sqlCeConn = new SqlCeConnection(connectionString)) {
+                    try {
+                        sqlCeConn.Open();
+                    } catch (SqlCeInvalidDatabaseFormatException) {
+                        using (SqlCeEngine sqlCeEngine = new SqlCeEngine(connectionString)) {
+                            sqlCeEngine.Upgrade();
+                        }
+                    }
 
-                // After an upgrade the first open failed, so reopening proves the upgraded file is
-                // readable.
-                if (sqlCeConn.State != ConnectionState.Open) {
-                    sqlCeConn.Open();
-                }
+                    // After an upgrade the first open failed, so reopening proves the upgraded file is
+                    // readable.
+                    if (sqlCeConn.State != ConnectionState.Open) {
+                        sqlCeConn.Open();
+                    }
 
-                sqlCeConn.Close();
+                    sqlCeConn.Close();
+                }
                 return true;
             } catch {
                 return false;

@@ -32,7 +32,10 @@ namespace BrivoNor.ThemiSync.Synchronization.DBArchive.DBWrapper
             else if (!File.Exists(_dbPath))
             {
                 // Without a template only the ThemiSync tables are created.
-                new SqlCeEngine(connectionString).CreateDatabase();
+                using (SqlCeEngine engine = new SqlCeEngine(connectionString))
+                {
+                    engine.CreateDatabase();
+                }
                 _dbEnvironment = createDBEnvironment(connectionString);
                 _dbEnvironment.Database.Connect();
                 _dbEnvironment.Database.ExecuteNonQuery(BrivoNor.ThemiSync.BusinessObjects.DAC.InitializeDAC.DbSchemaScript, "@DELIMITER@");
