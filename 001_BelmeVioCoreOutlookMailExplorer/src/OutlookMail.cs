@@ -87,8 +87,8 @@ namespace BelmeVio.Core.OutlookMailExplorer
                 if (foldersCollection == null)
                 {
                     foldersCollection = new FoldersCollection(this);
-                    // Any exception stops the scan silently, leaving whatever folders were added
-                    // up to that point.
+                    // Any exception stops the scan, clears the cache so that no partial collection
+                    // is kept, and is passed on.
                     try
                     {
                         foreach (Outlook.MAPIFolder folder in rootFolder.Folders)
@@ -106,6 +106,8 @@ namespace BelmeVio.Core.OutlookMailExplorer
                     }
                     catch
                     {
+                        foldersCollection = null;
+                        throw;
                     }
                 }
                 return foldersCollection;

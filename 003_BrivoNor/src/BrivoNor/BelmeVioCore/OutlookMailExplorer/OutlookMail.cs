@@ -105,8 +105,8 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 
                     try
                     {
-                        // Throws if RootFolder was never set; the empty catch then leaves a
-                        // partial or empty collection that stays cached.
+                        // Throws if RootFolder was never set; the catch then clears the cache so
+                        // no partial or empty collection is kept, and passes the error on.
                         foreach( MAPIFolder folder in rootFolder.Folders )
                         {
                             // Only direct subfolders belonging to the selected store are listed.
@@ -120,6 +120,8 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
                     }
                     catch
                     {
+                        foldersCollection = null;
+                        throw;
                     }
                  }
 
