@@ -239,7 +239,8 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
                 else
                 {
                     //nothing to show
-                    grdMail.DataSource = null;
+                    this._mailObjectList = null;
+                    this.mailObjectBindingSource.DataSource = null;
                 }
             }
             finally
@@ -590,7 +591,7 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
             for (int i = 0; i < this.grdMail.Selected.Rows.Count; i++)
             {
                 MailObject mailObject = grdMail.Selected.Rows[i].ListObject as MailObject;
-                if (mailObject == null) return;
+                if (mailObject == null) continue;
 
                 Outlook.MailItem mailItem = outlookMailFolderExplorer1.GetEmailByEntryId(mailObject.EntryId);
 
@@ -605,6 +606,11 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
                 }
                 // GetTempPath ends with a backslash, so plain concatenation forms a valid path.
                 string fileSaveName = Path.GetTempPath() + fileNameSaveAsTableName + @".msg";
+                int nameSuffix = 1;
+                while (filePaths.Exists(delegate(string p) { return string.Equals(p, fileSaveName, StringComparison.OrdinalIgnoreCase); }))
+                {
+                    fileSaveName = Path.GetTempPath() + fileNameSaveAsTableName + "_" + nameSuffix++ + @".msg";
+                }
                 mailItem.SaveAs(fileSaveName, Microsoft.Office.Interop.Outlook.OlSaveAsType.olMSG);
                 filePaths.Add(fileSaveName);
             }
