@@ -33,7 +33,7 @@ namespace BrivoNor.NorbeVel.OutlookMailExplorer
                 else if (gDate == System.DateTime.Today.AddDays(-1))
                     return gDate;
                 else if (gDate > DateTime.Today.AddDays(-7))
-                    return gDate;
+                    return gDate.DayOfWeek;
                 else
                     return null;
             }
