@@ -14,9 +14,9 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 	public class MailReader_GroupByEvaluator : IGroupByEvaluator
 	{
 		/// <summary>
-		/// Only the group's own value matters here. Dates from today, yesterday and the six days
-		/// before keep their own group value. Anything older maps to null, so every such row falls
-		/// into one shared group.
+		/// Only the group's own value matters here. Dates from today and yesterday keep their own
+		/// group value, the five days before map to their weekday. Anything older maps to null, so
+		/// every such row falls into one shared group.
 		/// </summary>
 		public object GetGroupByValue( UltraGridGroupByRow groupByRow, UltraGridRow row )
 		{
@@ -31,7 +31,7 @@ namespace BrivoNor.BelmeVioCore.OutlookMailExplorer
 				if ( d == System.DateTime.Today.AddDays( -1 ) )
 					return d;
 				if ( d > System.DateTime.Today.AddDays( -7 ) )
-					return d;
+					return d.DayOfWeek;
 
 				// Anything earlier than 7 days ago goes in the "OLD" category
 				return null;

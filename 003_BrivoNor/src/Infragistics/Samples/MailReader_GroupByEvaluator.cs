@@ -28,7 +28,8 @@ namespace Infragistics.Samples
 		/// <returns>Group By Value for the given row and group by row</returns>
 		public object GetGroupByValue(UltraGridGroupByRow groupByRow, UltraGridRow row)
 		{
-			// A DateTime group value within the last seven days is kept as its own group; anything
+			// A DateTime group value for today or yesterday is kept as its own group, one from earlier
+			// in the last seven days maps to its weekday; anything
 			// older maps to null so all older rows share one group.
 			if ( groupByRow.Value is DateTime )
 			{
@@ -39,7 +40,7 @@ namespace Infragistics.Samples
 				else if ( dt == DateTime.Today.AddDays(-1) )
 					return dt;
 				else if ( dt > DateTime.Today.AddDays(-7) )
-					return dt;
+					return dt.DayOfWeek;
 				else
 					return null;
 			}
