@@ -380,6 +380,7 @@ namespace Infragistics.Samples
 
                     // Bind the contents of the grid to the folder contents
                     mailObjectBindingSource.DataSource = mailObjects;
+                    grdMail.DataSource = mailObjectBindingSource;
                     // false means the item type is unchanged and only the list contents are
                     // refreshed.
                     mailObjectBindingSource.ResetBindings(false);
@@ -406,7 +407,7 @@ namespace Infragistics.Samples
                     lblStatus.Visible = false;
                     grdMail.Visible = true;
                     ultraProgressBar1.Dock = DockStyle.Bottom;
-                    ultraProgressBar1.Visible = true;
+                    ultraProgressBar1.Visible = (mailObjects != null);
                 }
                 Cursor.Current = Cursors.Default;
             }
