@@ -172,11 +172,10 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Analyse
                     // falls into exactly one branch.
                     if (testExecutedObj.CurveGradientElastoStato.Value < 8)
                     {
-                        // The third argument is empty, so the {2} emphasis placeholder in this
-                        // text stays blank.
+                        // The third argument fills the {2} emphasis placeholder in this text.
                         results += String.Format(NOTEST_DECLINE_LOWER8.Translate(), 
                             testExecutedObj.CurveGradientElastoStato.Value,
-                            testExecutedObj.TrainingsFocusObj.TrainingTypeObj.Title, "");
+                            testExecutedObj.TrainingsFocusObj.TrainingTypeObj.Title, getTrainingFocusText(testExecutedObj.TrainingsFocusObj));
                     }
 
                     else if (testExecutedObj.CurveGradientElastoStato.Value >= 8 && testExecutedObj.CurveGradientElastoStato.Value < 12)
@@ -252,7 +251,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Analyse
 
                     // ActFactor
                     if (actf.HasValue && actfPrev.HasValue)
-                        results = results + String.Format((kpot + percDifferenceInTests < kpotPrev) ? FITNESS_75TO90_RAISE_HIGHER_NEURAL_ACT.Translate() : 
+                        results = results + String.Format((actf >= actfPrev) ? FITNESS_75TO90_RAISE_HIGHER_NEURAL_ACT.Translate() : 
                             FITNESS_75TO90_RAISE_LOWER_NEURAL_ACT.Translate(), Math.Round(Math.Abs(actf.Value - actfPrev.Value), 0)) + "\r\n";
                 }
 
