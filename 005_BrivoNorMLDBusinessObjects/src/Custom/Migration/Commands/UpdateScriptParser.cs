@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System;
@@ -44,12 +45,12 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
         /// Splits an UPDATE ... SET ... FROM ... statement into target table, assignments and FROM
         /// clause.
         /// </summary>
-        private static readonly Regex UPDATE_FROM_REGEX = new Regex(@"\s*UPDATE\s*(?<table>.*)\s*SET\s*(?<set>.*)\s*FROM\s*(?<from>.*)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+        private static readonly Regex UPDATE_FROM_REGEX = new Regex(@"\s*UPDATE\s*(?<table>.*)\s*SET\s*(?<set>(?:(?!\bWHERE\b).)*)\s*FROM\s*(?<from>.*)", RegexOptions.Multiline | RegexOptions.IgnoreCase);
         /// <summary>
         /// Only the table of an INNER JOIN is recognised; other join kinds make the FROM clause
         /// fail to match.
         /// </summary>
-        private static readonly Regex JOIN_TABLENAME_REGEX = new Regex(@".*INNER JOIN\s*(?<table>[a-zA-Z\[\]\.]*)\s*ON.*", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+        private static readonly Regex JOIN_TABLENAME_REGEX = new Regex(@".*INNER JOIN\s*(?<table>[a-zA-Z0-9_\[\]\.]*)(?:\s+(?:AS\s+)?[a-zA-Z0-9_\[\]]+)?\s*ON.*", RegexOptions.Multiline | RegexOptions.IgnoreCase);
         /// <summary>
         /// Each assignment's right-hand side is captured as a field to be replaced from the joined
         /// table.
@@ -71,6 +72,8 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
                                                                                                 REPORTS_SCHEMANAME});
 
         private static Regex TABLENAME_REGEX = new Regex(@"^(?<before>.*)TABLE_NAME\s*=\s*'(?<schema>[a-zA-Z0-9]*)\.(?<table>[a-zA-Z0-9]*)'(?<after>.*)$", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+
+        private static readonly ConditionalWeakTable<StreamReader, ParseState> parseStates = new ConditionalWeakTable<StreamReader, ParseState>();
         #endregion
 
         #region Public Methods
@@ -142,10 +145,10 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
             List<StringBuilder> sqlBuilders = new List<StringBuilder>();
             StringBuilder sb = new StringBuilder();
             sqlBuilders.Add(sb);
-            // Variables live only for the current call, so a SET inside a nested block is not
-            // visible to the outer script.
-            Dictionary<string, object> variables = new Dictionary<string, object>();
-            while ((line = updateScript.ReadLine()) != null)
+            // Variables are kept for the whole script, so a SET is visible to later and nested
+            // blocks.
+            Dictionary<string, object> variables = parseStates.GetOrCreateValue(updateScript).Variables;
+            while ((line = readLine(updateScript)) != null)
             {
                 lineNumber++;
                 string trimmedline = line.Trim();
@@ -170,7 +173,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
                 {
                     Match setMatch = SET_EXEC_REGEX.Match(trimmedline);
                     string variableName = setMatch.Groups["variable"].Value;
-                    string nextStatement = setMatch.Groups["statement"].Value;
+                    string nextStatement = setMatch.Groups["statement"].Value.Replace("''", "'");
                     // A repeated SET for the same variable replaces its earlier statement.
                     if (variables.ContainsKey(variableName))
                     {
@@ -209,8 +212,9 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
                     }
                     return new MigrationCommandList() { MigrationCommandLstObj = new List<IMigrationCommand> { command, checkCommand } };
                 }
-                else if (trimmedline.Equals(END_STATEMENT) || trimmedline.Equals(ELSE_STATEMENT))
+                else if (upperTrimmedlineStart.Equals(END_STATEMENT) || upperTrimmedlineStart.Equals(ELSE_STATEMENT))
                 {
+                    parseStates.GetOrCreateValue(updateScript).BlockClosed = true;
                     return createMigrationCommand(sqlBuilders);
                 }
                 else if (upperTrimmedlineStart.StartsWith(IFNOT_STATEMENT))
@@ -370,11 +374,15 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
             elseCommand = null;
             string elseLine;
             // The line after the block is read to look for ELSE; if it is something else that line
-            // is consumed and lost.
-            if ((elseLine = updateScript.ReadLine()) != null && elseLine.Trim() == ELSE_STATEMENT)
+            // is kept for the next read.
+            if ((elseLine = readLine(updateScript)) != null && elseLine.Trim().ToUpper() == ELSE_STATEMENT)
             {
                 lineNumber++;
                 elseCommand = readBeginEndBlock(updateScript, ref lineNumber);
+            }
+            else if (elseLine != null)
+            {
+                parseStates.GetOrCreateValue(updateScript).PendingLine = elseLine;
             }
         }
 
@@ -382,14 +390,36 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
         {
             // A supplied line is used instead of reading one, for callers that already consumed
             // BEGIN.
-            if ((line == null && (line = updateScript.ReadLine()) == null) || line.Trim() != BEGIN_STATEMENT)
+            if ((line == null && (line = readLine(updateScript)) == null) || line.Trim().ToUpper() != BEGIN_STATEMENT)
             {
                 // The counter is advanced only for the error message, pointing at the line that
                 // should have held BEGIN.
                 lineNumber++;
                 throw new Exception("BEGIN expected in linennumber " + lineNumber);
             }
-            IMigrationCommand command = getNextCommand(updateScript, ref lineNumber);
+            ParseState state = parseStates.GetOrCreateValue(updateScript);
+            List<IMigrationCommand> commands = new List<IMigrationCommand>();
+            // Commands are gathered until the block's END, so nested IF and BEGIN blocks stay
+            // inside it.
+            state.BlockClosed = false;
+            while (!state.BlockClosed)
+            {
+                IMigrationCommand next = getNextCommand(updateScript, ref lineNumber);
+                if (next != null)
+                {
+                    commands.Add(next);
+                }
+                else if (!state.BlockClosed)
+                {
+                    break;
+                }
+            }
+            state.BlockClosed = false;
+            IMigrationCommand command = commands.Count == 1 ? commands[0] : null;
+            if (commands.Count > 1 || command is IfElseCommand)
+            {
+                command = new MigrationCommandList() { MigrationCommandLstObj = commands };
+            }
             if (command == null)
             {
                 // An empty BEGIN/END block yields null; IF callers reject that as an invalid
@@ -414,12 +444,29 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Migration.Commands
             condition = condition.Trim();
             // Outer parentheses are stripped so the remaining text can run as a query, e.g.
             // (SELECT 1) becomes SELECT 1.
-            condition = condition.TrimStart(new char[] { '(' });
-            condition = condition.TrimEnd(new char[] { ')' });
+            if (condition.StartsWith("(") && condition.EndsWith(")"))
+            {
+                condition = condition.Substring(1, condition.Length - 2);
+            }
             return new ConditionCommand()
                 {
                     ConditionSQL = condition
                 };
+        }
+
+        private static string readLine(StreamReader updateScript)
+        {
+            ParseState state = parseStates.GetOrCreateValue(updateScript);
+            string line = state.PendingLine ?? updateScript.ReadLine();
+            state.PendingLine = null;
+            return line;
+        }
+
+        private class ParseState
+        {
+            public string PendingLine;
+            public bool BlockClosed;
+            public Dictionary<string, object> Variables = new Dictionary<string, object>();
         }
         #endregion
     }
