@@ -86,8 +86,16 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Model
 
                     try
                     {
-                        MLDGroupingHelper.GroupExecutedValuesWeekly(_allValidExecutedActions, out _groupedTests, out _groupedTestsWeekly);
-                        MLDGroupingHelper.CalculateBestParameterValueDict(_groupedTests, out _bestParameterValuesMax, out _bestParameterValuesAverage);
+                        Dictionary<TestExecutedEntity, Dictionary<ParameterEntity, Dictionary<ActionEntity, List<decimal>>>> groupedTests;
+                        Dictionary<DateTime, Dictionary<TestExecutedEntity, Dictionary<ParameterEntity, Dictionary<ActionEntity, List<decimal>>>>> groupedTestsWeekly;
+                        Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>> bestMax;
+                        Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>> bestAvg;
+                        MLDGroupingHelper.GroupExecutedValuesWeekly(_allValidExecutedActions, out groupedTests, out groupedTestsWeekly);
+                        MLDGroupingHelper.CalculateBestParameterValueDict(groupedTests, out bestMax, out bestAvg);
+                        _groupedTests = groupedTests;
+                        _groupedTestsWeekly = groupedTestsWeekly;
+                        _bestParameterValuesMax = bestMax;
+                        _bestParameterValuesAverage = bestAvg;
                     }
                     catch (Exception e)
                     {
@@ -133,9 +141,12 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Model
         /// </summary>
         public void ReloadIfRequired()
         {
-            if (_allValidExecutedActions == null || lastCalculatedForStartDate != GetCalcFromDate())
+            lock (this)
             {
-                ReLoadAllExecutedActionLstObj();
+                if (_allValidExecutedActions == null || lastCalculatedForStartDate != GetCalcFromDate())
+                {
+                    ReLoadAllExecutedActionLstObj();
+                }
             }
         }
 
