@@ -107,9 +107,9 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingData
             //----------------------------
             var groupedExerciseParams = new Dictionary<DateTime, decimal>();
 
-            // With only one matching parameter the result is always empty, because the value-unit
-            // check needs more than one.
-            if (exerciseParams.Count > 1)
+            // With no matching parameter the result is always empty, because the value-unit
+            // check needs at least one.
+            if (exerciseParams.Count > 0)
             {
                 // Only the module of the first parameter is reloaded. Its analysable parameters
                 // decide whether value units are summed for all parameters.
