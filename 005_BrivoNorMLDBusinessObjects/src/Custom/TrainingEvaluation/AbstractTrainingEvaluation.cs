@@ -76,14 +76,13 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingEvaluation
 				select x;
 
 			// Max over nullable values skips nulls and yields null when no valid action of the
-			// execution type exists; null < 114 is false, so the check below then does not return
-			// early and the final query returns null anyway.
+			// execution type carries a load value; the check below then returns null.
 			var execActionMaxLoad = (from x in queryExecutedActionNodes
 				select x.GetParameterValue( MldConstants.Parameter.PARAMETER_LOADPERCENT.Number )).Max();
 
 			// Kriterum das von einer der nutzungsfähigen Aktionen mindestens 114 Kg gehoben wurde ist nicht erfüllt
 			// -> es gibt keinen gültigen MaxBelLkw.
-			if( ( execActionMaxLoad < absoluteMinimumLoad ) )
+			if( ( execActionMaxLoad == null ) || ( execActionMaxLoad < absoluteMinimumLoad ) )
 				return null;
 
 			// Jetzt steht fest, dass die Kriterien erfüllt sind, jetzt in den nutzungsfähigen aktionen diejenige suchen
