@@ -47,13 +47,14 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingEvaluation
             if (execActions == null || execActions.Count < 2)
                 return null;
             var max = execActions.Max(x => x.GetParameterValue(parameter.Number));
+            if (max == 0)
+                return null;
             // Max over nullable values ignores nulls and returns null when nothing matches, so an
             // action that is absent from this test yields null.
             var maxAll = lastTestByPerson.ValidExecutedActionLstObj.Where(x => x.ActionObj == maxAction.ActionObj).Max(x => x.GetParameterValue(parameter.Number));
             // Ratio of the current test's best value to the best value across the history window.
             // For example, 45 against 50 gives 0.9, which is returned as 90. Each operand can be
-            // null and the result is then null. A historical maximum of zero throws a division
-            // error.
+            // null and the result is then null. A historical maximum of zero also gives null.
             var getPercent = (maxAll / max);
             return (getPercent * inPercent);
         }
