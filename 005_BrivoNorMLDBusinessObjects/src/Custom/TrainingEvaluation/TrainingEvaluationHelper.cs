@@ -26,10 +26,10 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingEvaluation
             int count = 0;
 
 
-            // The window is counted back from the current time, not from the test's own date as in
-            // GetValidExecutedActions, so the same test can give a different result on a later
+            // The window is counted back from the test's own date, as in
+            // GetValidExecutedActions, so the same test gives the same result on any
             // day.
-            DateTime fromDate = DateTime.Now.AddMonths(-monthsInPast);
+            DateTime fromDate = te.DateTime.AddMonths(-monthsInPast);
 
 
             foreach (ExecutedActionEntity ex in te.ValidExecutedActionLstObj)
