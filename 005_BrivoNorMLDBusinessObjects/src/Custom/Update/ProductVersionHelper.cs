@@ -44,7 +44,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.Update
             {
                 // Only reached when all earlier parts are equal. An update is needed only if the
                 // last part is strictly greater.
-                int index = updateArrVersion.Length - 1;
+                int index = mldArrVersion.Length - 1;
                 if (updateArrVersion[index] <= mldArrVersion[index])
                 {
                     isOldVersion = true;
