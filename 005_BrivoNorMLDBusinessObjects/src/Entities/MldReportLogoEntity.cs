@@ -74,7 +74,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities{
                 if (!IsNew) {
                     if (value == null) return;
                     // Only lengths are compared first; different lengths always count as a change.
-                    if (value.Length == base.Logo.Length) {
+                    if (base.Logo != null && value.Length == base.Logo.Length) {
                         bool isEqual = true;
                         for (int i = 0; i < value.Length; i++) {
                             if (value[i] != base.Logo[i]) {
