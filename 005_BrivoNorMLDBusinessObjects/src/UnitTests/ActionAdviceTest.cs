@@ -64,7 +64,7 @@ boc.AdviceID = (System.Guid)getPropertyValueForMOCKObject(boc, "AdviceID", Syste
 		    	foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 		        {
 		            //Only test tables which are in the current environment
-		            if (dbEnv.ContainsTable("Mld.ActionAdvice"))
+		            if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "ActionAdvice")))
 		            {
                         // All work happens inside a transaction that is always rolled back, so the
                         // test leaves no rows behind, even when an assertion fails.
@@ -165,7 +165,7 @@ boc.AdviceID = (System.Guid)getPropertyValueForMOCKObject(boc, "AdviceID", Syste
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 		        {
 		            //Only test tables which are in the current environment
-		            if (dbEnv.ContainsTable("Mld.ActionAdvice"))
+		            if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "ActionAdvice")))
 		            {
                         Database db = dbEnv.Database.BeginTransaction();
                         try {

@@ -121,7 +121,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				// Environments without the action table are skipped, so a run where none has it
 				// passes without asserting anything.
-				if(!env.ContainsTable("Mld.Action"))
+				if(!env.ContainsTable(env.Database.GetDBSpecificName("Mld", "Action")))
 				{
 					continue;
 				}
@@ -232,7 +232,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if(!env.ContainsTable("Mld.Action"))
+				if(!env.ContainsTable(env.Database.GetDBSpecificName("Mld", "Action")))
 				{
 					continue;
 				}

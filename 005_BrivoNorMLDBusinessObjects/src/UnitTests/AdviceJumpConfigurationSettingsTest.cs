@@ -94,7 +94,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("Mld.AdviceJumpConfigurationSettings"))
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "AdviceJumpConfigurationSettings")))
 				{
 					// All writes use this transaction's Database, and the finally block rolls it
 					// back, so no test data stays in the table.
@@ -232,7 +232,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("Mld.AdviceJumpConfigurationSettings"))
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "AdviceJumpConfigurationSettings")))
 				{
 					Database database = dbe.Database.BeginTransaction();
 					try

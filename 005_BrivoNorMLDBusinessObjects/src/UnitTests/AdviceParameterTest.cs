@@ -59,7 +59,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
                 // The table is checked by its plain "Mld.AdviceParameter" name, unlike SaveTest,
                 // which asks for the database-specific name, so environments that name tables
                 // differently are skipped here.
-                if (!dbEnv.ContainsTable("Mld.AdviceParameter"))
+                if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "AdviceParameter")))
                 {
                     continue;
                 }
@@ -173,7 +173,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (BrivoNor.Datenbank.DBEnvironment dbEnv in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnv.ContainsTable("Mld.AdviceParameter"))
+                if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "AdviceParameter")))
                 {
                     continue;
                 }

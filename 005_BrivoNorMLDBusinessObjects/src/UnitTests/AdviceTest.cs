@@ -76,7 +76,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
 				// Environments whose database lacks the Advice table are skipped, not failed.
-				if (!dbe.ContainsTable("Mld.Advice"))
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "Advice")))
 					continue;
 
 				Database sqlDb = dbe.Database.BeginTransaction();
@@ -180,7 +180,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbe.ContainsTable("Mld.Advice"))
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "Advice")))
 					continue;
 
 				Database sqlDb = dbe.Database.BeginTransaction();

@@ -90,7 +90,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbStub in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbStub.ContainsTable("Mld.AdviceVariable"))
+				if (dbStub.ContainsTable(dbStub.Database.GetDBSpecificName("Mld", "AdviceVariable")))
 				{
 					Database dbStubT = dbStub.Database.BeginTransaction();
 					try
@@ -214,7 +214,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbStub in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbStub.ContainsTable("Mld.AdviceVariable"))
+				if (dbStub.ContainsTable(dbStub.Database.GetDBSpecificName("Mld", "AdviceVariable")))
 				{
 					Database dbStubT = dbStub.Database.BeginTransaction();
 					try

@@ -86,7 +86,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				// Environments without this table are skipped, so the test passes without any
 				// assert when no environment has it.
-				if (!dbenv.ContainsTable("Core.CfgTableDefinition")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "CfgTableDefinition"))) continue;
 				Database db = dbenv.Database.BeginTransaction();
 				try
 				{
@@ -183,7 +183,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbenv.ContainsTable("Core.CfgTableDefinition")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "CfgTableDefinition"))) continue;
 				Database db = dbenv.Database.BeginTransaction();
 				try
 				{

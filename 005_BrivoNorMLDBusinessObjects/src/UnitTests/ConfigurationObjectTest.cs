@@ -47,7 +47,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
 				// Uses the literal table name, while SaveTest goes through GetDBSpecificName, so
 				// the two tests may skip different environments.
-				if (!dbenv.ContainsTable("Mld.ConfigurationObject")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "ConfigurationObject"))) continue;
 				Database database = dbenv.Database.BeginTransaction();
 				try {
 					ConfigurationObjectEntity newConfigurationObject = this.CreateMOCKObject() as ConfigurationObjectEntity;
@@ -114,7 +114,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 		[Test()]
 		public void UndoTest() {
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (!dbenv.ContainsTable("Mld.ConfigurationObject")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "ConfigurationObject"))) continue;
 				Database database = dbenv.Database.BeginTransaction();
 				try {
 					ConfigurationObjectEntity newConfigurationObject = this.CreateMOCKObject() as ConfigurationObjectEntity;

@@ -67,7 +67,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 		[Test]
 		public void SerializationTest() {
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (!dbe.ContainsTable("Mld.Device")) continue;
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "Device"))) continue;
 				Database db = dbe.Database.BeginTransaction();
 				try {
 					DeviceEntity boc = CreateMOCKObject();
@@ -157,7 +157,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 		[Test]
 		public void UndoTest() {
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (!dbe.ContainsTable("Mld.Device")) continue;
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "Device"))) continue;
 				Database db = dbe.Database.BeginTransaction();
 				try {
 					DeviceEntity boc = CreateMOCKObject();

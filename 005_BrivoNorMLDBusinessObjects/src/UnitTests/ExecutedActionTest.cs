@@ -573,7 +573,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
             foreach (DBEnvironment curEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
                 // Environments without the table are skipped rather than failed.
-                if (!curEnv.ContainsTable("Mld.ExecutedAction"))
+                if (!curEnv.ContainsTable(curEnv.Database.GetDBSpecificName("Mld", "ExecutedAction")))
                     continue;
 
                 // All writes in this test go through this transaction handle. The finally block
@@ -752,7 +752,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
             // below.
             foreach (DBEnvironment curEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!curEnv.ContainsTable("Mld.ExecutedAction"))
+                if (!curEnv.ContainsTable(curEnv.Database.GetDBSpecificName("Mld", "ExecutedAction")))
                     continue;
 
                 // The save and the final delete both run inside this transaction, which the

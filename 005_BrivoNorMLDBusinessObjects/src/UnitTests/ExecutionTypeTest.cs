@@ -79,7 +79,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
             {
                 // This check uses the literal name, while SaveTest asks the database for its own
                 // form of the name.
-                if (!environment.ContainsTable("Mld.ExecutionType"))
+                if (!environment.ContainsTable(environment.Database.GetDBSpecificName("Mld", "ExecutionType")))
                 {
                     continue;
                 }
@@ -180,7 +180,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment environment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!environment.ContainsTable("Mld.ExecutionType"))
+                if (!environment.ContainsTable(environment.Database.GetDBSpecificName("Mld", "ExecutionType")))
                 {
                     continue;
                 }

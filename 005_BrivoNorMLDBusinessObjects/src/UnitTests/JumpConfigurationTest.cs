@@ -146,7 +146,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
                 // wenn Tabelle nicht existiert, am DB nichts ausführen
-                if (!dbEnvironment.ContainsTable("Mld.JumpConfiguration"))
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Mld", "JumpConfiguration")))
                     continue;
 
                 // All writes go through this transaction object, and the finally block rolls it
@@ -275,7 +275,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			foreach(BrivoNor.Datenbank.DBEnvironment dbEnvironment in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
 			{
 				// wenn Tabelle nicht existiert, am DB nichts ausführen
-				if (!dbEnvironment.ContainsTable("Mld.JumpConfiguration"))
+				if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Mld", "JumpConfiguration")))
 					continue;
 				// DB Transaktion starten
 				BrivoNor.Datenbank.Database newDB = dbEnvironment.Database.BeginTransaction ();

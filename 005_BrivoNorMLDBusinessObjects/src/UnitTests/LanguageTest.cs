@@ -103,7 +103,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			// the table are skipped.
 			foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenvironment.ContainsTable("Mld.Language"))
+				if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Mld", "Language")))
 				{
 					dbo = dbenvironment.Database.BeginTransaction();
 					try
@@ -249,7 +249,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 
 			foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenvironment.ContainsTable("Mld.Language"))
+				if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Mld", "Language")))
 				{
 					dbo = dbenvironment.Database.BeginTransaction();
 					try

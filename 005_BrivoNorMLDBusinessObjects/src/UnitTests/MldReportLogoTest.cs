@@ -61,7 +61,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
     {
       foreach (DBEnvironment environment in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (!environment.ContainsTable("Mld.MldReportLogo"))
+        if (!environment.ContainsTable(environment.Database.GetDBSpecificName("Mld", "MldReportLogo")))
           continue;
         Database db = environment.Database.BeginTransaction();
         try
@@ -152,7 +152,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
     {
       foreach (DBEnvironment environment in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (!environment.ContainsTable("Mld.MldReportLogo"))
+        if (!environment.ContainsTable(environment.Database.GetDBSpecificName("Mld", "MldReportLogo")))
           continue;
         Database db = environment.Database.BeginTransaction();
         try

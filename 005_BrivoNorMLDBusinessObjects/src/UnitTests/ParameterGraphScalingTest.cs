@@ -80,7 +80,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 				// Environments without the table are skipped, so a test passes without checking
 				// anything when no environment has it. This check uses the literal name, while
 				// SaveTest asks the database for its specific name.
-				if (!dbEnvironment.ContainsTable("Mld.ParameterGraphScaling"))
+				if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Mld", "ParameterGraphScaling")))
 					continue;
 
 				Database database = dbEnvironment.Database.BeginTransaction();
@@ -192,7 +192,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbEnvironment.ContainsTable("Mld.ParameterGraphScaling"))
+				if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Mld", "ParameterGraphScaling")))
 					continue;
 
 				Database database = dbEnvironment.Database.BeginTransaction();

@@ -80,7 +80,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
       foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
       {
         // Environments without this table are skipped instead of failing.
-        if (!env.ContainsTable("Mld.ParametersToShow"))
+        if (!env.ContainsTable(env.Database.GetDBSpecificName("Mld", "ParametersToShow")))
         {
           continue;
         }
@@ -192,7 +192,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
     {
       foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (!env.ContainsTable("Mld.ParametersToShow"))
+        if (!env.ContainsTable(env.Database.GetDBSpecificName("Mld", "ParametersToShow")))
         {
           continue;
         }

@@ -48,7 +48,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
 				// Uses the literal table name instead of the database-specific one used by
 				// SaveTest.
-				if (!dbenv.ContainsTable("Mld.PerformanceParameter")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "PerformanceParameter"))) continue;
 				Database database = dbenv.Database.BeginTransaction();
 				try {
 					PerformanceParameterEntity newPerformanceParameter = this.CreateMOCKObject() as PerformanceParameterEntity;
@@ -118,7 +118,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 		[Test()]
 		public void UndoTest() {
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (!dbenv.ContainsTable("Mld.PerformanceParameter")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "PerformanceParameter"))) continue;
 				Database database = dbenv.Database.BeginTransaction();
 				try {
 					PerformanceParameterEntity newPerformanceParameter = this.CreateMOCKObject() as PerformanceParameterEntity;

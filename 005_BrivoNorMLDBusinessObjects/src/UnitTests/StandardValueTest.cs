@@ -55,7 +55,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 				// Here the table is looked up by the literal name, whereas SaveTest uses
 				// GetDBSpecificName. On an environment where the two names differ, this test is
 				// skipped.
-				if (!dbenv.ContainsTable("Mld.StandardValue")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "StandardValue"))) continue;
 				Database database = dbenv.Database.BeginTransaction();
 				try {
 					StandardValueEntity newStandardValue = this.CreateMOCKObject() as StandardValueEntity;
@@ -130,7 +130,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
 		[Test()]
 		public void UndoTest() {
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (!dbenv.ContainsTable("Mld.StandardValue")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "StandardValue"))) continue;
 				Database database = dbenv.Database.BeginTransaction();
 				try {
 					StandardValueEntity newStandardValue = this.CreateMOCKObject() as StandardValueEntity;

@@ -79,7 +79,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbe.ContainsTable("Mld.TestSuitePerson"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "TestSuitePerson")))
                 {
                     // BeginTransaction returns the Database that every later call must use; the
                     // entity is bound to it below so its Save runs inside the same transaction
@@ -207,7 +207,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbe.ContainsTable("Mld.TestSuitePerson"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "TestSuitePerson")))
                 {
                     Database database = dbe.Database.BeginTransaction();
                     try

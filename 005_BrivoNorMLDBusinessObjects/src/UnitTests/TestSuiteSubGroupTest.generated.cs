@@ -53,7 +53,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
                 // This check uses the plain "Mld.TestSuiteSubGroup" name, while SaveTest asks the
                 // database for its own table name, so the two checks can give different results on
                 // the same environment.
-                if(!databaseEnvironment.ContainsTable("Mld.TestSuiteSubGroup"))
+                if(!databaseEnvironment.ContainsTable(databaseEnvironment.Database.GetDBSpecificName("Mld", "TestSuiteSubGroup")))
                     continue;
                 Database database = databaseEnvironment.Database.BeginTransaction();
                 try {
@@ -137,7 +137,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests {
         [Test]
         public void UndoTest() {
             foreach(DBEnvironment databaseEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if(!databaseEnvironment.ContainsTable("Mld.TestSuiteSubGroup"))
+                if(!databaseEnvironment.ContainsTable(databaseEnvironment.Database.GetDBSpecificName("Mld", "TestSuiteSubGroup")))
                     continue;
                 Database database = databaseEnvironment.Database.BeginTransaction();
                 try {

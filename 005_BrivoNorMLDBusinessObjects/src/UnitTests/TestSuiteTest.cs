@@ -111,7 +111,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
             {
                 // Same literal-name check as in ExecutionTypeTest; SaveTest uses the
                 // database-specific name.
-                if (!environment.ContainsTable("Mld.TestSuite"))
+                if (!environment.ContainsTable(environment.Database.GetDBSpecificName("Mld", "TestSuite")))
                 {
                     continue;
                 }
@@ -206,7 +206,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment environment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!environment.ContainsTable("Mld.TestSuite"))
+                if (!environment.ContainsTable(environment.Database.GetDBSpecificName("Mld", "TestSuite")))
                 {
                     continue;
                 }

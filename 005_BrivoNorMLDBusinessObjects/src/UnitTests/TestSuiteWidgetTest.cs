@@ -73,7 +73,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if ( dbenv.ContainsTable("Mld.TestSuiteWidget") )
+                if ( dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "TestSuiteWidget")) )
                 {
                     // All writes go through this transaction and are rolled back in finally, so
                     // the test leaves no rows behind even when an assert fails.
@@ -197,7 +197,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if ( dbenv.ContainsTable("Mld.TestSuiteWidget") )
+                if ( dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Mld", "TestSuiteWidget")) )
                 {
                     // Undo is tested on an object that is already saved, so UndoChanges must
                     // restore the values loaded from the database, not defaults.

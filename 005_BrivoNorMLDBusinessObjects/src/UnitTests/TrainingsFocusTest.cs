@@ -81,7 +81,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach(DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbe.ContainsTable("Mld.TrainingsFocus")) continue;
+                if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "TrainingsFocus"))) continue;
                 // Every step runs inside a transaction that the finally block rolls back, so the
                 // database is left unchanged even when an assertion fails.
                 Database db = dbe.Database.BeginTransaction();
@@ -174,7 +174,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         {
             foreach(DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbe.ContainsTable("Mld.TrainingsFocus")) continue;
+                if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Mld", "TrainingsFocus"))) continue;
                 Database db = dbe.Database.BeginTransaction();
                 try { 
                     TrainingsFocusEntity entity = CreateMOCKObject();

@@ -82,7 +82,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				// Environments without the table are skipped. This check uses the literal name,
 				// while SaveTest asks the database for its specific name.
-				if (!dbEnvironment.ContainsTable("Reports.Type"))
+				if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Reports", "Type")))
 					continue;
 
 				Database database = dbEnvironment.Database.BeginTransaction();
@@ -188,7 +188,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbEnvironment.ContainsTable("Reports.Type"))
+				if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Reports", "Type")))
 					continue;
 
 				Database database = dbEnvironment.Database.BeginTransaction();

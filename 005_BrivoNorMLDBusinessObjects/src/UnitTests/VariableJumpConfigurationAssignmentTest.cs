@@ -82,7 +82,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				// Environments without this table are skipped, so the test passes without doing
 				// anything on a database that lacks it.
-				if (!dbEnv.ContainsTable("Mld.VariableJumpConfigurationAssignment"))
+				if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "VariableJumpConfigurationAssignment")))
 					continue;
 
 				// Start DB-Transaction
@@ -200,7 +200,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbEnv.ContainsTable("Mld.VariableJumpConfigurationAssignment"))
+				if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "VariableJumpConfigurationAssignment")))
 					continue;
 
 				// Start DB-Transaction

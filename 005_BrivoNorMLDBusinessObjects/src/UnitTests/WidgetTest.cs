@@ -77,7 +77,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         public void SerializationTest()
         {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
-                if (dbEnv.ContainsTable("Mld.Widget"))
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "Widget")))
                 {
                     // Everything saved below happens inside this transaction and is rolled back in
                     // finally, so the test leaves no rows behind even when an assertion fails.
@@ -180,7 +180,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         public void UndoTest()
         {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
-                if (dbEnv.ContainsTable("Mld.Widget"))
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Mld", "Widget")))
                 {
                     Database db = dbEnv.Database.BeginTransaction();
                     try
