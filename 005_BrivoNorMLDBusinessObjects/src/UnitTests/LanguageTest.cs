@@ -56,7 +56,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				boc.Name = (string)getPropertyValueForMOCKObject(boc, "Name", "1752012990");
 				boc.Title = (string)getPropertyValueForMOCKObject(boc, "Title", "1752012990");
-				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// The alternative set uses fixed tick values rather than DateTime.Now, so its
 				// timestamps always differ from those of the default set that UndoTest saves
 				// first.

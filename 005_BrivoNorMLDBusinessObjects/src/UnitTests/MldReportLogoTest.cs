@@ -31,8 +31,8 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         boc.Logo = (byte[])getPropertyValueForMOCKObject(boc, "Logo", null);
         boc.LogoName = (string)getPropertyValueForMOCKObject(boc, "LogoName", "1643493127");
         boc.LogoName_en = (string)getPropertyValueForMOCKObject(boc, "LogoName_en", "1643493127");
-        boc.IsDefault = (bool)getPropertyValueForMOCKObject(boc, "IsDefault", true);
-        boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+        boc.IsDefault = (bool)getPropertyValueForMOCKObject(boc, "IsDefault", false);
+        boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
         // A tick count, not seconds, so this date lies in the first year; it stays fixed so the
         // alternative values differ from the DateTime.Now defaults.
         boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1643493126));

@@ -35,8 +35,8 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
         public override void FillMOCKObject(TrainingsFocusEntity boc, bool alternative)
         {
             // The alternative values differ from the defaults in the loads, texts and dates, so
-            // UndoTest can tell whether those fields were reverted. ObjectIsDeleted and
-            // TrainingTypeID have the same values in both branches.
+            // UndoTest can tell whether those fields were reverted, and in ObjectIsDeleted.
+            // TrainingTypeID has the same value in both branches.
             if (alternative)
             {
                 boc.LoadFocus100 = (Decimal)getPropertyValueForMOCKObject(boc, "LoadFocus100", 1274842163M);
@@ -46,7 +46,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
                 boc.LoadFocus180 = (Decimal)getPropertyValueForMOCKObject(boc, "LoadFocus180", 1274842163M);
                 boc.FocusText = (String)getPropertyValueForMOCKObject(boc, "FocusText", "1274842163");
                 boc.FocusTitle = (String)getPropertyValueForMOCKObject(boc, "FocusTitle", "1274842163");
-                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1274842162L));
                 boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
                 boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1274842162L));

@@ -50,10 +50,10 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
                 boc.Name = (string)getPropertyValueForMOCKObject(boc, "Name", "1294039526");
                 boc.BackgroundPicutre = (byte[])getPropertyValueForMOCKObject(boc, "BackgroundPicutre", null);
                 boc.IndicatorText = (string)getPropertyValueForMOCKObject(boc, "IndicatorText", "1294039526");
-                boc.ShowDetailButton = (bool?)getPropertyValueForMOCKObject(boc, "ShowDetailButton", true);
-                boc.UsePercentageAsIndicatorText = (bool?)getPropertyValueForMOCKObject(boc, "UsePercentageAsIndicatorText", true);
-                boc.LinearGradientBrushInverted = (bool?)getPropertyValueForMOCKObject(boc, "LinearGradientBrushInverted", true);
-                boc.ZoomBackgroundPicture = (bool?)getPropertyValueForMOCKObject(boc, "ZoomBackgroundPicture", true);
+                boc.ShowDetailButton = (bool?)getPropertyValueForMOCKObject(boc, "ShowDetailButton", false);
+                boc.UsePercentageAsIndicatorText = (bool?)getPropertyValueForMOCKObject(boc, "UsePercentageAsIndicatorText", false);
+                boc.LinearGradientBrushInverted = (bool?)getPropertyValueForMOCKObject(boc, "LinearGradientBrushInverted", false);
+                boc.ZoomBackgroundPicture = (bool?)getPropertyValueForMOCKObject(boc, "ZoomBackgroundPicture", false);
             }
             else
             {
