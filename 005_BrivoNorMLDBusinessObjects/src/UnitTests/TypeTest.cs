@@ -44,8 +44,8 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 		/// ansonsten Standardwerte</param>
 		override public void FillMOCKObject(TypeEntity boc, bool alternative)
 		{
-			// Both branches set ObjectIsDeleted to true, so UndoTest cannot tell whether that
-			// property was restored.
+			// The branches set ObjectIsDeleted to different values, so UndoTest can tell whether
+			// that property was restored.
 			if (alternative)
 			{
 				// Felder aus der abzuleitenden Klasse / Basisklasse für den alternativen Wert
@@ -62,7 +62,7 @@ namespace BrivoNor.MLD.BusinessObjects.UnitTests
 			{
 				// Felder aus der abzuleitenden Klasse / Basisklasse für den Standardwert
 				boc.Name = this.getPropertyValueForMOCKObject(boc, "Name", "TestString");
-				boc.ObjectIsDeleted = this.getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = this.getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// DateTime.Now has finer precision than the database column holds; UndoTest rounds
 				// the saved values for that reason.
 				boc.ObjectCreatedDateTime = this.getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", DateTime.Now);
