@@ -89,9 +89,9 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
 				boc.Title = (String)getPropertyValueForMOCKObject(boc, "Title", "TestString");
 				boc.Comment = (String)getPropertyValueForMOCKObject(boc, "Comment", "TestString");
 				boc.ReportData = (String)getPropertyValueForMOCKObject(boc, "ReportData", "TestString");
-				// Both branches put true here, so ObjectIsDeleted does not differ between the
-				// standard and the alternative fill.
-				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				// The standard fill puts false here and the alternative fill true, so
+				// ObjectIsDeleted differs between the standard and the alternative fill.
+				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", DateTime.Now);
 				boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
 				boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", DateTime.Now);
