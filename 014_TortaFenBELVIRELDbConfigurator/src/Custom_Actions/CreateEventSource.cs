@@ -100,13 +100,13 @@ namespace TortaFen.BELVIREL.DbConfigurator.Custom_Actions
 
                 base.Install(stateSaver);
 
-                if (!EventLog.SourceExists(EventSourceName, "Application"))
+                if (!EventLog.SourceExists(EventSourceName))
                 {
                     // The source is registered under the Application log.
                     EventLog.CreateEventSource(EventSourceName, "Application");
                 }
 
-                if (!EventLog.Exists(EventSourceName, "Eventsource created"))
+                if (EventLog.SourceExists(EventSourceName))
                 {
                     EventLog.WriteEntry(EventSourceName, "Eventsource created");
                 }
