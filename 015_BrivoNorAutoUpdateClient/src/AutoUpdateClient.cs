@@ -21,15 +21,22 @@ namespace BrivoNor.AutoUpdate.Client
         public AutoUpdateClient()
         {
             _updateFolder = "\\BrivoNor\\" + Assembly.GetEntryAssembly().GetName().Name + "\\Updates";
-            _logFilesFolder = Assembly.GetEntryAssembly().Location + "\\Logs\\";
+            _logFilesFolder = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location) + "\\Logs\\";
 
             String appDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 
             string tempFolder = appDataPath + _updateFolder + "\\" + Guid.NewGuid().ToString();
             _mainUpdateFolder = tempFolder;
-            if (Directory.Exists(_updateFolder))
+            if (Directory.Exists(appDataPath + _updateFolder))
             {
-                Directory.Delete(_updateFolder, true);
+                // A folder still in use (the updater that restarted the program) stays for the next start.
+                try
+                {
+                    Directory.Delete(appDataPath + _updateFolder, true);
+                }
+                catch (IOException)
+                {
+                }
             }
 
         }
@@ -97,13 +104,14 @@ namespace BrivoNor.AutoUpdate.Client
                 {
                     byte[] buffer = new byte[40000];
                     int bytesRead = 0;
+                    long totalRead = 0;
 
                     bytesRead = strm.Read(buffer, 0, buffer.Length);
                     while (bytesRead > 0)
                     {
                         if (showProgress)
                         {
-                            OnProgress(bytesRead);
+                            OnProgress(totalRead += bytesRead);
                         }
                         fileStream.Write(buffer, 0, bytesRead);
                         bytesRead = strm.Read(buffer, 0, buffer.Length);

@@ -37,7 +37,7 @@ namespace BrivoNor.AutoUpdater.GUI
             Controls.Add(_label);
 
             _client.ProgressInit += (s, e) => ui(() => { _progressBar.Maximum = (int)Math.Min(int.MaxValue, Math.Max(1, e.Value)); _progressBar.Value = 0; });
-            _client.Progress += (s, e) => ui(() => _progressBar.Value = (int)Math.Min(_progressBar.Maximum, _progressBar.Value + e.Value));
+            _client.Progress += (s, e) => ui(() => _progressBar.Value = (int)Math.Min(_progressBar.Maximum, e.Value));
         }
 
         private void ui(Action action)
