@@ -169,7 +169,9 @@ namespace BrivoNor.Businessobjects
             // nothing is copied and only the source's state decides between NewButBaseTypeSaved
             // and New.
             if (!isCopyAllowed(abstractBusinessObject.GetType())
-                && abstractBusinessObject.ObjectState == EObjectState.Saved)
+                && (abstractBusinessObject.ObjectState == EObjectState.Saved
+                    || abstractBusinessObject.ObjectState == EObjectState.Changed
+                    || abstractBusinessObject.ObjectState == EObjectState.NewButBaseTypeSaved))
             {
                 _objectState = EObjectState.NewButBaseTypeSaved;
             }
