@@ -393,9 +393,9 @@ namespace BrivoNor.Businessobjects
 							}
 						}
 					}
-					// Calculator attributes are gathered on every pass with no declaring-type
-					// check, so inherited ones can be added again by base-type passes.
-					if (attribute is SaveValueAttribute)
+					// Calculator attributes are gathered only in the top-level pass, where
+					// GetProperties already returns inherited ones, so each is added once.
+					if (createGeneral && attribute is SaveValueAttribute)
 					{
 						CalculatorPropertyMetadata cpmd = new CalculatorPropertyMetadata();
 						cpmd.PropertyName = pi.Name;
@@ -406,7 +406,7 @@ namespace BrivoNor.Businessobjects
 						}
 						_saveCalculatorPropertyMetadata.Add(cpmd);
 					}
-					if (attribute is InsertValueAttribute)
+					if (createGeneral && attribute is InsertValueAttribute)
 					{
 						CalculatorPropertyMetadata cpmd = new CalculatorPropertyMetadata();
 						cpmd.PropertyName = pi.Name;
