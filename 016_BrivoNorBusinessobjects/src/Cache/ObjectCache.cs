@@ -328,7 +328,10 @@ namespace BrivoNor.Businessobjects.Cache
         /// </summary>
         internal void Clear()
         {
-            _cachedElements.Clear();
+            lock (this)
+            {
+                _cachedElements.Clear();
+            }
         }
 
         /// <summary>
@@ -341,6 +344,8 @@ namespace BrivoNor.Businessobjects.Cache
         {
             List<BusinessObjectClass> retList = new List<BusinessObjectClass>();
 
+            lock (this)
+            {
             // No environment entry means nothing was cached there, so the result is an empty list
             // and transaction records are not merged.
             if (!this._cachedElements.ContainsKey(database.Dbenvironment))
@@ -392,6 +397,7 @@ namespace BrivoNor.Businessobjects.Cache
 
                 }
             }
+            }
 
             return retList;
 
@@ -428,6 +434,8 @@ namespace BrivoNor.Businessobjects.Cache
         /// <param name="lst"></param>
         internal void RemoveUnused(Database database, List<BusinessObjectClass> lst)
         {
+            lock (this)
+            {
 
             // Keeps only the records whose primary keys appear in the list; an empty list removes
             // every cached record of this environment.
@@ -449,6 +457,7 @@ namespace BrivoNor.Businessobjects.Cache
 
             foreach (object key in unusedKeys)
                 _cachedElements[database.Dbenvironment].CachedElements.Remove(key);
+            }
         }
     }
 }
