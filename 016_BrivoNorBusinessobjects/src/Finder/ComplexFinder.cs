@@ -190,7 +190,7 @@ namespace BrivoNor.Businessobjects.Finder
                        sb.Append(" ");
                        for (int i = 0; i < fieldNames.Length; i++)
                        {
-                           sb.Append(DatabaseManager.Instance.Database.GetEncodedName(fieldNames[i]));
+                           sb.Append(database.GetEncodedName(fieldNames[i]));
                            if (i != fieldNames.Length - 1)
                            {
                                sb.Append('.');
@@ -214,14 +214,14 @@ namespace BrivoNor.Businessobjects.Finder
                        String paramName1 = getNewParamName(database);
                        _paramList[paramName1] = primitiveToken.Value1;
 
-                       sb.Append(' ').Append(DatabaseManager.Instance.Database.GetEncodedName(paramName1)).Append(" is not Null ");
+                       sb.Append(' ').Append(paramName1).Append(" is not Null ");
                    }
                    else if ((primitiveToken.CompareType == ECompareType.Equals) && (primitiveToken.Value2.Value == null))
                    {
                        String paramName1 = getNewParamName(database);
                        _paramList[paramName1] = primitiveToken.Value1;
 
-                       sb.Append(' ').Append(DatabaseManager.Instance.Database.GetEncodedName(paramName1)).Append(" is Null ");
+                       sb.Append(' ').Append(paramName1).Append(" is Null ");
                    }
                    else
                    {
