@@ -274,22 +274,20 @@ namespace BrivoNor.Businessobjects
                             }
                             boc.Database = transactions[boc.Database.RootDatabase];
                         }
-                        boc.Save();
-                        if (useTransactions)
+                        try
                         {
-                            // Put the root database back so the object does not keep pointing at
-                            // the transaction.
-                            boc.Database = boc.Database.RootDatabase;
+                            boc.Save();
+                        }
+                        finally
+                        {
+                            if (useTransactions)
+                            {
+                                // Put the root database back so the object does not keep pointing at
+                                // the transaction.
+                                boc.Database = boc.Database.RootDatabase;
+                            }
                         }
                     }
-                    // Cleared only once every save has succeeded; after a failure the list is left
-                    // untouched.
-                    _changedBusinessObjects.Clear();
-                    if (resetObserver)
-                    {
-                        Clear();
-                    }
-                    raiseEvent = true;
                     if (useTransactions)
                     {
                         foreach (KeyValuePair<Datenbank.Database, Datenbank.Database> kvp in transactions)
@@ -297,6 +295,14 @@ namespace BrivoNor.Businessobjects
                             kvp.Value.CommitTransaction();
                         }
                     }
+                    // Cleared only once every save and commit has succeeded; after a failure the
+                    // list is left untouched.
+                    _changedBusinessObjects.Clear();
+                    if (resetObserver)
+                    {
+                        Clear();
+                    }
+                    raiseEvent = true;
                     foreach (BusinessObjectClass boc in _changedBusinessObjects)
                     {
                         if (AdditionalObservableObjects.Contains(boc))
@@ -323,6 +329,7 @@ namespace BrivoNor.Businessobjects
             {
                 // Reset even on failure, so change tracking resumes.
                 saving = false;
+                raiseEvent = true;
             }
         }
 
@@ -414,6 +421,7 @@ namespace BrivoNor.Businessobjects
             finally
             {
                 saving = false;
+                raiseEvent = true;
             }
         }
 
