@@ -103,6 +103,7 @@ namespace BrivoNor.BusinessObjectsWcf {
         public static List<AbstractVOObject> GetCachedElements(Type type) {
             List<AbstractVOObject> retList = new List<AbstractVOObject>();
 
+            lock (_cachedElements)
             if (_cachedElements.ContainsKey(type)) {
                 foreach (KeyValuePair<object, AbstractVOObject> pair in _cachedElements[type])
                     retList.Add(pair.Value);
@@ -114,6 +115,7 @@ namespace BrivoNor.BusinessObjectsWcf {
         public static List<AbstractVOObject> GetCachedElements(Type type, string fieldName, object value) {
             List<AbstractVOObject> retList = new List<AbstractVOObject>();
 
+            lock (_cachedElements)
             if (_cachedElements.ContainsKey(type)) {
                 foreach (KeyValuePair<object, AbstractVOObject> pair in _cachedElements[type]) {
                     object currentValue = pair.Value.GetPropertyValue(fieldName);
@@ -143,13 +145,15 @@ namespace BrivoNor.BusinessObjectsWcf {
         }
 
         public static void ClearCache() {
-            _cachedElements.Clear();
+            lock (_cachedElements)
+                _cachedElements.Clear();
         }
 
         /// <summary>
         /// Empties the type's dictionary but keeps it registered.
         /// </summary>
         public static void ClearCache(Type type) {
+            lock (_cachedElements)
             if (_cachedElements.ContainsKey(type))
                 _cachedElements[type].Clear();
         }
