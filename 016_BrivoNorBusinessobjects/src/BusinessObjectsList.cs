@@ -375,8 +375,7 @@ namespace BrivoNor.Businessobjects
 
         public void CopyTo(Array array, int index)
         {
-            // The array must be a Businessobject[]; any other array type fails the cast.
-            _innerList.CopyTo((Businessobject[])array, index);
+            ((System.Collections.ICollection)_innerList).CopyTo(array, index);
         }
 
         public bool IsSynchronized
@@ -386,7 +385,7 @@ namespace BrivoNor.Businessobjects
 
         public object SyncRoot
         {
-            get { return null; }
+            get { return ((System.Collections.ICollection)_innerList).SyncRoot; }
         }
         #endregion
 

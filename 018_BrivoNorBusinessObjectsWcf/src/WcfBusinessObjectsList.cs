@@ -254,7 +254,7 @@ namespace BrivoNor.BusinessObjectsWcf
 
         public void CopyTo(Array array, int index)
         {
-            _innerList.CopyTo((BusinessObject[])array, index);
+            ((System.Collections.ICollection)_innerList).CopyTo(array, index);
         }
 
         public bool IsSynchronized
@@ -264,7 +264,7 @@ namespace BrivoNor.BusinessObjectsWcf
 
         public object SyncRoot
         {
-            get { return null; }
+            get { return ((System.Collections.ICollection)_innerList).SyncRoot; }
         }
 
         #endregion
