@@ -17,17 +17,18 @@ namespace BrivoNor.Compression
             string destRoot = string.IsNullOrEmpty(stDestPath)
                 ? Path.GetFullPath(".")
                 : Path.GetFullPath(stDestPath);
-            if (string.IsNullOrEmpty(stDestPath)
-                && !destRoot.EndsWith(Path.DirectorySeparatorChar.ToString())
+            if (!destRoot.EndsWith(Path.DirectorySeparatorChar.ToString())
                 && !destRoot.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
             {
                 destRoot += Path.DirectorySeparatorChar;
             }
+            try
+            {
             //读取包内文件或者文件夹
             while ((entry = InpustSteam.GetNextEntry()) != null)
             {
                 //创建文件的路径
-                string decompressfilePath = stDestPath
+                string decompressfilePath = (string.IsNullOrEmpty(stDestPath) ? "." + Path.DirectorySeparatorChar : stDestPath)
                    + Path.GetDirectoryName(entry.Name) + Path.DirectorySeparatorChar
                    + Path.GetFileName(entry.Name);
 
@@ -45,6 +46,8 @@ namespace BrivoNor.Compression
                 {
                     //以写方式创建压缩包内的单个文件
                     FileStream outpukStreamWriter = File.Create(decompressfilePath);
+                    try
+                    {
                    
 
                     //定义缓冲器的大小
@@ -63,11 +66,19 @@ namespace BrivoNor.Compression
                          //break条件
                             break;
                     }
+                    }
+                    finally
+                    {
                     outpukStreamWriter.Close();
+                    }
                 }
             }
+            }
+            finally
+            {
             //关闭资源
             InpustSteam.Close();
+            }
         }
 
         //用于生成*.zip压缩包

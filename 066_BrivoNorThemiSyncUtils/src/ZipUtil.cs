@@ -48,6 +48,8 @@ namespace BrivoNor.ThemiSync.Utils
                         // The entry name goes through getPathInDirectory, so a name such as "../x"
                         // throws instead of writing outside the target.
                         FileStream streamWriter = File.Create(getPathInDirectory(dstDirectory, theEntry.Name));
+                        try
+                        {
                         int size = 2048;
                         byte[] data = new byte[2048];
                         while (true)
@@ -64,7 +66,11 @@ namespace BrivoNor.ThemiSync.Utils
                                 break;
                             }
                         }
+                        }
+                        finally
+                        {
                         streamWriter.Close();
+                        }
                     }
                 }
             }
