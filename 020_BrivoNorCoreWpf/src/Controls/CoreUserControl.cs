@@ -91,13 +91,17 @@ namespace BrivoNor.Core.Wpf.Controls
 
         void _coreUserControl_Unloaded(object sender, RoutedEventArgs e)
         {
-            this.Loaded -= new RoutedEventHandler(_coreUserControl_Loaded);
             this.Unloaded -= new RoutedEventHandler(_coreUserControl_Unloaded);
             this.DataContextChanged -= new DependencyPropertyChangedEventHandler(_coreUserControl_DataContextChanged);
         }
 
         void _coreUserControl_Loaded(object sender, RoutedEventArgs e)
         {
+            this.Unloaded -= new RoutedEventHandler(_coreUserControl_Unloaded);
+            this.Unloaded += new RoutedEventHandler(_coreUserControl_Unloaded);
+            this.DataContextChanged -= new DependencyPropertyChangedEventHandler(_coreUserControl_DataContextChanged);
+            this.DataContextChanged += new DependencyPropertyChangedEventHandler(_coreUserControl_DataContextChanged);
+            _coreUserControl_DataContextChanged(this, default(DependencyPropertyChangedEventArgs));
             // Queued so the template and children exist before the tree is walked; the inner
             // second queue lets the root's DataContext and child layout settle before the bindings
             // are scanned.
@@ -110,7 +114,7 @@ namespace BrivoNor.Core.Wpf.Controls
 
                 // When the first visual child carries its own DataContext, that child's name and
                 // view model take over from the control's.
-                if (root.DataContext != null)
+                if (root.DataContext != null && root.ReadLocalValue(FrameworkElement.DataContextProperty) != DependencyProperty.UnsetValue)
                 {
                     frameWorkRootElement = root.Name;
                     setCoreViewModel(root.DataContext as AbstractCoreViewModel);
@@ -207,7 +211,7 @@ namespace BrivoNor.Core.Wpf.Controls
                                 // path prefix used by the bindings of this element's children.
                                 if (info.Name == "DataContextProperty")
                                 {
-                                    if (exp.ParentBinding.Path.Path != "")
+                                    if (exp.ParentBinding.Path != null && exp.ParentBinding.Path.Path != "")
                                     {
                                         parentPath = (string.IsNullOrEmpty(parentPath) ? "" : parentPath + ".")+exp.ParentBinding.Path.Path;
                                     }
@@ -270,8 +274,11 @@ namespace BrivoNor.Core.Wpf.Controls
                         // content is read through Items to reach their bindings too.
                         if (fm.GetType().FullName == "System.Windows.Controls.TabControl" || fm.GetType().FullName == "Telerik.Windows.Controls.RadTabControl")
                         {
-                            foreach (ContentControl cc in ((ItemsControl)fm).Items)
+                            foreach (object item in ((ItemsControl)fm).Items)
                             {
+                                ContentControl cc = item as ContentControl;
+                                if (cc == null)
+                                    continue;
                                 DependencyObject element2 = cc.Content as DependencyObject;
 
                                 if (element2 != null)
@@ -394,7 +401,7 @@ namespace BrivoNor.Core.Wpf.Controls
             }
             else if (element is Label)
             {
-                if (element.GetBindingExpression(Label.ContentProperty) == null)
+                if (element.GetBindingExpression(Label.ContentProperty) == null && !(((Label)element).Content is UIElement))
                 {
                     Label c = element as Label;
 
@@ -404,7 +411,7 @@ namespace BrivoNor.Core.Wpf.Controls
             }
             else if (element is CheckBox)
             {
-                if (element.GetBindingExpression(CheckBox.ContentProperty) == null)
+                if (element.GetBindingExpression(CheckBox.ContentProperty) == null && !(((CheckBox)element).Content is UIElement))
                 {
                     CheckBox c = element as CheckBox;
 
@@ -447,8 +454,11 @@ namespace BrivoNor.Core.Wpf.Controls
                     FrameworkElement fe = VisualTreeHelper.GetChild(element, i) as FrameworkElement;
                     if (fe is TabControl)
                     {
-                        foreach (ContentControl cc in ((ItemsControl)fe).Items)
+                        foreach (object item in ((ItemsControl)fe).Items)
                         {
+                            ContentControl cc = item as ContentControl;
+                            if (cc == null)
+                                continue;
                             DependencyObject element2 = cc.Content as DependencyObject;
 
                             if (element2 != null)
@@ -457,7 +467,8 @@ namespace BrivoNor.Core.Wpf.Controls
                                 if (element2 is ScrollViewer)
                                 {
                                     DependencyObject element3 = ((ContentControl)element2).Content as DependencyObject;
-                                    EstablishBinding(element3 as FrameworkElement);
+                                    if (element3 is FrameworkElement)
+                                        EstablishBinding(element3 as FrameworkElement);
                                 }
                                 else
                                     EstablishBinding(element2 as FrameworkElement);
@@ -469,7 +480,8 @@ namespace BrivoNor.Core.Wpf.Controls
                     else if (fe is ScrollViewer)
                     {
                         DependencyObject element2 = ((ContentControl)fe).Content as DependencyObject;
-                        EstablishBinding(element2 as FrameworkElement);
+                        if (element2 is FrameworkElement)
+                            EstablishBinding(element2 as FrameworkElement);
                     }
                     else if (fe != null)
                         EstablishBinding(fe);
