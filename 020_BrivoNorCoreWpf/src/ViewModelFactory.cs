@@ -307,14 +307,16 @@ namespace BrivoNor.Core.Wpf
 
                 if(_informNextCreatedViewModelDictionary.ContainsKey(currentType))
                 {
-                    foreach(var nextEventHandler in _informNextCreatedViewModelDictionary[currentType])
+                    var currentHandlers = _informNextCreatedViewModelDictionary[currentType];
+
+                    // Handlers fire once: the list is replaced before notifying, so a waiter only
+                    // hears about the next instance created.
+                    _informNextCreatedViewModelDictionary[currentType] = new List<EventHandler<NextCreatedViewModelEventArgs>>();
+
+                    foreach(var nextEventHandler in currentHandlers)
                     {
                         nextEventHandler(this, new NextCreatedViewModelEventArgs(currentViewModel));
                     }
-
-                    // Handlers fire once: the list is replaced after notifying, so a waiter only
-                    // hears about the next instance created.
-                    _informNextCreatedViewModelDictionary[currentType] = new List<EventHandler<NextCreatedViewModelEventArgs>>();
                 }
             }
         }
