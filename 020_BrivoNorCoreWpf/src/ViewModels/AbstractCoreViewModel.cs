@@ -141,9 +141,9 @@ namespace BrivoNor.Core.Wpf.ViewModels
             set
             {
                 _userObj = value;
-                // The event names "UserObj" and "Permission" differ from the property name, so
-                // bindings to CurrentUserObj are not told about the change.
-                OnPropertyChanged("UserObj");
+                // Bindings to CurrentUserObj and to the Permission checks are told about the
+                // change.
+                OnPropertyChanged("CurrentUserObj");
                 OnPropertyChanged("Permission");
             }
         }
