@@ -84,7 +84,10 @@ namespace BrivoNor.Core.Wpf.ViewModels
                 _key = value;
                 OnPropertyChanged("Key");
                 // From here on commands registered by this tab go straight to the registry with
-                // the key prefix; ones registered earlier stay only in the local dictionary.
+                // the key prefix; ones registered earlier are moved from the local dictionary now.
+                if (!_initialized)
+                    foreach (var entry in _commandDictionary)
+                        CommandRegistry.RegisterExecutedEvent((_key == null ? "" : Key.ToString()) + entry.Key, entry.Value);
                 _initialized = true;
             }
         }
@@ -149,8 +152,8 @@ namespace BrivoNor.Core.Wpf.ViewModels
         #endregion
         protected void RegisterExecutedEvent(string commandName, EventHandler<ExecutedEventArgs> executedEvent)
         {
-            // Before a key is set, handlers are only remembered here and are not reachable through
-            // the registry.
+            // Before a key is set, handlers are only remembered here and are registered once the
+            // key is set.
             if (!_initialized)
                 _commandDictionary[commandName] = executedEvent;
             else
