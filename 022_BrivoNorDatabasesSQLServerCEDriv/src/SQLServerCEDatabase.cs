@@ -32,7 +32,10 @@ namespace BrivoNor.Databases.SQLServerCEDriver
 
         public override void CreateDatabase()
         {
-            new SqlCeEngine(Dbenvironment.DBConnectionString).CreateDatabase();
+            using (SqlCeEngine engine = new SqlCeEngine(Dbenvironment.DBConnectionString))
+            {
+                engine.CreateDatabase();
+            }
         }
 
         public override string[] GetTableNames()
@@ -107,7 +110,8 @@ namespace BrivoNor.Databases.SQLServerCEDriver
             try
             {
                 // The monitor on the connection serializes statements sharing one connection.
-                MonitorEnter(command.Connection);
+                if (!MonitorEnter(command.Connection))
+                    throw new ConnectionInUseException();
                 command.ExecuteNonQuery();
             }
             finally
@@ -121,6 +125,7 @@ namespace BrivoNor.Databases.SQLServerCEDriver
                 catch
                 {
                 }
+                command.Dispose();
 
                 if (UseConnectionPooling)
                     CloseConnection();
@@ -193,7 +198,7 @@ namespace BrivoNor.Databases.SQLServerCEDriver
         /// </summary>
         protected override object openNewConnection()
         {
-            SqlCeConnection conn;
+            SqlCeConnection conn = null;
 
             try
             {
@@ -206,8 +211,13 @@ namespace BrivoNor.Databases.SQLServerCEDriver
                 // by Upgrade propagate as they are.
                 if (ex is SqlCeInvalidDatabaseFormatException)
                 {
-                    SqlCeEngine repairEngine = new SqlCeEngine(Dbenvironment.DBConnectionString);
-                    repairEngine.Upgrade();
+                    if (conn != null)
+                        conn.Dispose();
+
+                    using (SqlCeEngine repairEngine = new SqlCeEngine(Dbenvironment.DBConnectionString))
+                    {
+                        repairEngine.Upgrade();
+                    }
 
                     return openNewConnection();
                 }
@@ -278,7 +288,8 @@ namespace BrivoNor.Databases.SQLServerCEDriver
                     SqlCeDataAdapter adapter = new SqlCeDataAdapter(cmd);
 
                     // Held for the whole Fill so no other statement uses the connection meanwhile.
-                    MonitorEnter(adapter.SelectCommand.Connection);
+                    if (!MonitorEnter(adapter.SelectCommand.Connection))
+                        throw new ConnectionInUseException();
                     try
                     {
                         adapter.Fill(data, tablename);
@@ -286,10 +297,10 @@ namespace BrivoNor.Databases.SQLServerCEDriver
                     finally
                     {
                         MonitorExit(adapter.SelectCommand.Connection);
-                    }
 
-                    if (UseConnectionPooling)
-                        CloseConnection();
+                        if (UseConnectionPooling)
+                            CloseConnection();
+                    }
                 }
             }
             catch (System.Data.SqlServerCe.SqlCeException e)
@@ -319,15 +330,15 @@ namespace BrivoNor.Databases.SQLServerCEDriver
         {
             IPReader reader = null;
 
-            int ret = 0;
+            long ret = 0;
             try
             {
                 reader = GetReader("Select @@IDENTITY");
                 if (reader.Read())
                 {
-                    // @@IDENTITY arrives as a decimal; the explicit cast to int throws
-                    // OverflowException above Int32.MaxValue. With no row, 0 is returned.
-                    ret = (Int32)reader.GetDecimal(0);
+                    // @@IDENTITY arrives as a decimal and is converted to long. With no row, 0 is
+                    // returned.
+                    ret = (long)reader.GetDecimal(0);
                 }
             }
             finally
@@ -341,9 +352,14 @@ namespace BrivoNor.Databases.SQLServerCEDriver
 
         public override string ConvertToLimitSql(string tmpSelect, uint limit)
         {
-            // Only the exact uppercase "SELECT " is rewritten, at every occurrence: "SELECT a FROM
-            // t" with limit 10 becomes "Select TOP (10) a FROM t".
-            return tmpSelect.Replace("SELECT ", "Select TOP (" + limit + ") ");
+            // Only the first exact uppercase "SELECT " is rewritten: "SELECT a FROM t" with
+            // limit 10 becomes "Select TOP (10) a FROM t".
+            int pos = tmpSelect.IndexOf("SELECT ", StringComparison.Ordinal);
+            if (pos < 0)
+            {
+                return tmpSelect;
+            }
+            return tmpSelect.Substring(0, pos) + "Select TOP (" + limit + ") " + tmpSelect.Substring(pos + "SELECT ".Length);
         }
     }
 }
