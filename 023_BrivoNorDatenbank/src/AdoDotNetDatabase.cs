@@ -135,17 +135,19 @@ namespace BrivoNor.Datenbank {
 				oleDBCommand.Parameters.Add(oleDBParameter);
 			}
 			
-			MonitorEnter(oleDBCommand.Connection);
 			int res = 0;
 			try {
+				if (!MonitorEnter(oleDBCommand.Connection))
+					throw new BrivoNor.Datenbank.Exceptions.ConnectionInUseException();
 				res = oleDBCommand.ExecuteNonQuery();
 			}  finally {
 				MonitorExit(oleDBCommand.Connection);
-			}
-			
-			// In pooling mode the connection is closed after each command.
-			if (this.UseConnectionPooling) {
-				CloseConnection();
+				oleDBCommand.Dispose();
+				
+				// In pooling mode the connection is closed after each command.
+				if (this.UseConnectionPooling) {
+					CloseConnection();
+				}
 			}
 			return res;
 		}
