@@ -223,6 +223,7 @@ namespace BrivoNor.Datenbank
         /// </summary>
         public void CreateDbSchemaIfNotExists(string schemaScript, string scriptDelimiter)
         {
+            bool establishConnection = EstablishConnectionWhileCreating;
             try
             {
                 // Cleared so that the Database getter does not connect while creating the
@@ -238,6 +239,10 @@ namespace BrivoNor.Datenbank
                     this.Database.Connect();
                     this.Database.ExecuteNonQuery(schemaScript, scriptDelimiter);
                 }
+            }
+            finally
+            {
+                EstablishConnectionWhileCreating = establishConnection;
             }
         }
 
@@ -493,10 +498,10 @@ namespace BrivoNor.Datenbank
 							{
 								if (pair.Key != null)
 								{
-									if (pair.Key.ThreadState == ThreadState.AbortRequested
-										|| pair.Key.ThreadState == ThreadState.Aborted
-										|| pair.Key.ThreadState == ThreadState.Stopped
-										|| pair.Key.ThreadState == ThreadState.StopRequested)
+									if ((pair.Key.ThreadState & (ThreadState.AbortRequested
+										| ThreadState.Aborted
+										| ThreadState.Stopped
+										| ThreadState.StopRequested)) != 0)
 									{
 										threadsToRemove.Add(pair.Key);
 									}
@@ -504,8 +509,9 @@ namespace BrivoNor.Datenbank
 							}
 							foreach (Thread t in threadsToRemove)
 							{
-								// The removed instances are only dropped from the table; their
-								// connections are not closed here.
+								// The removed instances have their connections closed and are
+								// dropped from the table.
+								_databaseInstancePerThread[t].CloseConnection();
 								_databaseInstancePerThread.Remove(t);
 							}
 						}
@@ -551,8 +557,8 @@ namespace BrivoNor.Datenbank
 		}
 
 		/// <summary>
-		/// Returns "" when the key, an "=" or a terminating ";" is missing, so a last pair without
-		/// a trailing ";" is not found. The ";" is searched from the key on. Example: "Data
+		/// Returns "" when the key or an "=" is missing; a last pair without a trailing ";" runs
+		/// to the end of the string. The ";" is searched from the key on. Example: "Data
 		/// Source=x;User=y;" gives "x".
 		/// </summary>
 		private string parseConnectionStringValue(string what, string connStr)
@@ -574,7 +580,7 @@ namespace BrivoNor.Datenbank
 			endIndex = connStr.IndexOf(";", startIndex);
 			if (endIndex == -1)
 			{
-				return "";
+				endIndex = connStr.Length;
 			}
 			return connStr.Substring(equalsIndex + 1, endIndex - equalsIndex - 1).Trim();
 		}
