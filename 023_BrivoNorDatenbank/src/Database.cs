@@ -152,10 +152,11 @@ namespace BrivoNor.Datenbank {
     }
 
 		protected void OnTransactionChanged(TransactionEventArgs t) {
-      // The field is read once for the null check and again for the Invoke. A concurrent remove in
-      // between can leave it null.
-      if (_OnTransactionChanged != null)
-        _OnTransactionChanged.Invoke(this, t);
+      // The field is read once into a local, so a concurrent remove cannot make it null between
+      // the check and the Invoke.
+      EventHandler<TransactionEventArgs> handler = _OnTransactionChanged;
+      if (handler != null)
+        handler.Invoke(this, t);
 		}
 		
 		
@@ -466,9 +467,8 @@ namespace BrivoNor.Datenbank {
       // nests on this instance. The caller must commit or roll back on the returned instance.
       if (this.UseConnectionPooling || this.DatabaseState == DatabaseState.Unoperative) {
 				copiedDB = this.GetDatabaseSession(false, true);
-				// The static counter is incremented without synchronization, even though the field
-				// is volatile.
-				_transactionCount++;
+				// The static counter is incremented atomically.
+				Interlocked.Increment(ref _transactionCount);
 			}
 			else {
 				copiedDB = this;
@@ -488,7 +488,7 @@ namespace BrivoNor.Datenbank {
 			bool allTransactionsComplete = this.RollBackTransactionInternal();
 			if (allTransactionsComplete && CloseConnectionAfterTransaction) {
 				CloseConnection();
-				_transactionCount--;
+				Interlocked.Decrement(ref _transactionCount);
 			}
 			if (allTransactionsComplete) {
 				this.OnTransactionChanged(new TransactionEventArgs(this, this.TransactionObject, TransactionAction.Rollback));
@@ -500,7 +500,7 @@ namespace BrivoNor.Datenbank {
 			bool allTransactionsComplete = this.CommitTransactionInternal();
 			if (allTransactionsComplete && CloseConnectionAfterTransaction) {
 				CloseConnection();
-				_transactionCount--;
+				Interlocked.Decrement(ref _transactionCount);
 			}
 			if (allTransactionsComplete) {
 				this.OnTransactionChanged(new TransactionEventArgs(this, this.TransactionObject, TransactionAction.Commit));
