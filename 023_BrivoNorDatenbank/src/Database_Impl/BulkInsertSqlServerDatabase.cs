@@ -72,6 +72,9 @@ namespace BrivoNor.Datenbank.Database_Impl
                         copy.WriteToServer ( pair.Value.GetDataTable () );
                     }
                 }
+                lock ( _bulkInsert ) {
+                    _bulkInsert.Clear ();
+                }
             }
             // The base commit comes after all bulk copies, so the buffered rows are part of the
             // committed work.
