@@ -88,6 +88,7 @@ namespace BrivoNor.Datenbank.Database_Impl {
 					MonitorExit(sqlCommand.Connection);
 				} catch {
 				}
+				sqlCommand.Dispose();
 				if (this.UseConnectionPooling) {
 					CloseConnection();
 				}
@@ -215,15 +216,15 @@ namespace BrivoNor.Datenbank.Database_Impl {
 						}
 					}
 					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(sqlCmd);
-					MonitorEnter(sqlDataAdapter.SelectCommand.Connection);
+					if (!MonitorEnter(sqlDataAdapter.SelectCommand.Connection))
+						throw new ConnectionInUseException();
 					try {
 						sqlDataAdapter.Fill(data, tablename);
 					} finally {
 						MonitorExit(sqlDataAdapter.SelectCommand.Connection);
-					}
-				
-					if (this.UseConnectionPooling) {
-						this.CloseConnection();
+						if (this.UseConnectionPooling) {
+							this.CloseConnection();
+						}
 					}
 				}
 			}
@@ -246,14 +247,13 @@ namespace BrivoNor.Datenbank.Database_Impl {
 		
 		public override long GetLastIDValue() {
 			IPReader reader = null;
-			int result = 0;
+			long result = 0;
 			try {
 				reader = GetReader("Select @@IDENTITY");
 				if (reader.Read()) {
-					// @@IDENTITY arrives as decimal and is narrowed to int. A value above
-					// Int32.MaxValue throws OverflowException when arithmetic checking is on. With
+					// @@IDENTITY arrives as decimal and is converted to long. With
 					// no row, the result is 0.
-					result = (int) reader.GetDecimal(0);
+					result = (long) reader.GetDecimal(0);
 				}
 			}
 			finally {
