@@ -103,7 +103,7 @@ namespace BrivoNor.Datenbank.Database_Impl.SQLServerShapeImpl
                     string shapeName = "";
                     // A child alias is applied only if it appears before this child's RELATE; x
                     // advances alone, so a child without an alias does not take the next one.
-                    if ( m.Groups [ ALIASCHILDTABLE ].Captures.Count > x && m.Groups [ ALIASCHILDTABLE ].Captures [ x ].Index < m.Groups [ RELATEFROM ].Captures [ i ].Index ) {
+                    if ( m.Groups [ ALIASCHILDTABLE ].Captures.Count > x && m.Groups [ RELATEFROM ].Captures.Count > j && m.Groups [ ALIASCHILDTABLE ].Captures [ x ].Index < m.Groups [ RELATEFROM ].Captures [ j ].Index ) {
                         shapeName = m.Groups [ ALIASCHILDTABLE ].Captures [ x ].Value;
                         x++;
                     }
