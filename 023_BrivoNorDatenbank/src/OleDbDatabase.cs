@@ -92,8 +92,15 @@ namespace BrivoNor.Datenbank
         public override void ExecuteNonQuery(string cmd)
         {
             OleDbCommand oldcmd = GetCommand(cmd) as OleDbCommand;
-            oldcmd.ExecuteNonQuery();
-            dbRequestReady();
+            try
+            {
+                oldcmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                oldcmd.Dispose();
+                dbRequestReady();
+            }
         }
 
         public override ReaderConnectionContainer GetDataReader(string sql, 
@@ -172,11 +179,14 @@ namespace BrivoNor.Datenbank
                 }
                 OleDbDataAdapter daten = new OleDbDataAdapter(cmd);
                 daten.Fill(data, tablename);
-                dbRequestReady();
             }
             catch (OleDbException oe)
             {
                 throw oe;
+            }
+            finally
+            {
+                dbRequestReady();
             }
         }
 
@@ -197,12 +207,17 @@ namespace BrivoNor.Datenbank
         }
 
         /// <summary>
-        /// Only the first "SELECT " (with the same case) is rewritten each time it occurs, e.g.
+        /// Only the first "SELECT " (with the same case) is rewritten, e.g.
         /// limit 10 gives "Select TOP 10 ...".
         /// </summary>
         public override string ConvertToLimitSql(string tmpSelect, uint limit)
         {
-            return tmpSelect.Replace("SELECT ", "Select TOP " + limit.ToString() + " ");
+            int pos = tmpSelect.IndexOf("SELECT ", StringComparison.Ordinal);
+            if (pos < 0)
+            {
+                return tmpSelect;
+            }
+            return tmpSelect.Substring(0, pos) + "Select TOP " + limit.ToString() + " " + tmpSelect.Substring(pos + "SELECT ".Length);
         }
 
         /// <summary>
