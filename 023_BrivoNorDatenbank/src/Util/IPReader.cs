@@ -264,8 +264,8 @@ namespace BrivoNor.Datenbank.Util
           public virtual string GetString(int ordinal)
           {
 
-              // These two checks only assign null to the reader. The call after them then
-              // dereferences the reader.
+              // The first check only assigns null to the reader. An ordinal beyond the field
+              // count throws and leaves the reader as it is.
               if (_dataReader == null)
               {
                   _dataReader = null;
@@ -273,7 +273,7 @@ namespace BrivoNor.Datenbank.Util
 
               if (_dataReader.FieldCount <= ordinal)
               {
-                  _dataReader = null;
+                  throw new IndexOutOfRangeException("ordinal");
               }
 
               if (_dataReader.IsDBNull(ordinal))
@@ -383,7 +383,19 @@ namespace BrivoNor.Datenbank.Util
                   if (_database.MonitorEnter(_database))
                       _lockAquired = true;
 
-                  _readerConnectionContainer = _database.GetDataReader(_sql, _parameter);
+                  try
+                  {
+                      _readerConnectionContainer = _database.GetDataReader(_sql, _parameter);
+                  }
+                  catch
+                  {
+                      if (_lockAquired && _database.UseSynchronousLocking)
+                      {
+                          _database.MonitorExit(_database);
+                          _lockAquired = false;
+                      }
+                      throw;
+                  }
 
 
                   // If the connection lock cannot be taken, an exception is thrown. The database
@@ -535,7 +547,7 @@ namespace BrivoNor.Datenbank.Util
 
             _databaseenvironments = dbenvs;
 
-            int errcount = 0;
+            errcount = 0;
             System.Exception excCache = null;
 
             foreach (DBEnvironment dataenv in dbenvs)
