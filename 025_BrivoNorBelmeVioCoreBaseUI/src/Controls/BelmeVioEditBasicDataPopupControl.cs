@@ -178,6 +178,10 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
                     {
                         cRow = cRow.ParentRow;
                     }
+                    if (cRow == null)
+                    {
+                        return;
+                    }
                     int bsPosition = LstBindingSource.IndexOf(cRow.ListObject);
                     if (bsPosition != LstBindingSource.Position)
                     {
