@@ -109,6 +109,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
                 return;
 
             string tempFileName = System.IO.Path.GetTempFileName();
+            File.Delete(tempFileName);
             if (img.RawFormat.Guid == ImageFormat.Bmp.Guid)
                 tempFileName += ".bmp";
             else if (img.RawFormat.Guid == ImageFormat.Emf.Guid)
@@ -186,6 +187,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
 
                 // Invoke returns to the control's thread, where Image, DataBindings and MessageBox
                 // are used. A cancelled dialog leaves img and exc null, so nothing changes.
+                try
+                {
                 this.Invoke(new MethodInvoker(() =>
                 {
                     if (exc != null)
@@ -204,6 +207,9 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
                         onImageChanged();
                     }
                 }));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             });
             // OpenFileDialog needs a single-threaded apartment, and a new thread is not STA by
             // default.
