@@ -115,7 +115,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
         private void paintIt(PaintEventArgs e){
 
             // Draw background for splitter
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), e.ClipRectangle);
+            using (SolidBrush backBrush = new SolidBrush(BackColor)) e.Graphics.FillRectangle(backBrush, e.ClipRectangle);
 
             float w = 0;
             float h = 0;
@@ -123,28 +123,28 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
             if (isHorizontal){
 
                 // Draw dots for horizontal splitter
-                w = (e.ClipRectangle.Width - 10) / 2;
-                h = (e.ClipRectangle.Height - 2) / 2;
+                w = (ClientRectangle.Width - 10) / 2;
+                h = (ClientRectangle.Height - 2) / 2;
                 for (int i=0; i<4; i++)
                 {
                     // Each dot is a light square offset by one pixel under a dark square with dark
                     // edge lines.
-                    e.Graphics.DrawRectangle(new Pen(SystemColors.ControlLightLight), w+1.0f+i*5, h+1.0f, 1.0f, 1.0f);
-                    e.Graphics.DrawRectangle(new Pen(SystemColors.ControlDarkDark), w+i*5, h, 1.0f, 1.0f);
-                    e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), w+i*5, h, w+i*5, h+1.0f);
-                    e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), w+i*5, h, w+1.0f+i*5, h);
+                    e.Graphics.DrawRectangle(SystemPens.ControlLightLight, w+1.0f+i*5, h+1.0f, 1.0f, 1.0f);
+                    e.Graphics.DrawRectangle(SystemPens.ControlDarkDark, w+i*5, h, 1.0f, 1.0f);
+                    e.Graphics.DrawLine(SystemPens.ControlDark, w+i*5, h, w+i*5, h+1.0f);
+                    e.Graphics.DrawLine(SystemPens.ControlDark, w+i*5, h, w+1.0f+i*5, h);
                 }
             }
             else
             {
                 // Draw dots for vertical splitter
-                w = (e.ClipRectangle.Width-2)/2;
-                h = (e.ClipRectangle.Height - 10) / 2;
+                w = (ClientRectangle.Width-2)/2;
+                h = (ClientRectangle.Height - 10) / 2;
                 for(int i=0; i<4; i++){
-                    e.Graphics.DrawRectangle(new Pen(SystemColors.ControlLightLight), w+1.0f, h+1.0f+i*5, 1.0f, 1.0f); 
-                    e.Graphics.DrawRectangle(new Pen(SystemColors.ControlDarkDark), w, h+i*5, 1.0f, 1.0f); 
-                    e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), w, h+i*5, w, h+i*5+1.0f); 
-                    e.Graphics.DrawLine(new Pen(SystemColors.ControlDark), w, h+i*5, w+1.0f, h+i*5); 
+                    e.Graphics.DrawRectangle(SystemPens.ControlLightLight, w+1.0f, h+1.0f+i*5, 1.0f, 1.0f); 
+                    e.Graphics.DrawRectangle(SystemPens.ControlDarkDark, w, h+i*5, 1.0f, 1.0f); 
+                    e.Graphics.DrawLine(SystemPens.ControlDark, w, h+i*5, w, h+i*5+1.0f); 
+                    e.Graphics.DrawLine(SystemPens.ControlDark, w, h+i*5, w+1.0f, h+i*5); 
                 }
                 
             }
@@ -153,13 +153,13 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
             if (isHorizontal)
             {
                 // Borders go only on the two long sides of the bar.
-                ControlPaint.DrawBorder3D(e.Graphics, e.ClipRectangle, this.BorderStyle3D, Border3DSide.Top);
-                ControlPaint.DrawBorder3D(e.Graphics, e.ClipRectangle, this.BorderStyle3D, Border3DSide.Bottom);
+                ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, this.BorderStyle3D, Border3DSide.Top);
+                ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, this.BorderStyle3D, Border3DSide.Bottom);
             }
             else
             {
-                ControlPaint.DrawBorder3D(e.Graphics, e.ClipRectangle, this.BorderStyle3D, Border3DSide.Left);
-                ControlPaint.DrawBorder3D(e.Graphics, e.ClipRectangle, this.BorderStyle3D, Border3DSide.Right);
+                ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, this.BorderStyle3D, Border3DSide.Left);
+                ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, this.BorderStyle3D, Border3DSide.Right);
             }
         }
     }
