@@ -633,6 +633,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 // ReloadCachedObjects is on while reloading so the DAC reads from the database
                 // instead of its cache, and it is switched off again at the end of the method.
                 DatabaseManager.Instance.GetDACByType(businessObject.GetType()).ReloadCachedObjects = true;
+                try
+                {
                 businessObject.Reload();
                 businessObject.ResetAllLists();
                 this.getDataSourceObjectObserver().BindingSource.ResetBindings(false);
@@ -717,7 +719,11 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                         }
                     }
                 }
-                DatabaseManager.Instance.GetDACByType(businessObject.GetType()).ReloadCachedObjects = false;
+                }
+                finally
+                {
+                    DatabaseManager.Instance.GetDACByType(businessObject.GetType()).ReloadCachedObjects = false;
+                }
             }
         }
 

@@ -410,13 +410,16 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         {
             // These fills draw a 4 pixel bevelled frame: a light top edge, a darker right edge
             // with slanted corners, and the body fill.
-            e.Graphics.FillPolygon(new SolidBrush(Color.FromArgb(229, 227, 222)), new[] { new Point(0, 4), new Point(4, 0), new Point(4, 4) });
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(229, 227, 222)), 4, 0, (int)Width, 4);
-            e.Graphics.FillPolygon(new SolidBrush(Color.FromArgb(229, 227, 222)), new[] { new Point(Width - 4, 4), new Point(Width - 4, 0), new Point(Width, 0) });
-            e.Graphics.FillPolygon(new SolidBrush(Color.FromArgb(153, 153, 153)), new[] { new Point(Width - 4, 4), new Point(Width, 0), new Point(Width, 4) });
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(153, 153, 153)), Width - 4, 4, 4, Height - 8);
-            e.Graphics.FillPolygon(new SolidBrush(Color.FromArgb(153, 153, 153)), new[] { new Point(Width - 4, Height), new Point(Width - 4, Height - 4), new Point(Width, Height - 4) });
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(212, 208, 200)), 0, 4, Width - 4, Height - 4);
+            using (SolidBrush lightBrush = new SolidBrush(Color.FromArgb(229, 227, 222)), darkBrush = new SolidBrush(Color.FromArgb(153, 153, 153)), bodyBrush = new SolidBrush(Color.FromArgb(212, 208, 200)))
+            {
+                e.Graphics.FillPolygon(lightBrush, new[] { new Point(0, 4), new Point(4, 0), new Point(4, 4) });
+                e.Graphics.FillRectangle(lightBrush, 4, 0, (int)Width, 4);
+                e.Graphics.FillPolygon(lightBrush, new[] { new Point(Width - 4, 4), new Point(Width - 4, 0), new Point(Width, 0) });
+                e.Graphics.FillPolygon(darkBrush, new[] { new Point(Width - 4, 4), new Point(Width, 0), new Point(Width, 4) });
+                e.Graphics.FillRectangle(darkBrush, Width - 4, 4, 4, Height - 8);
+                e.Graphics.FillPolygon(darkBrush, new[] { new Point(Width - 4, Height), new Point(Width - 4, Height - 4), new Point(Width, Height - 4) });
+                e.Graphics.FillRectangle(bodyBrush, 0, 4, Width - 4, Height - 4);
+            }
         }
 
         protected override void OnResize(EventArgs e)
@@ -1374,12 +1377,14 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                         // Calling the resize handler re-aligns statusLabel with the toolbar before
                         // new text is shown.
                         toolBarPanel_Resize(this, new EventArgs());
+                        statusLabel.Visible = true;
                         statusLabel.Text = "Geändert";
                         statusLabel.ForeColor = Color.LightSalmon;
                     }
                     else if (businessObject.IsNew)
                     {
                         toolBarPanel_Resize(this, new EventArgs());
+                        statusLabel.Visible = true;
                         statusLabel.Text = "Neu";
                         statusLabel.ForeColor = Color.LightGreen;
                     }
@@ -1728,6 +1733,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 // ReloadCachedObjects is switched on for the main type only for the duration of
                 // the reload and reset to false at the end.
                 DatabaseManager.Instance.GetDACByType(currObj.GetType()).ReloadCachedObjects = true;
+                try
+                {
                 currObj.Reload();
                 currObj.ResetAllLists();
                 getDataSourceObjectObserver().BindingSource.ResetCurrentItem();
@@ -1796,7 +1803,11 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                         }
                     }
                 }
-                DatabaseManager.Instance.GetDACByType(currObj.GetType()).ReloadCachedObjects = false;
+                }
+                finally
+                {
+                    DatabaseManager.Instance.GetDACByType(currObj.GetType()).ReloadCachedObjects = false;
+                }
             }
         }
 
