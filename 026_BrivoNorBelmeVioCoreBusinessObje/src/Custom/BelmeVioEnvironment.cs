@@ -137,21 +137,23 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
             ServerConnection.KeepAlive = true;
 
             //get a web response from the server
-            HttpWebResponse myResponse = (HttpWebResponse)ServerConnection.GetResponse();
-
-            //if you have a valid response
-            if (ServerConnection.HaveResponse)
+            using (HttpWebResponse myResponse = (HttpWebResponse)ServerConnection.GetResponse())
             {
-                TextReader tr = new StreamReader(myResponse.GetResponseStream());
-
-                if (!System.IO.Directory.Exists(ConfigFileFolderPath))
+                //if you have a valid response
+                if (ServerConnection.HaveResponse)
                 {
-                    System.IO.Directory.CreateDirectory(ConfigFileFolderPath);
+                    using (TextReader tr = new StreamReader(myResponse.GetResponseStream()))
+                    {
+                        if (!System.IO.Directory.Exists(ConfigFileFolderPath))
+                        {
+                            System.IO.Directory.CreateDirectory(ConfigFileFolderPath);
+                        }
+
+                        System.IO.File.WriteAllText(ConfigFilePath, tr.ReadToEnd());
+                    }
+
+                    return;
                 }
-
-                System.IO.File.WriteAllText(ConfigFilePath, tr.ReadToEnd());
-
-                return;
             }
             throw new Exception("Kann Datei '" + webDir + "' nicht finden!");
         }
