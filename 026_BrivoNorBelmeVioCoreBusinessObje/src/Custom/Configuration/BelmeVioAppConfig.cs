@@ -195,25 +195,27 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom.Configuration
                 myHttpWebRequest.KeepAlive = true;
 
                 // Assign the response object of 'HttpWebRequest' to a 'HttpWebResponse' variable
-                var myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
-
-                if (!myHttpWebRequest.HaveResponse)
+                using (var myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse())
                 {
-                    return false;
+                    if (!myHttpWebRequest.HaveResponse)
+                    {
+                        return false;
+                    }
+
+                    using (TextReader objTextReader = new StreamReader(myHttpWebResponse.GetResponseStream()))
+                    {
+                        if (!Directory.Exists(this.FolderPath))
+                        {
+                            Directory.CreateDirectory(this.FolderPath);
+                        }
+
+                        // The downloaded text is written as it is; a file that is not valid XML makes
+                        // deserialization in BelmeVioSettings throw.
+                        File.WriteAllText(this.FilePath, objTextReader.ReadToEnd());
+
+                        return true;
+                    }
                 }
-
-                TextReader objTextReader = new StreamReader(myHttpWebResponse.GetResponseStream());
-
-                if (!Directory.Exists(this.FolderPath))
-                {
-                    Directory.CreateDirectory(this.FolderPath);
-                }
-
-                // The downloaded text is written as it is; a file that is not valid XML makes
-                // deserialization in BelmeVioSettings throw.
-                File.WriteAllText(this.FilePath, objTextReader.ReadToEnd());
-
-                return true;
             }
             catch
             {
