@@ -18,9 +18,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
             {
                 using (Database dbSession = GlobalDBEnvironment.Instance.Database.GetDatabaseSession(true, true))
                 {
-                    // Passes the global Database rather than the session opened above, so the
-                    // session is disposed without being used for this save.
-                    return LogInformation(GlobalDBEnvironment.Instance.Database, informationType, information);
+                    // Passes the session opened above, so the entry is saved in its own session.
+                    return LogInformation(dbSession, informationType, information);
                 }                
             }
             catch (Exception)
