@@ -96,11 +96,14 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
                 DeadEntitiesInfoEventArgs e = new DeadEntitiesInfoEventArgs(deletedAnything);
                 onCommitDeletion(e);
 
-                // When a handler cancels, the transaction is neither committed nor rolled back
-                // here.
+                // When a handler cancels, the transaction is rolled back here.
                 if (!e.Cancel)
                 {
                     db.CommitTransaction();
+                }
+                else
+                {
+                    db.RollBackTransaction();
                 }
             }
             catch (Exception)
@@ -182,8 +185,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
 
                     foreach (LogDataFieldEntity deleteField in fieldDef.LogDataFieldLstObj)
                     {
-                        fieldDef.LogDataFieldLstObj.DeleteAll();
-                        fieldDef.LogDataFieldLstObj.SaveAll(dbSession);
+                        deleteField.LogDataFieldLstObj.DeleteAll();
+                        deleteField.LogDataFieldLstObj.SaveAll(dbSession);
                     }
 
                     fieldDef.LogDataFieldLstObj.DeleteAll();
