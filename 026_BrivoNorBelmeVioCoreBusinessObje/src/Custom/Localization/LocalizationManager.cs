@@ -99,7 +99,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization
                             line = reader.ReadLine();
                             string[] words = line.Split(new[] { @""";""" }, System.StringSplitOptions.None);
                             // Rows whose first cell is empty are skipped.
-                            if (words.Length == 0 || string.IsNullOrEmpty(words[0]))
+                            if (words.Length == 0 || string.IsNullOrEmpty(words[0].Trim('\"')))
                             {
                                 continue;
                             }
@@ -200,13 +200,13 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization
                 }
 
                 // Matching compares only the two-letter language, so de-CH matches a de-DE column,
-                // and the requested culture is the one stored.
+                // and the table's culture is the one stored.
                 foreach (CultureInfo ci in GetPossibleLanguages())
                 {
                     if (ci.TwoLetterISOLanguageName == value.TwoLetterISOLanguageName)
                     {
-                        _choosenLanguage = value;
-                        Thread.CurrentThread.CurrentCulture = _choosenLanguage;
+                        _choosenLanguage = ci;
+                        Thread.CurrentThread.CurrentCulture = value;
                         return;
                     }
                 }
