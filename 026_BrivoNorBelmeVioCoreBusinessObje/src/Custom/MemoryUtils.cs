@@ -10,6 +10,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
         public static extern int SetProcessWorkingSetSize(IntPtr process, int minimumWorkingSetSize,
                                                           int maximumWorkingSetSize);
 
+        [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
+        private static extern int SetProcessWorkingSetSizeNative(IntPtr process, IntPtr minimumWorkingSetSize,
+                                                                 IntPtr maximumWorkingSetSize);
+
         /// <summary>
         /// Sometimes it is necessary to flush the memory of the app.
         /// Typically happens big memory-loads. 
@@ -23,7 +27,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
             {
                 // Passing -1 for both sizes asks Windows to trim as much of the process working
                 // set as it can.
-                SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                SetProcessWorkingSetSizeNative(Process.GetCurrentProcess().Handle, new IntPtr(-1), new IntPtr(-1));
             }
         }
     }
