@@ -43,9 +43,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Custom
 
             int _pos = list.IndexOf(obj);
 
-            // A missing object gives index -1, which passes this check and makes list[0] the swap
-            // partner.
-            if (_pos < list.Count - 1)
+            // A missing object gives index -1 and is not moved.
+            if (_pos >= 0 && _pos < list.Count - 1)
             {
                 Swap<T>(list, obj, list[_pos + 1]);
 
