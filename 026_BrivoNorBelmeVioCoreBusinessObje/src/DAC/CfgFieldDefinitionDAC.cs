@@ -123,17 +123,27 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
         /// <returns>instance or null if create failed</returns>
         public virtual CfgFieldDefinitionEntity GetCfgFieldDefinition(Database database, string name, bool userVisible, bool databaseField, Type type)
         {
-            // Returns the first definition stored under name, or, when there is none, creates and
-            // saves a new one for the table of type.
+            // Returns the first definition stored under name for the table of type, or, when there
+            // is none, creates and saves a new one for the table of type.
             CfgFieldDefinitionEntity retVal = null;
 
             // versuche die vorhandene Field Definition zu erhalten.
             // Bestimmte Felder werden in der Field Definition als extra deklariert weil
             // sie spezielle Layouts haben.
+            var tableDefinitionID = CfgTableDefinitionDAC.Instance.GetTableDefinition(database, type).CfgTableDefinitionID;
             IList<CfgFieldDefinitionEntity> fieldDefinitions = Instance.FindByName(database, name);
-            // The lookup matches only on name, not on table, so a field with the same name in
-            // another table is reused.
-            if (fieldDefinitions.Count == 0)
+            // The lookup matches on name and then on table, so a field with the same name in
+            // another table is not reused.
+            CfgFieldDefinitionEntity match = null;
+            foreach (CfgFieldDefinitionEntity fieldDefinition in fieldDefinitions)
+            {
+                if (fieldDefinition.CfgTableDefinitionID == tableDefinitionID)
+                {
+                    match = fieldDefinition;
+                    break;
+                }
+            }
+            if (match == null)
             {
                 // es wurde keine Field Definition gefunden. Soll eine erstellt werden?
 
@@ -155,7 +165,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
                 // Title is set equal to name, and the created and changed user IDs are Guid.Empty;
                 // both timestamps come from the local clock.
                 retVal = new CfgFieldDefinitionEntity(database, Guid.NewGuid(), 
-                            CfgTableDefinitionDAC.Instance.GetTableDefinition(database, type).CfgTableDefinitionID,
+                            tableDefinitionID,
                             CfgDataTypeDAC.Instance.FindDataTypeByType(dtype).CfgDataTypeID,
                             name, 
                             name, 
@@ -175,7 +185,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
             else
             {
                 // die Field Definition fuer die Tabelle wurde gefunden.
-                retVal = fieldDefinitions[0];
+                retVal = match;
             }
 
             return retVal;
