@@ -127,8 +127,14 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC
                 base.Save(abstractBusinessObject, saveChilds);
 
                 // The cache is updated after the base save and keyed by the current name. An entry
-                // under a previous name stays until the next Initialize, and a deleted mapping
+                // under a previous name is removed, but a deleted mapping
                 // also stays cached.
+                List<string> staleKeys = new List<string>();
+                foreach (KeyValuePair<string, CfgFormMappingEntity> pair in _nameFormMappingEntityCache)
+                {
+                    if (pair.Value == abstractBusinessObject as CfgFormMappingEntity) staleKeys.Add(pair.Key);
+                }
+                foreach (string staleKey in staleKeys) _nameFormMappingEntityCache.Remove(staleKey);
                 _nameFormMappingEntityCache[(abstractBusinessObject as CfgFormMappingEntity).FormClassName.ToLower()] = abstractBusinessObject as CfgFormMappingEntity;                                    
         }
 
