@@ -102,7 +102,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC {
 		public override void ClearObjectCache() {
 			base.ClearObjectCache();
 			// The type cache holds entities from the object cache, so both are cleared together.
-			_typeTableCache.Clear();
+			lock (_typeTableCache) {
+				_typeTableCache.Clear();
+			}
 		}
 
 
@@ -182,10 +184,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC {
 		}
 
 		public CfgTableDefinitionEntity GetTableDefinition(Database database, Type type) {
-			// The cache is read first and filled under the lock; the first record with the DAC's
+			// The cache is read and filled under the lock; the first record with the DAC's
 			// table name is taken, and a new non-virtual one is created when none exists.
-			if (!_typeTableCache.ContainsKey(type)) {
-				lock (_typeTableCache) {
+			lock (_typeTableCache) {
+				if (!_typeTableCache.ContainsKey(type)) {
 					string tableName = DatabaseManager.Instance.GetDACByType(type).TableName;
 					List<CfgTableDefinitionEntity> cfgDefEntSearch = Instance.FindByName(database, tableName);
 					CfgTableDefinitionEntity cfgDefEnt = null;
@@ -200,8 +202,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC {
 					cfgDefEnt.TableDefinitionType = type;
 					_typeTableCache[type] = cfgDefEnt;
 				}
+				return _typeTableCache[type];
 			}
-			return _typeTableCache[type];
 		}
 
 		private CfgTableDefinitionEntity createNewTD(Database database, string pnamespace, string name, string tableName, bool pvirtual) {
@@ -223,15 +225,17 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.DAC {
 		private void cfgDefEnt_BusinessObjectChanged(BusinessObjectChangedEventArgs e) {
 			// Only saves of new objects evict; other changes leave the cache entry in place.
 			if (e.BusinessObjectChangedType == BusinessObjectChangedType.Save && e.BusinessObject.IsNew) {
-				Type key = null;
-				foreach (KeyValuePair<Type, CfgTableDefinitionEntity> kvp in _typeTableCache) {
-					if (kvp.Value == e.BusinessObject) {
-						key = kvp.Key;
-						break;
+				lock (_typeTableCache) {
+					Type key = null;
+					foreach (KeyValuePair<Type, CfgTableDefinitionEntity> kvp in _typeTableCache) {
+						if (kvp.Value == e.BusinessObject) {
+							key = kvp.Key;
+							break;
+						}
 					}
-				}
-				if (key != null) {
-					_typeTableCache.Remove(key);
+					if (key != null) {
+						_typeTableCache.Remove(key);
+					}
 				}
 			}
 		}
