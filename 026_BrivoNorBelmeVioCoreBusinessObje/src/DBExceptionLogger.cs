@@ -232,7 +232,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects
                         System.Diagnostics.EventLog.CreateEventSource(sSource, "System");
                     }
 
-                    System.Diagnostics.EventLog myEventLog = new System.Diagnostics.EventLog("BelmeVio Error", System.Environment.MachineName, sSource);
+                    System.Diagnostics.EventLog myEventLog = new System.Diagnostics.EventLog(System.Diagnostics.EventLog.LogNameFromSourceName(sSource, System.Environment.MachineName), System.Environment.MachineName, sSource);
 
                     string _string = ex.Message + "\r\n" + (ex.Source == null ? "" : ex.Source) + "\r\n" + (ex.StackTrace == null ? "" : ex.StackTrace) +
                                         "\r\n\r\nException during Logging:\r\n" + catchedException.Message + "\r\n" + (catchedException.Source == null ? "" : catchedException.Source) + "\r\n" + (catchedException.StackTrace == null ? "" : catchedException.StackTrace);
@@ -281,8 +281,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects
             }
             else
             {
-                // With no logged-in user the time is written in the User line.
-                _sb.Append("<i>User</i>: " + DateTime.Now.ToLongTimeString() + "<br/>");
+                // With no logged-in user a placeholder is written in the User line.
+                _sb.Append("<i>User</i>: " + "[Unknown]" + "<br/>");
             }
 
             bool _debug = false;
