@@ -167,7 +167,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
               ldc = new LogDataContainer(pmd.ForeignKeyObject, parent);
             }
 
-            ldc.SetChildProperty(e.PropertyName, this.GetPropertyValue(e.PropertyName));
+            if (!ldc.ChildProperties.ContainsKey(e.PropertyName))
+            {
+              ldc.SetChildProperty(e.PropertyName, this.GetPropertyValue(e.PropertyName));
+            }
           }
           else
           {
@@ -252,7 +255,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
             var token = UserRightsManager.Instance.GetPermission(this);
             if (token != null)
             {
-              if (this._objectState == EObjectState.Changed && this._changedValues.Count > 0 && !token.Save)
+              if (this._objectState == EObjectState.Changed && (this._changedValues.Count > 0 || (!UseExtendedLogging && this._deleteState != EDeleteState.Deleted)) && !token.Save)
               {
                 throw new SecurityException("Speichern nicht erlaubt!");
               }
