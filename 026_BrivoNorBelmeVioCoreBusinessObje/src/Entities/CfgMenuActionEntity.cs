@@ -161,10 +161,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
         {
             get
             {
-                // Title is padded to 200 minus its length: a title of 50 characters gets 150
-                // total, so short titles are not extended to a fixed column; a null Title throws
+                // Title is padded to a fixed column of 200 characters; a null Title throws
                 // here.
-                return Title.PadRight(200 - Title.Length, ' ') + Parameter + "          [ " + ActionName + " ]";
+                return Title.PadRight(200, ' ') + Parameter + "          [ " + ActionName + " ]";
             }
         }
 
