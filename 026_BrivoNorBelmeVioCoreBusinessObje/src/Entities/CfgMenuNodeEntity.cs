@@ -103,6 +103,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
             // The cache is cleared before the base undo so that the next read decodes the restored
             // Picture bytes instead of returning the discarded image.
             _nodePicture = null;
+            _image = null;
             bool ret = base.UndoChanges();
             // Bound views are told NodePicture changed, because the undo changes it without going
             // through its setter.
@@ -120,7 +121,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
             get
             {
                 // The result is cached on first read and later changes to Picture or to the action
-                // do not refresh it; only the setter replaces it.
+                // do not refresh it; only the setter and UndoChanges replace it.
                 if (_image == null)
                 {
                     // With no own picture the node falls back to the action's image, and stays
@@ -151,7 +152,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
                 // A leading "|" marks the title as a localization key; for example "|MenuFile" is
                 // translated with the key "MenuFile".
                 string text = TextNotLocalized;
-                if (text.StartsWith("|"))
+                if (text != null && text.StartsWith("|"))
                     return BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance
                         .Translate(text.Remove(0, 1));
                 else
