@@ -86,8 +86,11 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.ReflectionHelper
                 }
                 // The quotes are escaped before the surrounding quotes are added. For example, a"b
                 // becomes "a\"b".
+                returnvalue = returnvalue.Replace("\\", "\\\\");
                 returnvalue = returnvalue.Replace("\"", "\\\"");
                 returnvalue = returnvalue.Replace("\r\n", "\\r\\n");
+                returnvalue = returnvalue.Replace("\n", "\\n");
+                returnvalue = returnvalue.Replace("\r", "\\r");
                 returnvalue = "\"" + returnvalue + "\"";
             }
             else if (type.IsEnum)
