@@ -183,13 +183,14 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.ReflectionHelper
 
         public TypeInfo FindTypeInfo(Type type)
         {
-            // The cache is keyed by short name, so two types with the same name in different
-            // namespaces share one entry.
-            if (!_reflectedTypeCache.ContainsKey(type.Name))
+            // The cache is keyed by full name, so types with the same short name in different
+            // namespaces get separate entries.
+            string key = type.FullName ?? type.Name;
+            if (!_reflectedTypeCache.ContainsKey(key))
             {
-                _reflectedTypeCache[type.Name] = new TypeInfo(type);
+                _reflectedTypeCache[key] = new TypeInfo(type);
             }
-            return _reflectedTypeCache[type.Name];
+            return _reflectedTypeCache[key];
         }
 
         /// <summary>
@@ -213,8 +214,11 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.ReflectionHelper
                 {
                     return null;
                 }
-                // Failed lookups are cached with a null Type. A later call with throwException
-                // true then returns that entry and does not throw.
+                // Failed lookups are not cached, so a later call searches again.
+                if (typeInfo.Type == null)
+                {
+                    return typeInfo;
+                }
                 _reflectedTypeCache[typeName] = typeInfo;
             }
             return _reflectedTypeCache[typeName];
