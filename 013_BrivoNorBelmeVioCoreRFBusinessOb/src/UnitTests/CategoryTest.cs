@@ -70,7 +70,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
       // environments without it are skipped silently.
       foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (dbenv.ContainsTable("Reports.Category"))
+        if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Reports", "Category")))
         {
           // All writes happen inside a transaction that the finally block rolls back, so the test
           // leaves no rows behind.
@@ -170,7 +170,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
     {
       foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (dbenv.ContainsTable("Reports.Category"))
+        if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Reports", "Category")))
         {
           Database database = dbenv.Database.BeginTransaction();
           try

@@ -113,7 +113,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (env.ContainsTable("Reports.Report"))
+                if (env.ContainsTable(env.Database.GetDBSpecificName("Reports", "Report")))
                 {
                     // Every write in the try block goes through this transaction, and the finally
                     // block always rolls it back, so the table is left as it was even when an
@@ -246,7 +246,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (env.ContainsTable("Reports.Report"))
+                if (env.ContainsTable(env.Database.GetDBSpecificName("Reports", "Report")))
                 {
                     Database db = env.Database.BeginTransaction();
                     try

@@ -70,7 +70,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
             {
                 // This checks the literal "Reports.Type", while SaveTest uses GetDBSpecificName;
                 // on databases with other naming the test is silently skipped.
-                if (dbEnvironment.ContainsTable("Reports.Type"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Reports", "Type")))
                 {
                     Database database = dbEnvironment.Database.BeginTransaction();
                     try
@@ -171,7 +171,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("Reports.Type"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Reports", "Type")))
                 {
                     Database database = dbEnvironment.Database.BeginTransaction();
 					try

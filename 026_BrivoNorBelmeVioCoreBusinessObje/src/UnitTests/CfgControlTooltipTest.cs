@@ -74,7 +74,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 			foreach(DBEnvironment curDBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
                 // Here the table name is a fixed literal, while SaveTest builds it through
                 // GetDBSpecificName.
-                if(curDBEnvironment.ContainsTable("Core.CfgControlTooltip")) {
+                if(curDBEnvironment.ContainsTable(curDBEnvironment.Database.GetDBSpecificName("Core", "CfgControlTooltip"))) {
 					Database database = curDBEnvironment.Database.BeginTransaction();
 					try {
 						CfgControlTooltipEntity cfgControlTooltip = CreateMOCKObject();
@@ -157,7 +157,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 		[Test]
 		public void UndoTest() {
 			foreach(DBEnvironment curDBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if(curDBEnvironment.ContainsTable("Core.CfgControlTooltip")) {
+                if(curDBEnvironment.ContainsTable(curDBEnvironment.Database.GetDBSpecificName("Core", "CfgControlTooltip"))) {
 					Database database = curDBEnvironment.Database.BeginTransaction();
 					try {
 						CfgControlTooltipEntity cfgControlTooltip = CreateMOCKObject();

@@ -90,7 +90,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 
                 // Tables are named here as "Core.CfgDataType", while SaveTest asks the database
                 // for its specific name, so databases naming it differently skip this test.
-                if (dbe.ContainsTable("Core.CfgDataType"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "CfgDataType")))
                 {
 
                     // Everything runs inside a transaction that is always rolled back, so no test
@@ -193,7 +193,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			foreach (var dbe in GlobalDBEnvironment.Instance.Dbenvironments )
 			{
 
-                if (dbe.ContainsTable("Core.CfgDataType"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "CfgDataType")))
 				{
 					Database transaction = dbe.Database.BeginTransaction();
 

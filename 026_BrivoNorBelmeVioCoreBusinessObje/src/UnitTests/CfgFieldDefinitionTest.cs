@@ -86,7 +86,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnv.ContainsTable("Core.CfgFieldDefinition"))
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgFieldDefinition")))
                 {
                     // BeginTransaction returns the transactional database; the entity must use it,
                     // or its save would not be rolled back.
@@ -200,7 +200,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnv.ContainsTable("Core.CfgFieldDefinition"))
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgFieldDefinition")))
                 {
                     Database database = dbEnv.Database.BeginTransaction();
                     try

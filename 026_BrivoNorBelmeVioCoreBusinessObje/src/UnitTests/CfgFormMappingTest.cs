@@ -80,9 +80,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                // This check uses the literal table name. SaveTest instead resolves the name for
-                // each database.
-                if (dbenv.ContainsTable("Core.CfgFormMapping"))
+                // This check resolves the table name for each database, as SaveTest does.
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core","CfgFormMapping")))
                 {
                     // Each test works inside a transaction that the finally block rolls back, so
                     // nothing stays in the database.
@@ -185,7 +184,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenv.ContainsTable("Core.CfgFormMapping"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core","CfgFormMapping")))
                 {
                     Database database = dbenv.Database.BeginTransaction();
                     try

@@ -61,7 +61,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
     [Test]
     public void SerializationTest() {
       foreach(DBEnvironment dbEn in GlobalDBEnvironment.Instance.Dbenvironments) {
-        if(dbEn.ContainsTable("Core.CfgGroupCfgMenuAction")) {
+        if(dbEn.ContainsTable(dbEn.Database.GetDBSpecificName("Core", "CfgGroupCfgMenuAction"))) {
           using (Database db = dbEn.Database.BeginTransaction()) {
             try {
                 CfgGroupCfgMenuActionEntity cfgGroupCfgMenuActionLocal = CreateMOCKObject();
@@ -150,7 +150,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
     [Test]
     public void UndoTest() {
       foreach(DBEnvironment dbEn in GlobalDBEnvironment.Instance.Dbenvironments) {
-        if(dbEn.ContainsTable("Core.CfgGroupCfgMenuAction")) {
+        if(dbEn.ContainsTable(dbEn.Database.GetDBSpecificName("Core", "CfgGroupCfgMenuAction"))) {
           using (Database db = dbEn.Database.BeginTransaction()) {
             try {
               CfgGroupCfgMenuActionEntity cfgGroupCfgMenuActionLocal = CreateMOCKObject();

@@ -94,7 +94,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             {
                 // Checks for a fixed qualified name, while SaveTest uses GetDBSpecificName. On a
                 // database whose names differ, this test may be skipped.
-                if (dbenv.ContainsTable("Core.CfgGroupCfgTableDefinition"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "CfgGroupCfgTableDefinition")))
                 {
                     Database db = dbenv.Database.BeginTransaction();
                     try
@@ -194,7 +194,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
 			// Uses the fixed qualified name, like SerializationTest.
-			if(dbenv.ContainsTable("Core.CfgGroupCfgTableDefinition"))
+			if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "CfgGroupCfgTableDefinition")))
 			{
 				Database db = dbenv.Database.BeginTransaction();
 				try

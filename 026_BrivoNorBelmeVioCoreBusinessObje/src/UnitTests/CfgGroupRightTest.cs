@@ -115,7 +115,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
                 // vorhanden sein, bzw. in der GlobalDBEnvironment-Klasse muss ein DBEnvironment-Objekt
                 // mit dem DBEnvironment-Inhalt der gerade behandelten Datenbank vorhanden sein!!!
                 // Andernfalls, kann der Test nicht für diese Datenbank durchgeführt werden.
-                if(dbEnvironment.ContainsTable("Core.CfgGroupRight"))
+                if(dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "CfgGroupRight")))
                 {
                     // Everything runs inside a transaction that the finally block rolls back, so
                     // the test leaves no rows behind.
@@ -271,7 +271,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
                 // vorhanden sein, bzw. in der GlobalDBEnvironment-Klasse muss ein DBEnvironment-Objekt
                 // mit dem DBEnvironment-Inhalt der gerade behandelten Datenbank vorhanden sein!!!
                 // Andernfalls, kann der Test nicht für diese Datenbank durchgeführt werden.
-                if (dbEnvironment.ContainsTable("Core.CfgGroupRight"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "CfgGroupRight")))
 				{
                     Database database = dbEnvironment.Database.BeginTransaction();
 

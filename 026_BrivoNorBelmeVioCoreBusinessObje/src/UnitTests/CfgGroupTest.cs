@@ -127,7 +127,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 			foreach(DBEnvironment dbenvironments in GlobalDBEnvironment.Instance.Dbenvironments) {
 				// The environment is skipped unless it has this table, so an environment without
 				// it runs no assertions.
-				if(dbenvironments.ContainsTable("Core.CfgGroup")) {
+				if(dbenvironments.ContainsTable(dbenvironments.Database.GetDBSpecificName("Core", "CfgGroup"))) {
 					// Everything the test writes goes through this transaction's database object,
 					// which is assigned to the entity below.
 					Database db = dbenvironments.Database.BeginTransaction();
@@ -234,7 +234,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 		public void UndoTest() { 
 			// Each environment that has the table runs its own undo check.
 			foreach(DBEnvironment dbenvironments in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if(dbenvironments.ContainsTable("Core.CfgGroup")) {
+				if(dbenvironments.ContainsTable(dbenvironments.Database.GetDBSpecificName("Core", "CfgGroup"))) {
 					Database db = dbenvironments.Database.BeginTransaction();
 					try {
 						CfgGroupEntity edc = CreateMOCKObject();

@@ -76,7 +76,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnv.ContainsTable("Core.CfgLanguage"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgLanguage")))
 				{
 					Database rootDB = dbEnv.Database.BeginTransaction() ;
 					try
@@ -167,7 +167,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnv.ContainsTable("Core.CfgLanguage"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgLanguage")))
 				{
           Database rootDB = dbEnv.Database.BeginTransaction();
 					try

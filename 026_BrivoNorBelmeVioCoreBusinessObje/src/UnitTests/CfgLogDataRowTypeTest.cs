@@ -66,7 +66,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 			// Runs once for every configured database environment and skips those that lack the
 			// table.
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (dbEnv.ContainsTable("Core.CfgLogDataRowType")) {
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgLogDataRowType"))) {
 					// Each test works inside its own transaction, which the finally block always
 					// rolls back, so no test rows stay in the database even when an assertion
 					// fails.
@@ -156,7 +156,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 		[Test()]
 		public void UndoTest() {
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (dbEnv.ContainsTable("Core.CfgLogDataRowType")) {
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgLogDataRowType"))) {
 					Database database = dbEnv.Database.BeginTransaction();
 				
 					try {

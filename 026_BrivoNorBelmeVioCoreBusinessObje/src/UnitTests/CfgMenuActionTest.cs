@@ -80,7 +80,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             {
                 // Only environments holding the table are tested; each test works in a transaction
                 // that is always rolled back, so no rows remain.
-                if (dbenv.ContainsTable("Core.CfgMenuAction"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "CfgMenuAction")))
                 {
                     Database database = dbenv.Database.BeginTransaction();
                     try
@@ -168,7 +168,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenv.ContainsTable("Core.CfgMenuAction"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "CfgMenuAction")))
                 {
                     Database database = dbenv.Database.BeginTransaction();
                     try

@@ -76,7 +76,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         [Test]
         public void SerializationTest() {
             foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
-                if (dbenvironment.ContainsTable("Core.CfgMenuNode")) {
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Core", "CfgMenuNode"))) {
                     // BeginTransaction returns the Database used for all work in this test. The
                     // entity must be bound to it, or its save would run outside the rolled-back
                     // transaction.
@@ -152,7 +152,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         [Test]
         public void UndoTest() {
             foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
-                if (dbenvironment.ContainsTable("Core.CfgMenuNode")) {
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Core", "CfgMenuNode"))) {
                     Database db = dbenvironment.Database.BeginTransaction();
                     try {
                         CfgMenuNodeEntity businessObject = this.CreateMOCKObject();

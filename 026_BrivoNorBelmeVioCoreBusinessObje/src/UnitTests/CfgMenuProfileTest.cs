@@ -75,7 +75,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         public void SerializationTest() {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
                 //otherwise it won't work
-                if (!dbEnv.ContainsTable("Core.CfgMenuProfile"))
+                if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgMenuProfile")))
                     continue;
                 // All writes run inside a transaction that the finally block rolls back, so the
                 // database is left unchanged.
@@ -176,7 +176,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         public void UndoTest() {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
                 //otherwise it won't work
-                if (!dbEnv.ContainsTable("Core.CfgMenuProfile"))
+                if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgMenuProfile")))
                     continue;
                 Database database = dbEnv.Database.BeginTransaction();
                 try {

@@ -100,7 +100,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 				// The table name here is a fixed literal. SaveTest builds it through
 				// GetDBSpecificName, so the two checks can differ on a database that names tables
 				// in its own way.
-				if (testEnvironment.ContainsTable("Core.CfgRight")) {
+				if (testEnvironment.ContainsTable(testEnvironment.Database.GetDBSpecificName("Core", "CfgRight"))) {
 					// Every test should run in an transaction. This transaction is rolled back at the end of the test routine.
 					// This way, if an test fails for what reason, the database is left in an unchanged state.
 					Database database = testEnvironment.Database.BeginTransaction();
@@ -237,7 +237,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 			foreach (DBEnvironment testEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
 				// This uses the same literal table check as SerializationTest, not the
 				// database-specific name.
-				if (testEnvironment.ContainsTable("Core.CfgRight")) {
+				if (testEnvironment.ContainsTable(testEnvironment.Database.GetDBSpecificName("Core", "CfgRight"))) {
 					// Every test should run in an transaction. This transaction is rolled back at the end of the test routine.
 					// This way, if an test fails for what reason, the database is left in an unchanged state.
 					Database database = testEnvironment.Database.BeginTransaction();

@@ -74,7 +74,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             // lack the table.
             foreach (DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (db.ContainsTable("Core.CfgRightType"))
+                if (db.ContainsTable(db.Database.GetDBSpecificName("Core", "CfgRightType")))
                 {
                     // Everything runs inside a transaction that is always rolled back, so the live
                     // database is left unchanged even when an assertion fails.
@@ -173,7 +173,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (db.ContainsTable("Core.CfgRightType"))
+                if (db.ContainsTable(db.Database.GetDBSpecificName("Core", "CfgRightType")))
                 {
                     Database database = db.Database.BeginTransaction();
                     try

@@ -108,7 +108,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnv.ContainsTable("Core.CfgTableDefinition"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgTableDefinition")))
 				{
 					// Every change made in this test runs inside this transaction and is rolled
 					// back in finally, even when an assert fails.
@@ -214,7 +214,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnv.ContainsTable("Core.CfgTableDefinition"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Core", "CfgTableDefinition")))
 				{
 					Database database = dbEnv.Database.BeginTransaction();
 					try

@@ -72,7 +72,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 			{ 
       // This check uses the plain table name, while SaveTest asks the database for its specific
       // name.
-      if (dbe.ContainsTable("Core.CfgUserGroup"))
+      if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "CfgUserGroup")))
 				{ 
 					// Create an object and save it
 					Database database = dbe.Database.BeginTransaction();
@@ -172,7 +172,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 // For all database environments
 			foreach(DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{ 
-      if (dbe.ContainsTable("Core.CfgUserGroup"))
+      if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "CfgUserGroup")))
 				{ 
 					// Create an object and save it
 					Database database = dbe.Database.BeginTransaction();

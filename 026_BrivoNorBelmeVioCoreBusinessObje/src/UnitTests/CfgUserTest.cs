@@ -109,7 +109,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			{
 				// Matches the literal "Core.CfgUser", while SaveTest asks the database for its
 				// specific table name, so the two checks may select different environments.
-				if(env.ContainsTable("Core.CfgUser"))
+				if(env.ContainsTable(env.Database.GetDBSpecificName("Core", "CfgUser")))
 				{
 					// All writes go through this transaction and are rolled back in the finally
 					// block, so the test leaves no rows behind even when an assertion fails.
@@ -207,7 +207,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach(BrivoNor.Datenbank.DBEnvironment env in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if(env.ContainsTable("Core.CfgUser"))
+				if(env.ContainsTable(env.Database.GetDBSpecificName("Core", "CfgUser")))
 				{
 					BrivoNor.Datenbank.Database db = env.Database.BeginTransaction();
 					try

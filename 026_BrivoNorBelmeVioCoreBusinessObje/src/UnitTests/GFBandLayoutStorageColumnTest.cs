@@ -113,7 +113,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments) {
                 // Looks the table up by the literal schema-qualified name, not through
                 // GetDBSpecificName as SaveTest does.
-                if (env.ContainsTable("Core.GFBandLayoutStorageColumn")) {
+                if (env.ContainsTable(env.Database.GetDBSpecificName("Core", "GFBandLayoutStorageColumn"))) {
                     // All writes go through the transaction handle db, so the finally block can
                     // discard them.
                     Database db = env.Database.BeginTransaction();
@@ -206,7 +206,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         public void UndoTest() {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments) {
                 // Same literal table name as SerializationTest.
-                if (env.ContainsTable("Core.GFBandLayoutStorageColumn")) {
+                if (env.ContainsTable(env.Database.GetDBSpecificName("Core", "GFBandLayoutStorageColumn"))) {
                     Database db = env.Database.BeginTransaction();
                     try {
                         GFBandLayoutStorageColumnEntity mock = CreateMOCKObject();

@@ -72,7 +72,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			{
 				// The table name is checked in its plain form here, while SaveTest uses
 				// GetDBSpecificName; environments where the two differ skip this test.
-				if (dbEnvironment.ContainsTable("Core.GFBandLayoutStorageSortedColumn"))
+				if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "GFBandLayoutStorageSortedColumn")))
 				{
 					Database database = dbEnvironment.Database.BeginTransaction();
 					try
@@ -176,7 +176,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (BrivoNor.Datenbank.DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnvironment.ContainsTable("Core.GFBandLayoutStorageSortedColumn"))
+				if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "GFBandLayoutStorageSortedColumn")))
 				{
 					Database database = dbEnvironment.Database.BeginTransaction();
 					try

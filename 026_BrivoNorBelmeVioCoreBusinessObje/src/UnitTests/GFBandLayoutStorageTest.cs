@@ -93,7 +93,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             {
                 // Here the plain schema-qualified name is checked, whereas SaveTest asks the
                 // database for its specific name.
-                if (!_dbenvironment.ContainsTable("Core.GFBandLayoutStorage")) continue;
+                if (!_dbenvironment.ContainsTable(_dbenvironment.Database.GetDBSpecificName("Core", "GFBandLayoutStorage"))) continue;
                 // All writes go through this transaction and are rolled back in finally, so the
                 // test leaves no rows behind.
                 Database _transDatabse = _dbenvironment.Database.BeginTransaction();
@@ -202,7 +202,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             // Skips environments without the table and rolls back all changes afterwards.
             foreach (DBEnvironment _dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!_dbenvironment.ContainsTable("Core.GFBandLayoutStorage")) continue;
+                if (!_dbenvironment.ContainsTable(_dbenvironment.Database.GetDBSpecificName("Core", "GFBandLayoutStorage"))) continue;
                 Database _transDatabse = _dbenvironment.Database.BeginTransaction();
                 try
                 {

@@ -68,7 +68,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             // transaction that is always rolled back.
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbe.ContainsTable("Core.GFBand"))
+                if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "GFBand")))
                     continue;
 
                 Database _database = dbe.Database.BeginTransaction();
@@ -164,7 +164,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbe.ContainsTable("Core.GFBand"))
+                if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "GFBand")))
                     continue;
 
                 Database _database = dbe.Database.BeginTransaction();

@@ -61,7 +61,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			// are skipped, so the test passes vacuously when none has it.
 			foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnvironment.ContainsTable("Core.GFColumn"))
+				if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "GFColumn")))
 				{
 					// Every change happens inside a transaction that is always rolled back in
 					// finally, so the test leaves no rows behind.
@@ -172,7 +172,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnvironment.ContainsTable("Core.GFColumn"))
+				if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "GFColumn")))
 				{
 					Database db = null;
 					db = dbEnvironment.Database.BeginTransaction();

@@ -49,7 +49,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 		 foreach(DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-			  if(dbe.ContainsTable("Core.GFDefaultLayoutStorage"))
+			  if(dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "GFDefaultLayoutStorage")))
 			  {
 			   // Each environment runs inside its own transaction, which the finally block always
 			   // rolls back, so the saved row never stays in the database.
@@ -139,7 +139,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 		 foreach(DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-			  if(dbe.ContainsTable("Core.GFDefaultLayoutStorage"))
+			  if(dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "GFDefaultLayoutStorage")))
 			  {
 			   Database db = dbe.Database.BeginTransaction();
 			   try

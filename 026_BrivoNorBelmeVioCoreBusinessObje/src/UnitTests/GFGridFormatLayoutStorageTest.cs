@@ -126,7 +126,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 				// The name is checked literally here, while SaveTest asks the database for its
 				// specific name, so on a database that names tables differently this test may be
 				// skipped.
-				if(dbenv.ContainsTable("Core.GFGridFormatLayoutStorage")) {
+				if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "GFGridFormatLayoutStorage"))) {
 					// All writes go through this transaction and are rolled back in the finally
 					// block, so the tables are left unchanged even when an assertion fails.
 					Database database = dbenv.Database.BeginTransaction();
@@ -239,7 +239,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 		{
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenv.ContainsTable("Core.GFGridFormatLayoutStorage"))
+				if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Core", "GFGridFormatLayoutStorage")))
 				{
 					Database dbtransaction = dbenv.Database.BeginTransaction();
 					try

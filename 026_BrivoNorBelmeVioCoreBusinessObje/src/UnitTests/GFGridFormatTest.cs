@@ -73,7 +73,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			{
 				// Only environments that contain the table are tested. This check uses the literal
 				// name, while SaveTest uses the db-specific name.
-				if (dbenvironment.ContainsTable("Core.GFGridFormat"))
+				if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Core", "GFGridFormat")))
 				{
 					// Everything runs in a transaction that is always rolled back, so the test
 					// leaves no rows behind.
@@ -182,7 +182,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenvironment.ContainsTable("Core.GFGridFormat"))
+				if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Core", "GFGridFormat")))
 				{
 					Database database = dbenvironment.Database.BeginTransaction();
 					try

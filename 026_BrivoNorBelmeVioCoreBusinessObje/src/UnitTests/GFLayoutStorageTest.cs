@@ -53,7 +53,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             {
                 // This check passes the literal "Core.GFLayoutStorage", while SaveTest asks the
                 // database for its own name for the table.
-                if (db.ContainsTable("Core.GFLayoutStorage"))
+                if (db.ContainsTable(db.Database.GetDBSpecificName("Core", "GFLayoutStorage")))
                 {
                     BrivoNor.Datenbank.Database database = db.Database.BeginTransaction();
                     try
@@ -149,7 +149,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment db in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (db.ContainsTable("Core.GFLayoutStorage"))
+                if (db.ContainsTable(db.Database.GetDBSpecificName("Core", "GFLayoutStorage")))
                 {
                     BrivoNor.Datenbank.Database database = db.Database.BeginTransaction();
                     try

@@ -99,7 +99,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 				// This test and UndoTest check the literal "Core.GlobalSetting", while SaveTest
 				// asks the database for its specific name; an environment whose name differs skips
 				// this test.
-				if (env1.ContainsTable("Core.GlobalSetting"))
+				if (env1.ContainsTable(env1.Database.GetDBSpecificName("Core", "GlobalSetting")))
 				{	
 					Database database = env1.Database.BeginTransaction();
 					try
@@ -201,7 +201,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			//$Nachname<BO-Unittest>
 			foreach (DBEnvironment env1 in GlobalDBEnvironment.Instance.Dbenvironments)
 			{	
-				if (env1.ContainsTable("Core.GlobalSetting"))
+				if (env1.ContainsTable(env1.Database.GetDBSpecificName("Core", "GlobalSetting")))
 				{	
 					Database database = env1.Database.BeginTransaction();
 					try

@@ -77,7 +77,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
                 // This and UndoTest check the literal "Core.LogDataField", while SaveTest asks for
                 // the database-specific name, so the tests may be skipped on different
                 // environments.
-                if (dbe.ContainsTable("Core.LogDataField"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "LogDataField")))
                 {
                     Database database = dbe.Database.BeginTransaction();
                     try
@@ -176,7 +176,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbe.ContainsTable("Core.LogDataField"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "LogDataField")))
                 {
                     Database database = dbe.Database.BeginTransaction();
                     try

@@ -90,7 +90,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			// skipped, not failed.
 			foreach (DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (db.ContainsTable("Core.LogDataRow"))
+				if (db.ContainsTable(db.Database.GetDBSpecificName("Core", "LogDataRow")))
 				{
 					// All writes go through this transaction and are rolled back in finally, so
 					// the test leaves no rows behind.
@@ -196,7 +196,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (db.ContainsTable("Core.LogDataRow"))
+				if (db.ContainsTable(db.Database.GetDBSpecificName("Core", "LogDataRow")))
 				{
 					Database database = db.Database.BeginTransaction();
 					try

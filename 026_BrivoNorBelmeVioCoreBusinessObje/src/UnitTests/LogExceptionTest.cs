@@ -86,7 +86,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             //Test for all environments
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (env.ContainsTable("Core.LogException"))
+                if (env.ContainsTable(env.Database.GetDBSpecificName("Core", "LogException")))
                 {
                     // BeginTransaction returns the database handle bound to the transaction; every
                     // object must use this handle, not env.Database, or its writes fall outside
@@ -187,7 +187,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (env.ContainsTable("Core.LogException"))
+                if (env.ContainsTable(env.Database.GetDBSpecificName("Core", "LogException")))
                 {
                     Database currentDatabase = env.Database.BeginTransaction();
                     try

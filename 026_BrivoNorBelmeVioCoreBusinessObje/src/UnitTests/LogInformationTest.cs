@@ -73,7 +73,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             {
                 // Tables are matched by the literal name "Core.LogInformation" here, while
                 // SaveTest asks GetDBSpecificName for it.
-                if (_dbEnvironment.ContainsTable("Core.LogInformation"))
+                if (_dbEnvironment.ContainsTable(_dbEnvironment.Database.GetDBSpecificName("Core", "LogInformation")))
                 {
                     // All tests run inside a transaction that is rolled back in finally, so
                     // nothing they write stays in the database.
@@ -168,7 +168,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment _dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (_dbEnvironment.ContainsTable("Core.LogInformation"))
+                if (_dbEnvironment.ContainsTable(_dbEnvironment.Database.GetDBSpecificName("Core", "LogInformation")))
                 {
                     Database _database = _dbEnvironment.Database.BeginTransaction();
                     try

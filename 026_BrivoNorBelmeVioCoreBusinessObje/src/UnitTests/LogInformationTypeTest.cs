@@ -89,7 +89,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
             foreach(DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
                 // The table is checked by this literal name here; SaveTest asks the database for
                 // its specific name instead.
-                if (!dbEnvironment.ContainsTable("Core.LogInformationType")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "LogInformationType"))) continue;
                 // All writes run inside a transaction that is rolled back at the end, so the test
                 // leaves no rows behind.
                 Database database = dbEnvironment.Database.BeginTransaction();
@@ -206,7 +206,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         public void UndoTest() {
             foreach(DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
                 // The table is checked by this literal name, unlike SaveTest.
-                if (!dbEnvironment.ContainsTable("Core.LogInformationType")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "LogInformationType"))) continue;
                 Database database = dbEnvironment.Database.BeginTransaction();
 		        try {
 				

@@ -92,7 +92,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			{
 				// Environments without this table are skipped, so the test passes vacuously when
 				// no database has it.
-				if(dbe.ContainsTable("Core.PrintSetting"))
+				if(dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "PrintSetting")))
 				{
 					// All changes happen inside this transaction and are rolled back in finally,
 					// leaving the database as it was.
@@ -217,7 +217,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if(dbe.ContainsTable("Core.PrintSetting"))
+				if(dbe.ContainsTable(dbe.Database.GetDBSpecificName("Core", "PrintSetting")))
 				{
 					Database db = dbe.Database.BeginTransaction();
 					try

@@ -71,7 +71,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
                 // Environments without the table are skipped. This test and UndoTest pass the
                 // plain "Core.ReplicationDataViewed" name, while SaveTest asks the database for
                 // its specific name.
-                if (!dbEnvironment.ContainsTable("Core.ReplicationDataViewed"))
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Core", "ReplicationDataViewed")))
                     continue;
                 Database database = dbEnvironment.Database.BeginTransaction();
                 try {
@@ -165,7 +165,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         [Test]
         public void UndoTest() {
             foreach (DBEnvironment objectEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if (!objectEnvironment.ContainsTable("Core.ReplicationDataViewed"))
+                if (!objectEnvironment.ContainsTable(objectEnvironment.Database.GetDBSpecificName("Core", "ReplicationDataViewed")))
                     continue;
 
                 Database database = objectEnvironment.Database.BeginTransaction();

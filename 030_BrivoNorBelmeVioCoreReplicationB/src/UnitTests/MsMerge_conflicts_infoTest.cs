@@ -79,7 +79,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.UnitTests
             {
                 // Skips any environment without the table; this test and UndoTest use a literal
                 // name, while SaveTest uses GetDBSpecificName.
-                if (!dbenv.ContainsTable("dbo.MSmerge_conflicts_info"))
+                if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("dbo", "MSmerge_conflicts_info")))
                 {
                     continue;
                 }
@@ -186,7 +186,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.UnitTests
 		{
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbenv.ContainsTable("dbo.MSmerge_conflicts_info"))
+                if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("dbo", "MSmerge_conflicts_info")))
                 {
                     continue;
                 }

@@ -85,7 +85,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.UnitTests {
             // Every configured database environment is exercised; environments without the table
             // are skipped rather than failing.
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if (env.ContainsTable("dbo.SysMergeArticles")) {
+                if (env.ContainsTable(env.Database.GetDBSpecificName("dbo", "SysMergeArticles"))) {
                     // All writes happen inside a transaction that the finally block rolls back, so
                     // the test leaves no rows behind even when an assertion fails.
                     Database database = env.Database.BeginTransaction();
@@ -177,7 +177,7 @@ namespace BrivoNor.BelmeVioCore.Replication.BusinessObjects.UnitTests {
         public void UndoTest()
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if (env.ContainsTable("dbo.SysMergeArticles")) {
+                if (env.ContainsTable(env.Database.GetDBSpecificName("dbo", "SysMergeArticles"))) {
                     Database database = env.Database.BeginTransaction();
                     try {
                         SysMergeArticlesEntity boc = CreateMOCKObject();

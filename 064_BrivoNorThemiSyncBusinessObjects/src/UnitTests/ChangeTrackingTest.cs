@@ -70,7 +70,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
             // not counted as a failure.
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("ThemiSync.ChangeTracking"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("ThemiSync", "ChangeTracking")))
                 {
                     // All writes go through this transaction, which the finally block always rolls
                     // back, so the test leaves no rows behind even when an assertion throws.
@@ -187,7 +187,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("ThemiSync.ChangeTracking"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("ThemiSync", "ChangeTracking")))
                 {
                     Database database = dbEnvironment.Database.BeginTransaction();
 

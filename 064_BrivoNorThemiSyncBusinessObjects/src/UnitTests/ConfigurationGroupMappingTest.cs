@@ -74,7 +74,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
             {
                 // Tables are found by literal name here, while SaveTest asks the database for its
                 // specific name; the two checks can differ per environment.
-                if(dbenv.ContainsTable("ThemiSync.ConfigurationGroupMapping"))
+                if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("ThemiSync", "ConfigurationGroupMapping")))
                 {
                     Database database = dbenv.Database.BeginTransaction();
             
@@ -182,7 +182,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
         { 
             foreach(DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if(dbenv.ContainsTable("ThemiSync.ConfigurationGroupMapping"))
+                if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("ThemiSync", "ConfigurationGroupMapping")))
                 {
                     Database database = dbenv.Database.BeginTransaction();
             

@@ -81,7 +81,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 			{
 				// The table name is checked literally here, whereas SaveTest asks the database for
 				// its specific name; environments whose naming differs skip this test.
-				if (dbe.ContainsTable("ThemiSync.ConfigurationGroup") )
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("ThemiSync", "ConfigurationGroup")) )
 				{
 					// All writes go through a transaction that the finally block rolls back, so
 					// the test leaves no rows behind even when an assertion fails.
@@ -185,7 +185,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 		{
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("ThemiSync.ConfigurationGroup") )
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("ThemiSync", "ConfigurationGroup")) )
 				{
 					Database database = dbe.Database.BeginTransaction();
 					try

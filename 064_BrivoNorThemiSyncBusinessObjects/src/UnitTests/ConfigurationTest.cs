@@ -88,7 +88,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
                 //Only test for a configuration that contains the table Configuration.
-                if (dbEnv.ContainsTable("ThemiSync.Configuration")) /// TABLE NAME
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("ThemiSync", "Configuration"))) /// TABLE NAME
                 {
                     // All writes go through this transaction, and the finally block rolls it back,
                     // so nothing the test saves stays in the database.
@@ -201,7 +201,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
                 //Only test for a configuration that contains the table Configuration.
-                if (dbEnv.ContainsTable("ThemiSync.Configuration")) /// TABLE NAME
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("ThemiSync", "Configuration"))) /// TABLE NAME
                 {
                     Database database = dbEnv.Database.BeginTransaction();
                     try

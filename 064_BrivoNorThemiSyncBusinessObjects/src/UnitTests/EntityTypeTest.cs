@@ -97,7 +97,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("ThemiSync.EntityType"))
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("ThemiSync", "EntityType")))
 				{
 					// All writes go through the transaction handle returned here, and the finally
 					// block rolls it back, so no test row stays in the database even when an
@@ -212,7 +212,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("ThemiSync.EntityType"))
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("ThemiSync", "EntityType")))
 				{
 					Database db = dbe.Database.BeginTransaction(); 
 					try

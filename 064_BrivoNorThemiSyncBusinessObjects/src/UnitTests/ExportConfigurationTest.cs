@@ -108,7 +108,7 @@
                 {
                     // This check passes the literal schema-qualified name, while SaveTest asks the
                     // database for its specific form of the name.
-                    if (dbenv.ContainsTable("ThemiSync.ExportConfiguration"))
+                    if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("ThemiSync", "ExportConfiguration")))
                     {
                         // The entity saves through the transactional Database returned here. The
                         // finally block rolls it back, so no test row remains even when an
@@ -232,7 +232,7 @@
             {
                 foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
                 {
-                    if (dbenv.ContainsTable("ThemiSync.ExportConfiguration"))
+                    if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("ThemiSync", "ExportConfiguration")))
                     {
                         Database db = dbenv.Database.BeginTransaction();
                         try

@@ -77,7 +77,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("ThemiSync.ImportRule"))
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("ThemiSync", "ImportRule")))
 				{
 					// The finally block always rolls back, so saved and deleted test rows never
 					// persist.
@@ -182,7 +182,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbe.ContainsTable("ThemiSync.ImportRule"))
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("ThemiSync", "ImportRule")))
 				{
 					Database db = dbe.Database.BeginTransaction(); 
 					try

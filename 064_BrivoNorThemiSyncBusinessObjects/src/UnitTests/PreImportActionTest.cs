@@ -75,7 +75,7 @@
                 // literal table name is not found.
                 foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
                 {
-                    if (dbenv.ContainsTable("ThemiSync.PreImportAction"))
+                    if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("ThemiSync", "PreImportAction")))
                     {
                         // All writes go through this transactional Database. The finally block
                         // rolls them back whatever the outcome.
@@ -189,7 +189,7 @@
             {
                 foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
                 {
-                    if (dbenv.ContainsTable("ThemiSync.PreImportAction"))
+                    if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("ThemiSync", "PreImportAction")))
                     {
                         Database db = dbenv.Database.BeginTransaction();
                         try

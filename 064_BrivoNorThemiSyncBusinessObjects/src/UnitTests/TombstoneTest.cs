@@ -74,7 +74,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
                 // This test and the undo test look for the literal name "ThemiSync.Tombstone",
                 // while the save test asks the database for its specific name, so on some
                 // environments the tests may skip at different times.
-                if (dbEnvironment.ContainsTable("ThemiSync.Tombstone"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("ThemiSync", "Tombstone")))
                 {
                     Database database = dbEnvironment.Database.BeginTransaction();
                     try
@@ -175,7 +175,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("ThemiSync.Tombstone"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("ThemiSync", "Tombstone")))
                 {
                     Database database = dbEnvironment.Database.BeginTransaction();
                     try

@@ -97,7 +97,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
 				//only test existing tables
-				if (!env.ContainsTable("Dms.CfgGroupCfgUserFileSystemObject"))
+				if (!env.ContainsTable(env.Database.GetDBSpecificName("Dms", "CfgGroupCfgUserFileSystemObject")))
 					continue;
 				//start db transaction
 				Database db = env.Database.BeginTransaction();
@@ -201,7 +201,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
 				//only test existing tables
-				if (!env.ContainsTable("Dms.CfgGroupCfgUserFileSystemObject"))
+				if (!env.ContainsTable(env.Database.GetDBSpecificName("Dms", "CfgGroupCfgUserFileSystemObject")))
 					continue;
 				//start db transaction
 				Database db = env.Database.BeginTransaction();

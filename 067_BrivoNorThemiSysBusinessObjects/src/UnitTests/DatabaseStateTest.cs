@@ -98,7 +98,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
       // table.
       foreach (DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (db.ContainsTable("Dms.DatabaseState"))
+        if (db.ContainsTable(db.Database.GetDBSpecificName("Dms", "DatabaseState")))
         {
           // All writes go through this transaction, and the finally block rolls it back, so the
           // test leaves no rows behind even when an assertion fails.
@@ -209,7 +209,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
     {
       foreach (DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (db.ContainsTable("Dms.DatabaseState"))
+        if (db.ContainsTable(db.Database.GetDBSpecificName("Dms", "DatabaseState")))
         {
           Database dbcon = db.Database.BeginTransaction();
           try

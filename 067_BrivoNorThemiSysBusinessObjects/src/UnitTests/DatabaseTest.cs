@@ -85,7 +85,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments) {
 				// Checks the literal name "Dms.Database" here, while SaveTest uses
 				// GetDBSpecificName, so the two tests may skip different environments.
-				if (dbe.ContainsTable("Dms.Database")) {
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Dms", "Database"))) {
 					Database database = dbe.Database.BeginTransaction();
 					try {
 						// First we create an object which we can serialize.
@@ -183,7 +183,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		[Test]
 		public void UndoTest() {
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (dbe.ContainsTable("Dms.Database")) {
+				if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Dms", "Database"))) {
 					Database database = dbe.Database.BeginTransaction();					
 					try {
 						// First we save an object

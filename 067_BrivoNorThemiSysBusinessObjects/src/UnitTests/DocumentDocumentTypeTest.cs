@@ -103,7 +103,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests{
                 // Checks the literal name "Dms.DocumentDocumentType", while SaveTest uses
                 // GetDBSpecificName; on a database whose specific name differs, this test does
                 // nothing there.
-                if (ee.ContainsTable("Dms.DocumentDocumentType"))
+                if (ee.ContainsTable(ee.Database.GetDBSpecificName("Dms", "DocumentDocumentType")))
                 {
                     // All writes go through the transaction returned here and are rolled back in
                     // finally, so tests leave no rows behind even when an assertion fails.
@@ -218,7 +218,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests{
 		{
             foreach (DBEnvironment ee in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-                if (ee.ContainsTable("Dms.DocumentDocumentType")
+                if (ee.ContainsTable(ee.Database.GetDBSpecificName("Dms", "DocumentDocumentType"))
 				)
                 {
                     Database Connection = ee.Database.BeginTransaction();

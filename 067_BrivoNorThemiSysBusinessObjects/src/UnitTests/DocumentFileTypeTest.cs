@@ -72,7 +72,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             {
                 // This check passes the literal "Dms.DocumentFileType", while SaveTest passes the
                 // result of GetDBSpecificName for the same table.
-                if (dbe.ContainsTable("Dms.DocumentFileType"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Dms", "DocumentFileType")))
                 {
                     // All work uses the transaction's database object, so the rollback in finally
                     // removes it even when an assert fails.
@@ -188,7 +188,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (BrivoNor.Datenbank.DBEnvironment dbe in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbe.ContainsTable("Dms.DocumentFileType"))
+                if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Dms", "DocumentFileType")))
                 {
                     Datenbank.Database db = dbe.Database.BeginTransaction();
                     try

@@ -79,7 +79,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			{
 				// Runs only in environments holding the table; the literal name differs from the
 				// database-specific name used in SaveTest.
-				if (dbEnv.ContainsTable("Dms.DocumentMetaDataValue"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dms", "DocumentMetaDataValue")))
 				{
 					// Everything runs in a transaction that is rolled back in finally, so nothing
 					// the test writes is kept.
@@ -178,7 +178,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnv.ContainsTable("Dms.DocumentMetaDataValue"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dms", "DocumentMetaDataValue")))
 				{
 					Database database = dbEnv.Database.BeginTransaction();
 					try

@@ -83,7 +83,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
                 // Checks the literal "Dms.DocumentState", unlike SaveTest which asks the database
                 // for its specific name; an environment that names the table differently is
                 // skipped here.
-                if (environment.ContainsTable("Dms.DocumentState"))
+                if (environment.ContainsTable(environment.Database.GetDBSpecificName("Dms", "DocumentState")))
                 {
                     Database database = environment.Database.BeginTransaction();
 
@@ -181,7 +181,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment environment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (environment.ContainsTable("Dms.DocumentState"))
+                if (environment.ContainsTable(environment.Database.GetDBSpecificName("Dms", "DocumentState")))
                 {
                     Database database = environment.Database.BeginTransaction();
 

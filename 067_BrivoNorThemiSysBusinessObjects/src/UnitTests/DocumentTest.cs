@@ -100,7 +100,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			// Environments without the table are skipped, so an environment list with no such
 			// table passes without a single assertion.
 			foreach (DBEnvironment dBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (dBEnvironment.ContainsTable("Dms.Document")) {
+				if (dBEnvironment.ContainsTable(dBEnvironment.Database.GetDBSpecificName("Dms", "Document"))) {
 					// All writes must go through the returned db, not dBEnvironment.Database, for
 					// the rollback to discard them.
 					Database db = dBEnvironment.Database.BeginTransaction();
@@ -177,7 +177,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		[Test]
 		public void UndoTest() {
 			foreach (DBEnvironment dBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
-				if (dBEnvironment.ContainsTable("Dms.Document")) {
+				if (dBEnvironment.ContainsTable(dBEnvironment.Database.GetDBSpecificName("Dms", "Document"))) {
 					Database db = dBEnvironment.Database.BeginTransaction();
 					try {
 						DocumentEntity boObject = CreateMOCKObject();

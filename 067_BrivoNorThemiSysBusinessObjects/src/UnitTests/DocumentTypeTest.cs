@@ -84,7 +84,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             // are skipped silently.
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnv.ContainsTable("Dms.DocumentType") == true)
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dms", "DocumentType")) == true)
                 {
                     // Everything happens inside a transaction that is always rolled back, so the
                     // test leaves no rows behind.
@@ -203,7 +203,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnv.ContainsTable("Dms.DocumentType") == true)
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dms", "DocumentType")) == true)
                 {
                     Database db = dbEnv.Database.BeginTransaction();
                     try

@@ -101,7 +101,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             foreach (DBEnvironment dsEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
                 // Skips environments that lack the table.
-                if (! dsEnvironment.ContainsTable("Dms.DocumentVersionHistory"))
+                if (! dsEnvironment.ContainsTable(dsEnvironment.Database.GetDBSpecificName("Dms", "DocumentVersionHistory")))
                 {
                     continue;
                 }
@@ -186,7 +186,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dsEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (! dsEnvironment.ContainsTable("Dms.DocumentVersionHistory"))
+                if (! dsEnvironment.ContainsTable(dsEnvironment.Database.GetDBSpecificName("Dms", "DocumentVersionHistory")))
                 {
                     continue;
                 }

@@ -70,7 +70,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             // the table.
             foreach (DBEnvironment dsEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (! dsEnvironment.ContainsTable("Dms.DocumentVersionHistoryType"))
+                if (! dsEnvironment.ContainsTable(dsEnvironment.Database.GetDBSpecificName("Dms", "DocumentVersionHistoryType")))
                 {
                     continue;
                 }
@@ -166,7 +166,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dsEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (! dsEnvironment.ContainsTable("Dms.DocumentVersionHistoryType"))
+                if (! dsEnvironment.ContainsTable(dsEnvironment.Database.GetDBSpecificName("Dms", "DocumentVersionHistoryType")))
                 {
                     continue;
                 }

@@ -138,7 +138,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 				// The table is checked by a fixed dotted name here, while SaveTest asks the
 				// database for its specific name, so an environment may be skipped here but still
 				// tested there.
-				if (!curDbEnv.ContainsTable("Dms.DocumentVersion")) continue;
+				if (!curDbEnv.ContainsTable(curDbEnv.Database.GetDBSpecificName("Dms", "DocumentVersion"))) continue;
 
 				// All writes run inside a transaction that is always rolled back, so the test
 				// leaves no rows behind.
@@ -228,7 +228,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment curDbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!curDbEnv.ContainsTable("Dms.DocumentVersion")) continue;
+				if (!curDbEnv.ContainsTable(curDbEnv.Database.GetDBSpecificName("Dms", "DocumentVersion"))) continue;
 
 				Database cdb = curDbEnv.Database.BeginTransaction();
 				try

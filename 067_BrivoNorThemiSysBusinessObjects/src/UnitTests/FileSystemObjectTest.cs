@@ -122,7 +122,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			{
 				// This check uses the literal table name, while SaveTest asks the database for its
 				// specific name; the two can differ per environment.
-				if (dben.ContainsTable("Dms.FileSystemObject"))
+				if (dben.ContainsTable(dben.Database.GetDBSpecificName("Dms", "FileSystemObject")))
 				{
 					// All work runs in a transaction that is always rolled back, so the test
 					// leaves no rows behind.
@@ -233,7 +233,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			// Alle DBEnvironments durchgehen und den Undo-Test machen:
 			foreach (DBEnvironment dben in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dben.ContainsTable("Dms.FileSystemObject"))
+				if (dben.ContainsTable(dben.Database.GetDBSpecificName("Dms", "FileSystemObject")))
 				{
 					Database database = dben.Database.BeginTransaction();
 					try

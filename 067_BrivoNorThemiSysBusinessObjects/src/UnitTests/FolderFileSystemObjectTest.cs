@@ -153,7 +153,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             {
                 // The table name is checked in its plain form here, whereas SaveTest asks the
                 // database for its specific name.
-                if (dbenv.ContainsTable("Dms.FolderFileSystemObject"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dms", "FolderFileSystemObject")))
                 {
                     // All writes go through this transaction, and the finally block rolls it back,
                     // so the test leaves no rows behind even when an assertion fails.
@@ -271,7 +271,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenv.ContainsTable("Dms.FolderFileSystemObject"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dms", "FolderFileSystemObject")))
                 {
                     Database db = dbenv.Database.BeginTransaction();
                     try

@@ -81,7 +81,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if(dbenv.ContainsTable("Dms.Folder"))
+                if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dms", "Folder")))
                 {
                     // All work happens in a transaction that is rolled back in finally, so the
                     // test leaves no rows behind even when an assertion fails.
@@ -177,7 +177,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenv in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenv.ContainsTable("Dms.Folder"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dms", "Folder")))
                 {
                     Database database = dbenv.Database.BeginTransaction();
                     try

@@ -74,7 +74,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             {
                 // This looks for the literal name "Dms.Licence", while SaveTest uses the
                 // database-specific name.
-                if (dbEnvironment.ContainsTable("Dms.Licence") == true)
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "Licence")) == true)
                 {
                     // Each environment's work runs in its own transaction and is always rolled
                     // back in finally, so the test leaves no rows behind.
@@ -188,7 +188,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("Dms.Licence") == true)
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "Licence")) == true)
                 {
                     Database database = dbEnvironment.Database.BeginTransaction();
 

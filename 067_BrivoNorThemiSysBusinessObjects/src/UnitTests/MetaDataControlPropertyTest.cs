@@ -87,7 +87,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			    MetaDataControlPropertyEntity bo;
                 // Tests are skipped for any environment without this table, so a run can pass
                 // without testing anything.
-                if (dbenv.ContainsTable("Dms.MetaDataControlProperty"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dms", "MetaDataControlProperty")))
                 {
                     // All writes happen in a transaction that the finally block rolls back, so the
                     // test leaves no rows behind even when an assertion fails.
@@ -216,7 +216,7 @@ Guid guidObjectCreatedUserID;
 DateTime dtmObjectChangedDateTime;
 Guid guidObjectChangedUserID;
 				
-                if (dbenv.ContainsTable("Dms.MetaDataControlProperty"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dms", "MetaDataControlProperty")))
                 {
                     db = dbenv.Database.BeginTransaction();
                     try

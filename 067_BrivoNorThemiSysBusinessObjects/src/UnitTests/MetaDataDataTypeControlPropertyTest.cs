@@ -77,7 +77,7 @@ public class MetaDataDataTypeControlPropertyTest: UnitTestBase<MetaDataDataTypeC
   {
    // The table name is given here as the literal "Dms.MetaDataDataTypeControlProperty". SaveTest
    // instead uses GetDBSpecificName, so in some environments these two checks can disagree.
-   if (dbEnvironment.ContainsTable("Dms.MetaDataDataTypeControlProperty"))
+   if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "MetaDataDataTypeControlProperty")))
    {
     Database database = dbEnvironment.Database.BeginTransaction();
     
@@ -175,7 +175,7 @@ public class MetaDataDataTypeControlPropertyTest: UnitTestBase<MetaDataDataTypeC
  {
   foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
   {
-   if (dbEnvironment.ContainsTable("Dms.MetaDataDataTypeControlProperty"))
+   if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "MetaDataDataTypeControlProperty")))
    {
     Database database = dbEnvironment.Database.BeginTransaction();
     

@@ -86,7 +86,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             {
                 // Checks the plain "Dms.MetaDataDataType" name, whereas SaveTest asks the database
                 // for its specific name, so the two tests may skip different environments.
-                if (dbenvironment.ContainsTable("Dms.MetaDataDataType"))
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dms", "MetaDataDataType")))
                 {
                     Database session = dbenvironment.Database.BeginTransaction();
                     try
@@ -192,7 +192,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenvironment.ContainsTable("Dms.MetaDataDataType"))
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dms", "MetaDataDataType")))
                 {
                     Database session = dbenvironment.Database.BeginTransaction();
                     try

@@ -72,7 +72,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
       {
         // This check passes the literal "Dms.MetaDataDatabase", whereas SaveTest builds the name
         // with GetDBSpecificName.
-        if (dbEnvironment.ContainsTable("Dms.MetaDataDatabase"))
+        if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "MetaDataDatabase")))
         {
           BrivoNor.Datenbank.Database transaction = dbEnvironment.Database.BeginTransaction();
           try
@@ -169,7 +169,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
     {
       foreach (BrivoNor.Datenbank.DBEnvironment dbEnvironment in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (dbEnvironment.ContainsTable("Dms.MetaDataDatabase"))
+        if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "MetaDataDatabase")))
         {
           BrivoNor.Datenbank.Database transaction = dbEnvironment.Database.BeginTransaction();
           try

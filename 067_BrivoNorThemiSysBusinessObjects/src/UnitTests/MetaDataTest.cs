@@ -97,7 +97,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		{
 			foreach(DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if(env.ContainsTable("Dms.MetaData"))
+				if(env.ContainsTable(env.Database.GetDBSpecificName("Dms", "MetaData")))
 				{
 					Database database = env.Database.BeginTransaction();
 					try
@@ -202,7 +202,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		{
 			foreach(DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if(env.ContainsTable("Dms.MetaData"))
+				if(env.ContainsTable(env.Database.GetDBSpecificName("Dms", "MetaData")))
 				{
 					Database database = env.Database.BeginTransaction();
 					try

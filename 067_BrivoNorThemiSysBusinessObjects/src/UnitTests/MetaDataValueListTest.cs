@@ -84,7 +84,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 				{
 						foreach (var dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 						{
-								if (dbenvironment.ContainsTable("Dms.MetaDataValueList"))
+								if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dms", "MetaDataValueList")))
 								{
 										var database = dbenvironment.Database.BeginTransaction();
 										try
@@ -197,7 +197,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
                 {
 						foreach (var dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 						{
-								if (dbenvironment.ContainsTable("Dms.MetaDataValueList"))
+								if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dms", "MetaDataValueList")))
 								{
 										var database = dbenvironment.Database.BeginTransaction();
 										try

@@ -72,7 +72,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
                 // This test and UndoTest check for the literal name "Dms.MetaDataValueListType".
                 // SaveTest uses GetDBSpecificName instead, so on a database whose naming differs
                 // these two tests may be skipped.
-                if (dbenvironment.ContainsTable("Dms.MetaDataValueListType"))
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dms", "MetaDataValueListType")))
                 {
                     Database database = dbenvironment.Database.BeginTransaction();
                     try
@@ -176,7 +176,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenvironment.ContainsTable("Dms.MetaDataValueListType"))
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dms", "MetaDataValueListType")))
                 {
                     Database database = dbenvironment.Database.BeginTransaction();
                     try

@@ -79,7 +79,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
             {
                 // Uses the literal table name here, while SaveTest asks the database for its own
                 // spelling of the name.
-                if (dbEnv.ContainsTable("Dms.PostMark"))
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dms", "PostMark")))
                 {
                     Database Db = dbEnv.Database.BeginTransaction();
                     try
@@ -175,7 +175,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnv.ContainsTable("Dms.PostMark"))
+                if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dms", "PostMark")))
                 {
                     Database Db = dbEnv.Database.BeginTransaction();
                     try

@@ -107,7 +107,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 			// the test passes without asserting anything if no environment has it.
 			foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnvironment.ContainsTable("Dms.RootFolder"))
+				if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "RootFolder")))
 				{
 					// All writes go through this transaction, which is always rolled back, so no
 					// test row persists even when an assertion fails.
@@ -212,7 +212,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("Dms.RootFolder"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dms", "RootFolder")))
                 {
                     Database db = dbEnvironment.Database.BeginTransaction();
                     try

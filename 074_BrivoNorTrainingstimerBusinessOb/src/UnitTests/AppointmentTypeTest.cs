@@ -65,7 +65,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 			{  //Don't use Schema/Prefix in DB-Prefix-String because Test may run against different DBs
 				// This check passes the plain "Trt.AppointmentType" name, unlike SaveTest, which
 				// asks the database for its specific name.
-				if (!dbenvironment.ContainsTable("Trt.AppointmentType")) continue;
+				if (!dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Trt", "AppointmentType"))) continue;
 
 				Database d = dbenvironment.Database.BeginTransaction();
 				try
@@ -173,7 +173,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{  //Don't use Schema/Prefix in DB-Prefix-String because Test may run against different DBs
-				if (!dbenvironment.ContainsTable("Trt.AppointmentType")) continue;
+				if (!dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Trt", "AppointmentType"))) continue;
 
 				Database d = dbenvironment.Database.BeginTransaction();
 				try

@@ -79,7 +79,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbe.ContainsTable("Trt.Category")) continue;
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Trt", "Category"))) continue;
 				// All writes go through this transaction and are rolled back in finally, so the
 				// database is left unchanged even when an assertion fails.
 				Database db = dbe.Database.BeginTransaction();
@@ -171,7 +171,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbe.ContainsTable("Trt.Category")) continue;
+                if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Trt", "Category"))) continue;
                 Database db = dbe.Database.BeginTransaction();
                 try
                 {

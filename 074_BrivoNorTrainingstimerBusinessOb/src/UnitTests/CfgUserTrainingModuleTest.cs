@@ -61,7 +61,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbe.ContainsTable("Trt.CfgUserTrainingModule")) continue;
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Trt", "CfgUserTrainingModule"))) continue;
 				// The rollback in finally discards the insert however the test ends.
 				Database db = dbe.Database.BeginTransaction();
 				try
@@ -148,7 +148,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbe.ContainsTable("Trt.CfgUserTrainingModule")) continue;
+                if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Trt", "CfgUserTrainingModule"))) continue;
                 Database db = dbe.Database.BeginTransaction();
                 try
                 {

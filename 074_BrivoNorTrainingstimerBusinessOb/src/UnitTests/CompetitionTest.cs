@@ -70,7 +70,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("Trt.Competition"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("Trt", "Competition")))
                     continue;
                 // Wrapped in a transaction that is always rolled back, so the saved row never
                 // persists.
@@ -170,7 +170,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("Trt.Competition"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("Trt", "Competition")))
                     continue;
                 Database db = env.Database.BeginTransaction();
                 try

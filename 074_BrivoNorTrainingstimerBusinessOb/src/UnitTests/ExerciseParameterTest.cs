@@ -105,7 +105,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
             {
                 // Environments without the table are skipped. This check passes the plain name,
                 // while SaveTest asks for the database-specific name.
-                if (!dbEnvironment.ContainsTable("Trt.ExerciseParameter"))
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Trt", "ExerciseParameter")))
                     continue;
 
                 // All writes happen inside this transaction, and the finally block rolls it back,
@@ -222,7 +222,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Trt.ExerciseParameter"))
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Trt", "ExerciseParameter")))
                     continue;
 
                 Database db = dbEnvironment.Database.BeginTransaction() as Database;

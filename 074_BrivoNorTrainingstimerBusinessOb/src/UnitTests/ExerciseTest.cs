@@ -95,7 +95,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
             {
                 // Environments without the exercise table are skipped, so the test passes without
                 // checking anything there.
-                if (!db.ContainsTable("Trt.Exercise"))
+                if (!db.ContainsTable(db.Database.GetDBSpecificName("Trt", "Exercise")))
                 {
                     continue;
                 }
@@ -211,7 +211,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach(DBEnvironment db in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if(!db.ContainsTable("Trt.Exercise"))
+                if(!db.ContainsTable(db.Database.GetDBSpecificName("Trt", "Exercise")))
                 {
                     continue;
                 }

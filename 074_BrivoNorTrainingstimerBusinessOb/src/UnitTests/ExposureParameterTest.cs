@@ -75,7 +75,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-	            if (!env.ContainsTable("Trt.ExposureParameter")) continue;
+	            if (!env.ContainsTable(env.Database.GetDBSpecificName("Trt", "ExposureParameter"))) continue;
 	
 				// All writes go through this transaction, and the finally block always rolls it
 				// back, so no test leaves rows behind even when an assertion fails.
@@ -199,7 +199,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-	            if (!env.ContainsTable("Trt.ExposureParameter")) continue;
+	            if (!env.ContainsTable(env.Database.GetDBSpecificName("Trt", "ExposureParameter"))) continue;
 	
 				Database db1 = env.Database.BeginTransaction();                                
 

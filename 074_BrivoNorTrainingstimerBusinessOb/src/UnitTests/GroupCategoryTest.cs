@@ -98,7 +98,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Trt.GroupCategory"))
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Trt", "GroupCategory")))
                     continue;
 
                 // The rollback in the finally block discards this row together with the category
@@ -213,7 +213,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Trt.GroupCategory"))
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Trt", "GroupCategory")))
                     continue;
 
                 Database db = dbEnvironment.Database.BeginTransaction() as Database;

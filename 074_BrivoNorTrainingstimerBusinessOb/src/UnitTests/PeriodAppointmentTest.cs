@@ -90,7 +90,7 @@ public class PeriodAppointmentTest:UnitTestBase<PeriodAppointmentEntity>
 		foreach(DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 		{
 			//if table doesn't exist don't test
-			if(dbenv.ContainsTable("Trt.PeriodAppointment") == false)
+			if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "PeriodAppointment")) == false)
 				continue;
 			Database db = dbenv.Database.BeginTransaction();
 			try
@@ -204,7 +204,7 @@ public class PeriodAppointmentTest:UnitTestBase<PeriodAppointmentEntity>
 		foreach(DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 		{
 			//if table doesn't exist don't test
-			if(dbenv.ContainsTable("Trt.PeriodAppointment") == false)
+			if(dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "PeriodAppointment")) == false)
 				continue;
 			Database db = dbenv.Database.BeginTransaction();
 			try

@@ -89,7 +89,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 				// This test checks for the literal table name, whereas SaveTest asks the database
 				// for its specific name; on a backend with different naming, this test may be
 				// skipped.
-				if (!dbEnv.ContainsTable("Trt.Period"))
+				if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Trt", "Period")))
 					continue;
 
 				// All writes run inside a transaction that the finally block always rolls back, so
@@ -185,7 +185,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbEnv.ContainsTable("Trt.Period"))
+				if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Trt", "Period")))
 					continue;
 
 				Database database = dbEnv.Database.BeginTransaction();

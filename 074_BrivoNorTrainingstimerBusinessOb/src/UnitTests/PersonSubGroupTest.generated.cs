@@ -142,7 +142,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 		    foreach(DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 		    {
 		        // #### Only look for _TABLENAME in the database! Should be:(Trt.PersonSubGroup)
-		        if (! dbenv.ContainsTable("Trt.PersonSubGroup"))
+		        if (! dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "PersonSubGroup")))
 		            continue;
 
 		        // Each database gets its own transaction, so the work done against one environment
@@ -259,7 +259,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
             foreach(DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 		    {
                 // #### Only look for _TABLENAME in the database! Should be:(Trt.PersonSubGroup)
-                if (! dbenv.ContainsTable("Trt.PersonSubGroup"))
+                if (! dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "PersonSubGroup")))
                     continue;
 
 		        Database db = dbenv.Database.BeginTransaction();

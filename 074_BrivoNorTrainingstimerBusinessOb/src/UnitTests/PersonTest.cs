@@ -130,7 +130,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
  // skipped.
  foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
  {
- if (!dbenvironment.ContainsTable("Trt.Person")) continue;
+ if (!dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Trt", "Person"))) continue;
  // All writes go through this transaction, and the rollback in finally discards them even when an
  // assertion fails.
  Database db = dbenvironment.Database.BeginTransaction();
@@ -227,7 +227,7 @@ FillAllReferencedObjects(db, bo, PersonDAC.Instance.BusinessObjectMetaData.LastT
  {
  foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
  {
- if (!dbenvironment.ContainsTable("Trt.Person")) continue;
+ if (!dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Trt", "Person"))) continue;
  Database db = dbenvironment.Database.BeginTransaction();
  try
  {

@@ -81,7 +81,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
             // are skipped, so a test can pass without exercising any database.
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Trt.Place")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Trt", "Place"))) continue;
                 // All writes go through this transaction and are rolled back in the finally block,
                 // so the test leaves no rows behind even when an assertion fails.
                 Database database = dbEnvironment.Database.BeginTransaction();
@@ -198,7 +198,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Trt.Place")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Trt", "Place"))) continue;
                 Database database = dbEnvironment.Database.BeginTransaction();
                 try
                 {

@@ -113,7 +113,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
     {
      // The table is checked under its plain name here, while SaveTest checks the database-specific
      // name, so the two tests can skip different environments.
-     if (!dbenv.ContainsTable("Trt.TrainingModuleAppointment"))
+     if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "TrainingModuleAppointment")))
       continue;
      // All writes go through this transaction, and the finally block rolls it back even when an
      // assert fails, so no test row stays behind.
@@ -228,7 +228,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
    {
     foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
     {
-     if (!dbenv.ContainsTable("Trt.TrainingModuleAppointment"))
+     if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "TrainingModuleAppointment")))
       continue;
      Database db = dbenv.Database.BeginTransaction();
      try

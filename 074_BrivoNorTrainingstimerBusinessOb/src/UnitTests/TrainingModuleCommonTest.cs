@@ -112,7 +112,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
             {
                 // The table is looked up by its literal schema-qualified name here, while SaveTest
                 // asks the database for its specific name.
-                if (!dbEnv.ContainsTable("Trt.TrainingModuleCommon")) continue;
+                if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Trt", "TrainingModuleCommon"))) continue;
 
                 // Each environment runs in its own transaction, and the finally block always rolls
                 // it back, so saved rows never outlive the test.
@@ -224,7 +224,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
             // Alle Umgebungen, die die TrainingModuleCommon enthalten testen
             foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnv.ContainsTable("Trt.TrainingModuleCommon")) continue;
+                if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Trt", "TrainingModuleCommon"))) continue;
 
                 Datenbank.Database database = dbEnv.Database.BeginTransaction();
                 try

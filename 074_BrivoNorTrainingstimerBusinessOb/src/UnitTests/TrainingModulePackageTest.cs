@@ -101,7 +101,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
         // Each registered database environment is tested; one without the table is skipped, not
         // failed.
         foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
-          if (dbEnv.ContainsTable("Trt.TrainingModulePackage")==false)
+          if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Trt", "TrainingModulePackage"))==false)
             continue;
           // All writes happen inside this transaction and the finally block rolls it back, so the
           // test leaves no rows behind even when an assertion fails.
@@ -224,7 +224,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
       [Test]
       public void UndoTest() {
         foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
-          if (dbEnv.ContainsTable("Trt.TrainingModulePackage")==false)
+          if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Trt", "TrainingModulePackage"))==false)
             continue;
           Database database = dbEnv.Database.BeginTransaction();
           try {

@@ -78,7 +78,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
             // rather than failing.
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("Trt.ValueUnitDescription"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("Trt", "ValueUnitDescription")))
                     continue;
                 // All writes go through this transaction so the rollback in finally removes them,
                 // even when an assertion throws.
@@ -184,7 +184,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("Trt.ValueUnitDescription"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("Trt", "ValueUnitDescription")))
                     continue;
                 Database db = env.Database.BeginTransaction();
                 try

@@ -70,7 +70,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
     foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
     {
      // Checked under the plain name, unlike SaveTest, which uses the database-specific name.
-     if (!dbenv.ContainsTable("Trt.WellBeingState"))
+     if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "WellBeingState")))
       continue;
      // Every write happens in this transaction and is rolled back in finally.
      Database db = dbenv.Database.BeginTransaction();
@@ -174,7 +174,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
    {
     foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
     {
-     if (!dbenv.ContainsTable("Trt.WellBeingState"))
+     if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "WellBeingState")))
       continue;
      Database db = dbenv.Database.BeginTransaction();
      try

@@ -114,7 +114,7 @@ namespace BrivoNor.Trainingstimer.EnduranceBusinessObjects.UnitTests
 	        {
 	        	// Environments without this table are skipped, so a test can pass without checking
 	        	// anything there.
-	        	if (!env.ContainsTable("Endurance.ExerciseParameter"))
+	        	if (!env.ContainsTable(env.Database.GetDBSpecificName("Endurance", "ExerciseParameter")))
 	        	{
 	        		continue;
 	        	}
@@ -216,7 +216,7 @@ namespace BrivoNor.Trainingstimer.EnduranceBusinessObjects.UnitTests
         	// alle Datenbankumgebungen durchlaufen
 	        foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
 	        {
-	        	if (!env.ContainsTable("Endurance.ExerciseParameter"))
+	        	if (!env.ContainsTable(env.Database.GetDBSpecificName("Endurance", "ExerciseParameter")))
 	        	{
 	        		continue;
 	        	}

@@ -124,7 +124,7 @@ namespace BrivoNor.Trainingstimer.GameBusinessObjects.UnitTests
 			{
 				// The skip check uses the literal table name, while SaveTest checks the name
 				// returned by GetDBSpecificName.
-				if (!dbe.ContainsTable("Game.ExerciseParameter"))
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Game", "ExerciseParameter")))
 					continue; //If the used dbversion does not contain the table, we skip checking it!
 				// Each database gets its own transaction. It is rolled back in the finally block
 				// even when an assertion fails, so no test rows remain.
@@ -243,7 +243,7 @@ namespace BrivoNor.Trainingstimer.GameBusinessObjects.UnitTests
 			//auf allen verwendeten Datenbanken geglückt ist.
 			foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbe.ContainsTable("Game.ExerciseParameter"))
+				if (!dbe.ContainsTable(dbe.Database.GetDBSpecificName("Game", "ExerciseParameter")))
 					continue; //If the used dbversion does not contain the table, we skip checking it!
 				Database database = dbe.Database.BeginTransaction();
 				try

@@ -91,7 +91,7 @@ namespace BrivoNor.Trainingstimer.GameBusinessObjects.UnitTests
             // table are skipped.
             foreach (DBEnvironment currentDBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-                if (!currentDBEnvironment.ContainsTable("Game.TrainingModule"))
+                if (!currentDBEnvironment.ContainsTable(currentDBEnvironment.Database.GetDBSpecificName("Game", "TrainingModule")))
                     continue;
 
                 Database database = currentDBEnvironment.Database.BeginTransaction();
@@ -197,7 +197,7 @@ namespace BrivoNor.Trainingstimer.GameBusinessObjects.UnitTests
         {
             foreach (DBEnvironment currentDBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-                if (!currentDBEnvironment.ContainsTable("Game.TrainingModule"))
+                if (!currentDBEnvironment.ContainsTable(currentDBEnvironment.Database.GetDBSpecificName("Game", "TrainingModule")))
                     continue;
 
                 Database database = currentDBEnvironment.Database.BeginTransaction();

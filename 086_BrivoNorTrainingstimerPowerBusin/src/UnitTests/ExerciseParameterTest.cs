@@ -93,7 +93,7 @@ namespace BrivoNor.Trainingstimer.PowerBusinessObjects.UnitTests
 				// This checks the literal "Power.ExerciseParameter", while SaveTest asks the
 				// database for its own spelling of the name. An environment whose naming differs
 				// is skipped here but may still run in SaveTest.
-				if (!dbEnv.ContainsTable("Power.ExerciseParameter")) continue;
+				if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Power", "ExerciseParameter"))) continue;
 
 				Database db = dbEnv.Database.BeginTransaction();
 				try
@@ -195,7 +195,7 @@ namespace BrivoNor.Trainingstimer.PowerBusinessObjects.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbEnv.ContainsTable("Power.ExerciseParameter")) continue;
+				if (!dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Power", "ExerciseParameter"))) continue;
 
 				Database db = dbEnv.Database.BeginTransaction();
 				try

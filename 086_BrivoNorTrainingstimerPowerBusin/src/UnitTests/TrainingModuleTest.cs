@@ -108,7 +108,7 @@ namespace BrivoNor.Trainingstimer.PowerBusinessObjects.UnitTests
                 // This check passes the plain name "Power.TrainingModule", while SaveTest asks
                 // env.Database.GetDBSpecificName for it; an environment whose specific name
                 // differs is skipped here but tested there.
-                if (!env.ContainsTable("Power.TrainingModule"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("Power", "TrainingModule")))
                     continue;
                 // Everything below runs in a transaction that the finally block always rolls back,
                 // so saved rows never outlast the test, even when an assertion throws.
@@ -235,7 +235,7 @@ namespace BrivoNor.Trainingstimer.PowerBusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("Power.TrainingModule"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("Power", "TrainingModule")))
                     continue;
                 BrivoNor.Datenbank.Database db = env.Database.BeginTransaction();
                 try

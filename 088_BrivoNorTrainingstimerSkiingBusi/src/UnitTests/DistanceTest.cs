@@ -70,7 +70,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Skiing.Distance")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Skiing", "Distance"))) continue;
                 Database db = dbEnvironment.Database.BeginTransaction();
                 try
                 {
@@ -168,7 +168,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Skiing.Distance")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Skiing", "Distance"))) continue;
                 Database db = dbEnvironment.Database.BeginTransaction();
                 try
                 {

@@ -136,7 +136,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
 			{
 				// Environments without the table are skipped, so a run with no matching
 				// environment passes without checking anything.
-				if(!dbenv.ContainsTable("Skiing.ExerciseParameter")) continue;
+				if(!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Skiing", "ExerciseParameter"))) continue;
 
         // BeginTransaction returns the Database that every later call in this block must use. Work
         // done through dbenv.Database directly would not be covered by the rollback.
@@ -258,7 +258,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
     {
       foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (!dbenv.ContainsTable("Skiing.ExerciseParameter")) continue;
+				if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Skiing", "ExerciseParameter"))) continue;
 
         Database database = dbenv.Database.BeginTransaction();
         try

@@ -70,7 +70,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Skiing.Radius")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Skiing", "Radius"))) continue;
                 Database db = dbEnvironment.Database.BeginTransaction();
                 try
                 {
@@ -167,7 +167,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Skiing.Radius")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Skiing", "Radius"))) continue;
                 Database db = dbEnvironment.Database.BeginTransaction();
                 try
                 {

@@ -70,7 +70,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Skiing.SnowCharacter")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Skiing", "SnowCharacter"))) continue;
                 Database db = dbEnvironment.Database.BeginTransaction();
                 try
                 {
@@ -174,7 +174,7 @@ namespace BrivoNor.Trainingstimer.SkiingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbEnvironment.ContainsTable("Skiing.SnowCharacter")) continue;
+                if (!dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Skiing", "SnowCharacter"))) continue;
                 Database db = dbEnvironment.Database.BeginTransaction();
                 try
                 {

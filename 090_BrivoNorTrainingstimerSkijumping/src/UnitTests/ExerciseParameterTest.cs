@@ -127,7 +127,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.UnitTests {
         // Environments without this table are skipped. This check uses the literal
         // "SkiJumping.ExerciseParameter", while SaveTest builds the name through
         // GetDBSpecificName.
-        if (!dbenvironment.ContainsTable("SkiJumping.ExerciseParameter")) continue;
+        if (!dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("SkiJumping", "ExerciseParameter"))) continue;
         // Every step runs inside a transaction that is always rolled back in finally. So the saved
         // mock row never stays in the database, even when an assert fails.
         Database db = dbenvironment.Database.BeginTransaction();
@@ -210,7 +210,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.UnitTests {
     [Test]
     public void UndoTest() {
       foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments) {
-        if (!dbenvironment.ContainsTable("SkiJumping.ExerciseParameter")) continue;
+        if (!dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("SkiJumping", "ExerciseParameter"))) continue;
         Database db = dbenvironment.Database.BeginTransaction();
         try {
           ExerciseParameterEntity boc = CreateMOCKObject();

@@ -92,7 +92,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.UnitTests
 
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("SkiJumping.TrainingModule"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("SkiJumping", "TrainingModule")))
                 {
                     continue;
                 }
@@ -206,7 +206,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.UnitTests
         {
             foreach (DBEnvironment env in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!env.ContainsTable("SkiJumping.TrainingModule"))
+                if (!env.ContainsTable(env.Database.GetDBSpecificName("SkiJumping", "TrainingModule")))
                 {
                     continue;
                 }
