@@ -40,7 +40,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
         if (alternative) {
             boc.CfgGroupID = (System.Guid)getPropertyValueForMOCKObject(boc, "CfgGroupID", System.Guid.NewGuid());
             boc.CfgMenuActionID = (System.Guid)getPropertyValueForMOCKObject(boc, "CfgMenuActionID", System.Guid.NewGuid());
-            boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+            boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
             boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new System.DateTime(1791389724));
             boc.ObjectCreatedUserID = (System.Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", System.Guid.NewGuid());
             boc.ObjectChangedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new System.DateTime(1791389724));

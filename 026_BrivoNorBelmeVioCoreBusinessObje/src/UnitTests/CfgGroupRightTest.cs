@@ -64,12 +64,12 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 				// CfgRightID differs from the false branch (16646) so that undo has a change to
 				// revert.
 				boc.CfgRightID = (Int32)getPropertyValueForMOCKObject(boc, "CfgRightID", 1413404997);
-				boc.IsReadAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsReadAllowed", true);
-				boc.IsNewAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsNewAllowed", true);
-				boc.IsChangeAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsChangeAllowed", true);
-				boc.IsDeleteAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsDeleteAllowed", true);
-				boc.IsExecuteAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsExecuteAllowed", true);
-				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.IsReadAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsReadAllowed", false);
+				boc.IsNewAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsNewAllowed", false);
+				boc.IsChangeAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsChangeAllowed", false);
+				boc.IsDeleteAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsDeleteAllowed", false);
+				boc.IsExecuteAllowed = (Boolean)getPropertyValueForMOCKObject(boc, "IsExecuteAllowed", false);
+				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// The DateTime is built from a raw tick count, a fixed value distinct from
 				// DateTime.Now in the other branch.
 				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1413404996));

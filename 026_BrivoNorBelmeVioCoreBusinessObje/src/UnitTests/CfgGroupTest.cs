@@ -68,17 +68,17 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
 				// keep the values from the first fill, and the undo test relies on the key staying
 				// the same.
 				boc.Name = (string) getPropertyValueForMOCKObject(boc, "Name", "1490669422");
-				boc.IsSystem = (bool) getPropertyValueForMOCKObject(boc, "IsSystem", true);
-				boc.IsActive = (bool) getPropertyValueForMOCKObject(boc, "IsActive", true);
-				boc.IsChangingLayoutAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsChangingLayoutAllowed", true);
-				boc.IsAddingColumnsAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsAddingColumnsAllowed", true);
-				boc.IsSavingLayoutForGroupAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsSavingLayoutForGroupAllowed", true);
-				boc.IsSavingLayoutForMeAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsSavingLayoutForMeAllowed", true);
-				boc.IsSavingLayoutForDefaultAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsSavingLayoutForDefaultAllowed", true);
-				boc.IsChangingMenuAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsChangingMenuAllowed", true);
-				boc.IsAddingMenuActionAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsAddingMenuActionAllowed", true);
-				boc.IsDmsSupervisor = (bool) getPropertyValueForMOCKObject(boc, "IsDmsSupervisor", true);
-				boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.IsSystem = (bool) getPropertyValueForMOCKObject(boc, "IsSystem", false);
+				boc.IsActive = (bool) getPropertyValueForMOCKObject(boc, "IsActive", false);
+				boc.IsChangingLayoutAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsChangingLayoutAllowed", false);
+				boc.IsAddingColumnsAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsAddingColumnsAllowed", false);
+				boc.IsSavingLayoutForGroupAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsSavingLayoutForGroupAllowed", false);
+				boc.IsSavingLayoutForMeAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsSavingLayoutForMeAllowed", false);
+				boc.IsSavingLayoutForDefaultAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsSavingLayoutForDefaultAllowed", false);
+				boc.IsChangingMenuAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsChangingMenuAllowed", false);
+				boc.IsAddingMenuActionAllowed = (bool) getPropertyValueForMOCKObject(boc, "IsAddingMenuActionAllowed", false);
+				boc.IsDmsSupervisor = (bool) getPropertyValueForMOCKObject(boc, "IsDmsSupervisor", false);
+				boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// Fixed timestamps are used here, unlike the other branch, so the alternative
 				// values differ from those taken at fill time.
 				boc.ObjectCreatedDateTime = (DateTime) getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1490669421));

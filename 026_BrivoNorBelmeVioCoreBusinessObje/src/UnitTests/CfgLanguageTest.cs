@@ -49,7 +49,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 			{
 				boc.Name = (String)getPropertyValueForMOCKObject(boc, "Name", "1771947834");
 				boc.Title = (String)getPropertyValueForMOCKObject(boc, "Title", "1771947834");
-				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1771947833));
 				boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
 				boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1771947833));

@@ -51,7 +51,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 				// The alternative fill leaves CfgUserID and GFLayoutStorageID untouched, so the
 				// UndoTest changes every other field while the key stays as saved.
 				boc.PrimaryCoreCfgGroupID = (System.Guid)getPropertyValueForMOCKObject(boc, "PrimaryCoreCfgGroupID", Guid.NewGuid());
-				boc.IsActive = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsActive", true);
+				boc.IsActive = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsActive", false);
 				boc.FirstName = (System.String)getPropertyValueForMOCKObject(boc, "FirstName", "1614004994");
 				boc.LastName = (System.String)getPropertyValueForMOCKObject(boc, "LastName", "1614004994");
 				boc.Title = (System.String)getPropertyValueForMOCKObject(boc, "Title", "1614004994");
@@ -60,10 +60,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 				// The DateTime(long) constructor takes ticks, so this is a moment a fraction of a
 				// second after year 1, not a Unix timestamp.
 				boc.LastLogin = (System.DateTime?)getPropertyValueForMOCKObject(boc, "LastLogin", new System.DateTime(1614004993));
-				boc.ChangePasswordOnNextLogin = (System.Boolean)getPropertyValueForMOCKObject(boc, "ChangePasswordOnNextLogin", true);
-				boc.IsDmsSupervisor = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsDmsSupervisor", true);
-				boc.IsThemiSysActive = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsThemiSysActive", true);
-				boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ChangePasswordOnNextLogin = (System.Boolean)getPropertyValueForMOCKObject(boc, "ChangePasswordOnNextLogin", false);
+				boc.IsDmsSupervisor = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsDmsSupervisor", false);
+				boc.IsThemiSysActive = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsThemiSysActive", false);
+				boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new System.DateTime(1614004993));
 				boc.ObjectCreatedUserID = (System.Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
 				boc.ObjectChangedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new System.DateTime(1614004993));

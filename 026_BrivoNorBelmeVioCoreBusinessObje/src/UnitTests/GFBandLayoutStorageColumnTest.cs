@@ -48,8 +48,8 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
                 // Alternative numbers and strings use 1159043349, which stays within Int32 range.
                 // A narrower column type for these fields would reject them on save.
                 boc.SequenceNumber = (Int32)getPropertyValueForMOCKObject(boc, "SequenceNumber", 1159043349);
-                boc.Visible = (Boolean)getPropertyValueForMOCKObject(boc, "Visible", true);
-                boc.ReadOnly = (Boolean)getPropertyValueForMOCKObject(boc, "ReadOnly", true);
+                boc.Visible = (Boolean)getPropertyValueForMOCKObject(boc, "Visible", false);
+                boc.ReadOnly = (Boolean)getPropertyValueForMOCKObject(boc, "ReadOnly", false);
                 boc.Caption = (String)getPropertyValueForMOCKObject(boc, "Caption", "1159043349");
                 boc.Width = (Int32?)getPropertyValueForMOCKObject(boc, "Width", 1159043349);
                 boc.FormatString = (String)getPropertyValueForMOCKObject(boc, "FormatString", "1159043349");
@@ -59,19 +59,19 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
                 // Decimal literal with the m suffix. Without the suffix the boxed value would be
                 // an Int32 and the cast to Decimal? would throw.
                 boc.FontSize = (Decimal?)getPropertyValueForMOCKObject(boc, "FontSize", 1159043349m);
-                boc.FontBold = (Boolean?)getPropertyValueForMOCKObject(boc, "FontBold", true);
-                boc.FontItalic = (Boolean?)getPropertyValueForMOCKObject(boc, "FontItalic", true);
-                boc.FontUnderline = (Boolean?)getPropertyValueForMOCKObject(boc, "FontUnderline", true);
+                boc.FontBold = (Boolean?)getPropertyValueForMOCKObject(boc, "FontBold", false);
+                boc.FontItalic = (Boolean?)getPropertyValueForMOCKObject(boc, "FontItalic", false);
+                boc.FontUnderline = (Boolean?)getPropertyValueForMOCKObject(boc, "FontUnderline", false);
                 boc.HorizontalAlign = (Int32)getPropertyValueForMOCKObject(boc, "HorizontalAlign", 1159043349);
                 boc.VerticalAlign = (Int32)getPropertyValueForMOCKObject(boc, "VerticalAlign", 1159043349);
-                boc.SummaryAverage = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryAverage", true);
-                boc.SummaryCount = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryCount", true);
-                boc.SummaryMaximum = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryMaximum", true);
-                boc.SummaryMinimum = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryMinimum", true);
-                boc.SummarySum = (Boolean)getPropertyValueForMOCKObject(boc, "SummarySum", true);
-                boc.AllowGroupBy = (Boolean)getPropertyValueForMOCKObject(boc, "AllowGroupBy", true);
-                boc.AllowRowFiltering = (Boolean)getPropertyValueForMOCKObject(boc, "AllowRowFiltering", true);
-                boc.CellMultiLine = (Boolean)getPropertyValueForMOCKObject(boc, "CellMultiLine", true);   
+                boc.SummaryAverage = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryAverage", false);
+                boc.SummaryCount = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryCount", false);
+                boc.SummaryMaximum = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryMaximum", false);
+                boc.SummaryMinimum = (Boolean)getPropertyValueForMOCKObject(boc, "SummaryMinimum", false);
+                boc.SummarySum = (Boolean)getPropertyValueForMOCKObject(boc, "SummarySum", false);
+                boc.AllowGroupBy = (Boolean)getPropertyValueForMOCKObject(boc, "AllowGroupBy", false);
+                boc.AllowRowFiltering = (Boolean)getPropertyValueForMOCKObject(boc, "AllowRowFiltering", false);
+                boc.CellMultiLine = (Boolean)getPropertyValueForMOCKObject(boc, "CellMultiLine", false);   
             } else {
                 // normale Werte
                 boc.GFBandLayoutStorageColumnID = (Guid)getPropertyValueForMOCKObject(boc, "GFBandLayoutStorageColumnID", Guid.NewGuid());

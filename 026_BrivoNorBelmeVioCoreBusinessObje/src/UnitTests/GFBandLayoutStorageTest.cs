@@ -48,14 +48,14 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
             {
                 boc.GFBandID = (Guid)getPropertyValueForMOCKObject(boc, "GFBandID", Guid.NewGuid());
                 boc.GFGridFormatLayoutStorageID = (Guid)getPropertyValueForMOCKObject(boc, "GFGridFormatLayoutStorageID", Guid.NewGuid());
-                boc.Visible = (Boolean)getPropertyValueForMOCKObject(boc, "Visible", true);
+                boc.Visible = (Boolean)getPropertyValueForMOCKObject(boc, "Visible", false);
                 boc.BackColor = (Int32?)getPropertyValueForMOCKObject(boc, "BackColor", 1428929759);
                 boc.ForeColor = (Int32?)getPropertyValueForMOCKObject(boc, "ForeColor", 1428929759);
                 boc.FontName = (String)getPropertyValueForMOCKObject(boc, "FontName", "1428929759");
                 boc.FontSize = (Decimal?)getPropertyValueForMOCKObject(boc, "FontSize", 1428929759m);
-                boc.FontBold = (Boolean?)getPropertyValueForMOCKObject(boc, "FontBold", true);
-                boc.FontItalic = (Boolean?)getPropertyValueForMOCKObject(boc, "FontItalic", true);
-				boc.FontUnderline = (Boolean?)getPropertyValueForMOCKObject(boc, "FontUnderline", true);
+                boc.FontBold = (Boolean?)getPropertyValueForMOCKObject(boc, "FontBold", false);
+                boc.FontItalic = (Boolean?)getPropertyValueForMOCKObject(boc, "FontItalic", false);
+				boc.FontUnderline = (Boolean?)getPropertyValueForMOCKObject(boc, "FontUnderline", false);
 				boc.Picture = (Byte[])getPropertyValueForMOCKObject(boc, "Picture", null);
 				boc.RowHeight = (Int32)getPropertyValueForMOCKObject(boc, "RowHeight", 1428929759);
             }

@@ -52,7 +52,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests
 				boc.Name =(string) getPropertyValueForMOCKObject(boc,"Name", "1220639258");
 				boc.Comment =(string) getPropertyValueForMOCKObject(boc,"Comment", "1220639258");
 				boc.SettingValue =(byte[]) getPropertyValueForMOCKObject(boc,"SettingValue", null);
-				boc.ObjectIsDeleted =(bool) getPropertyValueForMOCKObject(boc,"ObjectIsDeleted", true);
+				boc.ObjectIsDeleted =(bool) getPropertyValueForMOCKObject(boc,"ObjectIsDeleted", false);
 				// The tick count gives a fixed date near the start of year 1, which differs from
 				// DateTime.Now used in the other branch.
 				boc.ObjectCreatedDateTime =(System.DateTime) getPropertyValueForMOCKObject(boc,"ObjectCreatedDateTime", new System.DateTime(1220639257));

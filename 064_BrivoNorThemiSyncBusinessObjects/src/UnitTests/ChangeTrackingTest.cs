@@ -38,8 +38,8 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
                 boc.EntityTypeID = (short)getPropertyValueForMOCKObject(boc, "EntityTypeID", (short)-18902);
                 boc.EntityHash = (Guid)getPropertyValueForMOCKObject(boc, "EntityHash", Guid.NewGuid());
                 boc.LastSyncHash = (Guid?)getPropertyValueForMOCKObject(boc, "LastSyncHash", Guid.NewGuid());
-                boc.LocallyChanged = (bool)getPropertyValueForMOCKObject(boc, "LocallyChanged", true);
-                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.LocallyChanged = (bool)getPropertyValueForMOCKObject(boc, "LocallyChanged", false);
+                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1854518825L));
                 boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
                 boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1854518825L));

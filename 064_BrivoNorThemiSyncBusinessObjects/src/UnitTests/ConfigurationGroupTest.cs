@@ -57,7 +57,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 
                 boc.Description = (String)getPropertyValueForMOCKObject(boc , "Description" , "2061971272" );
 
-                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc , "ObjectIsDeleted" , true );
+                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc , "ObjectIsDeleted" , false );
 
                 // Ticks, not a calendar value, so the alternative timestamp differs from the
                 // DateTime.Now used by the default fill.

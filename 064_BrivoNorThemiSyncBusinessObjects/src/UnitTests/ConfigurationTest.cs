@@ -48,8 +48,8 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
                 boc.Description = (string)getPropertyValueForMOCKObject(boc, "Description", "1958245049");
                 boc.SqlWhereClause = (string)getPropertyValueForMOCKObject(boc, "SqlWhereClause", "1958245049");
                 boc.SqlJoinStatement = (string)getPropertyValueForMOCKObject(boc, "SqlJoinStatement", "1958245049");
-                boc.UseTombstoneEntities = (bool)getPropertyValueForMOCKObject(boc, "UseTombstoneEntities", true);
-                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.UseTombstoneEntities = (bool)getPropertyValueForMOCKObject(boc, "UseTombstoneEntities", false);
+                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 // This is a fixed tick count rather than DateTime.Now, so the alternative values
                 // differ from the standard ones.
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1958245048));

@@ -62,7 +62,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
 					// Cast to Int16 is needed because the property is short; -15511 lies inside
 					// the Int16 range of -32768 to 32767.
 					boc.ResolutionSequenceNumber = (System.Int16)getPropertyValueForMOCKObject(boc,"ResolutionSequenceNumber",((System.Int16)(-15511)));
-					boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc,"ObjectIsDeleted",true);
+					boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc,"ObjectIsDeleted",false);
 					// DateTime(long) takes ticks, so 1910227816 ticks is about 191 seconds after
 					// midnight of the first day of year 1.
 					boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc,"ObjectCreatedDateTime",new System.DateTime(1910227816L));

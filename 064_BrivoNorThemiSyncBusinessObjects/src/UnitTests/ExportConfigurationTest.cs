@@ -60,8 +60,8 @@
                     boc.Description = (System.String)getPropertyValueForMOCKObject(boc, "Description", "2013954040");
                     boc.SqlWhereClause = (System.String)getPropertyValueForMOCKObject(boc, "SqlWhereClause", "2013954040");
                     boc.SqlJoinStatement = (System.String)getPropertyValueForMOCKObject(boc, "SqlJoinStatement", "2013954040");
-                    boc.UseTombstoneEntities = (System.Boolean)getPropertyValueForMOCKObject(boc, "UseTombstoneEntities", true);
-                    boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                    boc.UseTombstoneEntities = (System.Boolean)getPropertyValueForMOCKObject(boc, "UseTombstoneEntities", false);
+                    boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                     // A single long argument sets DateTime ticks. 2013954039 ticks is about 201.4
                     // seconds after midnight on 1 January of year 1. It is deliberately far from
                     // the DateTime.Now used by the default branch.

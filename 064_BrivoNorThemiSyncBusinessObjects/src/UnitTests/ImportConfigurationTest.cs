@@ -47,8 +47,8 @@ public class ImportConfigurationTest : UnitTestBase<ImportConfigurationEntity>
             boc.Description=(string)getPropertyValueForMOCKObject(boc,"Description","1606740907");
             boc.SqlWhereClause=(string)getPropertyValueForMOCKObject(boc,"SqlWhereClause","1606740907");
             boc.SqlJoinStatement=(string)getPropertyValueForMOCKObject(boc,"SqlJoinStatement","1606740907");
-            boc.UseTombstoneEntities=(bool)getPropertyValueForMOCKObject(boc,"UseTombstoneEntities",true);
-            boc.ObjectIsDeleted=(bool)getPropertyValueForMOCKObject(boc,"ObjectIsDeleted",true);
+            boc.UseTombstoneEntities=(bool)getPropertyValueForMOCKObject(boc,"UseTombstoneEntities",false);
+            boc.ObjectIsDeleted=(bool)getPropertyValueForMOCKObject(boc,"ObjectIsDeleted",false);
             // The DateTime constructor takes ticks, so 1606740906 ticks is a fixed time a few
             // minutes after midnight of year 1, clearly different from the Now values used by
             // default.

@@ -40,7 +40,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.UnitTests
                 // timestamps against now) so that an undo has something visibly different to
                 // revert.
                 boc.EntityTypeID = (Int16)getPropertyValueForMOCKObject(boc, "EntityTypeID", (Int16)8536);
-                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 // The tick count 1917919575 is under 200 seconds past DateTime.MinValue; the
                 // setter's truncation to whole seconds leaves such a value comparable after a
                 // round trip.

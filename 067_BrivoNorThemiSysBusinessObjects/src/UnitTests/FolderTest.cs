@@ -46,9 +46,9 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 				// The alternative values differ from the default ones, so UndoTest has real
 				// changes to revert. For example, Name changes from "TestString" to this value.
 				boc.Name = (String)getPropertyValueForMOCKObject(boc, "Name", "1330422982");
-				boc.IsExpanded = (Boolean)getPropertyValueForMOCKObject(boc, "IsExpanded", true);
+				boc.IsExpanded = (Boolean)getPropertyValueForMOCKObject(boc, "IsExpanded", false);
 				boc.IsInherited = (Boolean)getPropertyValueForMOCKObject(boc, "IsInherited", true);
-				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// The constructor argument is a tick count, so this is a fixed instant rather than
 				// the current time.
 				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1330422981));

@@ -45,7 +45,7 @@ public class MetaDataDataTypeControlPropertyTest: UnitTestBase<MetaDataDataTypeC
    boc.PropertyName = (string) getPropertyValueForMOCKObject(boc, "PropertyName", "1893267314");
    boc.PropertyTitle = (string) getPropertyValueForMOCKObject(boc, "PropertyTitle", "1893267314");
    boc.PropertyValue = (string) getPropertyValueForMOCKObject(boc, "PropertyValue", "1893267314");
-   boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+   boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
    // new DateTime(1893267313) is a tick count, not a calendar value.
    boc.ObjectCreatedDateTime = (System.DateTime) getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new System.DateTime(1893267313));
    boc.ObjectCreatedUserID = (System.Guid) getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", System.Guid.NewGuid()); //Generate Random Guid

@@ -53,11 +53,11 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 				boc.FieldTitle = (String)getPropertyValueForMOCKObject(boc, "FieldTitle", "1280290952");
 				boc.FieldDefaultValue = (String)getPropertyValueForMOCKObject(boc, "FieldDefaultValue", "1280290952");
 				boc.FieldFormat = (String)getPropertyValueForMOCKObject(boc, "FieldFormat", "1280290952");
-				boc.IsActive = (bool)getPropertyValueForMOCKObject(boc, "IsActive", true);
-				boc.IsVisible = (bool)getPropertyValueForMOCKObject(boc, "IsVisible", true);
-				boc.IsValueRequired = (bool)getPropertyValueForMOCKObject(boc, "IsValueRequired", true);
+				boc.IsActive = (bool)getPropertyValueForMOCKObject(boc, "IsActive", false);
+				boc.IsVisible = (bool)getPropertyValueForMOCKObject(boc, "IsVisible", false);
+				boc.IsValueRequired = (bool)getPropertyValueForMOCKObject(boc, "IsValueRequired", false);
 				boc.Description = (String)getPropertyValueForMOCKObject(boc, "Description", "1280290952");
-				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// Tick count, not seconds: 1280290951 ticks is about 128 seconds after year 1.
 				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1280290951));
 				boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());

@@ -66,9 +66,9 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
                 // Differs from "TestString" in the default branch, so the undo test can detect the
                 // change.
                 boc.Name = (System.String)getPropertyValueForMOCKObject(boc, "Name", "1372792631");
-                boc.IsExpanded = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsExpanded", true);
+                boc.IsExpanded = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsExpanded", false);
                 boc.IsInherited = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsInherited", true);
-                boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 // The DateTime(long) constructor takes ticks, so this is a fixed value, unlike
                 // DateTime.Now in the default branch.
                 boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1372792630L));

@@ -33,7 +33,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 			{
 				boc.CfgUserID = (Guid)getPropertyValueForMOCKObject(boc, "CfgUserID", Guid.NewGuid());
 				boc.TrainingModuleID = (Guid)getPropertyValueForMOCKObject(boc, "TrainingModuleID", Guid.NewGuid());
-				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				// The DateTime(long) constructor takes ticks, so this is a fixed instant and not
 				// the current time.
 				boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1561099239));

@@ -54,7 +54,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
                         boc.ExerciseID = (System.Guid) getPropertyValueForMOCKObject(boc, "ExerciseID", System.Guid.NewGuid()); 
                         boc.TrainingModuleCommonID = (System.Guid?) getPropertyValueForMOCKObject(boc, "TrainingModuleCommonID", null); 
                         boc.CfgTableDefinitionID = (System.Guid) getPropertyValueForMOCKObject(boc, "CfgTableDefinitionID", System.Guid.NewGuid()); 
-                        boc.IsTemplate = (bool) getPropertyValueForMOCKObject(boc, "IsTemplate", true); 
+                        boc.IsTemplate = (bool) getPropertyValueForMOCKObject(boc, "IsTemplate", false); 
                         boc.ExecutionID = (System.Guid?) getPropertyValueForMOCKObject(boc, "ExecutionID", null); 
                         boc.MotorActivityID = (System.Guid?) getPropertyValueForMOCKObject(boc, "MotorActivityID", null); 
                         boc.SubCategoryID = (System.Guid) getPropertyValueForMOCKObject(boc, "SubCategoryID", System.Guid.NewGuid()); 
@@ -62,7 +62,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
                         // differ from the default values 1.0 and 16646.
                         boc.ValueUnit = (decimal) getPropertyValueForMOCKObject(boc, "ValueUnit", 1877993249m); 
                         boc.SequenceNr = (int) getPropertyValueForMOCKObject(boc, "SequenceNr", 1877993249); 
-                        boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true); 
+                        boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false); 
                         // Fixed tick-based dates stay the same between runs and differ from
                         // DateTime.Now in the default branch.
                         boc.ObjectCreatedDateTime = (DateTime) getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1877993248)); 

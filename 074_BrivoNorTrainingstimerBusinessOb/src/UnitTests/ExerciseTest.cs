@@ -52,7 +52,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
                 boc.Name = (String)getPropertyValueForMOCKObject(boc, "Name", "1401116038");
                 boc.Description = (String)getPropertyValueForMOCKObject(boc, "Description", "1401116038");
                 boc.Picture = (Byte[])getPropertyValueForMOCKObject(boc, "Picture", null);
-                boc.ObjectIsDeleted = (Boolean?)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.ObjectIsDeleted = (Boolean?)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1401116037));
                 boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
                 boc.ObjectChangedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1401116037));

@@ -66,7 +66,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
                         // and GroupObj in modifyMockObject.
                         boc.GroupID = (System.Guid?) getPropertyValueForMOCKObject(boc, "GroupID", null); 
                         boc.CategoryID = (System.Guid?) getPropertyValueForMOCKObject(boc, "CategoryID", null); 
-                        boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true); 
+                        boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false); 
                         boc.ObjectCreatedDateTime = (DateTime) getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1718010046)); 
                         boc.ObjectCreatedUserID = (System.Guid) getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", System.Guid.NewGuid()); 
                         boc.ObjectChangedDateTime = (DateTime) getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1718010046)); 

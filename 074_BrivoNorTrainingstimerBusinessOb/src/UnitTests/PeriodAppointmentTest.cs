@@ -50,7 +50,7 @@ public class PeriodAppointmentTest:UnitTestBase<PeriodAppointmentEntity>
 			boc.StartDate = (System.DateTime) getPropertyValueForMOCKObject(boc, "StartDate", new System.DateTime(2114895656));
 			boc.EndDate = (System.DateTime) getPropertyValueForMOCKObject(boc, "EndDate", new System.DateTime(2114895656));
 			boc.Color = (System.Int32) getPropertyValueForMOCKObject(boc, "Color", 2114895657);
-			boc.ObjectIsDeleted = (System.Boolean) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+			boc.ObjectIsDeleted = (System.Boolean) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 			boc.ObjectCreatedDateTime = (System.DateTime) getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new System.DateTime(2114895656));
 			boc.ObjectCreatedUserID = (System.Guid) getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", System.Guid.NewGuid());
 			boc.ObjectChangedDateTime = (System.DateTime) getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new System.DateTime(2114895656));

@@ -49,7 +49,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 				boc.StartDate = (System.DateTime)getPropertyValueForMOCKObject(boc, "StartDate", new DateTime(1081149633L));
 				boc.EndDate = (System.DateTime)getPropertyValueForMOCKObject(boc, "EndDate", new DateTime(1081149633L));
 				boc.Color = (System.Int32)getPropertyValueForMOCKObject(boc, "Color", (int)1081149634);
-				boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1081149633L));
 				boc.ObjectCreatedUserID = (System.Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
 				boc.ObjectChangedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1081149633L));

@@ -60,7 +60,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 				
 				boc.SubGroupID = (Guid)getPropertyValueForMOCKObject(boc, "SubGroupID", Guid.NewGuid());
 				
-				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+				boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
 				
 				// Ticks are given here so that the value differs from DateTime.Now in the default
 				// filling and the undo test sees every field change.
@@ -78,9 +78,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
 				
 				boc.SequenceNumber = (Int32)getPropertyValueForMOCKObject(boc, "SequenceNumber", 2031831661);
 				
-				boc.IsActive = (Boolean)getPropertyValueForMOCKObject(boc, "IsActive", true);
+				boc.IsActive = (Boolean)getPropertyValueForMOCKObject(boc, "IsActive", false);
 				
-				boc.IsExpanded = (Boolean)getPropertyValueForMOCKObject(boc, "IsExpanded", true);
+				boc.IsExpanded = (Boolean)getPropertyValueForMOCKObject(boc, "IsExpanded", false);
 				
 				boc.Title = (String)getPropertyValueForMOCKObject(boc, "Title", "2031831661");
 				

@@ -48,7 +48,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
                 boc.CountryID = (Guid?)getPropertyValueForMOCKObject(boc, "CountryID", null);
                 boc.ZipCode = (String)getPropertyValueForMOCKObject(boc, "ZipCode", "1478035244");
                 boc.Name = (String)getPropertyValueForMOCKObject(boc, "Name", "1478035244");
-                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 // The constructor argument is in ticks, so this date is very early in year 1 and
                 // differs from the Now values used by the non-alternative branch.
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1478035243));

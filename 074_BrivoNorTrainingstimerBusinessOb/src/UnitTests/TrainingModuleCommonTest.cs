@@ -61,20 +61,20 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests {
                 boc.CfgTableDefinitionID = (System.Guid)getPropertyValueForMOCKObject(boc, "CfgTableDefinitionID", System.Guid.NewGuid());
                 
                 // Optionale Felder
-                boc.IsDiagnosticModule = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsDiagnosticModule", true);
-                boc.IsCompetition = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsCompetition", true);
+                boc.IsDiagnosticModule = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsDiagnosticModule", false);
+                boc.IsCompetition = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsCompetition", false);
                 // A null default here means the alternative value equals the plain one, so the
                 // undo check on this field cannot tell the two apart.
                 boc.CompetitionID = (System.Guid?)getPropertyValueForMOCKObject(boc, "CompetitionID", null);
                 boc.Description = (System.String)getPropertyValueForMOCKObject(boc, "Description", "1238060441");
-                boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+                boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
                 // 1238060440 ticks is a fixed instant a little over two minutes after 0001-01-01,
                 // so it never matches the DateTime.Now used by the plain mock.
                 boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1238060440));
                 boc.ObjectCreatedUserID = (System.Guid)getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", System.Guid.NewGuid());
                 boc.ObjectChangedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1238060440));
                 boc.ObjectChangedUserID = (System.Guid)getPropertyValueForMOCKObject(boc, "ObjectChangedUserID", System.Guid.NewGuid());
-                boc.IsChiefTrainer = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsChiefTrainer", true);
+                boc.IsChiefTrainer = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsChiefTrainer", false);
                 boc.TrainingTypeID = (System.Guid?)getPropertyValueForMOCKObject(boc, "TrainingTypeID", null);
             }
             else

@@ -56,13 +56,13 @@ namespace BrivoNor.Trainingstimer.EnduranceBusinessObjects.UnitTests
             boc.ExerciseID = (System.Guid)getPropertyValueForMOCKObject(boc, "ExerciseID", Guid.NewGuid());
             boc.TrainingModuleCommonID = (System.Nullable<System.Guid>)getPropertyValueForMOCKObject(boc, "TrainingModuleCommonID", Guid.NewGuid());
             boc.CfgTableDefinitionID = (System.Guid)getPropertyValueForMOCKObject(boc, "CfgTableDefinitionID", Guid.NewGuid());
-            boc.IsTemplate = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsTemplate", true);
+            boc.IsTemplate = (System.Boolean)getPropertyValueForMOCKObject(boc, "IsTemplate", false);
             boc.ExecutionID = (System.Nullable<System.Guid>)getPropertyValueForMOCKObject(boc, "ExecutionID", Guid.NewGuid());
             boc.MotorActivityID = (System.Nullable<System.Guid>)getPropertyValueForMOCKObject(boc, "MotorActivityID", Guid.NewGuid());
             boc.SubCategoryID = (System.Guid)getPropertyValueForMOCKObject(boc, "SubCategoryID", Guid.NewGuid());
             boc.ValueUnit = (System.Decimal)getPropertyValueForMOCKObject(boc, "ValueUnit", 1295420161M);
             boc.SequenceNr = (System.Int32)getPropertyValueForMOCKObject(boc, "SequenceNr", 1295420161);
-            boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+            boc.ObjectIsDeleted = (System.Boolean)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
             // The alternative timestamps use a fixed tick count instead of DateTime.Now, so they
             // differ from the timestamps in the default set.
             boc.ObjectCreatedDateTime = (System.DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1295420160L));

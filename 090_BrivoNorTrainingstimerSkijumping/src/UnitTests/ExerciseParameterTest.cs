@@ -67,15 +67,15 @@ namespace BrivoNor.Trainingstimer.SkijumpingBusinessObjects.UnitTests {
         boc.ExerciseID = (Guid) getPropertyValueForMOCKObject(boc, "ExerciseID", Guid.NewGuid());
         boc.TrainingModuleCommonID = (Guid?) getPropertyValueForMOCKObject(boc, "TrainingModuleCommonID", Guid.NewGuid());
         boc.CfgTableDefinitionID = (Guid) getPropertyValueForMOCKObject(boc, "CfgTableDefinitionID", Guid.NewGuid());
-        // IsTemplate and ObjectIsDeleted are true in both branches. Undo of these two fields is
-        // therefore not really exercised.
-        boc.IsTemplate = (bool) getPropertyValueForMOCKObject(boc, "IsTemplate", true);
+        // IsTemplate and ObjectIsDeleted differ from the standard fill, so their undo is
+        // exercised too.
+        boc.IsTemplate = (bool) getPropertyValueForMOCKObject(boc, "IsTemplate", false);
         boc.ExecutionID = (Guid?) getPropertyValueForMOCKObject(boc, "ExecutionID", Guid.NewGuid());
         boc.MotorActivityID = (Guid?) getPropertyValueForMOCKObject(boc, "MotorActivityID", Guid.NewGuid());
         boc.SubCategoryID = (Guid) getPropertyValueForMOCKObject(boc, "SubCategoryID", Guid.NewGuid());
         boc.ValueUnit = (decimal) getPropertyValueForMOCKObject(boc, "ValueUnit", 1212272142M);
         boc.SequenceNr = (int) getPropertyValueForMOCKObject(boc, "SequenceNr", 1212272142);
-        boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true);
+        boc.ObjectIsDeleted = (bool) getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false);
         boc.ObjectCreatedDateTime = (DateTime) getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(1212272141));
         boc.ObjectCreatedUserID = (Guid) getPropertyValueForMOCKObject(boc, "ObjectCreatedUserID", Guid.NewGuid());
         boc.ObjectChangedDateTime = (DateTime) getPropertyValueForMOCKObject(boc, "ObjectChangedDateTime", new DateTime(1212272141));
