@@ -81,7 +81,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
                 // with data.
                 boc.Picture = (System.Byte[])getPropertyValueForMOCKObject(boc, "Picture", null);
                 boc.RowHeight = (System.Int32)getPropertyValueForMOCKObject(boc, "RowHeight", 2014917480);
-                boc.ExpandRows = (System.Boolean)getPropertyValueForMOCKObject(boc, "ExpandRows", true);
+                boc.ExpandRows = (System.Boolean)getPropertyValueForMOCKObject(boc, "ExpandRows", false);
 				} else {
                 // Only the default fill assigns a fresh key, so each call without the alternative
                 // flag yields a distinct row.
