@@ -50,9 +50,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.UnitTests {
                 // The alternative string differs from "TestString", so the undo check really sees
                 // a changed Name.
                 boc.Name = (string)getPropertyValueForMOCKObject(boc, "Name", "2007155099"); 
-                // Both branches set ObjectIsDeleted to true, so undo of this field is not
+                // The alternative value differs from the standard fill, so undo of this field is
                 // exercised by a changed value.
-                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", true); 
+                boc.ObjectIsDeleted = (bool)getPropertyValueForMOCKObject(boc, "ObjectIsDeleted", false); 
                 // The constructor takes this number as ticks, giving a fixed date far from
                 // DateTime.Now so that undo has a change to revert.
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, "ObjectCreatedDateTime", new DateTime(2007155098)); 
