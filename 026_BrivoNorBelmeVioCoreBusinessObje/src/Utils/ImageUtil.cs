@@ -18,10 +18,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Utils
         private const string MIME_BMP = "image/bmp";
         private const string MIME_TIFF = "image/tiff";
         /// <summary>
-        /// Only this PNG constant differs from the common name; FindCodecForType compares MIME
+        /// This PNG constant uses the common name; FindCodecForType compares MIME
         /// types exactly, so a PNG request finds an encoder only if one reports this string.
         /// </summary>
-        private const string MIME_PNG = "image/x-png";
+        private const string MIME_PNG = "image/png";
 
         /// <summary>
         /// Returns an Icon from a byte array
@@ -149,7 +149,10 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Utils
         {
             // A null or empty array gives null from the inner call, and the resize overload passes
             // that null through.
-            return GetImage(GetImage(bytes), smallWidth, smallHeight);
+            using (Image imgSource = GetImage(bytes))
+            {
+                return GetImage(imgSource, smallWidth, smallHeight);
+            }
         }
 
         /// <summary>
@@ -180,6 +183,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Utils
             Rectangle rctDestRect = new Rectangle(0, 0, smallWidth, smallHeight);
 
             grpSmallImage.DrawImage(image, rctDestRect);
+            grpSmallImage.Dispose();
             return imgSmallImage;
         }
 
@@ -216,9 +220,9 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Utils
                 double scaleH = (double)maxHeight / ((double)img.Height);
                 double scaleW = (double)maxWidth / ((double)img.Width);
                 // The cast truncates, so a result can be one pixel smaller than the exact product,
-                // and a very thin image can reach zero.
-                NewH = (int)(img.Height * min(scaleW, scaleH));
-                NewW = (int)(img.Width * min(scaleW, scaleH));
+                // but never drops below one pixel.
+                NewH = Math.Max(1, (int)(img.Height * min(scaleW, scaleH)));
+                NewW = Math.Max(1, (int)(img.Width * min(scaleW, scaleH)));
             }
             return GetImage(img, NewW, NewH);
         }
@@ -246,7 +250,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Utils
             System.Drawing.Imaging.ImageCodecInfo encoder = FindCodecForType(MimeTypeFromImageFormat(destFormat));
             if (encoder == null)
             {
-                throw new ArgumentException("The requested format " + MimeTypeFromImageFormat(ImageFormat.Jpeg) + " does not have an available codec installed", "destFormat");
+                throw new ArgumentException("The requested format " + MimeTypeFromImageFormat(destFormat) + " does not have an available codec installed", "destFormat");
             }
 
             // Voreinstellungen für den Encoder 
