@@ -671,6 +671,9 @@ namespace BrivoNor.BelmeVioCore.GF.Formatter.Objects
         {
             gfEnt.Visible = gfband.Visible;
             gfEnt.RowHeight = gfband.RowHeight;
+            // A band given no colour (Color.Empty, or its 0 from an XML file) keeps none; it is
+            // read back as white.
+            gfEnt.BandBackColor = gfband.BandBackColor.ToArgb() == 0 ? (Color?)null : gfband.BandBackColor;
             gfEnt.Save();
         }
 
@@ -683,6 +686,7 @@ namespace BrivoNor.BelmeVioCore.GF.Formatter.Objects
             gfEnt.GridHeight = gridFormat.GridHeight;
             gfEnt.ReadOnly = gridFormat.ReadOnly;
             gfEnt.RecordNavigatorVisible = gridFormat.RecordNavigatorVisible;
+            gfEnt.ExpandRows = gridFormat.ExpandRows;
             gfEnt.RowHeight = gridFormat.RowHeight;
             gfEnt.Save();
         }
