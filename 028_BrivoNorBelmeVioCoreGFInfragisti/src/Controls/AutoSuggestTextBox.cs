@@ -149,7 +149,10 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls
             }
             else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab)
             {
-                selectCurrentItemFromList();
+                if (intelliSenseListView.Visible)
+                {
+                    selectCurrentItemFromList();
+                }
                 hideIntelliSenseListView();
                 e.Handled = true;
             }
@@ -319,14 +322,23 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls
             new Thread(new ThreadStart(() =>
                 {
                     Application.DoEvents();
-                    Invoke(new MethodInvoker(() =>
-                        {
-                            if ((FindForm().ActiveControl != this) && (FindForm().ActiveControl != intelliSenseListView))
+                    try
+                    {
+                        Invoke(new MethodInvoker(() =>
                             {
-                                hideIntelliSenseListView();
-                            }
-                        })
-                    );
+                                if ((FindForm().ActiveControl != this) && (FindForm().ActiveControl != intelliSenseListView))
+                                {
+                                    hideIntelliSenseListView();
+                                }
+                            })
+                        );
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 })).Start();
         }
 
