@@ -70,6 +70,8 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls
             {
                 if (intelliSenseListView.Visible)
                 {
+                    e.Handled = true;
+                    e.SuppressKeyPress = true;
                     return;
                 }
                 showIntellisense();
@@ -311,14 +313,21 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls
             new Thread(new ThreadStart(() =>
                 {
                     Application.DoEvents();
-                    Invoke(new MethodInvoker(() =>
-                        {
-                            if ((FindForm().ActiveControl != this) && (FindForm().ActiveControl != intelliSenseListView))
+                    try
+                    {
+                        Invoke(new MethodInvoker(() =>
                             {
-                                hideIntelliSenseListView();
-                            }
-                        })
-                    );
+                                if ((FindForm().ActiveControl != this) && (FindForm().ActiveControl != intelliSenseListView))
+                                {
+                                    hideIntelliSenseListView();
+                                }
+                            })
+                        );
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The handle is gone once the form has closed, so there is nothing to hide.
+                    }
                 })).Start();
         }
 
