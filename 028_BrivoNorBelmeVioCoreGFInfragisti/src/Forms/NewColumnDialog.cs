@@ -254,6 +254,7 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
 				return false;
 			}
 			
+			bool added = false;
 			// The second part covers the first pass of a new column, where both are still null.
 			if (createdColumn != EditColumn || (createdColumn == null && EditColumn == null))
 			{
@@ -274,6 +275,7 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
 					}else
 					{
 						createdColumn = band.Columns.Add(name);
+						added = true;
 					}
 				}
 				else
@@ -286,7 +288,7 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
 
 			// for now, all columns will be strings.
 			// Athough there's an entry in the combobox for data type, ignore it.
-			if (createdColumn != EditColumn)
+			if (added)
 			{
 				createdColumn.DataType = typeof(string);
 				createdColumn.Formula = "";
@@ -336,15 +338,16 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
 			// Also runs when the builder is cancelled, writing back the formula text already
 			// shown.
 			createdColumn.Formula = this.ultraTextEditorFormula.Text;
+			f.Dispose();
 		}
 
 		private void ultraButtonCancel_Click(object sender, EventArgs e)
 		{
 			this.DialogResult = DialogResult.Cancel;
 			
-			// Whatever column CreateColumnHelper stored is removed from the band, so a column
+			// A column CreateColumnHelper added, rather than an edited one, is removed from the band, so a column
 			// added through the formula button does not outlive a cancelled dialog.
-			if(createdColumn != null)
+			if(createdColumn != null && createdColumn != EditColumn)
 				band.Columns.Remove(createdColumn);
 
 			createdColumn = null;
