@@ -495,6 +495,7 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
             // without suspending anything or refreshing the layout.
             set
             {
+                bool suspended = false;
                 try
                 {
                     BindingSource datasource = null;
@@ -504,6 +505,7 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
                     {
                         this.SuspendRowSynchronization();
                         this.SuspendLayout();
+                        suspended = true;
 
                         datasource = value as BindingSource;
                         // A plain IList is wrapped in a BindingSource so that a BindingInfo can be
@@ -578,6 +580,8 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
                         }
                     }
 
+                    if (this._realDataSource is BindingSource && this._realDataSource != value)
+                        (this._realDataSource as BindingSource).DataSourceChanged -= new EventHandler(GFUltraGrid_DataSourceChanged);
                     this._realDataSource = value;
                     object obj = this._realDataSource;
 
@@ -616,6 +620,7 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
 
                         }
 
+                        suspended = false;
                         this.ResumeRowSynchronization();
                         this.ResumeLayout();
                     }
@@ -623,6 +628,11 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid
                 }
                 catch (Exception ex)
                 {
+                    if (suspended)
+                    {
+                        this.ResumeRowSynchronization();
+                        this.ResumeLayout();
+                    }
                     // Rethrowing this way resets the exception's stack trace to this setter.
                     throw ex;
                 }
