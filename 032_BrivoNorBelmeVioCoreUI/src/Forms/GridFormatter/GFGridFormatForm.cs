@@ -98,6 +98,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             _pleaseWaitForm = new PleaseWaitForm();
             _pleaseWaitForm.Shown += new EventHandler(_pleaseWaitForm_Shown);
             _pleaseWaitForm.ShowDialog();
+            _pleaseWaitForm.Dispose();
             _pleaseWaitForm = null;
         }
         /// <summary>
@@ -189,6 +190,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
             _pleaseWaitForm = new PleaseWaitForm();
             _pleaseWaitForm.Shown += new EventHandler(_importPleaseWaitForm_Shown);
             _pleaseWaitForm.ShowDialog();
+            _pleaseWaitForm.Dispose();
             _pleaseWaitForm = null;
             
         }
@@ -200,18 +202,25 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.GridFormatter
         {
             Application.DoEvents();
             PleaseWaitForm pw = sender as PleaseWaitForm;
+            bool imported = false;
             try
             {
                 GFGridFormatter.LoadFromXML(gfOpenFileDialog.FileName);
                 // Saves only after LoadFromXML has filled the formatter instance, because Save
                 // writes that instance's current state.
                 GFGridFormatter.Instance.Save(GFDefaultLayoutStorageDAC.Instance.GetApplicationDefault());
+                imported = true;
+            }
+            catch (Exception ex)
+            {
+                MainUIBootstrapper.HandleUnkownException(ex);
             }
             finally
             {
                 pw.Close();                
-                MessageBox.Show("GridFormat successful imported!","GridFormat",
-                                MessageBoxButtons.OK, MessageBoxIcon.Information);
+                if (imported)
+                    MessageBox.Show("GridFormat successful imported!","GridFormat",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // Rebinds the master list from the database so the form shows the formats as they
                 // are stored now, not the objects it loaded before.
                 gFGridFormatEntityBindingSource.DataSource =
