@@ -50,7 +50,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Rights
 
     private void resetPasswordButton_Click(object sender, EventArgs e)
     {
-      ResetPassword rp = new ResetPassword();
+      using (ResetPassword rp = new ResetPassword())
 
       // Each OK retries SetNewPasswort; a SecurityException keeps the dialog open for another try,
       // any other error ends the loop, and Cancel leaves without change.
