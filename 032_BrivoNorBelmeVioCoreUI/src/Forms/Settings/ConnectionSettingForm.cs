@@ -21,15 +21,15 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
         {
             get
             {
-                // Maps the selected tab's position to a connection type. Any position outside 0 to
-                // 2 falls back to SqlServer.
+                // Maps the selected tab's position to a connection type. Any position other than 0,
+                // 2 or 3 falls back to SqlServer.
                 switch (connectionSettingUltraTabControl.SelectedTab.TabPage.Tab.Index)
                 {
                     case 0:
                         return BrivoNor.Datenbank.EConnectionType.SqlServer;
-                    case 1:
-                        return BrivoNor.Datenbank.EConnectionType.Dynamic;
                     case 2:
+                        return BrivoNor.Datenbank.EConnectionType.Dynamic;
+                    case 3:
                         return BrivoNor.Datenbank.EConnectionType.WebService;
                     default:
                         return BrivoNor.Datenbank.EConnectionType.SqlServer;
@@ -47,13 +47,13 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
         {
             get 
             {
-                // Only positions 0 and 1 build a connection string. Every other tab yields an
+                // Only positions 0 and 2 build a connection string. Every other tab yields an
                 // empty string, and saveUltraButton_Click writes that value to the configuration.
                 switch (connectionSettingUltraTabControl.SelectedTab.TabPage.Tab.Index)
                 {
                     case 0:
                         return this.getSqlServerConnectionString(dataBaseComboBox.Text);
-                    case 1:
+                    case 2:
                         return this.getSqlCompactConnectionString();
                     default:
                         return "";
@@ -80,11 +80,11 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             BelmeVioCoreConfig config = BelmeVioEnvironment.Instance.BelmeVioCoreConfig;
             if (config.LogonMode == LogonMode.Webservice)
             {
-                connectionSettingUltraTabControl.TabIndex = 3; // Webservice
+                connectionSettingUltraTabControl.SelectedTab = connectionSettingUltraTabControl.Tabs[3]; // Webservice
             }
             else
             {
-                connectionSettingUltraTabControl.TabIndex = 0; // Sql-Server
+                connectionSettingUltraTabControl.SelectedTab = connectionSettingUltraTabControl.Tabs[0]; // Sql-Server
             }
             BrivoNor.Datenbank.DBEnvironment dbEnvironment = null;
             // Parses the saved connection string so its individual keywords can be read back into
@@ -169,18 +169,27 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
                     dbEnvironment.EstablishConnectionWhileCreating = true;
                     BrivoNor.Datenbank.Database database = dbEnvironment.Database;
 
-                    BrivoNor.Datenbank.Util.IPReader reader =
-                        database.GetReader("SELECT * FROM sys.databases ORDER BY name");
-                    // Cleared only after the query succeeds, so a failed connection keeps the
-                    // previous list.
-                    this.dataBaseComboBox.Items.Clear();
-                    while (reader.Read())
+                    BrivoNor.Datenbank.Util.IPReader reader = null;
+                    try
                     {
-                        this.dataBaseComboBox.Items.Add(reader.GetString("Name"));
+                        reader = database.GetReader("SELECT * FROM sys.databases ORDER BY name");
+                        // Cleared only after the query succeeds, so a failed connection keeps the
+                        // previous list.
+                        this.dataBaseComboBox.Items.Clear();
+                        while (reader.Read())
+                        {
+                            this.dataBaseComboBox.Items.Add(reader.GetString("Name"));
+                        }
                     }
-                    reader.Close();
+                    finally
+                    {
+                        if (reader != null)
+                        {
+                            reader.Close();
+                        }
 
-                    database.CloseConnection();
+                        database.CloseConnection();
+                    }
                 }
                 catch(Exception ex)
                 {
@@ -223,22 +232,22 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
             BelmeVioCoreConfig belmeVioCoreConfig = 
                 BrivoNor.BelmeVioCore.BusinessObjects.Custom.BelmeVioEnvironment.Instance.BelmeVioCoreConfig;
             
-            if (this.connectionSettingUltraTabControl.TabIndex == 3)
+            if (this.connectionSettingUltraTabControl.SelectedTab.Index == 3)
             {
                 belmeVioCoreConfig.LogonMode = BelmeVioCore.BusinessObjects.Custom.LogonMode.Webservice;
             }
             else
             {
                 belmeVioCoreConfig.LogonMode = BelmeVioCore.BusinessObjects.Custom.LogonMode.Direct;
-                if (this.connectionSettingUltraTabControl.TabIndex == 0)
+                if (this.connectionSettingUltraTabControl.SelectedTab.Index == 0)
                 {
                     belmeVioCoreConfig.ConnectionType = BrivoNor.Datenbank.EConnectionType.SqlServer;
                 }
-                else if (this.connectionSettingUltraTabControl.TabIndex == 1)
+                else if (this.connectionSettingUltraTabControl.SelectedTab.Index == 2)
                 {
                     belmeVioCoreConfig.ConnectionType = BrivoNor.Datenbank.EConnectionType.Dynamic;
                 }
-                else if (this.connectionSettingUltraTabControl.TabIndex == 2)
+                else if (this.connectionSettingUltraTabControl.SelectedTab.Index == 3)
                 {
                     belmeVioCoreConfig.ConnectionType = BrivoNor.Datenbank.EConnectionType.WebService;
                     belmeVioCoreConfig.DatabaseAssemblyName = this.assemblyNameTextBox.Text;
@@ -296,6 +305,8 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Settings
                 // Built from the current tab's ConnectionString and ConnectionType, so the test
                 // checks exactly what saveUltraButton_Click would store.
                 dbEnvironment = new DBEnvironment(this.ConnectionString, this.ConnectionType);
+                // The Dynamic tab's driver is loaded by the assembly name shown on that tab.
+                dbEnvironment.DbAssemblyName = this.assemblyNameTextBox.Text;
                 dbEnvironment.EstablishConnectionWhileCreating = true;
                 BrivoNor.Datenbank.Database database = dbEnvironment.Database;
                 if (database.IsOpen)
