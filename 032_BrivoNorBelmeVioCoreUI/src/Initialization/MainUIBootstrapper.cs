@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,6 +38,9 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
         private static object _lockObject = new object();
         private static bool _alreadyInitialized = false;
         private static bool _loggedIn = false;
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
 
         public static BootstrapperConfiguration BootStrapperconfiguration
         {
@@ -93,7 +97,7 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
             // dedicated form and is neither logged nor reported as a crash.
             if (e.Exception is SecurityException)
             {
-                new ExceptionForm().ShowDialog();
+                using (ExceptionForm exceptionForm = new ExceptionForm()) exceptionForm.ShowDialog();
                 return;
             }
 
@@ -187,9 +191,19 @@ namespace BrivoNor.BelmeVioCore.UI.Initialization
 
                     if (formMappingEntity.ImageSmall != null)
                     {
-                        Bitmap bm = new Bitmap(formMappingEntity.ImageSmall);
-                        IntPtr hIcon = bm.GetHicon();
-                        e.Form.Icon = System.Drawing.Icon.FromHandle(hIcon);
+                        using (Bitmap bm = new Bitmap(formMappingEntity.ImageSmall))
+                        {
+                            IntPtr hIcon = bm.GetHicon();
+                            using (Icon tmpIcon = System.Drawing.Icon.FromHandle(hIcon))
+                            {
+                                Icon formIcon = (Icon)tmpIcon.Clone();
+                                e.Form.Icon = formIcon;
+                                e.Form.Disposed += delegate { formIcon.Dispose(); };
+                            }
+                            // user32 exists only on Windows; under Mono the call throws.
+                            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                                DestroyIcon(hIcon);
+                        }
                     }
                 }
                 
