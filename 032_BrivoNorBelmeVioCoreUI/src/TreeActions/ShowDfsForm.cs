@@ -9,6 +9,7 @@ using BrivoNor.BelmeVioCore.UI.Forms.Dfs;
 using BrivoNor.UIFramework;
 using System.Drawing;
 using BrivoNor.BelmeVioCore.BusinessObjects.Utils;
+using System.Runtime.InteropServices;
 
 namespace BrivoNor.BelmeVioCore.UI.TreeActions
 {
@@ -71,9 +72,24 @@ namespace BrivoNor.BelmeVioCore.UI.TreeActions
                 // GetHicon creates an unmanaged icon handle that Icon.FromHandle does not take
                 // ownership of.
                 var hIcon = bitmap.GetHicon();
+                System.Drawing.Icon formIcon;
+                try
+                {
+                    using (System.Drawing.Icon tempIcon = System.Drawing.Icon.FromHandle(hIcon))
+                    {
+                        formIcon = (System.Drawing.Icon)tempIcon.Clone();
+                    }
+                }
+                finally
+                {
+                    // user32 exists only on Windows; under Mono the call throws.
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        DestroyIcon(hIcon);
+                    bitmap.Dispose();
+                }
                 // The query title is passed for both title arguments, and "Filtersuche" is the
                 // fixed caption for every filter search form.
-                formular.SetFormAttributesManual(System.Drawing.Icon.FromHandle(hIcon), ((CfgMenuNodeEntity)menueNode).FormImage, queryObj.Title, queryObj.Title,
+                formular.SetFormAttributesManual(formIcon, ((CfgMenuNodeEntity)menueNode).FormImage, queryObj.Title, queryObj.Title,
                                                  "Filtersuche");
             }
             else
@@ -83,6 +99,9 @@ namespace BrivoNor.BelmeVioCore.UI.TreeActions
 
             #endregion
         }
+
+		[DllImport("user32.dll", SetLastError = true)]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		public ActionAttribute GetAttribute(string parameter)
 		{
