@@ -27,12 +27,19 @@ namespace BrivoNor.BelmeVioCore.UI.TreeActions
 
 			// cache daten reload
 			IBusinessObjectDAC dac = DatabaseManager.Instance.GetDACByType(type.Type);
-			// The previous cache flag is saved so the forced reload affects only this call; if
-			// FindAllUntyped throws, the flag stays true.
+			// The previous cache flag is saved so the forced reload affects only this call; it is
+			// restored even if FindAllUntyped throws.
 			bool reload = dac.ReloadCachedObjects;
 			dac.ReloadCachedObjects = true;
-			IList FoundObjects = DatabaseManager.Instance.GetDACByType(type.Type).FindAllUntyped();
-			dac.ReloadCachedObjects = reload;
+			IList FoundObjects;
+			try
+			{
+				FoundObjects = DatabaseManager.Instance.GetDACByType(type.Type).FindAllUntyped();
+			}
+			finally
+			{
+				dac.ReloadCachedObjects = reload;
+			}
 			// cache daten ende
 
 			FormManager.Instance.ShowDialog(FoundObjects);

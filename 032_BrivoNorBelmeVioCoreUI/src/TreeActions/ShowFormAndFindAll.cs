@@ -32,8 +32,15 @@ namespace BrivoNor.BelmeVioCore.UI.TreeActions
 			// behaviour.
 			bool reload = dac.ReloadCachedObjects;
 			dac.ReloadCachedObjects = true;
-			IList FoundObjects = DatabaseManager.Instance.GetDACByType(type.Type).FindAllUntyped();
-			dac.ReloadCachedObjects = reload;
+			IList FoundObjects;
+			try
+			{
+				FoundObjects = DatabaseManager.Instance.GetDACByType(type.Type).FindAllUntyped();
+			}
+			finally
+			{
+				dac.ReloadCachedObjects = reload;
+			}
 
 			// form der FoundObjectsList anzeigen
 			FormManager.Instance.Show(FoundObjects);
