@@ -47,7 +47,7 @@ namespace BrivoNor.BelmeVioCore.UI.TreeActions
 			else
 			{
 				// convertiere in ziel typ:
-				attribut = Convert.ChangeType(param[2], propinfo.Type);
+				attribut = Convert.ChangeType(param[2], Nullable.GetUnderlyingType(propinfo.Type) ?? propinfo.Type);
 			}
 
 			// lese alle BOs:
