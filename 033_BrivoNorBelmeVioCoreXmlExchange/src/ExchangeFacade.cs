@@ -77,7 +77,7 @@ namespace BrivoNor.BelmeVioCore.XmlExchange
             XmlSerializer ser = new XmlSerializer(typeof(CfgContainerVO));
             // FileMode.Open throws if the file does not exist. Malformed XML makes Deserialize
             // throw, and nothing is imported.
-            using (Stream s = File.Open(fileName, FileMode.Open))
+            using (Stream s = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 cfgContainerVO = (CfgContainerVO)ser.Deserialize(s);
             }
@@ -158,7 +158,7 @@ namespace BrivoNor.BelmeVioCore.XmlExchange
         {
             CfgContainerVO cfgContainerVO = null;
             XmlSerializer ser = new XmlSerializer(typeof(CfgContainerVO));
-            using (Stream s = File.Open(fileName, FileMode.Open))
+            using (Stream s = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 cfgContainerVO = (CfgContainerVO)ser.Deserialize(s);
             }
@@ -474,7 +474,7 @@ namespace BrivoNor.BelmeVioCore.XmlExchange
         {
             ReportContainerVO containerVO = null;
             XmlSerializer ser = new XmlSerializer(typeof(ReportContainerVO));
-            using (Stream s = File.Open(fileName, FileMode.Open))
+            using (Stream s = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 containerVO = (ReportContainerVO)ser.Deserialize(s);
             }

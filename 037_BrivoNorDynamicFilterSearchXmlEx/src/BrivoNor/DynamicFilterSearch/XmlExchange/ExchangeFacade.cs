@@ -94,7 +94,7 @@ namespace BrivoNor.DynamicFilterSearch.XmlExchange
             // Deserializing XML to content class
             DfsContainerVO dfsC = null;
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(DfsContainerVO));
-            using (Stream xmlStream = File.Open(fileName, FileMode.Open))
+            using (Stream xmlStream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 dfsC = (DfsContainerVO)xmlSerializer.Deserialize(xmlStream);
             }
