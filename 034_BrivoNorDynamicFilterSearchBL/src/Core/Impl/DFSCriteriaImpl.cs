@@ -85,9 +85,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.Core.Impl
                     }
                     else if(_dfsField.DefaultValue.ToString().Trim().ToUpper() == "@VORMONATSERSTER")
                     {
-                        // Despite the token's wording this yields yesterday's date, not the first
-                        // of the month: on 15 March it gives 14 March.
-                        _searchValue = new DateTime(DateTime.Now.Year,DateTime.Now.Month,DateTime.Now.Day ).AddDays(-1 ).Date;
+                        // Yields the first day of the previous month: on 15 March it gives 1 February.
+                        _searchValue = new DateTime(DateTime.Now.Year,DateTime.Now.Month,1 ).AddMonths(-1 ).Date;
                     }
                     else if(_dfsField.DefaultValue.ToString().Trim().ToUpper() == "@HEUTE")
                     {
