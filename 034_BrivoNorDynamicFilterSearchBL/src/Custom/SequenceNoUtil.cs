@@ -31,9 +31,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.Custom
             SortResult fruit = new SortResult();
             fruit.ListResorted= Sort<T>(list);
             int fromWhere = (int)list.IndexOf(obj);
-            // An object not in the list has index -1, which passes this check, so its caller
-            // should make sure the object is contained.
-            if (fromWhere < list.Count - 1)
+            // An object already at the end, or one not in the list (index -1), is not moved.
+            if (fromWhere >= 0 && fromWhere < list.Count - 1)
             {
                 Swap<T>(list, obj, list[(int)(fromWhere + 1)]);
                 fruit.ObjectMoved=true;
