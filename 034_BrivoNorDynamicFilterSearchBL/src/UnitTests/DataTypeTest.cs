@@ -56,7 +56,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
                 // The alternative values must differ from the defaults below, so that the undo
                 // test sees real changes to revert.
                 boc.Name = (string)getPropertyValueForMOCKObject( boc, DataTypeEntityInfo.NAME, "1275478224" ) ;
-                boc.IsPrimitive = (bool)getPropertyValueForMOCKObject( boc, DataTypeEntityInfo.ISPRIMITIVE, true ) ;
+                boc.IsPrimitive = (bool)getPropertyValueForMOCKObject( boc, DataTypeEntityInfo.ISPRIMITIVE, false ) ;
                 boc.ControlClassName = (string)getPropertyValueForMOCKObject( boc, DataTypeEntityInfo.CONTROLCLASSNAME, "1275478224" ) ;
                 boc.DataBoundControlProperty = (string)getPropertyValueForMOCKObject( boc, DataTypeEntityInfo.DATABOUNDCONTROLPROPERTY, "1275478224" ) ;
             }

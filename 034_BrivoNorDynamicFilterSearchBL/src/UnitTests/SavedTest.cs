@@ -47,8 +47,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 			{
 				boc.QueryID = (Guid) getPropertyValueForMOCKObject(boc, "QueryID", Guid.NewGuid());
 				boc.Title = (String) getPropertyValueForMOCKObject(boc, "Title", "1348753643");
-				boc.IsActive = (Boolean) getPropertyValueForMOCKObject(boc, "IsActive", true);
-				boc.IsSystem = (Boolean) getPropertyValueForMOCKObject(boc, "IsSystem", true);
+				boc.IsActive = (Boolean) getPropertyValueForMOCKObject(boc, "IsActive", false);
+				boc.IsSystem = (Boolean) getPropertyValueForMOCKObject(boc, "IsSystem", false);
 				boc.UserData = (String) getPropertyValueForMOCKObject(boc, "UserData", "1348753643");
 				boc.SequenceNumber = (Int32) getPropertyValueForMOCKObject(boc, "SequenceNumber", 1348753643);
 			}
