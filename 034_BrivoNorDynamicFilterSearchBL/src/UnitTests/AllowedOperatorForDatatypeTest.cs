@@ -49,7 +49,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 		{
 			foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenvironment.ContainsTable("Dfs.AllowedOperatorForDatatype"))
+				if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dfs", "AllowedOperatorForDatatype")))
 				{
 					// All writes happen inside a transaction that is always rolled back, so the
 					// tests leave no rows behind even when an assertion fails.
@@ -143,7 +143,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
         {
             foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenvironment.ContainsTable("Dfs.AllowedOperatorForDatatype"))
+                if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dfs", "AllowedOperatorForDatatype")))
                 {
                     Database db = dbenvironment.Database.BeginTransaction();
                     try

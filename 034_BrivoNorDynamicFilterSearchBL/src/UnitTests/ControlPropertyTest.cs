@@ -61,7 +61,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
             {
                 // This check uses the literal table name, while SaveTest asks the database for its
                 // specific name, so an environment with another naming scheme may be skipped here.
-                if (!dbenv.ContainsTable("Dfs.ControlProperty")) continue;
+                if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "ControlProperty"))) continue;
                 // Every write happens inside a transaction that the finally block rolls back, so
                 // no test leaves rows behind, even when an assertion fails.
                 Database db = dbenv.Database.BeginTransaction();
@@ -168,7 +168,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (!dbenv.ContainsTable("Dfs.ControlProperty"))
+                if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "ControlProperty")))
                     continue;
 
                 Database db = dbenv.Database.BeginTransaction();

@@ -62,7 +62,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests {
             // Runs once per configured environment that holds the Dfs.Database table; environments
             // without it are skipped.
             foreach (DBEnvironment _dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if (_dbEnv.ContainsTable("Dfs.Database")) {   // adapt to your entity structure
+                if (_dbEnv.ContainsTable(_dbEnv.Database.GetDBSpecificName("Dfs", "Database"))) {   // adapt to your entity structure
                    
                     // All writes happen in a transaction that the finally block rolls back, so the
                     // test leaves no rows behind, even when an assertion fails.
@@ -169,7 +169,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests {
 			string _TestString;
 
             foreach (DBEnvironment _dbEnv in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if (_dbEnv.ContainsTable("Dfs.Database")) {   // adapt to your entity structure
+                if (_dbEnv.ContainsTable(_dbEnv.Database.GetDBSpecificName("Dfs", "Database"))) {   // adapt to your entity structure
 
                     _db = _dbEnv.Database.BeginTransaction();
                     try {

@@ -82,7 +82,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenv.ContainsTable("Dfs.Field"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "Field")))
                 {
                     // Every database change below happens inside this transaction and is rolled
                     // back in the finally block, so the tests leave no rows behind even when an
@@ -189,7 +189,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
         {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbenv.ContainsTable("Dfs.Field"))
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "Field")))
                 {
                     Database db = dbenv.Database.BeginTransaction();
                     try

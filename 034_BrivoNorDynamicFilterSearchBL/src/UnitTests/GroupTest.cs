@@ -58,7 +58,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
             {
             	// Checks the literal name "Dfs.Group", unlike SaveTest, which asks the database
             	// for its specific table name.
-            	if (dbEnv.ContainsTable("Dfs.Group"))
+            	if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dfs", "Group")))
 				{
                     Database db = dbEnv.Database.BeginTransaction();
                     try
@@ -158,7 +158,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 		{
 			foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbEnv.ContainsTable("Dfs.Group"))
+				if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dfs", "Group")))
 				{
 					Database db = dbEnv.Database.BeginTransaction();
 					try

@@ -68,9 +68,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
          // block rolls it back, so no test data stays in the database.
          foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
          {
-            // This check uses the literal table name, while SaveTest uses GetDBSpecificName; an
-            // environment whose specific name differs skips this test.
-            if (dbEnv.ContainsTable("Dfs.Operator"))
+            // This check uses GetDBSpecificName, as SaveTest does.
+            if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dfs", "Operator")))
             {
                Database db = dbEnv.Database.BeginTransaction();
                try
@@ -178,7 +177,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
       {         
          foreach (DBEnvironment dbEnv in GlobalDBEnvironment.Instance.Dbenvironments)
          {
-            if (dbEnv.ContainsTable("Dfs.Operator"))
+            if (dbEnv.ContainsTable(dbEnv.Database.GetDBSpecificName("Dfs", "Operator")))
             {
                Database db = dbEnv.Database.BeginTransaction();
                try

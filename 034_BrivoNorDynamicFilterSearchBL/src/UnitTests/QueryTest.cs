@@ -79,7 +79,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
             {
                 // Checks the literal "Dfs.Query", whereas SaveTest asks the database for its own
                 // spelling of the name, so the two tests can skip different environments.
-                if (dbEnvironment.ContainsTable("Dfs.Query"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dfs", "Query")))
                 {
                     // All writes go through this transaction and are rolled back in finally, so
                     // the test leaves no rows behind even when an assertion fails.
@@ -181,7 +181,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
         {
             foreach (DBEnvironment dbEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
             {
-                if (dbEnvironment.ContainsTable("Dfs.Query"))
+                if (dbEnvironment.ContainsTable(dbEnvironment.Database.GetDBSpecificName("Dfs", "Query")))
                 {
                     Database db = dbEnvironment.Database.BeginTransaction();
                     try

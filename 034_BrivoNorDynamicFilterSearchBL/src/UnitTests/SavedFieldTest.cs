@@ -79,7 +79,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests {
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
                 // Checks the table with a literal name, whereas SaveTest asks the database for its
                 // specific name, so the two tests can skip different environments.
-                if (dbenv.ContainsTable("Dfs.SavedField")) {
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "SavedField"))) {
                     // All writes happen inside a transaction that the finally block always rolls
                     // back, leaving the database unchanged even after an assertion fails.
                     Database database = dbenv.Database.BeginTransaction();
@@ -184,7 +184,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests {
         public void UndoTest() {
 
             foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments) {
-                if (dbenv.ContainsTable("Dfs.SavedField")) {
+                if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "SavedField"))) {
                     Database database = dbenv.Database.BeginTransaction();
 
                     try {

@@ -78,7 +78,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
       // skipped, not failed.
       foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (dbenvironment.ContainsTable("Dfs.Saved"))
+        if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dfs", "Saved")))
         {
           // All writes run inside a transaction that the finally block always rolls back, so the
           // test leaves no rows behind.
@@ -181,7 +181,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 		{
 		  foreach (DBEnvironment dbenvironment in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (dbenvironment.ContainsTable("Dfs.Saved"))
+        if (dbenvironment.ContainsTable(dbenvironment.Database.GetDBSpecificName("Dfs", "Saved")))
         {
         Database database = dbenvironment.Database.BeginTransaction();
           try

@@ -61,7 +61,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 				// The table name is hard-coded here. SaveTest, by contrast, asks the database for
 				// its specific name, so these two tests can be skipped on environments that name
 				// the table differently.
-				if (dBEnvironment.ContainsTable("Dfs.SavedUserDefault"))
+				if (dBEnvironment.ContainsTable(dBEnvironment.Database.GetDBSpecificName("Dfs", "SavedUserDefault")))
 				{
 					// All writes go through this transaction and are rolled back in finally, so
 					// the tests leave no rows behind even when an assertion fails.
@@ -160,7 +160,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 		{
 			foreach (DBEnvironment dBEnvironment in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dBEnvironment.ContainsTable("Dfs.SavedUserDefault"))
+				if (dBEnvironment.ContainsTable(dBEnvironment.Database.GetDBSpecificName("Dfs", "SavedUserDefault")))
 				{
 					Database databaseTA = dBEnvironment.Database.BeginTransaction();
 					try

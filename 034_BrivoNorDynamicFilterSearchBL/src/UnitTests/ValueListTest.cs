@@ -62,7 +62,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 			// skipped rather than failed.
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenv.ContainsTable("Dfs.ValueList"))
+				if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "ValueList")))
 				{
 					Database db;
 					db = dbenv.Database.BeginTransaction();
@@ -168,7 +168,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
 		{
 			foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
 			{
-				if (dbenv.ContainsTable("Dfs.ValueList"))
+				if (dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Dfs", "ValueList")))
 				{
 					Database db;
 					db = dbenv.Database.BeginTransaction();

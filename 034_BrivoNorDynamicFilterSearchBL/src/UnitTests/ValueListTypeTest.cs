@@ -61,7 +61,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
       {
         // The table name is checked literally here, while SaveTest builds it with
         // GetDBSpecificName.
-        if (dbe.ContainsTable("Dfs.ValueListType"))
+        if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Dfs", "ValueListType")))
         {
           // All writes go into a transaction that the finally block rolls back, so the test leaves
           // no rows behind.
@@ -167,7 +167,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
     {
       foreach (DBEnvironment dbe in GlobalDBEnvironment.Instance.Dbenvironments)
       {
-        if (dbe.ContainsTable("Dfs.ValueListType"))
+        if (dbe.ContainsTable(dbe.Database.GetDBSpecificName("Dfs", "ValueListType")))
         {
           Database transactionDatabase = dbe.Database.BeginTransaction();
           try
