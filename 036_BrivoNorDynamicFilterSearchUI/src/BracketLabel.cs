@@ -22,7 +22,7 @@ namespace BrivoNor.DynamicFilterSearch.UI
 			this.MouseEnter+=new EventHandler(lbl_MouseEnter);
 			this.MouseLeave+=new EventHandler(lbl_MouseLeave);
 
-			BackColor=Color.Transparent;
+			base.BackColor=Color.Transparent;
 		}
 
 		/// <summary>
