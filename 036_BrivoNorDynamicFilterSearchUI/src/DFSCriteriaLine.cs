@@ -459,6 +459,8 @@ namespace BrivoNor.DynamicFilterSearch.UI
             if (actualControl != null)
             {
                 this.Controls.Remove(actualControl);
+                actualControl.Dispose();
+                actualControl = null;
             }
 
             if (iDFSFieldBindingSource.Current == null)
@@ -541,6 +543,12 @@ namespace BrivoNor.DynamicFilterSearch.UI
             setControlBounds(dynamicSearchingControl);
             dynamicSearchingControl.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             setSpecialProperties(dynamicSearchingControl, dataType);
+            // A nested rebuild from setSpecialProperties has already placed its own control.
+            if (actualControl != null)
+            {
+                dynamicSearchingControl.Dispose();
+                return;
+            }
             DfsBindingSource.OnFormatControl(dynamicSearchingControl, ((IDFSField)iDFSFieldBindingSource.Current));
             
             this.Controls.Add(dynamicSearchingControl);
