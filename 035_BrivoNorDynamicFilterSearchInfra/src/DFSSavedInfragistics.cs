@@ -22,6 +22,8 @@ namespace BrivoNor.DynamicFilterSearch.InfragisticsUI
             _savedGrid.DisplayLayout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
             _savedGrid.DataSource = iDFSSavedBindingSource;
             _savedGrid.DoubleClickRow += savedGrid_DoubleClickRow;
+            // In place of DFSSaved's own grid.
+            Controls.Clear();
             Controls.Add(_savedGrid);
         }
 

@@ -74,6 +74,16 @@ namespace BrivoNor.DynamicFilterSearch.UI
 
             // Reloaded on every filter change of the source, using OnlyPrivate.
             iDFSSavedBindingSource.DataSource = _dfsBindingSource.Dfs.GetSavedFilter(_onlyPrivate);
+            // Mono's grid reads a bound column's property by its index among the properties that it
+            // saw when the column came in (the interface's), not among the row's: they come in again.
+            DataGridViewColumn[] columns = new DataGridViewColumn[iDFSSavedDataGridView.Columns.Count];
+            iDFSSavedDataGridView.Columns.CopyTo(columns, 0);
+            foreach (DataGridViewColumn column in columns)
+            {
+                int index = column.Index;
+                iDFSSavedDataGridView.Columns.Remove(column);
+                iDFSSavedDataGridView.Columns.Insert(index, column);
+            }
         }
 
         private void iDFSSavedDataGridView_DoubleClick(object sender, EventArgs e)
@@ -94,20 +104,33 @@ namespace BrivoNor.DynamicFilterSearch.UI
         {
             this.components = new System.ComponentModel.Container();
             this.iDFSSavedBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.iDFSSavedDataGridView = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.iDFSSavedBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.iDFSSavedDataGridView)).BeginInit();
             this.SuspendLayout();
             // 
             // iDFSSavedBindingSource
             // 
             this.iDFSSavedBindingSource.DataSource = typeof(BrivoNor.DynamicFilterSearch.BL.Interfaces.IDFSSaved);
             // 
+            // iDFSSavedDataGridView
+            // 
+            this.iDFSSavedDataGridView.DataSource = this.iDFSSavedBindingSource;
+            this.iDFSSavedDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.iDFSSavedDataGridView.Name = "iDFSSavedDataGridView";
+            this.iDFSSavedDataGridView.AllowUserToAddRows = false;
+            this.iDFSSavedDataGridView.ReadOnly = true;
+            this.iDFSSavedDataGridView.DoubleClick += new System.EventHandler(this.iDFSSavedDataGridView_DoubleClick);
+            // 
             // DFSSaved
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.iDFSSavedDataGridView);
             this.Name = "DFSSaved";
             this.Size = new System.Drawing.Size(298, 191);
             ((System.ComponentModel.ISupportInitialize)(this.iDFSSavedBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.iDFSSavedDataGridView)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -132,6 +155,7 @@ namespace BrivoNor.DynamicFilterSearch.UI
         }
 
         protected BindingSource iDFSSavedBindingSource;
+        private DataGridView iDFSSavedDataGridView;
 
     }
 }
