@@ -154,6 +154,7 @@ namespace BrivoNor.DynamicFilterSearch.XmlExchange
                     sf.FieldObj.FieldNameSQL == sfVO.FieldObj.FieldNameSQL &&
                     sf.OperatorObj.Name == sfVO.OperatorObj.Name)
                 {
+                    sf.DefaultValue = sfVO.DefaultValue;
                     sf.ClosingBrackets = sfVO.ClosingBrackets;
                     sf.LogicOr = sfVO.LogicOr;
                     sf.OpeningBrackets = sfVO.OpeningBrackets;
@@ -581,26 +582,37 @@ namespace BrivoNor.DynamicFilterSearch.XmlExchange
             if (qLst.Count == 1)
             {
                 QueryEntity q = qLst[0];
-                foreach (SavedEntity s in q.SavedLstObj)
+                foreach (SavedEntity s in new List<SavedEntity>(q.SavedLstObj))
                 {
-                    foreach (SavedFieldEntity sf in s.SavedFieldLstObj)
+                    foreach (SavedFieldEntity sf in new List<SavedFieldEntity>(s.SavedFieldLstObj))
                     {
-                        sf.OperatorObj.SavedFieldLstObj.Remove(sf);
+                        if (sf.OperatorObj != null)
+                        {
+                            sf.OperatorObj.SavedFieldLstObj.Remove(sf);
+                        }
                         sf.FieldObj.SavedFieldLstObj.Remove(sf);
                         sf.SavedObj.SavedFieldLstObj.Remove(sf);
                         sf.Delete();
+                        sf.Save();
                     }
                     s.QueryObj.SavedLstObj.Remove(s);
                     s.Delete();
+                    s.Save();
                 }
 
-                foreach (FieldEntity f in q.FieldLstObj)
+                foreach (FieldEntity f in new List<FieldEntity>(q.FieldLstObj))
                 {
-                    f.DataTypeObj.FieldLstObj.Remove(f);
+                    if (f.DataTypeObj != null)
+                    {
+                        f.DataTypeObj.FieldLstObj.Remove(f);
+                    }
                     f.OperatorObj.FieldLstObj.Remove(f);
                     f.QueryObj.FieldLstObj.Remove(f);
                     f.Delete();
+                    f.Save();
                 }
+                q.Delete();
+                q.Save();
             }
         }
     }
