@@ -97,6 +97,7 @@ namespace BrivoNor.Installer
         private void _abortButton_MouseLeave(object sender, EventArgs e)
         {
             _wizardViewOfProcess.Cursor = _abortButtonCursor;
+            _abortButtonCursor = Cursors.Default;
         }   // End of _abortButton_MouseLeave
 
         /// <summary>
@@ -105,7 +106,8 @@ namespace BrivoNor.Installer
         /// </summary>
         private void _abortButton_MouseMove(object sender, MouseEventArgs e)
         {
-            _abortButtonCursor = _wizardViewOfProcess.Cursor;
+            if (_wizardViewOfProcess.Cursor != Cursors.Default)
+                _abortButtonCursor = _wizardViewOfProcess.Cursor;
             _wizardViewOfProcess.Cursor = Cursors.Default;
         }   // End of _abortButton_MouseMove
 
@@ -374,7 +376,7 @@ namespace BrivoNor.Installer
                     }
                 }
             }
-            else if (!_currentLinkedListNode.Value.IsInstallable)
+            else if (!_currentLinkedListNode.Value.IsInstallable && !_currentLinkedListNode.Value.ActiveSlideHasNext)
             {
                 NextInstallToken();
             }
