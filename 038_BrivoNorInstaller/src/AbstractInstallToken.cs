@@ -144,7 +144,9 @@ namespace BrivoNor.Installer
             get { return this._iLogger; }
             set
             {
+                if (_iLogger != null) _iLogger.PropertyChanged -= new PropertyChangedEventHandler(iLogger_PropertyChanged);
                 _iLogger = value;
+                if (_iLogger != null) _iLogger.PropertyChanged += new PropertyChangedEventHandler(iLogger_PropertyChanged);
                 // With no configuration object, the logger is stored but no PropertyChanged is
                 // raised. The constructor writes the field directly, so it never raises this event
                 // either.
@@ -163,6 +165,12 @@ namespace BrivoNor.Installer
             get { return _abstractInstallTokenConfiguration; }
             set
             {
+                if (_abstractInstallTokenConfiguration != null && _abstractInstallTokenConfiguration != value)
+                {
+                    _abstractInstallTokenConfiguration.ActionEvent -= new EventHandler<ActionEventArgs>(_abstractInstallTokenConfiguration_ActionEvent);
+                    _abstractInstallTokenConfiguration.FailureEvent -= new EventHandler<FailureEventArgs>(_abstractInstallTokenConfiguration_FailureEvent);
+                    _abstractInstallTokenConfiguration.ProgressInfoEvent -= new EventHandler<ProgressInfoEventArgs>(_abstractInstallTokenConfiguration_ProgressInfoEvent);
+                }
                 _abstractInstallTokenConfiguration = value;
 
                 //Subscribes to the ActionEvent of the AbstractInstallTokenConfiguration object.
@@ -170,7 +178,7 @@ namespace BrivoNor.Installer
                 {
                     // Removing the handlers before adding them keeps the handlers from being
                     // attached twice when the same configuration is assigned again. Handlers on a
-                    // configuration that was assigned earlier are never removed.
+                    // configuration that was assigned earlier are removed before the assignment.
                     _abstractInstallTokenConfiguration.ActionEvent -= new EventHandler<ActionEventArgs>(_abstractInstallTokenConfiguration_ActionEvent);
                     _abstractInstallTokenConfiguration.FailureEvent -= new EventHandler<FailureEventArgs>(_abstractInstallTokenConfiguration_FailureEvent);
                     _abstractInstallTokenConfiguration.ProgressInfoEvent -= new EventHandler<ProgressInfoEventArgs>(_abstractInstallTokenConfiguration_ProgressInfoEvent);
