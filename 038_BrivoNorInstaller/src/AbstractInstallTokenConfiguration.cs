@@ -205,9 +205,10 @@ namespace BrivoNor.Installer
 
 			// The runtime type is serialized, so subclass properties are written too.
 			XmlSerializer serializer = new XmlSerializer(this.GetType());
-			StreamWriter sw = new StreamWriter(fi.FullName);
-			serializer.Serialize(sw, this);
-			sw.Close();
+			using (StreamWriter sw = new StreamWriter(fi.FullName))
+			{
+				serializer.Serialize(sw, this);
+			}
 		}
 
 		//To override
