@@ -78,6 +78,7 @@ namespace BrivoNor.Installer.BatchInstaller.Controls
             Rectangle rect = e.Bounds;
             Size imgSize = _myImageList.ImageSize;
 
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
             try
             {
                 item = (ListBoxItemEx)Items[e.Index];
@@ -87,21 +88,21 @@ namespace BrivoNor.Installer.BatchInstaller.Controls
                     ImageList.Draw(e.Graphics, rect.Left, rect.Top, item.ImageIndex);
                     // Text is shifted right by the image width so it clears the icon. For example,
                     // 16-pixel images put the text at Left + 16.
-                    e.Graphics.DrawString(item.Text, e.Font, new SolidBrush(e.ForeColor),
+                    e.Graphics.DrawString(item.Text, e.Font, brush,
                                rect.Left + imgSize.Width, rect.Top);
                 }
                 else
                 {
-                    e.Graphics.DrawString(item.Text, e.Font, new SolidBrush(e.ForeColor),
+                    e.Graphics.DrawString(item.Text, e.Font, brush,
                                           rect.Left, rect.Top);
                 }
             }
             catch
             {
                 if (e.Index != -1)
-                    e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), rect.Left, rect.Top);
+                    e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, brush, rect.Left, rect.Top);
                 else
-                    e.Graphics.DrawString(this.Text, e.Font, new SolidBrush(e.ForeColor), rect.Left, rect.Top);
+                    e.Graphics.DrawString(this.Text, e.Font, brush, rect.Left, rect.Top);
             }
             base.OnDrawItem(e);
         }
