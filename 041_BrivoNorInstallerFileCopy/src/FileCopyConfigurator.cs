@@ -166,6 +166,7 @@ namespace BrivoNor.Installer.FileCopy {
                     fileOrDirectory.Delete(_installDir);
 				} catch (Exception) {
 					string message = _fileDeleErroText + " : " + fileOrDirectory.Destination + "\n";
+					base.OnFailureEvent(message);
 					base.Logger.LogText(message, "FileCopy", "error");
 				}
 			}
