@@ -144,17 +144,19 @@ namespace BrivoNor.Installer.InstallDir
             if (!string.IsNullOrEmpty(_installDir) && !Directories.IsRelativePath(_installDir) && !Directories.IsUNCPath(_installDir))
             {
                 DriveInfo driveInfo = null;
+                double kByte = 0;
                 try
                 {
                     driveInfo = new DriveInfo(_installDir);
+                    // get KB of freespace
+                    kByte = driveInfo.AvailableFreeSpace;
                 }
                 catch
                 {
+                    driveInfo = null;
                 }
                 if (driveInfo != null)
                 {
-                    // get KB of freespace
-                    double kByte = driveInfo.AvailableFreeSpace;
                     // Bytes go to KB by 1024, then to MB and GB by 1000: 5368709120 bytes gives
                     // 5242880.0 KB, then 5242.9 MB, shown as "5.2 GB".
                     kByte = System.Math.Round(kByte / 1024, 1);
