@@ -556,7 +556,7 @@ namespace BrivoNor.Installer.SQLDB
             set
             {
                 _userWindowsAuthenticationForInstallation = value;
-                OnPropertyChanged("UserWindowsAuthenticationForInstallation");
+                OnPropertyChanged("UseWindowsAuthenticationForInstallation");
             }
         }
 
@@ -788,8 +788,19 @@ namespace BrivoNor.Installer.SQLDB
         {
             ServiceController serCtrl = new ServiceController();
             serCtrl.ServiceName = "MSSQL$" + GetInstanceName(_serverName);
+            ServiceControllerStatus status;
+
+            try
+            {
+                status = serCtrl.Status;
+            }
+            catch (InvalidOperationException)
+            {
+                // No local service of that name, for example a default or remote instance.
+                return;
+            }
                  
-            if (serCtrl.Status != ServiceControllerStatus.Running)
+            if (status != ServiceControllerStatus.Running)
             {
                 serCtrl.Start();
             }
@@ -1058,6 +1069,7 @@ namespace BrivoNor.Installer.SQLDB
                     else
                     {
                         installationGotCanceled = false;
+                        return;
                     }
                 }
                 else if(mainDBExists || themiSysIndexDBExists || themiSysDataDBExists)
@@ -1478,7 +1490,7 @@ namespace BrivoNor.Installer.SQLDB
             {
                 // A source that is not found as given is looked up again under the application's
                 // startup folder.
-                var inStartupPath = new FileInfo(Application.StartupPath + "\\" + from.FullName);
+                var inStartupPath = new FileInfo(Path.Combine(Application.StartupPath, BrivoNor.Utils.Files.Files.ReplaceEnvironmentVariables(source)));
 
                 if (inStartupPath.Exists)
                 {
@@ -1588,12 +1600,18 @@ namespace BrivoNor.Installer.SQLDB
                             // SQLGroup is passed to SecurityIdentifier below, so it has to hold a
                             // SID string.
                             instanceName = setup.GetValue("SQLGroup") as string;
+                            setup.Close();
+                            instance.Close();
+                            sqlServer.Close();
                             return instanceName;
                         }
                     }
+
+                    instance.Close();
                 }
             }
 
+            sqlServer.Close();
             return null;  //not found
         }
 
@@ -1715,8 +1733,10 @@ namespace BrivoNor.Installer.SQLDB
                     throw new ArgumentException(_passwordNotSpecifiedErrorText);
                 }
 
-                connectionString += "User Id=" + _sQLServerAdminUsername + ";";
-                connectionString += "Password=" + _sQLServerAdminPassword + ";";
+                SqlConnectionStringBuilder credentials = new SqlConnectionStringBuilder();
+                credentials.UserID = _sQLServerAdminUsername;
+                credentials.Password = _sQLServerAdminPassword;
+                connectionString += credentials.ConnectionString + ";";
             }
 
             // Closes the previous connection before it is replaced, so no open connection is left
@@ -1747,11 +1767,13 @@ namespace BrivoNor.Installer.SQLDB
             }
 
             // Uninstall stays on master because a database that is in use cannot be dropped. The
-            // switch to the main database replaces "master" anywhere in the string.
+            // switch to the main database changes only the Initial Catalog.
             if (_dBEnvironment.Database.IsOpen && dbExists(_mainDBName) && !UninstallMode)
             {
                 //connect to database
-                connectionString = connectionString.Replace("master", this._mainDBName);
+                SqlConnectionStringBuilder mainDBConnection = new SqlConnectionStringBuilder(connectionString);
+                mainDBConnection.InitialCatalog = this._mainDBName;
+                connectionString = mainDBConnection.ConnectionString;
                 _dBEnvironment.Database.CloseConnection();
                 _dBEnvironment = new DBEnvironment(connectionString, EConnectionType.SqlServer);
             }
