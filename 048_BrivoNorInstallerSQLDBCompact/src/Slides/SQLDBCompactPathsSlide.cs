@@ -87,6 +87,7 @@ namespace BrivoNor.Installer.SQLDBCompact.Slides
             indexDBPathTextBox.Name = "indexDBPathTextBox";
             indexDBPathTextBox.Size = new System.Drawing.Size(230, 20);
             indexDBPathTextBox.TabIndex = 64;
+            indexDBPathTextBox.DataBindings.Add(new Binding("Text", sqlDBCompactBindingSource, "ThemiSysIndexDBSDFSourcePath", true));
             // 
             // _dataDescriptionLabel
             // 
@@ -105,6 +106,7 @@ namespace BrivoNor.Installer.SQLDBCompact.Slides
             dataDBTextBox.Name = "dataDBTextBox";
             dataDBTextBox.Size = new System.Drawing.Size(230, 20);
             dataDBTextBox.TabIndex = 65;
+            dataDBTextBox.DataBindings.Add(new Binding("Text", sqlDBCompactBindingSource, "ThemiSysDataDBSDFSourcePath", true));
             // 
             // label3
             // 
@@ -123,6 +125,7 @@ namespace BrivoNor.Installer.SQLDBCompact.Slides
             mainDBTextBox.Name = "mainDBTextBox";
             mainDBTextBox.Size = new System.Drawing.Size(230, 20);
             mainDBTextBox.TabIndex = 57;
+            mainDBTextBox.DataBindings.Add(new Binding("Text", sqlDBCompactBindingSource, "MainDBSDFSourcePath", true));
             // 
             // captionPabel
             // 
@@ -249,6 +252,7 @@ namespace BrivoNor.Installer.SQLDBCompact.Slides
                     configurator.ThemiSysDataDBSDFSourcePath = openFileDialog.FileName;
                 else if (sender == indexUltraButton)
                     configurator.ThemiSysIndexDBSDFSourcePath = openFileDialog.FileName;
+                sqlDBCompactBindingSource.ResetCurrentItem();
             }
         }
 
