@@ -69,7 +69,7 @@ namespace BrivoNor.Installer.SQLServer
             {
                 // The configurator reports an existing instance only through this exact exception
                 // message, so the text must match the one thrown in SQLServerConfigurator.Install.
-                // Other exceptions get no further handling here.
+                // Other exceptions are reported as a failure, without the after-installed event.
                 if (ex.Message == "SQLInstanceExists")
                 {
                     SQLInstanceExistsForm form = new SQLInstanceExistsForm(_sQLServerConfigurator);
@@ -84,6 +84,11 @@ namespace BrivoNor.Installer.SQLServer
                     }
 
 
+                }
+                else
+                {
+                    OnFailure(this, new FailureEventArgs(ex.Message, null));
+                    return;
                 }
             }
             OnAfterTokenInstalledEvent();
