@@ -1032,6 +1032,10 @@ namespace BrivoNor.Installer.Starter
             // an exact, case-sensitive string match against the Path.Combine result.
             foreach (FileInfo fi in di.GetFiles())
             {
+                if (!string.Equals(fi.Extension, ".lnk", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
                 WshShell shell = new WshShell();
                 IWshShortcut shortcut = (IWshShortcut)shell.CreateShortcut(fi.FullName);
 
@@ -1556,7 +1560,7 @@ namespace BrivoNor.Installer.Starter
                 gs.Name = "UseThemiSys";
             }
 
-            gs.SettingValue = this.InstallType == EInstallType.Advanced ? this._sqlDBConfigurator.UseThemiSys.ToString() : this._sqlDBCompactConfigurator.UseThemiSys.ToString();
+            gs.SettingValue = this.InstallType == EInstallType.LocalDemo ? this._sqlDBCompactConfigurator.UseThemiSys.ToString() : this._sqlDBConfigurator.UseThemiSys.ToString();
             gs.Save();
 
             // The stored value is bool.ToString(), "True" or "False", so it is compared without
