@@ -394,9 +394,9 @@ namespace BrivoNor.Installer.StartMenuGenerator
                 WshShell shell = new WshShellClass();
 
                 // Titles from the XML usually have no extension; .lnk is added so that WshShell
-                // creates a shell link. A title that already contains a dot keeps its text
+                // creates a shell link. A title that already ends in .lnk keeps its text
                 // unchanged.
-                if (string.IsNullOrEmpty(Path.GetExtension(shortCutTitle)))
+                if (!string.Equals(Path.GetExtension(shortCutTitle), ".lnk", StringComparison.OrdinalIgnoreCase))
                 {
                     shortCutTitle += ".lnk";
                 }
@@ -533,8 +533,8 @@ namespace BrivoNor.Installer.StartMenuGenerator
                 }
                 foreach (ShortCutVO vo in this._shortCuts)
                 {                   
-                    // The most complete overload is chosen only when all three optional fields are
-                    // set; with the icon missing the target's icon is used, and with no title the
+                    // The most complete overload is chosen when title and description are set;
+                    // with the icon missing the target's icon is used, and with no title the
                     // name comes from the target file.
                     if (!string.IsNullOrEmpty(vo.ShortCutTitle) &&
                         !string.IsNullOrEmpty(vo.ShortCutDescription) &&
@@ -545,6 +545,11 @@ namespace BrivoNor.Installer.StartMenuGenerator
                     }
                     else if (!string.IsNullOrEmpty(vo.ShortCutTitle) &&
                         !string.IsNullOrEmpty(vo.ShortCutDescription))
+                    {
+                        CreateShortCutInFolder(Path.Combine(startMenuFolderPath, _name), vo.TargetPath,
+                            vo.ShortCutTitle, vo.ShortCutDescription, vo.IconLocation);
+                    }
+                    else if (!string.IsNullOrEmpty(vo.ShortCutTitle))
                     {
                         CreateShortCutInFolder(Path.Combine(startMenuFolderPath, _name), vo.TargetPath,
                             vo.ShortCutTitle);
@@ -574,14 +579,21 @@ namespace BrivoNor.Installer.StartMenuGenerator
             FileInfo[] fileArr = null;
             if (!string.IsNullOrEmpty(_openApplicationLinkFileIconPath))
             {
-                // The icon's directory is searched for by name anywhere under the install
-                // directory, so only its last folder name matters. If it is not found, an empty
-                // path is passed on.
-                DirectoryInfo iconFileFolderInfo =
-                    new DirectoryInfo(findDirectoryPath(this.InstallDir,
-                    Path.GetDirectoryName(_openApplicationLinkFileIconPath)));
-                fileArr = iconFileFolderInfo.GetFiles(Path.GetFileName(
-                        _openApplicationLinkFileIconPath));
+                // The icon's directory is first searched for by name anywhere under the install
+                // directory. If no folder of that name is found, the path is taken relative to the
+                // install directory, and no icon is used if that folder does not exist.
+                string iconFolder = Path.GetDirectoryName(_openApplicationLinkFileIconPath);
+                string iconFolderPath = findDirectoryPath(this.InstallDir, iconFolder);
+                if (string.IsNullOrEmpty(iconFolderPath))
+                {
+                    iconFolderPath = Path.Combine(this.InstallDir, iconFolder);
+                }
+                if (Directory.Exists(iconFolderPath))
+                {
+                    DirectoryInfo iconFileFolderInfo = new DirectoryInfo(iconFolderPath);
+                    fileArr = iconFileFolderInfo.GetFiles(Path.GetFileName(
+                            _openApplicationLinkFileIconPath));
+                }
             }
 
             string appDir = startMenuFolderPath;
@@ -650,6 +662,11 @@ namespace BrivoNor.Installer.StartMenuGenerator
                         !string.IsNullOrEmpty(vo.ShortCutDescription))
                 {
                     CreateShortCutInFolder(Path.Combine(folderPath, folderVO.Name), vo.TargetPath,
+                        vo.ShortCutTitle, vo.ShortCutDescription, vo.IconLocation);
+                }
+                else if (!string.IsNullOrEmpty(vo.ShortCutTitle))
+                {
+                    CreateShortCutInFolder(Path.Combine(folderPath, folderVO.Name), vo.TargetPath,
                         vo.ShortCutTitle);
                 }
                 else
@@ -673,15 +690,17 @@ namespace BrivoNor.Installer.StartMenuGenerator
             // Both the per-user and the all-users Start Menu are cleaned up regardless of
             // OnlyForActiveUser, because the stored setting may not match where the folder was
             // created.
-            string startMenuFolderPath = findDirectoryPath(getStartMenuFolderPathForActiveUser(), this.Name);
+            string startMenuFolderPath = string.IsNullOrEmpty(this.Name) ? "" :
+                Path.Combine(getStartMenuFolderPathForActiveUser(), this.Name);
             if (Directory.Exists(startMenuFolderPath))
             {
                 this.DeleteDirectory(startMenuFolderPath, true, true);
             }
 
-            // findDirectoryPath searches recursively and returns the first folder with this name,
-            // so a same-named folder elsewhere in the Start Menu could be removed instead.
-            startMenuFolderPath = findDirectoryPath(getStartMenuFolderForAllUsers(), this.Name);
+            // Only the project folder directly under the Start Menu is removed, which is where
+            // Install creates it.
+            startMenuFolderPath = string.IsNullOrEmpty(this.Name) ? "" :
+                Path.Combine(getStartMenuFolderForAllUsers(), this.Name);
             if (Directory.Exists(startMenuFolderPath))
             {
                 this.DeleteDirectory(startMenuFolderPath, true, true);
