@@ -190,7 +190,7 @@ namespace BrivoNor.Installer.SystemCheck
                             }
                             else
                             {
-                                _systemCheckSlide.processorSpeedPictureBox.Image = BrivoNor.Installer.SystemCheck.Properties.Resources.cross_icon;
+                                _systemCheckSlide.processorSpeedPictureBox.Image = BrivoNor.Installer.SystemCheck.Properties.Resources.noMatchContinue_Icon;
                             }
 
                             // The shared processor/RAM panel is only switched on here, never
@@ -218,7 +218,7 @@ namespace BrivoNor.Installer.SystemCheck
                             }
                             else
                             {
-                                _systemCheckSlide.ramPictureBox.Image = BrivoNor.Installer.SystemCheck.Properties.Resources.cross_icon;
+                                _systemCheckSlide.ramPictureBox.Image = BrivoNor.Installer.SystemCheck.Properties.Resources.noMatchContinue_Icon;
                             }
 
                             if (!_systemCheckSlide.processorRamPanel.Visible)
