@@ -5,6 +5,7 @@ using Microsoft.Win32;
 using BrivoNor.Utils.Logger;
 using System.Xml.Serialization;
 using System.IO;
+using System.Globalization;
 
 
 namespace BrivoNor.Installer.RegistryUninstall
@@ -375,9 +376,9 @@ namespace BrivoNor.Installer.RegistryUninstall
             writeRegVal("URLUpdateInfo", _uRLUpdateInfo);
             writeRegVal("Comments", _comments);
             writeRegVal("Contact", _contact);
-            // Written as strings, not DWORD, and formatted with the current culture.
-            writeRegVal("EstimatedSize", _estimatedSize.ToString());
-            writeRegVal("Language", _language.ToString());
+            // Written as DWORD values.
+            writeRegVal("EstimatedSize", Convert.ToInt32(_estimatedSize).ToString(CultureInfo.InvariantCulture), RegistryValueKind.DWord);
+            writeRegVal("Language", _language.ToString(CultureInfo.InvariantCulture), RegistryValueKind.DWord);
             
             writeRegVal("UninstallString", _uninstallString);
 
@@ -414,17 +415,17 @@ namespace BrivoNor.Installer.RegistryUninstall
             RegistryKey rk = Registry.LocalMachine;
             // OpenSubKey returns null if the Uninstall key is absent, and the loop would then
             // throw.
-            RegistryKey subkey = rk.OpenSubKey(UNINSTALLREGPATH, false);
-            // The check matches any subkey whose name contains DisplayName, so another product
-            // with a longer name containing this one also matches. checkForExactVersion is
-            // ignored; the version must always equal the hex form of Version.
+            using (RegistryKey subkey = rk.OpenSubKey(UNINSTALLREGPATH, false))
+            // The check matches the subkey named DisplayName_ProductGuid, in any case as the registry
+            // does. When checkForExactVersion is set, the version must also equal the hex form of Version.
             foreach (string skName in subkey.GetSubKeyNames())
             {
-                if (skName.Contains(DisplayName))
+                if (string.Equals(skName, DisplayName + "_" + ProductGuid, StringComparison.OrdinalIgnoreCase))
                 {
                     RegistryKey product = subkey.OpenSubKey(skName, false);
                     object check = product.GetValue("Version");
-                    if (check!=null && check.ToString() == versionStringToHex(_version) )
+                    product.Close();
+                    if (!checkForExactVersion || (check!=null && check.ToString() == versionStringToHex(_version)))
                     {                        
                         return true;
                     }
@@ -456,11 +457,14 @@ namespace BrivoNor.Installer.RegistryUninstall
                 var regPath = UNINSTALLREGPATH + @"\" + _registryPath;
                 RegistryKey key;
                 key = registryKey.OpenSubKey(regPath, false);
-                // A missing key or value throws inside the try and ends as a logged error and a
-                // null result.
-                string val = key.GetValue(regKey).ToString();
-                key.Close();
-                return val;
+                using (key)
+                {
+                    // A missing key or value throws inside the try and ends as a logged error and a
+                    // null result.
+                    string val = key.GetValue(regKey).ToString();
+                    key.Close();
+                    return val;
+                }
 
             }
             catch
@@ -494,10 +498,13 @@ namespace BrivoNor.Installer.RegistryUninstall
                     //create key if it doesnt exists
                     key = registryKey.CreateSubKey(regPath);
                 }
-                // A null value makes SetValue throw, so unset string properties are skipped via
-                // the catch and only logged.
-                key.SetValue(regKey, wert, valueKind);
-                key.Close();
+                using (key)
+                {
+                    // A null value makes SetValue throw, so unset string properties are skipped via
+                    // the catch and only logged.
+                    key.SetValue(regKey, wert, valueKind);
+                    key.Close();
+                }
 
             }
             catch
@@ -511,11 +518,11 @@ namespace BrivoNor.Installer.RegistryUninstall
             try
             {
                 RegistryKey registryKey = Registry.LocalMachine;
-                // Removes the whole product subkey with all values; a missing key or a denied
-                // access is only logged.
+                // Removes the whole product subkey with all values; a missing key is only
+                // logged.
                 registryKey.DeleteSubKeyTree(regKey);
             }
-            catch
+            catch (ArgumentException)
             {
                 Logger.LogText("Error: Could not delete key " + regKey, "Registry", "install");
             }
