@@ -4,6 +4,7 @@ using System.Linq;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Finder;
+using BrivoNor.Businessobjects.Sorter;
 using BrivoNor.Datenbank;
 using BrivoNor.Datenbank.Exceptions;
 using BrivoNor.Datenbank.Util;
@@ -115,6 +116,18 @@ namespace BrivoNor.Tests.Data
             found.Delete();
             found.Save();
             Assert.IsNull(_dac.FindBySinglePrimaryKey(note.Id));
+        }
+
+        [Test]
+        public void LimitedFindWithASubqueryLimitsOnlyTheOuterSelect()
+        {
+            new NoteEntity { Title = "Sprint", Rank = 1 }.Save();
+            new NoteEntity { Title = "Lauf", Rank = 2 }.Save();
+
+            WhereFinder finder = new WhereFinder("Rank IN (SELECT [Rank] FROM [Test.Note] WHERE [Rank] > 0)");
+            List<NoteEntity> found = _dac.Find(finder, new SQLSorter("Rank DESC"), 1);
+
+            Assert.AreEqual(new[] { "Lauf" }, found.Select(n => n.Title).ToArray());
         }
 
         [Test]
