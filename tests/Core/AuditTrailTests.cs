@@ -50,6 +50,42 @@ namespace BrivoNor.Tests.Core
         }
 
         [Test]
+        public void AFieldNamedAsAnotherTablesFieldIsLoggedUnderItsOwnTable()
+        {
+            BelmeVioBaseEntity.UseExtendedLogging = true;
+            newAction("Berichte").Save();
+            CfgMenuNodeEntity node = new CfgMenuNodeEntity();
+            node.Title = "Berichte";
+            node.Save();
+            node.Title = "Auswertungen";
+            node.Save();
+
+            var title = LogDataFieldDAC.Instance.FindLogData(node.CfgMenuNodeID).Single(f => f.NewValue == "Auswertungen");
+            Assert.AreEqual("Core.CfgMenuNode", title.CfgFieldDefinitionObj.CfgTableDefinitionObj.Name);
+        }
+
+        [Test]
+        public void KeyChangedTwiceBeforeSavingLogsTheStoredValueAsOld()
+        {
+            BelmeVioBaseEntity.UseExtendedLogging = true;
+            CfgMenuActionEntity first = newAction("Erste"), second = newAction("Zweite"), third = newAction("Dritte");
+            first.Save();
+            second.Save();
+            third.Save();
+            CfgMenuNodeEntity node = new CfgMenuNodeEntity();
+            node.Title = "Knoten";
+            node.IsActive = true;
+            node.CfgMenuActionID = first.CfgMenuActionID;
+            node.Save();
+            node.CfgMenuActionID = second.CfgMenuActionID;
+            node.CfgMenuActionID = third.CfgMenuActionID;
+            node.Save();
+
+            var key = LogDataFieldDAC.Instance.FindLogData(node.CfgMenuNodeID).SelectMany(f => f.LogDataFieldLstObj).Single(f => f.NewValue == third.CfgMenuActionID.ToString());
+            Assert.AreEqual(first.CfgMenuActionID.ToString(), key.OldValue);
+        }
+
+        [Test]
         public void SavingWithoutExtendedLoggingWritesNoRows()
         {
             CfgMenuActionEntity action = newAction("Drucker");

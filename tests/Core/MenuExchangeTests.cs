@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
@@ -77,6 +78,32 @@ namespace BrivoNor.Tests.Core
             {
                 CoreDatabase.Drop(empty);
                 CoreDatabase.Use(CoreSetUp.Db);
+            }
+        }
+
+        [Test]
+        public void AMenuFileThatAnotherProgramHoldsOpenForReadingImports()
+        {
+            Assert.IsTrue(UserRightsManager.Instance.Login("admin", "admin123"));
+            CfgMenuNodeEntity viewed = node("Ansicht", 3, null);
+            viewed.Save();
+            string file = Path.Combine(CoreSetUp.Db.Folder, "viewed.xml");
+            ExchangeFacade.Instance.Serialize(new List<CfgMenuNodeEntity> { viewed }, file);
+            viewed.SequenceNumber = 7;
+            viewed.Save();
+            // a viewer has the exported file open
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                ExchangeFacade.Instance.DeserializeMenuNodesAndSave(file);
+            }
+            CfgMenuNodeDAC.Instance.ReloadCachedObjects = true;
+            try
+            {
+                Assert.AreEqual(3, CfgMenuNodeDAC.Instance.FindByTitle("Ansicht")[0].SequenceNumber);
+            }
+            finally
+            {
+                CfgMenuNodeDAC.Instance.ReloadCachedObjects = false;
             }
         }
     }
