@@ -1,7 +1,10 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
@@ -60,6 +63,23 @@ namespace BrivoNor.Tests.MLDUI
             // the seeded guest is the first tile
             MldStartPageControl tiles = (MldStartPageControl)MldStart.control(startPage, "mldStartPageControl");
             Assert.AreEqual(MldConstants.MldGuids.PERSON_GUEST_GUID, ((PersonEntity)startPage.Invoke((Func<PersonEntity>)(() => tiles.PersonLst[0]))).PersonID);
+        }
+
+        [Test]
+        public void ALanguageStoredForAnotherRegionShowsTheMessagesInThatLanguage()
+        {
+            // the start takes the language of the user's settings (Program.Main); the table has en-US
+            CultureInfo before = LocalizationManager.Instance.ChoosenLanguage, culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                LocalizationManager.Instance.ChoosenLanguage = CultureInfo.GetCultureInfo("en-GB");
+                Assert.AreEqual("The MLD plate could not be started. The demo device is used.", LocalizationManager.Instance.Translate("MsgBoxStartPagePlateInitializeErrorMsg"));
+            }
+            finally
+            {
+                LocalizationManager.Instance.ChoosenLanguage = before;
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Test]
