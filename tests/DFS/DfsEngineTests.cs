@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.DynamicFilterSearch.BL.Core;
+using BrivoNor.DynamicFilterSearch.BL.Entities;
 using BrivoNor.DynamicFilterSearch.BL.Exceptions;
 using BrivoNor.DynamicFilterSearch.BL.Interfaces;
 using BrivoNor.DynamicFilterSearch.XmlExchange;
@@ -138,6 +139,49 @@ namespace BrivoNor.Tests.DFS
                 DfsDatabase.Drop(other);
                 DfsDatabase.Use(_db);
             }
+        }
+
+        [Test]
+        public void ReimportedFilter_TakesTheValueOfTheFileAgain()
+        {
+            IDFS dfs = DFSFactory.CreateDFS(DfsDatabase.QueryName);
+            IDFSCriteria criteria = add(dfs, "Sprach-ID", "LESS", 1035, true);
+            dfs.SaveCurrentFilter("Export", true);
+            string file = Path.Combine(_db.Folder, "dfs.xml");
+            ExchangeFacade.Instance.Serialize(BrivoNor.DynamicFilterSearch.BL.DAC.QueryDAC.Instance.FindByName(DfsDatabase.QueryName), file);
+            criteria.SearchValue = 1040;
+            dfs.SaveCurrentFilter("Export", true);
+
+            ExchangeFacade.Instance.DeserializeAndSave(file);
+            DatabaseManagerReset();
+            IDFS imported = DFSFactory.CreateDFS(DfsDatabase.QueryName);
+            imported.SetSavedFilter(imported.GetSavedFilter("Export"));
+
+            Assert.AreEqual(1035, imported.DfsCriterias.Single().SearchValue);
+            Assert.AreEqual(new[] { 1031, 1033 }, ids(imported.GetResultSet()));
+        }
+
+        [Test]
+        public void DateFieldWithThePreviousMonthsFirstAsDefault_StartsOnTheFirstOfThePreviousMonth()
+        {
+            QueryEntity query = BrivoNor.DynamicFilterSearch.BL.DAC.QueryDAC.Instance.FindByName(DfsDatabase.QueryName)[0];
+            FieldEntity field = new FieldEntity();
+            field.QueryID = query.QueryID;
+            field.DataTypeID = DfsDatabase.DataType("DATE").DataTypeID;
+            field.OperatorID = DfsDatabase.Operator("GREATEROREQUAL").OperatorID;
+            field.FieldNameSQL = "InsertDateTime";
+            field.FieldTitle = "Ab";
+            field.DefaultValue = "@VORMONATSERSTER";
+            field.SequenceNumber = 4;
+            field.Save();
+            DatabaseManagerReset();
+
+            IDFS dfs = DFSFactory.CreateDFS(DfsDatabase.QueryName);
+            IDFSCriteria criteria = dfs.AddNew();
+            criteria.DFSField = dfs.DFSFields.First(f => f.FieldTitle == "Ab");
+
+            DateTime today = DateTime.Today;
+            Assert.AreEqual(new DateTime(today.Year, today.Month, 1).AddMonths(-1), criteria.SearchValue);
         }
 
         private static void DatabaseManagerReset()
