@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.GF.Formatter;
@@ -62,6 +63,33 @@ namespace BrivoNor.Tests.Foundations
             GFBand main = loaded.GetGFFormat(typeof(CfgUserEntity), GFGridFormat.DEFAULTFORMATNAME).GetMainBand();
             Assert.IsFalse(column(main, "Title").Visible);
             Assert.IsTrue(column(main, "UserName").Visible);
+        }
+
+        [Test]
+        public void BandColourAndExpandedRowsOfTheDefaultLayoutStayInALayoutSavedForAGroup()
+        {
+            GFLayoutStorageEntity application = GFDefaultLayoutStorageDAC.Instance.GetApplicationDefault();
+            GFLayoutStorageEntity group = CfgGroupDAC.Instance.FindAll()[0];
+            var storages = new List<GFLayoutStorageEntity> { group, application };
+            GFGridFormat format = _formatter.GetGFFormat(typeof(LogInformationTypeEntity), GFGridFormat.DEFAULTFORMATNAME);
+            _formatter.Save(application, format);
+            // "Grid-Formate": the default layout of the information types gets expanded rows and a back colour for its main band
+            GFGridFormatLayoutStorageEntity layout = format.CfgTableDefinitionEntity.GetGFGridFormatLayoutStorageEntity(application, format.FormatName);
+            layout.ExpandRows = true;
+            layout.Save();
+            GFBandLayoutStorageEntity mainBand = layout.GFGridFormatObj.GetGFBandLayoutStorage(layout, GFGridFormat.MAINBAND);
+            mainBand.BandBackColor = Color.LightYellow;
+            mainBand.Save();
+
+            // the list shows that layout (its RefreshLayout); its layout saved for the group, then shown again
+            GFGridFormatter.UpdateGridFormat(format, storages);
+            _formatter.Save(group, format);
+            GFGridFormatter.UpdateGridFormat(format, storages);
+
+            Assert.IsTrue(format.ExpandRows);
+            Assert.AreEqual(Color.LightYellow.ToArgb(), format.GetMainBand().BandBackColor.ToArgb());
+            GFBand other = format.Bands.Find(b => b.Index != GFGridFormat.MAINBAND);
+            Assert.AreEqual(Color.White.ToArgb(), other.BandBackColor.ToArgb(), "a band given no colour is shown white");
         }
     }
 }

@@ -12,6 +12,7 @@ using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.BelmeVioCore.GF.Formatter;
 using BrivoNor.BelmeVioCore.GF.InfragisticsGrid;
+using BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Controls;
 using BrivoNor.Tests.Common;
 using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
@@ -290,6 +291,45 @@ namespace BrivoNor.Tests.ScreenBase
             }
         }
 
+        [Test]
+        public void SingleBorderlessFormShowsThatItsRecordIsChanged()
+        {
+            var setting = newSettings("Einzeln", 1)[0];
+            using (var form = new SettingSingleForm())
+            {
+                form.Show(setting);
+                Application.DoEvents();
+                form.Type(form.ValueTextBox, "geändert");
+
+                Assert.IsTrue(form.Status.Visible, "the status is shown");
+                Assert.AreEqual("Geändert", form.Status.Text);
+            }
+        }
+
+        [Test]
+        public void ASuggestionClosedWithEscapeIsNotTakenByReturn()
+        {
+            var box = new AutoSuggestTextBox { Location = new System.Drawing.Point(10, 10), Width = 200 };
+            box.RetrieveIntellisenseData += (s, e) => e.DataList.AddRange(new[] { "Kniebeuge", "Kniehebelauf" });
+            using (var form = new Form())
+            {
+                form.Controls.Add(box);
+                form.Show();
+                Action pump = () => { for (int i = 0; i < 4; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); } };
+                pump();
+                ScreenClick.At(box);
+                pump();
+                ScreenClick.Type(box, "Knie");
+                pump();
+                ScreenClick.Key(box, "Escape");
+                pump();
+                ScreenClick.Key(box, "Return");
+                pump();
+
+                Assert.AreEqual("Knie", box.Text, "the typed text stays");
+            }
+        }
+
         /// <summary>An edit screen for global settings, laid out as the program's edit forms.</summary>
         private class SettingEditForm : CoreBelmeVioEditBaseForm
         {
@@ -326,6 +366,43 @@ namespace BrivoNor.Tests.ScreenBase
             public int ChangedCount
             {
                 get { return getChangedCount(); }
+            }
+        }
+
+        /// <summary>The same screen on the borderless edit form, showing one record (FormType Single).</summary>
+        private class SettingSingleForm : DionysSysBorderlessEditBaseForm
+        {
+            private BindingSource globalSettingEntityBindingSource;
+            public TextBox ValueTextBox;
+            private TextBox nextTextBox;
+
+            public SettingSingleForm()
+            {
+                globalSettingEntityBindingSource = new BindingSource();
+                globalSettingEntityBindingSource.DataSource = typeof(GlobalSettingEntity);
+                ValueTextBox = new TextBox();
+                editPanel.Controls.Add(ValueTextBox);
+                ValueTextBox.DataBindings.Add(new Binding("Text", globalSettingEntityBindingSource, "SettingValue", true));
+                nextTextBox = new TextBox();
+                nextTextBox.Top = 30;
+                editPanel.Controls.Add(nextTextBox);
+                addToBindings("globalSettingEntityBindingSource", globalSettingEntityBindingSource);
+                FormType = EFormType.Single;
+            }
+
+            public void Type(TextBox textBox, string text)
+            {
+                Activate();
+                textBox.Focus();
+                Application.DoEvents();
+                textBox.Text = text;
+                nextTextBox.Focus();
+                Application.DoEvents();
+            }
+
+            public Label Status
+            {
+                get { return statusLabel; }
             }
         }
     }
