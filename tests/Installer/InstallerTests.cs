@@ -263,6 +263,67 @@ namespace BrivoNor.Tests.Installer
             BrivoNor.Datenbank.GlobalDBEnvironment.Instance.Dbenvironments.Clear();
         }
 
+        /// <summary>
+        /// Without expert mode (ExpertMode False in the installer's config) the database step that
+        /// finds no SQL Server puts the server page in front; Next there runs the server setup,
+        /// which is not shipped here. The failure stays on the server token, and the database step
+        /// keeps its server instead of the instance that was never made.
+        /// </summary>
+        [Test]
+        public void AFailedServerSetupIsReportedAndTheDatabaseKeepsItsServer()
+        {
+            object process = newInstallProcess(EInstallType.Basic);
+            Type type = process.GetType();
+            BindingFlags all = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            type.GetField("_expertMode", all).SetValue(process, false);
+            queueOf(process, EInstallType.Basic);
+            var form = (System.Windows.Forms.Form)type.GetField("_wizardForm", all).GetValue(process);
+            try
+            {
+                var database = (BrivoNor.Installer.SQLDB.SQLDBConfigurator)type.GetField("_sqlDBConfigurator", all).GetValue(process);
+                var server = (AbstractInstallToken)type.GetField("_sqlServerInstallToken", all).GetValue(process);
+                string serverName = database.ServerName;
+                type.GetMethod("installSQLServer", all).Invoke(process, new object[] { new List<string>() });
+
+                type.GetMethod("InstallCurrentToken", all).Invoke(process, null);
+
+                Assert.IsTrue(server.HasInstallationErrors);
+                Assert.IsFalse(database.SQLServerInstalled);
+                Assert.AreEqual(serverName, database.ServerName);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The start asks whether the product is installed in any version (050 checkIfAlreadyInstalled):
+        /// another version under the product's key counts.
+        /// </summary>
+        [Test]
+        public void AnotherInstalledVersionCountsAsInstalled()
+        {
+            var installed = new BrivoNor.Installer.RegistryUninstall.RegistryUninstallInfoConfigurator();
+            installed.DisplayName = "BrivoNor Trainingsstudio";
+            installed.ProductGuid = Guid.NewGuid();
+            installed.Version = "1.0.0";
+            installed.Install();
+            try
+            {
+                var newer = new BrivoNor.Installer.RegistryUninstall.RegistryUninstallInfoConfigurator();
+                newer.DisplayName = installed.DisplayName;
+                newer.ProductGuid = installed.ProductGuid;
+                newer.Version = "2.0.0";
+
+                Assert.IsTrue(newer.CheckAlreadyInstalled(false));
+            }
+            finally
+            {
+                installed.Uninstall();
+            }
+        }
+
         [Test]
         public void TheLicenceStepRefusesAMadeUpKey()
         {
