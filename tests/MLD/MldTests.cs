@@ -162,6 +162,19 @@ namespace BrivoNor.Tests.MLD
         }
 
         [Test]
+        public void ATestOfTwoYearsAgoKeepsTheInjuryRiskOfItsOwnJumps()
+        {
+            PersonEntity person = newPerson("Berger");
+            TestExecutedEntity test = newLoadedJumpTest(person, DateTime.Now.AddYears(-2));
+            newAction(test, MldConstants.MldGuids.ActionGuids.ELASTO_100, null, null, true).SetParameterValue(10m, MldConstants.Parameter.PARAMETER_KV_IPOS_VMAX.Number);
+            newAction(test, MldConstants.MldGuids.ActionGuids.STATO_100, null, null, true).SetParameterValue(20m, MldConstants.Parameter.PARAMETER_KV_IPOS_VMAX.Number);
+            test.Save();
+
+            // the mean of its jumps' values times 1.4, as on the day of the test (the development graph had drawn 0)
+            Assert.AreEqual(21m, test.FormulaResultInjuryRisk);
+        }
+
+        [Test]
         public void TheLoadedJumpSuitePairsItsElastoAndStatoJumpsByLoad()
         {
             var pairs = TestSuiteEntity.LoadedJumpElastoStatoActionPairListFull;

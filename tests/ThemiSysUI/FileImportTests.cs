@@ -253,6 +253,15 @@ namespace BrivoNor.Tests.ThemiSysUI
         }
 
         [Test]
+        public void MailReaderGroupsTheMailsOfAWeekdayAndListsAFolderAgainAfterAnEmptyOne()
+        {
+            // the two mails of three days ago under one group row (each had its own); no progress bar left in the empty
+            // folder (the bar of the load before showed); the four mails listed again afterwards
+            CollectionAssert.AreEqual(new[] { "group rows over the two mails: 1", "progress bar in Leer: False", "mails listed again: 4" },
+                _world.MailReaderWeekdayGroupAndAnEmptyFolder());
+        }
+
+        [Test]
         public void MailReadersAutoPreviewShowsAMailsTextUnderItsRowUntilUnticked()
         {
             List<int> blue = _world.MailReaderPreviewTickedAndUnticked();

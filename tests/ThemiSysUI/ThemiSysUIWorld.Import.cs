@@ -543,6 +543,66 @@ namespace BrivoNor.Tests.ThemiSysUI
             });
         }
 
+        /// <summary>
+        /// The mail reader with two mails of three days ago added and an empty mail folder "Leer": "Posteingang" clicked, then "Leer",
+        /// then "Posteingang" again. Returns the number of group rows over the two mails, whether the progress bar shows in "Leer"
+        /// and the number of mails listed after the second click.
+        /// </summary>
+        public List<string> MailReaderWeekdayGroupAndAnEmptyFolder()
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                string inbox = Path.Combine(_folder, "outlook", "Postfach", "Posteingang");
+                string empty = Path.Combine(_folder, "outlook", "Postfach", "Leer");
+                string[] earlier = { Path.Combine(inbox, "3a.msg"), Path.Combine(inbox, "3b.msg") };
+                Directory.CreateDirectory(empty);
+                for (int i = 0; i < earlier.Length; i++)
+                {
+                    File.WriteAllBytes(earlier[i], BrivoNor.Tests.ThemiSys.OutlookMessageFile.Create("Vor drei Tagen " + i, "platz@stadt.example", "trainer@verein.example"));
+                    File.SetLastWriteTime(earlier[i], DateTime.Now.AddDays(-3));
+                }
+                try
+                {
+                    using (Form form = new Infragistics.Samples.frmMailReader())
+                    {
+                        form.Show();
+                        pump();
+                        var folders = ((OutlookMailFolderExplorer)field(form, "outlookMailFolderExplorer1")).AllMailFoldersExplorer;
+                        UltraGrid list = (UltraGrid)field(form, "grdMail");
+                        Control bar = (Control)field(form, "ultraProgressBar1");
+                        Control header = (Control)field(form, "lblHeader");
+                        Dictionary<string, object> groups = new Dictionary<string, object>();
+                        list.InitializeGroupByRow += (s, e) => e.Row.Rows.ForEach(r => groups[((MailObject)r.ListObject).Subject] = e.Row);
+                        hand(() =>
+                        {
+                            clickNode(folders, waitFor(folders, () => folders.GetNodeByFolderName(null, "Posteingang")));
+                            waitFor(list, () => list.Visible && list.Rows.Count >= 4 ? list : null);
+                            seen.Add("group rows over the two mails: " + ui(list, () => groups.Where(g => g.Key.StartsWith("Vor drei Tagen")).Select(g => g.Value).Distinct().Count()));
+                            clickNode(folders, folders.GetNodeByFolderName(null, "Leer"));
+                            waitFor(header, () => header.Text == "Leer" ? header : null);
+                            Thread.Sleep(500);
+                            seen.Add("progress bar in Leer: " + ui(bar, () => bar.Visible));
+                            clickNode(folders, folders.GetNodeByFolderName(null, "Posteingang"));
+                            waitFor(header, () => header.Text == "Posteingang" ? header : null);
+                            for (int i = 0; i < 50 && ui(list, () => list.Rows.Count) < 4; i++)
+                            {
+                                Thread.Sleep(100);
+                            }
+                            seen.Add("mails listed again: " + ui(list, () => list.Rows.Count));
+                        });
+                        form.Close();
+                    }
+                }
+                finally
+                {
+                    Array.ForEach(earlier, File.Delete);
+                    Directory.Delete(empty);
+                }
+                return seen;
+            });
+        }
+
         /// <summary>The pixels on the screen within the rectangle that are of the colour.</summary>
         private static int pixels(Rectangle area, Func<Color, bool> colour)
         {
