@@ -62,6 +62,18 @@ namespace BrivoNor.VelveLincessCommunication
         /// Thread für den Registriervorgang.
         /// </summary>
         protected Thread _registerThread = null;
+        /// <summary>
+        /// Lokaler TCP-Kanal des Clients.
+        /// </summary>
+        private TcpChannel _tcpChannel = null;
+        /// <summary>
+        /// Sperrobjekt für Registrierung und Schließen.
+        /// </summary>
+        private readonly object _registerLock = new object();
+        /// <summary>
+        /// Gibt an, ob der Client geschlossen wurde.
+        /// </summary>
+        private volatile bool _closed = false;
 
         /// <summary>
         /// Client-Kontruktor.
@@ -77,8 +89,8 @@ namespace BrivoNor.VelveLincessCommunication
             String name = Guid.NewGuid().ToString();
             props["name"] = name;
             props["typeFilterLevel"] = TypeFilterLevel.Full;
-            TcpChannel _channel = new TcpChannel(props, _binaryClientFormatter, _binaryServerFormatter);
-            ChannelServices.RegisterChannel(_channel, false);
+            _tcpChannel = new TcpChannel(props, _binaryClientFormatter, _binaryServerFormatter);
+            ChannelServices.RegisterChannel(_tcpChannel, false);
 
             _remoteObject = (RemoteObject)Activator.GetObject(typeof(RemoteObject), "tcp://" + _dnsName + ":" + _port.ToString() + "/" + _objectName);
             _clientCallBack = new ClientCallback(this);
@@ -100,6 +112,7 @@ namespace BrivoNor.VelveLincessCommunication
             if (_registerThread == null || _registerThread.ThreadState == System.Threading.ThreadState.AbortRequested || _registerThread.ThreadState == System.Threading.ThreadState.Aborted || _registerThread.ThreadState == System.Threading.ThreadState.Stopped || _registerThread.ThreadState == System.Threading.ThreadState.StopRequested)
             {
                 _registerThread = new Thread(new ThreadStart(tryToRegisterThread));
+                _registerThread.IsBackground = true;
                 _registerThread.Start();
             }
         }
@@ -109,11 +122,16 @@ namespace BrivoNor.VelveLincessCommunication
         /// </summary>
         private void tryToRegisterThread()
         {
-            while (true)
+            while (!_closed)
             {
                 try
                 {
-                    _remoteObject.RemoteDataEvent += new RemoteDataEventHandler(_clientCallBack.CallbackMethod);
+                    lock (_registerLock)
+                    {
+                        if (_closed)
+                            break;
+                        _remoteObject.RemoteDataEvent += new RemoteDataEventHandler(_clientCallBack.CallbackMethod);
+                    }
                 }
                 catch
                 {
@@ -143,13 +161,34 @@ namespace BrivoNor.VelveLincessCommunication
         /// </summary>
         public void Close()
         {
-            _remoteObject.RemoteDataEvent -= new RemoteDataEventHandler(_clientCallBack.CallbackMethod);
+            lock (_registerLock)
+            {
+                _closed = true;
+            }
+            try
+            {
+                _remoteObject.RemoteDataEvent -= new RemoteDataEventHandler(_clientCallBack.CallbackMethod);
+            }
+            finally
+            {
+                if (_tcpChannel != null)
+                {
+                    ChannelServices.UnregisterChannel(_tcpChannel);
+                    _tcpChannel = null;
+                }
+            }
         }
 
         #region IDisposable Members
         public void Dispose()
         {
-            Close();
+            try
+            {
+                Close();
+            }
+            catch
+            {
+            }
         }
         #endregion
 
