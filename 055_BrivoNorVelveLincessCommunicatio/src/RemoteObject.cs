@@ -111,7 +111,7 @@ namespace BrivoNor.VelveLincessCommunication
                 Delegate[] _invocationList;
                 lock (_eventLock)
                 {
-                    _invocationList = _remoteDataEvent.GetInvocationList();
+                    _invocationList = _remoteDataEvent != null ? _remoteDataEvent.GetInvocationList() : new Delegate[0];
                 }
 
                 foreach (RemoteDataEventHandler call in _invocationList)
