@@ -42,6 +42,8 @@ namespace BrivoNor.MLD.Starter
                     }
                     #endregion
 
+                    try
+                    {
                     #region SET SECURITY OPTIONS AND FASTUSERRIGHTSMANAGER
                     //Mit der nachfolgenden Methode "UserRightsManager.CREATE_CUSTOM_USER_RIGHTS_MANAGER_FUNC_OBJ" wird bei BelmeVioCore ein eigener
                     //Rechte-Manager für die Rechteabfragen verwendet.
@@ -98,8 +100,8 @@ namespace BrivoNor.MLD.Starter
                                 // corrupt file.
                                 System.IO.File.Delete(configFile);
 
-                                // Restart starts a new process and this one returns; the using
-                                // block then disposes the mutex so the new instance can acquire it
+                                // Restart starts a new process and this one returns; the mutex is
+                                // then released and disposed so the new instance can acquire it
                                 // within its two second wait.
                                 Application.Restart();
                                 return;
@@ -146,6 +148,11 @@ namespace BrivoNor.MLD.Starter
                     }
 
                     MainUIBootstrapper.Run(new BootstrapperConfiguration(typeof(MldMainForm), typeof(MldLoginForm), null, "MLD", Properties.Resources.mldicon_simple));
+                    }
+                    finally
+                    {
+                        mutex.ReleaseMutex();
+                    }
                 }
             }
             // Improve error handling

@@ -28,6 +28,8 @@ namespace BrivoNor.Trainingstimer.Starter
                         return;
                     }
 
+                    try
+                    {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
                     Infragistics.Win.DrawUtility.UseGDIPlusTextRendering = false;
@@ -49,6 +51,11 @@ namespace BrivoNor.Trainingstimer.Starter
                     }
 
                     MainUIBootstrapper.Run(new BootstrapperConfiguration(typeof(TrtMainForm), typeof(TrtLoginForm), null, "Trainingsstudio", Properties.Resources.trt));
+                    }
+                    finally
+                    {
+                        mutex.ReleaseMutex();
+                    }
                 }
             }
             catch (Exception ex)
