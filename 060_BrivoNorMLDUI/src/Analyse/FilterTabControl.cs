@@ -63,9 +63,11 @@ namespace BrivoNor.MLD.UI.Analyse
 
         public void Clear()
         {
-            // Only the tab list is replaced; the selection and the visible tabs keep their old
-            // entries until the next draw.
+            // The tab list, the selection and the visible tabs are all reset.
             _tabs = new Dictionary<int, FilterTab>();
+            _visibleTabs = new Dictionary<int, FilterTab>();
+            _selectedItems.Clear();
+            _activeItemKey = -1;
             _bufferedGraphics.Clear(_bgColor);
             Width = 0;
             Height = 0;
@@ -258,7 +260,7 @@ namespace BrivoNor.MLD.UI.Analyse
                 else
                 {
                     // get tab for clicked position via ypos/tabheight (attention for integer operations, means 29/50=0)
-                    int pos = mouseLocation.Y / (_tabInactHeight + _tabMargin);
+                    int pos = (mouseLocation.Y - _arrowHeight) / (_tabInactHeight + _tabMargin);
 
                     // security check for button clicked on pseudo place; then check if really button was clicked
                     if (_tabs.Count > pos && _visibleTabs.ContainsKey(pos) && _visibleTabs[pos].TabRectangle.Contains(mouseLocation))
@@ -380,7 +382,7 @@ namespace BrivoNor.MLD.UI.Analyse
         {
 
             // get current y pos
-            _mouseOverKey = e.Location.Y / (_tabInactHeight + _tabMargin);
+            _mouseOverKey = (e.Location.Y - _arrowHeight) / (_tabInactHeight + _tabMargin);
 
             if (_visibleTabs.ContainsKey(_mouseOverKey) && _visibleTabs[_mouseOverKey].TabRectangle.Contains(e.Location))
             {
