@@ -166,9 +166,9 @@ namespace BrivoNor.MLD.UI.Controls.Analyse.NavigationExpanders
         /// </summary>
         private void jumpTypeComboBox_SelectedValueChanged(object sender, EventArgs e)
         {
-            // Throws when no test suite is selected, for example while the suite list is empty or
-            // unbound.
-            if (((TestSuiteEntityBase)this.CurrentTestSuite).TestSuiteID != TestSuiteEntity.LOADED_JUMP_TEST_SUITE)
+            // When no test suite is selected, for example while the suite list is empty or
+            // unbound, the load level is disabled.
+            if (this.CurrentTestSuite == null || ((TestSuiteEntityBase)this.CurrentTestSuite).TestSuiteID != TestSuiteEntity.LOADED_JUMP_TEST_SUITE)
             {
                 //Es können keine Parameter-Level ausgewählt werden
                 this.loadLevelComboBox.Enabled = false;
