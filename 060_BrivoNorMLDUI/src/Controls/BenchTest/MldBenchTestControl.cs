@@ -163,7 +163,9 @@ namespace BrivoNor.MLD.UI.Controls.BenchTest
             // Deferred until after the layout pass that raised SizeChanged, so the table's column
             // and row sizes are final when they are read.
             this.BeginInvoke(new MethodInvoker(() => {
-                this.DetailGraphControl.MldGraphControl.GraphPane.ReSize(DetailGraphControl.MldGraphControl.CreateGraphics(), new RectangleF(0, 0, detailGraphControlPanel.Width, detailGraphControlPanel.Height));
+                using (Graphics g = DetailGraphControl.MldGraphControl.CreateGraphics()) {
+                    this.DetailGraphControl.MldGraphControl.GraphPane.ReSize(g, new RectangleF(0, 0, detailGraphControlPanel.Width, detailGraphControlPanel.Height));
+                }
                 detailGraphControlPanel.Width = (int)this.tableLayoutPanel7.ColumnStyles[0].Width;
                 detailGraphControlPanel.Height = (int)this.tableLayoutPanel7.RowStyles[0].Height;
                 this.DetailGraphControl.Width = detailGraphControlPanel.Width;
@@ -273,9 +275,11 @@ namespace BrivoNor.MLD.UI.Controls.BenchTest
             _bestValuesForParameterDict = new Dictionary<ParameterEntity, Dictionary<ActionEntity, decimal>>();
             testExecutedLst = person.GetActionValuesScaledThroughBestValueNew(ref _bestValuesForParameterDict, testExecutedFilter, UsedParametersList);
 
-            // With no tests only the bars are cleared and redrawn. The calendar markers and
-            // _devGraphTestExecutedDict are left as they were.
+            // With no tests the bars, the calendar markers and _devGraphTestExecutedDict are
+            // cleared and the graph is redrawn.
             if (testExecutedLst.Count == 0) {
+                devGraphMonthCalendar.BoldedDates = null;
+                _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
                 MldDevGraphController.MldBarItemLst.Clear();
                 MldDevGraphController.DrawGraph();
                 return;
@@ -308,7 +312,7 @@ namespace BrivoNor.MLD.UI.Controls.BenchTest
                     // means N days after the first test. A test whose day offset is already a key
                     // in optimumTestExecutedDict is dropped, and the first test of that day is
                     // kept.
-                    if (optimumTestExecutedDict.ContainsKey(testExecuted.DateTime.Subtract(refDate).Days)) {
+                    if (optimumTestExecutedDict.ContainsKey(testExecuted.DateTime.Date.Subtract(refDate.Date).Days)) {
                         continue;
                     }
                 }
