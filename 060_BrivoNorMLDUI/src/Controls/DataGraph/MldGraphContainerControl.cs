@@ -79,12 +79,14 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
 
         private void configUltraButton_Click(object sender, EventArgs e)
         {
-            DataGraphConfigurationForm form = new DataGraphConfigurationForm(this);
-            form.TopMost = true;
-            // The stored zoom is dropped before the dialog opens. ShowDialog blocks until the
-            // dialog closes, and TopMost keeps it above other windows.
-            _currentZoomState = null;
-            form.ShowDialog();
+            using (DataGraphConfigurationForm form = new DataGraphConfigurationForm(this))
+            {
+                form.TopMost = true;
+                // The stored zoom is dropped before the dialog opens. ShowDialog blocks until the
+                // dialog closes, and TopMost keeps it above other windows.
+                _currentZoomState = null;
+                form.ShowDialog();
+            }
         }
 
         private void exportUltraButton_Click(object sender, EventArgs e)
