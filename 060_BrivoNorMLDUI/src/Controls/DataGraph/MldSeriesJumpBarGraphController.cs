@@ -198,7 +198,7 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
         }
 
         /// <summary>
-        /// The jump-number mode is shared across controls, but only the sender's X axis and bars
+        /// The jump-number mode is shared across controls, and every control's X axis and bars
         /// are redrawn.
         /// </summary>
         private void mldJumpBarControl_JumpNumberChanged(object sender, EventArgs e) {
@@ -208,6 +208,8 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
                 this._scaledViaJumpNumer = newScaleViaJumpNumber;
                 foreach (KeyValuePair<MldJumpBarControl, ParameterEntity> pair in _mldJumpBarControls) {
                     pair.Key.JumpNumberChecked = newScaleViaJumpNumber;
+                    scaleXAxis(pair.Key, newScaleViaJumpNumber);
+                    if (pair.Key.CurrentParameter != null) deleteExecutedActionsAndRedraw(pair.Key);
                 }
                 scaleXAxis((MldJumpBarControl) sender, newScaleViaJumpNumber);
                 deleteExecutedActionsAndRedraw(sender);
@@ -316,9 +318,8 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
                 mldJumpBarControl.MldGraphControl.GraphPane.CurveList.Add(barItem);
             }
             else {
-                // AddCurve already appends the item, so the following Add puts it into the list a
-                // second time.
-                LineItem gItem = mldJumpBarControl.MldGraphControl.GraphPane.AddCurve("", this._refValidRollingPointPairLists[parameterEntity], Color.Red);
+                // The line item is created on its own and added to the list once below.
+                LineItem gItem = new LineItem("", this._refValidRollingPointPairLists[parameterEntity], Color.Red, SymbolType.Default);
                 mldJumpBarControl.MldGraphControl.GraphPane.CurveList.Add(gItem);
             }
             mldJumpBarControl.MldGraphControl.AxisChange();
@@ -332,8 +333,7 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
         /// </summary>
         private void addExecutedActionToRollingPointPairList(MultiColoredRollingPointPairList rollingPointPairList, ParameterEntity parameterEntity,
             ExecutedActionEntity exeuctedActionEntity, bool scaleByJumpNumber, bool isReference, bool scaleByReference) {
-            // This is dereferenced only when scaling by reference, so a jump without a reference
-            // action works as long as scaling is off.
+            // This is dereferenced only when scaling by reference and a reference action exists.
             ExecutedActionEntity referenceAction = exeuctedActionEntity.TestExecutedObj.ReferenceExecutedActionEntityForScaling;
             foreach (KeyValuePair<MldJumpBarControl, ParameterEntity> pair in _mldJumpBarControls) {
                 //Jede Graph-Control den gleichen String zuweisen
@@ -342,7 +342,7 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
             // Without reference scaling the divisor falls back to 100, so value / 100 * 100 leaves
             // the raw value. With scaling the value becomes a percentage of the reference. For
             // example, 45 against a reference of 60 gives 75.
-            decimal? referenceValue = scaleByReference ? referenceAction.GetParameterValue(parameterEntity.Number) : null;
+            decimal? referenceValue = scaleByReference && referenceAction != null ? referenceAction.GetParameterValue(parameterEntity.Number) : null;
 
             decimal? myValue = exeuctedActionEntity.GetParameterValue(parameterEntity.Number);
             // Points are only added when both value and time exist. This keeps point indices lined
@@ -403,8 +403,10 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
             foreach (KeyValuePair<MldJumpBarControl, ParameterEntity> pair in _mldJumpBarControls) {
                 if (this._scaledViaJumpNumer) scaleXAxis(pair.Key, this._scaledViaJumpNumer);
                 //Neuberechnung notwendig
-                if (this._realValidRollingPointPairLists.Count < 2)
+                if (this._realValidRollingPointPairLists.Count < 2) {
                     readdBarsAndRedrawGraph(pair.Key, pair.Value);
+                    readdReferenceBarsAndRedrawGraph(pair.Key, pair.Value);
+                }
             }
             // The handler is attached after the point is added, so a validity change can be mapped
             // to an existing bar.
@@ -413,20 +415,25 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
 
         /// <summary>
         /// Recolours one bar when a jump's validity flag changes. It assumes the real bars are the
-        /// first curve and that the point index equals the jump's position in the list. A skipped
-        /// jump or an empty curve list would break that mapping.
+        /// first curve and maps the jump to its position among the plotted jumps. Controls without
+        /// curves and jumps that were not plotted are skipped.
         /// </summary>
         private void executedActionEntity_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) {
             ExecutedActionEntity eae = (ExecutedActionEntity)sender;
             if (e.PropertyName == "IsSelectedAsValid" && this._realExecutedActionEntites.Contains(eae)) {
                 foreach (KeyValuePair<MldJumpBarControl, ParameterEntity> pair in _mldJumpBarControls) {
+                    if (pair.Value == null || pair.Key.MldGraphControl.GraphPane.CurveList.Count == 0) continue;
+                    List<ExecutedActionEntity> plotted = plottedRealEntities(pair.Value);
+                    // The rolling list keeps only the latest points, so the index is counted from its start.
+                    int pointIndex = plotted.IndexOf(eae) - (plotted.Count - pair.Key.MldGraphControl.GraphPane.CurveList[0].Points.Count);
+                    if (plotted.IndexOf(eae) < 0 || pointIndex < 0) continue;
                     if (((ExecutedActionEntity) sender).IsSelectedAsValid) {
                         (((MultiColoredRollingPointPairList)
-                            ((CurveItem) (pair.Key.MldGraphControl.GraphPane.CurveList[0])).Points)).Colors[this._realExecutedActionEntites.IndexOf(eae)] = VALID_COLOR_REAL;
+                            ((CurveItem) (pair.Key.MldGraphControl.GraphPane.CurveList[0])).Points)).Colors[pointIndex] = VALID_COLOR_REAL;
                     }
                     else {
                         (((MultiColoredRollingPointPairList)
-                            ((CurveItem) (pair.Key.MldGraphControl.GraphPane.CurveList[0])).Points)).Colors[this._realExecutedActionEntites.IndexOf(eae)] = INVALID_COLOR_REAL;
+                            ((CurveItem) (pair.Key.MldGraphControl.GraphPane.CurveList[0])).Points)).Colors[pointIndex] = INVALID_COLOR_REAL;
                     }
                     pair.Key.MldGraphControl.AxisChange();
                     pair.Key.MldGraphControl.Invalidate();
@@ -452,25 +459,34 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
         }
 
         /// <summary>
-        /// Maps a click to the real jump at the nearest bar's index. Indices beyond the real jump
-        /// list are ignored. A reference bar also passes the BarItem test and reports the real jump
-        /// at the same index.
+        /// Maps a click on the real bars to the plotted real jump at the nearest bar's index.
+        /// Indices beyond the plotted jumps and clicks on other curves are ignored.
         /// </summary>
         private void mldJumpBarControl_GraphMouseClick(object sender, MouseEventArgs e) {
             MldJumpBarControl mldJumpbarControl = (MldJumpBarControl) sender;
             GraphPane pane = mldJumpbarControl.MldGraphControl.GraphPane;
             object nearestObject = new object();
             int index = 0;
-            bool found = pane.FindNearestObject(
-                new PointF(e.X, e.Y),
-                mldJumpbarControl.MldGraphControl.CreateGraphics(),
-                out nearestObject, out index);
+            bool found;
+            using (Graphics graphics = mldJumpbarControl.MldGraphControl.CreateGraphics())
+                found = pane.FindNearestObject(
+                    new PointF(e.X, e.Y),
+                    graphics,
+                    out nearestObject, out index);
 
-            // The index from FindNearestObject is checked against the jump list before it is used.
-            if (index >= this._realExecutedActionEntites.Count) return;
+            if (pane.CurveList.Count == 0 || nearestObject != pane.CurveList[0] || mldJumpbarControl.CurrentParameter == null) return;
+            List<ExecutedActionEntity> plotted = plottedRealEntities(mldJumpbarControl.CurrentParameter);
+            // The index from FindNearestObject is checked against the plotted jumps before it is used.
+            // The rolling list keeps only the latest points, so the index is counted from its start.
+            index += plotted.Count - pane.CurveList[0].Points.Count;
+            if (index < 0 || index >= plotted.Count) return;
             if (nearestObject is BarItem) {
-                onExecutedActionSelected(new ExecutedActionSelectedEventArgs(this._realExecutedActionEntites.ElementAt(index)));
+                onExecutedActionSelected(new ExecutedActionSelectedEventArgs(plotted.ElementAt(index)));
             }
+        }
+
+        private List<ExecutedActionEntity> plottedRealEntities(ParameterEntity parameterEntity) {
+            return this._realExecutedActionEntites.Where(x => x.GetParameterValue(parameterEntity.Number) != null && x.JumpedTimeSec != null).ToList();
         }
 
         public event EventHandler<ExecutedActionSelectedEventArgs> ExecutedActionSelected;
