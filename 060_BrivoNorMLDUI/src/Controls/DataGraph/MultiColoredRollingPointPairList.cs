@@ -51,6 +51,10 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
         {
             _colors.Add(color);
             Add(new PointPair(x, y));
+            while (_colors.Count > Count)
+            {
+                _colors.RemoveAt(0);
+            }
         }
 
         public void Add(Color[] colors, double[] x, double[] y)
