@@ -194,6 +194,7 @@ namespace BrivoNor.MLD.UI.Controls.DataGraph
 
             // Graph objects are kept so the average lines survive the report styling.
             Bitmap bmp = GetImageScaledAndPreparedForReport(zgc, width, height, true, false);
+            zgc.Dispose();
 
             return bmp;
         }
