@@ -103,10 +103,10 @@ namespace BrivoNor.MLD.UI.Controls.DevGraphBasics
                 int week = WeekNumberHelper.GetCalendarWeek(d, ref year);
 
                 // yearLastDay is only set once a year change is seen. It holds the week count of
-                // the new year, which the loop below uses as the end of the previous year.
+                // the previous year, which the loop below uses as the end of that year.
                 if(curYear != -1 && curYear < year)
                 {
-                    yearLastDay = WeekNumberHelper.GetWeeksPerYear(new DateTime(year, 12, 31));
+                    yearLastDay = WeekNumberHelper.GetWeeksPerYear(new DateTime(curYear, 12, 31));
                 }
 
                 // On a year change, pads from the last seen week to the end of that year, then
@@ -327,7 +327,7 @@ namespace BrivoNor.MLD.UI.Controls.DevGraphBasics
 
                     if (curYear != -1 && curYear < year)
                     {
-                        yearLastDay = WeekNumberHelper.GetWeeksPerYear(new DateTime(year, 12, 31));
+                        yearLastDay = WeekNumberHelper.GetWeeksPerYear(new DateTime(curYear, 12, 31));
                     }
                     string weekToAdd = week.ToString("00") + "/" + year.ToString();
 
