@@ -699,10 +699,12 @@ namespace BrivoNor.MLD.UI.Controls.BaseJump
 
             testExecutedList = CurrentMldPerson.GetActionValuesScaledThroughBestValue(filter, UsedParametersList);
 
-            // With no tests, the bar list is emptied and redrawn, while the calendar bolding and
-            // the test dictionary are left unchanged.
+            // With no tests, the bar list, the calendar bolding and the test dictionary are
+            // emptied and the graph is redrawn.
             if (testExecutedList.Count == 0)
             {
+                devGraphMonthCalendar.BoldedDates = null;
+                _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
                 MldDevGraphController.MldBarItemLst.Clear();
                 MldDevGraphController.DrawGraph();
             }
@@ -732,9 +734,8 @@ namespace BrivoNor.MLD.UI.Controls.BaseJump
                 foreach (TestExecutedEntity aTestExecuted in testExecutedList)
                 {
                     // In linear mode only the first test per day offset from the first test is
-                    // kept. Offsets use whole elapsed days, so two tests under 24 hours apart but
-                    // on different dates can still collide.
-                    if (testExecutedDict.ContainsKey(aTestExecuted.DateTime.Subtract(startTime).Days) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear)
+                    // kept. Offsets count calendar days from the first test's date.
+                    if (testExecutedDict.ContainsKey(aTestExecuted.DateTime.Date.Subtract(startTime.Date).Days) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear)
                     {
                         continue;
                     }

@@ -336,7 +336,7 @@ namespace BrivoNor.MLD.UI.Controls.IsometricTest
             foreach (TestSuiteActionEntity tsAction in CurrentTestSuite.TestSuiteActionLstObj)
             {
                 // Actions without a value in this test, or without a jump type, produce no point.
-                if (actionValuesOfTestExecuted.ContainsKey(tsAction.ActionObj) && tsAction.ActionObj.JumpTypeObj != null)
+                if (tsAction.ActionObj != null && actionValuesOfTestExecuted.ContainsKey(tsAction.ActionObj) && tsAction.ActionObj.JumpTypeObj != null)
                 {
                     // Type 0 is plotted as left leg, 1 as right leg and 2 as both legs. Any other
                     // type is ignored.
@@ -441,6 +441,9 @@ namespace BrivoNor.MLD.UI.Controls.IsometricTest
             {
                 MldDevGraphController.MldBarItemLst.Clear();
                 MldDevGraphController.DrawGraph();
+                devGraphMonthCalendar.BoldedDates = null;
+                devGraphMonthCalendar.Update();
+                _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
                 return;
             }
 
@@ -472,9 +475,9 @@ namespace BrivoNor.MLD.UI.Controls.IsometricTest
             foreach (TestExecutedEntity te in graphRelevantTestExecutedLst)
             {
                 // In linear mode the keys match the day offset from the first test, so only the
-                // first test for a given offset is kept. The offset counts whole 24-hour periods
-                // from the first test's time.
-                if ((TestExIndexTestExecutedEntityDict.ContainsKey(te.DateTime.Subtract(oldTestExecutedDT).Days)) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear)
+                // first test for a given offset is kept. The offset counts calendar days from the
+                // first test's date.
+                if ((TestExIndexTestExecutedEntityDict.ContainsKey(te.DateTime.Date.Subtract(oldTestExecutedDT.Date).Days)) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear)
                 {
                     continue;
                 }

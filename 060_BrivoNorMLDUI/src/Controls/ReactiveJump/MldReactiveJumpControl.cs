@@ -645,6 +645,8 @@ namespace BrivoNor.MLD.UI.Controls.ReactiveJump
             // earlier person or filter do not stay visible.
             if (allTestExecuteds.Count == 0)
             {
+                this.devGraphMonthCalendar.BoldedDates = null;
+                _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
                 this.MldDevGraphController.MldBarItemLst.Clear();
                 this.MldDevGraphController.DrawGraph();
             }
@@ -676,10 +678,9 @@ namespace BrivoNor.MLD.UI.Controls.ReactiveJump
                 foreach (TestExecutedEntity thirdJumpTestExecutedEntity in allTestExecuteds)
                 {
                     // In Linear mode only the first test on each day is kept. The key is the
-                    // number of whole days since the first test, but the dictionary is keyed by
-                    // realPosition, so the check matches only when that position equals the day
-                    // offset.
-                    if (newTestExecutedDict.ContainsKey(thirdJumpTestExecutedEntity.DateTime.Subtract(beginDate).Days) &&
+                    // number of calendar days since the first test, which is the bar position
+                    // realPosition, gap days included.
+                    if (newTestExecutedDict.ContainsKey(thirdJumpTestExecutedEntity.DateTime.Date.Subtract(beginDate.Date).Days) &&
                         (this._developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear))
                     {
                         continue;
