@@ -194,6 +194,7 @@ namespace BrivoNor.MLD.UI.Controls.Major
                             _mainTabImage.Height/2f - GdiDrawingUtils.Instance.GetTextHeight(TextEntwicklung, font1)/2f +
                             0.5f));
             }
+            font1.Dispose();
         }
 
         protected override void OnClick(EventArgs e)
