@@ -101,11 +101,12 @@ namespace BrivoNor.MLD.UI.Controls.Measure
             set
             {
                 _flashing = value;
-                if (_flashing)
+                if (_flashing && (_thrd == null || !_thrd.IsAlive))
                 {
-                    // Each assignment of true starts a new worker thread. Assigning false ends the
+                    // Assigning true starts a worker thread unless one is still running. Assigning false ends the
                     // loop after its current sleep.
                     _thrd = new Thread(new ThreadStart(doFlashing));
+                    _thrd.IsBackground = true;
                     _thrd.Start();
                 }
             }
@@ -149,7 +150,8 @@ namespace BrivoNor.MLD.UI.Controls.Measure
             {
                 // a control disposed meanwhile has no window left to report on
                 if (IsHandleCreated && !IsDisposed)
-                    Invoke((MethodInvoker)delegate { MainUIBootstrapper.Application_ThreadException(this, new ThreadExceptionEventArgs(ex)); });
+                    try { Invoke((MethodInvoker)delegate { MainUIBootstrapper.Application_ThreadException(this, new ThreadExceptionEventArgs(ex)); }); }
+                    catch (InvalidOperationException) { }
             }
         }
 
@@ -329,6 +331,10 @@ namespace BrivoNor.MLD.UI.Controls.Measure
                 // The images are made square with a side equal to the client height. For example,
                 // at height 125 each image is 125x125.
                 int newSize = ClientRectangle.Height;
+                if (_lightOnRed != _lightOnRedCached) _lightOnRed.Dispose();
+                if (_lightOnOrange != _lightOnOrangeCached) _lightOnOrange.Dispose();
+                if (_lightOnGreen != _lightOnGreenCached) _lightOnGreen.Dispose();
+                if (_lightOff != _lightOffCached) _lightOff.Dispose();
                 _lightOnRed = (Bitmap)ImageUtil.ScaleDownImage(_lightOnRedCached, newSize, newSize);
                 _lightOnOrange = (Bitmap)ImageUtil.ScaleDownImage(_lightOnOrangeCached, newSize, newSize);
                 _lightOnGreen = (Bitmap)ImageUtil.ScaleDownImage(_lightOnGreenCached, newSize, newSize);
