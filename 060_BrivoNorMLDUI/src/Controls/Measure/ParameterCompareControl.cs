@@ -26,6 +26,7 @@ namespace BrivoNor.MLD.UI.Controls.Measure
         private ParameterEntity _defaultParam = null;
         private ExecutedActionEntity _referenceExecutedActionEntity = null;
         private BindingSource _bsCurrentExecutedAction = null;
+        private bool _retryingCurrentChanged = false;
         /// <summary>
         /// Static cache keyed by parameter Number, shared by all instances.
         /// LoadValidExecutedActionWithBestParameterValue rebuilds it for one person, test suite and
@@ -200,9 +201,18 @@ namespace BrivoNor.MLD.UI.Controls.Measure
             catch
             {
                 // On any exception, pending messages are pumped and the handler calls itself
-                // again. It repeats until UpdateControl succeeds, with no limit on retries.
-                Application.DoEvents();
-                _bsCurrentExecutedAction_CurrentChanged(sender, e);
+                // again. It retries once; a failure during that retry is ignored.
+                if (_retryingCurrentChanged) return;
+                _retryingCurrentChanged = true;
+                try
+                {
+                    Application.DoEvents();
+                    _bsCurrentExecutedAction_CurrentChanged(sender, e);
+                }
+                finally
+                {
+                    _retryingCurrentChanged = false;
+                }
             }
         }
 
