@@ -287,9 +287,9 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
             if ((now - _testStarted.Value).TotalMilliseconds >= _testDurationMS)
             {
                 // The threading timer fires off the UI thread every 33 ms, so the end of the test
-                // is marshalled to the UI thread; once the duration is reached, each tick that
-                // still sees _testIsRunning queues another call until afterTestExecuted clears the
-                // flag.
+                // is marshalled to the UI thread; the flag is cleared first so later ticks do not
+                // queue the completion again.
+                _testIsRunning = false;
                 this.BeginInvoke((MethodInvoker)this.afterTestExecuted);
             }
             else
@@ -464,7 +464,7 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
                 }
                 catch (Exception ex)
                 {
-                    System.Windows.Forms.MessageBox.Show("Error while saving Jump!", ex.Message);
+                    System.Windows.Forms.MessageBox.Show(ex.Message, "Error while saving Jump!");
                     BrivoNor.BelmeVioCore.UI.Initialization.MainUIBootstrapper.HandleUnkownException(ex);
                 }
             }
