@@ -165,6 +165,7 @@ namespace BrivoNor.MLD.UI.Controls
                         {
                             ResetPlateForm resetPlateForm = new ResetPlateForm();
                             resetPlateForm.ShowDialog();
+                            resetPlateForm.Dispose();
                         }
                     }
                     catch (Exception ex)
