@@ -76,12 +76,16 @@ namespace BrivoNor.MLD.UI.Controls
 
                 double sumLoadWeight = 0;
 
+                int countAbsolute = 0;
+                int countRelative = 0;
+                int countLoadWeight = 0;
+
                 foreach (ExecutedActionEntity executedActionObj in executedActionForSameAction)
                 {
                     if (executedActionObj.IsSelectedAsValid)
                     {
-                        // Executions without a weight are skipped when summing but still count in
-                        // the divisor.
+                        // Executions without a weight are skipped, and each value counts only
+                        // where it is present.
                         if (executedActionObj.Weight != null)
                         {
                             // Absoluter Wert
@@ -89,6 +93,7 @@ namespace BrivoNor.MLD.UI.Controls
                             {
                                 sumParameterValueAbsolute +=
                                     (double)executedActionObj.GetParameterValue(parameterEntity_ABSLast.Number).Value;
+                                countAbsolute++;
                             }
 
                             // Relativer Wert
@@ -97,6 +102,7 @@ namespace BrivoNor.MLD.UI.Controls
                             {
                                 sumParameterValueRelative +=
                                     (double)executedActionObj.GetParameterValue(parameterEntity_relLast.Number).Value;
+                                countRelative++;
                             }
 
                             // Tatsächliche Last
@@ -104,6 +110,7 @@ namespace BrivoNor.MLD.UI.Controls
                             {
                                 sumLoadWeight +=
                                     (double)executedActionObj.GetParameterValue(parameterEntity_Weight.Number).Value;
+                                countLoadWeight++;
                             }
                         }
                     }
@@ -119,20 +126,18 @@ namespace BrivoNor.MLD.UI.Controls
                             // title set for the last action is the one shown.
                             if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                             {
-                                // One averaged point per action. The divisor counts every selected
-                                // execution of the action, including those with no weight or a
-                                // missing value, so a missing value pulls the average towards
-                                // zero.
-                                xlistElastoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
-                                ylistElastoCMG.Add(sumParameterValueAbsolute / executedActionForSameAction.Count);
+                                // One averaged point per action. Each average divides by the
+                                // number of values that were summed.
+                                xlistElastoCMG.Add(sumLoadWeight / Math.Max(countLoadWeight, 1));
+                                ylistElastoCMG.Add(sumParameterValueAbsolute / Math.Max(countAbsolute, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.LocalizedName;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                             {
-                                xlistElastoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
-                                ylistElastoCMG.Add(sumParameterValueRelative / executedActionForSameAction.Count);
+                                xlistElastoCMG.Add(sumLoadWeight / Math.Max(countLoadWeight, 1));
+                                ylistElastoCMG.Add(sumParameterValueRelative / Math.Max(countRelative, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                     CurrentDetailGraphParameter.LocalizedName;
@@ -142,16 +147,16 @@ namespace BrivoNor.MLD.UI.Controls
                         {
                             if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                             {
-                                xlistStatoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
-                                ylistStatoCMG.Add(sumParameterValueAbsolute / executedActionForSameAction.Count);
+                                xlistStatoCMG.Add(sumLoadWeight / Math.Max(countLoadWeight, 1));
+                                ylistStatoCMG.Add(sumParameterValueAbsolute / Math.Max(countAbsolute, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.LocalizedName;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                             {
-                                xlistStatoCMG.Add(sumLoadWeight / executedActionForSameAction.Count);
-                                ylistStatoCMG.Add(sumParameterValueRelative / executedActionForSameAction.Count);
+                                xlistStatoCMG.Add(sumLoadWeight / Math.Max(countLoadWeight, 1));
+                                ylistStatoCMG.Add(sumParameterValueRelative / Math.Max(countRelative, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.LocalizedName;
@@ -295,12 +300,12 @@ namespace BrivoNor.MLD.UI.Controls
                 double sum_y1 = 0;
                 double sumRelative = 0;
                 double sumLoadRelativeLast = 0;
+                int validReferenceCount = 0;
 
                 foreach (ExecutedActionEntity executedActionObj in referenceExecutedActionForSameAction)
                 {
                     // A reference execution adds to the sums only when the absolute, relative and
-                    // load values are all present. The divisor still counts every selected
-                    // execution of the action.
+                    // load values are all present. The divisor counts only those executions.
                     if (executedActionObj.GetParameterValue(ParameterDAC.Instance.FindByParameterID
                         (ParameterEntity.PARAMETER_PPOS_ABS_GUID).Number) != null
                         && executedActionObj.GetParameterValue(ParameterDAC.Instance.FindByParameterID
@@ -316,6 +321,7 @@ namespace BrivoNor.MLD.UI.Controls
                             (ParameterDAC.Instance.FindByParameterID(ParameterEntity.PARAMETER_PPOS_REL_GUID).Number).Value;
 
                         sumLoadRelativeLast += (double)executedActionObj.GetParameterValue(parameterEntity_Last.Number).Value;
+                        validReferenceCount++;
                     }
                 }
 
@@ -325,18 +331,18 @@ namespace BrivoNor.MLD.UI.Controls
                         {
                             if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                             {
-                                // One averaged point per action, taken over all selected reference
-                                // executions of that action.
-                                xlistElasto.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
-                                ylistElasto.Add(sum_y1 / referenceExecutedActionForSameAction.Count);
+                                // One averaged point per action, taken over the selected reference
+                                // executions of that action that have all three values.
+                                xlistElasto.Add(sumLoadRelativeLast / Math.Max(validReferenceCount, 1));
+                                ylistElasto.Add(sum_y1 / Math.Max(validReferenceCount, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.Name;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                             {
-                                xlistElasto.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
-                                ylistElasto.Add(sumRelative / referenceExecutedActionForSameAction.Count);
+                                xlistElasto.Add(sumLoadRelativeLast / Math.Max(validReferenceCount, 1));
+                                ylistElasto.Add(sumRelative / Math.Max(validReferenceCount, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                     CurrentDetailGraphParameter.Name;
@@ -346,16 +352,16 @@ namespace BrivoNor.MLD.UI.Controls
                         {
                             if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                             {
-                                xlistStato.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
-                                ylistStato.Add(sum_y1 / referenceExecutedActionForSameAction.Count);
+                                xlistStato.Add(sumLoadRelativeLast / Math.Max(validReferenceCount, 1));
+                                ylistStato.Add(sum_y1 / Math.Max(validReferenceCount, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text =
                                         CurrentDetailGraphParameter.Name;
                             }
                             else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                             {
-                                xlistStato.Add(sumLoadRelativeLast / referenceExecutedActionForSameAction.Count);
-                                ylistStato.Add(sumRelative / referenceExecutedActionForSameAction.Count);
+                                xlistStato.Add(sumLoadRelativeLast / Math.Max(validReferenceCount, 1));
+                                ylistStato.Add(sumRelative / Math.Max(validReferenceCount, 1));
 
                                 ((global::ZedGraph.Label)myPane.YAxis.Title).Text = CurrentDetailGraphParameter.Name;
                             }

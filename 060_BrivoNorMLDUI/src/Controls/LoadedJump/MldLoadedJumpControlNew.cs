@@ -360,7 +360,8 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
             this.BeginInvoke((MethodInvoker)(() =>
                 {
                     //resiz graph
-                    DetailGraphControl.MldGraphControl.GraphPane.ReSize(DetailGraphControl.MldGraphControl.CreateGraphics(),
+                    using (Graphics g = DetailGraphControl.MldGraphControl.CreateGraphics())
+                        DetailGraphControl.MldGraphControl.GraphPane.ReSize(g,
                                                                         new RectangleF(0, 0, detailGraphControlPanel.Width,
                                                                                        detailGraphControlPanel.Height));
 
@@ -583,10 +584,12 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                                 ref _bestValuesForParameterDict,
                                 testExecutedFilter, UsedParametersList);
 
-            // With no tests the bars are emptied and redrawn, and the method returns before the
-            // calendar bolding below is reached.
+            // With no tests the bars, the calendar bolding and the test lookup are emptied, the
+            // graph is redrawn and the method returns.
             if (lstWithRelativeScaledActionValues.Count == 0)
             {
+                devGraphMonthCalendar.BoldedDates = null;
+                _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
                 MldDevGraphController.MldBarItemLst.Clear();
                 MldDevGraphController.DrawGraph();
                 return;
@@ -610,7 +613,7 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
             foreach (TestExecutedEntity testExecutedEntity in lstWithRelativeScaledActionValues)
             {
                 //avoid adding two tests on same day on development profile when a day is displayed
-                if (devGraphTestExecutedDict.ContainsKey((testExecutedEntity.DateTime.Subtract(startTimeFrame)).Days) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear)
+                if (devGraphTestExecutedDict.ContainsKey((testExecutedEntity.DateTime.Date.Subtract(startTimeFrame.Date)).Days) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear)
                     continue;
 
                 // A test without values for the selected parameter is skipped before lastDateTime
@@ -953,19 +956,20 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                 double xValue = 0;
                 double yValueRel = 0;
                 double yValueAbs = 0;
+                int countX = 0, countAbs = 0, countRel = 0;
 
                 foreach (ExecutedActionEntity executedActionEntity in selectedtaetionLst)
                 {
                     if (executedActionEntity.IsSelectedAsValid && executedActionEntity.Weight.HasValue)
                     {
                         if (executedActionEntity.GetParameterValue(ppos_abs.Number).HasValue)
-                            yValueAbs += (double)executedActionEntity.GetParameterValue(ppos_abs.Number).Value;
+                            { yValueAbs += (double)executedActionEntity.GetParameterValue(ppos_abs.Number).Value; countAbs++; }
 
                         if (executedActionEntity.GetParameterValue(ppos_rel.Number).HasValue)
-                            yValueRel += (double)executedActionEntity.GetParameterValue(ppos_rel.Number).Value;
+                            { yValueRel += (double)executedActionEntity.GetParameterValue(ppos_rel.Number).Value; countRel++; }
 
                         if (executedActionEntity.GetParameterValue(actionLoadPercent.Number).HasValue)
-                            xValue += (double)executedActionEntity.GetParameterValue(actionLoadPercent.Number).Value;
+                            { xValue += (double)executedActionEntity.GetParameterValue(actionLoadPercent.Number).Value; countX++; }
 
 
                     }
@@ -980,15 +984,15 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                 {
                     if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                     {
-                        elastoX.Add(xValue / selectedtaetionLst.Count);
-                        elastoY.Add(yValueAbs / selectedtaetionLst.Count);
+                        elastoX.Add(xValue / Math.Max(countX, 1));
+                        elastoY.Add(yValueAbs / Math.Max(countAbs, 1));
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.LocalizedName;
                     }
                     else
                         if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                         {
-                            elastoX.Add(xValue / selectedtaetionLst.Count);
-                            elastoY.Add(yValueRel / selectedtaetionLst.Count);
+                            elastoX.Add(xValue / Math.Max(countX, 1));
+                            elastoY.Add(yValueRel / Math.Max(countRel, 1));
                             myPane.YAxis.Title.Text = CurrentDetailGraphParameter.LocalizedName;
                         }
                 }
@@ -996,15 +1000,15 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                 {
                     if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                     {
-                        statoX.Add(xValue / selectedtaetionLst.Count);
-                        statoY.Add(yValueAbs / selectedtaetionLst.Count);
+                        statoX.Add(xValue / Math.Max(countX, 1));
+                        statoY.Add(yValueAbs / Math.Max(countAbs, 1));
 
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.LocalizedName;
                     }
                     else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                     {
-                        statoX.Add(xValue / selectedtaetionLst.Count);
-                        statoY.Add(yValueRel / selectedtaetionLst.Count);
+                        statoX.Add(xValue / Math.Max(countX, 1));
+                        statoY.Add(yValueRel / Math.Max(countRel, 1));
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.LocalizedName;
                     }
                 }
@@ -1091,6 +1095,7 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                 double yValueAbs = 0;
                 double yValueRel = 0;
                 double xValue = 0;
+                int validCount = 0;
 
                 foreach (ExecutedActionEntity executedActionEntity in selectedtaetionLst)
                 {
@@ -1103,6 +1108,7 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                         yValueAbs += (double)executedActionEntity.GetParameterValue(ParameterDAC.Instance.FindByParameterID(ParameterEntity.PARAMETER_PPOS_ABS_GUID).Number).Value;
                         yValueRel += (double)executedActionEntity.GetParameterValue(ParameterDAC.Instance.FindByParameterID(ParameterEntity.PARAMETER_PPOS_REL_GUID).Number).Value;
                         xValue += (double)executedActionEntity.GetParameterValue(actionLoadPercent.Number).Value;
+                        validCount++;
                     }
                 }
 
@@ -1113,14 +1119,14 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                 {
                     if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                     {
-                        elastoX.Add(xValue / selectedtaetionLst.Count);
-                        elastoY.Add(yValueAbs / selectedtaetionLst.Count);
+                        elastoX.Add(xValue / Math.Max(validCount, 1));
+                        elastoY.Add(yValueAbs / Math.Max(validCount, 1));
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.Name;
                     }
                     else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                     {
-                        elastoX.Add(xValue / selectedtaetionLst.Count);
-                        elastoY.Add(yValueRel / selectedtaetionLst.Count);
+                        elastoX.Add(xValue / Math.Max(validCount, 1));
+                        elastoY.Add(yValueRel / Math.Max(validCount, 1));
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.Name;
                     }
                 }
@@ -1128,14 +1134,14 @@ namespace BrivoNor.MLD.UI.Controls.LoadedJump
                 {
                     if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Absolute)
                     {
-                        statoX.Add(xValue / selectedtaetionLst.Count);
-                        statoY.Add(yValueAbs / selectedtaetionLst.Count);
+                        statoX.Add(xValue / Math.Max(validCount, 1));
+                        statoY.Add(yValueAbs / Math.Max(validCount, 1));
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.Name;
                     }
                     else if (_detailGraphYAxisScaling == DetailGraphYAxisScaling.Relative)
                     {
-                        statoX.Add(xValue / selectedtaetionLst.Count);
-                        statoY.Add(yValueRel / selectedtaetionLst.Count);
+                        statoX.Add(xValue / Math.Max(validCount, 1));
+                        statoY.Add(yValueRel / Math.Max(validCount, 1));
                         myPane.YAxis.Title.Text = CurrentDetailGraphParameter.Name;
                     }
                 }
