@@ -77,14 +77,14 @@ namespace BrivoNor.MLD.UI.Controls
 
       // A test recorded under the guest person has to be assigned to a real person before saving.
       // Without a selection below, nothing is saved and the test stays open.
-      if (CurrentPersonEntity.PersonID == MldConstants.MldGuids.PERSON_GUEST_GUID)
+      if (CurrentPersonEntity != null && CurrentPersonEntity.PersonID == MldConstants.MldGuids.PERSON_GUEST_GUID)
         mldJumpSaveDialogeForm.PersonChooserVisible = true;
       mldJumpSaveDialogeForm.ShowDialog();
       if (mldJumpSaveDialogeForm.DialogResult == DialogResult.OK)
       {
         CurrentTestExecuted.Comment = mldJumpSaveDialogeForm.Comment;
         CurrentTestExecuted.PerformanceFilterObj = mldJumpSaveDialogeForm.SelectedPerformanceFilter;
-        if (CurrentPersonEntity.PersonID == MldConstants.MldGuids.PERSON_GUEST_GUID)
+        if (CurrentPersonEntity != null && CurrentPersonEntity.PersonID == MldConstants.MldGuids.PERSON_GUEST_GUID)
         {
           if (mldJumpSaveDialogeForm.CurrentSelectedPerson != null)
           {
@@ -93,6 +93,7 @@ namespace BrivoNor.MLD.UI.Controls
           else
           {
             MessageBox.Show(LocalizationManager.Instance.Translate("MsgBoxSaveAsGuestNoPersonMsg"), LocalizationManager.Instance.Translate("MsgBoxSaveAsGuestNoPersonCaption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            mldJumpSaveDialogeForm.Dispose();
             return;
           }
         }
@@ -113,6 +114,7 @@ namespace BrivoNor.MLD.UI.Controls
         updateDevelopmentProfileGraph();
         jumpConfigurationNameLabel.Text = "";
       }
+      mldJumpSaveDialogeForm.Dispose();
     }
 
     private void cancelUltraButton_Click(object sender, EventArgs e)
@@ -155,7 +157,7 @@ namespace BrivoNor.MLD.UI.Controls
       }
       //linker Graph
 
-      if (CurrentCalendarResource != null)
+      if (CurrentCalendarResource != null && CurrentPersonEntity != null)
       {
         // The weight uses two decimals, e.g. 72.5 is shown as "72.50" with the culture's
         // separator. Without a test or weight, today's date is used instead.
