@@ -171,7 +171,10 @@ namespace BrivoNor.MLD.UI.Controls
             // FindNearestObject reports the hit object and the index of the point within its
             // curve; that index is then used as the key into _devGraphTestExecutedDict, so the
             // dictionary must be keyed by point index in the same order the curve was built.
-            gp.FindNearestObject(new PointF((float)e.X, (float)e.Y), this.mldLoadedJumpDevelopmentGraphControl1.CreateGraphics(), out nearestObject, out nearestPointIndex);
+            using (Graphics graphics = this.mldLoadedJumpDevelopmentGraphControl1.CreateGraphics())
+            {
+                gp.FindNearestObject(new PointF((float)e.X, (float)e.Y), graphics, out nearestObject, out nearestPointIndex);
+            }
             // Both bar and line curves are accepted; a click on anything else, such as an axis or
             // the legend, leaves curve null and the click is ignored.
             curve = nearestObject as BarItem;
