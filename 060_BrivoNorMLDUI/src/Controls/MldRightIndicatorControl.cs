@@ -223,7 +223,7 @@ namespace BrivoNor.MLD.UI.Controls
                                           (int)textPanel.Width, (int)textPanel.Height-1);
           // A dark and then a light outline one pixel apart give a bevelled frame before the gold
           // fill.
-          using (Pen darkPen = new Pen(new SolidBrush(Color.FromArgb(131, 131, 131)), 1F))
+          using (Pen darkPen = new Pen(Color.FromArgb(131, 131, 131), 1F))
           {
             _bufferedGraphics.DrawRectangle(darkPen, rect);
           }
@@ -231,7 +231,7 @@ namespace BrivoNor.MLD.UI.Controls
           rect.X = rect.X + 1;
           rect.Height = rect.Height + 1;
 
-          using (Pen lightPen = new Pen(new SolidBrush(Color.FromArgb(214, 214, 214)), 1F))
+          using (Pen lightPen = new Pen(Color.FromArgb(214, 214, 214), 1F))
           {
             _bufferedGraphics.DrawRectangle(lightPen, rect);
           }
@@ -298,10 +298,12 @@ namespace BrivoNor.MLD.UI.Controls
             }
 
             bufferedIndicatorPanelGraphics.FillPath(indicatorPanelBrush, path);
+            path.Dispose();
+            indicatorPanelBrush.Dispose();
 
             bufferedIndicatorPanelGraphics.SmoothingMode = SmoothingMode.AntiAlias;
             RectangleF lightArcRect = arcRect;
-            using (Pen lightBrush = new Pen(new SolidBrush(Color.FromArgb(214, 214, 214)), 1F))
+            using (Pen lightBrush = new Pen(Color.FromArgb(214, 214, 214), 1F))
             {
               lightBrush.LineJoin = System.Drawing.Drawing2D.LineJoin.MiterClipped;
               bufferedIndicatorPanelGraphics.DrawEllipse(lightBrush, lightArcRect);
@@ -310,7 +312,7 @@ namespace BrivoNor.MLD.UI.Controls
             // The dark ring sits one pixel left of the light one, which gives the curved edge a
             // shaded look.
             lightArcRect.X -= 1;
-            using (Pen darkPen = new Pen(new SolidBrush(Color.FromArgb(131, 131, 131)), 1F))
+            using (Pen darkPen = new Pen(Color.FromArgb(131, 131, 131), 1F))
             {
               bufferedIndicatorPanelGraphics.DrawEllipse(darkPen, lightArcRect);
               bufferedIndicatorPanelGraphics.SmoothingMode = SmoothingMode.None;
@@ -379,16 +381,18 @@ namespace BrivoNor.MLD.UI.Controls
             }
 
             bufferedIndicatorPanelGraphics.FillPath(indicatorPanelBrush, path);
+            path.Dispose();
+            indicatorPanelBrush.Dispose();
 
             bufferedIndicatorPanelGraphics.SmoothingMode = SmoothingMode.AntiAlias;
             RectangleF lightArcRect = arcRect;
-            using (Pen lightBrush = new Pen(new SolidBrush(Color.FromArgb(214, 214, 214)), 1F))
+            using (Pen lightBrush = new Pen(Color.FromArgb(214, 214, 214), 1F))
             {
               lightBrush.LineJoin = System.Drawing.Drawing2D.LineJoin.MiterClipped;
               bufferedIndicatorPanelGraphics.DrawEllipse(lightBrush, lightArcRect);
             }
 
-            using (Pen darkPen = new Pen(new SolidBrush(Color.FromArgb(131, 131, 131)), 1F))
+            using (Pen darkPen = new Pen(Color.FromArgb(131, 131, 131), 1F))
             {
               lightArcRect.X -= 1;
               bufferedIndicatorPanelGraphics.DrawEllipse(darkPen, lightArcRect);
@@ -460,6 +464,7 @@ namespace BrivoNor.MLD.UI.Controls
           path.CloseFigure();
 
           _bufferedGraphics.FillPath(Brushes.Black, path);
+          path.Dispose();
         }
 
         #endregion
@@ -515,6 +520,7 @@ namespace BrivoNor.MLD.UI.Controls
           path.CloseFigure();
 
           _bufferedGraphics.FillPath(Brushes.Black, path);
+          path.Dispose();
         }
         #endregion
       }
