@@ -301,8 +301,9 @@ namespace BrivoNor.MLD.UI.Controls
                 new Point(_refreshButtonRectangle.Left, _refreshButtonRectangle.Bottom));
             tempPath.CloseFigure();
             _bufferedGraphics.FillPath(Brushes.White, tempPath);
+            tempPath.Dispose();
 
-            using (Pen tempPen = new Pen(new SolidBrush(Color.FromArgb(131, 131, 131)), 1))
+            using (Pen tempPen = new Pen(Color.FromArgb(131, 131, 131), 1))
             {
                 _bufferedGraphics.DrawLine(tempPen, new Point(_refreshButtonRectangle.Left + 1, _refreshButtonRectangle.Top),
                     new Point(_refreshButtonRectangle.Right - 15, _refreshButtonRectangle.Top));
@@ -310,7 +311,7 @@ namespace BrivoNor.MLD.UI.Controls
                     new Point(_refreshButtonRectangle.Right, _refreshButtonRectangle.Bottom - 1));
             }
 
-            using (Pen tempPen = new Pen(new SolidBrush(Color.FromArgb(214, 214, 214)), 1))
+            using (Pen tempPen = new Pen(Color.FromArgb(214, 214, 214), 1))
             {
                 _bufferedGraphics.DrawLine(tempPen, new Point(_refreshButtonRectangle.Left + 1, _refreshButtonRectangle.Top - 1),
                     new Point(_refreshButtonRectangle.Right - 15 + 1, _refreshButtonRectangle.Top - 1));
