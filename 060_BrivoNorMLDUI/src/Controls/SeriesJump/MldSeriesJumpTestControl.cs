@@ -126,8 +126,8 @@ namespace BrivoNor.MLD.UI.Controls.SeriesJump
 
             detailGraphControl.Parameters = MldGlobalSettings.DevGraphParameterList;
 
-            // The parameter list is added here and again one by one in the loop below, so
-            // UsedParametersList ends up holding each parameter twice.
+            // The parameter list is added here; the loop below adds only parameters that
+            // UsedParametersList does not hold yet.
             UsedParametersList.AddRange(MldGlobalSettings.DevGraphParameterList);
             detailGraphControlPanel.Controls.Add(detailGraphControl);
             detailGraphControl.Dock = DockStyle.Fill;
@@ -140,7 +140,7 @@ namespace BrivoNor.MLD.UI.Controls.SeriesJump
             foreach (ParameterEntity param in MldGlobalSettings.DevGraphParameterList)
             {
                 parameterComboBox.Items.Add(param);
-                UsedParametersList.Add(param);
+                if (!UsedParametersList.Contains(param)) UsedParametersList.Add(param);
             }
             setDefaultParameterAsSelected();
 
@@ -278,9 +278,11 @@ namespace BrivoNor.MLD.UI.Controls.SeriesJump
                     OrderBy(x => x.DateTime);
 
             // With no matching tests the graph is cleared and redrawn empty, and the calendar bold
-            // dates and test lookup are left as they were.
+            // dates and test lookup are cleared as well.
             if (testsExecuted.Count() == 0)
             {
+                devGraphMonthCalendar.BoldedDates = null;
+                _devGraphTestExecutedDict = new Dictionary<int, TestExecutedEntity>();
                 MldDevGraphController.MldBarItemLst.Clear();
                 MldDevGraphController.DrawGraph();
                 return;
@@ -315,7 +317,7 @@ namespace BrivoNor.MLD.UI.Controls.SeriesJump
                 {
                     // On a linear axis only the first test on a given day offset keeps its slot;
                     // later ones on that day are skipped.
-                    if (devGraphTestExecutedDict.ContainsKey(test.DateTime.Subtract(firstTestDate).Days) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear) continue;
+                    if (devGraphTestExecutedDict.ContainsKey(test.DateTime.Date.Subtract(firstTestDate.Date).Days) && _developmentGraphXAxisScaling == DevelopmentGraphXAxisScaling.Linear) continue;
 
                     DateTime referenceDate = new DateTime(previousDateTime.Year, previousDateTime.Month, previousDateTime.Day);
                     DateTime testDate = new DateTime(test.DateTime.Year, test.DateTime.Month, test.DateTime.Day);
