@@ -85,6 +85,8 @@ namespace BrivoNor.MLD.UI.Controls.Widgets
 
             mldWidget.Size = new Size(this.Width - 6, this.Height - 6);
 
+            if (_currentMldWidget != null)
+                _currentMldWidget.Dispose();
             _currentMldWidget = mldWidget;
             widgetFlowLayoutPanel.Controls.Clear();
             widgetFlowLayoutPanel.Controls.Add(_currentMldWidget);
@@ -102,9 +104,8 @@ namespace BrivoNor.MLD.UI.Controls.Widgets
             if (_currentTestSuite == null) return;
             foreach (TestSuiteWidgetEntity testSuiteWidgetEntity in _currentTestSuite.TestSuiteWidgetLstObj)
             {
-                // The first entry without a widget ends the whole loop, so later widgets get no
-                // menu entry.
-                if (testSuiteWidgetEntity.WidgetObj == null) return;
+                // An entry without a widget is skipped; later widgets still get a menu entry.
+                if (testSuiteWidgetEntity.WidgetObj == null) continue;
                 System.Windows.Forms.ToolStripMenuItem toolStripMenu =
                     new System.Windows.Forms.ToolStripMenuItem(testSuiteWidgetEntity.WidgetObj.Name);
 
