@@ -79,7 +79,7 @@ namespace BrivoNor.MLD.UI.Forms.Execution
                 // The click handlers ignore sender and e, so null arguments are enough here.
                 resetUltraButton_MouseClick(null, null);
             }
-            else if (e.KeyCode == Keys.F9)
+            else if (e.KeyCode == Keys.F9 && ShowRepeatButton)
             {
                 repeatUltraButton_MouseClick(null, null);
             }
@@ -129,7 +129,7 @@ namespace BrivoNor.MLD.UI.Forms.Execution
         {
             // This runs before base.OnShown raises Shown. The control is therefore loaded and the
             // weight is asked for before TestExecutionForm_Shown calls StartAction.
-            MeasureCtrl.LoadControl();
+            if (MeasureCtrl != null) MeasureCtrl.LoadControl();
 
             WindowState = System.Windows.Forms.FormWindowState.Maximized;
             if (MeasureCtrl != null && MeasureCtrl.CurrentExecutedActionObj != null && MeasureCtrl.CurrentExecutedActionObj.TestExecutedObj != null)
@@ -144,6 +144,7 @@ namespace BrivoNor.MLD.UI.Forms.Execution
                     initWeightForm.TopMost = true;
                     initWeightForm.ShowDialog();
                     if (initWeightForm.FinalWeight.HasValue) MeasureCtrl.CurrentExecutedActionObj.TestExecutedObj.Weight = Convert.ToDecimal(initWeightForm.FinalWeight.Value);
+                    initWeightForm.Dispose();
                 }
             }
 
@@ -259,6 +260,7 @@ namespace BrivoNor.MLD.UI.Forms.Execution
             //zeige bild für reset plate
             ResetPlateForm resetForm = new ResetPlateForm();
             resetForm.ShowDialog();
+            resetForm.Dispose();
             this.TopMost = onTop;
             MeasureCtrl.AfterResetButtonClicked();
         }
