@@ -245,6 +245,16 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
                         MessageBox.Show("Fehler beim Schreiben der Datei!\n\n" + ex.Message, "Fehler beim Schreiben",
                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    catch (UnauthorizedAccessException ex)
+                    {
+                        MessageBox.Show("Fehler beim Schreiben der Datei!\n\n" + ex.Message, "Fehler beim Schreiben",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                    catch (System.ComponentModel.Win32Exception ex)
+                    {
+                        MessageBox.Show("Die Datei konnte nicht geöffnet werden.\n\n" + ex.Message, "Fehler beim Öffnen",
+                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     finally
                     {
                         if (sw != null)
@@ -253,6 +263,7 @@ namespace BrivoNor.MLD.UI.Controls.Measurement
                         }
                     }
                 }
+                saveFileDialog.Dispose();
             }
         }
 

@@ -345,8 +345,17 @@ namespace BrivoNor.MLD.UI.Forms.Execution
           {
             MessageBox.Show( "Fehler beim Schreiben der Datei!\n\n" + exc.Message , "Fehler beim Schreiben" , MessageBoxButtons.OK , MessageBoxIcon.Error );
           }
+          catch( UnauthorizedAccessException exc )
+          {
+            MessageBox.Show( "Fehler beim Schreiben der Datei!\n\n" + exc.Message , "Fehler beim Schreiben" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+          }
+          catch( System.ComponentModel.Win32Exception exc )
+          {
+            MessageBox.Show( "Die Datei konnte nicht geöffnet werden.\n\n" + exc.Message , "Fehler beim Öffnen" , MessageBoxButtons.OK , MessageBoxIcon.Error );
+          }
           finally { if( textWriter != null ) textWriter.Close(); }
         }
+        dialog.Dispose();
       }
     }
 
