@@ -175,7 +175,7 @@ namespace BrivoNor.MLD_old.BusinessObjects.Entities
 
                             //newSubGroup wird gesucht
                             List<BrivoNor.Trainingstimer.BusinessObjects.Entities.SubGroupEntity> subGroups =
-                                SubGroupDAC.Instance.FindByName(subGroupName).Where(x => x.GroupObj.Name.ToLower() == groupName.ToLower()).ToList();
+                                SubGroupDAC.Instance.FindByName(subGroupName).Where(x => x.GroupObj != null && x.GroupObj.Name.ToLower() == groupName.ToLower()).ToList();
 
                             BrivoNor.Trainingstimer.BusinessObjects.Entities.SubGroupEntity newSubGroup = null;
                             BrivoNor.Trainingstimer.BusinessObjects.Entities.GroupEntity newGroup = null;
