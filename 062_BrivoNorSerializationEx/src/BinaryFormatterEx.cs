@@ -16,14 +16,14 @@ namespace BrivoNor.SerializationEx
         public static ClassToSerialize Deserialize<ClassToSerialize>(byte[] byteArr) where ClassToSerialize: new()
         {
             ClassToSerialize obj = default(ClassToSerialize);
-            // For value types default is not null, so the zeroed struct is filled in. Since it is
-            // boxed only by SetValue, those writes land on copies and the returned struct keeps
-            // its defaults.
+            // For value types default is not null, so the zeroed struct is filled in. It is boxed
+            // once so that every SetValue writes to the same copy that is returned.
             if (obj == null)
             {
                 obj = new ClassToSerialize();
             }
 
+            object boxed = obj;
             int offset = 0;
             FieldInfo[] fieldInfo = typeof(ClassToSerialize).GetFields(BindingFlags.NonPublic | BindingFlags.Instance);
 
@@ -87,10 +87,10 @@ namespace BrivoNor.SerializationEx
                     throw new NotSupportedException("Datatype " + type + " is not supported yet");
                 }
 
-                fi.SetValue(obj, value);
+                fi.SetValue(boxed, value);
             }
 
-            return obj;
+            return (ClassToSerialize)boxed;
         }
 
         public static byte[] Serialize(object obj)
