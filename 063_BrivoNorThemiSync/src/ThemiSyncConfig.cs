@@ -52,15 +52,19 @@ namespace BrivoNor.ThemiSync
                 throw new ConfigurationException("No synchronizable Entitytype found!");
 
             EntityTypeDAC.Instance.AllSynchronizeableBusinessObjectDACs = iSyncBusinessObjectDACLst;
-            // Subscribes again on every call, so a second Initialize forwards each sequence update
-            // twice.
+            // Any earlier subscription is removed first, so a second Initialize forwards each
+            // sequence update once.
+            EntityTypeDAC.Instance.AfterResolutionSequenceUpdate -= new EventHandler<ResolutionSequenceNumberUpdateEventArgs>(Instance_AfterResolutionSequenceUpdate);
             EntityTypeDAC.Instance.AfterResolutionSequenceUpdate += new EventHandler<ResolutionSequenceNumberUpdateEventArgs>(Instance_AfterResolutionSequenceUpdate);
             EntityTypeDAC.Instance.InitializeEntityTypes(database, iSyncBusinessObjectDACLst);
 
             // Metadata is updated before every save of a synchronizable object; calling Initialize
-            // twice attaches this handler twice.
+            // twice attaches this handler only once.
             foreach (IBusinessObjectDAC iBusinessObjectDAC in iSyncBusinessObjectDACLst)
+            {
+                iBusinessObjectDAC.BeforeSave -= new EventHandler<AbstractBusinessObjectsEventArgs>(EntityManager.UpdateMetaData);
                 iBusinessObjectDAC.BeforeSave += new EventHandler<AbstractBusinessObjectsEventArgs>(EntityManager.UpdateMetaData);
+            }
 
             // Set last, so a throw anywhere above leaves the system marked uninitialized.
             _isInitialized = true;
