@@ -146,21 +146,27 @@ namespace BrivoNor.ThemiSync
                     // database.
                     Database destinationDatabase = destinationDBEnvironment.Database.BeginTransaction();
                     
-
-                    ExportAction exportAction = new ExportAction(
-                        _sourceDatabase,
-                        destinationDatabase,
-                        configurationGroup,
-                        _exportHandlerDictionary,
-                        getFinalVelocityManager(configurationGroup),
-                        exportProgressHandler
-                    );
-                    exportAction.Export();
-                    
-                    // Committed and closed before the next group, so every database in the archive
-                    // is complete before Save.
-                    destinationDatabase.CommitTransaction();
-                    destinationDatabase.CloseConnection();
+                    try
+                    {
+                        ExportAction exportAction = new ExportAction(
+                            _sourceDatabase,
+                            destinationDatabase,
+                            configurationGroup,
+                            _exportHandlerDictionary,
+                            getFinalVelocityManager(configurationGroup),
+                            exportProgressHandler
+                        );
+                        exportAction.Export();
+                        
+                        // Committed and closed before the next group, so every database in the archive
+                        // is complete before Save.
+                        destinationDatabase.CommitTransaction();
+                    }
+                    finally
+                    {
+                        // Closing the connection without a commit discards the open transaction.
+                        destinationDatabase.CloseConnection();
+                    }
                 }
                 // Handlers see the full archive, one database per group, before it is written to
                 // ExportPath.
