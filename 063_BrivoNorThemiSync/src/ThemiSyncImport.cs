@@ -44,7 +44,14 @@ namespace BrivoNor.ThemiSync
             DBArchive.BeforeSourceDbInitialization += new EventHandler<BeforeSourceDbInitializationEventArgs>(DBArchive_BeforeSourceDbInitialization);
             // The archive is loaded at construction, so a bad path fails here rather than in
             // Start.
-            _dBArchive = DBArchive.LoadFromExistingArchiveFile(sourceArchivePath); ;
+            try
+            {
+                _dBArchive = DBArchive.LoadFromExistingArchiveFile(sourceArchivePath); ;
+            }
+            finally
+            {
+                DBArchive.BeforeSourceDbInitialization -= new EventHandler<BeforeSourceDbInitializationEventArgs>(DBArchive_BeforeSourceDbInitialization);
+            }
             _destinationDatabase = destinationDatabase;
         }
         #endregion
