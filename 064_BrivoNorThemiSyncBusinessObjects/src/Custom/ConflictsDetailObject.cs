@@ -131,8 +131,8 @@ namespace BrivoNor.ThemiSync.BusinessObjects.Custom
             StringBuilder builder = new StringBuilder("following conflicts were detected");
             if (!String.IsNullOrEmpty(_propertyNameForSummary))
             {
-                // The quote opened before the value is not closed here.
-                builder.Append(" for \"" + _sourceEntity.GetPropertyValue(_propertyNameForSummary));
+                // The value is shown in quotes.
+                builder.Append(" for \"" + _sourceEntity.GetPropertyValue(_propertyNameForSummary) + "\"");
             }
             builder.Append(":\n\n");
 
