@@ -137,6 +137,7 @@ namespace BrivoNor.ThemiSync.Synchronization
             // The source needs a transaction too, because missing change tracking rows are created
             // and saved there during the import.
             Database dbdestinationTransaction = _destinationDatabase.BeginTransaction();
+            bool sourceCommitted = false;
 
             try
             {
@@ -172,7 +173,7 @@ namespace BrivoNor.ThemiSync.Synchronization
                     }
 
                     // Create Import Action Information
-                    this._importActionInformation = new ImportActionInformation(_sourceReplicaID, _destinationReplicaID, configurationGroup.ConfigurationGroupID, configurationGroup.Name, _globalVelocityManager);
+                    this._importActionInformation = new ImportActionInformation(_sourceReplicaID, _destinationReplicaID, configurationGroup.ConfigurationGroupID, configurationGroup.Name, localVelocityManager);
 
                     // Get the ordered import configurations and sort them
                     List<ImportConfigurationEntity> importConfigurations = getOrderedImportConfigurations(dbdestinationTransaction, configurationGroup);
@@ -185,14 +186,17 @@ namespace BrivoNor.ThemiSync.Synchronization
                 }
 
                 // The commits are not atomic with each other. If the destination commit fails
-                // after the source commit, the catch still calls rollback on the committed source
-                // transaction.
+                // after the source commit, the catch rolls back only the destination transaction.
                 dbsourceTransaction.CommitTransaction();
+                sourceCommitted = true;
                 dbdestinationTransaction.CommitTransaction();
             }
             catch (Exception)
             {
-                dbsourceTransaction.RollBackTransaction();
+                if (!sourceCommitted)
+                {
+                    dbsourceTransaction.RollBackTransaction();
+                }
                 dbdestinationTransaction.RollBackTransaction();
                 throw;
             }
@@ -458,11 +462,10 @@ namespace BrivoNor.ThemiSync.Synchronization
 								}
 							}
 
-							if (included)
+							if (included && localChangeTracking != null)
 							{
-								// This also runs when the pre-import handler cancelled a new
-								// entity, because included stays as the handler set it. In that
-								// case localChangeTracking is null here.
+								// A new entity whose import the pre-import handler cancelled has
+								// no change tracking and is not added.
 								this._importHandlerDictionary[importConfig.EntityTypeID].PostImportEntities.Add(localChangeTracking.Entity);
 							}
 						}
