@@ -153,8 +153,8 @@ namespace BrivoNor.ThemiSync.Synchronization
             _currentConfigurationGroup = configurationGroupName;
             _configurationGroupAction = ImportProgressChangedEventArgs.Action.Started;
 
-            // The entity counter is reset here and nowhere else, so every event for this group
-            // reports the same count.
+            // The entity counter is reset here and nowhere else, so it counts the entities
+            // imported across the whole group.
             _currentImportedEntities = 0;
 
             notifyProgress();
@@ -296,6 +296,7 @@ namespace BrivoNor.ThemiSync.Synchronization
             // notifies every 5% ... calculated notification
 
             _importActionsEntitiesDone++;
+            _currentImportedEntities++;
 
             // Same throttle as the other phases, applied to the entities of the current
             // configuration.
@@ -375,11 +376,11 @@ namespace BrivoNor.ThemiSync.Synchronization
                         if (_importActionsEntitiesCount > 0 && _importActionsConfigurationsCount > 0)
                             percentage = _importActionsEntitiesDone * IMPORTACTIONS_PERCENTAGE / (_importActionsEntitiesCount * _importActionsConfigurationsCount);
 
-                        // Plus the share of configurations counted so far. The configuration
+                        // Plus the share of configurations finished so far. The configuration
                         // counter goes up when a configuration begins, so the configuration in
-                        // progress is already included in this term.
-                        if (_importActionsConfigurationsCount > 0)
-                            percentage += _importActionsConfigurationsDone * IMPORTACTIONS_PERCENTAGE / _importActionsConfigurationsCount;
+                        // progress is left out of this term.
+                        if (_importActionsConfigurationsCount > 0 && _importActionsConfigurationsDone > 0)
+                            percentage += (_importActionsConfigurationsDone - 1) * IMPORTACTIONS_PERCENTAGE / _importActionsConfigurationsCount;
                         
                         // add the finished percentage of previous actions
                         percentage += IMPORTACTIONS_PERCENTAGE;
