@@ -216,6 +216,16 @@ namespace BrivoNor.ThemiSync.Utils
             long i64 = (long)(d % Int64.MaxValue);
             bytes.AddRange(BitConverter.GetBytes(i32));
             bytes.AddRange(BitConverter.GetBytes(i64));
+            // A fractional part, if any, follows as its decimal bits; trailing zeros are dropped
+            // first, so 1.5 and 1.50 give the same bytes.
+            decimal fraction = (d - decimal.Truncate(d)) / 1.000000000000000000000000000000000m;
+            if (fraction != 0)
+            {
+                foreach (int part in decimal.GetBits(fraction))
+                {
+                    bytes.AddRange(BitConverter.GetBytes(part));
+                }
+            }
             return bytes.ToArray();
         }
 
