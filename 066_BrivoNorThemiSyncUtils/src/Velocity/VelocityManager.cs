@@ -61,7 +61,7 @@ namespace BrivoNor.ThemiSync.Utils.Velocity
             {
                 _velocitynamePropertynameDictionary = new Dictionary<string, VelocityCallback>();
             }
-            foreach (KeyValuePair<string, VelocityCallback> kvp in localVelocityManager._velocitynamePropertynameDictionary)
+            foreach (KeyValuePair<string, VelocityCallback> kvp in localVelocityManager.velocitynamePropertynameDictionary)
             {
                 if (!_velocitynamePropertynameDictionary.ContainsKey(kvp.Key))
                 {
