@@ -11,10 +11,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Custom.Manager
     public class RegistryManager
     {
         /// <summary>
-        /// The trailing backslash does not make this an outlook.exe key. The "Path" value is read
-        /// from the App Paths key itself and outlook.exe is appended afterwards.
+        /// This is the outlook.exe key below App Paths. The "Path" value is read
+        /// from this key and outlook.exe is appended afterwards.
         /// </summary>
-        private const string OUTLOOK_PATH = @"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\App Paths\";
+        private const string OUTLOOK_PATH = @"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\App Paths\" + OUTLOOK_APPLICATION_NAME;
         private const string OUTLOOK_KEY_NAME_FOR_PATH = "Path"; //Not default - we got an exception
         private const string OUTLOOK_APPLICATION_NAME = "outlook.exe";
 
