@@ -140,10 +140,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                 DocumentDAC.Instance.ReloadCachedObjects = true;
                 List<RootFolderEntity> templateRootFolders = RootFolderDAC.Instance.FindByDataRowID(tmpDatabase, cfgTableDefinition.CfgTableDefinitionID);
                 // When no template structure exists, there is nothing to apply, and this counts as
-                // success. The transaction is still open on this path, because only the commit and
-                // rollback close it.
+                // success. The transaction is committed on this path so that it is closed.
                 if (templateRootFolders.Count == 0)
                 {
+                    tmpDatabase.CommitTransaction();
                     return true;
                 }
                 // Only the first template root folder is used, even when more than one is found.
@@ -558,7 +558,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
             myFolder.ReferencedFolderFileSystemObjectLstObj.Add(newCustomerFFSO); //new ffso als die neue Instanz zuweisen 
 
             newCustomerFFSO.ReferencedFileSystemObjectObj = myFolder;
-            folderDict[templateFFSO.ParentFolderID].ChildFolderFileSystemObjectLstObj.Add(newCustomerFFSO); //AbsPath aktualisiet sich beim Datenbankzugriff folgend aus der Vorlage
+            //AbsPath aktualisiet sich beim Datenbankzugriff folgend aus der Vorlage
 
             // TmpRootFolderID ties the new entry to the target root before it is saved.
             newCustomerFFSO.TmpRootFolderID = customerRootFolder.RootFolderID;
