@@ -32,9 +32,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 		}
 		private void modifyMockObject(CfgGroupCfgUserFileSystemObjectEntity boc, bool alternative)
 		{
-	// Runs after the fill in both branches, so IsCreatorRight always ends up true, even in the
-	// alternative fill that sets every other flag to false.
-	boc.IsCreatorRight = true;
+	// Runs after the fill in both branches; only the first fill forces IsCreatorRight to true,
+	// the alternative fill keeps its own value.
+	if (!alternative)
+		boc.IsCreatorRight = true;
 		}
 		
 		/// <summary>
