@@ -45,11 +45,11 @@ namespace BrivoNor.ThemiSys.BusinessObjects.UnitTests
 
                 boc.TypeName = (String)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.TYPENAME, (String)"142922778");
                 boc.TypeTitle = (String)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.TYPETITLE, (String)"1746788353");
-                boc.IsPrimitive = (Boolean)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.ISPRIMITIVE, (Boolean)true);
+                boc.IsPrimitive = (Boolean)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.ISPRIMITIVE, (Boolean)false);
                 boc.ControlClassName = (String)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.CONTROLCLASSNAME, (String)"1746788353");
                 boc.DataBoundControlProperty = (String)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.DATABOUNDCONTROLPROPERTY, (String)"1746788353");
 
-                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.OBJECTISDELETED, (Boolean)true);
+                boc.ObjectIsDeleted = (Boolean)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.OBJECTISDELETED, (Boolean)false);
                 // DateTime(1746788352) is in ticks, which is a moment in year 1, not a Unix time.
                 boc.ObjectCreatedDateTime = (DateTime)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.OBJECTCREATEDDATETIME, (DateTime)(new DateTime(1746788352)));
                 boc.ObjectCreatedUserID = (Guid)getPropertyValueForMOCKObject(boc, MetaDataDataTypeEntityInfo.OBJECTCREATEDUSERID, Guid.NewGuid());
