@@ -360,6 +360,10 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom
         public Int64 GetDataSize(Guid documentVersionID)
         {
             DocumentVersionEntity docVers = getDocumentVersion(documentVersionID);
+            if (docVers == null)
+            {
+                throw new Exception("No Document-Version with DocumentVersionID='" + documentVersionID + "' found!");
+            }
             if (docVers != null)
             {
                 // The size recorded at upload is used when present. Otherwise the data database is
@@ -467,8 +471,11 @@ namespace BrivoNor.ThemiSys.FileDataBusinessObjects.Custom
                 }
                 catch (Exception ex)
                 {
-                    // If deleting the source copy throws, the copy just written to the target is
-                    // removed before rethrowing.
+                    // If deleting the source copy throws, the version is pointed back at the source
+                    // database and the copy just written to the target is removed before rethrowing.
+                    docVers.Reload();
+                    docVers.DatabaseID = currentDatabase;
+                    docVers.Save(ThemiSysEnvironment.Instance.IndexDBEnvironment.Database);
                     FileDataDAC.DeleteFile(toEnv.Database, docVers.DocumentVersionID);
                     throw ex;
                 }
