@@ -72,6 +72,7 @@ namespace BrivoNor.ThemiSys.ServerInterface
             {
                 EventLog.WriteEntry("ThemiSys", ex.Message + "\n\n" + ex.StackTrace, EventLogEntryType.Error);
                 foundMore = false;
+                throw;
             }
 
             FreeTextClientResultContainer clientResult = new FreeTextClientResultContainer()
@@ -96,6 +97,7 @@ namespace BrivoNor.ThemiSys.ServerInterface
             {
                 EventLog.WriteEntry("ThemiSys", ex.Message + "\n\n" + ex.StackTrace, EventLogEntryType.Error);
                 foundMore = false;
+                throw;
             }
 
             SearchResultClientContainer clientResult = new SearchResultClientContainer()
