@@ -249,8 +249,8 @@ namespace BrivoNor.ThemiSys.UI.Controls
 			if (_searchThread != null)
 			{
                 if (_searchThread.ThreadState != System.Threading.ThreadState.Aborted
-                    || _searchThread.ThreadState != System.Threading.ThreadState.Stopped
-                    || _searchThread.ThreadState != System.Threading.ThreadState.Unstarted)
+                    && _searchThread.ThreadState != System.Threading.ThreadState.Stopped
+                    && _searchThread.ThreadState != System.Threading.ThreadState.Unstarted)
                 {
                     // Aborting the previous search keeps an older, slower result from overwriting
                     // a newer one.
@@ -267,7 +267,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
                     try
                     {
 
-                        Cursor = Cursors.WaitCursor;
+                        Invoke(new MethodInvoker(() => Cursor = Cursors.WaitCursor));
                         // ReSharper disable once UnusedVariable
                         var searchText = (string)data;
                         // A new search aborts the previous thread, so a search replaced within
@@ -288,14 +288,18 @@ namespace BrivoNor.ThemiSys.UI.Controls
                                                     : "Gefundene Dokumente: " + searchResultContainer.FoundDocuments.Count;
                         }));
                     }
-                    catch
+                    catch (ThreadAbortException)
                     {
 
+                    }
+                    catch (Exception ex)
+                    {
+                        if (IsHandleCreated) Invoke(new MethodInvoker(() => MessageBox.Show(this, ex.Message)));
                     }
                 }
                 finally
                 {
-                    Cursor = Cursors.Default;
+                    if (IsHandleCreated) Invoke(new MethodInvoker(() => Cursor = Cursors.Default));
                 }
             });
 
