@@ -46,8 +46,8 @@ namespace BrivoNor.ThemiSys.UI.Controls {
 		}
 
 		public bool ShowFileSystemObjectDetail {
-			set => searchResultSplitContainer.Panel2Collapsed = value;
-			get => searchResultSplitContainer.Panel2Collapsed;
+			set => searchResultSplitContainer.Panel2Collapsed = !value;
+			get => !searchResultSplitContainer.Panel2Collapsed;
 		}
 
 		void searchBelmeVioUltraGrid_MouseClick(object sender, MouseEventArgs e) {
@@ -102,8 +102,10 @@ namespace BrivoNor.ThemiSys.UI.Controls {
 				fileNameObj => {
 					try {
 						var localFileName = (string) fileNameObj;
-						var p = Process.Start(localFileName);
-						p.WaitForExit();
+						using (var p = Process.Start(localFileName)) {
+							if (p == null) return;
+							p.WaitForExit();
+						}
 						// The copy was downloaded read-only, and File.Delete throws on a read-only
 						// file, so the attribute is cleared first.
 						File.SetAttributes(localFileName, FileAttributes.Normal);

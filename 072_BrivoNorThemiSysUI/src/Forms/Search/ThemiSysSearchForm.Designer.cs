@@ -163,7 +163,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.Search
             this.dmsSearchResultControl1.Location = new System.Drawing.Point(12, 350);
             this.lockProvider.SetLockType(this.dmsSearchResultControl1, BrivoNor.UIFramework.LockType.AlwaysLocked);
             this.dmsSearchResultControl1.Name = "dmsSearchResultControl1";
-            this.dmsSearchResultControl1.ShowFileSystemObjectDetail = false;
+            this.dmsSearchResultControl1.ShowFileSystemObjectDetail = true;
             this.dmsSearchResultControl1.Size = new System.Drawing.Size(992, 213);
             this.dmsSearchResultControl1.TabIndex = 33;
             // 
