@@ -96,7 +96,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
             set
                 {
                 _currentFileFolderPath = value;
-                if (_currentFileFolderPath != null && fileExplorerUltraTree.Nodes.Exists(_currentFileFolderPath))
+                if (_currentFileFolderPath != null && fileExplorerUltraTree.GetNodeByKey(_currentFileFolderPath) != null)
                     {
                     var node = fileExplorerUltraTree.GetNodeByKey(_currentFileFolderPath);
                     Navigate(node, NavigateSource.Tree);
@@ -1411,7 +1411,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
                     }
                 if (directory != null)
                     {
-                    string fullName = file.DirectoryName + "\\" + e.Editor.CurrentEditText;
+                    string fullName = directory.Parent.FullName + "\\" + e.Editor.CurrentEditText;
                     IsExist = Directory.Exists(fullName);
                     }
                 if (IsExist)
@@ -1631,10 +1631,10 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
                 {
                 try
                     {
-                    previewControl.Clear();
                     var pdfBytes = obj as Byte[];
                     this.Invoke((MethodInvoker) delegate
                     {
+                    previewControl.Clear();
                     previewControl.SetDocument(pdfBytes);
                     // The separate window, when one is open, gets the same bytes. The
                     // open-in-window button is offered only while no such window exists. When
@@ -1665,8 +1665,11 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
                     }
                 catch
                     {
+                    this.BeginInvoke((MethodInvoker) delegate
+                    {
                     previewControl.ShowErrorLabel();
                     previewControl.Clear();
+                    });
                     }
                 });
              // Lowest priority keeps the loading thread from competing with the UI while the user
@@ -1728,10 +1731,12 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
                 }
 
             _imagePreviewForm.StartPosition = FormStartPosition.CenterScreen;
+            _imagePreviewForm.FormClosed -= imagePreviewForm_OnClosing;
             _imagePreviewForm.FormClosed += imagePreviewForm_OnClosing;
 
             _imagePreviewForm.TopMost = true;
             _imagePreviewForm.Show();
+            _imagePreviewForm.DocumentHasToBeSaved -= _imagePreviewForm_DocumentHasToBeSaved;
             _imagePreviewForm.DocumentHasToBeSaved += _imagePreviewForm_DocumentHasToBeSaved;
             // While the separate window is open, the inline preview is collapsed and its
             // open-in-window button is hidden.
