@@ -233,10 +233,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities
 					// Each step divides by 1024 and picks the first unit below 1024. Example: 1536
 					// bytes gives 1.5 and is shown as "1,50 KB" or "1.50 KB" depending on culture;
 					// 3145728 bytes gives 3 MB. Sizes below 1024 bytes keep the raw count, and 0
-					// bytes prints as an empty number with the "#,###" format.
+					// bytes prints as "0 Byte".
 					Double fileSizeNumeric = (Double)fileSize.Value / (Double)1024;
 					if (fileSizeNumeric < 1)
-						return fileSize.Value.ToString("#,### Byte");
+						return fileSize.Value.ToString("#,##0 Byte");
 					else if (fileSizeNumeric < 1024)
 						return fileSizeNumeric.ToString("#,###.00 KB");
 					fileSizeNumeric = fileSizeNumeric / (Double)1024;

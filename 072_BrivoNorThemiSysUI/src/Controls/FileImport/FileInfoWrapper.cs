@@ -52,7 +52,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
                 onPropertyChanged("Extension");
 
                 // Bytes shown in KB with up to two decimals, e.g. 1536 bytes gives "1.5 KB".
-                _fileSize = FileInfo.Exists ? ((float)FileInfo.Length / 1024f).ToString("#.##") + " KB" : "";
+                _fileSize = FileInfo.Exists ? ((float)FileInfo.Length / 1024f).ToString("0.##") + " KB" : "";
                 onPropertyChanged("FileSize");
 
                 _lastWriteTime = FileInfo.Exists ? FileInfo.LastWriteTime : DateTime.MinValue;
