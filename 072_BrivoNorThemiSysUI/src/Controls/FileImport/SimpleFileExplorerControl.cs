@@ -60,6 +60,10 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 				{
 					_rootPath = value;
 					initFileList();
+					if (!string.IsNullOrEmpty(value))
+					{
+						fileSystemWatcher.Path = value;
+					}
 				}
 			}
 		}
@@ -284,7 +288,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 				{
 					MessageBox.Show(ex.Message, @"Error",
 									MessageBoxButtons.OK, MessageBoxIcon.Error);
-					
+					return;
 				}
 
 				//interested components should show the merged document to be archivated and afterwards call deleteselectedmergedfile 
@@ -312,8 +316,17 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 						{
 							Thread.Sleep(1000);
 							failCounter++;
+							fi.Refresh();
 						}
-						File.Delete(file);
+						try
+						{
+							File.Delete(file);
+						}
+						catch (Exception ex)
+						{
+							MessageBox.Show(ex.Message, @"Error",
+											MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
 					}
 				}
 
@@ -479,13 +492,13 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 				{
 					try
 					{
-						previewControl.Clear();
 						var document = data as byte[];
 
 						this.BeginInvoke(
 							(MethodInvoker)( 
 							() =>
 							{
+								previewControl.Clear();
 								previewControl.SetDocument(document);
 
 								if (previewControl.ShowPreview())
@@ -519,8 +532,14 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 					catch (Exception) 
 					{
 						//Update the control...
-						previewControl.ShowErrorLabel();
-						previewControl.Clear();
+						this.BeginInvoke(
+							(MethodInvoker)(
+							() =>
+							{
+								previewControl.ShowErrorLabel();
+								previewControl.Clear();
+							})
+							);
 					}
 				});
 			_loadingThread.Priority = ThreadPriority.Lowest;
@@ -598,8 +617,10 @@ namespace BrivoNor.ThemiSys.UI.Controls.FileImport
 			_imagePreviewForm.StartPosition = FormStartPosition.CenterScreen;
 
 			_imagePreviewForm.TopMost = true;
+			_imagePreviewForm.FormClosed -= new FormClosedEventHandler(imagePreviewForm_OnClosing);
 			_imagePreviewForm.FormClosed += new FormClosedEventHandler(imagePreviewForm_OnClosing);
 			_imagePreviewForm.Show();
+			_imagePreviewForm.DocumentHasToBeSaved -= new EventHandler<EventArgs>(_imagePreviewForm_DocumentHasToBeSaved);
 			_imagePreviewForm.DocumentHasToBeSaved += new EventHandler<EventArgs>(_imagePreviewForm_DocumentHasToBeSaved);
 			showPreviewButton.Visible = false;
 			ultraExpandableGroupBox1.Expanded = false;
