@@ -281,7 +281,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
             {
                 // Ctrl+C copies only document links; Ctrl+V pastes only onto folder nodes when the
                 // clipboard holds an entry.
-                if (!_readOnly && !(selectedNode.Tag is RootFolderEntity)
+                if (!_readOnly && selectedNode != null && !(selectedNode.Tag is RootFolderEntity)
                     && !((selectedNode.Tag as FolderFileSystemObjectEntity).ReferencedFileSystemObjectObj.IsFolder))
                 {
                     this.copyLinkToolStripMenuItem_Click(this, new EventArgs());
@@ -291,7 +291,7 @@ namespace BrivoNor.ThemiSys.UI.Controls
             {
                 FileSystemObjectEntity fso = ThemiSysClipboardManager.Instance.FindFSOInClipboard();
 
-                if (!_readOnly && fso != null)
+                if (!_readOnly && fso != null && selectedNode != null)
                 {
                     if (selectedNode.Tag is RootFolderEntity
                         || (selectedNode.Tag as FolderFileSystemObjectEntity).ReferencedFileSystemObjectObj.IsFolder)
@@ -1240,6 +1240,10 @@ namespace BrivoNor.ThemiSys.UI.Controls
             finally
             {
                 // The field is reset so that showInfo does nothing outside an import.
+                if (_pleaseWaitForm != null)
+                {
+                    _pleaseWaitForm.Dispose();
+                }
                 _pleaseWaitForm = null;
             }
         }
@@ -2343,6 +2347,8 @@ namespace BrivoNor.ThemiSys.UI.Controls
                         // A denial or a foreign checkout ends in the catch blocks below.
                         ThemiSysClientFacade.Instance.CheckInDocument((document.DocumentID));
                     }
+
+                    document.Reload();
 
                     selectedNode.LeftImages.Clear();
                     selectedNode.LeftImages.Add((selectedNode.Tag as FolderFileSystemObjectEntity).NodeImage);
