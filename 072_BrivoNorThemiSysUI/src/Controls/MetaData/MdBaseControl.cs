@@ -311,6 +311,17 @@ namespace BrivoNor.ThemiSys.UI.Controls.MetaData
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (_dataSource != null)
+                {
+                    _dataSource.CurrentChanged -= _dataSource_CurrentChanged;
+                }
+                if (_documentEntity != null)
+                {
+                    _documentEntity.PropertyChanged -= _documentEntity_PropertyChanged;
+                }
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
