@@ -175,7 +175,7 @@ namespace BrivoNor.ThemiSys.UI.Controls.MetaData
                         // value record.
                         if ((propType.IsPrimitive && Nullable.GetUnderlyingType(propType) == null) || (mbDataType.DotNetType.IsPrimitive && Nullable.GetUnderlyingType(mbDataType.DotNetType) == null))
                         {
-                            this.DocumentMetaDataValueEntity.Value = Activator.CreateInstance(mbDataType.DotNetType);
+                            this.DocumentMetaDataValueEntity.Value = mbDataType.DotNetType == typeof(string) ? string.Empty : Activator.CreateInstance(mbDataType.DotNetType);
                         }
                     }
                     // With OnPropertyChanged, each edit is written to the wrapper and so to the
@@ -191,6 +191,11 @@ namespace BrivoNor.ThemiSys.UI.Controls.MetaData
                 }
                 setControlBounds(erg);
                 erg.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                if (_actualControl != null)
+                {
+                    genericControlContainer.Controls.Remove(_actualControl);
+                    _actualControl.Dispose();
+                }
                 _actualControl = erg;
             }
             bs.Clear();
