@@ -72,7 +72,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
 
             // The subtitle follows the Title of the current table definition and updates as soon
             // as the property changes.
-            subtitleLabel.DataBindings.Add(new Binding("Text", cfgTableDefinitionEntityBindingSource, "Title", true, DataSourceUpdateMode.OnPropertyChanged, "", "test {0}"));
+            subtitleLabel.DataBindings.Add(new Binding("Text", cfgTableDefinitionEntityBindingSource, "Title", true, DataSourceUpdateMode.OnPropertyChanged, "", "{0}"));
 
             headerLabel.Text = "Ordnergrundstruktur";
 
@@ -130,6 +130,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             // handler, so the wait form is on screen before the long call starts. The field is
             // reset afterwards so that progress events arriving later skip the label update.
             _pleaseWaitForm.ShowDialog();
+            _pleaseWaitForm.Dispose();
             _pleaseWaitForm = null;
         }
 
@@ -163,6 +164,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.ConfigurationForms
             {
                 // Closing in finally makes ShowDialog return even when the update throws. The
                 // exception still propagates to the caller of the click handler.
+                RootFolderDAC.Instance.StructureUpdated -= new EventHandler<StructureUpdateEventArgs>(Instance_StructureUpdated);
                 _pleaseWaitForm.Close();
             }
         }
