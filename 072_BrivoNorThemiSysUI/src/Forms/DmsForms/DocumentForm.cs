@@ -85,6 +85,7 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
                 return;
             }
 
+            documentMetaDataValueDatasourceObjectObserver.Clear();
             documentMetaDataValueDatasourceObjectObserver.AddRange(documentEntity.DocumentMetaDataValueLstObj);
         }
 
@@ -133,12 +134,14 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
                         String fileNameAsString = (String)fileName;
 
                         
-                        Process sourceDocument = System.Diagnostics.Process.Start(fileNameAsString);
-                       
-                        // Deletion waits until the started process exits; if the file is handed to
-                        // a viewer process that is already running, that process may exit early or
-                        // Start may return null.
-                        sourceDocument.WaitForExit();
+                        using (Process sourceDocument = System.Diagnostics.Process.Start(fileNameAsString))
+                        {
+                            // Deletion waits until the started process exits; if the file is handed to
+                            // a viewer process that is already running, that process may exit early or
+                            // Start may return null.
+                            if (sourceDocument == null) return;
+                            sourceDocument.WaitForExit();
+                        }
 
                         // The copy was downloaded read-only, so the attribute must be cleared
                         // before File.Delete can remove it.
