@@ -101,9 +101,12 @@ namespace BrivoNor.ThemiSys.UI.Forms.DmsForms
 
                         // Start opens the file in the default application for its type; the result
                         // can be null when an already running process handles the file, and then
-                        // WaitForExit throws and the file is not deleted.
-                        System.Diagnostics.Process myProcess = System.Diagnostics.Process.Start(fileToOpen);
-                        myProcess.WaitForExit();
+                        // there is no process to wait for and the file is left in place.
+                        using (System.Diagnostics.Process myProcess = System.Diagnostics.Process.Start(fileToOpen))
+                        {
+                            if (myProcess == null) return;
+                            myProcess.WaitForExit();
+                        }
 
                         // Making File Writeable
                         System.IO.File.SetAttributes(fileToOpen, System.IO.FileAttributes.Normal);
