@@ -108,20 +108,22 @@ namespace BrivoNor.ThemiSys.UI
                 }
                 catch (Exception ex)
                 {
-                    ChooseWCFServiceUrlForm f = new ChooseWCFServiceUrlForm();
-                    // These reads run inside the catch block, so an exception they raise leaves
-                    // DoInitialisation.
-                    f.SetInfo(ex.Message, GetThemiSysServiceUrl(), GetThemiSysUse());
-                    if (f.ShowDialog() == DialogResult.OK)
+                    using (ChooseWCFServiceUrlForm f = new ChooseWCFServiceUrlForm())
                     {
-                        SaveThemiSysSettings(f.GetURL(), f.GetUseOfThemiSys());
-                    }
-                    else
-                    {
-                        Application.Exit();
-                        // Returning here keeps the handlers from being registered while the
-                        // application shuts down.
-                        return;
+                        // These reads run inside the catch block, so an exception they raise leaves
+                        // DoInitialisation.
+                        f.SetInfo(ex.Message, GetThemiSysServiceUrl(), GetThemiSysUse());
+                        if (f.ShowDialog() == DialogResult.OK)
+                        {
+                            SaveThemiSysSettings(f.GetURL(), f.GetUseOfThemiSys());
+                        }
+                        else
+                        {
+                            Application.Exit();
+                            // Returning here keeps the handlers from being registered while the
+                            // application shuts down.
+                            return;
+                        }
                     }
                     // The next pass reads the settings that were just saved.
                     continue;
@@ -138,13 +140,15 @@ namespace BrivoNor.ThemiSys.UI
         }
         private void getSignatureData(object Sender, SignatureDataEventArgs se)
         {
-            SignatureForm f = new SignatureForm();
-            f.SignatureData = se.SignatureData;
-            f.StartPosition = FormStartPosition.CenterParent;
-            // Any result other than OK, including closing the form, cancels the signature request.
-            if (f.ShowDialog() != DialogResult.OK)
+            using (SignatureForm f = new SignatureForm())
             {
-                se.Canceled = true;
+                f.SignatureData = se.SignatureData;
+                f.StartPosition = FormStartPosition.CenterParent;
+                // Any result other than OK, including closing the form, cancels the signature request.
+                if (f.ShowDialog() != DialogResult.OK)
+                {
+                    se.Canceled = true;
+                }
             }
         }
 
