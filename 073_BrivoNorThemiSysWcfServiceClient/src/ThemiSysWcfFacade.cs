@@ -24,6 +24,7 @@ namespace BrivoNor.ThemiSys.WcfServiceClient
             set
             {
                 _endPointURL = value;
+                if (_fileServiceClient != null) _fileServiceClient.Abort();
                 _fileServiceClient = null; //New object creation at next use
             }
         }
@@ -56,6 +57,7 @@ namespace BrivoNor.ThemiSys.WcfServiceClient
             {
                 if ((_fileServiceClient == null) || (_fileServiceClient.State != CommunicationState.Opened))
                 {
+                    if (_fileServiceClient != null) _fileServiceClient.Abort();
                     configureCommunication();
                 }
                 return _fileServiceClient;
