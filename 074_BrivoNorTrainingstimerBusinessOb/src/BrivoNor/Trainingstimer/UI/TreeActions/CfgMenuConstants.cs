@@ -15,10 +15,11 @@ namespace BrivoNor.Trainingstimer.UI.TreeActions {
       get {
         if (_groupNode == null) {
           _groupNode = CfgMenuNodeDAC.Instance.FindByCfgMenuNodeID(GROUPNODE);
-          // When no node with this ID exists, a new node is created and saved; the fixed ID is not
-          // assigned to it here, so a later run may not find it again by that ID.
+          // When no node with this ID exists, a new node with this ID is created and saved, so a
+          // later run finds it again by that ID.
           if (_groupNode == null) {
             _groupNode = new CfgMenuNodeEntity();
+            _groupNode.CfgMenuNodeID = GROUPNODE;
             _groupNode.CfgMenuActionID = null;
             _groupNode.SequenceNumber = 0;
             _groupNode.IsExpanded = false;
