@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
@@ -85,17 +86,18 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants
                     // already set by the time it is filled.
                     if (_athleteTrainingModules == null)
                     {
-                        _athleteTrainingModules = new List<Guid>();
-                        _athleteTrainingModules.Add(BIKE_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(COOMOBBAL_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(ENDURANCE_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(GAME_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(MUSCULAREND_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(POWER_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(SKIING_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(SKIJUMPING_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(SPEED_ATHLETE_MODULE);
-                        _athleteTrainingModules.Add(TENNIS_ATHLETE_MODULE);
+                        List<Guid> modules = new List<Guid>();
+                        modules.Add(BIKE_ATHLETE_MODULE);
+                        modules.Add(COOMOBBAL_ATHLETE_MODULE);
+                        modules.Add(ENDURANCE_ATHLETE_MODULE);
+                        modules.Add(GAME_ATHLETE_MODULE);
+                        modules.Add(MUSCULAREND_ATHLETE_MODULE);
+                        modules.Add(POWER_ATHLETE_MODULE);
+                        modules.Add(SKIING_ATHLETE_MODULE);
+                        modules.Add(SKIJUMPING_ATHLETE_MODULE);
+                        modules.Add(SPEED_ATHLETE_MODULE);
+                        modules.Add(TENNIS_ATHLETE_MODULE);
+                        Interlocked.CompareExchange(ref _athleteTrainingModules, modules, null);
                     }
                     return _athleteTrainingModules;
                 }
@@ -243,10 +245,11 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants
                 if (_basicCfgGroups == null)
                 {
 
-                    _basicCfgGroups = new List<CfgGroupEntity>();
-                    _basicCfgGroups.Add(CfgGroupDAC.Instance.FindByCfgGroupID(CFGGROUP_ATHLET_GUID));
-                    _basicCfgGroups.Add(CfgGroupDAC.Instance.FindByCfgGroupID(CFGGROUP_TRAINER_GUID));
-                    _basicCfgGroups.Add(CfgGroupDAC.Instance.FindByCfgGroupID(CFGGROUP_CHIEFTRAINER_GUID));
+                    List<CfgGroupEntity> groups = new List<CfgGroupEntity>();
+                    groups.Add(CfgGroupDAC.Instance.FindByCfgGroupID(CFGGROUP_ATHLET_GUID));
+                    groups.Add(CfgGroupDAC.Instance.FindByCfgGroupID(CFGGROUP_TRAINER_GUID));
+                    groups.Add(CfgGroupDAC.Instance.FindByCfgGroupID(CFGGROUP_CHIEFTRAINER_GUID));
+                    Interlocked.CompareExchange(ref _basicCfgGroups, groups, null);
                 }
 
                 return _basicCfgGroups;
