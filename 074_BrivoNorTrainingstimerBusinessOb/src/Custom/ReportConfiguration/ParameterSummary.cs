@@ -10,6 +10,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ReportConfiguration
         public ParameterSummary(string name)
         {
             this.Name = name;
+            this.Values = new Dictionary<string, decimal>();
         }
 
         public string Name
@@ -25,7 +26,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ReportConfiguration
         }
 
         /// <summary>
-        /// Values must be assigned before this is called, since the constructor leaves it null.
+        /// Values starts as an empty dictionary set by the constructor.
         /// Repeated names accumulate: adding 2.5 then 1.5 under one name leaves 4.0.
         /// </summary>
         public void AddParameter(string parameterName, decimal value)
