@@ -53,8 +53,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
             // Setting StartDate first triggers doUpdates, but that does nothing while no calendar
             // resource is set.
             StartDate = System.DateTime.Now.Date;
-            // The EndDate setter adds a day, so the stored end is tomorrow at 23:59, not today at
-            // 23:59.
+            // The stored end is today at 23:59.
             EndDate = System.DateTime.Now.Date.AddHours(23).AddMinutes(59);
         }
         #endregion
@@ -230,12 +229,12 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
             get { return _endDate; }
             set
             {
-                // Compares against the raw value, but stores value plus one day, so setting the
-                // same date twice still counts as a change.
+                // Compares against the stored value, so setting the same date again skips the
+                // database queries.
                 bool update = (_endDate != value);
-                // For example, setting 05.03 at 23:59 stores 06.03 at 23:59, and the lookup below
+                // For example, setting 05.03 at 23:59 stores 05.03 at 23:59, and the lookup
                 // then uses 06.03 00:00 as its bound.
-                _endDate = value.AddDays(1);  // tag vollständig beinhalten, neuer tag 0 Uhr
+                _endDate = value;
                 if (update)
                     doUpdates();
             }
@@ -279,7 +278,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
                 // Replaces the template list directly, bypassing the setter; the derived lists are
                 // refreshed explicitly at the end of this method.
                 _trainingModuleTemplatesToExport = new List<string>();
-                List<TrainingModuleAppointmentEntity> tmaLst = TrainingModuleAppointmentDAC.Instance.FindByCalendarResourceID(CurrentExportingCalendarResource, StartDate.Date, EndDate.Date);
+                List<TrainingModuleAppointmentEntity> tmaLst = TrainingModuleAppointmentDAC.Instance.FindByCalendarResourceID(CurrentExportingCalendarResource, StartDate.Date, EndDate.Date.AddDays(1));  // tag vollständig beinhalten, neuer tag 0 Uhr
                 foreach (TrainingModuleAppointmentEntity tma in tmaLst)
                 {
                     _tMAIdsOfCurrentExportingCalendarResource.Add(tma.TrainingModuleAppointmentID.ToString());
@@ -332,8 +331,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
         {
             get
             {
-                // The stored end is already one day past the chosen end, so this string shows the
-                // day after the chosen end date.
+                // The stored end is the chosen end, so this string shows the chosen end date.
                 if (_endDate == DateTime.MinValue)
                     _endDate = System.DateTime.Now.Date.AddDays(7);
                 return _endDate.Date.ToString("dd.MM.yyyy");
@@ -363,7 +361,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
                     _endDate = System.DateTime.Now.Date.AddDays(7);
                 DateTime date = _endDate.Date;
                 // Moves forward to the Sunday of the stored end date's week, and that stored end
-                // date is one day past the chosen end.
+                // date is the chosen end.
                 while (date.DayOfWeek != DayOfWeek.Sunday)
                 {
                     date = date.AddDays(1);
@@ -500,7 +498,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync
         #region ExecutedTrainingModuleAppointments
         private PersonEntity _exportExecutedTrainingModuleAppointmentsPerson;
         /// <summary>
-        /// Writes the fields directly, so EndDate's extra day and the TMA update are both skipped;
+        /// Writes the fields directly, so the TMA update is skipped;
         /// 'to' is stored as given.
         /// </summary>
         public void SetDataForExportExecutedTrainingModuleAppointments(PersonEntity person, DateTime from, DateTime to)
