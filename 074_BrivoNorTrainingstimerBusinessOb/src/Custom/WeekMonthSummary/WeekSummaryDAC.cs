@@ -79,8 +79,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
                     decimal valueUnitSumPerTrainingModuleAppointment = 0;
                     // In Planned mode every appointment counts; in Done mode only those with
                     // TrainingModuleStateID 2 add units, duration, series and iterations.
-                    if(majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Planned ||
-                       (majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Done && tma.TrainingModuleStateID == 2)){
+                    bool countsForState = majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Planned ||
+                       (majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Done && tma.TrainingModuleStateID == 2);
+                    if(countsForState){
                         foreach(ExerciseParameterEntity exParameter in tma.ExerciseParameterLstObj)
                         {
                             valueUnitSumPerTrainingModuleAppointment += exParameter.ValueUnit;
@@ -98,7 +99,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
                     weekSummary.DurationInSeconds = durationInSeconds;
                     weekSummary.NumSeries = numSeries;
                     weekSummary.NumIterations = numIterations;
-                    // Category parameter values are added regardless of the state filter above.
+                    // Category parameter values follow the same state filter as the totals above.
                     if (weekSummary.CategoryAnalyseableParmValuesLst.ContainsKey(tma.CategoryFromCommonObj))
                     {
                         foreach (AnalyseableParameter analyseableParameter in tma.CategoryFromCommonObj.GetAnalyseableParameters())
@@ -109,7 +110,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
                                     analyseableParameter.AnalyseableParameterType))
                                 weekSummary.CategoryAnalyseableParmValuesLst[tma.CategoryFromCommonObj][
                                     analyseableParameter.AnalyseableParameterType] +=
-                                    tma.GetPamaValue(analyseableParameter.AnalyseableParameterType);
+                                    (countsForState ? tma.GetPamaValue(analyseableParameter.AnalyseableParameterType) : 0m);
                         }
                     }
                     else
@@ -124,7 +125,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
                         {
                             weekSummary.CategoryAnalyseableParmValuesLst[tma.CategoryFromCommonObj].Add(
                                 analyseableParameter.AnalyseableParameterType,
-                                tma.GetPamaValue(analyseableParameter.AnalyseableParameterType));
+                                (countsForState ? tma.GetPamaValue(analyseableParameter.AnalyseableParameterType) : 0m));
                         }
                     }
 
