@@ -92,12 +92,12 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 				// Store the exercise
 				if (_changedExercise != null)
 					_changedExercise.Save(_SaveDatabase);						// Changed exercise
-				// Unlike the changed exercise, a new exercise is saved on base.Database rather
-				// than on the transaction, so it is not rolled back if a later step fails.
+				// Like the changed exercise, a new exercise is saved on the transaction, so it is
+				// rolled back if a later step fails.
 				if (UsedExerciseObj.IsSaved == false)							// New exercise
 				{
 					UsedExerciseObj.ClearCacheExerciseParameterLstObj();		// Refresh Cached ExerciseParameterObjLst to provide all exerciseparameters
-					UsedExerciseObj.Save(base.Database);
+					UsedExerciseObj.Save(_SaveDatabase);
 				}
 				// In case of Person-ChildTmA which aren't saved
 				if (TrainingModuleCommonObj != null)
@@ -106,7 +106,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 					// Copies this parameter onto each member appointment of the sub-group, matched
 					// by equal SequenceNr, but only on the first save. Members with no match are
 					// skipped.
-					if ((_Tma != null) && (_Tma.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup) && (IsSaved == false))
+					if ((_Tma != null) && (_Tma.CalendarResourceObj != null) && (_Tma.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup) && (IsSaved == false))
 					{
 						foreach (TrainingModuleAppointmentEntity _ChildTma in _Tma.ChildTrainingModuleAppointmentLstObj)
 						{
@@ -193,6 +193,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 				// still be read after the exercise is gone.
 				ExerciseName = UsedExerciseObj.Name;
 				ExerciseDescription = UsedExerciseObj.Description;
+				_changedExercise = null;
 			}
 
 			// Call base
