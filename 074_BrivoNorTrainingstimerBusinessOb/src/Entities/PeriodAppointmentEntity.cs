@@ -54,8 +54,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
             bool isDeleted = IsDeleted;
             bool isSaved = IsSaved;
 
-            // The child list is deleted and written whenever IsSaved and IsDeleted differ.
-            if (isSaved != isDeleted)
+            // The child list is deleted and written when an unsaved appointment is deleted.
+            if (!isSaved && isDeleted)
             {
                 PeriodAppointmentLstObj.DeleteAll();
                 PeriodAppointmentLstObj.SaveAll();
