@@ -61,8 +61,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
             bool isDeleted = IsDeleted;
             bool isSaved = IsSaved;
 
-            // The child copies are removed and written whenever IsSaved and IsDeleted differ.
-            if (isSaved != isDeleted)
+            // The child copies are removed and written when a period is deleted (Delete leaves it
+            // changed, not saved).
+            if (!isSaved && isDeleted)
             {
                 PeriodChildLstObj.DeleteAll();
                 PeriodChildLstObj.SaveAll();
