@@ -132,8 +132,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
       foreach ( ExerciseParameterEntity exerciseParameterEntity in ExerciseParameterLstObj.InnerList )
         valueUnitSumPlanned += exerciseParameterEntity.GetCalculatedValueUnit( );
 
-      foreach ( ExerciseParameterEntity exerciseParameterEntity in RealTrainingModule.TrainingModuleFromCommonObj.ExerciseParameterLstObj.InnerList )
-        valueUnitSumOriginal += exerciseParameterEntity.GetCalculatedValueUnit( );
+      if ( RealTrainingModule != null && RealTrainingModule.TrainingModuleFromCommonObj != null )
+        foreach ( ExerciseParameterEntity exerciseParameterEntity in RealTrainingModule.TrainingModuleFromCommonObj.ExerciseParameterLstObj.InnerList )
+          valueUnitSumOriginal += exerciseParameterEntity.GetCalculatedValueUnit( );
 
       _valueUnitSumPlanned = valueUnitSumPlanned;
       _valueUnitSumOriginal = valueUnitSumOriginal;
@@ -533,7 +534,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 
       if ( trainingModuleCommonEntity.RealTrainingModule is TrainingModuleEntity )
       {
-        TrainingModuleObj = trainingModuleCommonEntity as TrainingModuleEntity;
+        TrainingModuleObj = trainingModuleCommonEntity.RealTrainingModule as TrainingModuleEntity;
         Description = trainingModuleCommonEntity.Description;
         IsCompetition = trainingModuleCommonEntity.IsCompetition;
       }
@@ -541,7 +542,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
       {
         // Assigning from another session takes over that session's module, but not its description
         // or competition flag.
-        TrainingModuleObj = ( trainingModuleCommonEntity as TrainingModuleAppointmentEntity ).TrainingModuleObj;
+        TrainingModuleObj = ( trainingModuleCommonEntity.RealTrainingModule as TrainingModuleAppointmentEntity ).TrainingModuleObj;
       }
       CopyExerciseParameters( trainingModuleCommonEntity, false );
     }
@@ -617,9 +618,9 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
 
       if ( insertDateTime.HasValue )
       {
-        returnValue.StartDate = insertDateTime.Value;
         // The duration is kept. For example, 10:00 to 11:30 pasted at 14:00 ends at 15:30.
         TimeSpan timeSpan = this.EndDate - this.StartDate;
+        returnValue.StartDate = insertDateTime.Value;
         returnValue.EndDate = insertDateTime.Value + timeSpan;
         
         CopyPasteCacheContainer.Instance.TrainingModuleAppointmentCacheChanged.Add( returnValue );
