@@ -165,7 +165,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
                     catch (Exception)
                     {
                         if (alreadyTried)
-                            break;
+                            throw;
                         
                         ClearCacheExerciseParameterLstObj();
                         alreadyTried = true;
@@ -502,7 +502,8 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
         {
             // The assignment check runs before any transaction is opened. A template that has
             // appointments throws without changing anything.
-            TrainingModuleEntity me = this.RealTrainingModule as TrainingModuleEntity;
+            TrainingModuleCommonEntity realModule = this.RealTrainingModule;
+            TrainingModuleEntity me = realModule as TrainingModuleEntity;
             if (me != null)
                 if (me.TrainingModuleAppointmentLstObj.Count > 0)
                     throw new Exception("Diese Trainingsmodule-Vorlage wurde Sportlern " + me.TrainingModuleAppointmentLstObj.Count +
@@ -526,17 +527,20 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities
                     exPar.Delete();
                 }
 
-                me.ClearCacheCfgUserTrainingModuleLstObj();
-                foreach (CfgUserTrainingModuleEntity ctm in me.CfgUserTrainingModuleLstObj)
+                if (me != null)
                 {
-                    ctm.Database = changedb;
-                    ctm.Delete();
+                    me.ClearCacheCfgUserTrainingModuleLstObj();
+                    foreach (CfgUserTrainingModuleEntity ctm in me.CfgUserTrainingModuleLstObj)
+                    {
+                        ctm.Database = changedb;
+                        ctm.Delete();
+                    }
                 }
 
                 // The module is marked as deleted and then saved within the transaction. The
                 // commit happens only after all children have been removed.
-                me.Delete();
-                me.Save(changedb);
+                realModule.Delete();
+                realModule.Save(changedb);
                 changedb.CommitTransaction();
             }
             catch (Exception ex)
