@@ -69,7 +69,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.UnitTests
    {
     foreach (DBEnvironment dbenv in GlobalDBEnvironment.Instance.Dbenvironments)
     {
-     // Checked under the plain name, unlike SaveTest, which uses the database-specific name.
+     // Checked under the database-specific name, like SaveTest.
      if (!dbenv.ContainsTable(dbenv.Database.GetDBSpecificName("Trt", "WellBeingState")))
       continue;
      // Every write happens in this transaction and is rolled back in finally.
