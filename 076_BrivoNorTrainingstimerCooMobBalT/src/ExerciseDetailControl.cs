@@ -59,6 +59,8 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls
 
         private void imagePictureBoxEx_ImageChanged(object sender, PictureBoxExImageChangedEventArgs e)
         {
+            if (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity == null)
+                return;
             // A null image means the picture was removed, so the entity's picture is cleared
             // instead of scaled.
             if (e.ChangedImage != null)
@@ -94,7 +96,10 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls
                 _externalBindingSource = value;
 
                 if (_externalBindingSource != null)
+                {
                     _externalBindingSource.CurrentChanged += _externalBindingSource_CurrentChanged;
+                    _externalBindingSource_CurrentChanged(_externalBindingSource, EventArgs.Empty);
+                }
             }
         }
 
@@ -340,6 +345,8 @@ namespace BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _externalBindingSource != null)
+                _externalBindingSource.CurrentChanged -= _externalBindingSource_CurrentChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();

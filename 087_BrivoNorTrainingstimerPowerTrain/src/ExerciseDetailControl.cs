@@ -283,6 +283,8 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
     /// </summary>
     private void imagePictureBoxEx_ImageChanged(object sender, BrivoNor.BelmeVioCore.BaseUI.Controls.PictureBoxExImageChangedEventArgs e)
     {
+      if (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity == null)
+        return;
       if (e.ChangedImage != null)
         ((ExerciseParameterEntity)(exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity)).ExercisePicture = e.ChangedImage;
       else
@@ -309,6 +311,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
         {
           _externalBindingSource.CurrentChanged += new EventHandler(_externalBindingSource_CurrentChanged);
           _externalBindingSource.ListChanged += new ListChangedEventHandler(_externalBindingSource_ListChanged);
+          _externalBindingSource_CurrentChanged(_externalBindingSource, EventArgs.Empty);
         }
       }
     }
@@ -350,6 +353,8 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
     /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False</param>
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+        this.BindingSource = null;
       if (disposing && (components != null))
       {
         components.Dispose();
@@ -403,6 +408,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
           currentExerciseParameterEntity.LoadValue = powerTrainingLoadValueForm.NewLoadValue;
           powerTrainingLoadValueControl.BindingSource.ResetBindings(false);
         }
+        powerTrainingLoadValueForm.Dispose();
       }
     }
 

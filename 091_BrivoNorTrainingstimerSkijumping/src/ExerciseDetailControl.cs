@@ -72,6 +72,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls
                 {
                     _externalBindingSource.CurrentChanged += new EventHandler(_externalBindingSource_CurrentChanged);
                     _externalBindingSource.BindingComplete += new BindingCompleteEventHandler(_externalBindingSource_BindingComplete);
+                    _externalBindingSource_CurrentChanged(_externalBindingSource, EventArgs.Empty);
                 }
             }
         }

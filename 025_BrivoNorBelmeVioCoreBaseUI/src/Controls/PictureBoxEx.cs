@@ -154,7 +154,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
             Image = null;
             // Current is cast to AbstractBusinessObject and AbstractObject. Any other binding
             // setup changes only the displayed image.
-            if ((DataBindings.Count > 0) && (DataBindings[0].DataSource is BindingSource) && string.IsNullOrEmpty(((BindingSource)DataBindings[0].DataSource).DataMember))
+            if ((DataBindings.Count > 0) && (DataBindings[0].DataSource is BindingSource) && string.IsNullOrEmpty(((BindingSource)DataBindings[0].DataSource).DataMember) && ((BindingSource)DataBindings[0].DataSource).Current != null)
                 ((AbstractObject)((AbstractBusinessObject)((BindingSource)DataBindings[0].DataSource).Current)).SetPropertyValue(DataBindings[0].BindingMemberInfo.BindingField, Image);
 
             onImageChanged();
@@ -201,7 +201,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Controls
                     if (img != null)
                     {
                         Image = img;
-                        if ((DataBindings.Count > 0) && (DataBindings[0].DataSource is BindingSource) && string.IsNullOrEmpty(((BindingSource)DataBindings[0].DataSource).DataMember))
+                        if ((DataBindings.Count > 0) && (DataBindings[0].DataSource is BindingSource) && string.IsNullOrEmpty(((BindingSource)DataBindings[0].DataSource).DataMember) && ((BindingSource)DataBindings[0].DataSource).Current != null)
                             ((AbstractObject)((AbstractBusinessObject)((BindingSource)DataBindings[0].DataSource).Current)).SetPropertyValue(DataBindings[0].BindingMemberInfo.BindingField, Image);
 
                         onImageChanged();

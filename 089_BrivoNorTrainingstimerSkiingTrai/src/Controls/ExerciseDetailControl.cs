@@ -50,7 +50,10 @@ namespace BrivoNor.Trainingstimer.SkiingTrainingUI.Controls {
                 // keep reaching this control and keep it referenced.
                 if (_externalBindingSource != null) _externalBindingSource.CurrentChanged -= _externalBindingSource_CurrentChanged;
                 _externalBindingSource = value;
-                if (_externalBindingSource != null) _externalBindingSource.CurrentChanged += _externalBindingSource_CurrentChanged;
+                if (_externalBindingSource != null) {
+                    _externalBindingSource.CurrentChanged += _externalBindingSource_CurrentChanged;
+                    _externalBindingSource_CurrentChanged(_externalBindingSource, EventArgs.Empty);
+                }
             }
         }
         private void _externalBindingSource_CurrentChanged(object sender, EventArgs e) {
