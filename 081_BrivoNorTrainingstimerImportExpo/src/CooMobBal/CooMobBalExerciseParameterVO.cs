@@ -213,18 +213,18 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal
             if (includeDependingObjects && obj.CooMobBalExecutionObj != null)
             {
                 Type type = typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal.CooMobBalExecutionVO);
-                // The export configuration acts as a cache keyed by type and obj.PrimaryKey. An
+                // The export configuration acts as a cache keyed by type and the execution's PrimaryKey. An
                 // execution already exported under that key is reused rather than converted again,
                 // so the file holds one shared instance. IsReference on the data contract lets
                 // that sharing survive serialization.
-                AbstractVO ret = exportConfiguration.GetExportedValueObject(type, obj.PrimaryKey);
+                AbstractVO ret = exportConfiguration.GetExportedValueObject(type, obj.CooMobBalExecutionObj.PrimaryKey);
                 if (ret == null)
                 {
                     BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal.CooMobBalExecutionVO _newObj = new BrivoNor.Trainingstimer.ImportExport.ValueObjects.CooMobBal.CooMobBalExecutionVO();
                     _newObj.CopyFrom(exportConfiguration, obj.CooMobBalExecutionObj, includeDependingObjects);
                     // Registered after CopyFrom finishes. A nested conversion that reaches the
                     // same key before then will not find it yet.
-                    exportConfiguration.AddExportedValueObject(type, obj.PrimaryKey, _newObj);
+                    exportConfiguration.AddExportedValueObject(type, obj.CooMobBalExecutionObj.PrimaryKey, _newObj);
                     ret = _newObj;
                 }
                 // The cast holds because only CooMobBalExecutionVO instances are stored under this
