@@ -219,11 +219,11 @@ this._objectChangedUserID = instanceObj.ObjectChangedUserID;
 				if (instanceObj.JumpObj != null) {
 				
 					Type type = typeof(JumpVO);
-					AbstractVO valueObject = exportConfiguration.GetExportedValueObject(type, instanceObj.PrimaryKey);
+					AbstractVO valueObject = exportConfiguration.GetExportedValueObject(type, instanceObj.JumpObj.PrimaryKey);
 					if (valueObject == null) {
 						valueObject = new JumpVO();
 						((JumpVO) valueObject).CopyFrom(exportConfiguration, instanceObj.JumpObj, includeDependingObjects);
-						exportConfiguration.AddExportedValueObject(type, instanceObj.PrimaryKey, valueObject);
+						exportConfiguration.AddExportedValueObject(type, instanceObj.JumpObj.PrimaryKey, valueObject);
 					}
 					
 					this.JumpObj = (JumpVO) valueObject;
@@ -231,11 +231,11 @@ this._objectChangedUserID = instanceObj.ObjectChangedUserID;
 				if (instanceObj.JumpExecutionObj != null) {
 				
 					Type type = typeof(JumpExecutionVO);
-					AbstractVO valueObject = exportConfiguration.GetExportedValueObject(type, instanceObj.PrimaryKey);
+					AbstractVO valueObject = exportConfiguration.GetExportedValueObject(type, instanceObj.JumpExecutionObj.PrimaryKey);
 					if (valueObject == null) {
 						valueObject = new JumpExecutionVO();
 						((JumpExecutionVO) valueObject).CopyFrom(exportConfiguration, instanceObj.JumpExecutionObj, includeDependingObjects);
-						exportConfiguration.AddExportedValueObject(type, instanceObj.PrimaryKey, valueObject);
+						exportConfiguration.AddExportedValueObject(type, instanceObj.JumpExecutionObj.PrimaryKey, valueObject);
 					}
 					
 					this.JumpExecutionObj = (JumpExecutionVO) valueObject;
