@@ -341,7 +341,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
 				// exportConfiguration under that pair is reused, not exported again. Within one
 				// export, objects that share a key therefore point at one instance. That matches
 				// IsReference=true on the contract, which serializes such shared instances once.
-				AbstractVO distanceVO = exportConfiguration.GetExportedValueObject(distanceType, businessObject.PrimaryKey);
+				AbstractVO distanceVO = exportConfiguration.GetExportedValueObject(distanceType, businessObject.DistanceObj.PrimaryKey);
 				// Only when nothing is stored under this type and key is a new object built and
 				// then registered. Later lookups with the same pair then find this instance.
 				if (distanceVO == null){ 
@@ -350,7 +350,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
           ((DistanceVO)distanceVO).CopyFrom(exportConfiguration, businessObject.DistanceObj, includeDependingObjects);
 					// Registration happens after CopyFrom has finished, so the stored object is
 					// already fully populated when any later lookup returns it.
-					exportConfiguration.AddExportedValueObject(distanceType, businessObject.PrimaryKey, distanceVO);
+					exportConfiguration.AddExportedValueObject(distanceType, businessObject.DistanceObj.PrimaryKey, distanceVO);
 				}
 				// Set detail to depending value object.
 				this.DistanceObj = (DistanceVO)distanceVO;
@@ -361,12 +361,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
       if (businessObject.GroundObj != null){
         // Get already exported value object.
 				Type groundType = typeof(GroundVO);
-				AbstractVO groundVO = exportConfiguration.GetExportedValueObject(groundType, businessObject.PrimaryKey);
+				AbstractVO groundVO = exportConfiguration.GetExportedValueObject(groundType, businessObject.GroundObj.PrimaryKey);
 				if (groundVO == null){ 
 					// Create and export depending value object.
 					groundVO = new GroundVO();
           ((GroundVO)groundVO).CopyFrom(exportConfiguration, businessObject.GroundObj, includeDependingObjects);
-					exportConfiguration.AddExportedValueObject(groundType, businessObject.PrimaryKey, groundVO);
+					exportConfiguration.AddExportedValueObject(groundType, businessObject.GroundObj.PrimaryKey, groundVO);
 				}
 				// Set detail to depending value object.
 				this.GroundObj = (GroundVO)groundVO;
@@ -377,12 +377,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
       if (businessObject.RadiusObj != null){
         // Get already exported value object.
 				Type radiusType = typeof(RadiusVO);
-				AbstractVO radiusVO = exportConfiguration.GetExportedValueObject(radiusType, businessObject.PrimaryKey);
+				AbstractVO radiusVO = exportConfiguration.GetExportedValueObject(radiusType, businessObject.RadiusObj.PrimaryKey);
 				if (radiusVO == null){ 
 					// Create and export depending value object.
 					radiusVO = new RadiusVO();
           ((RadiusVO)radiusVO).CopyFrom(exportConfiguration, businessObject.RadiusObj, includeDependingObjects);
-					exportConfiguration.AddExportedValueObject(radiusType, businessObject.PrimaryKey, radiusVO);
+					exportConfiguration.AddExportedValueObject(radiusType, businessObject.RadiusObj.PrimaryKey, radiusVO);
 				}
 				// Set detail to depending value object.
 				this.RadiusObj = (RadiusVO)radiusVO;
@@ -393,12 +393,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
       if (businessObject.SnowCharacterObj != null){
         // Get already exported value object.
 				Type snowCharacterType = typeof(SnowCharacterVO);
-				AbstractVO snowCharacterVO = exportConfiguration.GetExportedValueObject(snowCharacterType, businessObject.PrimaryKey);
+				AbstractVO snowCharacterVO = exportConfiguration.GetExportedValueObject(snowCharacterType, businessObject.SnowCharacterObj.PrimaryKey);
 				if (snowCharacterVO == null){ 
 					// Create and export depending value object.
 					snowCharacterVO = new SnowCharacterVO();
           ((SnowCharacterVO)snowCharacterVO).CopyFrom(exportConfiguration, businessObject.SnowCharacterObj, includeDependingObjects);
-					exportConfiguration.AddExportedValueObject(snowCharacterType, businessObject.PrimaryKey, snowCharacterVO);
+					exportConfiguration.AddExportedValueObject(snowCharacterType, businessObject.SnowCharacterObj.PrimaryKey, snowCharacterVO);
 				}
 				// Set detail to depending value object.
 				this.SnowCharacterObj = (SnowCharacterVO)snowCharacterVO;
@@ -409,12 +409,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Skiing
       if (businessObject.SnowConditionObj != null){
         // Get already exported value object.
 				Type snowConditionType = typeof(SnowConditionVO);
-				AbstractVO snowConditionVO = exportConfiguration.GetExportedValueObject(snowConditionType, businessObject.PrimaryKey);
+				AbstractVO snowConditionVO = exportConfiguration.GetExportedValueObject(snowConditionType, businessObject.SnowConditionObj.PrimaryKey);
 				if (snowConditionVO == null){ 
 					// Create and export depending value object.
 					snowConditionVO = new SnowConditionVO();
           ((SnowConditionVO)snowConditionVO).CopyFrom(exportConfiguration, businessObject.SnowConditionObj, includeDependingObjects);
-					exportConfiguration.AddExportedValueObject(snowConditionType, businessObject.PrimaryKey, snowConditionVO);
+					exportConfiguration.AddExportedValueObject(snowConditionType, businessObject.SnowConditionObj.PrimaryKey, snowConditionVO);
 				}
 				// Set detail to depending value object.
 				this.SnowConditionObj = (SnowConditionVO)snowConditionVO;
