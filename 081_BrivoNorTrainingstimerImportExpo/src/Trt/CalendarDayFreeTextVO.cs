@@ -118,14 +118,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 
 				// The export configuration acts as a cache of VOs already built. A hit reuses that
 				// instance, so notes that map to the same key share one VO.
-				AbstractVO obj = exportConfiguration.GetExportedValueObject(valueObjectType, entity.PrimaryKey);
+				AbstractVO obj = exportConfiguration.GetExportedValueObject(valueObjectType, entity.CalendarResourceObj.PrimaryKey);
 				if (obj == null)
 				{
 					CalendarResourceVO valueObject = new CalendarResourceVO();
 					// The flag is passed down, so the resource's own dependents follow the same
 					// rule.
 					valueObject.CopyFrom(exportConfiguration, entity.CalendarResourceObj, includeDependingObjects);
-					exportConfiguration.AddExportedValueObject(valueObjectType, entity.PrimaryKey, valueObject);
+					exportConfiguration.AddExportedValueObject(valueObjectType, entity.CalendarResourceObj.PrimaryKey, valueObject);
 					obj = valueObject;
 				}
 
