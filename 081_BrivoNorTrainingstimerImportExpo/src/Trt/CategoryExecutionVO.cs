@@ -175,7 +175,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                     // The export configuration caches value objects by type and key. Reusing a
                     // cached instance stops the same record being exported twice, and with
                     // IsReference=true the serializer writes it once and refers to it.
-                    var relatedValueObj = exportConfiguration.GetExportedValueObject(relatedObjType, businessObj.PrimaryKey);
+                    var relatedValueObj = exportConfiguration.GetExportedValueObject(relatedObjType, businessObj.CategoryObj.PrimaryKey);
 
                     if (relatedValueObj == null)
                     {
@@ -184,7 +184,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                         // its CopyFrom returns.
                         var voObj = new CategoryVO();
                         voObj.CopyFrom(exportConfiguration, businessObj.CategoryObj, includeDependingObjects);
-                        exportConfiguration.AddExportedValueObject(relatedObjType, businessObj.PrimaryKey, voObj);
+                        exportConfiguration.AddExportedValueObject(relatedObjType, businessObj.CategoryObj.PrimaryKey, voObj);
                         relatedValueObj = voObj;
                     }
 
@@ -193,13 +193,13 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                 if (businessObj.ExecutionObj != null)
                 {
                     var relatedObjType = typeof(ExecutionVO);
-                    var relatedValueObj = exportConfiguration.GetExportedValueObject(relatedObjType, businessObj.PrimaryKey);
+                    var relatedValueObj = exportConfiguration.GetExportedValueObject(relatedObjType, businessObj.ExecutionObj.PrimaryKey);
 
                     if (relatedValueObj == null)
                     {
                         var voObj = new ExecutionVO();
                         voObj.CopyFrom(exportConfiguration, businessObj.ExecutionObj, includeDependingObjects);
-                        exportConfiguration.AddExportedValueObject(relatedObjType, businessObj.PrimaryKey, voObj);
+                        exportConfiguration.AddExportedValueObject(relatedObjType, businessObj.ExecutionObj.PrimaryKey, voObj);
                         relatedValueObj = voObj;
                     }
 
