@@ -372,13 +372,13 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
             // The export configuration works as a cache keyed by type and key. Every category that
             // reaches the same key shares one ComputationTypeVO instead of a fresh copy, which
             // fits the reference-preserving contract above.
-            AbstractVO dependentVO = exportConfiguration.GetExportedValueObject(type, entity.PrimaryKey);
+            AbstractVO dependentVO = exportConfiguration.GetExportedValueObject(type, entity.ComputationTypeObj.PrimaryKey);
             if (dependentVO == null) {
                ComputationTypeVO vo = new ComputationTypeVO();
                // The flag is passed on so the calculation type can pull in its own dependants. The
                // VO is registered only after it has been fully filled.
                vo.CopyFrom(exportConfiguration, entity.ComputationTypeObj, includeDependingObjects);
-               exportConfiguration.AddExportedValueObject(type, entity.PrimaryKey, vo);
+               exportConfiguration.AddExportedValueObject(type, entity.ComputationTypeObj.PrimaryKey, vo);
                dependentVO = vo;
             }
             ComputationTypeObj = (ComputationTypeVO) dependentVO;
