@@ -584,7 +584,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					var associationKey = typeof(ExerciseVO);
 					var associatedValueObject = exportConfiguration.GetExportedValueObject(
 						associationKey,
-						businessObject.PrimaryKey);
+						businessObject.UsedExerciseObj.PrimaryKey);
 					// Reuse hands back the same instance. With IsReference=true, the serializer
 					// writes a shared instance once and refers to it from every other place.
 					if(associatedValueObject == null)
@@ -594,7 +594,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 						// The object is registered only after its own CopyFrom has finished.
 						exportConfiguration.AddExportedValueObject(
 							associationKey,
-							businessObject.PrimaryKey,
+							businessObject.UsedExerciseObj.PrimaryKey,
 							newValueObject);
 						associatedValueObject = newValueObject;
 					}
@@ -606,14 +606,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					var associationKey = typeof(MotorActivityVO);
 					var associatedValueObject = exportConfiguration.GetExportedValueObject(
 						associationKey,
-						businessObject.PrimaryKey);
+						businessObject.MotorActivityObj.PrimaryKey);
 					if(associatedValueObject == null)
 					{
 						var newValueObject = new MotorActivityVO();
 						newValueObject.CopyFrom(exportConfiguration, businessObject.MotorActivityObj, includeDependingObjects);
 						exportConfiguration.AddExportedValueObject(
 							associationKey,
-							businessObject.PrimaryKey,
+							businessObject.MotorActivityObj.PrimaryKey,
 							newValueObject);
 						associatedValueObject = newValueObject;
 					}
@@ -625,14 +625,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					var associationKey = typeof(SubCategoryVO);
 					var associatedValueObject = exportConfiguration.GetExportedValueObject(
 						associationKey,
-						businessObject.PrimaryKey);
+						businessObject.SubCategoryObj.PrimaryKey);
 					if(associatedValueObject == null)
 					{
 						var newValueObject = new SubCategoryVO();
 						newValueObject.CopyFrom(exportConfiguration, businessObject.SubCategoryObj, includeDependingObjects);
 						exportConfiguration.AddExportedValueObject(
 							associationKey,
-							businessObject.PrimaryKey,
+							businessObject.SubCategoryObj.PrimaryKey,
 							newValueObject);
 						associatedValueObject = newValueObject;
 					}
@@ -644,14 +644,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					var associationKey = typeof(ExecutionVO);
 					var associatedValueObject = exportConfiguration.GetExportedValueObject(
 						associationKey,
-						businessObject.PrimaryKey);
+						businessObject.ExecutionObj.PrimaryKey);
 					if(associatedValueObject == null)
 					{
 						var newValueObject = new ExecutionVO();
 						newValueObject.CopyFrom(exportConfiguration, businessObject.ExecutionObj, includeDependingObjects);
 						exportConfiguration.AddExportedValueObject(
 							associationKey,
-							businessObject.PrimaryKey,
+							businessObject.ExecutionObj.PrimaryKey,
 							newValueObject);
 						associatedValueObject = newValueObject;
 					}
@@ -663,14 +663,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					var associationKey = typeof(BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core.CfgTableDefinitionVO);
 					var associatedValueObject = exportConfiguration.GetExportedValueObject(
 						associationKey,
-						businessObject.PrimaryKey);
+						businessObject.CfgTableDefinitionObj.PrimaryKey);
 					if(associatedValueObject == null)
 					{
 						var newValueObject = new BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core.CfgTableDefinitionVO();
 						newValueObject.CopyFrom(exportConfiguration, businessObject.CfgTableDefinitionObj, includeDependingObjects);
 						exportConfiguration.AddExportedValueObject(
 							associationKey,
-							businessObject.PrimaryKey,
+							businessObject.CfgTableDefinitionObj.PrimaryKey,
 							newValueObject);
 						associatedValueObject = newValueObject;
 					}
@@ -682,14 +682,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					var associationKey = typeof(TrainingModuleCommonVO);
 					var associatedValueObject = exportConfiguration.GetExportedValueObject(
 						associationKey,
-						businessObject.PrimaryKey);
+						businessObject.TrainingModuleCommonObj.PrimaryKey);
 					if(associatedValueObject == null)
 					{
 						var newValueObject = new TrainingModuleCommonVO();
 						newValueObject.CopyFrom(exportConfiguration, businessObject.TrainingModuleCommonObj, includeDependingObjects);
 						exportConfiguration.AddExportedValueObject(
 							associationKey,
-							businessObject.PrimaryKey,
+							businessObject.TrainingModuleCommonObj.PrimaryKey,
 							newValueObject);
 						associatedValueObject = newValueObject;
 					}
