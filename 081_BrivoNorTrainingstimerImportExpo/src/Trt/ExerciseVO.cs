@@ -166,7 +166,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 			if (includeDependingObjects && copyFromObj.CategoryObj != null)
 			{
 				Type exportedValueObjectType = typeof(CategoryVO);
-				AbstractVO exportedValueObj = exportConfiguration.GetExportedValueObject(exportedValueObjectType, copyFromObj.PrimaryKey);
+				AbstractVO exportedValueObj = exportConfiguration.GetExportedValueObject(exportedValueObjectType, copyFromObj.CategoryObj.PrimaryKey);
 				// Reusing an already exported value object lets several exercises point at the
 				// same CategoryVO instance instead of each getting its own copy.
 				if (exportedValueObj == null)
@@ -175,7 +175,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					valueObj.CopyFrom (exportConfiguration, copyFromObj.CategoryObj, includeDependingObjects);
 					// It is registered only after CopyFrom has filled it, so later lookups in the
 					// same export return a fully copied object.
-					exportConfiguration.AddExportedValueObject(exportedValueObjectType, copyFromObj.PrimaryKey, valueObj);
+					exportConfiguration.AddExportedValueObject(exportedValueObjectType, copyFromObj.CategoryObj.PrimaryKey, valueObj);
 					exportedValueObj = valueObj;
 				}
 				CategoryObj = (CategoryVO)exportedValueObj;
