@@ -167,14 +167,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					// The export configuration works as a cache keyed by type and key, so a linked
 					// person already exported in this run is reused instead of being built a
 					// second time.
-					AbstractVO dependingObjectVO = exportConfiguration.GetExportedValueObject(dependingObjectType, entityObj.PrimaryKey);
+					AbstractVO dependingObjectVO = exportConfiguration.GetExportedValueObject(dependingObjectType, entityObj.PersonObj.PrimaryKey);
 					if(dependingObjectVO == null)
 					{
 						dependingObjectVO = new PersonVO();
 						((PersonVO)dependingObjectVO).CopyFrom(exportConfiguration, entityObj.PersonObj, includeDependingObjects);
 						// The VO is registered only after CopyFrom has filled it, so a lookup made
 						// during that copy does not find it yet.
-						exportConfiguration.AddExportedValueObject(dependingObjectType, entityObj.PrimaryKey, dependingObjectVO);
+						exportConfiguration.AddExportedValueObject(dependingObjectType, entityObj.PersonObj.PrimaryKey, dependingObjectVO);
 					}
 					this.PersonObj = (PersonVO)dependingObjectVO;
 				}
