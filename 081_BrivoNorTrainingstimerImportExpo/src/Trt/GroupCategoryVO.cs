@@ -207,7 +207,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				{
 					Type dependantTypeAsKey = typeof(CategoryVO); // used as key for hash table
 					AbstractVO voObj = exportConfiguration.GetExportedValueObject(dependantTypeAsKey,
-						((AbstractBusinessObject)entity).PrimaryKey);
+						((AbstractBusinessObject)entity.CategoryObj).PrimaryKey);
 					if(voObj == null)
 					{
 						voObj = new CategoryVO();
@@ -216,7 +216,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 						voObj.CopyFrom(exportConfiguration, entity.CategoryObj, includeDependingObjects);
 						// Registered after the copy, under the same type and key used for the
 						// lookup, so later lookups in this export return this instance.
-						exportConfiguration.AddExportedValueObject(dependantTypeAsKey, ((AbstractBusinessObject)entity).PrimaryKey, voObj);
+						exportConfiguration.AddExportedValueObject(dependantTypeAsKey, ((AbstractBusinessObject)entity.CategoryObj).PrimaryKey, voObj);
 					}
 					this.CategoryObj = (CategoryVO) voObj;
 				}
@@ -224,12 +224,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				{
 					Type dependantTypeAsKey = typeof(GroupVO); // used as key for hash table
 					AbstractVO voObj = exportConfiguration.GetExportedValueObject(dependantTypeAsKey,
-						((AbstractBusinessObject)entity).PrimaryKey);
+						((AbstractBusinessObject)entity.GroupObj).PrimaryKey);
 					if(voObj == null)
 					{
 						voObj = new GroupVO();
 						voObj.CopyFrom(exportConfiguration, entity.GroupObj, includeDependingObjects);
-						exportConfiguration.AddExportedValueObject(dependantTypeAsKey, ((AbstractBusinessObject)entity).PrimaryKey, voObj);
+						exportConfiguration.AddExportedValueObject(dependantTypeAsKey, ((AbstractBusinessObject)entity.GroupObj).PrimaryKey, voObj);
 					}
 					this.GroupObj = (GroupVO) voObj;
 				}
