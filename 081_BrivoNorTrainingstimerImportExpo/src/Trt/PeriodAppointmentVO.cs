@@ -423,7 +423,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				if(entityObj.CalendarResourceObj != null)
 				{
 					Type exportedBusinessObjectType = typeof(CalendarResourceVO);
-					AbstractVO exportedValueObject = exportConfiguration.GetExportedValueObject(exportedBusinessObjectType, entityObj.PrimaryKey);
+					AbstractVO exportedValueObject = exportConfiguration.GetExportedValueObject(exportedBusinessObjectType, entityObj.CalendarResourceObj.PrimaryKey);
 					if(exportedValueObject == null)
 					{
 						CalendarResourceVO newExportedValueObj = new CalendarResourceVO();
@@ -431,7 +431,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 						// objects are exported as well.
 						newExportedValueObj.CopyFrom(exportConfiguration, entityObj.CalendarResourceObj, includeDependingObjects);
 						// The new object is registered only after it is fully copied.
-						exportConfiguration.AddExportedValueObject(exportedBusinessObjectType, entityObj.PrimaryKey, newExportedValueObj);
+						exportConfiguration.AddExportedValueObject(exportedBusinessObjectType, entityObj.CalendarResourceObj.PrimaryKey, newExportedValueObj);
 						exportedValueObject = newExportedValueObj;
 					}
 					this.CalendarResourceObj = (CalendarResourceVO) exportedValueObject;
@@ -440,14 +440,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				if(entityObj.PeriodAppointmentParentObj != null)
 				{
 					Type exportedBusinessObjectType = typeof(PeriodAppointmentVO);
-					AbstractVO exportedValueObject = exportConfiguration.GetExportedValueObject(exportedBusinessObjectType, entityObj.PrimaryKey);
+					AbstractVO exportedValueObject = exportConfiguration.GetExportedValueObject(exportedBusinessObjectType, entityObj.PeriodAppointmentParentObj.PrimaryKey);
 					if(exportedValueObject == null)
 					{
 						PeriodAppointmentVO newExportedValueObj = new PeriodAppointmentVO();
 						// The parent is copied with the same flag, so its own parent is exported
 						// as well, up to the first appointment without one.
 						newExportedValueObj.CopyFrom(exportConfiguration, entityObj.PeriodAppointmentParentObj, includeDependingObjects);
-						exportConfiguration.AddExportedValueObject(exportedBusinessObjectType, entityObj.PrimaryKey, newExportedValueObj);
+						exportConfiguration.AddExportedValueObject(exportedBusinessObjectType, entityObj.PeriodAppointmentParentObj.PrimaryKey, newExportedValueObj);
 						exportedValueObject = newExportedValueObj;
 					}
 					this.PeriodAppointmentParentObj = (PeriodAppointmentVO) exportedValueObject;
