@@ -317,7 +317,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                     // built, so a period reached through several paths is serialized once and the
                     // same instance is shared; with IsReference set, the serializer writes later
                     // occurrences as references.
-                    var existingObj = exportConfiguration.GetExportedValueObject(type, bo.PrimaryKey);
+                    var existingObj = exportConfiguration.GetExportedValueObject(type, bo.@PeriodParentObj.PrimaryKey);
                     
                     if(existingObj == null) {
                         var vo = new PeriodVO();
@@ -326,7 +326,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                         vo.CopyFrom(exportConfiguration, bo.@PeriodParentObj, includeDependingObjects);
                         // The new object is registered only after its copy has finished, so the
                         // cache holds fully populated objects.
-                        exportConfiguration.AddExportedValueObject(type, bo.PrimaryKey, vo);
+                        exportConfiguration.AddExportedValueObject(type, bo.@PeriodParentObj.PrimaryKey, vo);
                     
                         existingObj = vo;
                     }
@@ -338,12 +338,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                     var type = typeof(CalendarResourceVO);
                     // The resource goes through the same cache as the parent, under its own type,
                     // so parent and resource entries stay apart.
-                    var existingObj = exportConfiguration.GetExportedValueObject(type, bo.PrimaryKey);
+                    var existingObj = exportConfiguration.GetExportedValueObject(type, bo.@CalendarResourceObj.PrimaryKey);
                     
                     if(existingObj == null) {
                         var vo = new CalendarResourceVO();
                         vo.CopyFrom(exportConfiguration, bo.@CalendarResourceObj, includeDependingObjects);
-                        exportConfiguration.AddExportedValueObject(type, bo.PrimaryKey, vo);
+                        exportConfiguration.AddExportedValueObject(type, bo.@CalendarResourceObj.PrimaryKey, vo);
                     
                         existingObj = vo;
                     }
