@@ -294,10 +294,10 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				if (businessObj.PersonObj != null)
 				{
                     Type valObjType = typeof(PersonVO);
-                    // The export cache is looked up by value object type and this row's
+                    // The export cache is looked up by value object type and the person's
                     // PrimaryKey. A hit reuses the existing instance, which with IsReference =
                     // true is then serialized only once.
-                    AbstractVO valueObj = exportConfiguration.GetExportedValueObject(valObjType, businessObj.PrimaryKey);
+                    AbstractVO valueObj = exportConfiguration.GetExportedValueObject(valObjType, businessObj.PersonObj.PrimaryKey);
                     if (valueObj == null)
                     {
 					    valueObj = new PersonVO();
@@ -306,7 +306,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                         valueObj.CopyFrom(exportConfiguration, businessObj.PersonObj, includeDependingObjects);
                         // The new value object is registered so that later lookups with the same
                         // type and key return this instance instead of building another copy.
-                        exportConfiguration.AddExportedValueObject(valObjType, businessObj.PrimaryKey, valueObj);
+                        exportConfiguration.AddExportedValueObject(valObjType, businessObj.PersonObj.PrimaryKey, valueObj);
                     }
     				PersonObj = (PersonVO) valueObj;
 				}
@@ -316,14 +316,14 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				if (businessObj.SubGroupObj != null)
 				{
                     Type valObjType = typeof(SubGroupVO);
-                    AbstractVO valueObj = exportConfiguration.GetExportedValueObject(valObjType, businessObj.PrimaryKey);
+                    AbstractVO valueObj = exportConfiguration.GetExportedValueObject(valObjType, businessObj.SubGroupObj.PrimaryKey);
                     if (valueObj == null)
                     {
 					    valueObj = new SubGroupVO();
                         // As for the person, the subgroup's own relations are exported recursively
                         // when the flag is set.
                         valueObj.CopyFrom(exportConfiguration, businessObj.SubGroupObj, includeDependingObjects);
-                        exportConfiguration.AddExportedValueObject(valObjType, businessObj.PrimaryKey, valueObj);
+                        exportConfiguration.AddExportedValueObject(valObjType, businessObj.SubGroupObj.PrimaryKey, valueObj);
                     }
     				SubGroupObj = (SubGroupVO) valueObj;
 				}
