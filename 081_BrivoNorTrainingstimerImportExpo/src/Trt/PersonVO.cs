@@ -440,7 +440,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					// The export configuration works as a cache indexed by VO type plus key. A hit
 					// reuses the VO already exported, and with IsReference that instance is
 					// serialized only once.
-					AbstractVO CountryObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.PrimaryKey);
+					AbstractVO CountryObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.CountryObj.PrimaryKey);
 					
 					if (CountryObjVO == null) 
 					{
@@ -450,7 +450,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 						// objects. The new VO is stored in the cache only after this call returns.
 						CountryObjVO.CopyFrom(exportConfiguration, source.CountryObj, includeDependingObjects);
 						
-						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.PrimaryKey, CountryObjVO);
+						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.CountryObj.PrimaryKey, CountryObjVO);
 					}
 					
 					CountryObj = (CountryVO)CountryObjVO;
@@ -460,7 +460,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				{
 					Type genericTypeForIndex = typeof(GenderVO);
 					
-					AbstractVO GenderObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.PrimaryKey);
+					AbstractVO GenderObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.GenderObj.PrimaryKey);
 					
 					if (GenderObjVO == null) 
 					{
@@ -468,7 +468,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 
 						GenderObjVO.CopyFrom(exportConfiguration, source.GenderObj, includeDependingObjects);
 						
-						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.PrimaryKey, GenderObjVO);
+						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.GenderObj.PrimaryKey, GenderObjVO);
 					}
 					
 					GenderObj = (GenderVO)GenderObjVO;
@@ -478,7 +478,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				{
 					Type genericTypeForIndex = typeof(PlaceVO);
 					
-					AbstractVO PlaceObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.PrimaryKey);
+					AbstractVO PlaceObjVO = exportConfiguration.GetExportedValueObject(genericTypeForIndex, source.PlaceObj.PrimaryKey);
 					
 					if (PlaceObjVO == null) 
 					{
@@ -486,7 +486,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 
 						PlaceObjVO.CopyFrom(exportConfiguration, source.PlaceObj, includeDependingObjects);
 						
-						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.PrimaryKey, PlaceObjVO);
+						exportConfiguration.AddExportedValueObject(genericTypeForIndex, source.PlaceObj.PrimaryKey, PlaceObjVO);
 					}
 					
 					PlaceObj = (PlaceVO)PlaceObjVO;

@@ -184,7 +184,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                 if (convertObj.CountryObj != null)
                 {
                     Type tempObjectType = typeof(CountryVO);
-                    AbstractVO tempDependingDataObject = exportConfiguration.GetExportedValueObject(tempObjectType, convertObj.PrimaryKey);
+                    AbstractVO tempDependingDataObject = exportConfiguration.GetExportedValueObject(tempObjectType, convertObj.CountryObj.PrimaryKey);
                     // An already exported value object is reused, so each country is built once
                     // per export configuration and shared by all places that reach it under that
                     // key.
@@ -194,7 +194,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                         // includeDependingObjects is passed on, so the country's own dependencies
                         // are exported under the same rule.
                         createdVoObj.CopyFrom(exportConfiguration, convertObj.CountryObj, includeDependingObjects);
-                        exportConfiguration.AddExportedValueObject(tempObjectType, convertObj.PrimaryKey, createdVoObj);
+                        exportConfiguration.AddExportedValueObject(tempObjectType, convertObj.CountryObj.PrimaryKey, createdVoObj);
                         tempDependingDataObject = createdVoObj;
                     }
                     CountryObj = (CountryVO)tempDependingDataObject;
