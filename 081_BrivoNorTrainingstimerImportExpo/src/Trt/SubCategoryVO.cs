@@ -287,7 +287,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                 Type type = typeof(CategoryVO);
                 // If the export configuration already holds a value object under this key, that
                 // instance is reused instead of building a second copy.
-                AbstractVO expValueObj = exportConfiguration.GetExportedValueObject(type, abstractBusinessObjectLocal.PrimaryKey);
+                AbstractVO expValueObj = exportConfiguration.GetExportedValueObject(type, abstractBusinessObjectLocal.CategoryObj.PrimaryKey);
                 if (expValueObj == null)
                 {
                     expValueObj = new CategoryVO();
@@ -295,7 +295,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                     
                     // The new value object is registered only after it has been filled, so later
                     // lookups get a complete copy.
-                    exportConfiguration.AddExportedValueObject(type, abstractBusinessObjectLocal.PrimaryKey, expValueObj);
+                    exportConfiguration.AddExportedValueObject(type, abstractBusinessObjectLocal.CategoryObj.PrimaryKey, expValueObj);
                 }
                 this._CategoryObj = (CategoryVO)expValueObj;
                 
