@@ -226,7 +226,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                     // The export configuration keeps value objects already exported, so a group
                     // reached from several subgroups is serialised once and shared, which
                     // IsReference on the contract preserves.
-                    AbstractVO valueObject = exportConfiguration.GetExportedValueObject(valueObjectType, SubGroupEntityObj.PrimaryKey);
+                    AbstractVO valueObject = exportConfiguration.GetExportedValueObject(valueObjectType, SubGroupEntityObj.GroupObj.PrimaryKey);
                     // Only on a cache miss is a new GroupVO built and registered, with
                     // includeDependingObjects passed on so the group can bring its own dependents.
                     if (valueObject == null)
@@ -235,7 +235,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
                         ((GroupVO)valueObject).CopyFrom(exportConfiguration, SubGroupEntityObj.GroupObj, includeDependingObjects);
                         // The object is registered only after CopyFrom has filled it, so a lookup
                         // made during that copy does not find it and builds a separate copy.
-                        exportConfiguration.AddExportedValueObject(valueObjectType, SubGroupEntityObj.PrimaryKey, valueObject);
+                        exportConfiguration.AddExportedValueObject(valueObjectType, SubGroupEntityObj.GroupObj.PrimaryKey, valueObject);
                     }
 
                     this.GroupObj = (GroupVO)valueObject;
