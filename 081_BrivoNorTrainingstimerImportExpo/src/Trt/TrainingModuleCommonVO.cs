@@ -246,9 +246,9 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				if (typedEntity.CfgTableDefinitionObj != null)
 				{
 					Type type = typeof(CfgTableDefinitionVO);
-					// The lookup key is the primary key of this module entity, and the same key is
+					// The lookup key is the primary key of the linked table definition, and the same key is
 					// used when the new value object is registered.
-					AbstractVO temp = exportConfiguration.GetExportedValueObject(type, typedEntity.PrimaryKey);
+					AbstractVO temp = exportConfiguration.GetExportedValueObject(type, typedEntity.CfgTableDefinitionObj.PrimaryKey);
 					if (temp == null)
 					{
 						CfgTableDefinitionVO newTemp = new CfgTableDefinitionVO();
@@ -257,7 +257,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 						newTemp.CopyFrom(exportConfiguration, typedEntity.CfgTableDefinitionObj, includeDependingObjects);
 						// The new object is registered before it is assigned, so later lookups
 						// with the same type and key get this instance.
-						exportConfiguration.AddExportedValueObject(type, typedEntity.PrimaryKey, newTemp);
+						exportConfiguration.AddExportedValueObject(type, typedEntity.CfgTableDefinitionObj.PrimaryKey, newTemp);
 						temp = newTemp;
 					}
 					this.CfgTableDefinitionObj = (CfgTableDefinitionVO)temp;
@@ -267,12 +267,12 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 				if (typedEntity.TrainingTypeObj != null)
 				{
 					Type type = typeof(TrainingTypeVO);
-					AbstractVO temp = exportConfiguration.GetExportedValueObject(type, typedEntity.PrimaryKey);
+					AbstractVO temp = exportConfiguration.GetExportedValueObject(type, typedEntity.TrainingTypeObj.PrimaryKey);
 					if (temp == null)
 					{
 						TrainingTypeVO newTemp = new TrainingTypeVO();
 						newTemp.CopyFrom(exportConfiguration, typedEntity.TrainingTypeObj, includeDependingObjects);
-						exportConfiguration.AddExportedValueObject(type, typedEntity.PrimaryKey, newTemp);
+						exportConfiguration.AddExportedValueObject(type, typedEntity.TrainingTypeObj.PrimaryKey, newTemp);
 						temp = newTemp;
 					}
 					this.TrainingTypeObj = (TrainingTypeVO)temp;
