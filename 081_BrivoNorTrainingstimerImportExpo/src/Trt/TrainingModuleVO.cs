@@ -281,9 +281,9 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 					// configuration, so a category already exported is reused instead of being
 					// copied again.
 					Type valueObjectType = typeof(ImportExport.ValueObjects.Trt.CategoryVO);
-					// The key passed here is entityObj.PrimaryKey, and the same key is used when
+					// The key passed here is entityObj.CategoryObj.PrimaryKey, and the same key is used when
 					// the new category is stored below.
-					AbstractVO exportedValueObject = exportConfiguration.GetExportedValueObject(valueObjectType, entityObj.PrimaryKey);
+					AbstractVO exportedValueObject = exportConfiguration.GetExportedValueObject(valueObjectType, entityObj.CategoryObj.PrimaryKey);
 					if (exportedValueObject == null)
 					{
 						ImportExport.ValueObjects.Trt.CategoryVO newExportedValueObject = new ImportExport.ValueObjects.Trt.CategoryVO();
@@ -292,7 +292,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
 						newExportedValueObject.CopyFrom(exportConfiguration, entityObj.CategoryObj, includeDependingObjects);
 						// Registering the new object means later modules that find it under the
 						// same type and key get this instance, and IsReference serializes it once.
-						exportConfiguration.AddExportedValueObject(valueObjectType, entityObj.PrimaryKey, newExportedValueObject);
+						exportConfiguration.AddExportedValueObject(valueObjectType, entityObj.CategoryObj.PrimaryKey, newExportedValueObject);
 						exportedValueObject = newExportedValueObject;
 					}
 					CategoryObj = (ImportExport.ValueObjects.Trt.CategoryVO)exportedValueObject;
