@@ -33,7 +33,7 @@ namespace BrivoNor.Tests.Licence
         [Test]
         public void RegistrationCodeIsSpelledInThePhoneticAlphabet()
         {
-            Assert.AreEqual("Anton - Cäsar - 7 - Xylophon - ", PhoneticAlphabet.Translate("ac7x"));
+            Assert.AreEqual("Anton - Cäsar - 7 - Xylophon", PhoneticAlphabet.Translate("ac7x"));
         }
     }
 }

@@ -39,7 +39,7 @@ namespace BrivoNor.Utils.Registrierung
                 result += getEquation(text[i])+" - ";
             }
 
-            return result.TrimEnd('-');
+            return result.Length >= 3 ? result.Substring(0, result.Length - 3) : result;
 
         }
 
