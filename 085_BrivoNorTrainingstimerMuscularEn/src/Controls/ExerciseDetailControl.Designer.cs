@@ -13,6 +13,8 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && _externalBindingSource != null)
+                _externalBindingSource.CurrentChanged -= _externalBindingSource_CurrentChanged;
             if (disposing && (components != null))
             {
                 components.Dispose();

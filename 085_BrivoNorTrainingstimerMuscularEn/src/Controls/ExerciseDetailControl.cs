@@ -23,7 +23,8 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
         {
             InitializeComponent();
 
-            // Designer code already attaches this handler, so it runs twice per change.
+            // Designer code already attaches this handler; detaching first keeps a single subscription.
+            imagePictureBoxEx.ImageChanged -= imagePictureBoxEx_ImageChanged;
             imagePictureBoxEx.ImageChanged += imagePictureBoxEx_ImageChanged;
             // The error provider reads errors from the inner one-item source, which is what the
             // fields bind to.
@@ -32,6 +33,8 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
 
         private void imagePictureBoxEx_ImageChanged(object sender, PictureBoxExImageChangedEventArgs e)
         {
+            if (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity == null)
+                return;
             if (e.ChangedImage != null)
             {
                 (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).Picture = ImageUtil.GetBytes(ImageUtil.ScaleDownImage(e.ChangedImage, imagePictureBoxEx.Width, imagePictureBoxEx.Height));
@@ -62,7 +65,11 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
                 _externalBindingSource = value;
 
                 // Eigenen Ereignishandler wieder hinzufügen
-                if (_externalBindingSource != null) _externalBindingSource.CurrentChanged += _externalBindingSource_CurrentChanged;
+                if (_externalBindingSource != null)
+                {
+                    _externalBindingSource.CurrentChanged += _externalBindingSource_CurrentChanged;
+                    _externalBindingSource_CurrentChanged(_externalBindingSource, EventArgs.Empty);
+                }
             }
 
             get
@@ -126,6 +133,7 @@ namespace BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls
                     // bound controls.
                     exerciseParameterEntityBindingSource.ResetBindings(false);
                 }
+                muscularEndTrainingLoadValueForm.Dispose();
             }
         }
     }
