@@ -70,7 +70,7 @@ namespace BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities
 		/// </summary>
 		public override decimal GetCalculatedValueUnit()
 		{
-			if (this.SubCategoryObj != null && this.SubCategoryObj.QualityRating.HasValue)
+			if (this.SubCategoryObj != null && this.SubCategoryObj.QualityRating.HasValue && this.SubCategoryObj.QualityRating.Value != 0)
 			{
 				return Math.Round(Convert.ToDecimal(this.Duration) / 60m / Convert.ToDecimal(this.SubCategoryObj.QualityRating), 2);
 			}

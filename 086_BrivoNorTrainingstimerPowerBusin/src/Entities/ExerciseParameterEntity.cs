@@ -131,8 +131,8 @@ namespace BrivoNor.Trainingstimer.PowerBusinessObjects.Entities
         {
             // Returns 0 when Series, the sub-category or its QualityRating is missing, so callers
             // get 0 rather than an exception for an incomplete parameter. A QualityRating of 0
-            // passes this check and makes the division throw DivideByZeroException.
-            if (this.Series.HasValue && this.SubCategoryObj != null && this.SubCategoryObj.QualityRating.HasValue)
+            // also returns 0.
+            if (this.Series.HasValue && this.SubCategoryObj != null && this.SubCategoryObj.QualityRating.HasValue && this.SubCategoryObj.QualityRating.Value != 0)
             {
                 // Series divided by QualityRating, rounded to two decimals with the default
                 // banker's rounding. Example: 5 series at rating 3 gives 1.666… and returns 1.67.
