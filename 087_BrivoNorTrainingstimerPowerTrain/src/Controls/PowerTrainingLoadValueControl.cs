@@ -59,6 +59,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI.Controls
             // Setting the property again applies the label, text box and cursor state to the
             // controls once the handle exists. This covers a value that was set before the control
             // was shown.
+            base.OnHandleCreated(e);
             LoadValueReadOnly = this.LoadValueReadOnly;
         }
 
@@ -121,6 +122,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI.Controls
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         };
                         // The whole stepping loop runs on the UI thread through Invoke, so the
@@ -184,6 +186,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI.Controls
                             }
                             catch (Exception)
                             {
+                                throw;
                             }
                         };
                         this.Invoke(methodInvoker);
