@@ -62,6 +62,8 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls
 		private void subGroupInfoPictureBox_MouseMove(object sender, MouseEventArgs e)
 		{
 			// ExerciseParameterEntity must be set before the mouse moves over the icon.
+			if (ExerciseParameterEntity == null)
+				return;
 			SubCategoryInfoForm.Instance.Show(FindForm(), new System.Drawing.Point(Control.MousePosition.X + 1, Control.MousePosition.Y + 1), ExerciseParameterEntity.SubCategoryObj);
 		}
 

@@ -100,6 +100,8 @@ namespace BrivoNor.Trainingstimer.SwimmingTrainingUI.Controls
 		{
 			// Shown again on every move so the popup follows the cursor. The one-pixel offset
 			// keeps it off the cursor itself.
+			if (this.ExerciseParameterEntity == null)
+				return;
 			SubCategoryInfoForm.Instance.Show(this.FindForm(),
 							 new Point(Control.MousePosition.X + 1, Control.MousePosition.Y + 1),
 							 this.ExerciseParameterEntity.SubCategoryObj);

@@ -53,6 +53,8 @@ namespace BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls
         private void subGroupInfoPictureBox_MouseMove(object sender, MouseEventArgs e)
         {
             // Placed one pixel right and below the pointer.
+            if (this.ExerciseParameterEntity == null)
+                return;
             SubCategoryInfoForm.Instance.Show(this.FindForm(),
                 new Point(MousePosition.X + 1, MousePosition.Y + 1), ExerciseParameterEntity.SubCategoryObj);
         }
