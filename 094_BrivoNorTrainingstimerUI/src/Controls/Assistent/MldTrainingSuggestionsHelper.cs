@@ -66,20 +66,20 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Assistent
             if (person == null || person.TestExecutedLstObj == null || person.TestExecutedLstObj.Count == 0)
                 return null;
 
-            TestExecutedEntity lastTestExecutedEntity = (person.TestExecutedLstObj.Count > 0) ? person.TestExecutedLstObj[0] : null;
+            TestExecutedEntity lastTestExecutedEntity = null;
             foreach (var testExecutedEntity in person.TestExecutedLstObj)
             {
                 // Keeps the newest entry that has a training focus and belongs to the loaded jump
                 // test suite.
                 if (testExecutedEntity.TrainingsFocusObj != null && // Eintrag muss ein TrainingsFocus besitzen
-                    testExecutedEntity.DateTime > lastTestExecutedEntity.DateTime &&    // Eintrag muss neuer sein
+                    (lastTestExecutedEntity == null || testExecutedEntity.DateTime > lastTestExecutedEntity.DateTime) &&    // Eintrag muss neuer sein
                     testExecutedEntity.TestSuiteID == MldConstants.TestSuites.LOADED_JUMP_ENTITY.TestSuiteID) // Eintrag muss vom Test GSTJ sein
                     lastTestExecutedEntity = testExecutedEntity;
             }
 
             // Returns null when the chosen entry has no training focus, so callers only receive
             // entries with a focus.
-            if (lastTestExecutedEntity.TrainingsFocusObj == null)
+            if (lastTestExecutedEntity == null || lastTestExecutedEntity.TrainingsFocusObj == null)
                 return null;
 
             return lastTestExecutedEntity;
