@@ -75,6 +75,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls
             // A new delegate for the same target and method compares equal, so this removes the
             // handler added in the constructor.
             _control.Resize -= new EventHandler(_control_Resize);
+            _screenShotBitmap.Dispose();
         }
 
         #endregion
