@@ -14,7 +14,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Major
 		#region fields
 
 		private int _activeTab = 0;
-		private int _activeTabVertical = 1;
+		private int _activeTabVertical = 0;
 		private MajorTabPage _majorTabPage = MajorTabPage.CalendarAnalysis;
 		private Color _tabColor = new Color();
 		private Image _mainTabImage = null;
