@@ -92,9 +92,9 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 
             // A darker top colour (0.6 instead of 0.7) marks a tile that is being resized.
             if (base._resizeState == ECalendarObjectResizeState.None)
-                g.FillRectangle(new LinearGradientBrush(r, Color.FromArgb(opacity, _categoryEntity.getModifiedColor(0.7d)), Color.FromArgb(opacity, _categoryEntity.getModifiedColor(1d)), LinearGradientMode.Vertical), r);
+                using (var gb = new LinearGradientBrush(r, Color.FromArgb(opacity, _categoryEntity.getModifiedColor(0.7d)), Color.FromArgb(opacity, _categoryEntity.getModifiedColor(1d)), LinearGradientMode.Vertical)) g.FillRectangle(gb, r);
             else
-                g.FillRectangle(new LinearGradientBrush(r, Color.FromArgb(opacity, _categoryEntity.getModifiedColor(0.6d)), Color.FromArgb(opacity, _categoryEntity.getModifiedColor(1d)), LinearGradientMode.Vertical), r);
+                using (var gb = new LinearGradientBrush(r, Color.FromArgb(opacity, _categoryEntity.getModifiedColor(0.6d)), Color.FromArgb(opacity, _categoryEntity.getModifiedColor(1d)), LinearGradientMode.Vertical)) g.FillRectangle(gb, r);
             var b = new SolidBrush(Color.LightGray);
             try { g.FillRectangle(b, r.X, r.Y, r.Width, 5); } finally { if (b != null) ((IDisposable)(b)).Dispose(); }
 

@@ -153,7 +153,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
             #region Hintergrundfarbverlauf draufzeichnen
 
-            g.FillRectangle(new LinearGradientBrush(this.Rectangle, e, m, LinearGradientMode.Vertical), this.Rectangle);
+            using (var gb = new LinearGradientBrush(this.Rectangle, e, m, LinearGradientMode.Vertical)) g.FillRectangle(gb, this.Rectangle);
 
             #endregion Hintergrundfarbverlauf draufzeichnen
 
