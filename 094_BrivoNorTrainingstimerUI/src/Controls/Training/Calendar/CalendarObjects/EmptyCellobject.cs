@@ -43,7 +43,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
             {
                 _emptyImage = new Bitmap(_rectangle.Width+1,_rectangle.Height+1);
                 Graphics g2 = global::System.Drawing.Graphics.FromImage(_emptyImage);
-                g2.DrawImage(this._parentCalendarControl.BufferedBitmap, new Rectangle(0,0,_rectangle.Width+1,_rectangle.Height+1), new Rectangle(_rectangle.X -1,  _rectangle.Y-1, _rectangle.Width, _rectangle.Height), GraphicsUnit.Pixel);
+                g2.DrawImage(this._parentCalendarControl.BufferedBitmap, new Rectangle(0,0,_rectangle.Width+1,_rectangle.Height+1), new Rectangle(_rectangle.X -1,  _rectangle.Y-1, _rectangle.Width+1, _rectangle.Height+1), GraphicsUnit.Pixel);
+                g2.Dispose();
         }
 
             // Inset 1 at the left and top, and 3 off the size. A 100x30 box at (0,0) becomes (1,1)
@@ -86,6 +87,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
             {
                 if(g!= null)
                     g.DrawImage(_emptyImage, _rectangle.X-1, _rectangle.Y-1);
+                _emptyImage.Dispose();
                 _emptyImage = null;
             }
         }
