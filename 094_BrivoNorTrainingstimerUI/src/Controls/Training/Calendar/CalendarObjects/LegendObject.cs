@@ -102,15 +102,16 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
                 string text = effortSum.Value.ToString("N1");
                 using (SolidBrush blackBrush = new SolidBrush(Color.Black))
                 {
-                    // The string is cut to fit the width less the 3 px margin, but its x position
-                    // uses the width of the uncut text, so it ends 3 px inside the right edge. The
+                    // The string is cut to fit the width less the 3 px margin, and its x position
+                    // uses the width of the cut text, so it ends 3 px inside the right edge. The
                     // y position centres the font height with integer division, e.g. Height 20 and
                     // font height 11 give Y+4.
                     g
                         .DrawString(GdiDrawingUtils.Instance.GetFittingString(
                           text, LEGENDFONT, _rectangle.Width - LEGENDTEXTSPACELEFT),
                         LEGENDFONT, blackBrush,
-                        _rectangle.Right - (int)GdiDrawingUtils.Instance.GetTextWidth(text, LEGENDFONT) - LEGENDTEXTSPACELEFT,
+                        _rectangle.Right - (int)GdiDrawingUtils.Instance.GetTextWidth(GdiDrawingUtils.Instance.GetFittingString(
+                          text, LEGENDFONT, _rectangle.Width - LEGENDTEXTSPACELEFT), LEGENDFONT) - LEGENDTEXTSPACELEFT,
                         _rectangle.Y + (_rectangle.Height - LEGENDFONT.Height) / 2);
                 }
             }
