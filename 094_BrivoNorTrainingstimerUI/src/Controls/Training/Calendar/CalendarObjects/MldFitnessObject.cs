@@ -114,9 +114,12 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 
       if (_fFactor >= 0)
       {
-        SizeF sizeF = g.MeasureString(_fFactor.ToString("0"), new Font("Arial", 6F));
-        using (SolidBrush brush = new SolidBrush(Color.Black))
-          g.DrawString(_fFactor.ToString("0"), new Font("Arial", 6F), brush, (float)(rect.X), (float)(rect.Y + 1));
+        using (Font font = new Font("Arial", 6F))
+        {
+          SizeF sizeF = g.MeasureString(_fFactor.ToString("0"), font);
+          using (SolidBrush brush = new SolidBrush(Color.Black))
+            g.DrawString(_fFactor.ToString("0"), font, brush, (float)(rect.X), (float)(rect.Y + 1));
+        }
       }
     }
 
