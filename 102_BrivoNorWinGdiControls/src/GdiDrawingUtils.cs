@@ -61,7 +61,8 @@ namespace BrivoNor.Win.GdiControls
         {
             SizeF sizeTotal = new SizeF();
             // The 1x1 bitmap only supplies a Graphics to measure with.
-            using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
+            using (Bitmap tempImage = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(tempImage))
             {
                 sizeTotal = g.MeasureString(text, font);
             }
@@ -77,7 +78,8 @@ namespace BrivoNor.Win.GdiControls
         {
             StringBuilder strB = new StringBuilder(str);
             bool isStringToLong = false;
-            using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
+            using (Bitmap tempImage = new Bitmap(1, 1))
+            using (Graphics g = Graphics.FromImage(tempImage))
             {
                 // Drops one trailing character per pass until the text fits or is empty.
                 while (g.MeasureString(strB.ToString(), font).Width > maxWidht)

@@ -142,7 +142,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
         /// </summary>
         private SizeF getTextSize(string text, Font font)
         {
-            Bitmap tempImage = new Bitmap(1, 1);
+            using (Bitmap tempImage = new Bitmap(1, 1))
             using (Graphics graph = Graphics.FromImage(tempImage))
             {
                 return graph.MeasureString(text, font);
@@ -184,11 +184,13 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
                 newAngle = (((float)categoryValueUnit.Value * 360)/((float)_weekSummaryEntity.ValueUnitSum));
                 // The gradient runs from the category colour at factor 0.7 to factor 1, at the
                 // slice's own sweep angle.
-                var b = new System.Drawing.Drawing2D.LinearGradientBrush(circleRect,
+                using (var b = new System.Drawing.Drawing2D.LinearGradientBrush(circleRect,
                                                   categoryValueUnit.Key.getModifiedColor(0.7d),
                                                   categoryValueUnit.Key.getModifiedColor(1d),
-                                                  newAngle);
-                g.FillPie(b, circleRect, oldStartAngle, newAngle);
+                                                  newAngle))
+                {
+                    g.FillPie(b, circleRect, oldStartAngle, newAngle);
+                }
                 g.DrawPie(CAKEPEN, circleRect, oldStartAngle, newAngle);
 
                 oldStartAngle = oldStartAngle + newAngle;
@@ -240,6 +242,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
                     newG.DrawRectangle(BACKGROUNDBORDERPEN, recToDraw);
 
                 }
+                _cachedBackGroundImage.Dispose();
                 _cachedBackGroundImage = cachedImage;
             }
 
