@@ -227,6 +227,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 				}
         doAfterDrawString(tmpg);
 			}
+			p.Dispose();
 
 			g.CompositingMode = CompositingMode.SourceCopy;
 			g.CompositingQuality = CompositingQuality.Default;
@@ -397,12 +398,12 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 					tmpg.DrawImage(_subCategoryImages[i], subx, suby, subwidth, subheight);
 				}
 
-				tmpg.CompositingMode = CompositingMode.SourceCopy;
-				tmpg.CompositingQuality = CompositingQuality.HighQuality;
-				tmpg.InterpolationMode = InterpolationMode.High;
-				tmpg.SmoothingMode = SmoothingMode.AntiAlias;
+				g.CompositingMode = CompositingMode.SourceCopy;
+				g.CompositingQuality = CompositingQuality.HighQuality;
+				g.InterpolationMode = InterpolationMode.High;
+				g.SmoothingMode = SmoothingMode.AntiAlias;
 
-				tmpg.DrawImage(_cachedBackGroundImage, _rectangle.Location);
+				g.DrawImage(_cachedBackGroundImage, _rectangle.Location);
 			}
 		}
 
@@ -442,6 +443,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 				tmpg.DrawString(HeadlineText, HEADLINEFONT, Brushes.Black, new Point(3, 3));
         doAfterDrawString(tmpg);
 			}
+			_cachedBackGroundImage.Dispose();
 			_cachedBackGroundImage = myBitmap;
 			g.CompositingMode = CompositingMode.SourceCopy;
 			g.CompositingQuality = CompositingQuality.Default;
@@ -478,11 +480,11 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 				tmpg.DrawString(legendText2, BAR_CAPTION_FONT, BAR_CAPTION_BRUSH, x + barwidth, y);
         doAfterDrawString(tmpg);
 
-				tmpg.CompositingMode = CompositingMode.SourceCopy;
-				tmpg.CompositingQuality = CompositingQuality.Default;
-				tmpg.InterpolationMode = InterpolationMode.Low;
-				tmpg.SmoothingMode = SmoothingMode.None;
-				tmpg.DrawImage(_cachedBackGroundImage, _rectangle.Location);
+				g.CompositingMode = CompositingMode.SourceCopy;
+				g.CompositingQuality = CompositingQuality.Default;
+				g.InterpolationMode = InterpolationMode.Low;
+				g.SmoothingMode = SmoothingMode.None;
+				g.DrawImage(_cachedBackGroundImage, _rectangle.Location);
 			}
 		}
 
