@@ -107,10 +107,12 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
             using (Graphics innerGraphics = Graphics.FromImage(stateBoxBitmap))
             {
                 Rectangle leftBackgroundRect = new Rectangle(0, 0, _rectangle.Width / 2, BACKGROUND_WELLBEINGSTATEBOX_HEIGHT);
-                innerGraphics.FillRectangle(new LinearGradientBrush(leftBackgroundRect, Color.Red, Color.Yellow, LinearGradientMode.Horizontal), leftBackgroundRect);
+                using (LinearGradientBrush leftBrush = new LinearGradientBrush(leftBackgroundRect, Color.Red, Color.Yellow, LinearGradientMode.Horizontal))
+                    innerGraphics.FillRectangle(leftBrush, leftBackgroundRect);
 
                 Rectangle rightBackgroundRect = new Rectangle(_rectangle.Width / 2, 0, _rectangle.Width / 2, BACKGROUND_WELLBEINGSTATEBOX_HEIGHT);
-                innerGraphics.FillRectangle(new LinearGradientBrush(rightBackgroundRect, Color.Yellow, Color.Green, LinearGradientMode.Horizontal), rightBackgroundRect);
+                using (LinearGradientBrush rightBrush = new LinearGradientBrush(rightBackgroundRect, Color.Yellow, Color.Green, LinearGradientMode.Horizontal))
+                    innerGraphics.FillRectangle(rightBrush, rightBackgroundRect);
 
                 // The line covers the seam where the two gradient halves meet.
                 innerGraphics.DrawLine(Pens.Yellow, rightBackgroundRect.Location, rightBackgroundRect.Location + new Size(0, rightBackgroundRect.Height));
@@ -150,8 +152,10 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
                 {
                     innerGraphics.DrawString(measureString, measureFont, measureStringBrush, (_rectangle.Width - measureStringSize.Width) / 2, BACKGROUND_WELLBEINGSTATEBOX_HEIGHT - measureStringSize.Height - 3);
                 }
+                measureFont.Dispose();
             }
             g.DrawImage(stateBoxBitmap, new Rectangle(_rectangle.X, _rectangle.Y + _rectangle.Height - BACKGROUND_WELLBEINGSTATEBOX_HEIGHT, _rectangle.Width, BACKGROUND_WELLBEINGSTATEBOX_HEIGHT));
+            stateBoxBitmap.Dispose();
 
             Rectangle wellBeingRect =
                 new Rectangle(_rectangle.X, _rectangle.Y + _rectangle.Height - BACKGROUND_WELLBEINGSTATEBOX_HEIGHT, _rectangle.Width, BACKGROUND_WELLBEINGSTATEBOX_HEIGHT);
@@ -170,7 +174,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
             int wellBeingStateBoxY = _rectangle.Y + _rectangle.Height - BACKGROUND_WELLBEINGSTATEBOX_HEIGHT;
             // Example: box width 100 and an indicator 10 px wide give a track of 96. At 25 %, pos
             // is 24.
-            double width = _rectangle.Width - 9 + Resources.WeekSummaryControlIndicator.Width / 2;
+            Bitmap indicatorImage = Resources.WeekSummaryControlIndicator;
+            double width = _rectangle.Width - 9 + indicatorImage.Width / 2;
             double pos = (width / 100) * _weekSummaryEntity.WellBeingSateAveragePercent;
 
             double rad = pos - width / 2;
@@ -184,7 +189,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 
             // The vertical position uses the radius from this paint pass, so drawWellBeingState
             // must have run first.
-            g.DrawImage(Resources.WeekSummaryControlIndicator, (int)Math.Round(_rectangle.X + pos), (int)Math.Round(wellBeingStateBoxY - Y)  + Resources.WeekSummaryControlIndicator.Height + 2);
+            g.DrawImage(indicatorImage, (int)Math.Round(_rectangle.X + pos), (int)Math.Round(wellBeingStateBoxY - Y)  + indicatorImage.Height + 2);
+            indicatorImage.Dispose();
         }
         
         private void drawStrings(Graphics g)
@@ -253,6 +259,9 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
                         top += textHeight;
                     }
                 }
+
+                foreach (TextLine textLine in textLines)
+                    textLine.Font.Dispose();
             }
         }
 
