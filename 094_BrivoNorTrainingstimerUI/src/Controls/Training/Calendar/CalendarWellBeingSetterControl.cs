@@ -180,7 +180,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
             base.OnMouseMove(e);
             // Capture keeps moves arriving while the pointer is outside the control. OnMouseUp
             // releases it.
-            Capture = true;
+            if (Control.MouseButtons != MouseButtons.None)
+                Capture = true;
             if (isClicked)
             {                
                 // Maps the mouse x over the inner width to 0..100. Example: Width 200, BorderWidth
@@ -282,7 +283,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
                 _bufferedGraphics.FillRectangle(brush, ClientRectangle);              
             }
 
-            Bitmap bmpBackground = new Bitmap(CTLWIDTH - 2 * BorderWidth, RECTANGLEBOTTOMHEIGHT);
+            using (Bitmap bmpBackground = new Bitmap(CTLWIDTH - 2 * BorderWidth, RECTANGLEBOTTOMHEIGHT))
             using (Graphics g = Graphics.FromImage(bmpBackground))
             {
                 #region CALC SECTIONS
@@ -290,8 +291,10 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
                 Rectangle sectionLeft = new Rectangle(new Point(0, 0), new Size(bmpBackground.Width / 2, bmpBackground.Height));
                 Rectangle sectionRight = new Rectangle(new Point(sectionLeft.Width, 0), new Size(bmpBackground.Width - sectionLeft.Width, bmpBackground.Height));
 
-                g.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(sectionLeft, System.Drawing.Color.Red, System.Drawing.Color.Yellow, System.Drawing.Drawing2D.LinearGradientMode.Horizontal), sectionLeft);
-                g.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush(sectionRight, System.Drawing.Color.Yellow, System.Drawing.Color.Green, System.Drawing.Drawing2D.LinearGradientMode.Horizontal), sectionRight);
+                using (var lBrush = new System.Drawing.Drawing2D.LinearGradientBrush(sectionLeft, System.Drawing.Color.Red, System.Drawing.Color.Yellow, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+                    g.FillRectangle(lBrush, sectionLeft);
+                using (var rBrush = new System.Drawing.Drawing2D.LinearGradientBrush(sectionRight, System.Drawing.Color.Yellow, System.Drawing.Color.Green, System.Drawing.Drawing2D.LinearGradientMode.Horizontal))
+                    g.FillRectangle(rBrush, sectionRight);
 
                 g.DrawLine(Pens.Yellow, sectionRight.Location, sectionRight.Location + new Size(0, sectionRight.Height));
 
