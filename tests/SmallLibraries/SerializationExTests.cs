@@ -26,6 +26,16 @@ namespace BrivoNor.Tests.SmallLibraries
             public object[] Values { get { return new object[] { _count, _active, _weight, _ticks, _when, _name }; } }
         }
 
+        private struct SampleStruct
+        {
+            private int _count;
+            private string _name;
+
+            public SampleStruct(int count, string name) { _count = count; _name = name; }
+
+            public object[] Values { get { return new object[] { _count, _name }; } }
+        }
+
         private class WithFloat
         {
             private float _value = 1.5f;
@@ -42,6 +52,16 @@ namespace BrivoNor.Tests.SmallLibraries
             CollectionAssert.AreEqual(original.Values, copy.Values);
             // 4 + 1 + 8 + 8 + 8 bytes plus a 4-byte length and 4 characters.
             Assert.AreEqual(37, bytes.Length);
+        }
+
+        [Test]
+        public void StructFieldsSurviveTheRoundTrip()
+        {
+            SampleStruct original = new SampleStruct(7, "Puls");
+
+            SampleStruct copy = BinaryFormatterEx.Deserialize<SampleStruct>(BinaryFormatterEx.Serialize(original));
+
+            CollectionAssert.AreEqual(original.Values, copy.Values);
         }
 
         [Test]

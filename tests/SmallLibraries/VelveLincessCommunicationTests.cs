@@ -50,5 +50,15 @@ namespace BrivoNor.Tests.SmallLibraries
                 client.Close();
             }
         }
+
+        [Test]
+        public void ClientOfAnUnreachableServerIsDisposedWithItsChannel()
+        {
+            int channels = ChannelServices.RegisteredChannels.Length;
+            Client client = new Client("127.0.0.1", FreePort(), "VelveLincessUnreachable");
+
+            Assert.DoesNotThrow(client.Dispose);
+            Assert.AreEqual(channels, ChannelServices.RegisteredChannels.Length);
+        }
     }
 }
