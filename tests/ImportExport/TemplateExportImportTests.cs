@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
@@ -9,6 +10,7 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.ImportExport;
 using BrivoNor.Trainingstimer.ImportExport.Container;
+using BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt;
 using NUnit.Framework;
 using CoreInitializeDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
 using TrtInitializeDAC = BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC;
@@ -122,6 +124,100 @@ namespace BrivoNor.Tests.ImportExport
             {
                 drop(target);
             }
+        }
+
+        [Test]
+        public void ARecordSharedByTemplatesIsWrittenOnceIntoTheFile()
+        {
+            TrainingTemplatesContainer read;
+            TestDatabase db = newDatabase();
+            try
+            {
+                SubCategoryEntity subCategory = new SubCategoryEntity();
+                subCategory.CategoryID = TrtConstants.Categories.ENDURANCE_CATEGORIES;
+                subCategory.Name = "Grundlage";
+                subCategory.Save();
+                TrainingModuleEntity module = new TrainingModuleEntity();
+                module.CategoryID = TrtConstants.Categories.ENDURANCE_CATEGORIES;
+                module.Name = "Dauerlauf";
+                module.Save();
+                foreach (string name in new string[] { "Einlaufen", "Auslaufen" })
+                {
+                    ExerciseParameterEntity parameter = new ExerciseParameterEntity();
+                    parameter.TrainingModuleCommonID = module.TrainingModuleCommonID;
+                    parameter.SubCategoryID = subCategory.SubCategoryID;
+                    parameter.UsedExerciseObj.CategoryID = subCategory.CategoryID;
+                    parameter.ExerciseName = name;
+                    parameter.Save();
+                }
+
+                startSession();
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    ImportExportFacade.Instance.ExportTrainingTemplates(null, null, stream, db.Environment.Database);
+                    stream.Position = 0;
+                    read = ImportExportFacade.Instance.DeserializeTrainingTemplatesContainer(stream);
+                }
+            }
+            finally
+            {
+                drop(db);
+            }
+
+            // The subcategory both exercises use and the category of module, subcategory and
+            // exercises each come back as one object, so the file holds one copy of each.
+            var moduleVO = read.TrainingModuleTemplateLstObj.Single();
+            var parameters = moduleVO.ExerciseParameterLstObj;
+            Assert.AreEqual(2, parameters.Count);
+            Assert.AreSame(parameters[0].SubCategoryObj, parameters[1].SubCategoryObj);
+            Assert.AreSame(moduleVO.CategoryObj, parameters[0].SubCategoryObj.CategoryObj);
+            Assert.AreSame(moduleVO.CategoryObj, parameters[0].UsedExerciseObj.CategoryObj);
+            Assert.AreSame(moduleVO.CategoryObj, parameters[1].UsedExerciseObj.CategoryObj);
+        }
+
+        [Test]
+        public void APlaceSharedByTwoAthletesIsWrittenOnceIntoATrainingDataFile()
+        {
+            TrainingDataContainer read;
+            TestDatabase db = newDatabase();
+            try
+            {
+                PlaceEntity place = new PlaceEntity();
+                place.Name = "Innsbruck";
+                place.Save();
+                foreach (string lastName in new string[] { "Huber", "Gruber" })
+                {
+                    PersonEntity person = new PersonEntity();
+                    person.LastName = lastName;
+                    person.FirstName = "Anna";
+                    person.PlaceID = place.PlaceID;
+                    person.Save();
+                    PeriodEntity period = new PeriodEntity();
+                    period.CalendarResourceID = person.CalendarResourceID;
+                    period.Name = "Vorbereitung";
+                    period.StartDate = new DateTime(2024, 5, 6);
+                    period.EndDate = period.StartDate.AddDays(6);
+                    period.Save();
+                }
+
+                startSession();
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    ImportExportFacade.Instance.ExportTrainingData(new TrainingModuleAppointmentEntity[0], null,
+                        PeriodDAC.Instance.FindAll(), null, new PeriodAppointmentEntity[0], null, stream);
+                    stream.Position = 0;
+                    read = ImportExportFacade.Instance.DeserializeTrainingDataContainer(stream);
+                }
+            }
+            finally
+            {
+                drop(db);
+            }
+
+            Assert.AreEqual(2, read.PeriodLstObj.Count);
+            PersonVO[] athletes = read.PeriodLstObj.Select(p => (PersonVO)p.CalendarResourceObj).ToArray();
+            Assert.AreEqual("Innsbruck", athletes[0].PlaceObj.Name);
+            Assert.AreSame(athletes[0].PlaceObj, athletes[1].PlaceObj);
         }
 
         [Test]
