@@ -8,6 +8,7 @@ using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
 using BrivoNor.Tests.Common;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.Constants;
+using BrivoNor.Trainingstimer.BusinessObjects.Custom.ThemiSync;
 using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using NUnit.Framework;
@@ -109,6 +110,72 @@ namespace BrivoNor.Tests.Trainingstimer
             Assert.AreEqual(EAssemblyType.Endurance, TrtConstants.Category.GetAssemblyType(endurance.CategoryID));
             Assert.AreEqual(EAssemblyType.Skijumping, TrtConstants.Category.GetAssemblyType(TrtConstants.Categories.SKIJUMPING_CATEGORIES));
             Assert.AreEqual(EAssemblyType.Unknown, TrtConstants.Category.GetAssemblyType(Guid.NewGuid()));
+        }
+
+        [Test]
+        public void SavingASubGroupPeriodAppointmentAgainKeepsTheMemberCopies()
+        {
+            SubGroupEntity subGroup;
+            newPersonInNewSubGroup("Berger", out subGroup);
+            PeriodAppointmentEntity appointment = new PeriodAppointmentEntity();
+            appointment.CalendarResourceID = subGroup.SubGroupID;
+            appointment.Name = "Trainingslager";
+            appointment.Description = "Berge";
+            appointment.StartDate = new DateTime(2026, 3, 2);
+            appointment.EndDate = new DateTime(2026, 3, 6);
+            appointment.Save();
+            Assert.AreEqual(1, PeriodAppointmentDAC.Instance.FindByPeriodAppointmentParentID(appointment.PeriodAppointmentID).Count, "one copy per member");
+
+            appointment.Save();
+            Assert.AreEqual(1, PeriodAppointmentDAC.Instance.FindByPeriodAppointmentParentID(appointment.PeriodAppointmentID).Count, "a repeated save keeps it");
+        }
+
+        [Test]
+        public void SubGroupPeriodKeepsItsMemberCopiesUntilDeleted()
+        {
+            SubGroupEntity subGroup;
+            newPersonInNewSubGroup("Wagner", out subGroup);
+            PeriodEntity period = new PeriodEntity();
+            period.CalendarResourceID = subGroup.SubGroupID;
+            period.Name = "Vorbereitung";
+            period.Description = "Grundlage";
+            period.StartDate = new DateTime(2026, 3, 2);
+            period.EndDate = new DateTime(2026, 3, 29);
+            period.Save();
+            BrivoNor.Businessobjects.DatabaseManager.Instance.ClearObjectCache(); // the copy is read back as in a later session
+            period.Save();
+            Assert.AreEqual(1, PeriodDAC.Instance.FindByPeriodParentID(period.PeriodID).Count, "a repeated save keeps the copy");
+
+            period.Delete();
+            period.Save();
+            Assert.AreEqual(0, PeriodDAC.Instance.FindByPeriodParentID(period.PeriodID).Count);
+        }
+
+        [Test]
+        public void CutSessionPastedAtAnotherTimeKeepsItsDuration()
+        {
+            SubGroupEntity subGroup;
+            PersonEntity person = newPersonInNewSubGroup("Moser", out subGroup);
+            TrainingModuleAppointmentEntity session = new TrainingModuleAppointmentEntity();
+            session.StartDate = new DateTime(2026, 3, 2, 10, 0, 0);
+            session.EndDate = new DateTime(2026, 3, 2, 11, 30, 0);
+
+            session.CopyToCalendarResource(person, false, true, new DateTime(2026, 3, 4, 14, 0, 0));
+
+            Assert.AreEqual(new DateTime(2026, 3, 4, 14, 0, 0), session.StartDate);
+            Assert.AreEqual(new DateTime(2026, 3, 4, 15, 30, 0), session.EndDate);
+        }
+
+        [Test]
+        public void ExportEndDateStaysTheChosenDay()
+        {
+            ExportConfiguration export = new ExportConfiguration();
+            DateTime sunday = new DateTime(2026, 3, 8, 23, 59, 0);
+            export.EndDate = sunday;
+            export.EndDate = export.EndDate;
+
+            Assert.AreEqual(sunday, export.EndDate);
+            Assert.AreEqual("08.03.2026", export.EndDateForPeriod);
         }
     }
 }
