@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
@@ -328,6 +329,39 @@ namespace BrivoNor.Tests.ThemiSync
             importIntoB().Start();
             Assert.IsNull(titleIn(B, localOnly));
             Assert.AreEqual("Kraft", titleIn(B, exported));
+        }
+
+        [Test]
+        public void ANewEntityThatThePreImportHandlerIncludesAndCancelsIsLeftOut()
+        {
+            Guid id = Guid.NewGuid();
+            saveNote(A, id, "Huerden");
+            exportFromA();
+            ThemiSyncImport import = importIntoB();
+            import.GetImportHandler(EntityTypeDAC.Instance.GetEntityType(typeof(SyncNoteEntity))).PreImport +=
+                (sender, e) => { e.IsIncludedInPostImportEvent = true; e.CancelImportOfThisEntity = true; };
+            import.Start();
+            Assert.IsNull(titleIn(B, id));
+        }
+
+        [Test]
+        public void AGroupVelocityManagerWithoutVariablesExports()
+        {
+            Guid id = Guid.NewGuid();
+            saveNote(A, id, "Seilspringen");
+            exportFromA(export => export.GetConfigurationGroupVelocityManager(export.ConfigurationGroups[0]));
+            importIntoB().Start();
+            Assert.AreEqual("Seilspringen", titleIn(B, id));
+        }
+
+        [Test]
+        public void TheHashOfADecimalSeesItsFractionButNotTrailingZeros()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Price", typeof(decimal));
+            Func<decimal, Guid> hash = d => BrivoNor.ThemiSync.Utils.IbofHashGenerator.GenerateHashCode(table.Rows.Add(d));
+            Assert.AreNotEqual(hash(12.50m), hash(12.75m));
+            Assert.AreEqual(hash(12.5m), hash(12.50m));
         }
     }
 }
