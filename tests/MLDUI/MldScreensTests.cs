@@ -24,6 +24,8 @@ using BrivoNor.UIFramework;
 using BrivoNor.Win.IBOFListControls;
 using Infragistics.Win.UltraWinTree;
 using BrivoNor.MLD.UI.Controls.Widgets;
+using BrivoNor.MLD.UI.Controls.DataGraph;
+using BrivoNor.MLD.UI.Controls.Analyse.NavigationExpanders;
 using BrivoNor.Tests.Common;
 using NUnit.Framework;
 using PersonEntity = BrivoNor.Trainingstimer.BusinessObjects.Entities.PersonEntity;
@@ -393,6 +395,69 @@ namespace BrivoNor.Tests.MLDUI
                 if (found != null) return found;
             }
             return null;
+        }
+
+        /// <summary>The fitness section of "Entwicklung" takes its load levels before its jump types (its change handler read the missing jump type).</summary>
+        [Test]
+        public void TheFitnessSectionTakesLoadLevelsBeforeJumpTypes()
+        {
+            ui(() => { using (var section = new FitnessExpander()) section.LoadLevels = TestSuiteEntity.LoadedJumpElastoStatoActionPairListLoad; });
+        }
+
+        /// <summary>A jump of the given value at the given second of a test without a reference jump.</summary>
+        private static ExecutedActionEntity seriesJump(ParameterEntity parameter, decimal value, double second)
+        {
+            var jump = new ExecutedActionEntity { TestExecutedObj = new TestExecutedEntity(), JumpedTimeSec = second, IsSelectedAsValid = true };
+            jump.SetParameterValue(value, parameter.Number);
+            return jump;
+        }
+
+        /// <summary>
+        /// The bars of a series jump test (the series suite has no actions in a new database, so its
+        /// controller is fed with jumps directly): the steps on one registered graph, then its curves.
+        /// </summary>
+        private static string seriesBars(bool byJumpNumber, bool scaleByReference, Action<MldSeriesJumpBarGraphController, ParameterEntity> steps)
+        {
+            string shown = null;
+            ui(() =>
+            {
+                ParameterEntity parameter = ParameterDAC.Instance.FindAll().First(x => x.Name == "Sprunghöhe");
+                using (var graph = new MldJumpBarControl { Size = new Size(400, 300) })
+                {
+                    graph.Parameters = new List<ParameterEntity> { parameter };
+                    graph.JumpNumberChecked = byJumpNumber;
+                    graph.ScaleByReferenceChecked = scaleByReference;
+                    var controller = new MldSeriesJumpBarGraphController(null);
+                    controller.RegisterGraph(graph);
+                    steps(controller, parameter);
+                    shown = string.Join(" ", graph.MldGraphControl.GraphPane.CurveList.Select(c => c.GetType().Name + ":" + c.Points.Count));
+                }
+            });
+            return shown;
+        }
+
+        /// <summary>
+        /// Series jump bars: with "an Referenz skalieren" ticked a test without a reference jump still
+        /// gets its bars (it threw); the reference over time is one line (it was in the list twice); a
+        /// jump after the reference keeps the reference's bars (the redraw dropped them).
+        /// </summary>
+        [Test]
+        public void SeriesJumpBarsShowJumpsAndReference()
+        {
+            Assert.AreEqual("MultiColoredBarItem:2", seriesBars(true, true, (c, p) => { c.AddBarGraph(seriesJump(p, 40, 1)); c.AddBarGraph(seriesJump(p, 42, 2)); }));
+            Assert.AreEqual("LineItem:1", seriesBars(false, false, (c, p) => c.AddReferenceBarGraph(seriesJump(p, 50, 1))));
+            Assert.AreEqual("MultiColoredBarItem:1 MultiColoredBarItem:1", seriesBars(true, false, (c, p) => { c.AddReferenceBarGraph(seriesJump(p, 50, 1)); c.AddBarGraph(seriesJump(p, 40, 1)); }));
+        }
+
+        /// <summary>Past its 100 points a bar list keeps one color per point, the newest point's its own (the colors kept growing).</summary>
+        [Test]
+        public void SeriesJumpBarColorsRollWithTheirPoints()
+        {
+            var list = new MultiColoredRollingPointPairList(100);
+            for (int i = 0; i < 100; i++) list.Add(Color.DarkBlue, i, 1);
+            list.Add(Color.DodgerBlue, 100, 1);
+            Assert.AreEqual(list.Count, list.Colors.Count);
+            Assert.AreEqual(Color.DodgerBlue, list.Colors[list.Count - 1]);
         }
 
         private static void ui(MethodInvoker action)
