@@ -82,5 +82,40 @@ namespace BrivoNor.Tests.ThemiSys
             grantRead(folder, UserRightsManager.Instance.CurrentCfgUser.CfgUserGroupLstObj[0].CfgGroupID);
             Assert.IsTrue(folder.IsAllowedToBeRead);
         }
+
+        [Test]
+        public void UpdatingTheStructureOfATableWithoutTemplateClosesItsTransaction()
+        {
+            BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgTableDefinitionEntity table = new BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgTableDefinitionEntity();
+            table.CfgTableDefinitionID = Guid.NewGuid();
+            Assert.IsTrue(BrivoNor.ThemiSys.BusinessObjects.DAC.RootFolderDAC.Instance.UpdateDefaultStructure(_db.Environment.Database, table,
+                BrivoNor.ThemiSys.BusinessObjects.Custom.Enums.RightsModificationTypeEnum.AddRights, false));
+            Assert.IsFalse(_db.Environment.Database.IsInTransaction);
+        }
+
+        [Test]
+        public void CopiedTemplateStructureHoldsEachFolderOnce()
+        {
+            BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgTableDefinitionEntity table = BrivoNor.BelmeVioCore.BusinessObjects.DAC.CfgTableDefinitionDAC.Instance.GetTableDefinition(_db.Environment.Database, typeof(BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgGroupEntity));
+            RootFolderEntity template = new RootFolderEntity(_db.Environment.Database);
+            template.Name = "Vorlage";
+            template.DataRowID = table.CfgTableDefinitionID;
+            template.ReferencedCfgTableDefinitionID = table.CfgTableDefinitionID;
+            template.IsInherited = false;
+            template.Save();
+            FolderFileSystemObjectEntity link = new FolderFileSystemObjectEntity(_db.Environment.Database);
+            link.ParentFolderID = template.RootFolderID;
+            FolderEntity letters = newFolder();
+            grantRead(letters, UserRightsManager.Instance.CurrentCfgUser.CfgUserGroupLstObj[0].CfgGroupID);
+            link.FileSystemObjectID = letters.FileSystemObjectID;
+            link.Save();
+            BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgGroupEntity project = new BrivoNor.BelmeVioCore.BusinessObjects.Entities.CfgGroupEntity(_db.Environment.Database);
+            project.Name = "Projekt";
+            project.IsActive = true;
+            project.Save();
+
+            RootFolderEntity copy = (RootFolderEntity)BrivoNor.ThemiSys.BusinessObjects.DAC.RootFolderDAC.Instance.CopyDefaultStructure(table, project, _db.Environment.Database, false)[0];
+            Assert.AreEqual(1, copy.ChildFolderFileSystemObjectLstObj.Count);
+        }
     }
 }
