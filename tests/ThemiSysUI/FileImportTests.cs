@@ -270,5 +270,22 @@ namespace BrivoNor.Tests.ThemiSysUI
             Assert.That(blue[0], Is.GreaterThan(20), "the preview is drawn");
             Assert.AreEqual(0, blue[1], "the preview is gone");
         }
+
+        [Test]
+        public void CopyKeyInTheDocumentTreeWithoutASelectedNodeDoesNothing()
+        {
+            // no exception from the key handler (it had read the missing node)
+            Assert.IsFalse(_world.CopyKeyInDocumentTreeWithoutSelection(), "no node selected");
+        }
+
+        [Test]
+        public void FailedMergeInTheSimpleFileExplorerArchivesNothingAndKeepsTheFiles()
+        {
+            string folder = Path.GetDirectoryName(newSourceFile("teil1.pdf", "kein PDF"));
+            File.WriteAllText(Path.Combine(folder, "teil2.pdf"), "kein PDF");
+
+            // the error box only; no archive event, both files still there (they had been deleted)
+            CollectionAssert.AreEqual(new[] { "teil1.pdf", "teil2.pdf" }, _world.MergeArchiveInSimpleFileExplorer(folder));
+        }
     }
 }

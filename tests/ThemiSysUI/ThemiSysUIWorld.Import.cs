@@ -736,5 +736,36 @@ namespace BrivoNor.Tests.ThemiSysUI
                 form.Close();
             }
         }
+
+        /// <summary>
+        /// The simple file explorer on a form at the folder, all its files selected, "In einer Datei archivieren" clicked;
+        /// the merge's error box answered with its button. Returns "archived" for each archive event raised, then the files left.
+        /// </summary>
+        public List<string> MergeArchiveInSimpleFileExplorer(string folder)
+        {
+            return remote(() =>
+            {
+                List<string> seen = new List<string>();
+                using (Form form = new Form())
+                {
+                    SimpleFileExplorerControl explorer = new SimpleFileExplorerControl { Dock = DockStyle.Fill };
+                    explorer.ArchivateMergedFileButtonClick += (s, e) => seen.Add("archived");
+                    form.Controls.Add(explorer);
+                    form.Show();
+                    explorer.RootPath = folder;
+                    pump();
+                    DataGridView grid = (DataGridView)field(explorer, "dataGridView");
+                    grid.SelectAll();
+                    hand(() =>
+                        {
+                            Form box = waitFor(grid, () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"));
+                            ScreenClick.At(ui(box, () => box.Controls.OfType<Button>().First()));
+                        },
+                        () => explorer.GetType().GetMethod("inEinerDateiArchivierenToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(explorer, new object[] { null, EventArgs.Empty }));
+                }
+                seen.AddRange(Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+                return seen;
+            });
+        }
     }
 }

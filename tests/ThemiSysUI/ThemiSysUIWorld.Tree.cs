@@ -467,5 +467,26 @@ namespace BrivoNor.Tests.ThemiSysUI
                 return nodes;
             });
         }
+
+        /// <summary>
+        /// In the document tree a click on its empty space below the nodes, no node selected, then Ctrl+C. Returns whether a node
+        /// was selected then.
+        /// </summary>
+        public bool CopyKeyInDocumentTreeWithoutSelection()
+        {
+            return remote(() =>
+            {
+                bool selected = true;
+                showDocumentTree(archiveEntry(), tree => hand(() =>
+                {
+                    ScreenClick.At(tree.ultraTree, ui(tree, () => new Point(tree.ultraTree.Width / 2, tree.ultraTree.Height - 10)));
+                    // the click on the empty space leaves the first node selected (Mono's tree): cleared
+                    ui(tree, () => ((TreeView)tree.ultraTree).SelectedNode = null);
+                    ScreenClick.Key(tree, "ctrl+c");
+                    selected = ui(tree, () => tree.ultraTree.SelectedNodes.Count > 0);
+                }));
+                return selected;
+            });
+        }
     }
 }
