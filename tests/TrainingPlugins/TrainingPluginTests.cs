@@ -9,6 +9,8 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
+using BrivoNor.Trainingstimer.UI.Controls.Training;
+using BrivoNor.BelmeVioCore.BaseUI.Controls;
 using NUnit.Framework;
 using End = BrivoNor.Trainingstimer.EnduranceBusinessObjects;
 using Swim = BrivoNor.Trainingstimer.SwimmingBusinessObjects;
@@ -202,6 +204,53 @@ namespace BrivoNor.Tests.TrainingPlugins
                 Assert.AreEqual("6", find(row, "seriesTextBox").Text);
                 form.Close();
             }
+        }
+
+        [Test]
+        public void ValueUnitOfAParameterWhoseSubCategoryIsRatedZeroIsZero()
+        {
+            SubCategoryEntity sub = new SubCategoryEntity();
+            sub.QualityRating = 0;
+            Power.Entities.ExerciseParameterEntity squats = new Power.Entities.ExerciseParameterEntity();
+            squats.Series = 5;
+            squats.SubCategoryObj = sub;
+            End.Entities.ExerciseParameterEntity run = new End.Entities.ExerciseParameterEntity();
+            run.Duration = 1800;
+            run.SubCategoryObj = sub;
+
+            Assert.AreEqual(0m, squats.GetCalculatedValueUnit());
+            Assert.AreEqual(0m, run.GetCalculatedValueUnit());
+        }
+
+        [Test]
+        public void RemovingThePictureWhileNoExerciseIsShownThrowsNothing()
+        {
+            foreach (ExerciseDetailBaseControl control in new ExerciseDetailBaseControl[] {
+                new BrivoNor.Trainingstimer.CooMobBalTrainingUI.Controls.ExerciseDetailControl(),
+                new BrivoNor.Trainingstimer.MuscularEndTrainingUI.Controls.ExerciseDetailControl(),
+                new BrivoNor.Trainingstimer.PowerTrainingUI.ExerciseDetailControl() })
+                using (control)
+                {
+                    control.BindingSource = new BindingSource();
+                    PictureBoxEx picture = (PictureBoxEx)find(control, "imagePictureBoxEx");
+                    picture.ChangePictureIsAllowed = true;
+                    Assert.DoesNotThrow(picture.DeleteImage, control.GetType().FullName);
+                }
+        }
+
+        [Test]
+        public void PointingAtTheInfoIconOfAnEmptyRowThrowsNothing()
+        {
+            System.Reflection.MethodInfo onMouseMove = typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            foreach (Control row in new Control[] {
+                new BrivoNor.Trainingstimer.SwimmingTrainingUI.Controls.SwimmingTrainingGridRow(),
+                new BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls.EnduranceTrainingGridRow(),
+                new BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls.SkijumpingTrainingGridRow() })
+                using (row)
+                {
+                    Control icon = find(row, "subGroupInfoPictureBox");
+                    Assert.DoesNotThrow(() => onMouseMove.Invoke(icon, new object[] { new MouseEventArgs(MouseButtons.None, 0, 2, 2, 0) }), row.GetType().Name);
+                }
         }
     }
 }
