@@ -102,8 +102,10 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
 					if (control.Top > _dictExPar[exPar].Top)
 						control.Top -= control.Height;
 				}
-				mainpanel.Controls.Remove(_dictExPar[exPar]);
+				Control removedRow = _dictExPar[exPar];
+				mainpanel.Controls.Remove(removedRow);
 				_dictExPar.Remove(exPar);
+				removedRow.Dispose();
 			}
 
 			List<ExerciseParameterEntity> lstEx = new List<ExerciseParameterEntity>();
@@ -429,7 +431,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
 				row.Focus();
 
 				
-				insertpanel.Top = this.PointToClient(mainpanel.PointToScreen(row.Location)).Y - 1;
+				insertpanel.Top = this.PointToClient(form.PointToScreen(row.Location)).Y - 1;
 				this.Controls.SetChildIndex(insertpanel, 0);
 			}
 			else
@@ -495,13 +497,14 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
                 // The template is made from RealExerciseParameter. On OK, that entity is linked to
                 // the newly created exercise.
                 ExerciseParameterEntity exPar = _selectedRow.ExerciseParameterEntity.RealExerciseParameter;
-                BrivoNor.Trainingstimer.UI.Forms.Other.Training.SaveAsExerciseParameterTemplateForm form = new Forms.Other.Training.SaveAsExerciseParameterTemplateForm();
-
-                form.Category = exPar.SubCategoryObj.CategoryObj;
-
-                if (form.ShowDialog(exPar) == DialogResult.OK)
+                using (BrivoNor.Trainingstimer.UI.Forms.Other.Training.SaveAsExerciseParameterTemplateForm form = new Forms.Other.Training.SaveAsExerciseParameterTemplateForm())
                 {
-                    exPar.UsedExerciseObj = form.NewCreatedExerciseObj;
+                    form.Category = exPar.SubCategoryObj.CategoryObj;
+
+                    if (form.ShowDialog(exPar) == DialogResult.OK)
+                    {
+                        exPar.UsedExerciseObj = form.NewCreatedExerciseObj;
+                    }
                 }
             }
         }
