@@ -105,6 +105,19 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.GridControl
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                if (_originalImage != null)
+                {
+                    _originalImage.Dispose();
+                    _originalImage = null;
+                }
+                if (_selectedImage != null)
+                {
+                    _selectedImage.Dispose();
+                    _selectedImage = null;
+                }
+            }
             base.Dispose(disposing);
         }
 
