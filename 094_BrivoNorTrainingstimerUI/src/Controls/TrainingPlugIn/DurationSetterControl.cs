@@ -55,7 +55,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn
             {
                 DateTime dt = getDateTimeOfUltraMaskedEdited1();
                 // Read from the text, not the track bar, e.g. 01:02:03 gives 3723.
-                return dt.Hour * 60 * 60 + dt.Minute * 60 + dt.Second;
+                return (int)(dt.Ticks / TimeSpan.TicksPerSecond);
             }
             set
             {
@@ -152,13 +152,19 @@ namespace BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn
             // zero seconds.
             if (ultraMaskedEdit1.Text != ":: " && ultraMaskedEdit1.Text != ": ")
             {
-                if (ultraMaskedEdit1.InputMask == MMSS_MASK)
-                    return DateTime.ParseExact(ultraMaskedEdit1.Text, "mm:ss", CultureInfo.InvariantCulture);
-                else
-                    return DateTime.Parse(ultraMaskedEdit1.Text, CultureInfo.InvariantCulture);
+                int seconds = 0;
+                foreach (string part in ultraMaskedEdit1.Text.Split(':'))
+                    seconds = seconds * 60 + parseTimeField(part);
+                return new DateTime(0).AddSeconds(seconds);
             }
             else
                 return new DateTime(0);
+        }
+
+        private static int parseTimeField(string field)
+        {
+            field = field.Trim();
+            return field.Length == 0 ? 0 : int.Parse(field, CultureInfo.InvariantCulture);
         }
 
         private void ultraMaskedEdit1_Leave(object sender, EventArgs e)
@@ -193,7 +199,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn
                 try
                 {
                     DateTime dt = getDateTimeOfUltraMaskedEdited1();
-                    int x = dt.Hour * 60 * 60 + dt.Minute * 60 + dt.Second;
+                    int x = (int)(dt.Ticks / TimeSpan.TicksPerSecond);
                     // Rounding is off so the text is written back with the exact seconds, and is
                     // turned on again afterwards for slider drags.
                     _roundMinutes = false;
@@ -220,7 +226,12 @@ namespace BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn
 
         private void timeMaskedTextBox_Leave(object sender, EventArgs e)
         {
-            DateTime t = DateTime.ParseExact(timeMaskedtextBox.Text, "mm:ss", CultureInfo.InvariantCulture);
+            DateTime t;
+            if (!DateTime.TryParseExact(timeMaskedtextBox.Text, "mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out t))
+            {
+                timeMaskedtextBox.SelectAll();
+                return;
+            }
             // Holds total seconds, compared against MaxValue in seconds.
             int minuten = t.Minute * 60 + t.Second;
             
