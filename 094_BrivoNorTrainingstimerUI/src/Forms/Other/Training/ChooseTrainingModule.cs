@@ -1894,7 +1894,10 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
 
             // The dialog receives the underlying template or appointment. The list is reloaded
             // afterwards however the dialog ended.
-            new SaveAsTrainingModuleTemplateForm { Category = _category }.ShowDialog(trainingModuleCommonEntity.RealTrainingModule);
+            using (var saveAsTemplateForm = new SaveAsTrainingModuleTemplateForm { Category = _category })
+            {
+                saveAsTemplateForm.ShowDialog(trainingModuleCommonEntity.RealTrainingModule);
+            }
             updateDataSources();
         }
 
@@ -2153,7 +2156,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                     }
                     
                     cf.JoinStatement +=
-                      " JOIN " + AgeGroupEntityInfo.CLASSNAME + " ON " +
+                      " LEFT JOIN " + AgeGroupEntityInfo.CLASSNAME + " ON " +
                       AgeGroupEntityInfo.AGEGROUPIDFULL +
                       " = " + ExerciseEntityInfo.AGEGROUPIDFULL + " ";
                     var ageGroupEntity = ageGroup as AgeGroupEntity;
@@ -2313,7 +2316,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             // bounds at DateTime.MinValue and DateTime.MaxValue.
             if (toUltraDateTimeEditor2.Value != null &&
                 !String.IsNullOrEmpty(toUltraDateTimeEditor2.Value.ToString()))
-                to = (toUltraDateTimeEditor2.Value as DateTime?).Value.AddDays(1).AddMilliseconds(-1);
+                to = (toUltraDateTimeEditor2.Value as DateTime?).Value.Date.AddDays(1).AddMilliseconds(-1);
 
             int count =
                 TrainingModuleCommonDAC.Instance.FindAttachedToPersonsCount(trainingModuleEntitity.Database,
