@@ -73,7 +73,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
             getStatistics();
             // DateTime.MinValue counts as "no date", so the value label and its caption label are
             // hidden together.
-            if (this._trainingModuleAppointmentEntity.StartDate == DateTime.MinValue)
+            if (this._trainingModuleAppointmentEntity == null || this._trainingModuleAppointmentEntity.StartDate == DateTime.MinValue)
             {
                 this.startDateLabel.Visible = false;
                 this.startDateLabel1.Visible = false;
@@ -83,7 +83,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
                 this.startDateLabel.Visible = true;
                 this.startDateLabel1.Visible = true;
             }
-            if (this._trainingModuleAppointmentEntity.EndDate == DateTime.MinValue)
+            if (this._trainingModuleAppointmentEntity == null || this._trainingModuleAppointmentEntity.EndDate == DateTime.MinValue)
             {
                 this.endDateLabel.Visible = false;
                 this.endDateLabel1.Visible = false;
@@ -97,7 +97,7 @@ namespace BrivoNor.Trainingstimer.UI.Forms.Other.Training
 
         private void getStatistics()
         {
-            string statString = TrainingModuleAppointmentEntity.StatisticInfo;
+            string statString = TrainingModuleAppointmentEntity != null ? TrainingModuleAppointmentEntity.StatisticInfo : string.Empty;
             // Each ", " becomes a line break, e.g. "Sets 3, Reps 10" shows as two lines in the
             // label, which the designer caps at 165x65.
             statString = Regex.Replace(statString, ", ", "\r\n");
