@@ -42,7 +42,7 @@ namespace BrivoNor.Trainingstimer.UI
 				Assembly assembly = Assembly.LoadFile(dllName);
 
 				string typeNamespace = categoryEntity.AssemblyName;
-				if (typeNamespace.EndsWith(".dll") && (typeNamespace.Length > 4))
+				if (typeNamespace.ToLower().EndsWith(".dll") && (typeNamespace.Length > 4))
 					typeNamespace = typeNamespace.Remove(typeNamespace.Length - 4);
 				Type type = assembly.GetType(typeNamespace + ".ExerciseParameterFormLoader");
 				if (type != null)

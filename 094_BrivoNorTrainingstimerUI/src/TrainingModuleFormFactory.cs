@@ -38,7 +38,7 @@ namespace BrivoNor.Trainingstimer.UI
 				string typeNamespace = categoryEntity.AssemblyName;
 				// "Foo.Bar" and "Foo.Bar.dll" both load Foo.Bar.dll and look for type
 				// Foo.Bar.TrainingModuleFormLoader.
-				if (typeNamespace.EndsWith(".dll") && (typeNamespace.Length > 4))
+				if (typeNamespace.ToLower().EndsWith(".dll") && (typeNamespace.Length > 4))
 					typeNamespace = typeNamespace.Remove(typeNamespace.Length - 4);
 				Type type = assembly.GetType(typeNamespace + ".TrainingModuleFormLoader");
 				
