@@ -424,6 +424,7 @@ namespace BrivoNor.Trainingstimer.UI {
             // Dragging is refused for the athletes root itself and, through the parent walk below,
             // for every node beneath it; for all other nodes IsChangeAble keeps the value the
             // event args came with.
+            _beforeDragParent = e.SelectedNode.Parent;
             if ((Guid)e.SelectedNode.PrimaryKey == MldConstants.MldGuids.ATHLETES_TREE_ROOT_NODE_GUID) {
                 e.IsChangeAble = false;
                 return;
