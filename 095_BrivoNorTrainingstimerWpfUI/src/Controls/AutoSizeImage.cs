@@ -14,8 +14,8 @@ namespace BrivoNor.Trainingstimer.WpfUI.Controls
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
-            // Both dimensions must be smaller than the parent's for natural size. The parent must
-            // be a FrameworkElement; otherwise this throws.
+            // Both dimensions must be smaller than the parent's for natural size. Without a
+            // FrameworkElement parent the source gets Uniform.
             if (e.Property == Image.SourceProperty && e.NewValue != null)
             {
                 Stretch = Stretch.None;
@@ -23,7 +23,7 @@ namespace BrivoNor.Trainingstimer.WpfUI.Controls
                 // ActualHeight and ActualWidth are zero before the parent's first layout, so an
                 // early source always gets Uniform.
                 FrameworkElement paren = this.Parent as FrameworkElement;
-                if (src.Height < paren.ActualHeight && src.Width < paren.ActualWidth)
+                if (paren != null && src.Height < paren.ActualHeight && src.Width < paren.ActualWidth)
                 {
                     Stretch = Stretch.None;
                 }
