@@ -53,10 +53,20 @@ namespace BrivoNor.Trainingstimer.WpfUI.Converters
                 if (imageValue.StreamSource != null)
                 {
                     Stream stream = imageValue.StreamSource;
-                    if (stream != null && stream.Length > 0)
+                    MemoryStream memoryStream = stream as MemoryStream;
+                    if (memoryStream != null)
+                    {
+                        // ToArray also works after the memory stream has been closed.
+                        data = memoryStream.ToArray();
+                        if (data.Length == 0)
+                            data = null;
+                    }
+                    else if (stream != null && stream.CanRead && stream.Length > 0)
                     {
                         // Disposing the reader also closes the image's source stream. Reading
-                        // starts at the stream's current position.
+                        // starts at the beginning of the stream.
+                        if (stream.CanSeek)
+                            stream.Position = 0;
                         using (BinaryReader br = new BinaryReader(stream))
                             data = br.ReadBytes((int)stream.Length);
                     }
