@@ -69,8 +69,8 @@ namespace BrivoNor.Trainingstimer.WpfUI.Converters
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             TimeSpan result = new TimeSpan();
-            // TimeSpan.TryParse reads "5:07" as hours and minutes, not minutes and seconds.
-            if (value is string && TimeSpan.TryParse((string)value, out result))
+            // A "m:s" string is read as minutes and seconds, as Convert displays it.
+            if (value is string && TimeSpan.TryParse(((string)value).Split(':').Length == 2 ? "0:" + (string)value : (string)value, out result))
             {
                 return (int)result.TotalSeconds;
             }
