@@ -40,7 +40,13 @@ namespace BrivoNor.Trainingstimer.WpfUI.Custom
 
             slice.AddHandler(Slice.LoadedEvent, new RoutedEventHandler(slice_Loaded));
             slice.AddHandler(Slice.SizeChangedEvent, new SizeChangedEventHandler(slice_SizeChanged));
+            slice.AddHandler(Slice.UnloadedEvent, new RoutedEventHandler(slice_Unloaded));
             Slices.Add(slice);
+        }
+
+        private static void slice_Unloaded(object sender, RoutedEventArgs e)
+        {
+            Slices.RemoveAll(s => s == sender);
         }
 
         private static void slice_SizeChanged(object sender, SizeChangedEventArgs e)
@@ -51,6 +57,8 @@ namespace BrivoNor.Trainingstimer.WpfUI.Custom
 
         private static void slice_Loaded(object sender, RoutedEventArgs e)
         {
+            if (sender is Slice && !Slices.Contains((Slice)sender))
+                Slices.Add((Slice)sender);
             Binding b = new Binding("Key.ColorBrush");
             ((sender as Slice)).SetBinding(Slice.BackgroundProperty, b);
         }
