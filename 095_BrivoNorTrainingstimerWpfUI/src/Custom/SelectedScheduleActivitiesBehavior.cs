@@ -76,6 +76,14 @@ namespace BrivoNor.Trainingstimer.WpfUI.Custom
             _currentViewDateRangeProperty.AddValueChanged(AssociatedObject, AssociatedObject_SelectedTimeRangeChanged);
         }
 
+        protected override void OnDetaching()
+        {
+            AssociatedObject.SelectedActivitiesChanged -= AssociatedObject_SelectedActivitiesChanged;
+            _currentViewDateRangeProperty.RemoveValueChanged(AssociatedObject, AssociatedObject_SelectedTimeRangeChanged);
+
+            base.OnDetaching();
+        }
+
         #endregion
 
         #region Event handlers
