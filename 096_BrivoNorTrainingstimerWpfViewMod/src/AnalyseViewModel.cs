@@ -236,8 +236,8 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                             trainingsFocusObj.TrainingsFocusID = Guid.NewGuid();
                             trainingsFocusObj.TrainingTypeObj = TrainingTypeDAC.Instance.FindByTrainingTypeID(TrainingTypeEntity.DEVELOPMENT);
                             // The focus is attached to the test before saving. If the save fails
-                            // and the transaction is rolled back, the in-memory test still holds
-                            // the focus object.
+                            // and the transaction is rolled back, the focus is detached again so
+                            // a later update calculates it anew.
                             testExecutedObj.TrainingsFocusObj = trainingsFocusObj;
 
                             trainingsFocusObj.Save(db);
@@ -249,6 +249,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                         catch
                         {
                             db.RollBackTransaction();
+                            testExecutedObj.TrainingsFocusObj = null;
                         }
                     }
                 }
@@ -402,34 +403,34 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                 TrainingFocusChartDataLstObj.Add(new TrainingFocusChartData()
                 {
                     SubCategoryObj = SubCategoryDAC.Instance.FindBySubCategoryID(TrtConstants.SubCategories.SK_POWER_ID),
-                    PlannedValueUnitsPercent = trainingFocusDict.ContainsKey(TrtConstants.SubCategories.SK_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.SK_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
+                    PlannedValueUnitsPercent = valueUnitsSumWeek != 0 && trainingFocusDict.ContainsKey(TrtConstants.SubCategories.SK_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.SK_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
                     CalculatedValueUnitsPercent = showCalculatedValues && LastTestExecutedObj != null && LastTestExecutedObj.TrainingsFocusObj != null ? LastTestExecutedObj.TrainingsFocusObj.LoadFocus100 : 0
                 });
                 TrainingFocusChartDataLstObj.Add(new TrainingFocusChartData()
                 {
                     SubCategoryObj = SubCategoryDAC.Instance.FindBySubCategoryID(TrtConstants.SubCategories.EK_POWER_ID),
-                    PlannedValueUnitsPercent = trainingFocusDict.ContainsKey(TrtConstants.SubCategories.EK_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.EK_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
+                    PlannedValueUnitsPercent = valueUnitsSumWeek != 0 && trainingFocusDict.ContainsKey(TrtConstants.SubCategories.EK_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.EK_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
                     CalculatedValueUnitsPercent = showCalculatedValues && LastTestExecutedObj != null && LastTestExecutedObj.TrainingsFocusObj != null ? LastTestExecutedObj.TrainingsFocusObj.LoadFocus120 : 0
 
                 });
                 TrainingFocusChartDataLstObj.Add(new TrainingFocusChartData()
                 {
                     SubCategoryObj = SubCategoryDAC.Instance.FindBySubCategoryID(TrtConstants.SubCategories.KDYN_POWER_ID),
-                    PlannedValueUnitsPercent = trainingFocusDict.ContainsKey(TrtConstants.SubCategories.KDYN_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.KDYN_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
+                    PlannedValueUnitsPercent = valueUnitsSumWeek != 0 && trainingFocusDict.ContainsKey(TrtConstants.SubCategories.KDYN_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.KDYN_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
                     CalculatedValueUnitsPercent = showCalculatedValues && LastTestExecutedObj != null && LastTestExecutedObj.TrainingsFocusObj != null ? LastTestExecutedObj.TrainingsFocusObj.LoadFocus140 : 0
 
                 });
                 TrainingFocusChartDataLstObj.Add(new TrainingFocusChartData()
                 {
                     SubCategoryObj = SubCategoryDAC.Instance.FindBySubCategoryID(TrtConstants.SubCategories.KPOT_POWER_ID),
-                    PlannedValueUnitsPercent = trainingFocusDict.ContainsKey(TrtConstants.SubCategories.KPOT_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.KPOT_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
+                    PlannedValueUnitsPercent = valueUnitsSumWeek != 0 && trainingFocusDict.ContainsKey(TrtConstants.SubCategories.KPOT_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.KPOT_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
                     CalculatedValueUnitsPercent = showCalculatedValues && LastTestExecutedObj != null && LastTestExecutedObj.TrainingsFocusObj != null ? LastTestExecutedObj.TrainingsFocusObj.LoadFocus160 : 0
 
                 });
                 TrainingFocusChartDataLstObj.Add(new TrainingFocusChartData()
                 {
                     SubCategoryObj = SubCategoryDAC.Instance.FindBySubCategoryID(TrtConstants.SubCategories.KMAX_POWER_ID),
-                    PlannedValueUnitsPercent = trainingFocusDict.ContainsKey(TrtConstants.SubCategories.KMAX_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.KMAX_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
+                    PlannedValueUnitsPercent = valueUnitsSumWeek != 0 && trainingFocusDict.ContainsKey(TrtConstants.SubCategories.KMAX_POWER_ID) ? trainingFocusDict[TrtConstants.SubCategories.KMAX_POWER_ID] / valueUnitsSumWeek * 100 : 0.0m,
                     CalculatedValueUnitsPercent = showCalculatedValues && LastTestExecutedObj != null && LastTestExecutedObj.TrainingsFocusObj != null ? LastTestExecutedObj.TrainingsFocusObj.LoadFocus180 : 0
 
                 });
