@@ -38,6 +38,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.Custom
             {
                 _thirdAnalyseParam = value;
                 onPropertyChanged("ThirdAnalyseParam");
+                onPropertyChanged("ThirdAnalyseParamAndUnit");
             }
         }
 
@@ -48,6 +49,7 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.Custom
             {
                 _thirdAnalyseParamUnit = value;
                 onPropertyChanged("ThirdAnalyseParamUnit");
+                onPropertyChanged("ThirdAnalyseParamAndUnit");
             }
         }
 
