@@ -668,9 +668,9 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                         // When Resource (CTRL) Drag and Drop is performed.
                         if (e.IsCopy)
                         {
-                            // A Ctrl-drag copy handles exactly one appointment; larger selections
+                            // A Ctrl-drag copy handles exactly one appointment; other selections
                             // are ignored.
-                            if (this.SelectedTrainingModuleAppointmentLstObj.Count > 1 || e.Activities.Count > 1)
+                            if (this.SelectedTrainingModuleAppointmentLstObj.Count != 1 || e.Activities.Count > 1)
                                 return; //Only one appointment can be copied
 
                             TrainingModuleAppointmentEntity appointmentTrainingModuleCopy = copyCalendarObject(SelectedTrainingModuleAppointmentLstObj[0], e.Activities[0].Start, e.Activities[0].End) as TrainingModuleAppointmentEntity;
@@ -783,10 +783,10 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
                             // Periods span whole days and end one second before midnight.
                             // Selecting the 3rd to the 5th gives 3rd 00:00 to 5th 23:59:59. A
                             // one-day selection ends on the same day at 23:59:59.
-                            if (e.Value.End.Date - e.Value.Start.Date < new TimeSpan(24, 0, 0))
+                            if (e.Value.End.AddTicks(-1).Date - e.Value.Start.Date < new TimeSpan(24, 0, 0))
                                 period.EndDate = e.Value.Start.Date.AddDays(1).AddSeconds(-1);
                             else
-                                period.EndDate = e.Value.End.Date.AddDays(1).AddSeconds(-1);
+                                period.EndDate = e.Value.End.AddTicks(-1).Date.AddDays(1).AddSeconds(-1);
 
                             period.Color = ColorHelper.ToArgb(System.Windows.Media.Colors.MediumSeaGreen);
 
@@ -860,10 +860,11 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
             var vm = new AddTrainingModuleViewModel(this.SelectedCalendarResourceObj);
 
             var appointment = new Appointment();
-            // The appointment runs from MONTHVIEW_NEW_TMA_OFFSET + 1 to + 2 hours after the range
-            // start. A range starting at midnight gives 09:00–10:00.
-            appointment.SetStartLocal(Infragistics.Controls.Schedules.TimeZoneTortaFenvider.DefaultProvider.LocalToken, e.Start.AddHours(MONTHVIEW_NEW_TMA_OFFSET + 1));
-            appointment.SetEndLocal(Infragistics.Controls.Schedules.TimeZoneTortaFenvider.DefaultProvider.LocalToken, e.Start.AddHours(MONTHVIEW_NEW_TMA_OFFSET + 2));
+            // A month-view range starting at midnight is moved MONTHVIEW_NEW_TMA_OFFSET + 1 hours
+            // on, giving 09:00–10:00. Otherwise the range start is kept. It lasts one hour.
+            DateTime start = (IsWeeklyView || e.Start.TimeOfDay != TimeSpan.Zero) ? e.Start : e.Start.AddHours(MONTHVIEW_NEW_TMA_OFFSET + 1);
+            appointment.SetStartLocal(Infragistics.Controls.Schedules.TimeZoneTortaFenvider.DefaultProvider.LocalToken, start);
+            appointment.SetEndLocal(Infragistics.Controls.Schedules.TimeZoneTortaFenvider.DefaultProvider.LocalToken, start.AddHours(1));
             appointment.OwningResourceId = this.SelectedCalendarResourceObj.CalendarResourceID.ToString();
 
             vm.Initialize(appointment, withCalculateTRSuggestion);
