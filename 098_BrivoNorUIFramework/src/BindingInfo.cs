@@ -142,6 +142,11 @@ namespace BrivoNor.UIFramework
 				observerType = typeof(DatasourceObjectObserver<>);
 			}
 			
+			if (observerType == null)
+			{
+				return;
+			}
+			
 			Type[] typeParameters = new Type[1] {_type};
 			Type constructedType = observerType.MakeGenericType(typeParameters);
 			_dataSourceObjectObserver = (IDataSourceObjectObserver) Activator.CreateInstance(constructedType);
