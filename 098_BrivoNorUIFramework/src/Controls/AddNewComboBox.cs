@@ -77,6 +77,8 @@ namespace BrivoNor.UIFramework.Controls
 			// _dataError.
 			foreach (Binding b in DataBindings)
 			{
+				b.Format -= new ConvertEventHandler(b_Format);
+				b.BindingManagerBase.DataError -= new BindingManagerDataErrorEventHandler(BindingManagerBase_DataError);
 				b.Format += new ConvertEventHandler(b_Format);
 				b.BindingManagerBase.DataError += new BindingManagerDataErrorEventHandler(BindingManagerBase_DataError);
 				
@@ -188,7 +190,13 @@ namespace BrivoNor.UIFramework.Controls
 			
 			if (this.InvokeRequired)
 			{
-				Invoke(new ThreadStart(setAutoCompleteMode));
+				try
+				{
+					Invoke(new ThreadStart(setAutoCompleteMode));
+				}
+				catch (InvalidOperationException)
+				{
+				}
 				return;
 			}
 			
