@@ -221,6 +221,7 @@ namespace BrivoNor.UIFramework
 				return ((UIFrameworkBaseForm) form).ShowDialog(businessObjectType);
 			}
 			
+			form.MdiParent = null;
 			return form.ShowDialog();
 		}
 		
