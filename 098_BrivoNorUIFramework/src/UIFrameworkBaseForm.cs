@@ -193,6 +193,7 @@ namespace BrivoNor.UIFramework
         protected void manualRemoveObjectObserver(IObjectObserver objectObserver)
         {
             objectObserver.BusinessObjectChanged -= DataSourceObjectObserver_BusinessObjectChanged;
+            objectObserver.GetDatabase -= DataSourceObjectObserver_GetDatabase;
             _manualObjectObservers.Remove(objectObserver);
         }
 
@@ -349,7 +350,7 @@ namespace BrivoNor.UIFramework
                 // In a modal dialog whose current record is marked OnlyValidating, only the first
                 // binding's observer is saved. The other bindings and the manual observers are not
                 // touched.
-                if (Modal && getDataSourceObjectObserver().BindingSource.Current != null && (getDataSourceObjectObserver().BindingSource.Current as AbstractBusinessObject).OnlyValidating)
+                if (Modal && getDataSourceObjectObserver() != null && getDataSourceObjectObserver().BindingSource.Current != null && (getDataSourceObjectObserver().BindingSource.Current as AbstractBusinessObject).OnlyValidating)
                 {
                     getDataSourceObjectObserver().Save(true);
                 }
