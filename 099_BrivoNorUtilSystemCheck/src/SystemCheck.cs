@@ -223,8 +223,9 @@ namespace BrivoNor.Util.SystemCheck
                 // To find out the valid WMI-Properties you can use:
                 // http://www.microsoft.com/whdc/system/sysinternals/WMIExplorer.mspx#
                 string queryString = "SELECT * FROM " + query.ToString();
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(queryString);
-                foreach (ManagementObject mo in searcher.Get())
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(queryString))
+                using (ManagementObjectCollection results = searcher.Get())
+                foreach (ManagementObject mo in results)
                 {
                     // Each WMI instance overwrites the result, so with several instances (such as
                     // several processors) the value of the last one wins. If a property value is
@@ -264,7 +265,7 @@ namespace BrivoNor.Util.SystemCheck
             }
             else if (os.Version.Major == 6) // Vista, Server 2008, Win7
             {
-                ProductType vistaProductType = GetVistaProductType(os.Version.Major, os.Version.MajorRevision, os.Version.Minor, os.Version.MinorRevision);
+                ProductType vistaProductType = GetVistaProductType(os.Version.Major, os.Version.Minor, os.Version.MajorRevision, os.Version.MinorRevision);
                 foreach (string str in productTypesNotToContain)
                 {
                     // Both sides are lowercased here, and entries are matched against the
@@ -339,9 +340,16 @@ namespace BrivoNor.Util.SystemCheck
             try
             {
                 w3svc = new DirectoryEntry("IIS://localhost" + WebSiteRootDirName);
+                w3svc.RefreshCache();
             }
             catch
             {
+                return false;
+            }
+            finally
+            {
+                if (w3svc != null)
+                    w3svc.Dispose();
             }
             return (w3svc != null);
         }
@@ -402,10 +410,12 @@ namespace BrivoNor.Util.SystemCheck
         /// </summary>
         public static bool CheckIfAllIIS5ComponentsAreInstalled()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(IISComponentRegKeyName);
-            // A missing component key counts as not installed, so the component check is never
-            // reached with a null key.
-            return key != null && checkIfAllComponentsAreInstalled(_iis5RequiredValueNames, key);
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(IISComponentRegKeyName))
+            {
+                // A missing component key counts as not installed, so the component check is never
+                // reached with a null key.
+                return key != null && checkIfAllComponentsAreInstalled(_iis5RequiredValueNames, key);
+            }
         }
 
         /// <summary>
@@ -413,8 +423,10 @@ namespace BrivoNor.Util.SystemCheck
         /// </summary>
         public static bool CheckIfAllIIS7ComponentsAreInstalled()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\InetStp\Components");
-            return key != null && checkIfAllComponentsAreInstalled(_iis7RequiredValueNames, key);
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\InetStp\Components"))
+            {
+                return key != null && checkIfAllComponentsAreInstalled(_iis7RequiredValueNames, key);
+            }
         }
 
         private static bool GetRegistryValue<T>(RegistryHive hive, string key, string value, RegistryValueKind kind, out T data)
