@@ -105,9 +105,9 @@ namespace BrivoNor.Utils.SQLHelper {
          */
         public static bool ServerExists(String servername) {
             foreach (DataRow row in GetServerDataTable().Rows) {
-                // This is an exact, case-sensitive ordinal compare, unlike the DataTable Select
+                // This is a case-insensitive ordinal compare, like the DataTable Select
                 // filters used by the other methods.
-                if (row["ServerName"].ToString().Equals(servername)) {
+                if (row["ServerName"].ToString().Equals(servername, StringComparison.OrdinalIgnoreCase)) {
                     return true;
                 }
             }
@@ -177,12 +177,12 @@ namespace BrivoNor.Utils.SQLHelper {
             // The null check comes first so Length is never read on null. Length 0 is already
             // covered by Length < 8.
             if (password == null || password.Length == 0 || password.Length < 8) {
-                throw new ArgumentOutOfRangeException("At least 8 characters required for sa password.");
+                throw new ArgumentOutOfRangeException("password", "At least 8 characters required for sa password.");
             }
-            // This is an ordinal, case-sensitive substring test, so any password containing "sa"
-            // (for example "Pisa#2024x") is rejected, but "SA" or "password" pass this step.
+            // This is an ordinal, case-sensitive test. The longer terms match as substrings and "sa"
+            // only as the whole password, so "SA" or "password" pass this step.
             // "Administrator" is covered by "Admin" already.
-            if (password.Contains("Password") || password.Contains("Admin") || password.Contains("Administrator") || password.Contains("sa") || password.Contains("sysadmin")) {
+            if (password.Contains("Password") || password.Contains("Admin") || password.Contains("Administrator") || password.Equals("sa") || password.Contains("sysadmin")) {
                 throw new ArgumentException("Strong passwords cannot use prohibited conditions or terms, including:  a blank or NULL condition, \"Password\", \"Admin\", \"Administrator\", \"sa\", \"sysadmin\"");
             }
             // The lookaheads need a digit, a lowercase and an uppercase ASCII letter, and one \W
@@ -246,10 +246,9 @@ namespace BrivoNor.Utils.SQLHelper {
                 }
             }
 
-            // Case-insensitive, so [a-zA-Z_] matches any case anyway. Length is 2 to 16: one
-            // leading letter or underscore, one \w, then up to 14 more. A one-character name
-            // fails, and \w admits Unicode letters and digits only in the second position.
-            Regex validInstanceNameFormat = new Regex("^[a-zA-Z_]\\w[^;,:\\\\\\s'&@]{0,14}$", RegexOptions.IgnoreCase);
+            // Case-insensitive, so [a-zA-Z_] matches any case anyway. Length is 1 to 16: one
+            // leading letter or underscore, then up to 15 \w or $ characters.
+            Regex validInstanceNameFormat = new Regex("^[a-zA-Z_][\\w$]{0,15}$", RegexOptions.IgnoreCase);
             if (!validInstanceNameFormat.IsMatch(instanceName)) {
                 string message = "A valid instance name must satisfy the following criteria:";
                 message += Environment.NewLine + "Instance names cannot contain the terms \"Default,\" \"MSSQLServer,\" or other reserved keywords. If a reserved keyword is used in an instance name, a Setup error will occur.";
@@ -327,14 +326,17 @@ namespace BrivoNor.Utils.SQLHelper {
 
             DataRow[] rows = GetInstanceInfo(instanceName);
 
-            // A single row is unambiguous. With several rows, the first one's version is returned
-            // only when that row is the default instance (empty InstanceName). Otherwise null
+            // A single row is unambiguous. With several rows, the version of the default
+            // instance row (empty InstanceName) is returned. Otherwise null
             // means no result or ambiguous.
             if (rows.Length == 1) {
                 return rows[0]["version"].ToString();
-            } else if (rows.Length > 1 && rows[0]["instancename"].ToString() == "") {
-                return rows[0]["version"].ToString();
             } else {
+                foreach (DataRow row in rows) {
+                    if (row["instancename"].ToString() == "") {
+                        return row["version"].ToString();
+                    }
+                }
                 return null;
             }
         }

@@ -18,9 +18,9 @@ namespace BrivoNor.Tests.SmallLibraries
         }
 
         [Test]
-        public void PasswordContainingSaIsRejectedEvenWhenStrong()
+        public void StrongPasswordContainingSaIsAccepted()
         {
-            Assert.Throws<ArgumentException>(() => SQLHelper.CheckSQLStrongPassword("Pisa#2024x"));
+            Assert.IsTrue(SQLHelper.CheckSQLStrongPassword("Pisa#2024x"));
         }
 
         [Test]
