@@ -51,6 +51,7 @@ namespace BrivoNor.Win.GdiControls
         public void Dispose()
         {
             this._control.Resize -= new System.EventHandler(_control_Resize);
+            this._screenShotBitmap.Dispose();
         }
 
         #endregion
