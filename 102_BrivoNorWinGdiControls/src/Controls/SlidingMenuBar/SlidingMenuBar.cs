@@ -42,8 +42,10 @@ namespace BrivoNor.Win.GdiControls.Controls.SlidingMenuBar
             {
                 // While some content has been shown, this draws a 1px blue line at the right edge
                 // of the repainted area.
-                Pen pen = new Pen(Brushes.Blue, 1);
-                e.Graphics.DrawLine(pen, new Point(e.ClipRectangle.Right - 1, e.ClipRectangle.Top), new Point(e.ClipRectangle.Right - 1, e.ClipRectangle.Bottom - 1));
+                using (Pen pen = new Pen(Brushes.Blue, 1))
+                {
+                    e.Graphics.DrawLine(pen, new Point(e.ClipRectangle.Right - 1, e.ClipRectangle.Top), new Point(e.ClipRectangle.Right - 1, e.ClipRectangle.Bottom - 1));
+                }
             }
         }
 
@@ -228,15 +230,23 @@ namespace BrivoNor.Win.GdiControls.Controls.SlidingMenuBar
         {
             foreach (KeyValuePair<ISlidingMenuBarContent, Rectangle> item in this.MenuButtonRectangles)
             {
-                Pen pen = new Pen(new SolidBrush(item.Key.BorderColor), 1);
-                this._bufferedGraphics.FillRectangle(new SolidBrush(item.Key.BackColor), item.Value);
-                this._bufferedGraphics.DrawRectangle(pen, item.Value);
+                using (SolidBrush backBrush = new SolidBrush(item.Key.BackColor))
+                {
+                    this._bufferedGraphics.FillRectangle(backBrush, item.Value);
+                }
+                using (Pen pen = new Pen(item.Key.BorderColor, 1))
+                {
+                    this._bufferedGraphics.DrawRectangle(pen, item.Value);
+                }
                 switch (this._alignment)
                 {
                     case AlignmentEnum.LEFT:
                         // Paints over the button's left border in its back colour, so the button
                         // joins the bar's edge. Left is always 0 in this layout.
-                        this._bufferedGraphics.DrawLine(new Pen(new SolidBrush(item.Key.BackColor), 1), item.Value.Location, new Point(0, item.Value.Bottom));
+                        using (Pen backPen = new Pen(item.Key.BackColor, 1))
+                        {
+                            this._bufferedGraphics.DrawLine(backPen, item.Value.Location, new Point(0, item.Value.Bottom));
+                        }
                         // The label bitmap swaps the button's sides, e.g. 80x30 for a 30x80
                         // button. The headline is laid out along the long side, then RotateImage
                         // turns it by 270 degrees onto the button.
@@ -245,7 +255,10 @@ namespace BrivoNor.Win.GdiControls.Controls.SlidingMenuBar
                         {
                             using (Graphics g = Graphics.FromImage(txtLblBmp))
                             {
-                                g.DrawString(GdiDrawingUtils.Instance.GetFittingString(item.Key.HeadLine, this.ButtonFont, txtLblBmp.Width), this.ButtonFont, new SolidBrush(this.ButtonFontColor), new PointF(4, 4));
+                                using (SolidBrush fontBrush = new SolidBrush(this.ButtonFontColor))
+                                {
+                                    g.DrawString(GdiDrawingUtils.Instance.GetFittingString(item.Key.HeadLine, this.ButtonFont, txtLblBmp.Width), this.ButtonFont, fontBrush, new PointF(4, 4));
+                                }
                                 using (Bitmap newBitmap = (Bitmap)GdiDrawingUtils.Instance.RotateImage((Image)txtLblBmp, 270))
                                 {
                                     this._bufferedGraphics.DrawImage((Image)newBitmap, new Point(item.Value.Left, item.Value.Top));
