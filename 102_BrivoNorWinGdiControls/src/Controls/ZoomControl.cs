@@ -126,7 +126,9 @@ namespace BrivoNor.Win.GdiControls.Controls {
                 } else if (e.Modifiers == Keys.Control) {
                     // The cursor in use is saved so KeyUp can restore it after the hand cursor
                     // used for panning.
-                    currentCursor = this.Cursor;
+                    if (this.Cursor != Cursors.Hand) {
+                        currentCursor = this.Cursor;
+                    }
                     this.Cursor = Cursors.Hand;
                 }
             }
@@ -176,11 +178,15 @@ namespace BrivoNor.Win.GdiControls.Controls {
                             _mouseEndPoint.X = (int)_destinationRectangle.Right;
                         } else if (e.X < _destinationRectangle.Left) {
                             _mouseEndPoint.X = (int)_destinationRectangle.Left;
+                        } else {
+                            _mouseEndPoint.X = e.X;
                         }
                         if (e.Y > _destinationRectangle.Bottom) {
                             _mouseEndPoint.Y = (int)_destinationRectangle.Bottom;
                         } else if (e.Y < _destinationRectangle.Top) {
                             _mouseEndPoint.Y = (int)_destinationRectangle.Top;
+                        } else {
+                            _mouseEndPoint.Y = e.Y;
                         }
                         _mouseEndPointSetted = true;
                         keepStampProportions();
@@ -230,8 +236,8 @@ namespace BrivoNor.Win.GdiControls.Controls {
 
             //Berechnung für neue Location unter Berücksichtigung der Location des Controls, da erstere relativ zum 
             //Control angegeben wird.
-            int newLocationPointX = (int)((_destinationRectangle.X - differentBetweenMouseX) * ZOOMFACTOR) + Location.X;
-            int newLocationPointY = (int)((_destinationRectangle.Y - differentBetweenMouseY) * ZOOMFACTOR) + Location.Y;
+            int newLocationPointX = (int)(_destinationRectangle.X * ZOOMFACTOR - differentBetweenMouseX) + Location.X;
+            int newLocationPointY = (int)(_destinationRectangle.Y * ZOOMFACTOR - differentBetweenMouseY) + Location.Y;
             positionPicture(newLocationPointX, newLocationPointY);
         }
 
@@ -425,10 +431,10 @@ namespace BrivoNor.Win.GdiControls.Controls {
         }
 
         protected void drawErrorImage(Image errorImage) {
-            // The lock is set before the image is shown, so the error picture cannot be zoomed,
-            // panned or marked; Clear lifts it on the next SetImage.
-            _isControlLocked = true;
+            // The lock is set after SetImage, whose Clear would lift it, so the error picture
+            // cannot be zoomed, panned or marked; Clear lifts it on the next SetImage.
             SetImage(errorImage);
+            _isControlLocked = true;
             DrawImageToFillMaxControlSize();
         }
 
@@ -454,6 +460,7 @@ namespace BrivoNor.Win.GdiControls.Controls {
             gFore.DrawLine(blackFatDotPen, _mouseEndPoint.X, _mouseEndPoint.Y, _mouseEndPoint.X, _mouseStartPoint.Y);
             gFore.DrawLine(blackFatDotPen, _mouseEndPoint.X, _mouseEndPoint.Y, _mouseStartPoint.X, _mouseEndPoint.Y);
             gFore.DrawLine(blackFatDotPen, _mouseStartPoint.X, _mouseStartPoint.Y, _mouseStartPoint.X, _mouseEndPoint.Y);
+            blackFatDotPen.Dispose();
             gFore.Dispose();
         }
 
@@ -492,6 +499,7 @@ namespace BrivoNor.Win.GdiControls.Controls {
                 // The whole mark is taken as the source rectangle and stretched into the
                 // selection, whatever the aspect ratio of the selection.
                 newGBack.DrawImage(postMarkArgs.PostMark, selectedRectangle, new RectangleF(0, 0, postMarkArgs.PostMark.PhysicalDimension.Width, postMarkArgs.PostMark.PhysicalDimension.Height), GraphicsUnit.Pixel);
+                newGBack.Dispose();
                 redrawImmediate();
                 Refresh();
                 // Both flags are reset on either path, so the next drag must start with a fresh
@@ -501,6 +509,7 @@ namespace BrivoNor.Win.GdiControls.Controls {
                 return true;
             }
 
+            newGBack.Dispose();
             redrawImmediate();
             Refresh();
             _mouseStartPointSetted = false;
@@ -560,6 +569,8 @@ namespace BrivoNor.Win.GdiControls.Controls {
 
         public void DrawImageInOriginalSize() {
             _destinationRectangle = new Rectangle(0, 0, _sourceRectangle.Width, _sourceRectangle.Height);
+            _scrollAllowedInX = Width < _destinationRectangle.Width;
+            _scrollAllowedInY = Height < _destinationRectangle.Height;
             CenterImage();
             redrawImmediate();
         }
@@ -682,7 +693,7 @@ namespace BrivoNor.Win.GdiControls.Controls {
                 // Rebuilds the picture from a clone of the untouched source image and redraws
                 // every mark except the last, instead of trying to erase the last mark from the
                 // drawing image.
-                Image newSourceGraphics = (Image)_sourceImage.Clone();
+                Image newSourceGraphics = new Bitmap(_sourceImage);
                 Graphics newGSource = Graphics.FromImage(newSourceGraphics);
 
                 // The bound is Count - 1 so the newest mark is left out; it is removed from the
@@ -694,6 +705,10 @@ namespace BrivoNor.Win.GdiControls.Controls {
                 }
 
                 _addedImages.RemoveAt(_addedImages.Count - 1);
+                newGSource.Dispose();
+                if (_drawingImage != null) {
+                    _drawingImage.Dispose();
+                }
                 _drawingImage = newSourceGraphics;
 
                 redrawImmediate();
