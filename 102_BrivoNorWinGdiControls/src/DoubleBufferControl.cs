@@ -92,6 +92,7 @@ namespace BrivoNor.Win.GdiControls
 			if (InvokeRequired)
 			{
 				this.Invoke(new MethodInvoker(redrawImmediate));
+				return;
 			}
 			else
 			{
@@ -152,6 +153,14 @@ namespace BrivoNor.Win.GdiControls
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing)
+			{
+				disposeRealGraphics();
+				if (_bufferedGraphics != null)
+					_bufferedGraphics.Dispose();
+				if (_bufferedBitmap != null)
+					_bufferedBitmap.Dispose();
 			}
 			base.Dispose(disposing);
 		}
