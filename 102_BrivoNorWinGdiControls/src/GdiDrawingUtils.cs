@@ -162,6 +162,7 @@ namespace BrivoNor.Win.GdiControls
 
                 // Draw the image at 0,0
                 g.DrawImage(inputImg, 0, 0);
+                mtrx.Dispose();
             }
 
             return returnBitmap;
