@@ -219,7 +219,7 @@ namespace BrivoNor.Win.IBOFListControlsInfragistics
             {
                 try
                 {
-                    if (row.Cells.Contains(_chooserGuid))
+                    if (!row.Cells.Exists(_chooserGuid))
                     {
                         continue;
                     }
