@@ -464,8 +464,9 @@ namespace BrivoNor.Win.GdiControls.Controls
         protected override bool drawImageIntoSelectedRectangle()
         {
             bool returnValue = base.drawImageIntoSelectedRectangle();
-                // Marked unsaved even when the base drawing failed.
-                _isDocumentSaved = false;
+                // Marked unsaved only when the base drawing succeeded.
+                if (returnValue)
+                    _isDocumentSaved = false;
 
             if (returnValue && _currentPage > 0)
             {
@@ -482,8 +483,8 @@ namespace BrivoNor.Win.GdiControls.Controls
                 _modifiedPages.Add(_currentPage, ImageUtil.GetImage(_drawingImage, _sourceRectangle.Width, _sourceRectangle.Height));
             }
 
-            // Returns true even when the base call failed.
-            return true;
+            // Returns the result of the base call.
+            return returnValue;
 
         }
 
