@@ -161,9 +161,8 @@ namespace BrivoNor.Win.PdfControls
 
                 }
             }
-            catch { }
-            // Every failure (bad bytes, out-of-range page, render error) is swallowed and reported
-            // only as null.
+            catch { throw; }
+            // Failures (bad bytes, out-of-range page, render error) are passed on to the caller.
             return null;
         }
 
@@ -585,7 +584,8 @@ namespace BrivoNor.Win.PdfControls
                             {
                                 // Failure is swallowed so that a non-PDF the imaging code cannot
                                 // read falls through to the PdfReader branch below.
-                                itextImage = iTextSharp.text.Image.GetInstance(Image.FromFile(sourceFiles[counter]), ImageFormat.Jpeg);
+                                using (Image sourceImage = Image.FromFile(sourceFiles[counter]))
+                                    itextImage = iTextSharp.text.Image.GetInstance(sourceImage, ImageFormat.Jpeg);
                             }
                             catch (Exception)
                             {
@@ -597,8 +597,9 @@ namespace BrivoNor.Win.PdfControls
                             #region PdfWriter
 
                             output = new Document();
-                            // The image file is decoded a second time just to size the first page.
-                            output.SetPageSize(iTextSharp.text.Image.GetInstance(System.Drawing.Image.FromFile(sourceFiles[counter]), ImageFormat.Jpeg));
+                            // The first page is sized to the decoded image.
+                            if (itextImage != null)
+                                output.SetPageSize(itextImage);
                             #endregion
                         }
 
@@ -642,9 +643,11 @@ namespace BrivoNor.Win.PdfControls
                                         {
                                             #region Image-Erstellung
 
+                                            itextImage = null;
                                             try
                                             {
-                                                itextImage = iTextSharp.text.Image.GetInstance(Image.FromFile(sourceFiles[counter]), ImageFormat.Jpeg);
+                                                using (Image sourceImage = Image.FromFile(sourceFiles[counter]))
+                                                    itextImage = iTextSharp.text.Image.GetInstance(sourceImage, ImageFormat.Jpeg);
                                             }
                                             catch (Exception)
                                             {
@@ -693,13 +696,18 @@ namespace BrivoNor.Win.PdfControls
                     catch (Exception ex)
                     {
                         // output is null if the exception occurred before a Document was created,
-                        // so this line would then throw a NullReferenceException.
-                        if (output.IsOpen())
+                        // so it is checked first.
+                        if (output != null && output.IsOpen())
                         {
                             output.Close();
                         }
 
                         throw ex;
+                    }
+                    finally
+                    {
+                        if (pdfDocument != null)
+                            pdfDocument.Dispose();
                     }
                 }
                 else
@@ -955,7 +963,9 @@ namespace BrivoNor.Win.PdfControls
             {
                 // The image goes through System.Drawing and is re-encoded as JPEG before
                 // iTextSharp sees it.
-                iTextSharp.text.Image itextImage = iTextSharp.text.Image.GetInstance(Image.FromFile(imagePath), ImageFormat.Jpeg);
+                iTextSharp.text.Image itextImage;
+                using (Image sourceImage = Image.FromFile(imagePath))
+                    itextImage = iTextSharp.text.Image.GetInstance(sourceImage, ImageFormat.Jpeg);
 
                 itextImage.SetAbsolutePosition(0, 0);
 
@@ -1004,9 +1014,12 @@ namespace BrivoNor.Win.PdfControls
                 {
                     // The writer must be attached before addImageToDocument opens the document, or
                     // nothing would be written to the file.
-                    PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(newPdfPath, FileMode.Create));
+                    using (FileStream stream = new FileStream(newPdfPath, FileMode.Create))
+                    {
+                        PdfWriter writer = PdfWriter.GetInstance(doc, stream);
 
-                    addImageToDocument(imagePath, doc);
+                        addImageToDocument(imagePath, doc);
+                    }
 
                 }
                 catch (Exception ex)
