@@ -175,6 +175,11 @@ namespace BrivoNor.ZedGraph.MVC
         {
             if (_view == null)
                 return;
+            if (_view.InvokeRequired)
+            {
+                _view.Invoke(new System.Windows.Forms.MethodInvoker(RePaint));
+                return;
+            }
             try
             {
                 // update x-Range
@@ -204,7 +209,10 @@ namespace BrivoNor.ZedGraph.MVC
                 _view.Invalidate();
                 Thread.Sleep(0);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError(ex.ToString());
+            }
         }
         public void Reset()
         {
