@@ -178,18 +178,18 @@ namespace PridaTo.AbstractAlgorithm
 				case AbstractMeasurementAlgorithmStateEnum.Created:
 					break;
 				case  AbstractMeasurementAlgorithmStateEnum.InputConfigured:
-					WorkingDataStreamList = null;
+					_workingDataStreamList = null;
 					_state = AbstractMeasurementAlgorithmStateEnum.Created;
 					break;
 				case  AbstractMeasurementAlgorithmStateEnum.Configured:
-					WorkingDataStreamList = null;
+					_workingDataStreamList = null;
 					// After a reset from these states the output list is null. Adding to it before
 					// a new list exists throws.
 					_outputDataStreamList= null;
 					_state=AbstractMeasurementAlgorithmStateEnum.Created;
 					break;
 				case AbstractMeasurementAlgorithmStateEnum.OutputCreated :
-					WorkingDataStreamList = null;
+					_workingDataStreamList = null;
 					_outputDataStreamList= null;
 					_state=AbstractMeasurementAlgorithmStateEnum.Created;
 					break;
@@ -292,9 +292,9 @@ namespace PridaTo.AbstractAlgorithm
 			{
 				init();
 
-				// The loop is controlled by the state alone. _exitOperateThread is not checked, so
-				// stop() ends the loop only through Join or Abort.
-				while (_state == AbstractMeasurementAlgorithmStateEnum.Running)
+				// The loop is controlled by the state and by _exitOperateThread, so stop() ends the
+				// loop after the current cycle.
+				while (_state == AbstractMeasurementAlgorithmStateEnum.Running && _exitOperateThread == 0)
 				{
 					doWork();
 					// Despite its name, _frequency is the sleep time in ms after each cycle.
