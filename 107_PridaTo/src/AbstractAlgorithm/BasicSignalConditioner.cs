@@ -191,7 +191,7 @@ namespace PridaTo.AbstractAlgorithm
 							for (Int64 j=0;j<FilterParameter.Length;j++)
 							{
 								Double f=0;
-								for (Int64 fi=0;fi<j;fi++)
+								for (Int64 fi=0;fi<FilterParameter.Length;fi++)
 								{
 									f=f+FilterParameter[fi]*inData[j+fi];
 								}
