@@ -110,7 +110,7 @@ namespace PridaTo.AbstractAlgorithm
             //Ruhe-Fenster muss auf alle Fälle (höchste samplingrate) kleiner als die Hälfte der Messung sein.
             // da ansonsten zu wenig Messdaten zur Verfügung stehen um die Gewichtsberechnung duchzuführen
 
-            if (Startposition >= 0) startPos = Startposition; else startPos = DataStreamTools.GetMinLast(WorkingDataStreamList) - Startposition;
+            if (Startposition >= 0) startPos = Startposition; else startPos = DataStreamTools.GetMinLast(WorkingDataStreamList) + Startposition;
             if (startPos < 0) startPos = 0;
             this.lastWorked = startPos;
             // The window length is the sampling frequency times the rest time in seconds; at 1000
