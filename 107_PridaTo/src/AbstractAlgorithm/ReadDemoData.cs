@@ -122,7 +122,7 @@ namespace PridaTo.AbstractAlgorithm
 			// sample accumulate until the next call.
 			if ( samples > 0)
 			{
-				lastCall = time;
+				lastCall += (long)Math.Round(samples * 10000000.0 / _sampleRate);
 
 				for (int j=0;j<Daten.Length;j++)
 				{
