@@ -8,6 +8,7 @@ namespace PridaTo.AbstractAlgorithm
     {
         private int _timerPeriode;
         private int _outputChannels;
+        private readonly Random _random = new Random();
 
         public RndGenerator()
         {
@@ -70,14 +71,14 @@ namespace PridaTo.AbstractAlgorithm
         {
             Int64 currentTickCount = DateTime.Now.Ticks;
             Int64 anz;
-            Random r = new Random();
+            Random r = _random;
             // DateTime ticks are 100 ns, so 10000 ticks make one ms; 35 ms elapsed at a 10 ms
             // period gives 3 samples per channel.
             anz = ((currentTickCount - lastCall) / ((Int64)10000 * (Int64)this.TimerPeriode));
             // lastCall advances only when at least one sample is produced, so short calls let time
             // add up.
             if (anz <= 0) return;
-            lastCall = currentTickCount;
+            lastCall += anz * ((Int64)10000 * (Int64)this.TimerPeriode);
             for (Int32 i = 0; i < _outputChannels; i++)
             {
 
