@@ -164,6 +164,7 @@ namespace PridaTo
             tal.DoStop();
             cop.DoStop();
             rdd.DoStop();
+            ND.DoStop();
             lpfi.DoStop();
             gem.DoStop();
         } //Sub main
