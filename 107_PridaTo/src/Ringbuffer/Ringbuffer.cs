@@ -143,9 +143,8 @@ namespace Ringbuffer
 					{
 						_first=value;
 					}
-					// Moving back by k positions drops k elements from the count. Moving forward
-					// gives a negative k, which raises _count, and that count is not capped at
-					// _length. Example: _last 10, value 7 gives _count minus 3.
+					// Moving back by k positions drops k elements from the count. Example: _last
+					// 10, value 7 gives _count minus 3.
 					long count=_last - value;
 					_count -= count;
 					if (_count<0) _count=0;
@@ -156,6 +155,7 @@ namespace Ringbuffer
 					{
 						_first=value;
 						_last=value;
+						_count=0;
 					}
 					_last=value;
 				}
@@ -175,13 +175,13 @@ namespace Ringbuffer
 				buffer[_insertpos]=Data;
 				//Position des nächsten erstellten Element als Insertpos merken
 				_insertpos = (_insertpos+1)%_length;
-				_count++;
+				if (_count < _length) _count++;
 				_last ++;
 				//Pointer auf ersten Datenelement prüfen Ab der Pufferfüllung wird jedesmal der Pointer um 1 erhöht
-				if (_last -_first >= _length )
+				if (_last -_first > _length )
 				{
 					//Der Pointer wird auf ersten Element im Puffer gesetzt
-					_first = _last - (_length-1);
+					_first = _last - _length;
 				}
 			}
 		}
@@ -200,14 +200,14 @@ namespace Ringbuffer
 					buffer[_insertpos]=Data[i];
 					//Position des nächsten erstellten Element als Insertpos merken
 					_insertpos = (_insertpos+1)%_length;
-					_count++;
+					if (_count < _length) _count++;
 					_last ++;
 				}
 				//Pointer auf ersten Datenelement prüfen; Ab der Pufferfüllung wird jedesmal der Pointer um 1 erhöht
-				if (_last -_first >= _length )
+				if (_last -_first > _length )
 				{
 					//Der Pointer wird auf ersten Element im Puffer gesetzt
-					_first = _last - (_length-1);
+					_first = _last - _length;
 				}
 			}
 	
@@ -226,14 +226,14 @@ namespace Ringbuffer
 					buffer[_insertpos]=Data[i];
 					//Position des nächsten erstellten Element als Insertpos merken
 					_insertpos = (_insertpos+1)%_length;
-					_count++;
+					if (_count < _length) _count++;
 					_last ++;
 				}
 				//Pointer auf ersten Datenelement prüfen Ab der Pufferfüllung wird jedesmal der Pointer um 1 erhöht
-				if (_last -_first >= _length )
+				if (_last -_first > _length )
 				{
 					//Der Pointer wird auf ersten Element im Puffer gesetzt
-					_first = _last - (_length-1);
+					_first = _last - _length;
 				}
 			}
 	
