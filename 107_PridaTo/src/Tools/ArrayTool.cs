@@ -477,6 +477,7 @@ int samples;
 		
 
 		temp_Abw = Abw;
+		double start_Abw = Abw;
 		schrittgewi = 0;
 		Int64 temp_pos;
 		Int64 akt_pos;
@@ -486,6 +487,9 @@ int samples;
 		Int64 stepsize = 20;
 		double mean, stdabw;
 		GW = 0;
+		Int64 best_pos = pos;
+		double best_Abw = Abw;
+		double best_GW = 0;
 
 		
 	do
@@ -499,8 +503,8 @@ int samples;
 				akt_pos= i;
 				calcStd(InData, akt_pos, sta,out mean, out stdabw);
 				i += stepsize;
-				// pos, Abw and GW are overwritten for every window tried, so on return they
-				// describe the last window examined, whether it matched or not.
+				// pos, Abw and GW are overwritten for every window tried; without a match they
+				// describe the last window examined.
 				pos = akt_pos;
 				Abw = stdabw;
 				GW = mean;
@@ -510,6 +514,9 @@ int samples;
 				{
 					found = true;
 					gwfound = true;
+					best_pos = akt_pos;
+					best_Abw = stdabw;
+					best_GW = mean;
 					break; // Suchschleife verlassen
 				}
 			}
@@ -517,10 +524,16 @@ int samples;
 			// original pos, which tightens the match.
 			temp_Abw /= 1.5;
 			schrittgewi ++;
-		}while(temp_Abw > Abw / 30 && found && schrittgewi < 20);
+		}while(temp_Abw > start_Abw / 30 && found && schrittgewi < 20);
 
 		bool Auswertung;
-		if(gwfound) Auswertung = true;
+		if(gwfound)
+		{
+			pos = best_pos;
+			Abw = best_Abw;
+			GW = best_GW;
+			Auswertung = true;
+		}
 		else Auswertung = false;
 	return Auswertung;
 	}
