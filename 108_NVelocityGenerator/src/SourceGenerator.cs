@@ -109,11 +109,12 @@ namespace NVelocity.Generator
 
 		public virtual void GenerateAsFile(string fileName)
 		{
-			// File.CreateText overwrites an existing file; the writer is closed only if rendering
-			// succeeds.
-			StreamWriter outputWriter = File.CreateText(fileName);
-			outputWriter.Write(GenerateAsString());
-			outputWriter.Close();
+			// File.CreateText overwrites an existing file; the writer is closed whether or not
+			// rendering succeeds.
+			using (StreamWriter outputWriter = File.CreateText(fileName))
+			{
+				outputWriter.Write(GenerateAsString());
+			}
 		}
 
 		#endregion
