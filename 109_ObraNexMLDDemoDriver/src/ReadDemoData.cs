@@ -155,9 +155,9 @@ namespace ObraNex.MLD.DemoDriver
       int deltapos = (int)((double)( elapsedMillis* this._sampleRate / 1000.0));
       if (deltapos > 0) 
       {
-        // Updated only when at least one sample is emitted, so sub-sample intervals keep
-        // accumulating instead of being lost.
-        lastCall = time;
+        // Updated only when at least one sample is emitted, and only by the time those samples
+        // cover, so sub-sample intervals keep accumulating instead of being lost.
+        lastCall += (long)(deltapos * 10000000.0 / this._sampleRate);
         for (int ii = 0; ii < Daten.Length; ii++) 
         {
           for (int jj = 0; jj < deltapos; jj++) 
