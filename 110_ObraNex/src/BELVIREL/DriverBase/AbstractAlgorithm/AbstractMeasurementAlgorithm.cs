@@ -203,18 +203,17 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			switch (State)
 			{
 				case AbstractMeasurementAlgorithmStateEnum.InputConfigured:
-					// The setter is legal only in Created, so in these states this assignment
-					// throws before the state changes.
-					WorkingDataStreamList = null;
+					// The field is cleared directly, since the setter is legal only in Created.
+					_workingDataStreamList = null;
 					_state = AbstractMeasurementAlgorithmStateEnum.Created; // pre created
 					break;
 				case AbstractMeasurementAlgorithmStateEnum.Configured:
-					WorkingDataStreamList = null;
+					_workingDataStreamList = null;
 					_outputDataStreamList = null;
 					_state = AbstractMeasurementAlgorithmStateEnum.Created; // pre created
 					break;
 				case AbstractMeasurementAlgorithmStateEnum.OutputCreated:
-					WorkingDataStreamList = null;
+					_workingDataStreamList = null;
 					_outputDataStreamList = null;
 					_state = AbstractMeasurementAlgorithmStateEnum.Created; // pre created
 					break;
@@ -301,11 +300,12 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 
 		public virtual void DoStop()
 		{
-			// Only Running goes on to stop; every other state, Starting included, returns here.
+			// Only Running and Starting go on to stop; every other state returns here.
 			if (_state == AbstractMeasurementAlgorithmStateEnum.Stopped ||
 				_state == AbstractMeasurementAlgorithmStateEnum.Done ||
 				_state == AbstractMeasurementAlgorithmStateEnum.Killed ||
-				_state != AbstractMeasurementAlgorithmStateEnum.Running
+				(_state != AbstractMeasurementAlgorithmStateEnum.Running &&
+				 _state != AbstractMeasurementAlgorithmStateEnum.Starting)
 				)
 				return;
 
@@ -361,12 +361,13 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 						GlobalExceptionHandler.HandleException(this, doWorkException);
 
 						if (!doWorkException.ContinueRunning)
-							return;
+							break;
 
 						if (doWorkException.RestartOperatingThread)
 						{
 							if (_lastAutomaticRestart.AddMilliseconds(1000) < DateTime.Now)
 							{
+								_lastAutomaticRestart = DateTime.Now;
 								// The restart runs on a separate thread because stop would
 								// otherwise join and abort the worker from inside itself.
 								new Thread(() =>
@@ -375,9 +376,6 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 									{
 										DoStop();
 										DoStart();
-										// The time is updated only after a successful restart, so
-										// a failing restart can be tried again on the next error.
-										_lastAutomaticRestart = DateTime.Now;
 									}
 									catch (Exception e)
 									{
