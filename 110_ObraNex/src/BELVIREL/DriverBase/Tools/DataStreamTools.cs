@@ -182,9 +182,10 @@ namespace ObraNex.MLD.DriverBase.Tools
             //Auf gültigkeit prüfen
             if (from < fromRef) { from = fromRef; }
             // If from is past the common end, it is moved to toRef. If to is then before from,
-            // size is negative and the array allocation throws.
+            // it is moved to from and the result is empty.
             if (toRef < from) { from = toRef; }
             if (to > toRef) { to = toRef; }
+            if (to < from) { to = from; }
 
             long von;
             long bis;
@@ -196,6 +197,8 @@ namespace ObraNex.MLD.DriverBase.Tools
 
             // Unlike GetSumFrom, this never returns null; an empty range gives an empty array.
             sums = new double[size];
+            if (size == 0)
+                return sums;
 
             double[] dataRef;
 
