@@ -150,10 +150,11 @@ namespace ObraNex.MLD.DriverBase.Tools
 
             //Offset und Länge von Daten bestimmen und speichern
             tablle.offsetData = tablle.offsetDSIDs + tablle.sizeDSIDs;
-            // Daten[0] is indexed without a check, so an empty Daten throws here. Only the first
-            // column's length is used, while WriteDataArray writes the shortest column's length,
-            // so ragged columns leave the stored size larger than the written data.
-            tablle.sizeData = Daten.Length * Daten[0].Length * 8; //Hauptteil der Datei: Die Daten
+            // Daten[0] is indexed without a check, so an empty Daten throws here. The shortest
+            // column's length is used, matching what WriteDataArray writes.
+            int spaltenLaenge = Daten[0].Length;
+            foreach (double[] spalte in Daten) if (spalte.Length < spaltenLaenge) spaltenLaenge = spalte.Length;
+            tablle.sizeData = Daten.Length * spaltenLaenge * 8; //Hauptteil der Datei: Die Daten
 
             //Allocationtable an der Stelle schreiben, an der sie gelesen wird
             _workStream.Seek(header.headerLaenge, SeekOrigin.Begin);
