@@ -187,6 +187,7 @@ namespace BrivoNor.MLD.DriverManager
                 throw new Exception("Configuration not found in XML File");
             // Both lists are cleared before parsing, so a reload replaces the earlier set, but
             // typed algorithm fields keep their old values unless the new XML sets them.
+            ShutDown();
             _basicSignalConditioners.Clear();
             _createdAbstractMeasurementAlgorithmList.Clear();
             RootNode = parseXmlNode(xmlRootNode);
