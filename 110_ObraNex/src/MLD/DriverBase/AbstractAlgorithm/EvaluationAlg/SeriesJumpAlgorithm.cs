@@ -1074,7 +1074,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm.EvaluationAlg
 				if (methode == JumpCalcMethodeType.notfound || methode == JumpCalcMethodeType.notpossible || methode == JumpCalcMethodeType.undefined)
 				{
 					// Sprung ist nicht auswertbar
-					jumpList.Remove(actJump);
+					jumpList.RemoveAt(jumpList.Count - 1);
 					return;
 				}
 				double[] Force;
