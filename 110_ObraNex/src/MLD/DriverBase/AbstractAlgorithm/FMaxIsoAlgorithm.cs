@@ -543,7 +543,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                     minPeakWeight = 0;
                     peakEnd = start;
                     peakStart = peakEnd - minPeakLength1;
-                    for (i = 0; i < WorkingDataStreamList.Count; i++)
+                    for (i = 0; i < j; i++)
                     {
                         newdata = WorkingDataStreamList[i].GetDataBlock(peakStart, peakEnd);
                         for (loop1 = 0; loop1 < minPeakLength1; loop1++)
@@ -642,7 +642,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                 }
                 catch (Exception ex)
                 {
-
+                    initFMaxIsoResults();
                     GlobalExceptionHandler.HandleException(this, ex);
 
                 }
@@ -737,8 +737,8 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                     }
                     if (dataStreamTemp.Last < bis)
                     {
-                        // If the angle data does not yet reach bis, waits 100 ms once, then takes
-                        // what is there, capped at bis.
+                        // If the angle data does not yet reach bis, waits 100 ms once. The angle
+                        // is used only when it then covers the whole window, capped at bis.
                         Thread.Sleep(100);
 
                     }
@@ -748,6 +748,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                         datalast = bis;
                     }
                     a = dataStreamTemp.GetDataBlock(von, datalast);
+                    if (a != null && a.Length < count) a = null;
 
                 }
             }
