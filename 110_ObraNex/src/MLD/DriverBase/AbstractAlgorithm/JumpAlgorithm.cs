@@ -329,10 +329,10 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 			double[] gon;
 			if (gonioAngle != null)
 			{
-				gon = new double[l];
+				gon = new double[gonioAngle.Length];
 				if (Direction)
 				{
-					for (j = 0; j < l; j++)
+					for (j = 0; j < gon.Length; j++)
 					{
 						gon[j] = (180 + gonioAngle[j]);
 					}
@@ -340,12 +340,12 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				else
 				{
 
-					for (j = 0; j < l; j++)
+					for (j = 0; j < gon.Length; j++)
 					{
 						gon[j] = (180 - gonioAngle[j]);
 					}
 				}
-				for (j = 0; j < l; j++)
+				for (j = 0; j < gon.Length; j++)
 				{
 					// Maps the angle into 0..360. For example, 180 - 200 = -20 becomes 340.
 					gon[j] = (gon[j] + 360) % 360;
