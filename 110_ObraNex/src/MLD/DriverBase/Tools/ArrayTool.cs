@@ -89,12 +89,13 @@ namespace ObraNex.MLD.DriverBase.Tools
             double div = dt / 6;
             // The first sample starts from the constant c, and its missing left neighbour is taken
             // as zero.
-            OutData[von] = c + (4 * InData[von] + InData[von + 1]) * div;
+            OutData[von] = c + (4 * InData[von] + ((bis - von > 1) ? InData[von + 1] : 0)) * div;
             for (i = von + 1; i < bis - 1; i++)
                 OutData[i] = OutData[i - 1] + (InData[i - 1] + 4 * InData[i] + 
                     InData[i + 1]) * div;
             // The last sample in the range treats its missing right neighbour as zero.
-            OutData[bis - 1] = OutData[bis - 2] + (InData[bis - 2] +
+            if (bis - von > 1)
+                OutData[bis - 1] = OutData[bis - 2] + (InData[bis - 2] +
                     4 * InData[bis - 1]) * div;
         }
         /// <summary>
@@ -601,6 +602,10 @@ namespace ObraNex.MLD.DriverBase.Tools
             double abw;
             double gw;
             double minabw = Abw;
+            double startAbw = Abw;
+            long bestPos = pos;
+            double bestAbw = Abw;
+            double bestGW = 0;
             Boolean min_change   = false;
             Boolean found   = false;
             int inspects = 0;
@@ -625,6 +630,9 @@ namespace ObraNex.MLD.DriverBase.Tools
                     {
                         found = true;
                         min_change = true;
+                        bestPos = i;
+                        bestAbw = abw;
+                        bestGW = gw;
                         break;
                     }
                 }
@@ -635,13 +643,18 @@ namespace ObraNex.MLD.DriverBase.Tools
                 inspects++;
             }
             // The loop ends when a round finds nothing, after 20 rounds, or when the threshold
-            // falls below 1/30 of the most recently stored Abw.
-            while ((minabw > Abw / 30)
+            // falls below 1/30 of the caller's Abw.
+            while ((minabw > startAbw / 30)
                        && (found)
                        &&(inspects<20));
             // Returns true if any round found a qualifying window.
             if (min_change)
+            {
+                pos = bestPos;
+                Abw = bestAbw;
+                GW = bestGW;
                 return true;
+            }
             else
                 return false;
         }
