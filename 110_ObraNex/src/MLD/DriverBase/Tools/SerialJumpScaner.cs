@@ -305,7 +305,7 @@ namespace ObraNex.MLD.DriverBase.Tools
 					ArrayTool.CalcMean(Force, tmpcount, tmpcount+scanParam.meantime, out tmpm, out tmpmin, out tmpmax);
 					
 					//Sprung beendet??
-					if(tmpm<fausl)
+					if(tmpm<fmin)
 					{
 						scanState = ScanerStateType.JumpFound;
 						scanInfo.tJumpend=tmpcount+from;
