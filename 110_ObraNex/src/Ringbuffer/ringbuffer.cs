@@ -134,6 +134,7 @@ namespace Ringbuffer
 				{
 					_first = value;
 					_last = value;
+					_count = 0;
 				}
 				_last = value;
 				}
@@ -149,13 +150,13 @@ namespace Ringbuffer
 			{
 			buffer[_insertpos] = Data; 
 			_insertpos = (_insertpos + 1) % _length;
-			_count++;
+			if (_count < _length) _count++;
 			_last++;
-			// Keeps at most Length - 1 readable positions: with Length 1000 and Last 1500, First
-			// becomes 501.
-			if (_last - _first >= _length)
+			// Keeps at most Length readable positions: with Length 1000 and Last 1500, First
+			// becomes 500.
+			if (_last - _first > _length)
 			{
-				_first = _last - (_length - 1);
+				_first = _last - _length;
 			}
 			}
 		}
@@ -174,13 +175,13 @@ namespace Ringbuffer
 			{
 				buffer[_insertpos] = Data[i];
 				_insertpos = (_insertpos + 1) % _length;
-				_count++;
+				if (_count < _length) _count++;
 				_last++;
 			}
 
-			if (_last - _first >= _length)
+			if (_last - _first > _length)
 			{
-				_first = _last - (_length - 1);
+				_first = _last - _length;
 			}
 			}
 		}
@@ -204,13 +205,13 @@ namespace Ringbuffer
 			{
 				buffer[_insertpos] = Data[i];
 				_insertpos = (_insertpos + 1) % _length;
-				_count++;
+				if (_count < _length) _count++;
 				_last++;
 			}
 
-			if (_last - _first >= _length)
+			if (_last - _first > _length)
 			{
-				_first = _last - (_length - 1);
+				_first = _last - _length;
 			}
 			}
 
