@@ -50,8 +50,6 @@ namespace ObraNex.MLD.NIDriver
         private int usedChannels;
         private AnalogMultiChannelReader analogInReader;
 
-        private IAsyncResult asynchResult;
-
         /// <summary>
         /// Device, dessen Kanäle gerade genutzt werden.
         /// NI DAQ-Bezeichnung, z.B.: "Dev1"
@@ -280,17 +278,17 @@ namespace ObraNex.MLD.NIDriver
         protected override void init()
         {
             base.init();
-            // The read started here must be ended in exit before the task is disposed.
-            asynchResult = analogInReader.BeginReadMultiSample(50, null, _niDAQTask);
+            // The task started here must be stopped in exit before the task is disposed.
+            _niDAQTask.Start();
         }
 
         protected override void exit()
         {
             base.exit();
-            // This waits for the pending read to finish, then the task is released. The task is
+            // This stops the running task, then the task is released. The task is
             // created only in the constructor, so this driver instance cannot be started again
             // after exit.
-            analogInReader.EndReadMultiSample(asynchResult);
+            _niDAQTask.Stop();
             _niDAQTask.Dispose();
         }
 

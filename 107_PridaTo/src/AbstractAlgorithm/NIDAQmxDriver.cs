@@ -15,7 +15,6 @@ namespace PridaTo.AbstractAlgorithm
         private Task _niDAQTask;
         private int usedChannels;
         private AnalogMultiChannelReader analogInReader;
-        private IAsyncResult asynchResult;
         private string _nIDAQDevice;
         private int[] _channelList;
         private double _sampleRate;
@@ -135,13 +134,13 @@ namespace PridaTo.AbstractAlgorithm
         protected override void init()
         {
             base.init();
-            asynchResult = analogInReader.BeginReadMultiSample(50, null, _niDAQTask);
+            _niDAQTask.Start();
         }
 
         protected override void exit()
         {
             base.exit();
-            analogInReader.EndReadMultiSample(asynchResult);
+            _niDAQTask.Stop();
             _niDAQTask.Dispose();
         }
 

@@ -64,6 +64,17 @@ namespace NationalInstruments.DAQmx
                 throw new DaqException("Task contains no channels.");
         }
 
+        /// <summary>Start und Stop: ohne Hardware gibt es nichts anzustoßen oder anzuhalten.</summary>
+        public void Start()
+        {
+            if (IsDisposed)
+                throw new ObjectDisposedException("Task");
+        }
+
+        public void Stop()
+        {
+        }
+
         public void Dispose()
         {
             IsDisposed = true;
