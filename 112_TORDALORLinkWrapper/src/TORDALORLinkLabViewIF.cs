@@ -480,6 +480,8 @@ namespace TORDALORLinkWrapper
                 th.Abort(); th1.Abort();  //    Thread vorher sauber beenden weil OperateFrame sonst weiter blockiert.
                 erg = closeDevice(0);
                 erg = closeDevice(1);
+                GC.KeepAlive(SampleFrameCB);
+                GC.KeepAlive(CmdAckFrameCB);
                 Console.WriteLine("Ende. Bitte Taste drücken!");
                 Console.ReadLine();
             }
