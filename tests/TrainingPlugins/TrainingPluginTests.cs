@@ -10,6 +10,8 @@ using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI;
 using BrivoNor.Trainingstimer.UI.Forms.TrainingPlugIn;
 using BrivoNor.Trainingstimer.UI.Controls.Training;
+using BrivoNor.Trainingstimer.UI.Controls.Training.GridControl;
+using BrivoNor.Trainingstimer.UI.Controls.TrainingPlugIn;
 using BrivoNor.BelmeVioCore.BaseUI.Controls;
 using NUnit.Framework;
 using End = BrivoNor.Trainingstimer.EnduranceBusinessObjects;
@@ -150,6 +152,44 @@ namespace BrivoNor.Tests.TrainingPlugins
                 Assert.AreEqual("4", find(row, "frequencyTextBox").Text);
                 Assert.AreEqual("Dauerlauf", find(form, "nameTextBox").Text);
                 form.Close();
+            }
+        }
+
+        [Test]
+        public void RemovingAnExerciseFromTheModuleFormDisposesItsRow()
+        {
+            CategoryEntity endurance = category(TrtConstants.Categories.ENDURANCE_CATEGORIES);
+            TrainingModuleEntity module = TrainingModuleFormFactory.Instance.CreateNewTrainingModuleEntity(endurance);
+            SubCategoryEntity sub = newSubCategory(endurance.CategoryID, "GA2");
+            addParameter(module, (End.Entities.ExerciseParameterEntity)TrainingModuleFormFactory.Instance.CreateNewExerciseParameterEntity(endurance), sub, "Lauf");
+            addParameter(module, (End.Entities.ExerciseParameterEntity)TrainingModuleFormFactory.Instance.CreateNewExerciseParameterEntity(endurance), sub, "Rad");
+
+            using (TrainingModuleBaseForm form = TrainingModuleFormFactory.Instance.GetForm(module))
+            {
+                form.Show(module);
+                Application.DoEvents();
+                TrainingGridContainer grid = (TrainingGridContainer)find(form, "trainingGridContainer");
+                Control[] rows = grid.Controls.Find("seriesTextBox", true).Select(c => c.Parent).ToArray();
+                Assert.AreEqual(2, rows.Length);
+                Control removed = rows.Single(r => ((TrainingGridRow)r).ExerciseParameterEntity == grid.BindingSource.Current);
+
+                grid.BindingSource.RemoveCurrent();
+                Application.DoEvents();
+
+                Assert.IsTrue(removed.IsDisposed);
+                Assert.AreEqual(1, grid.Controls.Find("seriesTextBox", true).Length);
+                form.Close();
+            }
+        }
+
+        [Test]
+        public void DurationOfADayOrMoreReadsBackFromTheRowsTimeField()
+        {
+            using (Control row = new BrivoNor.Trainingstimer.EnduranceTrainingUI.Controls.EnduranceTrainingGridRow())
+            {
+                DurationSetterControl duration = (DurationSetterControl)find(row, "durationSetterControl1");
+                duration.CurrentValue = 25 * 60 * 60 + 30;
+                Assert.AreEqual(25 * 60 * 60 + 30, duration.CurrentValue);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using BrivoNor.BelmeVioCore.BusinessObjects.DbNameGenerators;
 using BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement;
@@ -10,6 +11,7 @@ using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
 using BrivoNor.Trainingstimer.UI.Forms.Major;
+using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using NUnit.Framework;
 using CoreInitializeDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDAC;
 using TrtInitializeDAC = BrivoNor.Trainingstimer.BusinessObjects.DAC.InitializeDAC;
@@ -74,6 +76,23 @@ namespace BrivoNor.Tests.TrainingstimerUI
                 Assert.AreEqual(2, shownWeeks.Count);
                 Assert.IsTrue(shownWeeks[0].CategoryValueUnitLst.Keys.Any(c => c.CategoryID == TrtConstants.Categories.POWER_CATEGORIES));
                 Assert.AreEqual(0, shownWeeks[1].CategoryValueUnitLst.Count);
+            }
+        }
+
+        [Test]
+        public void ModuleTooltipWithoutAnAppointmentShowsNoStatisticsOrDates()
+        {
+            TrainingModuleToolTipForm tip = TrainingModuleToolTipForm.Instance;
+            try
+            {
+                tip.Show(new Point(10, 10), null);
+                Assert.AreEqual("", tip.Controls.Find("statLabel", true).Single().Text);
+                Assert.IsFalse(tip.Controls.Find("startDateLabel", true).Single().Visible);
+                Assert.IsFalse(tip.Controls.Find("endDateLabel", true).Single().Visible);
+            }
+            finally
+            {
+                tip.Hide();
             }
         }
     }
