@@ -17,6 +17,8 @@ namespace BrivoNor.Tests.Foundations
         private class TestZoomControl : ZoomControl
         {
             public Bitmap Drawing { get { return (Bitmap)_drawingImage; } }
+            public RectangleF Destination { get { return _destinationRectangle; } }
+            public void Wheel(int x, int y, int delta) { OnMouseWheel(new MouseEventArgs(MouseButtons.None, 0, x, y, delta)); }
             public void Mouse(string what, int x, int y)
             {
                 var e = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
@@ -91,6 +93,72 @@ namespace BrivoNor.Tests.Foundations
 
                 Assert.AreEqual(Color.Red.ToArgb(), zoom.Drawing.GetPixel(25, 20).ToArgb());
                 Assert.AreEqual(Color.White.ToArgb(), zoom.Drawing.GetPixel(25, 30).ToArgb());
+            }
+        }
+
+        [Test]
+        public void ASelectionDraggedPastOneEdgeOfTheImageFollowsTheMouseOnTheOtherAxis()
+        {
+            using (var form = new Form { ClientSize = new Size(200, 200) })
+            {
+                var zoom = new TestZoomControl { Dock = DockStyle.Fill };
+                form.Controls.Add(zoom);
+                form.Show();
+                zoom.SetImage(filled(100, 100, Color.White));
+                zoom.DrawImageToFillMaxControlSize();   // 1:1, centred at (50,50)
+                zoom.PostMarkAdded += (s, e) => e.PostMark = filled(10, 10, Color.Red);
+                zoom.Cursor = Cursors.Cross;
+
+                zoom.Mouse("down", 60, 60);
+                zoom.Mouse("move", 90, 90);
+                zoom.Mouse("move", 170, 120);   // past the right edge, lower down: image columns 10..100, rows 10..70
+                zoom.Mouse("up", 170, 120);
+
+                Assert.AreEqual(Color.Red.ToArgb(), zoom.Drawing.GetPixel(95, 60).ToArgb());
+                Assert.AreEqual(Color.White.ToArgb(), zoom.Drawing.GetPixel(95, 80).ToArgb());
+            }
+        }
+
+        [Test]
+        public void ZoomingInWithTheWheelKeepsThePointUnderTheMouse()
+        {
+            using (var form = new Form { ClientSize = new Size(200, 200) })
+            {
+                var zoom = new TestZoomControl { Dock = DockStyle.Fill };
+                form.Controls.Add(zoom);
+                form.Show();
+                zoom.SetImage(filled(1000, 1000, Color.White));
+                zoom.DrawImageInOriginalSize();   // centred: the image point (550,520) is under (150,120)
+
+                zoom.Wheel(150, 120, 120);
+
+                float scale = zoom.Destination.Width / 1000f;
+                Assert.AreEqual(550, (150 - zoom.Destination.X) / scale, 1);
+                Assert.AreEqual(520, (120 - zoom.Destination.Y) / scale, 1);
+            }
+        }
+
+        [Test]
+        public void AMarkOnAnImageWithAPaletteCanBeTakenBack()
+        {
+            using (var form = new Form { ClientSize = new Size(200, 200) })
+            {
+                var zoom = new TestZoomControl { Dock = DockStyle.Fill };
+                form.Controls.Add(zoom);
+                form.Show();
+                zoom.SetImage(new Bitmap(100, 100, System.Drawing.Imaging.PixelFormat.Format8bppIndexed));
+                zoom.DrawImageToFillMaxControlSize();
+                int before = zoom.Drawing.GetPixel(25, 25).ToArgb();
+                zoom.PostMarkAdded += (s, e) => e.PostMark = filled(10, 10, Color.Red);
+                zoom.Cursor = Cursors.Cross;
+
+                zoom.Mouse("down", 60, 60);
+                zoom.Mouse("move", 90, 90);
+                zoom.Mouse("up", 90, 90);
+                Assert.AreEqual(Color.Red.ToArgb(), zoom.Drawing.GetPixel(25, 25).ToArgb());
+
+                zoom.DeleteLastAddedImage();
+                Assert.AreEqual(before, zoom.Drawing.GetPixel(25, 25).ToArgb());
             }
         }
 

@@ -63,6 +63,50 @@ namespace BrivoNor.Tests.Foundations
         }
 
         [Test]
+        public void ALaterImageThatCannotBeReadIsRefusedAndNotReplacedByTheImageBefore()
+        {
+            string broken = Path.Combine(_dir, "broken.png");
+            File.WriteAllText(broken, "no image");
+            Assert.Catch<IOException>(() => PdfUtil.MergePDFFiles(Path.Combine(_dir, "x.pdf"), new[] { image("a.png", Color.Red), broken }));
+        }
+
+        private class TestPdfZoomControl : PDFZoomControl
+        {
+            public void Mouse(string what, int x, int y)
+            {
+                var e = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0);
+                if (what == "down") OnMouseDown(e);
+                else if (what == "move") OnMouseMove(e);
+                else OnMouseUp(e);
+            }
+        }
+
+        [Test]
+        public void AStampThatIsCancelledLeavesTheDocumentSaved()
+        {
+            string pdf = Path.Combine(_dir, "one.pdf");
+            PdfUtil.MergePDFFiles(pdf, new[] { image("a.png", Color.Red) });
+
+            using (var form = new System.Windows.Forms.Form { ClientSize = new Size(200, 200) })
+            {
+                var viewer = new TestPdfZoomControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(viewer);
+                form.Show();
+                Assert.IsTrue(viewer.SetDocument(pdf));
+                Assert.IsTrue(viewer.ShowPreview());
+                viewer.IsDocumentSaved = true;
+                viewer.PostMarkAdded += (s, e) => e.IsCanceled = true;
+                viewer.Cursor = System.Windows.Forms.Cursors.Cross;
+
+                viewer.Mouse("down", 95, 95);
+                viewer.Mouse("move", 110, 110);
+                viewer.Mouse("up", 110, 110);
+
+                Assert.IsTrue(viewer.IsDocumentSaved);
+            }
+        }
+
+        [Test]
         public void ViewerShowsTheFirstPageAndSavesAnEditedPageIntoANewPdf()
         {
             string pdf = Path.Combine(_dir, "two.pdf");

@@ -41,5 +41,12 @@ namespace BrivoNor.Tests.SmallLibraries
             Assert.Throws<ArgumentException>(() => SQLHelper.CheckSQLInstanceName("MyDefault1"));
             Assert.Throws<ArgumentException>(() => SQLHelper.CheckSQLInstanceName("My Instance"));
         }
+
+        [Test]
+        public void OneLetterInstanceNameIsAcceptedAndOneWithAHyphenIsNot()
+        {
+            Assert.IsTrue(SQLHelper.CheckSQLInstanceName("A"));
+            Assert.Throws<ArgumentException>(() => SQLHelper.CheckSQLInstanceName("SQL-EXPRESS"));
+        }
     }
 }
