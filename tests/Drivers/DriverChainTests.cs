@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using BrivoNor.MLD.DriverManager;
@@ -44,6 +45,30 @@ namespace BrivoNor.Tests.Drivers
             Assert.IsTrue(measured.WaitOne(5000), "no body weight measured");
             Assert.IsTrue(dm.Gewichtmess.GewichtMessResult.Done);
             Assert.AreEqual(735.75, dm.Gewichtmess.GewichtMessResult.Weight, 2.0);
+        }
+
+        /// <summary>
+        /// The demo device replays its recording at the sample rate of its device XML, also at a
+        /// low rate that the driver's cycle of about 30 ms does not divide: 30 Hz gives 30 samples
+        /// a second.
+        /// </summary>
+        [Test]
+        public void DemoDeviceReplaysAtItsSampleRate()
+        {
+            DriverManagerFacade dm = DriverManagerFacade.Instance;
+            dm.LoadFromXMLString(
+                "<Device><Library Path=\"ObraNex.MLD.DriverBase.dll\" /><Library Path=\"ObraNex.MLD.DemoDriver.dll\" />" +
+                "<Configuration><ReadDemoData DemoFileName=\"" + Path.Combine(TestDir, "Demodaten.dat") + "\" Samplerate=\"30\" />" +
+                "</Configuration></Device>");
+            DataStream replayed = dm.RootNode.OutputDataStreamList[0];
+            Thread.Sleep(500);
+
+            long first = replayed.Last;
+            Stopwatch watch = Stopwatch.StartNew();
+            Thread.Sleep(3000);
+            long samples = replayed.Last - first;
+
+            Assert.AreEqual(30 * watch.Elapsed.TotalSeconds, samples, 9, "samples replayed at 30 Hz");
         }
 
         /// <summary>

@@ -71,5 +71,32 @@ namespace BrivoNor.Tests.SmallLibraries
                 Directory.Delete(dir, true);
             }
         }
+
+        /// <summary>
+        /// A run whose template is missing fails; once the template is there, the next run writes
+        /// the same output file.
+        /// </summary>
+        [Test]
+        public void OutputFileIsWrittenAgainAfterAFailedRun()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "nvelocity-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string template = Path.Combine(dir, "class.vm");
+                string output = Path.Combine(dir, "Person.cs");
+                SourceGenerator generator = CreateGenerator(template);
+                Assert.Catch(() => generator.GenerateAsFile(output));
+
+                File.WriteAllText(template, "class $className {}");
+                generator.GenerateAsFile(output);
+
+                Assert.AreEqual("class Person {}", File.ReadAllText(output));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
     }
 }
