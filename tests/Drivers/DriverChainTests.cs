@@ -5,6 +5,7 @@ using System.Threading;
 using BrivoNor.MLD.DriverManager;
 using NUnit.Framework;
 using ObraNex.MLD.DriverBase;
+using ObraNex.MLD.DriverBase.AbstractAlgorithm;
 using ObraNex.MLD.DriverBase.Exceptions;
 using ObraNex.MLD.DriverBase.Tools;
 
@@ -113,6 +114,72 @@ namespace BrivoNor.Tests.Drivers
             Assert.AreEqual(400, marker.landed - marker.jumped, 2, "flight of the second jump (samples)");
         }
 
+        /// <summary>
+        /// Loading a device again stops the chain of the first load: its demo driver, started
+        /// automatically, does not go on running beside the new one.
+        /// </summary>
+        [Test]
+        public void LoadingADeviceAgainStopsTheFirstChain()
+        {
+            DriverManagerFacade dm = DriverManagerFacade.Instance;
+            dm.LoadFromXML(Path.Combine(TestDir, "MldDemoDevice.xml"));
+            AbstractMeasurementAlgorithm firstDriver = dm.RootNode;
+            for (int i = 0; i < 100 && firstDriver.State != AbstractMeasurementAlgorithm.AbstractMeasurementAlgorithmStateEnum.Running; i++)
+                Thread.Sleep(20);
+            Assert.AreEqual(AbstractMeasurementAlgorithm.AbstractMeasurementAlgorithmStateEnum.Running, firstDriver.State);
+
+            dm.LoadFromXML(Path.Combine(TestDir, "MldDemoDevice.xml"));
+
+            Assert.AreNotSame(firstDriver, dm.RootNode);
+            Assert.AreEqual(AbstractMeasurementAlgorithm.AbstractMeasurementAlgorithmStateEnum.Stopped, firstDriver.State);
+        }
+
+        /// <summary>
+        /// A series jump whose force, after the push, dips below 100 N for a few samples while the
+        /// person still stands (500 N), is found at the real take-off 50 ms later, fed to the
+        /// scanner block by block as SeriesJumpAlgorithm does.
+        /// </summary>
+        [Test]
+        public void SeriesJumpScannerFindsTakeOffNotAShortDip()
+        {
+            double[] force = new double[1500];
+            for (int i = 0; i < force.Length; i++)
+                force[i] = i < 500 ? 800 : i < 800 ? 1600 : i < 805 ? 50 : i < 850 ? 500 : 0;
+            SerialJumpScaner scaner = new SerialJumpScaner();
+            SerialJumpScaner.ScanerStateType state = SerialJumpScaner.ScanerStateType.ready;
+            for (int call = 0; call < 5 && state != SerialJumpScaner.ScanerStateType.JumpFound; call++)
+            {
+                long from = scaner.ScanerInfo.lastscanpos;
+                double[] block = new double[force.Length - from];
+                Array.Copy(force, from, block, 0, block.Length);
+                state = scaner.DoScan(block, from);
+            }
+
+            Assert.AreEqual(SerialJumpScaner.ScanerStateType.JumpFound, state);
+            Assert.AreEqual(850, scaner.ScanerInfo.tJumpend, "take-off (sample)");
+        }
+
+        /// <summary>
+        /// A recording whose channels differ in length is read back with the length of the
+        /// shortest, which is what was written.
+        /// </summary>
+        [Test]
+        public void RecordingWithChannelsOfDifferentLengthLoads()
+        {
+            MemoryStream stream = new MemoryStream();
+            new RawDataFile(stream).WriteAll(new int[] { 1, 1 }, new double[] { 1000, 1000 },
+                new double[][] { new double[] { 1, 2, 3, 4, 5 }, new double[] { 10, 20, 30, 40 } }, new byte[] { 1, 2 });
+
+            int[] ints;
+            double[] doubles;
+            double[][] data;
+            byte[] ids;
+            new RawDataFile(stream).LoadAll(out ints, out doubles, out data, out ids);
+
+            CollectionAssert.AreEqual(new double[] { 1, 2, 3, 4 }, data[0]);
+            CollectionAssert.AreEqual(new double[] { 10, 20, 30, 40 }, data[1]);
+        }
+
         [Test]
         public void DeviceXmlWithMissingLibraryFails()
         {
@@ -147,6 +214,37 @@ namespace BrivoNor.Tests.Drivers
                 Assert.IsTrue(seen.WaitOne(15000), "no error reported");
                 Assert.IsInstanceOf<DoWorkException>(reported);
                 Assert.AreEqual("NationalInstruments.DAQmx", reported.InnerException.Source);
+            }
+            finally
+            {
+                GlobalExceptionHandler.GlobalException -= handler;
+            }
+        }
+
+        /// <summary>
+        /// When the handler of the plate's DAQ error ends the run (as the program does by
+        /// switching devices), the driver's thread ends through exit: ThreadStopped is raised and
+        /// the driver is stopped, not left Running without a thread.
+        /// </summary>
+        [Test]
+        public void PlateEndedAfterDaqErrorIsStopped()
+        {
+            EventHandler<ExceptionEventArgs> handler = (s, e) =>
+            {
+                DoWorkException dwe = e.ThrownException as DoWorkException;
+                if (dwe != null)
+                    dwe.ContinueRunning = false;
+            };
+            GlobalExceptionHandler.GlobalException += handler;
+            try
+            {
+                DriverManagerFacade.Instance.LoadFromXML(Path.Combine(TestDir, "MldPlateDevice.xml"));
+                AbstractMeasurementAlgorithm driver = DriverManagerFacade.Instance.RootNode;
+                ManualResetEvent stopped = new ManualResetEvent(false);
+                driver.ThreadStopped += (s, e) => stopped.Set();
+
+                Assert.IsTrue(stopped.WaitOne(15000), "driver thread did not end through exit");
+                Assert.AreEqual(AbstractMeasurementAlgorithm.AbstractMeasurementAlgorithmStateEnum.Stopped, driver.State);
             }
             finally
             {
