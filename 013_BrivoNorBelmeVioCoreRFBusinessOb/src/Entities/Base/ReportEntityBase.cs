@@ -371,7 +371,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities.Base
 				// characters pass, 251 throw.
 				if(value != null && value.Length > 250)
 				{
-					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "Name", (int)250));
+					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "Name", 250));
 				} //if
 				if(value != this._name)
 				{
@@ -394,7 +394,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities.Base
 			{
 				if(value != null && value.Length > 250)
 				{
-					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "Title", (int)250));
+					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "Title", 250));
 				} //if
 				if(value != this._title)
 				{
@@ -418,7 +418,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities.Base
 				// This limit equals the FieldLength on the attribute; 1073741823 is 2^30 - 1.
 				if(value != null && value.Length > 1073741823)
 				{
-					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "Comment", (int)1073741823));
+					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "Comment", 1073741823));
 				} //if
 				if(value != this._comment)
 				{
@@ -441,7 +441,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.Entities.Base
 			{
 				if(value != null && value.Length > 1073741823)
 				{
-					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "ReportData", (int)1073741823));
+					throw new FieldLengthException(this, string.Format(ResourceManagerFactory.ResourceManager["FIELDLENGTHEXCEPTION"], "ReportData", 1073741823));
 				} //if
 				if(value != this._reportData)
 				{
