@@ -306,8 +306,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 		protected override void SaveChilds(bool delete, bool recursiveDelete)
 		{
 			// TestSuiteEntity	
-			var refactored_testSuite_for_l_array = this.cacheTestSuiteLstObj.WorkList.ToArray();
-			foreach (TestSuiteEntity l in refactored_testSuite_for_l_array)
+			foreach (TestSuiteEntity l in this.cacheTestSuiteLstObj.WorkList.ToArray())
 			{
 				l.MeasurementConfigurationObjectID = this.ConfigurationObjectID;
 				l.Database = this.Database;

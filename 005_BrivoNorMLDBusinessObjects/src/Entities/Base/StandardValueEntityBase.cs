@@ -717,8 +717,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 			// ActionObj
 			// remove and store all elements. this allows double saves. 
 			// otherwise they would be re-saved with the new primary key.
-			var refactored_action_for_l_array = this.cacheActionObj.WorkList.ToArray();
-			foreach (ActionEntity l in refactored_action_for_l_array)
+			foreach (ActionEntity l in this.cacheActionObj.WorkList.ToArray())
 			{
 					this.ActionID = l.ActionID;
 			}
@@ -731,8 +730,7 @@ namespace BrivoNor.MLD.BusinessObjects.Entities.Base
 			// GroupObj
 			// remove and store all elements. this allows double saves. 
 			// otherwise they would be re-saved with the new primary key.
-			var refactored_group_for_l_array = this.cacheGroupObj.WorkList.ToArray();
-			foreach (BrivoNor.Trainingstimer.BusinessObjects.Entities.GroupEntity l in refactored_group_for_l_array)
+			foreach (BrivoNor.Trainingstimer.BusinessObjects.Entities.GroupEntity l in this.cacheGroupObj.WorkList.ToArray())
 			{
 					this.GroupID = l.GroupID;
 			}
