@@ -29,12 +29,11 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 		{
 			// The true flag marks the object as loaded from the database; the column names must
 			// match the table exactly.
-			ActionAdviceEntity actionAdvice = new ActionAdviceEntity(true, ipr.Database
+			return new ActionAdviceEntity(true, ipr.Database
 																, ipr.GetGuid("ActionAdviceID")
 																, ipr.GetGuid("ActionID")
 																, ipr.GetGuid("AdviceID")
 																);
-			return actionAdvice;
 		}
 
 		#endregion

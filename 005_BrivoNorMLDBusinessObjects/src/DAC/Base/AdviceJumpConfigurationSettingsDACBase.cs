@@ -28,12 +28,11 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 			// Column names must match the table exactly, and the argument order must match the
 			// entity constructor; swapping two Guid columns would compile and silently mix up the
 			// keys.
-			AdviceJumpConfigurationSettingsEntity o = new AdviceJumpConfigurationSettingsEntity(true,
+			return new AdviceJumpConfigurationSettingsEntity(true,
 				ipr.Database, 
 				ipr.GetGuid("AdviceJumpConfigurationSettingsID"), ipr.GetGuid("AdviceID"), ipr.GetGuid("JumpConfigurationSettingsID"), 
 				ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), 
 				ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return o;
 	}
 		// find-method via primary-key
 		public virtual AdviceJumpConfigurationSettingsEntity FindByAdviceJumpConfigurationSettingsID(Guid adviceJumpConfigurationSettingsID)

@@ -42,8 +42,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
         {
             // Entities built from a reader are created with loadingFromDatabase set to true, which
             // tells them apart from new objects.
-            AdviceParameterEntity _entity = new AdviceParameterEntity(true, ipr.Database, ipr.GetGuid("AdviceParameterID"), ipr.GetGuid("AdviceID"), ipr.GetGuid("ParameterID"));
-            return _entity;
+            return new AdviceParameterEntity(true, ipr.Database, ipr.GetGuid("AdviceParameterID"), ipr.GetGuid("AdviceID"), ipr.GetGuid("ParameterID"));
         }
 
         #endregion

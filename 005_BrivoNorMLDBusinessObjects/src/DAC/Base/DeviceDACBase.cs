@@ -38,8 +38,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 			// follow the DeviceEntity constructor: key, the four names (German, English, French,
 			// Italian), config file, demo flag. Renaming a column breaks both this mapping and the
 			// matching FindByField string below.
-			DeviceEntity lNewObject = new DeviceEntity(true, ipr.Database, ipr.GetGuid("DeviceID"), ipr.GetString("Name"), ipr.GetString("Name_en"), ipr.GetString("Name_fr"), ipr.GetString("Name_it"), ipr.GetString("XMLConfigFile"), ipr.GetBool("IsDemoDevice")); 
-			return lNewObject;
+			return new DeviceEntity(true, ipr.Database, ipr.GetGuid("DeviceID"), ipr.GetString("Name"), ipr.GetString("Name_en"), ipr.GetString("Name_fr"), ipr.GetString("Name_it"), ipr.GetString("XMLConfigFile"), ipr.GetBool("IsDemoDevice")); 
 		}		 
 						 
 

@@ -24,13 +24,11 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 		{
 			// The column names must match the table: DiagnosticTypeID is read as a Guid and the
 			// four names as strings, in the order the constructor expects.
-			DiagnosticTypeEntity _object = new DiagnosticTypeEntity(true, ipr.Database, ipr.GetGuid("DiagnosticTypeID"),
+			return new DiagnosticTypeEntity(true, ipr.Database, ipr.GetGuid("DiagnosticTypeID"),
 																				ipr.GetString("Name"),
 																				ipr.GetString("Name_en"),
 																				ipr.GetString("Name_fr"),
 																				ipr.GetString("Name_it"));
-
-			return _object;
 		}
 
 		#endregion

@@ -37,8 +37,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 			// The key is read as a short, so the ExecutionTypeID column and the Int16 lookups
 			// below must agree in type; the names follow in German, English, French, Italian order
 			// as in the entity constructor.
-			ExecutionTypeEntity lNewObject = new ExecutionTypeEntity(true, ipr.Database, ipr.GetShort("ExecutionTypeID"), ipr.GetString("Name"), ipr.GetString("Name_en"), ipr.GetString("Name_fr"), ipr.GetString("Name_it")); 
-			return lNewObject;
+			return new ExecutionTypeEntity(true, ipr.Database, ipr.GetShort("ExecutionTypeID"), ipr.GetString("Name"), ipr.GetString("Name_en"), ipr.GetString("Name_fr"), ipr.GetString("Name_it")); 
 		}		 
 						 
 

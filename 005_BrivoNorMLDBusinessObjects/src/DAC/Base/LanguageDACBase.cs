@@ -30,8 +30,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 			// Each column name must match the query's column exactly; the argument order here must
 			// follow the LanguageEntity constructor, so a swapped pair such as the two date-time
 			// or the two user ID values compiles but assigns the wrong field.
-			LanguageEntity newObject =  new LanguageEntity(true, ipr.Database, ipr.GetInt("LanguageID"), ipr.GetInt("CfgLanguageID"), ipr.GetString("Name"), ipr.GetString("Title"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return newObject;
+			return new LanguageEntity(true, ipr.Database, ipr.GetInt("LanguageID"), ipr.GetInt("CfgLanguageID"), ipr.GetString("Name"), ipr.GetString("Title"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 
 		// FindByPrimaryKey method for table Language

@@ -29,7 +29,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
     {
         // Argument order must follow the entity constructor's parameter list; swapping two Guid or
         // DateTime columns would still compile but store values in the wrong fields.
-        MldReportLogoEntity o = new MldReportLogoEntity(true, ipr.Database
+        return new MldReportLogoEntity(true, ipr.Database
 		   ,ipr.GetGuid("MldReportLogoID")
 		   ,ipr.GetBlob("Logo")
 		   ,ipr.GetString("LogoName")
@@ -41,7 +41,6 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base
 		   ,ipr.GetDateTime("ObjectChangedDateTime")
 		   ,ipr.GetGuid("ObjectChangedUserID")
 		);
-		return o;
     }
 
     #endregion

@@ -16,8 +16,7 @@ namespace BrivoNor.MLD.BusinessObjects.DAC.Base {
             // both Guid, and SequenceNumber and ColumnWidth are both int, so a swap still compiles
             // and silently mixes up the values. Each string must match its column name in the row
             // being read.
-            BrivoNor.MLD.BusinessObjects.Entities.ParametersToShowEntity theObject = new BrivoNor.MLD.BusinessObjects.Entities.ParametersToShowEntity(true, ipr.Database, ipr.GetGuid("ParametersToShowID"), ipr.GetGuid("ActionID"), ipr.GetGuid("ParameterID"), ipr.GetInt("SequenceNumber"), ipr.GetInt("ColumnWidth"));
-            return theObject;
+            return new BrivoNor.MLD.BusinessObjects.Entities.ParametersToShowEntity(true, ipr.Database, ipr.GetGuid("ParametersToShowID"), ipr.GetGuid("ActionID"), ipr.GetGuid("ParameterID"), ipr.GetInt("SequenceNumber"), ipr.GetInt("ColumnWidth"));
         }
         
         public virtual BrivoNor.MLD.BusinessObjects.Entities.ParametersToShowEntity FindByParametersToShowID(System.Guid parametersToShowID) {

@@ -36,8 +36,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Base
     /// <returns>the BusinessObektEntityObj</returns>
     protected override CategoryEntity createObject(IPReader ipr) 
     {
-      CategoryEntity _category = new CategoryEntity(true, ipr.Database ,ipr.GetGuid(CategoryEntityInfo.CATEGORYID) ,    ipr.GetString(CategoryEntityInfo.NAME) ,    ipr.GetBool(CategoryEntityInfo.OBJECTISDELETED) ,    ipr.GetDateTime(CategoryEntityInfo.OBJECTCREATEDDATETIME) ,    ipr.GetGuid(CategoryEntityInfo.OBJECTCREATEDUSERID) ,    ipr.GetDateTime(CategoryEntityInfo.OBJECTCHANGEDDATETIME) ,    ipr.GetGuid(CategoryEntityInfo.OBJECTCHANGEDUSERID) );
-      return _category;      
+      return new CategoryEntity(true, ipr.Database ,ipr.GetGuid(CategoryEntityInfo.CATEGORYID) ,    ipr.GetString(CategoryEntityInfo.NAME) ,    ipr.GetBool(CategoryEntityInfo.OBJECTISDELETED) ,    ipr.GetDateTime(CategoryEntityInfo.OBJECTCREATEDDATETIME) ,    ipr.GetGuid(CategoryEntityInfo.OBJECTCREATEDUSERID) ,    ipr.GetDateTime(CategoryEntityInfo.OBJECTCHANGEDDATETIME) ,    ipr.GetGuid(CategoryEntityInfo.OBJECTCHANGEDUSERID) );
     }
 
     public virtual CategoryEntity FindByCategoryID(Guid categoryID)

@@ -21,8 +21,7 @@ namespace BrivoNor.BelmeVioCore.RF.BusinessObjects.DAC.Base
         /// </summary>
         protected override TypeEntity createObject(IPReader ipr)
         {
-            TypeEntity type = new TypeEntity(true, ipr.Database, ipr.GetInt("TypeID"), ipr.GetString("Name"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-            return type;
+            return new TypeEntity(true, ipr.Database, ipr.GetInt("TypeID"), ipr.GetString("Name"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
         }
 
 		public virtual TypeEntity FindByTypeID(int typeID)
