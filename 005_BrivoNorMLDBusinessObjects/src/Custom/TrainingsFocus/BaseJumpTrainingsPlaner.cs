@@ -24,8 +24,6 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingsFocus
             TF.LoadFocus160 = 0;
             TF.LoadFocus180 = 0;
 
-            // Only in the review text; the date window below uses the literal 18, so changing
-            // TIMEFRAME does not change which tests are counted.
             String ll = "Trainingplaner Zwischenergebnisse, Zeitrahmen: "+TIMEFRAME.ToString()+ " Monate"+"\n";
                 MldPerson p = MldPerson.GetMldPerson(te.PersonObj);
                 Jump.TestExecutedFilter FLT = new Jump.TestExecutedFilter(
@@ -39,7 +37,7 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingsFocus
                 DateTime toDate = te.DateTime;
                 // Counts earlier tests up to 18 months back, including te itself, since both
                 // bounds are inclusive.
-                DateTime fromDate = te.DateTime.AddMonths(-1 * ((int)18));
+                DateTime fromDate = te.DateTime.AddMonths(-1 * TIMEFRAME);
 
                 IEnumerable<TestExecutedEntity> TEs = LST.Where(x => x.IsInFilter(FLT) && x.DateTime >= fromDate && x.DateTime <= toDate);
 

@@ -36,8 +36,8 @@ namespace BrivoNor.MLD.BusinessObjects.Custom.TrainingsFocus
 
 
                 DateTime toDate = te.DateTime;
-                // The window is the literal 18 months, not TIMEFRAME, with both ends inclusive.
-                DateTime fromDate = te.DateTime.AddMonths(-1 * ((int)18));
+                // The window is TIMEFRAME months, with both ends inclusive.
+                DateTime fromDate = te.DateTime.AddMonths(-1 * TIMEFRAME);
                 IEnumerable<TestExecutedEntity> TEs = LST.Where(x => x.IsInFilter(FLT) && x.DateTime >= fromDate && x.DateTime <= toDate);
 
                 DistributionArray DA_SPinSportart = new DistributionArray();
