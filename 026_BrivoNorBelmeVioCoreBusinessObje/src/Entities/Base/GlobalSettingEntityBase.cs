@@ -6,7 +6,6 @@ using BrivoNor.BelmeVioCore.BusinessObjects.DAC.Base;
 using BrivoNor.Businessobjects.Attributes;
 using BrivoNor.Businessobjects.Exceptions;
 using BrivoNor.Businessobjects.Resources;
-using ipSourceConvert=BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base.BelmeVioBaseEntityBase;
 using System.ComponentModel;
 
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
