@@ -76,7 +76,7 @@ namespace BrivoNor.Datenbank.Database_Impl {
 		/// is closed in pooling mode even if the command fails.
 		/// </summary>
 		public override void ExecuteNonQuery(String cmd) {
-			IDbCommand sqlCommand = (IDbCommand)GetCommand(cmd);
+			IDbCommand sqlCommand = GetCommand(cmd);
 			if (!MonitorEnter(sqlCommand.Connection))
 				throw new ConnectionInUseException();
 			try {
