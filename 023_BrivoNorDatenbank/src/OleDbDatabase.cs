@@ -91,14 +91,14 @@ namespace BrivoNor.Datenbank
 
         public override void ExecuteNonQuery(string cmd)
         {
-            OleDbCommand oldcmd = GetCommand(cmd) as OleDbCommand;
+            OleDbCommand oleDbCommand = GetCommand(cmd) as OleDbCommand;
             try
             {
-                oldcmd.ExecuteNonQuery();
+                oleDbCommand.ExecuteNonQuery();
             }
             finally
             {
-                oldcmd.Dispose();
+                oleDbCommand.Dispose();
                 dbRequestReady();
             }
         }
