@@ -309,36 +309,35 @@ namespace BrivoNor.Businessobjects
 		private static PropertyMetaData createPropertyMetaData(PropertyInfo pi, PersistAttribute pa)
 		{
 			PropertyMetaData pmd = new PropertyMetaData();
-			PersistAttribute p = (PersistAttribute)pa;
 			pmd.Name = pi.Name;
-			pmd.Nullable = p.Nullable;
-			if (!String.IsNullOrEmpty(p.FieldName))
+			pmd.Nullable = pa.Nullable;
+			if (!String.IsNullOrEmpty(pa.FieldName))
 			{
-				pmd.FieldName = p.FieldName;
+				pmd.FieldName = pa.FieldName;
 			}
 			else
 			{
 				// The column name falls back to the property name when the attribute gives none.
 				pmd.FieldName = pmd.Name;
 			}
-			pmd.IgnoreForOptimisticConcurrency = p.IgnoreForOptimisticConcurrency;
-			pmd.IsUsedForSyncHashGeneration = p.IsUsedForSyncHashGeneration;
+			pmd.IgnoreForOptimisticConcurrency = pa.IgnoreForOptimisticConcurrency;
+			pmd.IsUsedForSyncHashGeneration = pa.IsUsedForSyncHashGeneration;
 			// PrimaryKeyAutovalueAttribute is checked separately, so an autovalue key is flagged
 			// as PrimaryKey only if it also derives from PrimaryKeyAttribute.
-			if (p is PrimaryKeyAttribute)
+			if (pa is PrimaryKeyAttribute)
 			{
 				pmd.PrimaryKey = true;
 			}
 
-			if (p is PrimaryKeyAutovalueAttribute)
+			if (pa is PrimaryKeyAutovalueAttribute)
 			{
 				pmd.AutoValue = true;
 			}
-			if (p.IsForeignKey)
+			if (pa.IsForeignKey)
 			{
-				pmd.ForeignKeyObject = p.ForeignKeyObject;
+				pmd.ForeignKeyObject = pa.ForeignKeyObject;
 			}
-			pmd.FieldLength = p.FieldLength;
+			pmd.FieldLength = pa.FieldLength;
 			pmd.Type = pi.PropertyType;
 			return pmd;
 		}
