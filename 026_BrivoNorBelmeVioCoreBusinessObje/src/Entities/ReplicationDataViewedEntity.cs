@@ -32,7 +32,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities
         { }
 
         public ReplicationDataViewedEntity(ReplicationDataViewedEntityBase _replicationDataViewed)
-            : base((ReplicationDataViewedEntityBase)_replicationDataViewed)
+            : base(_replicationDataViewed)
         { }
 
 
