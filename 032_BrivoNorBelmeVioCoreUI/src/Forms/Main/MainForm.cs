@@ -239,7 +239,7 @@ namespace BrivoNor.BelmeVioCore.UI.Forms.Main {
 				return;
 			// "realer" aufruf
 			try {
-				ActionRegistry.Instance.Execute(node, ((CfgMenuNodeEntity)node).CfgMenuActionObj);
+				ActionRegistry.Instance.Execute(node, node.CfgMenuActionObj);
 			} catch (Exception ex) {
 
 				// A SecurityException gets its own dialog. Other errors show message and stack
