@@ -353,7 +353,7 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities.Base {
 		}
 
 		public override void CopyFrom(AbstractObject abstractBusinessObject) {
-			GFGridFormatEntityBase sourceObj = (GFGridFormatEntityBase)(object)abstractBusinessObject;
+			GFGridFormatEntityBase sourceObj = (GFGridFormatEntityBase)abstractBusinessObject;
 
 			_gFGridFormatID = sourceObj._gFGridFormatID;
 			_cfgTableDefinitionID = sourceObj._cfgTableDefinitionID;
