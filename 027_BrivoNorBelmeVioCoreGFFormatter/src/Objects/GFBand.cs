@@ -63,7 +63,7 @@ namespace BrivoNor.BelmeVioCore.GF.Formatter.Objects
         /// <summary>
         /// Default row height, 18, matching GFGridFormat.DEFAULTROWHEIGHT.
         /// </summary>
-        private int _rowHeight = 18;
+        private int _rowHeight = GFGridFormat.DEFAULTROWHEIGHT;
 
         [System.Xml.Serialization.XmlAttribute()]
         public int RowHeight

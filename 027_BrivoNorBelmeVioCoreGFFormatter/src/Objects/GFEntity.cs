@@ -68,7 +68,7 @@ namespace BrivoNor.BelmeVioCore.GF.Formatter.Objects
 
             _gridFormat = new GFGridFormat();
             _gridFormat.FormatName = "Default";
-            _gridFormat.RowHeight = 18;
+            _gridFormat.RowHeight = GFGridFormat.DEFAULTROWHEIGHT;
 
             _gridFormats.Add(_gridFormat);
 

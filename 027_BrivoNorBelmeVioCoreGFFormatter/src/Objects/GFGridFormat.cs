@@ -50,7 +50,7 @@ namespace BrivoNor.BelmeVioCore.GF.Formatter.Objects
             set { _formatName = value; }
         }
 
-        private int _rowHeight = 18;
+        private int _rowHeight = DEFAULTROWHEIGHT;
 
         [System.Xml.Serialization.XmlAttribute()]
         public int RowHeight
