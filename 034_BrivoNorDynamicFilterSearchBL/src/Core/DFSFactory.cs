@@ -152,12 +152,12 @@ namespace BrivoNor.DynamicFilterSearch.BL.Core
             result.TestCount = 0;
             foreach (IDFS dfs in GetAllDFS())
             {
-                TestResult temp = dfs.Test();
+                TestResult dfsResult = dfs.Test();
                 // Two newlines separate each search's protocol. With no stored queries, the
                 // protocol stays empty and both counts stay zero.
-                result.Protocol = result.Protocol+ temp.Protocol+"\n\n";
-                result.Success += temp.Success;
-                result.TestCount += temp.TestCount;
+                result.Protocol = result.Protocol+ dfsResult.Protocol+"\n\n";
+                result.Success += dfsResult.Success;
+                result.TestCount += dfsResult.TestCount;
             }
             return result;
         }

@@ -11,37 +11,37 @@ namespace BrivoNor.DynamicFilterSearch.BL.Custom
         /// </summary>
         public static SortResult MoveUp<T> (List<T> list, T obj) where T : ISequenceNo
         {
-            SortResult fruit = new SortResult();
-            fruit.ListResorted =  Sort<T>(list);
+            SortResult result = new SortResult();
+            result.ListResorted =  Sort<T>(list);
             int fromWhere = (int)list.IndexOf(obj);
             // An object already at the front, or one not in the list (index -1), is not moved.
             if (fromWhere > 0)
             {
                 Swap<T>(list, obj, list[(int)(fromWhere - 1)]);                
-                fruit.ObjectMoved =true;
+                result.ObjectMoved =true;
             }
             else
             {
-                fruit.ObjectMoved = false;
+                result.ObjectMoved = false;
             }
-            return fruit;
+            return result;
         }
         public static SortResult MoveDown<T>(List<T> list, T obj) where T : ISequenceNo
         {
-            SortResult fruit = new SortResult();
-            fruit.ListResorted= Sort<T>(list);
+            SortResult result = new SortResult();
+            result.ListResorted= Sort<T>(list);
             int fromWhere = (int)list.IndexOf(obj);
             // An object already at the end, or one not in the list (index -1), is not moved.
             if (fromWhere >= 0 && fromWhere < list.Count - 1)
             {
                 Swap<T>(list, obj, list[(int)(fromWhere + 1)]);
-                fruit.ObjectMoved=true;
+                result.ObjectMoved=true;
             }
             else
             {
-                fruit.ObjectMoved = false;
+                result.ObjectMoved = false;
             }
-            return fruit;
+            return result;
         }
         /// <summary>
         /// This exchanges both the sequence numbers and the list positions of the two objects.

@@ -66,9 +66,9 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base
       /// </summary>
       public OperatorEntityBase(DynamicFilterSearchBaseEntity _operator) : base(_operator)
       {
-         EObjectState tmp = _objectState;
+         EObjectState oldState = _objectState;
          base.CopyFrom(_operator);
-         _objectState = tmp;
+         _objectState = oldState;
       }
 
 
@@ -395,8 +395,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base
       /// </summary>
       protected override void SaveChilds(bool delete, bool recursiveDelete)
       {
-         AllowedOperatorForDatatypeEntity[] tmp0 = cacheAllowedOperatorForDatatypeLstObj.WorkList.ToArray();
-         foreach (AllowedOperatorForDatatypeEntity child in tmp0)
+         AllowedOperatorForDatatypeEntity[] allowedOperatorForDatatypes = cacheAllowedOperatorForDatatypeLstObj.WorkList.ToArray();
+         foreach (AllowedOperatorForDatatypeEntity child in allowedOperatorForDatatypes)
          {
             // The key is set again here because OperatorID may have changed after the child was
             // added.
@@ -416,8 +416,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base
          cacheAllowedOperatorForDatatypeLstObj.IsLoaded = false;
          propertyChanged("AllowedOperatorForDatatypeLstObj", false);
          {
-            FieldEntity[] tmp1 = cacheFieldLstObj.WorkList.ToArray();
-            foreach (FieldEntity child in tmp1)
+            FieldEntity[] fields = cacheFieldLstObj.WorkList.ToArray();
+            foreach (FieldEntity child in fields)
             {
                child.OperatorID = OperatorID;
                child.Database = Database;
@@ -431,8 +431,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base
             cacheFieldLstObj.IsLoaded = false;
             propertyChanged("FieldLstObj", false);
             {
-               SavedFieldEntity[] tmp2 = cacheSavedFieldLstObj.WorkList.ToArray();
-               foreach (SavedFieldEntity child in tmp2)
+               SavedFieldEntity[] savedFields = cacheSavedFieldLstObj.WorkList.ToArray();
+               foreach (SavedFieldEntity child in savedFields)
                {
                   child.OperatorID = OperatorID;
                   child.Database = Database;

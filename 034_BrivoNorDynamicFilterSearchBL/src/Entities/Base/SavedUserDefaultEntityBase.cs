@@ -53,9 +53,9 @@ namespace BrivoNor.DynamicFilterSearch.BL.Entities.Base
 		public SavedUserDefaultEntityBase(DynamicFilterSearchBaseEntity _savedUserDefault)
 : base(_savedUserDefault)
 		{
-EObjectState temp = _objectState;
+EObjectState oldState = _objectState;
 base.CopyFrom(_savedUserDefault);
-_objectState = temp;
+_objectState = oldState;
 }
 
 
