@@ -13,11 +13,11 @@ namespace BrivoNor.DynamicFilterSearch.BL.Custom
         {
             SortResult result = new SortResult();
             result.ListResorted =  Sort<T>(list);
-            int fromWhere = (int)list.IndexOf(obj);
+            int fromWhere = list.IndexOf(obj);
             // An object already at the front, or one not in the list (index -1), is not moved.
             if (fromWhere > 0)
             {
-                Swap<T>(list, obj, list[(int)(fromWhere - 1)]);                
+                Swap<T>(list, obj, list[fromWhere - 1]);                
                 result.ObjectMoved =true;
             }
             else
@@ -30,11 +30,11 @@ namespace BrivoNor.DynamicFilterSearch.BL.Custom
         {
             SortResult result = new SortResult();
             result.ListResorted= Sort<T>(list);
-            int fromWhere = (int)list.IndexOf(obj);
+            int fromWhere = list.IndexOf(obj);
             // An object already at the end, or one not in the list (index -1), is not moved.
             if (fromWhere >= 0 && fromWhere < list.Count - 1)
             {
-                Swap<T>(list, obj, list[(int)(fromWhere + 1)]);
+                Swap<T>(list, obj, list[fromWhere + 1]);
                 result.ObjectMoved=true;
             }
             else
@@ -75,8 +75,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.Custom
             testlist.Sort(
                 delegate(T x, T y)
                 {
-                    int result = x.SequenceNo.CompareTo(y.SequenceNo);
-                    return result;
+                    return x.SequenceNo.CompareTo(y.SequenceNo);
                 });
             //list will be sorted in the next step so copy it at step 0
             for (int i = 0; i < list.Count; i++)

@@ -24,9 +24,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
         /// </summary>
         protected override AllowedOperatorForDatatypeEntity createObject(IPReader ipr)
         {
-            AllowedOperatorForDatatypeEntity allowedOperatorForDatatypeEntityTmp = new AllowedOperatorForDatatypeEntity(true, ipr.Database, ipr.GetGuid("AllowedOperatorForDatatypeID"), ipr.GetGuid("DataTypeID"), ipr.GetGuid("OperatorID"));
-
-            return allowedOperatorForDatatypeEntityTmp;
+            return new AllowedOperatorForDatatypeEntity(true, ipr.Database, ipr.GetGuid("AllowedOperatorForDatatypeID"), ipr.GetGuid("DataTypeID"), ipr.GetGuid("OperatorID"));
         }
 
         #region Find-Einträge für die Primärschlüsselfelder

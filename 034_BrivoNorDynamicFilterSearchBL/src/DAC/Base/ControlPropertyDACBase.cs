@@ -31,8 +31,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base {
         protected override ControlPropertyEntity createObject(L.Util.IPReader ipr){
             // Column names must match the persisted property names; the flag marks the entity as
             // loaded rather than new.
-            ControlPropertyEntity entity = new ControlPropertyEntity(true, ipr.Database, ipr.GetGuid("ControlPropertyID"), ipr.GetString("Name"), ipr.GetString("Value"), ipr.GetGuid("DataTypeID"));
-            return entity;
+            return new ControlPropertyEntity(true, ipr.Database, ipr.GetGuid("ControlPropertyID"), ipr.GetString("Name"), ipr.GetString("Value"), ipr.GetGuid("DataTypeID"));
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
             // The argument order must match the entity constructor that takes a loading flag and
             // five values; passing true marks the entity as loaded from the database rather than
             // new.
-            DataTypeEntity boc = new DataTypeEntity( true
+            return new DataTypeEntity( true
                             , ipr.Database
                             , ipr.GetGuid( DataTypeEntityInfo.DATATYPEID )
                             , ipr.GetString( DataTypeEntityInfo.NAME )
@@ -38,8 +38,6 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
                             , ipr.GetString( DataTypeEntityInfo.CONTROLCLASSNAME )
                             , ipr.GetString( DataTypeEntityInfo.DATABOUNDCONTROLPROPERTY )
                         );
-
-            return boc;
         }
         #endregion
 

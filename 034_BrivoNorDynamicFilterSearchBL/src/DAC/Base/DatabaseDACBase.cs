@@ -33,8 +33,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base {
         /// object rather than a new one to insert.
         /// </summary>
         protected override DatabaseEntity createObject(L.Util.IPReader ipr){
-            DatabaseEntity entity = new DatabaseEntity(true, ipr.Database, ipr.GetGuid("DatabaseID"), ipr.GetString("Name"));
-            return entity;
+            return new DatabaseEntity(true, ipr.Database, ipr.GetGuid("DatabaseID"), ipr.GetString("Name"));
         }
 
         /// <summary>

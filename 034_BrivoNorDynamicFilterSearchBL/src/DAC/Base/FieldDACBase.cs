@@ -27,7 +27,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
 			// The leading true marks the entity as loaded from the database. Argument order must
 			// match the FieldEntity constructor. ValueListID is the only nullable column read
 			// here.
-			FieldEntity field = new FieldEntity(true,
+			return new FieldEntity(true,
 				ipr.Database, 
 				ipr.GetGuid("FieldID"), 
 				ipr.GetGuid("QueryID"), 
@@ -41,7 +41,6 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
 				ipr.GetBool("IsNotNull"), 
 				ipr.GetString("DefaultValue"), 
 				ipr.GetInt("SequenceNumber"));
-			return field;
 		}
 		
 		#region "Find" and "FindList" methods

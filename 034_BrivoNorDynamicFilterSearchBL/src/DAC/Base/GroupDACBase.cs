@@ -39,9 +39,8 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
       /// </summary>
       protected override BrivoNor.DynamicFilterSearch.BL.Entities.GroupEntity createObject(IPReader ipr)
       {
-         BrivoNor.DynamicFilterSearch.BL.Entities.GroupEntity tuple =    new BrivoNor.DynamicFilterSearch.BL.Entities.GroupEntity(true, ipr.Database, 
+         return new BrivoNor.DynamicFilterSearch.BL.Entities.GroupEntity(true, ipr.Database, 
                      ipr.GetGuid("GroupID"), ipr.GetString("Name"));
-         return tuple;
       }
 
       #region PrimaryKeyFunctions the PK

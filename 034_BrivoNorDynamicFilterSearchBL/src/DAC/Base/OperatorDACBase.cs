@@ -19,13 +19,12 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base {
 				/// match those the reader returns.
 				/// </summary>
 				protected override OperatorEntity createObject(IPReader ipr) {
-					OperatorEntity _loadObject = new OperatorEntity(true, ipr.Database,
+					return new OperatorEntity(true, ipr.Database,
 					ipr.GetGuid("OperatorID"),
 					ipr.GetString("Name"),
 					ipr.GetString("Title"),
 					ipr.GetString("Value")
 						);
-					return _loadObject;
 				}
 
 				

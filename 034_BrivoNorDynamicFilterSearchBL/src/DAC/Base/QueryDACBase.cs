@@ -26,8 +26,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
 		{
 		// Nullable columns are read with the nullable getters, so a missing default saved id,
 		// database or group comes back as null rather than failing.
-		QueryEntity totest = new QueryEntity(true, ipr.Database, ipr.GetGuid("QueryID"), ipr.GetNullableGuid("DefaultDfsSavedID"),ipr.GetNullableGuid("DatabaseID"),ipr.GetString("Name"),ipr.GetString("Title"),ipr.GetString("ActionName"),ipr.GetString("ActionParameter"),ipr.GetString("MainSQL"),ipr.GetString("FixedWhereConstraint"),ipr.GetNullableGuid("GroupID"),ipr.GetInt("SequenceNumber"));
-			return totest; 
+		return new QueryEntity(true, ipr.Database, ipr.GetGuid("QueryID"), ipr.GetNullableGuid("DefaultDfsSavedID"),ipr.GetNullableGuid("DatabaseID"),ipr.GetString("Name"),ipr.GetString("Title"),ipr.GetString("ActionName"),ipr.GetString("ActionParameter"),ipr.GetString("MainSQL"),ipr.GetString("FixedWhereConstraint"),ipr.GetNullableGuid("GroupID"),ipr.GetInt("SequenceNumber"));
 		}
 		#region Finder methods
 		/// <summary>

@@ -25,8 +25,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
     /// </summary>
     protected override SavedEntity createObject(IPReader ipr)
     {
-      SavedEntity saved = new SavedEntity(true, ipr.Database, ipr.GetGuid("SavedID"), ipr.GetGuid("QueryID"), ipr.GetString("Title"), ipr.GetBool("IsActive"), ipr.GetBool("IsSystem"), ipr.GetString("UserData"), ipr.GetInt("SequenceNumber"));
-      return saved;
+      return new SavedEntity(true, ipr.Database, ipr.GetGuid("SavedID"), ipr.GetGuid("QueryID"), ipr.GetString("Title"), ipr.GetBool("IsActive"), ipr.GetBool("IsSystem"), ipr.GetString("UserData"), ipr.GetInt("SequenceNumber"));
     }
 
     #endregion

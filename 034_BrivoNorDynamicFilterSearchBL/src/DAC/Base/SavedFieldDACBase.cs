@@ -24,8 +24,7 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base {
         protected override SavedFieldEntity createObject(IPReader ipr) {
             // The argument order must follow the SavedFieldEntity constructor, since several
             // neighbours share a type (four Guids, three strings) and a swap would still compile.
-            SavedFieldEntity tempSavedField = new SavedFieldEntity(true, ipr.Database, ipr.GetGuid("SavedFieldID"),ipr.GetGuid("SavedID"),ipr.GetGuid("FieldID"),ipr.GetGuid("OperatorID"),ipr.GetString("DefaultValue"),ipr.GetBool("LogicOr"),ipr.GetString("OpeningBrackets"),ipr.GetString("ClosingBrackets"));
-            return tempSavedField;
+            return new SavedFieldEntity(true, ipr.Database, ipr.GetGuid("SavedFieldID"),ipr.GetGuid("SavedID"),ipr.GetGuid("FieldID"),ipr.GetGuid("OperatorID"),ipr.GetString("DefaultValue"),ipr.GetBool("LogicOr"),ipr.GetString("OpeningBrackets"),ipr.GetString("ClosingBrackets"));
         }
 
         /// <summary>

@@ -25,11 +25,10 @@ namespace BrivoNor.DynamicFilterSearch.BL.DAC.Base
 		/// </summary>
 		protected override SavedUserDefaultEntity createObject(IPReader ipr)
 		{
-			SavedUserDefaultEntity entity = new SavedUserDefaultEntity(true, ipr.Database
+			return new SavedUserDefaultEntity(true, ipr.Database
 																, ipr.GetGuid("SavedUserDefaultID")
 																, ipr.GetGuid("SavedID")
 																, ipr.GetString("UserData"));
-			return entity;
 		}
 
 		#region findByPrimaryKey

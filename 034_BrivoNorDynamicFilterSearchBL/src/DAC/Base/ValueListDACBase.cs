@@ -28,8 +28,7 @@ using BrivoNor.DynamicFilterSearch.BL.Entities;
 		protected override ValueListEntity createObject(IPReader ipr)
 		{
       // GroupID and DatabaseID are read as nullable, so rows without these values load with null.
-      ValueListEntity objectToAdd = new ValueListEntity(true, ipr.Database, ipr.GetGuid("ValueListID"), ipr.GetGuid("ValueListTypeID"), ipr.GetString("Name"), ipr.GetString("Value"), ipr.GetNullableGuid("GroupID"), ipr.GetNullableGuid("DatabaseID"));
-			return objectToAdd;
+      return new ValueListEntity(true, ipr.Database, ipr.GetGuid("ValueListID"), ipr.GetGuid("ValueListTypeID"), ipr.GetString("Name"), ipr.GetString("Value"), ipr.GetNullableGuid("GroupID"), ipr.GetNullableGuid("DatabaseID"));
 		}
 	#endregion
 

@@ -30,8 +30,7 @@ using BrivoNor.DynamicFilterSearch.BL.Entities;
 			// Column names here must match the table columns; a rename in the table breaks every
 			// load through this factory. The leading true marks the entity as loaded from the
 			// database rather than new.
-			ValueListTypeEntity objectToAdd = new ValueListTypeEntity(true, ipr.Database, ipr.GetGuid("ValueListTypeID"), ipr.GetString("Name"));
-			return objectToAdd;
+			return new ValueListTypeEntity(true, ipr.Database, ipr.GetGuid("ValueListTypeID"), ipr.GetString("Name"));
 		}
 	#endregion
 
