@@ -751,11 +751,11 @@ namespace BrivoNor.Installer.SQLServer
             }
             catch (System.ComponentModel.Win32Exception ex)
             {
-                if (ex.NativeErrorCode == 0x00000002)//ERROR_FILE_NOT_FOUND
+                if (ex.NativeErrorCode == WIN32_ERROR_FILE_NOT_FOUND)
                 {
                     Logger.LogText("Error: File " + p.StartInfo.FileName + " not found!", "SQL Server", "Error");
                 }
-                else if (ex.NativeErrorCode == 0x00000005)//ERROR_ACCESS_DENIED
+                else if (ex.NativeErrorCode == WIN32_ERROR_ACCESS_DENIED)
                 {
                     Logger.LogText("Error: File " + p.StartInfo.FileName + " access denied!", "SQL Server", "Error");
                 }
