@@ -79,20 +79,20 @@ namespace BrivoNor.DynamicFilterSearch.BL.Core.Impl
                     System.Type dotnettype = _dfsField.DataTypeObj.DotNetType;                    
                     // Token comparison ignores surrounding spaces and case, so " @heute " also
                     // matches.
-                    if(_dfsField.DefaultValue.ToString().Trim().ToUpper() == "@VORDREIMONATEN")
+                    if(_dfsField.DefaultValue.Trim().ToUpper() == "@VORDREIMONATEN")
                     {
                         _searchValue = DateTime.Now.AddMonths(-3).Date;
                     }
-                    else if(_dfsField.DefaultValue.ToString().Trim().ToUpper() == "@VORMONATSERSTER")
+                    else if(_dfsField.DefaultValue.Trim().ToUpper() == "@VORMONATSERSTER")
                     {
                         // Yields the first day of the previous month: on 15 March it gives 1 February.
                         _searchValue = new DateTime(DateTime.Now.Year,DateTime.Now.Month,1 ).AddMonths(-1 ).Date;
                     }
-                    else if(_dfsField.DefaultValue.ToString().Trim().ToUpper() == "@HEUTE")
+                    else if(_dfsField.DefaultValue.Trim().ToUpper() == "@HEUTE")
                     {
                         _searchValue = DateTime.Now.Date;
                     }
-                    else if(_dfsField.DefaultValue.ToString().Trim().ToUpper() == "@USERID")
+                    else if(_dfsField.DefaultValue.Trim().ToUpper() == "@USERID")
                     {
                         _searchValue = _dfsParent.UserRightsManager.CurrentUser.UserName;
                     }
