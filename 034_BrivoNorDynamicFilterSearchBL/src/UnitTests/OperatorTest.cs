@@ -45,16 +45,16 @@ namespace BrivoNor.DynamicFilterSearch.BL.UnitTests
       {
          if (alternative)
          {
-            boc.Name     = (string)getPropertyValueForMOCKObject((OperatorEntity)boc, "Name",      "265362751");
-            boc.Title    = (string)getPropertyValueForMOCKObject((OperatorEntity)boc, "Title",     "265362751");
-            boc.Value    = (string)getPropertyValueForMOCKObject((OperatorEntity)boc, "Value",     "265362751");
+            boc.Name     = (string)getPropertyValueForMOCKObject(boc, "Name",      "265362751");
+            boc.Title    = (string)getPropertyValueForMOCKObject(boc, "Title",     "265362751");
+            boc.Value    = (string)getPropertyValueForMOCKObject(boc, "Value",     "265362751");
          }
          else
          {
-            boc.OperatorID = (System.Guid)getPropertyValueForMOCKObject((OperatorEntity)boc, "OperatorID", System.Guid.NewGuid());
-            boc.Name     = (string)getPropertyValueForMOCKObject((OperatorEntity)boc, "Name",      "TestString");
-            boc.Title    = (string)getPropertyValueForMOCKObject((OperatorEntity)boc, "Title",     "TestString");
-            boc.Value    = (string)getPropertyValueForMOCKObject((OperatorEntity)boc, "Value",     "TestString");
+            boc.OperatorID = (System.Guid)getPropertyValueForMOCKObject(boc, "OperatorID", System.Guid.NewGuid());
+            boc.Name     = (string)getPropertyValueForMOCKObject(boc, "Name",      "TestString");
+            boc.Title    = (string)getPropertyValueForMOCKObject(boc, "Title",     "TestString");
+            boc.Value    = (string)getPropertyValueForMOCKObject(boc, "Value",     "TestString");
          }
 
          modifyMockObject(boc, alternative);
