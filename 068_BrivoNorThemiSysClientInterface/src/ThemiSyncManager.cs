@@ -83,7 +83,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 }
             }
 
-            // Cause bugfix in ThemiSync and CatgEdit this must be placed in the ThemiSync Context #JIRA: THEMI-822 #JIRA: THEMI-823
+            // Cause bugfix in ThemiSync and CatgEdit this must be placed in the ThemiSync Context
             ThemiSyncConfig.AfterResolutionSequenceUpdate += new EventHandler<ResolutionSequenceNumberUpdateEventArgs>(ThemiSyncConfig_AfterResolutionSequenceUpdate);
 
             ThemiSyncConfig.Initialize(_indexDatabase, themiSysClasses);
@@ -91,7 +91,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
             _isInitialized = true;
         }
 
-        // Cause bugfix in ThemiSync and CatgEdit this must be placed in the ThemiSync Context #JIRA: THEMI-822 #JIRA: THEMI-823
+        // Cause bugfix in ThemiSync and CatgEdit this must be placed in the ThemiSync Context
         void ThemiSyncConfig_AfterResolutionSequenceUpdate(object sender, ResolutionSequenceNumberUpdateEventArgs e)
         {
             EntityTypeEntity rootFolderEntity = null;
