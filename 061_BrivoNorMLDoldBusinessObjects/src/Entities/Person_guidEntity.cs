@@ -144,19 +144,19 @@ namespace BrivoNor.MLD_old.BusinessObjects.UnitTests
 				boc.Report_Einstellung = getPropertyValueForMOCKObject(boc, "Report_Einstellung", (Int32?)2002024479);
 				boc.Startzeit = getPropertyValueForMOCKObject(boc, "Startzeit", new DateTime(2002024478L));
 				boc.Systemstartzeit = getPropertyValueForMOCKObject(boc, "Systemstartzeit", (Int32?)2002024479);
-				boc.Bearbeiten = getPropertyValueForMOCKObject(boc, "Bearbeiten", (bool)true);
-				boc.Bemerkung = getPropertyValueForMOCKObject(boc, "Bemerkung", (string)"2002024479");
-				boc.TestKommentar = getPropertyValueForMOCKObject(boc, "TestKommentar", (string)"2002024479");
+				boc.Bearbeiten = getPropertyValueForMOCKObject(boc, "Bearbeiten", true);
+				boc.Bemerkung = getPropertyValueForMOCKObject(boc, "Bemerkung", "2002024479");
+				boc.TestKommentar = getPropertyValueForMOCKObject(boc, "TestKommentar", "2002024479");
 				boc.Gewicht = getPropertyValueForMOCKObject(boc, "Gewicht", (Double?)0.932265296546866);
 				boc.Groesse = getPropertyValueForMOCKObject(boc, "Groesse", (Double?)0.932265296546866);
-				boc.Aktiv = getPropertyValueForMOCKObject(boc, "Aktiv", (bool)true);
-				boc.Testleiter = getPropertyValueForMOCKObject(boc, "Testleiter", (string)"2002024479");
+				boc.Aktiv = getPropertyValueForMOCKObject(boc, "Aktiv", true);
+				boc.Testleiter = getPropertyValueForMOCKObject(boc, "Testleiter", "2002024479");
 				boc.Leistungsfähigkeit = getPropertyValueForMOCKObject(boc, "Leistungsfähigkeit", (Int32?)null);
-				boc.Testprotokol = getPropertyValueForMOCKObject(boc, "Testprotokol", (string)"2002024479");
+				boc.Testprotokol = getPropertyValueForMOCKObject(boc, "Testprotokol", "2002024479");
 				boc.Testgerät = getPropertyValueForMOCKObject(boc, "Testgerät", (Int32?)2002024479);
-				boc.Beurteilung = getPropertyValueForMOCKObject(boc, "Beurteilung", (string)"2002024479");
-				boc.Trainingsempfehlung = getPropertyValueForMOCKObject(boc, "Trainingsempfehlung", (string)"2002024479");
-				boc.Testqualitaet = getPropertyValueForMOCKObject(boc, "Testqualitaet", (string)"2002024479");
+				boc.Beurteilung = getPropertyValueForMOCKObject(boc, "Beurteilung", "2002024479");
+				boc.Trainingsempfehlung = getPropertyValueForMOCKObject(boc, "Trainingsempfehlung", "2002024479");
+				boc.Testqualitaet = getPropertyValueForMOCKObject(boc, "Testqualitaet", "2002024479");
 				boc.VerletzungID = getPropertyValueForMOCKObject(boc, "VerletzungID", (Int32?)null);
 				boc.VerletzungDatum = getPropertyValueForMOCKObject(boc, "VerletzungDatum", new DateTime(2002024478L));
 				boc.OPDatum = getPropertyValueForMOCKObject(boc, "OPDatum", new DateTime(2002024478L));
@@ -165,7 +165,7 @@ namespace BrivoNor.MLD_old.BusinessObjects.UnitTests
 			}
             else
             {
-                boc.ID = getPropertyValueForMOCKObject(boc, "ID", (int)16646);
+                boc.ID = getPropertyValueForMOCKObject(boc, "ID", 16646);
 				boc.Hardware_Config = getPropertyValueForMOCKObject(boc, "Hardware_Config", (Int32?)null);
 				boc.Person = getPropertyValueForMOCKObject(boc, "Person", (Int32?)null);
 				boc.Test_Config = getPropertyValueForMOCKObject(boc, "Test_Config", (Int32?)null);
@@ -174,19 +174,19 @@ namespace BrivoNor.MLD_old.BusinessObjects.UnitTests
 				boc.Report_Einstellung = getPropertyValueForMOCKObject(boc, "Report_Einstellung", (Int32?)16646);
 				boc.Startzeit = getPropertyValueForMOCKObject(boc, "Startzeit", DateTime.Now);
 				boc.Systemstartzeit = getPropertyValueForMOCKObject(boc, "Systemstartzeit", (Int32?)16646);
-				boc.Bearbeiten = getPropertyValueForMOCKObject(boc, "Bearbeiten", (bool)true);
-				boc.Bemerkung = getPropertyValueForMOCKObject(boc, "Bemerkung", (string)"TestString");
-				boc.TestKommentar = getPropertyValueForMOCKObject(boc, "TestKommentar", (string)"TestString");
+				boc.Bearbeiten = getPropertyValueForMOCKObject(boc, "Bearbeiten", true);
+				boc.Bemerkung = getPropertyValueForMOCKObject(boc, "Bemerkung", "TestString");
+				boc.TestKommentar = getPropertyValueForMOCKObject(boc, "TestKommentar", "TestString");
 				boc.Gewicht = getPropertyValueForMOCKObject(boc, "Gewicht", (Double?)2.555);
 				boc.Groesse = getPropertyValueForMOCKObject(boc, "Groesse", (Double?)2.555);
-				boc.Aktiv = getPropertyValueForMOCKObject(boc, "Aktiv", (bool)true);
-				boc.Testleiter = getPropertyValueForMOCKObject(boc, "Testleiter", (string)"TestString");
+				boc.Aktiv = getPropertyValueForMOCKObject(boc, "Aktiv", true);
+				boc.Testleiter = getPropertyValueForMOCKObject(boc, "Testleiter", "TestString");
 				boc.Leistungsfähigkeit = getPropertyValueForMOCKObject(boc, "Leistungsfähigkeit", (Int32?)null);
-				boc.Testprotokol = getPropertyValueForMOCKObject(boc, "Testprotokol", (string)"TestString");
+				boc.Testprotokol = getPropertyValueForMOCKObject(boc, "Testprotokol", "TestString");
 				boc.Testgerät = getPropertyValueForMOCKObject(boc, "Testgerät", (Int32?)16646);
-				boc.Beurteilung = getPropertyValueForMOCKObject(boc, "Beurteilung", (string)"TestString");
-				boc.Trainingsempfehlung = getPropertyValueForMOCKObject(boc, "Trainingsempfehlung", (string)"TestString");
-				boc.Testqualitaet = getPropertyValueForMOCKObject(boc, "Testqualitaet", (string)"TestString");
+				boc.Beurteilung = getPropertyValueForMOCKObject(boc, "Beurteilung", "TestString");
+				boc.Trainingsempfehlung = getPropertyValueForMOCKObject(boc, "Trainingsempfehlung", "TestString");
+				boc.Testqualitaet = getPropertyValueForMOCKObject(boc, "Testqualitaet", "TestString");
 				boc.VerletzungID = getPropertyValueForMOCKObject(boc, "VerletzungID", (Int32?)null);
 				boc.VerletzungDatum = getPropertyValueForMOCKObject(boc, "VerletzungDatum", DateTime.Now);
 				boc.OPDatum = getPropertyValueForMOCKObject(boc, "OPDatum", DateTime.Now);

@@ -48,17 +48,17 @@ namespace BrivoNor.MLD_old.BusinessObjects.UnitTests
             // a changed object keeps its key.
             if (alternative)
             {
-				boc.Name = (string) getPropertyValueForMOCKObject(boc, "Name", (string) "2086849116");
-				boc.Beschreibung = (string) getPropertyValueForMOCKObject(boc, "Beschreibung", (string) "2086849116");
+				boc.Name = (string) getPropertyValueForMOCKObject(boc, "Name", "2086849116");
+				boc.Beschreibung = (string) getPropertyValueForMOCKObject(boc, "Beschreibung", "2086849116");
 			}
             else
             {
 				// The cast to string must match the property type, because the helper returns
 				// object.
-				boc.Name = (string) getPropertyValueForMOCKObject(boc, "Name", (string) "TestString");
-				boc.Beschreibung = (string) getPropertyValueForMOCKObject(boc, "Beschreibung", (string) "TestString");
+				boc.Name = (string) getPropertyValueForMOCKObject(boc, "Name", "TestString");
+				boc.Beschreibung = (string) getPropertyValueForMOCKObject(boc, "Beschreibung", "TestString");
                 // Id is set only for the default data. It is not part of the alternative set.
-                boc.Id = (int) getPropertyValueForMOCKObject(boc, "Id", (int) 16646);
+                boc.Id = (int) getPropertyValueForMOCKObject(boc, "Id", 16646);
 			}
 
             modifyMockObject(boc, alternative);

@@ -51,43 +51,43 @@ namespace BrivoNor.MLD_old.BusinessObjects.UnitTests
 				// The helper returns object, so each cast must match the property's declared type
 				// exactly, including the nullable ones. A mismatched cast throws
 				// InvalidCastException at runtime.
-				boc.Videoexport = (string) getPropertyValueForMOCKObject(boc, "Videoexport", (string) "615213632");
-				boc.Wert1 = (bool) getPropertyValueForMOCKObject(boc, "Wert1", (bool) false);
-				boc.Wert2 = (bool) getPropertyValueForMOCKObject(boc, "Wert2", (bool) false);
-				boc.Wert3 = (bool) getPropertyValueForMOCKObject(boc, "Wert3", (bool) false);
-				boc.Wert4 = (bool) getPropertyValueForMOCKObject(boc, "Wert4", (bool) false);
-				boc.Wert5 = (bool) getPropertyValueForMOCKObject(boc, "Wert5", (bool) false);
-				boc.Wert6 = (bool) getPropertyValueForMOCKObject(boc, "Wert6", (bool) false);
+				boc.Videoexport = (string) getPropertyValueForMOCKObject(boc, "Videoexport", "615213632");
+				boc.Wert1 = (bool) getPropertyValueForMOCKObject(boc, "Wert1", false);
+				boc.Wert2 = (bool) getPropertyValueForMOCKObject(boc, "Wert2", false);
+				boc.Wert3 = (bool) getPropertyValueForMOCKObject(boc, "Wert3", false);
+				boc.Wert4 = (bool) getPropertyValueForMOCKObject(boc, "Wert4", false);
+				boc.Wert5 = (bool) getPropertyValueForMOCKObject(boc, "Wert5", false);
+				boc.Wert6 = (bool) getPropertyValueForMOCKObject(boc, "Wert6", false);
 				// With alternative, the bool properties get false instead of true and the numbers
 				// change, so every tracked property is really modified before the undo.
 				boc.Speed = (float?) getPropertyValueForMOCKObject(boc, "Speed", (float?) 0.2864812f);
 				boc.FPS = (int?) getPropertyValueForMOCKObject(boc, "FPS", (int?) 615213632);
 				boc.Breite = (int?) getPropertyValueForMOCKObject(boc, "Breite", (int?) 615213632);
 				boc.Höhe = (int?) getPropertyValueForMOCKObject(boc, "Höhe", (int?) 615213632);
-				boc.Sprungvideo = (string) getPropertyValueForMOCKObject(boc, "Sprungvideo", (string) "615213632");
+				boc.Sprungvideo = (string) getPropertyValueForMOCKObject(boc, "Sprungvideo", "615213632");
 				boc.MarkerCount = (int?) getPropertyValueForMOCKObject(boc, "MarkerCount", (int?) 615213632);
-				boc.Versionsnummer = (string) getPropertyValueForMOCKObject(boc, "Versionsnummer", (string) "615213632");
-				boc.Ländercode = (string) getPropertyValueForMOCKObject(boc, "Ländercode", (string) "615213632");
+				boc.Versionsnummer = (string) getPropertyValueForMOCKObject(boc, "Versionsnummer", "615213632");
+				boc.Ländercode = (string) getPropertyValueForMOCKObject(boc, "Ländercode", "615213632");
 			}
             else
             {
 				// These are the default mock values used by CreateMOCKObject-based tests. The Wert
 				// flags are true here so that the alternative false is a visible change.
-				boc.Videoexport = (string) getPropertyValueForMOCKObject(boc, "Videoexport", (string) "TestString");
-				boc.Wert1 = (bool) getPropertyValueForMOCKObject(boc, "Wert1", (bool) true);
-				boc.Wert2 = (bool) getPropertyValueForMOCKObject(boc, "Wert2", (bool) true);
-				boc.Wert3 = (bool) getPropertyValueForMOCKObject(boc, "Wert3", (bool) true);
-				boc.Wert4 = (bool) getPropertyValueForMOCKObject(boc, "Wert4", (bool) true);
-				boc.Wert5 = (bool) getPropertyValueForMOCKObject(boc, "Wert5", (bool) true);
-				boc.Wert6 = (bool) getPropertyValueForMOCKObject(boc, "Wert6", (bool) true);
+				boc.Videoexport = (string) getPropertyValueForMOCKObject(boc, "Videoexport", "TestString");
+				boc.Wert1 = (bool) getPropertyValueForMOCKObject(boc, "Wert1", true);
+				boc.Wert2 = (bool) getPropertyValueForMOCKObject(boc, "Wert2", true);
+				boc.Wert3 = (bool) getPropertyValueForMOCKObject(boc, "Wert3", true);
+				boc.Wert4 = (bool) getPropertyValueForMOCKObject(boc, "Wert4", true);
+				boc.Wert5 = (bool) getPropertyValueForMOCKObject(boc, "Wert5", true);
+				boc.Wert6 = (bool) getPropertyValueForMOCKObject(boc, "Wert6", true);
 				boc.Speed = (float?) getPropertyValueForMOCKObject(boc, "Speed", (float?) 1.2f);
 				boc.FPS = (int?) getPropertyValueForMOCKObject(boc, "FPS", (int?) 16646);
 				boc.Breite = (int?) getPropertyValueForMOCKObject(boc, "Breite", (int?) 16646);
 				boc.Höhe = (int?) getPropertyValueForMOCKObject(boc, "Höhe", (int?) 16646);
-				boc.Sprungvideo = (string) getPropertyValueForMOCKObject(boc, "Sprungvideo", (string) "TestString");
+				boc.Sprungvideo = (string) getPropertyValueForMOCKObject(boc, "Sprungvideo", "TestString");
 				boc.MarkerCount = (int?) getPropertyValueForMOCKObject(boc, "MarkerCount", (int?) 16646);
-				boc.Versionsnummer = (string) getPropertyValueForMOCKObject(boc, "Versionsnummer", (string) "TestString");
-				boc.Ländercode = (string) getPropertyValueForMOCKObject(boc, "Ländercode", (string) "TestString");
+				boc.Versionsnummer = (string) getPropertyValueForMOCKObject(boc, "Versionsnummer", "TestString");
+				boc.Ländercode = (string) getPropertyValueForMOCKObject(boc, "Ländercode", "TestString");
 			}
 
             // Always runs after the values are assigned, so any entity-specific adjustment
