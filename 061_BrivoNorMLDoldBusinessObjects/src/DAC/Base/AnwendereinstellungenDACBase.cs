@@ -17,8 +17,7 @@ namespace BrivoNor.MLD_old.BusinessObjects.DAC.Base {
         /// must match the table.
         /// </summary>
         protected override AnwendereinstellungenEntity createObject(IPReader ipr) {
-			AnwendereinstellungenEntity val = new AnwendereinstellungenEntity(true, ipr.Database, ipr.GetNullableInt("ID"), ipr.GetNullableInt("Wert"), ipr.GetString("Beschreibung"));
-            return val;            
+			return new AnwendereinstellungenEntity(true, ipr.Database, ipr.GetNullableInt("ID"), ipr.GetNullableInt("Wert"), ipr.GetString("Beschreibung"));            
         }        
         
         /// <summary>

@@ -23,15 +23,13 @@ namespace BrivoNor.MLD_old.BusinessObjects.DAC.Base
 				// The true flag builds the entity as loaded from the database rather than as a new
 				// object; both columns are read as nullable, so a NULL field gives null instead of
 				// throwing.
-				BrivoNor.MLD_old.BusinessObjects.Entities.Session_KeyEntity 
-				obj = new BrivoNor.MLD_old.BusinessObjects.Entities.Session_KeyEntity
+				return new BrivoNor.MLD_old.BusinessObjects.Entities.Session_KeyEntity
 				(
 				true,
 				ipr.Database,
 				ipr.GetNullableInt("Session_ID"),
 				ipr.GetNullableInt("Test_ID")
 				);
-			return obj;
 		}
 		
 		

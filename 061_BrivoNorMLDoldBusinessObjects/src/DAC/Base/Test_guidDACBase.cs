@@ -36,9 +36,8 @@ namespace BrivoNor.MLD_old.BusinessObjects.DAC.Base
         /// </summary>
         protected override Test_guidEntity createObject(IPReader ipr)
         {
-            Test_guidEntity _test_guid = new Test_guidEntity(true, ipr.Database,
+            return new Test_guidEntity(true, ipr.Database,
                 ipr.GetGuid("test_guid"), ipr.GetInt("test_id"));
-            return _test_guid;
         }
 
         /// <summary>
