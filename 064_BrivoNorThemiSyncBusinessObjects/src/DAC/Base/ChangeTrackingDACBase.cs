@@ -34,7 +34,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 		/// </summary>
 		protected override ChangeTrackingEntity createObject(IPReader ipr)
 		{
-			ChangeTrackingEntity ret = new ChangeTrackingEntity(true,
+			return new ChangeTrackingEntity(true,
 				ipr.Database,
 				ipr.GetGuid("ChangeTrackingID"),
 				ipr.GetGuid("EntityID"),
@@ -47,8 +47,6 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 				ipr.GetGuid("ObjectCreatedUserID"),
 				ipr.GetDateTime("ObjectChangedDateTime"),
 				ipr.GetGuid("ObjectChangedUserID"));
-
-			return ret;
 		}
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
         {
             // The leading true is passed for every row built from the reader, so all entities
             // created here come out of the same constructor path with the same flag.
-            ConfigurationEntity result = new ConfigurationEntity(true, ipr.Database,ipr.GetGuid("ConfigurationID"), ipr.GetGuid("ConfigurationGroupID"), ipr.GetShort("EntityTypeID"), ipr.GetString("Description"), ipr.GetString("SqlWhereClause"), ipr.GetString("SqlJoinStatement"), ipr.GetBool("UseTombstoneEntities"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-            return result;
+            return new ConfigurationEntity(true, ipr.Database,ipr.GetGuid("ConfigurationID"), ipr.GetGuid("ConfigurationGroupID"), ipr.GetShort("EntityTypeID"), ipr.GetString("Description"), ipr.GetString("SqlWhereClause"), ipr.GetString("SqlJoinStatement"), ipr.GetBool("UseTombstoneEntities"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
         {
             // Column names must match the table; the first argument true marks the entity as
             // loaded from the database rather than new.
-            ConfigurationGroupEntity obj = new ConfigurationGroupEntity (
+            return new ConfigurationGroupEntity (
                 true,
                 ipr.Database,
                 ipr.GetGuid("ConfigurationGroupID"),
@@ -39,7 +39,6 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
                 ipr.GetGuid("ObjectCreatedUserID"),
                 ipr.GetDateTime("ObjectChangedDateTime"),
                 ipr.GetGuid("ObjectChangedUserID"));
-	        return obj;
         }
 
         /// <summary>

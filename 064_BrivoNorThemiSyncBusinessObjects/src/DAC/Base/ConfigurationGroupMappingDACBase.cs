@@ -35,7 +35,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 		{
 			// The leading true and the database from the reader are passed first, ahead of the
 			// column values, in the order the entity constructor takes them.
-			ConfigurationGroupMappingEntity ret = new ConfigurationGroupMappingEntity(true,
+			return new ConfigurationGroupMappingEntity(true,
 				ipr.Database,
 				ipr.GetGuid("ConfigurationGroupMappingID"),
                 ipr.GetString("ExportConfigurationGroupName"),
@@ -45,8 +45,6 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 				ipr.GetGuid("ObjectCreatedUserID"),
 				ipr.GetDateTime("ObjectChangedDateTime"),
 				ipr.GetGuid("ObjectChangedUserID"));
-
-			return ret;
 		}
 
         /// <summary>

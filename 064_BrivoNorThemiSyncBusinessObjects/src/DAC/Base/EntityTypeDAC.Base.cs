@@ -38,7 +38,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 		{
 			// The leading true argument and the reader's Database are passed first; the columns
 			// follow in the constructor's parameter order, read by column name.
-			EntityTypeEntity bo = new EntityTypeEntity(true,
+			return new EntityTypeEntity(true,
 						ipr.Database,
 			            ipr.GetShort("EntityTypeID"),
 			            ipr.GetString("EntityName"),
@@ -49,7 +49,6 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 			            ipr.GetGuid("ObjectCreatedUserID"),
 			            ipr.GetDateTime("ObjectChangedDateTime"),
 			            ipr.GetGuid("ObjectChangedUserID"));
-			return bo;
 		}
 		
 		#region find methods

@@ -28,8 +28,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
         {
             // Column names here must match the table definition above exactly; the argument order
             // must follow the entity constructor, so adding a column means changing both together.
-            ExportConfigurationEntity loExportConfiguration = new ExportConfigurationEntity(true, ipr.Database, ipr.GetGuid("ExportConfigurationID"), ipr.GetGuid("ConfigurationID"), ipr.GetGuid("ConfigurationGroupID"), ipr.GetShort("EntityTypeID"), ipr.GetString("Description"), ipr.GetString("SqlWhereClause"), ipr.GetString("SqlJoinStatement"), ipr.GetBool("UseTombstoneEntities"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-            return loExportConfiguration;
+            return new ExportConfigurationEntity(true, ipr.Database, ipr.GetGuid("ExportConfigurationID"), ipr.GetGuid("ConfigurationID"), ipr.GetGuid("ConfigurationGroupID"), ipr.GetShort("EntityTypeID"), ipr.GetString("Description"), ipr.GetString("SqlWhereClause"), ipr.GetString("SqlJoinStatement"), ipr.GetBool("UseTombstoneEntities"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
         }
 
         #region Selects

@@ -33,9 +33,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
         {
             // The loading constructor is used here, so the row values go straight into the fields
             // without validation or change notification.
-            BrivoNor.ThemiSync.BusinessObjects.Entities.ImportRuleEntity obj = new BrivoNor.ThemiSync.BusinessObjects.Entities.ImportRuleEntity(true, ipr.Database, ipr.GetByte("ImportRuleID"), ipr.GetString("Name"));
-
-            return obj;
+            return new BrivoNor.ThemiSync.BusinessObjects.Entities.ImportRuleEntity(true, ipr.Database, ipr.GetByte("ImportRuleID"), ipr.GetString("Name"));
         }
 
         #endregion

@@ -30,8 +30,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
 		{
 			// The true flag marks the entity as loaded from the database rather than newly
 			// created; the column names "PreImportActionID" and "Name" must match the table.
-			PreImportActionEntity e = new PreImportActionEntity(true, ipr.Database, ipr.GetByte("PreImportActionID"), ipr.GetString("Name"));
-			return e;
+			return new PreImportActionEntity(true, ipr.Database, ipr.GetByte("PreImportActionID"), ipr.GetString("Name"));
 		}
 
 

@@ -37,8 +37,7 @@ namespace BrivoNor.ThemiSync.BusinessObjects.DAC.Base
         {
             // The column names read here are "SystemInfoID", "name" and "value". The entity is
             // bound to the reader's Database.
-            SystemInfoEntity boc = new SystemInfoEntity(true, ipr.Database, ipr.GetGuid("SystemInfoID"), ipr.GetString("name"), ipr.GetString("value")); 
-            return boc;
+            return new SystemInfoEntity(true, ipr.Database, ipr.GetGuid("SystemInfoID"), ipr.GetString("name"), ipr.GetString("value"));
         } 
 
 
