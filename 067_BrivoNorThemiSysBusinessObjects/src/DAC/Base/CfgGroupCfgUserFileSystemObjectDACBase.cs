@@ -27,8 +27,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 		protected override CfgGroupCfgUserFileSystemObjectEntity createObject(IPReader ipr)
 		{
 			// The leading true marks the entity as loaded from the database, not newly created.
-			CfgGroupCfgUserFileSystemObjectEntity _cfgGroupCfgUserFileSystemObject = new CfgGroupCfgUserFileSystemObjectEntity(true, ipr.Database, ipr.GetGuid("CfgGroupCfgUserFileSystemObjectID"), ipr.GetNullableGuid("CfgGroupID"), ipr.GetNullableGuid("CfgUserID"), ipr.GetGuid("FileSystemObjectID"), ipr.GetBool("IsReadAllowed"), ipr.GetBool("IsNewAllowed"), ipr.GetBool("IsChangeAllowed"), ipr.GetBool("IsDeleteAllowed"), ipr.GetBool("IsCreatorRight"), ipr.GetBool("IsChangingRightsAllowed"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return _cfgGroupCfgUserFileSystemObject;
+			return new CfgGroupCfgUserFileSystemObjectEntity(true, ipr.Database, ipr.GetGuid("CfgGroupCfgUserFileSystemObjectID"), ipr.GetNullableGuid("CfgGroupID"), ipr.GetNullableGuid("CfgUserID"), ipr.GetGuid("FileSystemObjectID"), ipr.GetBool("IsReadAllowed"), ipr.GetBool("IsNewAllowed"), ipr.GetBool("IsChangeAllowed"), ipr.GetBool("IsDeleteAllowed"), ipr.GetBool("IsCreatorRight"), ipr.GetBool("IsChangingRightsAllowed"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 
 		/// <summary>

@@ -52,8 +52,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 			// a swap of two same-typed columns such as Name and Title, or the two user ids, still
 			// compiles and silently loads wrong values. DatabaseStateID is read as nullable, while
 			// every other column is read with a non-nullable getter.
-			DatabaseEntity boc = new DatabaseEntity(true, ipr.Database, ipr.GetGuid("DatabaseID"), ipr.GetNullableInt("DatabaseStateID"), ipr.GetString("Name"), ipr.GetString("Title"), ipr.GetBool("IsDefaultDB"), ipr.GetInt("MaxSize"), ipr.GetString("PhysicalPath"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return boc;
+			return new DatabaseEntity(true, ipr.Database, ipr.GetGuid("DatabaseID"), ipr.GetNullableInt("DatabaseStateID"), ipr.GetString("Name"), ipr.GetString("Title"), ipr.GetBool("IsDefaultDB"), ipr.GetInt("MaxSize"), ipr.GetString("PhysicalPath"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 		#region Find-methods
 		

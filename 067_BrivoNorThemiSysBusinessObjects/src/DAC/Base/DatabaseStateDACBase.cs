@@ -26,9 +26,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base {
         protected override DatabaseStateEntity createObject(IPReader ipr) {
             // Column names must match the DatabaseState table. The argument order must follow the
             // entity constructor, with loadingFromDatabase set to true.
-            DatabaseStateEntity _databaseState = new DatabaseStateEntity(true, ipr.Database, ipr.GetInt("DatabaseStateID"), ipr.GetString("Name"), ipr.GetString("Title"), ipr.GetInt("Color"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-
-            return _databaseState;
+            return new DatabaseStateEntity(true, ipr.Database, ipr.GetInt("DatabaseStateID"), ipr.GetString("Name"), ipr.GetString("Title"), ipr.GetInt("Color"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
         }
 
         #region Find functions

@@ -31,8 +31,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 		{
 			// The first argument, true, marks the entity as loaded from the database rather than
 			// new.
-			DocumentEntity document = new DocumentEntity(true, ipr.Database, ipr.GetGuid("DocumentID"), ipr.GetNullableGuid("ParentDocumentID"), ipr.GetGuid("DocumentFileTypeID"), ipr.GetInt("DocumentStateID"), ipr.GetNullableGuid("CurrentDocumentVersionID"), ipr.GetNullableGuid("CfgUserID"), ipr.GetString("CheckedOutOnComputer"), ipr.GetDateTime("EditDateTime"), ipr.GetString("Description"), ipr.GetGuid("FileSystemObjectID"), ipr.GetGuid("CfgTableDefinitionID"), ipr.GetString("Name"), ipr.GetBool("IsExpanded"), ipr.GetBool("IsInherited"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return document;
+			return new DocumentEntity(true, ipr.Database, ipr.GetGuid("DocumentID"), ipr.GetNullableGuid("ParentDocumentID"), ipr.GetGuid("DocumentFileTypeID"), ipr.GetInt("DocumentStateID"), ipr.GetNullableGuid("CurrentDocumentVersionID"), ipr.GetNullableGuid("CfgUserID"), ipr.GetString("CheckedOutOnComputer"), ipr.GetDateTime("EditDateTime"), ipr.GetString("Description"), ipr.GetGuid("FileSystemObjectID"), ipr.GetGuid("CfgTableDefinitionID"), ipr.GetString("Name"), ipr.GetBool("IsExpanded"), ipr.GetBool("IsInherited"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 
 		

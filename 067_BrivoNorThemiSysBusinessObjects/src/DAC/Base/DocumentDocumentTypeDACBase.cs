@@ -38,8 +38,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base{
 			// The column names read here must match the field names passed to FindByField below
 			// and the constants in DocumentDocumentTypeEntityInfo; a renamed column has to be
 			// changed in all three places.
-			DocumentDocumentTypeEntity documentDocumentType = new DocumentDocumentTypeEntity(true, ipr.Database, ipr.GetGuid("DocumentDocumentTypeID"), ipr.GetGuid("DocumentID"), ipr.GetGuid("DocumentTypeID"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return documentDocumentType;
+			return new DocumentDocumentTypeEntity(true, ipr.Database, ipr.GetGuid("DocumentDocumentTypeID"), ipr.GetGuid("DocumentID"), ipr.GetGuid("DocumentTypeID"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 		
 		#region Find-/ LoadByPrimaryKey

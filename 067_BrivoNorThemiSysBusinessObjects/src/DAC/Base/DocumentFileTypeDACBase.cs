@@ -31,8 +31,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
     {
       // The column names have to match the table, and the argument order has to match the entity
       // constructor; the true flag marks the object as loaded from the database.
-      DocumentFileTypeEntity documentFileType =
-        new DocumentFileTypeEntity(true, ipr.Database,
+      return new DocumentFileTypeEntity(true, ipr.Database,
         ipr.GetGuid("DocumentFileTypeID"),
         ipr.GetString("Name"),
         ipr.GetString("Title"),
@@ -44,7 +43,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
         ipr.GetGuid("ObjectCreatedUserID"),
         ipr.GetDateTime("ObjectChangedDateTime"),
         ipr.GetGuid("ObjectChangedUserID"));
-      return documentFileType;
     }
 
 

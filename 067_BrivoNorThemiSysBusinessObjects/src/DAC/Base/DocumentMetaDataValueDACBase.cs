@@ -24,8 +24,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 		/// </summary>
 		protected override DocumentMetaDataValueEntity createObject(Datenbank.Util.IPReader ipr)
 		{
-			DocumentMetaDataValueEntity rueckgabe = new DocumentMetaDataValueEntity(true, ipr.Database, ipr.GetGuid("DocumentMetaDataValueID"), ipr.GetGuid("DocumentID"), ipr.GetGuid("MetaDataID"), ipr.GetString("MetaDataValue"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return rueckgabe;
+			return new DocumentMetaDataValueEntity(true, ipr.Database, ipr.GetGuid("DocumentMetaDataValueID"), ipr.GetGuid("DocumentID"), ipr.GetGuid("MetaDataID"), ipr.GetString("MetaDataValue"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 
 		/// <summary>

@@ -31,11 +31,10 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
         {
             // Reads the columns by name and passes them to the loading constructor, which receives
             // true as loadingFromDatabase.
-            DocumentStateEntity _documentState = new DocumentStateEntity(true, ipr.Database, ipr.GetInt("DocumentStateID"), ipr.GetString("Name"), ipr.GetString("Title"), 
+            return new DocumentStateEntity(true, ipr.Database, ipr.GetInt("DocumentStateID"), ipr.GetString("Name"), ipr.GetString("Title"), 
               ipr.GetInt("Color"), ipr.GetBlob("Picture"), ipr.GetBool("ObjectIsDeleted"), 
               ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), 
               ipr.GetGuid("ObjectChangedUserID"));
-            return _documentState;
         }
         /// Diese Methode sucht nach einem DocumentStateEntity-Objekt an Hand des angegebenen eindeutigen Schlüssels.
         /// Das gefundene DocumentStateEntity-Objekt oder null falls das Objekt nicht gefunden wird.

@@ -20,7 +20,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
         protected override DocumentTypeEntity createObject(IPReader ipr)
         {
             // The first argument true marks the entity as already stored, not new.
-            DocumentTypeEntity retValue = new DocumentTypeEntity(
+            return new DocumentTypeEntity(
                                 true,
                                 ipr.Database,
                                 ipr.GetGuid("DocumentTypeID"),
@@ -32,8 +32,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 		                        ipr.GetGuid("ObjectCreatedUserID"),
 		                        ipr.GetDateTime("ObjectChangedDateTime"),
 		                        ipr.GetGuid("ObjectChangedUserID"));
-
-            return retValue;
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
             // The boolean argument is passed as true for every row built from a reader; the column
             // names must match the table exactly, and the argument order must follow the entity
             // constructor, because several neighbours share a type and a swap would still compile.
-            DocumentVersionEntity _documentVersion = new DocumentVersionEntity(true,
+            return new DocumentVersionEntity(true,
                                                                                 ipr.Database,
                                                                                 ipr.GetGuid("DocumentVersionID"),
                                                                                 ipr.GetGuid("DocumentID"),
@@ -62,7 +62,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
                                                                                 ipr.GetGuid("ObjectChangedUserID"),
                                                                                 ipr.GetBool("IsSigned"),
                                                                                 ipr.GetNullableLong("FileSize"));
-            return _documentVersion;
         }
         #endregion
         #region Find methods

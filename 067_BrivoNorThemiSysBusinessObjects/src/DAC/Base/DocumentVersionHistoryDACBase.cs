@@ -21,7 +21,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base {
 		protected override BrivoNor.ThemiSys.BusinessObjects.Entities.DocumentVersionHistoryEntity createObject (BrivoNor.Datenbank.Util.IPReader ipr) {
 			// The column names must match the persisted property names. The argument order must
 			// match the constructor.
-			BrivoNor.ThemiSys.BusinessObjects.Entities.DocumentVersionHistoryEntity obj =  new BrivoNor.ThemiSys.BusinessObjects.Entities.DocumentVersionHistoryEntity(true, ipr.Database,
+			return new BrivoNor.ThemiSys.BusinessObjects.Entities.DocumentVersionHistoryEntity(true, ipr.Database,
 			ipr.GetGuid("DocumentVersionHistoryID"),
 			ipr.GetNullableGuid("DocumentVersionID"),
 			ipr.GetGuid("CfgUserID"),
@@ -31,7 +31,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base {
 			ipr.GetString("Details1"),
 			ipr.GetString("Details2")
 			);
-			return obj;
 		}
 
 		/// <summary>

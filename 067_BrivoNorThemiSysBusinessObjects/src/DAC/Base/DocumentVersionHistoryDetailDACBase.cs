@@ -29,14 +29,12 @@ BusinessObjectDAC<DocumentVersionHistoryDetailEntity>
 	BrivoNor.ThemiSys.BusinessObjects.Entities.DocumentVersionHistoryDetailEntity
 	createObject(IPReader ipr)
 	{
-		DocumentVersionHistoryDetailEntity _returnDocumentVersionHistoryDetailEntity =
-		new
+		return new
 		DocumentVersionHistoryDetailEntity(true, ipr.Database, ipr.
 		                                   GetGuid("DocumentVersionHistoryDetailID")
 		                                   , ipr.GetGuid("DocumentVersionHistoryID"),
 		                                   ipr.GetString("Field"), ipr.GetString("OldValue"),
 		                                   ipr.GetString("NewValue"));
-		return _returnDocumentVersionHistoryDetailEntity;
 	}
 	
 	/// <summary>

@@ -33,9 +33,8 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 		{
 			// Passes true for loadingFromDatabase, so that rows read back are flagged as already
 			// stored and not treated as new objects.
-			DocumentVersionHistoryTypeEntity entity = new DocumentVersionHistoryTypeEntity(
+			return new DocumentVersionHistoryTypeEntity(
 				true, ipr.Database, ipr.GetShort("DocumentVersionHistoryTypeID"), ipr.GetString("Name"), ipr.GetShort("LoggingVerbosity"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-			return entity;
 		}
 		#endregion
 

@@ -26,7 +26,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 		{
 			// Each column is read by its FolderEntityInfo name, so renaming a constant also
 			// changes which column is read.
-			FolderEntity returnObject = new FolderEntity(true,
+			return new FolderEntity(true,
 				ipr.Database,
 				ipr.GetGuid(Info.FolderEntityInfo.FOLDERID),
 				ipr.GetGuid(Info.FolderEntityInfo.FILESYSTEMOBJECTID),
@@ -40,7 +40,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 				ipr.GetDateTime(Info.FolderEntityInfo.OBJECTCHANGEDDATETIME),
 				ipr.GetGuid(Info.FolderEntityInfo.OBJECTCHANGEDUSERID)
 			);
-			return returnObject;
 		}
 		/// <summary>
 		/// FindByFolderID and FindByPrimaryKey give the same result. Both go to

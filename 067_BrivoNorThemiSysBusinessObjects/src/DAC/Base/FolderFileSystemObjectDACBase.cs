@@ -30,8 +30,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
         /// </summary>
         protected override FolderFileSystemObjectEntity createObject(IPReader ipr)
         {
-            FolderFileSystemObjectEntity ret = new FolderFileSystemObjectEntity(true, ipr.Database, ipr.GetGuid("FolderFileSystemObjectID"), ipr.GetGuid("ParentFolderID"), ipr.GetGuid("FileSystemObjectID"), ipr.GetInt("SequenceNumber"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
-            return ret;
+            return new FolderFileSystemObjectEntity(true, ipr.Database, ipr.GetGuid("FolderFileSystemObjectID"), ipr.GetGuid("ParentFolderID"), ipr.GetGuid("FileSystemObjectID"), ipr.GetInt("SequenceNumber"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
         }
         
         #region FindByPrimaryKey

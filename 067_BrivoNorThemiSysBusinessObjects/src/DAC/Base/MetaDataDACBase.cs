@@ -45,9 +45,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
             // parameters; the leading true marks the entity as loaded from the database. If
             // columns are added or reordered, this call has to match. MetaDataValueListID is the
             // only column read as nullable.
-            MetaDataEntity meta = new  MetaDataEntity ( true, ipr.Database, ipr.GetGuid("MetaDataID"), ipr.GetGuid("DocumentTypeID"), ipr.GetGuid("MetaDataDataTypeID"), ipr.GetNullableGuid("MetaDataValueListID"), ipr.GetInt("SequenceNumber"), ipr.GetString("FieldName"), ipr.GetString("FieldTitle"), ipr.GetString("FieldDefaultValue"), ipr.GetString("FieldFormat"), ipr.GetBool("IsActive"), ipr.GetBool("IsVisible"), ipr.GetBool("IsValueRequired"), ipr.GetString("Description"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID") );
-            
-            return meta;
+            return new  MetaDataEntity ( true, ipr.Database, ipr.GetGuid("MetaDataID"), ipr.GetGuid("DocumentTypeID"), ipr.GetGuid("MetaDataDataTypeID"), ipr.GetNullableGuid("MetaDataValueListID"), ipr.GetInt("SequenceNumber"), ipr.GetString("FieldName"), ipr.GetString("FieldTitle"), ipr.GetString("FieldDefaultValue"), ipr.GetString("FieldFormat"), ipr.GetBool("IsActive"), ipr.GetBool("IsVisible"), ipr.GetBool("IsValueRequired"), ipr.GetString("Description"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID") );
         }
 
         

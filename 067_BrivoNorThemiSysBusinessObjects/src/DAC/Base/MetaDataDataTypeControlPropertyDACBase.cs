@@ -25,7 +25,7 @@ public abstract class MetaDataDataTypeControlPropertyDACBase : BusinessObjectDAC
   {
    // PropertyName, PropertyTitle and PropertyValue are strings, and they are passed on just as the
    // reader returns them.
-   MetaDataDataTypeControlPropertyEntity res = new MetaDataDataTypeControlPropertyEntity(true, ipr.Database
+   return new MetaDataDataTypeControlPropertyEntity(true, ipr.Database
     , ipr.GetGuid("MetaDataDataTypeControlPropertyID")
     , ipr.GetGuid("MetaDataDataTypeID")
     , ipr.GetString("PropertyName")
@@ -37,8 +37,6 @@ public abstract class MetaDataDataTypeControlPropertyDACBase : BusinessObjectDAC
     , ipr.GetDateTime("ObjectChangedDateTime")
     , ipr.GetGuid("ObjectChangedUserID")
    );
-    
-   return res;
   }
 
 #region FindByPrimaryKeyStuff

@@ -44,8 +44,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
         {
             // The arguments must follow the constructor's parameter order. The leading true does
             // not trigger a load; the reader row supplies every value.
-            MetaDataDatabaseEntity obj = new MetaDataDatabaseEntity(true,ipr.Database,ipr.GetGuid("MetaDataDatabaseID"),ipr.GetString("Name"),ipr.GetString("Title"),ipr.GetBool("ObjectIsDeleted"),ipr.GetDateTime("ObjectCreatedDateTime"),ipr.GetGuid("ObjectCreatedUserID"),ipr.GetDateTime("ObjectChangedDateTime"),ipr.GetGuid("ObjectChangedUserID"));
-            return obj;
+            return new MetaDataDatabaseEntity(true,ipr.Database,ipr.GetGuid("MetaDataDatabaseID"),ipr.GetString("Name"),ipr.GetString("Title"),ipr.GetBool("ObjectIsDeleted"),ipr.GetDateTime("ObjectCreatedDateTime"),ipr.GetGuid("ObjectCreatedUserID"),ipr.GetDateTime("ObjectChangedDateTime"),ipr.GetGuid("ObjectChangedUserID"));
         }
         #endregion
 

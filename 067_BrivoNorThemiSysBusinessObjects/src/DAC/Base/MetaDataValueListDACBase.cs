@@ -38,8 +38,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
         {
             // The order of the arguments must match the MetaDataValueListEntity constructor; a
             // change in the column order or the signature needs both changed together.
-            MetaDataValueListEntity _metaDataValueList = new MetaDataValueListEntity(true, ipr.Database, ipr.GetGuid(@"MetaDataValueListID"), ipr.GetGuid(@"MetaDataValueListTypeID"), ipr.GetNullableGuid(@"MetaDataDatabaseID"), ipr.GetString(@"ValueName"), ipr.GetString(@"ValueTitle"), ipr.GetString(@"Value"), ipr.GetBool(@"ObjectIsDeleted"), ipr.GetDateTime(@"ObjectCreatedDateTime"), ipr.GetGuid(@"ObjectCreatedUserID"), ipr.GetDateTime(@"ObjectChangedDateTime"), ipr.GetGuid(@"ObjectChangedUserID"));
-            return _metaDataValueList;
+            return new MetaDataValueListEntity(true, ipr.Database, ipr.GetGuid(@"MetaDataValueListID"), ipr.GetGuid(@"MetaDataValueListTypeID"), ipr.GetNullableGuid(@"MetaDataDatabaseID"), ipr.GetString(@"ValueName"), ipr.GetString(@"ValueTitle"), ipr.GetString(@"Value"), ipr.GetBool(@"ObjectIsDeleted"), ipr.GetDateTime(@"ObjectCreatedDateTime"), ipr.GetGuid(@"ObjectCreatedUserID"), ipr.GetDateTime(@"ObjectChangedDateTime"), ipr.GetGuid(@"ObjectChangedUserID"));
         }
 
         #region Static finders for Primary Keys

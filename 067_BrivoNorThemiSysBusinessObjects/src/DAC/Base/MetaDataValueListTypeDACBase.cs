@@ -21,8 +21,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base{
             // exactly, and the argument order must follow the entity constructor, which takes the
             // database, the key, Name, Title, the deleted flag, then the created and changed
             // stamps.
-            MetaDataValueListTypeEntity result=new MetaDataValueListTypeEntity(true,ipr.Database,ipr.GetGuid("MetaDataValueListTypeID"),ipr.GetString("Name"),ipr.GetString("Title"),ipr.GetBool("ObjectIsDeleted"),ipr.GetDateTime("ObjectCreatedDateTime"),ipr.GetGuid("ObjectCreatedUserID"),ipr.GetDateTime("ObjectChangedDateTime"),ipr.GetGuid("ObjectChangedUserID"));
-            return result;
+            return new MetaDataValueListTypeEntity(true,ipr.Database,ipr.GetGuid("MetaDataValueListTypeID"),ipr.GetString("Name"),ipr.GetString("Title"),ipr.GetBool("ObjectIsDeleted"),ipr.GetDateTime("ObjectCreatedDateTime"),ipr.GetGuid("ObjectCreatedUserID"),ipr.GetDateTime("ObjectChangedDateTime"),ipr.GetGuid("ObjectChangedUserID"));
         }
         /// <summary>
         /// FindByMetaDataValueListTypeID and FindByPrimaryKey are two names for the same single-key

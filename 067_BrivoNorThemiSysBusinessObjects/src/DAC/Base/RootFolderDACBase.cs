@@ -38,7 +38,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
             // Every column name here must match the RootFolder table exactly, because the reader
             // looks values up by name. The unchecked reads assume NOT NULL columns; if the schema
             // ever allows nulls there, these reads will fail instead of yielding a default.
-            RootFolderEntity obj = new RootFolderEntity(true, 
+            return new RootFolderEntity(true, 
                                                        ipr.Database,
                                                        //RootFolderID: no check is done 'cause the primary key is guaranteed to be not null
                                                        ipr.GetGuid("RootFolderID"),
@@ -62,7 +62,6 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
                                                        ipr.GetDateTime("ObjectChangedDateTime"),
                                                        //ObjectChangedUserID: no check is done 'cause the value is guaranteed to be not null
                                                        ipr.GetGuid("ObjectChangedUserID"));
-            return obj;
         }
         #endregion //Creation Method
         #region Find Methods
