@@ -31,7 +31,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 				ipr.GetGuid(Info.FolderEntityInfo.FOLDERID),
 				ipr.GetGuid(Info.FolderEntityInfo.FILESYSTEMOBJECTID),
 				ipr.GetGuid(Info.FolderEntityInfo.CFGTABLEDEFINITIONID),
-				(string) ipr.GetString(Info.FolderEntityInfo.NAME),
+				ipr.GetString(Info.FolderEntityInfo.NAME),
 				ipr.GetBool(Info.FolderEntityInfo.ISEXPANDED),
 				ipr.GetBool(Info.FolderEntityInfo.ISINHERITED),
 				ipr.GetBool(Info.FolderEntityInfo.OBJECTISDELETED),

@@ -41,7 +41,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC.Base
 			// The argument order must match the entity constructor exactly: ID, name, title,
 			// primitive flag, control class, bound property, then the five audit fields. The
 			// leading true and the reader's database are passed before the row values.
-			return new MetaDataDataTypeEntity(true, ipr.Database, (System.Guid)ipr.GetGuid("MetaDataDataTypeID"), (System.String)ipr.GetString("TypeName"), (System.String)ipr.GetString("TypeTitle"), (System.Boolean)ipr.GetBool("IsPrimitive"), (System.String)ipr.GetString("ControlClassName"), (System.String)ipr.GetString("DataBoundControlProperty"), (System.Boolean)ipr.GetBool("ObjectIsDeleted"), (System.DateTime)ipr.GetDateTime("ObjectCreatedDateTime"), (System.Guid)ipr.GetGuid("ObjectCreatedUserID"), (System.DateTime)ipr.GetDateTime("ObjectChangedDateTime"), (System.Guid)ipr.GetGuid("ObjectChangedUserID"));
+			return new MetaDataDataTypeEntity(true, ipr.Database, ipr.GetGuid("MetaDataDataTypeID"), ipr.GetString("TypeName"), ipr.GetString("TypeTitle"), ipr.GetBool("IsPrimitive"), ipr.GetString("ControlClassName"), ipr.GetString("DataBoundControlProperty"), ipr.GetBool("ObjectIsDeleted"), ipr.GetDateTime("ObjectCreatedDateTime"), ipr.GetGuid("ObjectCreatedUserID"), ipr.GetDateTime("ObjectChangedDateTime"), ipr.GetGuid("ObjectChangedUserID"));
 		}
 
         /// <summary>
