@@ -98,7 +98,7 @@ namespace BrivoNor.MLD_old.BusinessObjects.Entities.Base
 
 		public override object PrimaryKey 
 		{
-			get { return (object)_iD; }
+			get { return _iD; }
 			// Setting goes through ID so change notifications fire; a value that is not a boxed
 			// int throws InvalidCastException.
 			set	{	ID = (int)value; }
