@@ -610,22 +610,22 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Entities.Base
 		/// </summary>
 		public override void CopyFrom(AbstractObject abstractBusinessObject)
 		{
-			MetaDataDataTypeEntityBase _tempObj = (MetaDataDataTypeEntityBase) abstractBusinessObject;
+			MetaDataDataTypeEntityBase _copyFromTyped = (MetaDataDataTypeEntityBase) abstractBusinessObject;
 
-			this._metaDataDataTypeID = _tempObj._metaDataDataTypeID;
-			this._typeName = _tempObj._typeName;
-			this._typeTitle = _tempObj._typeTitle;
-			this._isPrimitive = _tempObj._isPrimitive;
-			this._controlClassName = _tempObj._controlClassName;
-			this._dataBoundControlProperty = _tempObj._dataBoundControlProperty;
-			this._objectIsDeleted = _tempObj._objectIsDeleted;
-			this._objectCreatedDateTime = _tempObj._objectCreatedDateTime;
-			this._objectCreatedUserID = _tempObj._objectCreatedUserID;
-			this._objectChangedDateTime = _tempObj._objectChangedDateTime;
-			this._objectChangedUserID = _tempObj._objectChangedUserID;
+			this._metaDataDataTypeID = _copyFromTyped._metaDataDataTypeID;
+			this._typeName = _copyFromTyped._typeName;
+			this._typeTitle = _copyFromTyped._typeTitle;
+			this._isPrimitive = _copyFromTyped._isPrimitive;
+			this._controlClassName = _copyFromTyped._controlClassName;
+			this._dataBoundControlProperty = _copyFromTyped._dataBoundControlProperty;
+			this._objectIsDeleted = _copyFromTyped._objectIsDeleted;
+			this._objectCreatedDateTime = _copyFromTyped._objectCreatedDateTime;
+			this._objectCreatedUserID = _copyFromTyped._objectCreatedUserID;
+			this._objectChangedDateTime = _copyFromTyped._objectChangedDateTime;
+			this._objectChangedUserID = _copyFromTyped._objectChangedUserID;
 			base.CopyFrom(abstractBusinessObject); 
 			// workaround: because of the static properties, the ObjectState is overwritten...
-			this._objectState = _tempObj._objectState;
+			this._objectState = _copyFromTyped._objectState;
 		}
 		#endregion
 
