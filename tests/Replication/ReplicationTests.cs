@@ -21,7 +21,7 @@ using ReplicationInitializeDAC = BrivoNor.BelmeVioCore.Replication.BusinessObjec
 namespace BrivoNor.Tests.Replication
 {
     /// <summary>
-    /// Replication conflicts (issue 24) on a fresh database made from the Core schema and the
+    /// Replication conflicts on a fresh database made from the Core schema and the
     /// replication script: a merge article, its conflict table with one losing row of a menu action,
     /// read by ReplicationConflictManager and settled as the conflict screens do it.
     /// </summary>

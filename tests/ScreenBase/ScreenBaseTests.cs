@@ -23,7 +23,7 @@ using CoreInitializeDAC = BrivoNor.BelmeVioCore.BusinessObjects.DAC.InitializeDA
 namespace BrivoNor.Tests.ScreenBase
 {
     /// <summary>
-    /// The screen base of the BelmeVioCore programs (issue 9): GF grid, business object combo and
+    /// The screen base of the BelmeVioCore programs: GF grid, business object combo and
     /// edit base form on a fresh database made from the BelmeVioCore schema, with the seeded admin
     /// logged in and the grid formats read as the program start reads them.
     /// </summary>
