@@ -250,7 +250,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
 
             // Keeps the marker fully inside the border. Out-of-range positions snap to the nearer
             // end, with 200 and 100 taken as the full and half control width.
-            if (!(xCenter > (int)(double)BorderWidth + Properties.Resources.WeekSummaryControlIndicator.Width / 2d
+            if (!(xCenter > BorderWidth + Properties.Resources.WeekSummaryControlIndicator.Width / 2d
                 && xCenter < 200 - BorderWidth - Properties.Resources.WeekSummaryControlIndicator.Width / 2d))
             {
                 if (xCenter < 100)
