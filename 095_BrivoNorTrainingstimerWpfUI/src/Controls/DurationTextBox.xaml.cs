@@ -37,7 +37,7 @@ namespace BrivoNor.Trainingstimer.WpfUI.Controls
             if (getTotalMinutes(Duration) != (int)minutesTB.Value)
             {
                 // Both editors must hold non-null values here, or the unboxing throws.
-                Duration = new TimeSpan(0, (int)minutesTB.Value, (int)(int)secondsTB.Value);
+                Duration = new TimeSpan(0, (int)minutesTB.Value, (int)secondsTB.Value);
             }
         }
 
