@@ -261,8 +261,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
 
             int yCenter = RECTANGLEBOTTOMHEIGHT / 2;
             int cLines = CTLWIDTH - 2 * BorderWidth;
-            var cLroc = xCenter - cLines / 2d;
-            var cBetrag = Math.Abs(cLroc);
+            var cDistance = xCenter - cLines / 2d;
+            var cBetrag = Math.Abs(cDistance);
             // Approximates how far the arc rises above its lowest point at horizontal distance
             // cBetrag from the middle (about d²/2r for a wide circle). _currentRadius is only set
             // in drawBG, so this must run after drawBG. Example: d = 50, r = 334.2 gives about
