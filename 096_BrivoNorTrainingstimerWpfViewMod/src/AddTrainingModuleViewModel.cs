@@ -59,8 +59,8 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
             TrainingModuleAppointmentObj.AssignTrainingModule(_trainingModuleChooserViewModel.SelectedTrainingModuleObj.RealTrainingModule);
             TrainingModuleAppointmentObj.SetNew();
             // The calendar appointment times are UTC; the entity stores local time.
-            TrainingModuleAppointmentObj.StartDate = TimeZoneTortaFenvider.DefaultProvider.ConvertUtcToLocal(_appointment.Start);
-            TrainingModuleAppointmentObj.EndDate = TimeZoneTortaFenvider.DefaultProvider.ConvertUtcToLocal(_appointment.End);
+            TrainingModuleAppointmentObj.StartDate = TimeZoneInfoProvider.DefaultProvider.ConvertUtcToLocal(_appointment.Start);
+            TrainingModuleAppointmentObj.EndDate = TimeZoneInfoProvider.DefaultProvider.ConvertUtcToLocal(_appointment.End);
             TrainingModuleAppointmentObj.TrainingModuleAppointmentID = Guid.NewGuid();
             // OwningResourceId must be a valid GUID string, otherwise the Guid constructor throws.
             TrainingModuleAppointmentObj.CalendarResourceObj = CalendarResourceDAC.Instance.FindByCalendarResourceID(new Guid(_appointment.OwningResourceId));
@@ -100,8 +100,8 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
             TrainingModuleAppointmentObj.TrainingModuleObj = new TrainingModuleEntity();
             TrainingModuleAppointmentObj.TrainingModuleObj.TrainingModuleID = Guid.NewGuid();
             TrainingModuleAppointmentObj.CalendarResourceObj = CalendarResourceDAC.Instance.FindByCalendarResourceID(new Guid(_appointment.OwningResourceId));
-            TrainingModuleAppointmentObj.StartDate = TimeZoneTortaFenvider.DefaultProvider.ConvertUtcToLocal(_appointment.Start);
-            TrainingModuleAppointmentObj.EndDate = TimeZoneTortaFenvider.DefaultProvider.ConvertUtcToLocal(_appointment.End);
+            TrainingModuleAppointmentObj.StartDate = TimeZoneInfoProvider.DefaultProvider.ConvertUtcToLocal(_appointment.Start);
+            TrainingModuleAppointmentObj.EndDate = TimeZoneInfoProvider.DefaultProvider.ConvertUtcToLocal(_appointment.End);
             _trainingModuleEditViewModel.TrainingModuleCommonObj = TrainingModuleAppointmentObj;
             setViewMode(EPlanViewMode.New);
           });

@@ -863,8 +863,8 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
             // A month-view range starting at midnight is moved MONTHVIEW_NEW_TMA_OFFSET + 1 hours
             // on, giving 09:00–10:00. Otherwise the range start is kept. It lasts one hour.
             DateTime start = (IsWeeklyView || e.Start.TimeOfDay != TimeSpan.Zero) ? e.Start : e.Start.AddHours(MONTHVIEW_NEW_TMA_OFFSET + 1);
-            appointment.SetStartLocal(Infragistics.Controls.Schedules.TimeZoneTortaFenvider.DefaultProvider.LocalToken, start);
-            appointment.SetEndLocal(Infragistics.Controls.Schedules.TimeZoneTortaFenvider.DefaultProvider.LocalToken, start.AddHours(1));
+            appointment.SetStartLocal(Infragistics.Controls.Schedules.TimeZoneInfoProvider.DefaultProvider.LocalToken, start);
+            appointment.SetEndLocal(Infragistics.Controls.Schedules.TimeZoneInfoProvider.DefaultProvider.LocalToken, start.AddHours(1));
             appointment.OwningResourceId = this.SelectedCalendarResourceObj.CalendarResourceID.ToString();
 
             vm.Initialize(appointment, withCalculateTRSuggestion);

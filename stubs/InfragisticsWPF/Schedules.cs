@@ -38,14 +38,14 @@ namespace Infragistics.Controls.Schedules
     }
 
     /// <summary>
-    /// Time zone provider of the schedule (called by the code as TimeZoneTortaFenvider): the
+    /// Time zone provider of the schedule: the
     /// default one works with the machine's local time zone.
     /// </summary>
-    public class TimeZoneTortaFenvider
+    public class TimeZoneInfoProvider
     {
-        private static readonly TimeZoneTortaFenvider _defaultProvider = new TimeZoneTortaFenvider();
+        private static readonly TimeZoneInfoProvider _defaultProvider = new TimeZoneInfoProvider();
 
-        public static TimeZoneTortaFenvider DefaultProvider
+        public static TimeZoneInfoProvider DefaultProvider
         {
             get { return _defaultProvider; }
         }
@@ -80,12 +80,12 @@ namespace Infragistics.Controls.Schedules
 
         public void SetStartLocal(TimeZoneToken token, DateTime start)
         {
-            Start = TimeZoneTortaFenvider.DefaultProvider.ConvertLocalToUtc(token, start);
+            Start = TimeZoneInfoProvider.DefaultProvider.ConvertLocalToUtc(token, start);
         }
 
         public void SetEndLocal(TimeZoneToken token, DateTime end)
         {
-            End = TimeZoneTortaFenvider.DefaultProvider.ConvertLocalToUtc(token, end);
+            End = TimeZoneInfoProvider.DefaultProvider.ConvertLocalToUtc(token, end);
         }
     }
 
