@@ -260,7 +260,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
         {
             get
             {
-                return this.CalendarStartDate.AddDays(28);
+                return this.CalendarStartDate.AddDays(DISPLAYED_DAYS_COUNT);
             }
         }
 

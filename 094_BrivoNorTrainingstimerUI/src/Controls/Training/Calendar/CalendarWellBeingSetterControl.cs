@@ -251,12 +251,12 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar
             // Keeps the marker fully inside the border. Out-of-range positions snap to the nearer
             // end, with 200 and 100 taken as the full and half control width.
             if (!(xCenter > BorderWidth + Properties.Resources.WeekSummaryControlIndicator.Width / 2d
-                && xCenter < 200 - BorderWidth - Properties.Resources.WeekSummaryControlIndicator.Width / 2d))
+                && xCenter < CTLWIDTH - BorderWidth - Properties.Resources.WeekSummaryControlIndicator.Width / 2d))
             {
                 if (xCenter < 100)
                     xCenter = BorderWidth + Properties.Resources.WeekSummaryControlIndicator.Width / 2d;
                 else
-                    xCenter = 200 - BorderWidth - Properties.Resources.WeekSummaryControlIndicator.Width / 2d;
+                    xCenter = CTLWIDTH - BorderWidth - Properties.Resources.WeekSummaryControlIndicator.Width / 2d;
             }
 
             int yCenter = RECTANGLEBOTTOMHEIGHT / 2;

@@ -222,7 +222,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects
 					int x = _detailButtonRectangle.Left + DETAILBUTTONBEVELWIDTH + 3;
 					// Centres the text in the 19 px button height, plus 2 px. A 16 px high text
 					// lands 3 px below the top.
-					int y = _detailButtonRectangle.Top + (int)((19 - sizey) / 2) + 2;
+					int y = _detailButtonRectangle.Top + (int)((DETAILBUTTONHEIGHT - sizey) / 2) + 2;
 					tmpg.DrawString(_detailButtonText, _detailButtonTextFont, Brushes.Black, x, y);
 				}
         doAfterDrawString(tmpg);
