@@ -871,7 +871,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
         #region Add new symbol controls
         private void addDayGroupSummaryBox(DateTime date, int wbX, int wbY)
         {
-            if (this.CurrentCalendarResource != null && this.CurrentCalendarResource.ResourceTypeID == 2)
+            if (this.CurrentCalendarResource != null && this.CurrentCalendarResource.ResourceTypeID == (int)CalendarResourceTypes.SubGroup)
             {
                 Rectangle symbolRectangle = new Rectangle(wbX, wbY, SYMBOLBOXSIZE - 1, SYMBOLBOXSIZE - 1);
                 CalendarDayGroupSummaryObject cdgso = new CalendarDayGroupSummaryObject(this);
