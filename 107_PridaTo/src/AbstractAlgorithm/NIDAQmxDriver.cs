@@ -53,7 +53,7 @@ namespace PridaTo.AbstractAlgorithm
         public bool IsUSBDevice()
         {
             Device niDAQDev = DaqSystem.Local.LoadDevice(_nIDAQDevice);
-            return (int)niDAQDev.BusType == 12586;
+            return niDAQDev.BusType == DeviceBusType.Usb;
         }
 
         /// <summary>
