@@ -770,9 +770,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				// = 20.
 				JumpParameter[66] = ((double)(j2 - j1) / (j2 + j1)) * 100;
 
-				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, (double)1.0 / _frequency, out bogo);
+				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, 1.0 / _frequency, out bogo);
 				j1 = bogo[_timeResultMarker.vmax - 1] - 0;
-				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, (double)1.0 / _frequency, out bogo);
+				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0, _timeResultMarker.vmax, 0d, 1.0 / _frequency, out bogo);
 				j2 = bogo[_timeResultMarker.vmax - 1] - 0;
 
 				if (j1 + j2 != 0)
@@ -783,9 +783,9 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				jh = (long)(0.02 * _frequency);
 
 				// Impulse of each side over the 0.02 s before v0.
-				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, (double)1.0 / _frequency, out bogo);
+				ArrayTool.Integrate(ResultCurves[6].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, 1.0 / _frequency, out bogo);
 				j1 = (bogo[_timeResultMarker.v0 - 1] - 0);
-				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, (double)1.0 / _frequency, out bogo);
+				ArrayTool.Integrate(ResultCurves[7].Data, _timeResultMarker.v0 - jh, _timeResultMarker.v0, 0, 1.0 / _frequency, out bogo);
 				j2 = (bogo[_timeResultMarker.v0 - 1] - 0);
 
 				if (j1 + j2 != 0)
