@@ -335,37 +335,37 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			// EnduranceExerciseParameterVO, and it runs only after the base copy has already
 			// changed this object. A caller passing the wrong type is left with a partly copied
 			// object.
-			EnduranceExerciseParameterVO unw_cast = ((EnduranceExerciseParameterVO)(abstractObj));
-			this._exerciseParameterID = unw_cast._exerciseParameterID;
-			this._heartRateMin = unw_cast._heartRateMin;
-			this._heartRateMax = unw_cast._heartRateMax;
-			this._heartRateAvg = unw_cast._heartRateAvg;
-			this._lactate = unw_cast._lactate;
-			this._duration = unw_cast._duration;
-			this._series = unw_cast._series;
-			this._speed = unw_cast._speed;
-			this._power = unw_cast._power;
-			this._frequency = unw_cast._frequency;
-			this._distance = unw_cast._distance;
+			EnduranceExerciseParameterVO source = ((EnduranceExerciseParameterVO)(abstractObj));
+			this._exerciseParameterID = source._exerciseParameterID;
+			this._heartRateMin = source._heartRateMin;
+			this._heartRateMax = source._heartRateMax;
+			this._heartRateAvg = source._heartRateAvg;
+			this._lactate = source._lactate;
+			this._duration = source._duration;
+			this._series = source._series;
+			this._speed = source._speed;
+			this._power = source._power;
+			this._frequency = source._frequency;
+			this._distance = source._distance;
 			// Only the array reference is copied, so both value objects share one picture buffer.
-			this._picture = unw_cast._picture;
+			this._picture = source._picture;
 			// This repeats the ID copy from the start of the method and changes nothing.
-			this._exerciseParameterID = unw_cast._exerciseParameterID;
-			this._exerciseID = unw_cast._exerciseID;
-			this._trainingModuleCommonID = unw_cast._trainingModuleCommonID;
-			this._cfgTableDefinitionID = unw_cast._cfgTableDefinitionID;
-			this._isTemplate = unw_cast._isTemplate;
-			this._executionID = unw_cast._executionID;
-			this._motorActivityID = unw_cast._motorActivityID;
-			this._subCategoryID = unw_cast._subCategoryID;
-			this._valueUnit = unw_cast._valueUnit;
-			this._sequenceNr = unw_cast._sequenceNr;
-			this._objectIsDeleted = unw_cast._objectIsDeleted;
-			this._objectCreatedDateTime = unw_cast._objectCreatedDateTime;
-			this._objectCreatedUserID = unw_cast._objectCreatedUserID;
-			this._objectChangedDateTime = unw_cast._objectChangedDateTime;
-			this._objectChangedUserID = unw_cast._objectChangedUserID;
-			this._description = unw_cast._description;
+			this._exerciseParameterID = source._exerciseParameterID;
+			this._exerciseID = source._exerciseID;
+			this._trainingModuleCommonID = source._trainingModuleCommonID;
+			this._cfgTableDefinitionID = source._cfgTableDefinitionID;
+			this._isTemplate = source._isTemplate;
+			this._executionID = source._executionID;
+			this._motorActivityID = source._motorActivityID;
+			this._subCategoryID = source._subCategoryID;
+			this._valueUnit = source._valueUnit;
+			this._sequenceNr = source._sequenceNr;
+			this._objectIsDeleted = source._objectIsDeleted;
+			this._objectCreatedDateTime = source._objectCreatedDateTime;
+			this._objectCreatedUserID = source._objectCreatedUserID;
+			this._objectChangedDateTime = source._objectChangedDateTime;
+			this._objectChangedUserID = source._objectChangedUserID;
+			this._description = source._description;
 		}
 		
 		#region Konvertierungsmethoden
@@ -383,36 +383,36 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			// if the business object is not an Endurance ExerciseParameterEntity, and at that
 			// point the base fields have already been overwritten.
 			base.CopyFrom( exportConfiguration, abstractBusinessObjectObj, includeDependingObjects);
-			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity unw_temp_exerciseParameterEntity_cast = ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity)(abstractBusinessObjectObj));
-			this._exerciseParameterID = unw_temp_exerciseParameterEntity_cast.ExerciseParameterID;
-			this._heartRateMin = unw_temp_exerciseParameterEntity_cast.HeartRateMin;
-			this._heartRateMax = unw_temp_exerciseParameterEntity_cast.HeartRateMax;
-			this._heartRateAvg = unw_temp_exerciseParameterEntity_cast.HeartRateAvg;
-			this._lactate = unw_temp_exerciseParameterEntity_cast.Lactate;
-			this._duration = unw_temp_exerciseParameterEntity_cast.Duration;
-			this._series = unw_temp_exerciseParameterEntity_cast.Series;
-			this._speed = unw_temp_exerciseParameterEntity_cast.Speed;
-			this._power = unw_temp_exerciseParameterEntity_cast.Power;
-			this._frequency = unw_temp_exerciseParameterEntity_cast.Frequency;
-			this._distance = unw_temp_exerciseParameterEntity_cast.Distance;
+			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity exerciseParameterEntity = ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity)(abstractBusinessObjectObj));
+			this._exerciseParameterID = exerciseParameterEntity.ExerciseParameterID;
+			this._heartRateMin = exerciseParameterEntity.HeartRateMin;
+			this._heartRateMax = exerciseParameterEntity.HeartRateMax;
+			this._heartRateAvg = exerciseParameterEntity.HeartRateAvg;
+			this._lactate = exerciseParameterEntity.Lactate;
+			this._duration = exerciseParameterEntity.Duration;
+			this._series = exerciseParameterEntity.Series;
+			this._speed = exerciseParameterEntity.Speed;
+			this._power = exerciseParameterEntity.Power;
+			this._frequency = exerciseParameterEntity.Frequency;
+			this._distance = exerciseParameterEntity.Distance;
 			// The array reference is taken from the entity, and any IsNotNull state of the entity
 			// is ignored, as the summary states.
-			this._picture = unw_temp_exerciseParameterEntity_cast.Picture;
-			this._exerciseParameterID = unw_temp_exerciseParameterEntity_cast.ExerciseParameterID;
-			this._exerciseID = unw_temp_exerciseParameterEntity_cast.ExerciseID;
-			this._trainingModuleCommonID = unw_temp_exerciseParameterEntity_cast.TrainingModuleCommonID;
-			this._cfgTableDefinitionID = unw_temp_exerciseParameterEntity_cast.CfgTableDefinitionID;
-			this._isTemplate = unw_temp_exerciseParameterEntity_cast.IsTemplate;
-			this._executionID = unw_temp_exerciseParameterEntity_cast.ExecutionID;
-			this._motorActivityID = unw_temp_exerciseParameterEntity_cast.MotorActivityID;
-			this._subCategoryID = unw_temp_exerciseParameterEntity_cast.SubCategoryID;
-			this._valueUnit = unw_temp_exerciseParameterEntity_cast.ValueUnit;
-			this._sequenceNr = unw_temp_exerciseParameterEntity_cast.SequenceNr;
-			this._objectIsDeleted = unw_temp_exerciseParameterEntity_cast.ObjectIsDeleted;
-			this._objectCreatedDateTime = unw_temp_exerciseParameterEntity_cast.ObjectCreatedDateTime;
-			this._objectCreatedUserID = unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID;
-			this._objectChangedDateTime = unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime;
-			this._objectChangedUserID = unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID;
+			this._picture = exerciseParameterEntity.Picture;
+			this._exerciseParameterID = exerciseParameterEntity.ExerciseParameterID;
+			this._exerciseID = exerciseParameterEntity.ExerciseID;
+			this._trainingModuleCommonID = exerciseParameterEntity.TrainingModuleCommonID;
+			this._cfgTableDefinitionID = exerciseParameterEntity.CfgTableDefinitionID;
+			this._isTemplate = exerciseParameterEntity.IsTemplate;
+			this._executionID = exerciseParameterEntity.ExecutionID;
+			this._motorActivityID = exerciseParameterEntity.MotorActivityID;
+			this._subCategoryID = exerciseParameterEntity.SubCategoryID;
+			this._valueUnit = exerciseParameterEntity.ValueUnit;
+			this._sequenceNr = exerciseParameterEntity.SequenceNr;
+			this._objectIsDeleted = exerciseParameterEntity.ObjectIsDeleted;
+			this._objectCreatedDateTime = exerciseParameterEntity.ObjectCreatedDateTime;
+			this._objectCreatedUserID = exerciseParameterEntity.ObjectCreatedUserID;
+			this._objectChangedDateTime = exerciseParameterEntity.ObjectChangedDateTime;
+			this._objectChangedUserID = exerciseParameterEntity.ObjectChangedUserID;
 		}
 		/// <summary>
 		/// Aktualisiert die Werte des mitgegebenen Objektes vom Typ 
@@ -425,70 +425,70 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			// The base update runs first and its change flag is kept, so a change in base fields
 			// alone is enough to return true.
 			bool anyValueChanged = base.UpdateAbstractBusinessObject( businessObject);
-			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity unw_temp_exerciseParameterEntity_cast = ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity)(businessObject));
+			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity exerciseParameterEntity = ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity)(businessObject));
 			// Each field is compared before it is assigned, because after the assignment the
 			// entity already holds the new value and the difference could no longer be detected.
 			// The || keeps the flag true once any field differed.
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExerciseParameterID, this._exerciseParameterID));
-			unw_temp_exerciseParameterEntity_cast.ExerciseParameterID = this._exerciseParameterID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.HeartRateMin, this._heartRateMin));
-			unw_temp_exerciseParameterEntity_cast.HeartRateMin = this._heartRateMin;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.HeartRateMax, this._heartRateMax));
-			unw_temp_exerciseParameterEntity_cast.HeartRateMax = this._heartRateMax;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.HeartRateAvg, this._heartRateAvg));
-			unw_temp_exerciseParameterEntity_cast.HeartRateAvg = this._heartRateAvg;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Lactate, this._lactate));
-			unw_temp_exerciseParameterEntity_cast.Lactate = this._lactate;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Duration, this._duration));
-			unw_temp_exerciseParameterEntity_cast.Duration = this._duration;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Series, this._series));
-			unw_temp_exerciseParameterEntity_cast.Series = this._series;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Speed, this._speed));
-			unw_temp_exerciseParameterEntity_cast.Speed = this._speed;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Power, this._power));
-			unw_temp_exerciseParameterEntity_cast.Power = this._power;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Frequency, this._frequency));
-			unw_temp_exerciseParameterEntity_cast.Frequency = this._frequency;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Distance, this._distance));
-			unw_temp_exerciseParameterEntity_cast.Distance = this._distance;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ExerciseParameterID, this._exerciseParameterID));
+			exerciseParameterEntity.ExerciseParameterID = this._exerciseParameterID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.HeartRateMin, this._heartRateMin));
+			exerciseParameterEntity.HeartRateMin = this._heartRateMin;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.HeartRateMax, this._heartRateMax));
+			exerciseParameterEntity.HeartRateMax = this._heartRateMax;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.HeartRateAvg, this._heartRateAvg));
+			exerciseParameterEntity.HeartRateAvg = this._heartRateAvg;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Lactate, this._lactate));
+			exerciseParameterEntity.Lactate = this._lactate;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Duration, this._duration));
+			exerciseParameterEntity.Duration = this._duration;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Series, this._series));
+			exerciseParameterEntity.Series = this._series;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Speed, this._speed));
+			exerciseParameterEntity.Speed = this._speed;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Power, this._power));
+			exerciseParameterEntity.Power = this._power;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Frequency, this._frequency));
+			exerciseParameterEntity.Frequency = this._frequency;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Distance, this._distance));
+			exerciseParameterEntity.Distance = this._distance;
 			// Picture is handed to the shared objectsEqual helper, not compared by content here,
 			// so how a replaced but identical array is counted depends on that helper.
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.Picture, this._picture));
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.Picture, this._picture));
 			// The entity receives the same array instance as this object, so later changes to the
 			// bytes through either object affect both.
-			unw_temp_exerciseParameterEntity_cast.Picture = this._picture;
+			exerciseParameterEntity.Picture = this._picture;
 			// ExerciseParameterID is compared and assigned a second time. The repeat cannot change
 			// the flag or the value, because the first assignment already made both sides equal.
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExerciseParameterID, this._exerciseParameterID));
-			unw_temp_exerciseParameterEntity_cast.ExerciseParameterID = this._exerciseParameterID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExerciseID, this._exerciseID));
-			unw_temp_exerciseParameterEntity_cast.ExerciseID = this._exerciseID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.TrainingModuleCommonID, this._trainingModuleCommonID));
-			unw_temp_exerciseParameterEntity_cast.TrainingModuleCommonID = this._trainingModuleCommonID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.CfgTableDefinitionID, this._cfgTableDefinitionID));
-			unw_temp_exerciseParameterEntity_cast.CfgTableDefinitionID = this._cfgTableDefinitionID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.IsTemplate, this._isTemplate));
-			unw_temp_exerciseParameterEntity_cast.IsTemplate = this._isTemplate;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ExecutionID, this._executionID));
-			unw_temp_exerciseParameterEntity_cast.ExecutionID = this._executionID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.MotorActivityID, this._motorActivityID));
-			unw_temp_exerciseParameterEntity_cast.MotorActivityID = this._motorActivityID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.SubCategoryID, this._subCategoryID));
-			unw_temp_exerciseParameterEntity_cast.SubCategoryID = this._subCategoryID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ValueUnit, this._valueUnit));
-			unw_temp_exerciseParameterEntity_cast.ValueUnit = this._valueUnit;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.SequenceNr, this._sequenceNr));
-			unw_temp_exerciseParameterEntity_cast.SequenceNr = this._sequenceNr;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectIsDeleted, this._objectIsDeleted));
-			unw_temp_exerciseParameterEntity_cast.ObjectIsDeleted = this._objectIsDeleted;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectCreatedDateTime, this._objectCreatedDateTime));
-			unw_temp_exerciseParameterEntity_cast.ObjectCreatedDateTime = this._objectCreatedDateTime;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID, this._objectCreatedUserID));
-			unw_temp_exerciseParameterEntity_cast.ObjectCreatedUserID = this._objectCreatedUserID;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime, this._objectChangedDateTime));
-			unw_temp_exerciseParameterEntity_cast.ObjectChangedDateTime = this._objectChangedDateTime;
-			anyValueChanged = (anyValueChanged || !objectsEqual(unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID, this._objectChangedUserID));
-			unw_temp_exerciseParameterEntity_cast.ObjectChangedUserID = this._objectChangedUserID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ExerciseParameterID, this._exerciseParameterID));
+			exerciseParameterEntity.ExerciseParameterID = this._exerciseParameterID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ExerciseID, this._exerciseID));
+			exerciseParameterEntity.ExerciseID = this._exerciseID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.TrainingModuleCommonID, this._trainingModuleCommonID));
+			exerciseParameterEntity.TrainingModuleCommonID = this._trainingModuleCommonID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.CfgTableDefinitionID, this._cfgTableDefinitionID));
+			exerciseParameterEntity.CfgTableDefinitionID = this._cfgTableDefinitionID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.IsTemplate, this._isTemplate));
+			exerciseParameterEntity.IsTemplate = this._isTemplate;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ExecutionID, this._executionID));
+			exerciseParameterEntity.ExecutionID = this._executionID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.MotorActivityID, this._motorActivityID));
+			exerciseParameterEntity.MotorActivityID = this._motorActivityID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.SubCategoryID, this._subCategoryID));
+			exerciseParameterEntity.SubCategoryID = this._subCategoryID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ValueUnit, this._valueUnit));
+			exerciseParameterEntity.ValueUnit = this._valueUnit;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.SequenceNr, this._sequenceNr));
+			exerciseParameterEntity.SequenceNr = this._sequenceNr;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ObjectIsDeleted, this._objectIsDeleted));
+			exerciseParameterEntity.ObjectIsDeleted = this._objectIsDeleted;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ObjectCreatedDateTime, this._objectCreatedDateTime));
+			exerciseParameterEntity.ObjectCreatedDateTime = this._objectCreatedDateTime;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ObjectCreatedUserID, this._objectCreatedUserID));
+			exerciseParameterEntity.ObjectCreatedUserID = this._objectCreatedUserID;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ObjectChangedDateTime, this._objectChangedDateTime));
+			exerciseParameterEntity.ObjectChangedDateTime = this._objectChangedDateTime;
+			anyValueChanged = (anyValueChanged || !objectsEqual(exerciseParameterEntity.ObjectChangedUserID, this._objectChangedUserID));
+			exerciseParameterEntity.ObjectChangedUserID = this._objectChangedUserID;
 			return anyValueChanged;
 		}
 		/// <summary>
@@ -685,39 +685,39 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 		/// <returns>Datenobjekt vom Typ <see cref="ExerciseParameterEntity"/>.</returns>
 		public override BrivoNor.Businessobjects.AbstractBusinessObject ToAbstractBusinessObject(Datenbank.Database dbSession) {
 			// A fresh entity is bound to the given database session.
-			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity unw_temp_toReturn_7 = new BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity(dbSession);
+			BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity exerciseParameterEntity = new BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity(dbSession);
 			// UndoChanges is called before any value is set, so whatever the entity held after
 			// construction is reset first and only the assignments below make up its content.
-			unw_temp_toReturn_7.UndoChanges();
-			unw_temp_toReturn_7.ExerciseParameterID = this._exerciseParameterID;
-			unw_temp_toReturn_7.HeartRateMin = this._heartRateMin;
-			unw_temp_toReturn_7.HeartRateMax = this._heartRateMax;
-			unw_temp_toReturn_7.HeartRateAvg = this._heartRateAvg;
-			unw_temp_toReturn_7.Lactate = this._lactate;
-			unw_temp_toReturn_7.Duration = this._duration;
-			unw_temp_toReturn_7.Series = this._series;
-			unw_temp_toReturn_7.Speed = this._speed;
-			unw_temp_toReturn_7.Power = this._power;
-			unw_temp_toReturn_7.Frequency = this._frequency;
-			unw_temp_toReturn_7.Distance = this._distance;
-			unw_temp_toReturn_7.Picture = this._picture;
+			exerciseParameterEntity.UndoChanges();
+			exerciseParameterEntity.ExerciseParameterID = this._exerciseParameterID;
+			exerciseParameterEntity.HeartRateMin = this._heartRateMin;
+			exerciseParameterEntity.HeartRateMax = this._heartRateMax;
+			exerciseParameterEntity.HeartRateAvg = this._heartRateAvg;
+			exerciseParameterEntity.Lactate = this._lactate;
+			exerciseParameterEntity.Duration = this._duration;
+			exerciseParameterEntity.Series = this._series;
+			exerciseParameterEntity.Speed = this._speed;
+			exerciseParameterEntity.Power = this._power;
+			exerciseParameterEntity.Frequency = this._frequency;
+			exerciseParameterEntity.Distance = this._distance;
+			exerciseParameterEntity.Picture = this._picture;
 			// This repeats the ID assignment made before HeartRateMin.
-			unw_temp_toReturn_7.ExerciseParameterID = this._exerciseParameterID;
-			unw_temp_toReturn_7.ExerciseID = this._exerciseID;
-			unw_temp_toReturn_7.TrainingModuleCommonID = this._trainingModuleCommonID;
-			unw_temp_toReturn_7.CfgTableDefinitionID = this._cfgTableDefinitionID;
-			unw_temp_toReturn_7.IsTemplate = this._isTemplate;
-			unw_temp_toReturn_7.ExecutionID = this._executionID;
-			unw_temp_toReturn_7.MotorActivityID = this._motorActivityID;
-			unw_temp_toReturn_7.SubCategoryID = this._subCategoryID;
-			unw_temp_toReturn_7.ValueUnit = this._valueUnit;
-			unw_temp_toReturn_7.SequenceNr = this._sequenceNr;
-			unw_temp_toReturn_7.ObjectIsDeleted = this._objectIsDeleted;
-			unw_temp_toReturn_7.ObjectCreatedDateTime = this._objectCreatedDateTime;
-			unw_temp_toReturn_7.ObjectCreatedUserID = this._objectCreatedUserID;
-			unw_temp_toReturn_7.ObjectChangedDateTime = this._objectChangedDateTime;
-			unw_temp_toReturn_7.ObjectChangedUserID = this._objectChangedUserID;
-			return unw_temp_toReturn_7;
+			exerciseParameterEntity.ExerciseParameterID = this._exerciseParameterID;
+			exerciseParameterEntity.ExerciseID = this._exerciseID;
+			exerciseParameterEntity.TrainingModuleCommonID = this._trainingModuleCommonID;
+			exerciseParameterEntity.CfgTableDefinitionID = this._cfgTableDefinitionID;
+			exerciseParameterEntity.IsTemplate = this._isTemplate;
+			exerciseParameterEntity.ExecutionID = this._executionID;
+			exerciseParameterEntity.MotorActivityID = this._motorActivityID;
+			exerciseParameterEntity.SubCategoryID = this._subCategoryID;
+			exerciseParameterEntity.ValueUnit = this._valueUnit;
+			exerciseParameterEntity.SequenceNr = this._sequenceNr;
+			exerciseParameterEntity.ObjectIsDeleted = this._objectIsDeleted;
+			exerciseParameterEntity.ObjectCreatedDateTime = this._objectCreatedDateTime;
+			exerciseParameterEntity.ObjectCreatedUserID = this._objectCreatedUserID;
+			exerciseParameterEntity.ObjectChangedDateTime = this._objectChangedDateTime;
+			exerciseParameterEntity.ObjectChangedUserID = this._objectChangedUserID;
+			return exerciseParameterEntity;
 		}
 		/// <summary>
 		/// Equals-Methode des Objektes, um eindeutige Objekte zu erhalten.
@@ -729,40 +729,40 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			// Any object that is not an EnduranceExerciseParameterVO, including null, is never
 			// equal. Derived types pass this cast, so an instance of a subclass can compare equal
 			// to a base instance if all fields listed here and in the base match.
-			EnduranceExerciseParameterVO unw_temp_tobeComparedObj_8 = (obj as EnduranceExerciseParameterVO);
-			if ((unw_temp_tobeComparedObj_8 == null)) {
+			EnduranceExerciseParameterVO other = (obj as EnduranceExerciseParameterVO);
+			if ((other == null)) {
 				return false;
 			}
 			// The lifted != operator on Nullable treats two nulls as equal and a null against a
 			// value as unequal, so an unset field never matches a field set to 0.
-			if ((this._heartRateMin != unw_temp_tobeComparedObj_8._heartRateMin)) {
+			if ((this._heartRateMin != other._heartRateMin)) {
 				return false;
 			}
-			if ((this._heartRateMax != unw_temp_tobeComparedObj_8._heartRateMax)) {
+			if ((this._heartRateMax != other._heartRateMax)) {
 				return false;
 			}
-			if ((this._heartRateAvg != unw_temp_tobeComparedObj_8._heartRateAvg)) {
+			if ((this._heartRateAvg != other._heartRateAvg)) {
 				return false;
 			}
-			if ((this._lactate != unw_temp_tobeComparedObj_8._lactate)) {
+			if ((this._lactate != other._lactate)) {
 				return false;
 			}
-			if ((this._duration != unw_temp_tobeComparedObj_8._duration)) {
+			if ((this._duration != other._duration)) {
 				return false;
 			}
-			if ((this._series != unw_temp_tobeComparedObj_8._series)) {
+			if ((this._series != other._series)) {
 				return false;
 			}
-			if ((this._speed != unw_temp_tobeComparedObj_8._speed)) {
+			if ((this._speed != other._speed)) {
 				return false;
 			}
-			if ((this._power != unw_temp_tobeComparedObj_8._power)) {
+			if ((this._power != other._power)) {
 				return false;
 			}
-			if ((this._frequency != unw_temp_tobeComparedObj_8._frequency)) {
+			if ((this._frequency != other._frequency)) {
 				return false;
 			}
-			if ((this._distance != unw_temp_tobeComparedObj_8._distance)) {
+			if ((this._distance != other._distance)) {
 				return false;
 			}
 			// Pictures are compared by content, not by reference: both null counts as equal,
@@ -770,55 +770,55 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Endurance
 			// element. Two separately deserialized copies of the same picture therefore compare
 			// equal even though they are different arrays.
 			if ((((this._picture == null) 
-						&& (unw_temp_tobeComparedObj_8._picture != null)) 
+						&& (other._picture != null)) 
 						|| ((this._picture != null) 
-						&& ((unw_temp_tobeComparedObj_8._picture == null) 
-						|| (false == this._picture.SequenceEqual(unw_temp_tobeComparedObj_8._picture)))))) {
+						&& ((other._picture == null) 
+						|| (false == this._picture.SequenceEqual(other._picture)))))) {
 				return false;
 			}
-			if ((this._exerciseID != unw_temp_tobeComparedObj_8._exerciseID)) {
+			if ((this._exerciseID != other._exerciseID)) {
 				return false;
 			}
-			if ((this._trainingModuleCommonID != unw_temp_tobeComparedObj_8._trainingModuleCommonID)) {
+			if ((this._trainingModuleCommonID != other._trainingModuleCommonID)) {
 				return false;
 			}
-			if ((this._cfgTableDefinitionID != unw_temp_tobeComparedObj_8._cfgTableDefinitionID)) {
+			if ((this._cfgTableDefinitionID != other._cfgTableDefinitionID)) {
 				return false;
 			}
-			if ((this._isTemplate != unw_temp_tobeComparedObj_8._isTemplate)) {
+			if ((this._isTemplate != other._isTemplate)) {
 				return false;
 			}
-			if ((this._executionID != unw_temp_tobeComparedObj_8._executionID)) {
+			if ((this._executionID != other._executionID)) {
 				return false;
 			}
-			if ((this._motorActivityID != unw_temp_tobeComparedObj_8._motorActivityID)) {
+			if ((this._motorActivityID != other._motorActivityID)) {
 				return false;
 			}
-			if ((this._subCategoryID != unw_temp_tobeComparedObj_8._subCategoryID)) {
+			if ((this._subCategoryID != other._subCategoryID)) {
 				return false;
 			}
-			if ((this._valueUnit != unw_temp_tobeComparedObj_8._valueUnit)) {
+			if ((this._valueUnit != other._valueUnit)) {
 				return false;
 			}
-			if ((this._sequenceNr != unw_temp_tobeComparedObj_8._sequenceNr)) {
+			if ((this._sequenceNr != other._sequenceNr)) {
 				return false;
 			}
-			if ((this._objectIsDeleted != unw_temp_tobeComparedObj_8._objectIsDeleted)) {
+			if ((this._objectIsDeleted != other._objectIsDeleted)) {
 				return false;
 			}
-			if ((this._objectCreatedDateTime != unw_temp_tobeComparedObj_8._objectCreatedDateTime)) {
+			if ((this._objectCreatedDateTime != other._objectCreatedDateTime)) {
 				return false;
 			}
-			if ((this._objectCreatedUserID != unw_temp_tobeComparedObj_8._objectCreatedUserID)) {
+			if ((this._objectCreatedUserID != other._objectCreatedUserID)) {
 				return false;
 			}
-			if ((this._objectChangedDateTime != unw_temp_tobeComparedObj_8._objectChangedDateTime)) {
+			if ((this._objectChangedDateTime != other._objectChangedDateTime)) {
 				return false;
 			}
-			if ((this._objectChangedUserID != unw_temp_tobeComparedObj_8._objectChangedUserID)) {
+			if ((this._objectChangedUserID != other._objectChangedUserID)) {
 				return false;
 			}
-			if ((this._description != unw_temp_tobeComparedObj_8._description)) {
+			if ((this._description != other._description)) {
 				return false;
 			}
 			// Only if every field checked here matches does the base comparison decide, so the

@@ -95,43 +95,43 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.MuscularEnd {
 
       			// Throws InvalidCastException when the source is any other AbstractVO subtype,
       			// after the base copy has already run, so the target can be left half-copied.
-      			MuscularEndExerciseParameterVO malVO = (MuscularEndExerciseParameterVO)abstractObj;
+      			MuscularEndExerciseParameterVO sourceVO = (MuscularEndExerciseParameterVO)abstractObj;
 
-                _exerciseParameterID = malVO._exerciseParameterID;
-                _picture = malVO._picture;
-                _loadValue = malVO._loadValue;
-                _iterations = malVO._iterations;
-                _series = malVO._series;
-                _seriesBreak = malVO._seriesBreak;
-                _powerFrequency = malVO._powerFrequency;
+                _exerciseParameterID = sourceVO._exerciseParameterID;
+                _picture = sourceVO._picture;
+                _loadValue = sourceVO._loadValue;
+                _iterations = sourceVO._iterations;
+                _series = sourceVO._series;
+                _seriesBreak = sourceVO._seriesBreak;
+                _powerFrequency = sourceVO._powerFrequency;
 
-                _exerciseParameterID = malVO._exerciseParameterID;
-                _heartRateMin = malVO._heartRateMin;
-                _heartRateMax = malVO._heartRateMax;
-                _heartRateAvg = malVO._heartRateAvg;
-                _lactate = malVO._lactate;
-                _duration = malVO._duration;
-                _series = malVO._series;
-                _speed = malVO._speed;
-                _power = malVO._power;
-                _frequency = malVO._frequency;
-                _distance = malVO._distance;
-                _picture = malVO._picture;
-                _exerciseID = malVO._exerciseID;
-                _trainingModuleCommonID = malVO._trainingModuleCommonID;
-                _cfgTableDefinitionID = malVO._cfgTableDefinitionID;
-                _isTemplate = malVO._isTemplate;
-                _executionID = malVO._executionID;
-                _motorActivityID = malVO._motorActivityID;
-                _subCategoryID = malVO._subCategoryID;
-                _valueUnit = malVO._valueUnit;
-                _sequenceNr = malVO._sequenceNr;
-                _objectIsDeleted = malVO._objectIsDeleted;
-                _objectCreatedDateTime = malVO._objectCreatedDateTime;
-                _objectCreatedUserID = malVO._objectCreatedUserID;
-                _objectChangedDateTime = malVO._objectChangedDateTime;
-                _objectChangedUserID = malVO._objectChangedUserID;
-                _description = malVO._description;
+                _exerciseParameterID = sourceVO._exerciseParameterID;
+                _heartRateMin = sourceVO._heartRateMin;
+                _heartRateMax = sourceVO._heartRateMax;
+                _heartRateAvg = sourceVO._heartRateAvg;
+                _lactate = sourceVO._lactate;
+                _duration = sourceVO._duration;
+                _series = sourceVO._series;
+                _speed = sourceVO._speed;
+                _power = sourceVO._power;
+                _frequency = sourceVO._frequency;
+                _distance = sourceVO._distance;
+                _picture = sourceVO._picture;
+                _exerciseID = sourceVO._exerciseID;
+                _trainingModuleCommonID = sourceVO._trainingModuleCommonID;
+                _cfgTableDefinitionID = sourceVO._cfgTableDefinitionID;
+                _isTemplate = sourceVO._isTemplate;
+                _executionID = sourceVO._executionID;
+                _motorActivityID = sourceVO._motorActivityID;
+                _subCategoryID = sourceVO._subCategoryID;
+                _valueUnit = sourceVO._valueUnit;
+                _sequenceNr = sourceVO._sequenceNr;
+                _objectIsDeleted = sourceVO._objectIsDeleted;
+                _objectCreatedDateTime = sourceVO._objectCreatedDateTime;
+                _objectCreatedUserID = sourceVO._objectCreatedUserID;
+                _objectChangedDateTime = sourceVO._objectChangedDateTime;
+                _objectChangedUserID = sourceVO._objectChangedUserID;
+                _description = sourceVO._description;
             }
 
             /// <summary>

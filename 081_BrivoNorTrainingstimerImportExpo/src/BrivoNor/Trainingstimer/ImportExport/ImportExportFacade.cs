@@ -264,9 +264,9 @@ namespace BrivoNor.Trainingstimer.ImportExport
                     }
                 case EExerciseParameterType.Endurance:
                     {
-                        EnduranceExerciseParameterVO ederVO = new EnduranceExerciseParameterVO();
-                        ederVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
-                        return ederVO;
+                        EnduranceExerciseParameterVO enduranceVO = new EnduranceExerciseParameterVO();
+                        enduranceVO.CopyFrom(exportConfiguration, childExercise, includeDependingObjects);
+                        return enduranceVO;
                     }
                 case EExerciseParameterType.Training:
                     {
