@@ -82,7 +82,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.Configuration
         /// <summary>
         /// Any PrintChoose outside 0 to 2 maps to UNDEFINED.
         /// </summary>
-        public PrintTypeEnum PrintType{get{if(PrintChoose == 0) return PrintTypeEnum.CALENDAR;else if (PrintChoose == 1) return PrintTypeEnum.ANALYSE;else if (PrintChoose == 2) return PrintTypeEnum.TRAININGMODULELST; else return PrintTypeEnum.UNDEFINED;}}
+        public PrintTypeEnum PrintType{get{if(PrintChoose == (int)PrintTypeEnum.CALENDAR) return PrintTypeEnum.CALENDAR;else if (PrintChoose == (int)PrintTypeEnum.ANALYSE) return PrintTypeEnum.ANALYSE;else if (PrintChoose == (int)PrintTypeEnum.TRAININGMODULELST) return PrintTypeEnum.TRAININGMODULELST; else return PrintTypeEnum.UNDEFINED;}}
     }
 
 }

@@ -80,7 +80,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary
                     // In Planned mode every appointment counts; in Done mode only those with
                     // TrainingModuleStateID 2 add units, duration, series and iterations.
                     bool countsForState = majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Planned ||
-                       (majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Done && tma.TrainingModuleStateID == 2);
+                       (majorFormConfiguration.TrainingModuleStateEnum == TrainingModuleStateEnum.Done && tma.TrainingModuleStateID == (int)TrainingModuleStateEnum.Done);
                     if(countsForState){
                         foreach(ExerciseParameterEntity exParameter in tma.ExerciseParameterLstObj)
                         {
