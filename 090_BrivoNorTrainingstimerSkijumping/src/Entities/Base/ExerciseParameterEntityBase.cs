@@ -496,7 +496,7 @@ System.Guid objectChangedUserID):base(loadingFromDatabase,database,exerciseParam
     {
             // Throws InvalidCastException if the source is not of this type; only the fields added
             // here are copied before the base part.
-            ExerciseParameterEntityBase source = (ExerciseParameterEntityBase) (object) abstractBusinessObject;
+            ExerciseParameterEntityBase source = (ExerciseParameterEntityBase) abstractBusinessObject;
             this._jumpExecutionID = source._jumpExecutionID;
             this._jumpID = source._jumpID;
             this._wideness = source._wideness;
