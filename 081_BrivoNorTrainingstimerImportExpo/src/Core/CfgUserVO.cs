@@ -388,55 +388,55 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Core
 			CfgUserEntity cfgUserEntityObj = (CfgUserEntity)abstractBusinessObjectObj;
 
 			// <PropertyDefinition Name="CfgUserID" TypeName="Guid" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._cfgUserID = (Guid)cfgUserEntityObj.CfgUserID;
+			this._cfgUserID = cfgUserEntityObj.CfgUserID;
 
 			// <PropertyDefinition Name="PrimaryCoreCfgGroupID" TypeName="Guid" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._primaryCoreCfgGroupID = (Guid)cfgUserEntityObj.PrimaryCoreCfgGroupID;
+			this._primaryCoreCfgGroupID = cfgUserEntityObj.PrimaryCoreCfgGroupID;
 
 			// <PropertyDefinition Name="IsActive" TypeName="bool" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._isActive = (bool)cfgUserEntityObj.IsActive;
+			this._isActive = cfgUserEntityObj.IsActive;
 
 			// <PropertyDefinition Name="FirstName" TypeName="string" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._firstName = (String)cfgUserEntityObj.FirstName;
+			this._firstName = cfgUserEntityObj.FirstName;
 
 			// <PropertyDefinition Name="LastName" TypeName="string" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._lastName = (String)cfgUserEntityObj.LastName;
+			this._lastName = cfgUserEntityObj.LastName;
 
 			// <PropertyDefinition Name="Title" TypeName="string" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._title = (String)cfgUserEntityObj.Title;
+			this._title = cfgUserEntityObj.Title;
 
 			// <PropertyDefinition Name="UserName" TypeName="string" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._userName = (String)cfgUserEntityObj.UserName;
+			this._userName = cfgUserEntityObj.UserName;
 
 			// <PropertyDefinition Name="Password" TypeName="string" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._password = (String)cfgUserEntityObj.Password;
+			this._password = cfgUserEntityObj.Password;
 
 			// <PropertyDefinition Name="LastLogin" TypeName="DateTime" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._lastLogin = (DateTime?)cfgUserEntityObj.LastLogin;
+			this._lastLogin = cfgUserEntityObj.LastLogin;
 
 			// <PropertyDefinition Name="ChangePasswordOnNextLogin" TypeName="bool" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._changePasswordOnNextLogin = (bool)cfgUserEntityObj.ChangePasswordOnNextLogin;
+			this._changePasswordOnNextLogin = cfgUserEntityObj.ChangePasswordOnNextLogin;
 
 			// <PropertyDefinition Name="IsDmsSupervisor" TypeName="bool" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._isDmsSupervisor = (bool)cfgUserEntityObj.IsDmsSupervisor;
+			this._isDmsSupervisor = cfgUserEntityObj.IsDmsSupervisor;
 
 			// <PropertyDefinition Name="IsThemiSysActive" TypeName="bool" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._isThemiSysActive = (bool)cfgUserEntityObj.IsThemiSysActive;
+			this._isThemiSysActive = cfgUserEntityObj.IsThemiSysActive;
 
 			// <PropertyDefinition Name="ObjectIsDeleted" TypeName="bool" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._objectIsDeleted = (bool)cfgUserEntityObj.ObjectIsDeleted;
+			this._objectIsDeleted = cfgUserEntityObj.ObjectIsDeleted;
 
 			// <PropertyDefinition Name="ObjectCreatedDateTime" TypeName="DateTime" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._objectCreatedDateTime = (DateTime)cfgUserEntityObj.ObjectCreatedDateTime;
+			this._objectCreatedDateTime = cfgUserEntityObj.ObjectCreatedDateTime;
 
 			// <PropertyDefinition Name="ObjectCreatedUserID" TypeName="Guid" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._objectCreatedUserID = (Guid)cfgUserEntityObj.ObjectCreatedUserID;
+			this._objectCreatedUserID = cfgUserEntityObj.ObjectCreatedUserID;
 
 			// <PropertyDefinition Name="ObjectChangedDateTime" TypeName="DateTime" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._objectChangedDateTime = (DateTime)cfgUserEntityObj.ObjectChangedDateTime;
+			this._objectChangedDateTime = cfgUserEntityObj.ObjectChangedDateTime;
 
 			// <PropertyDefinition Name="ObjectChangedUserID" TypeName="Guid" OwnerObjectName="CfgUser" OwnerModuleName="Core" ShortDescription="" />
-			this._objectChangedUserID = (Guid)cfgUserEntityObj.ObjectChangedUserID;
+			this._objectChangedUserID = cfgUserEntityObj.ObjectChangedUserID;
 
 #endif
 		}
