@@ -188,7 +188,7 @@ using BrivoNor.Trainingstimer.BusinessObjects.DAC;
             }
             get
             {
-                return (Guid)this._subGroupID;
+                return this._subGroupID;
 
             }
         }
