@@ -651,12 +651,12 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities.Base
             // Throws InvalidCastException if the source is not a GroupEntityBase.
             GroupEntityBase originalBusinessObject = (GroupEntityBase) abstractBusinessObject;
          	// erst einmal primary Key Spalten zuweisen, damit das Kopieren der KeyInfoList funktioniert.  
-			this._groupID = ((GroupEntityBase)originalBusinessObject)._groupID;
+			this._groupID = originalBusinessObject._groupID;
 		
 
-			this._name = ((GroupEntityBase)originalBusinessObject)._name;
+			this._name = originalBusinessObject._name;
 
-			this._referenceValue = ((GroupEntityBase)originalBusinessObject)._referenceValue;
+			this._referenceValue = originalBusinessObject._referenceValue;
 
 			// call base method
 			base.CopyFrom(abstractBusinessObject);

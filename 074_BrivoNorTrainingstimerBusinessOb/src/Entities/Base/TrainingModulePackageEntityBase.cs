@@ -576,7 +576,7 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.Entities.Base
 		{
 			// The cast throws if the source is not a package; fields and object state are copied
 			// directly, with no change events and no cached lists.
-			var origin = (TrainingModulePackageEntityBase)((AbstractObject)abstractBusinessObject);
+			var origin = (TrainingModulePackageEntityBase)abstractBusinessObject;
 			_trainingModulePackageID = origin._trainingModulePackageID;
 			_commercial = origin._commercial;
 			_name = origin._name;
