@@ -548,7 +548,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
             // A fresh entity is built for the given session and every field is assigned explicitly
             // from this value object.
             PersonSubGroupEntity entityObject = new PersonSubGroupEntity(dbSession);
-            ((PersonSubGroupEntity) entityObject).UndoChanges(); // hack
+            entityObject.UndoChanges(); // hack
 
 			entityObject.PersonSubGroupID = _personSubGroupID;
 			entityObject.PersonID = _personID;

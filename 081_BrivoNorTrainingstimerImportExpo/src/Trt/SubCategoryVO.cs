@@ -223,7 +223,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
  			
 			// If the argument is not a SubCategoryVO, the "as" yields null and the first field
 			// access throws NullReferenceException.
-			SubCategoryVO abstractObjectLocal = (SubCategoryVO)(abstractObj as SubCategoryVO);
+			SubCategoryVO abstractObjectLocal = abstractObj as SubCategoryVO;
 			_subCategoryID = abstractObjectLocal._subCategoryID;
 			_categoryID = abstractObjectLocal._categoryID;
 			_name = abstractObjectLocal._name;
@@ -257,7 +257,7 @@ namespace BrivoNor.Trainingstimer.ImportExport.ValueObjects.Trt
             
  			// If the argument is not a SubCategoryEntity, the "as" yields null and the first
  			// property read throws NullReferenceException.
- 			SubCategoryEntity abstractBusinessObjectLocal = (SubCategoryEntity)(abstractBusinessObjectObj as SubCategoryEntity);
+ 			SubCategoryEntity abstractBusinessObjectLocal = abstractBusinessObjectObj as SubCategoryEntity;
 			_subCategoryID = abstractBusinessObjectLocal.SubCategoryID;
 			_categoryID = abstractBusinessObjectLocal.CategoryID;
 			_name = abstractBusinessObjectLocal.Name;
