@@ -286,9 +286,9 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
       if (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity == null)
         return;
       if (e.ChangedImage != null)
-        ((ExerciseParameterEntity)(exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity)).ExercisePicture = e.ChangedImage;
+        (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).ExercisePicture = e.ChangedImage;
       else
-        ((ExerciseParameterEntity)(exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity)).ExercisePicture = null;
+        (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).ExercisePicture = null;
     }
 
     public override BindingSource BindingSource
@@ -383,7 +383,7 @@ namespace BrivoNor.Trainingstimer.PowerTrainingUI
     void imagePictureBoxEx_LoadCompleted(object sender, AsyncCompletedEventArgs e)
     {
       if ((exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity) != null)
-        imagePictureBoxEx.Image = ((ExerciseParameterEntity)(exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity)).ExercisePicture;
+        imagePictureBoxEx.Image = (exerciseParameterEntityBindingSource.Current as ExerciseParameterEntity).ExercisePicture;
     }
 
     private void subCategoryInfoPictureBox_Click(object sender, EventArgs e)
