@@ -63,7 +63,7 @@ namespace BrivoNor.Trainingstimer.SwimmingBusinessObjects.Entities.Base
 				// does a fresh database lookup by ExerciseParameterID, and that result is never
 				// cached here.
 				if (cacheExerciseParameterObj.Count > 0) {
-					return ((BrivoNor.Trainingstimer.EnduranceBusinessObjects.Entities.ExerciseParameterEntity) (cacheExerciseParameterObj [0]));
+					return cacheExerciseParameterObj [0];
 				}
 				else {
 					// The lookup uses the current ExerciseParameterID, so changing that key
