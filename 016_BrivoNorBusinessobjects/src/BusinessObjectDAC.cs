@@ -1391,12 +1391,12 @@ namespace BrivoNor.Businessobjects
                     }
                     else
                     {
-                        delete(this.BusinessObjectMetaData.LastTypeSpecificMetaData, database, finder);
+                        delete(this.BusinessObjectMetaData.LastTypeSpecificMetaData, db, finder);
                     }
                 }
                 else
                 {
-                    delete(this.BusinessObjectMetaData.LastTypeSpecificMetaData, database, finder);
+                    delete(this.BusinessObjectMetaData.LastTypeSpecificMetaData, db, finder);
                 }
                 db.CommitTransaction();
             }
