@@ -135,11 +135,11 @@ namespace BrivoNor.Businessobjects
             {
                 if (OnlyAdded && !OnlyDeleted)
                 {
-                    return _deletedList;
+                    return _addedList;
                 }
                 else if (OnlyDeleted && !OnlyAdded)
                 {
-                    return _addedList;
+                    return _deletedList;
                 }
                 else
                 {
