@@ -333,8 +333,10 @@ namespace BrivoNor.Businessobjects.Cache
 		/// </summary>
 		public void Clear()
 		{
-			// Unlike the other members this does not take the lock.
-			_cachedElements.Clear();
+			lock (this)
+			{
+				_cachedElements.Clear();
+			}
 		}
 
 		/// <summary>
@@ -347,6 +349,8 @@ namespace BrivoNor.Businessobjects.Cache
 		public List<BusinessObjectClass> GetElements(Database database, string field, object value)
 		{
 			List<BusinessObjectClass> lst = new List<BusinessObjectClass>();
+			lock (this)
+			{
 			if (!_cachedElements.ContainsKey(database.Dbenvironment))
 			{
 				return lst;
@@ -395,6 +399,7 @@ namespace BrivoNor.Businessobjects.Cache
 				}
 				return lst;
 			}
+			}
 		}
 		#endregion
 		/// <summary>
@@ -430,6 +435,8 @@ namespace BrivoNor.Businessobjects.Cache
 		/// <param name="lst">Liste der Objekttypen die ermittelt werden sollen</param>
 		public void RemoveUnused(Database database, List<BusinessObjectClass> lst)
 		{
+			lock (this)
+			{
 			if (!_cachedElements.ContainsKey(database.Dbenvironment))
 			{
 				return;
@@ -447,6 +454,7 @@ namespace BrivoNor.Businessobjects.Cache
 				{
 					_cachedElements[database.Dbenvironment].CachedElements.Remove(key);
 				}
+			}
 			}
 		}
 
