@@ -532,6 +532,8 @@ namespace BrivoNor.Win.GdiControls.Controls {
             SolidBrush blackBrush = new SolidBrush(Color.Black);
 
             gFore.DrawString(coordinates, fontArial, blackBrush, new PointF(x + 10, y + 10));
+            blackBrush.Dispose();
+            fontArial.Dispose();
             gFore.Dispose();
         }
 
