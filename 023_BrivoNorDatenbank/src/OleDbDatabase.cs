@@ -222,8 +222,8 @@ namespace BrivoNor.Datenbank
 
         /// <summary>
         /// Creates a table named after dataTable.TableName and inserts all of its rows. Only
-        /// DateTime, int and string columns get a type and a parameter; string columns become
-        /// varchar(250).
+        /// DateTime, int, string, double, bool and decimal columns get a type and a parameter;
+        /// string columns become varchar(250), bool Bit and decimal Currency.
         /// </summary>
         public override void CopyDataTableToNewTable(DataTable dataTable)
         {
@@ -274,6 +274,21 @@ namespace BrivoNor.Datenbank
                 {
                     createStatement += "varchar(250) ,";
                     adapter.InsertCommand.Parameters.Add(new OleDbParameter(dCol.ColumnName, OleDbType.VarChar, 0, ParameterDirection.Input, 0, 0, dCol.ColumnName, DataRowVersion.Current, false, null));
+                }
+                else if (dCol.DataType == typeof(double))
+                {
+                    createStatement += "Double ,";
+                    adapter.InsertCommand.Parameters.Add(new OleDbParameter(dCol.ColumnName, OleDbType.Double, 0, ParameterDirection.Input, 0, 0, dCol.ColumnName, DataRowVersion.Current, false, null));
+                }
+                else if (dCol.DataType == typeof(bool))
+                {
+                    createStatement += "Bit ,";
+                    adapter.InsertCommand.Parameters.Add(new OleDbParameter(dCol.ColumnName, OleDbType.Boolean, 0, ParameterDirection.Input, 0, 0, dCol.ColumnName, DataRowVersion.Current, false, null));
+                }
+                else if (dCol.DataType == typeof(decimal))
+                {
+                    createStatement += "Currency ,";
+                    adapter.InsertCommand.Parameters.Add(new OleDbParameter(dCol.ColumnName, OleDbType.Currency, 0, ParameterDirection.Input, 0, 0, dCol.ColumnName, DataRowVersion.Current, false, null));
                 }
 
 
