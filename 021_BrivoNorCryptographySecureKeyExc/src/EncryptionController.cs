@@ -238,7 +238,25 @@ namespace BrivoNor.Cryptography.SecureKeyExchange
 		{
 			System.IO.MemoryStream ms = new System.IO.MemoryStream(data);
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			bf.Binder = new ExchangedTypesBinder();
 			return bf.Deserialize(ms);
+		}
+
+		/// <summary>
+		/// Lässt beim Aufbereiten nur die Typen zu, die über die Leitung ausgetauscht werden
+		/// (SessionID als Guid, Texte); jeder andere Typ wirft eine SerializationException.
+		/// </summary>
+		private sealed class ExchangedTypesBinder : System.Runtime.Serialization.SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName);
+				if (type != typeof(Guid) && type != typeof(string))
+				{
+					throw new System.Runtime.Serialization.SerializationException("Typ nicht zugelassen: " + typeName);
+				}
+				return type;
+			}
 		}
 
 		/// <summary>
