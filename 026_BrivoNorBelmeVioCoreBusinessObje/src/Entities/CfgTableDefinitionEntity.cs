@@ -113,34 +113,36 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities {
             // Locks on the instance so two threads cannot both stamp and save the same definition
             // at once.
             lock (this) {
-                // DateTime.Now is local time. WasChangedSinceLastReloading compares this value
-                // against LocalRefreshDateTime.
-                LastChangeDateTime = DateTime.Now;
-                // Opens a separate session for the save, independent of the dbSession passed to
-                // SetChanged.
-                using (Database dbSession = GlobalDBEnvironment.Instance.Database.GetDatabaseSession(true, true)) {
-                    this.Save(dbSession);
+                try {
+                    // DateTime.Now is local time. WasChangedSinceLastReloading compares this value
+                    // against LocalRefreshDateTime.
+                    LastChangeDateTime = DateTime.Now;
+                    // Opens a separate session for the save, independent of the dbSession passed to
+                    // SetChanged.
+                    using (Database dbSession = GlobalDBEnvironment.Instance.Database.GetDatabaseSession(true, true)) {
+                        this.Save(dbSession);
 
-                    // These early returns skip the reset of lastDB below. A later SetChanged call
-                    // then stays ignored while lastDB is set.
-                    if (this.TableDefinitionType == null) return;
-                    IBusinessObjectDAC dacObj = DatabaseManager.Instance.GetDACByType(this.TableDefinitionType);
-                    if (dacObj == null) return;
-                    if (dacObj.BusinessObjectMetaData.LastTypeSpecificMetaData.Parent != null) {
-                        String name = dacObj.BusinessObjectMetaData.LastTypeSpecificMetaData.Parent.Type.Name;
-                        String namespac = dacObj.BusinessObjectMetaData.LastTypeSpecificMetaData.Parent.Type.Namespace;
-                        // Strips a fixed suffix: the last 4 characters of the parent type name and
-                        // the last 5 of its namespace (for example "AbcdWxyz" becomes "Abcd"). A
-                        // name shorter than 4 or a namespace shorter than 5 makes Remove throw
-                        // ArgumentOutOfRangeException.
-                        CfgTableDefinitionEntity parentDef = CfgTableDefinitionDAC.Instance.GetTableDefinition(dbSession,name.Remove(name.Length - 4, 4), namespac.Remove(namespac.Length - 5, 5));
-                        // Passes the same session up, so the parent is marked and saved within it.
-                        // This repeats up the chain until a type has no parent metadata.
-                        parentDef.SetChanged(dbSession);
+                        if (this.TableDefinitionType == null) return;
+                        IBusinessObjectDAC dacObj = DatabaseManager.Instance.GetDACByType(this.TableDefinitionType);
+                        if (dacObj == null) return;
+                        if (dacObj.BusinessObjectMetaData.LastTypeSpecificMetaData.Parent != null) {
+                            String name = dacObj.BusinessObjectMetaData.LastTypeSpecificMetaData.Parent.Type.Name;
+                            String namespac = dacObj.BusinessObjectMetaData.LastTypeSpecificMetaData.Parent.Type.Namespace;
+                            // Strips a fixed suffix: the last 4 characters of the parent type name and
+                            // the last 5 of its namespace (for example "AbcdWxyz" becomes "Abcd"). A
+                            // name shorter than 4 or a namespace shorter than 5 makes Remove throw
+                            // ArgumentOutOfRangeException.
+                            CfgTableDefinitionEntity parentDef = CfgTableDefinitionDAC.Instance.GetTableDefinition(dbSession,name.Remove(name.Length - 4, 4), namespac.Remove(namespac.Length - 5, 5));
+                            // Passes the same session up, so the parent is marked and saved within it.
+                            // This repeats up the chain until a type has no parent metadata.
+                            parentDef.SetChanged(dbSession);
+                        }
                     }
+                } finally {
+                    // Clears the guard so the next SetChanged call can stamp and save again, also
+                    // after an early return above or an error.
+                    lastDB = null;
                 }
-                // Clears the guard so the next SetChanged call can stamp and save again.
-                lastDB = null;
             }
         }
         void dbSession_TransactionChanged(object sender, TransactionEventArgs e) {
