@@ -128,12 +128,15 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.RightsManagement
                 }
                 UserRightsManager urm = HttpContext.Current.Session["URM"] as UserRightsManager;
                 // Forms-authenticated requests re-login by name whenever the cached user differs,
-                // so a session follows identity changes.
+                // so a session follows identity changes. When that login fails, no user stays current.
                 if (HttpContext.Current.User != null && HttpContext.Current.User.Identity is System.Web.Security.FormsIdentity && HttpContext.Current.User.Identity.IsAuthenticated == true)
                 {
                     if (urm.CurrentCfgUser == null || urm.CurrentCfgUser.UserName != HttpContext.Current.User.Identity.Name)
                     {
-                        urm.Login(HttpContext.Current.User.Identity.Name);
+                        if (!urm.Login(HttpContext.Current.User.Identity.Name))
+                        {
+                            urm._currentUser = null;
+                        }
                     }
                 }
                 return urm;
