@@ -156,11 +156,11 @@ namespace BrivoNor.Installer.FileCopy {
             relativeDestinationPath = Directories.ReplaceEnvironmentvariableInString(relativeDestinationPath);
 
 			DirectoryInfo sourceDirectory_if_directory = new DirectoryInfo(_source);
-			if (!sourceDirectory_if_directory.Exists) {
+			if (!sourceDirectory_if_directory.Exists && !File.Exists(sourceDirectory_if_directory.FullName)) {
 				sourceDirectory_if_directory = new DirectoryInfo(relativeSourcePath + "\\" + _source);
-				if (!sourceDirectory_if_directory.Exists) {
+				if (!sourceDirectory_if_directory.Exists && !File.Exists(sourceDirectory_if_directory.FullName)) {
 					sourceDirectory_if_directory = new DirectoryInfo(Application.StartupPath + "\\" + _source);
-					if (!sourceDirectory_if_directory.Exists) {		
+					if (!sourceDirectory_if_directory.Exists && !File.Exists(sourceDirectory_if_directory.FullName)) {		
 						throw new IOException("Sourcedirectory " + _source + " not found.");
 					}
 				}
