@@ -715,18 +715,22 @@ namespace BrivoNor.Installer.SQLServer
                 {
                     using (StreamReader sr2 = p.StandardOutput)
                     {
-                        // The method waits for setup to exit before reading. All error lines are
-                        // then logged, followed by all output lines, not in their original
+                        // Both streams are read while setup runs (the error stream in the
+                        // background), so that setup never blocks on a full pipe. All error lines
+                        // are then logged, followed by all output lines, not in their original
                         // interleaving.
+                        System.Threading.Tasks.Task<string> errorText = sr.ReadToEndAsync();
+                        StringReader output = new StringReader(sr2.ReadToEnd());
+                        StringReader errors = new StringReader(errorText.Result);
                         p.WaitForExit();
                         Logger.LogText("SQL Express setup process ended.", "SQL Server", "end");
-                        while (!sr.EndOfStream)
+                        while (errors.Peek() >= 0)
                         {
-                            Logger.LogText("Error: " + sr.ReadLine(), "SQL Server", "Error");
+                            Logger.LogText("Error: " + errors.ReadLine(), "SQL Server", "Error");
                         }
-                        while (!sr2.EndOfStream)
+                        while (output.Peek() >= 0)
                         {
-                            Logger.LogText("Output: " + sr2.ReadLine(), "SQL Server", "out");
+                            Logger.LogText("Output: " + output.ReadLine(), "SQL Server", "out");
                         }
 
                         // The setup summary file is logged in full only when its text contains
