@@ -1,7 +1,8 @@
 namespace BrivoNor.ThemiSync.Utils
 {
     /// <summary>
-    /// Fixed settings held as public static fields. Any code can reassign them at runtime.
+    /// Fixed settings held as public static fields. Any code can reassign the paths at runtime;
+    /// the database connection strings are read-only.
     /// </summary>
     public class TempVars
     {
@@ -18,13 +19,13 @@ namespace BrivoNor.ThemiSync.Utils
 
         #region Datenbankverbindung
         // DB unserer DEV-SYNC-Maschine
-        public static string CONNECTIONSTRINGDEVDB = "Data Source=192.168.246.100;Initial Catalog=Trainingstimer;User ID=trainingstimer;pwd=<password>;";
+        public static readonly string CONNECTIONSTRINGDEVDB = "Data Source=192.168.246.100;Initial Catalog=Trainingstimer;User ID=trainingstimer;pwd=<password>;";
         /// <summary>
         /// Connection for the export database. The DEV and import connections point to the same
         /// server.
         /// </summary>
-        public static string CONNECTIONSTRINGEXPORTDB = "Data Source=db-export.example,3495;Initial Catalog=Trainingstimer_Export;User ID=trainingstimer;pwd=<password>;";
-        public static string CONNECTIONSTRINGIMPORTDB = "Data Source=192.168.246.100;Initial Catalog=TrainingstimerImport;User ID=trainingstimer;pwd=<password>;";
+        public static readonly string CONNECTIONSTRINGEXPORTDB = "Data Source=db-export.example,3495;Initial Catalog=Trainingstimer_Export;User ID=trainingstimer;pwd=<password>;";
+        public static readonly string CONNECTIONSTRINGIMPORTDB = "Data Source=192.168.246.100;Initial Catalog=TrainingstimerImport;User ID=trainingstimer;pwd=<password>;";
         #endregion
     }
 }
