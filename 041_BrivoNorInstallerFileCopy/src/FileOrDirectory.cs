@@ -198,7 +198,7 @@ namespace BrivoNor.Installer.FileCopy {
 			if (String.IsNullOrEmpty(destinationDirectory_if_directory.Extension)) {
 				destinationDirectory_if_directory.Delete(_recursive);
 			} else {
-				FileInfo destinationDirectory_if_file = new FileInfo(_destination);
+				FileInfo destinationDirectory_if_file = new FileInfo(destinationDirectory_if_directory.FullName);
 				destinationDirectory_if_file.IsReadOnly = false;
 				destinationDirectory_if_file.Delete();
 			}

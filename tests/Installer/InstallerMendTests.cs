@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace BrivoNor.Tests.Installer
 {
     /// <summary>
-    /// The file copy step with an entry that names a single file.
+    /// The file copy step and its undo with an entry that names a single file.
     /// </summary>
     [TestFixture]
     public class InstallerMendTests
@@ -47,6 +47,26 @@ namespace BrivoNor.Tests.Installer
 
             Assert.IsFalse(token.HasInstallationErrors);
             Assert.AreEqual("liesmich", File.ReadAllText(destination));
+        }
+
+        [Test]
+        public void FileCopyUndoRemovesASingleFileEntryOfTheInstallFolder()
+        {
+            // As an uninstall run reads it from the configuration: the destination below the install folder.
+            string installDir = Path.Combine(_temp, "install");
+            string installed = Path.Combine(installDir, "Programm", "Readme.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(installed));
+            File.WriteAllText(installed, "liesmich");
+
+            var configurator = new FileCopyConfigurator();
+            configurator.FilesAndDirectories.Add(new FileOrDirectory { Source = "Readme.txt", Destination = Path.Combine("Programm", "Readme.txt") });
+            configurator.InstallDir = installDir;
+            var token = new FileCopyInstallToken(configurator, new TextLogger(), EInstallType.Uninstall);
+
+            token.Uninstall();
+
+            Assert.IsFalse(token.HasInstallationErrors);
+            Assert.IsFalse(File.Exists(installed));
         }
     }
 }
