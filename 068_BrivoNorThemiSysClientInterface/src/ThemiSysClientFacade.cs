@@ -311,6 +311,11 @@ namespace BrivoNor.ThemiSys.ClientInterface
                     new ComplexFinder()
                         .AddSingleField(ELogicType.And, "FileSystemObjectID", documentEntity.FileSystemObjectID)
                         .AddToken(new FinderSQLToken(ELogicType.And, " CfgGroupID in (" + ids + ") ")));
+                // the group rows alone miss inherited, user and supervisor rights: the document's read check decides, as in DownloadFile
+                if (!sum.Exists(r => r.IsReadAllowed) && !documentEntity.IsAllowedToBeRead)
+                {
+                    throw new SecurityException("Lesen nicht erlaubt!");
+                }
             }
             finally
             {
