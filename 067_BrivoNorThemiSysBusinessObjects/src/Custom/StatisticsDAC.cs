@@ -45,12 +45,12 @@ namespace BrivoNor.ThemiSys.BusinessObjects.Custom
 		}
 
 		/// <summary>
-		/// Gets the count of the rows of the document versions table
+		/// Gets the count of the root folders
 		/// </summary>
 		/// <returns></returns>
 		public static int GetRootFolderCount()
 		{
-			return InitializeDAC.ThemiSysIndexDBEnvironment.Database.GetSqlRes("select count(*) from " + DocumentVersionEntityInfo.CLASSNAME);
+			return InitializeDAC.ThemiSysIndexDBEnvironment.Database.GetSqlRes("select count(*) from " + RootFolderEntityInfo.CLASSNAME);
 		}
 
 		/// <summary>
