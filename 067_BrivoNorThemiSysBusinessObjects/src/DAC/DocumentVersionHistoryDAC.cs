@@ -316,17 +316,17 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
                         // must run before Save so that the new row does not match itself.
                         ComplexFinder compFind = new ComplexFinder();
                         compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONIDFULL, result.DocumentVersionID);
-                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.CFGUSERIDFULL, result.CfgUserID);
+                        // CfgUserID is taken from CfgUserObj only when the entry is saved, so the user is read from where it was set above.
+                        compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.CFGUSERIDFULL, UserRightsManager.Instance.CurrentCfgUser == null ? result.CfgUserID : UserRightsManager.Instance.CurrentCfgUser.CfgUserID);
                         compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DOCUMENTVERSIONHISTORYTYPEIDFULL, DocumentVersionHistoryTypeEnum.Object_Viewed);
                         compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.PCNAMEFULL, result.PCName);
                         compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DETAILS1FULL, result.Details1);
                         compFind.AddSingleField(ELogicType.And, DocumentVersionHistoryEntityInfo.DETAILS2FULL, result.Details2);
-                        // The time window is built from T >= now and T <= now minus 1 second. As
-                        // written, these two bounds cannot both hold, so the date filter limits
-                        // which rows can match.
+                        // The time window is built from T >= now minus 1 second and T <= now, so
+                        // only a view logged within the last second matches.
                         FinderComplexToken tokendatetime = new FinderComplexToken(ELogicType.And);
-                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.And, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.GreaterOrEqual, result.ObjectCreatedDateTime));
-                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.And, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.LessOrEqual, result.ObjectCreatedDateTime.AddSeconds(-1)));
+                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.And, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.GreaterOrEqual, result.ObjectCreatedDateTime.AddSeconds(-1)));
+                        tokendatetime.AddToken(new FinderSingleToken(ELogicType.And, DocumentVersionHistoryEntityInfo.OBJECTCREATEDDATETIMEFULL, ECompareType.LessOrEqual, result.ObjectCreatedDateTime));
                         compFind.AddToken(tokendatetime);
 
                         if (DocumentVersionHistoryDAC.Instance.Find(dbSession, compFind).Count > 0)
