@@ -327,8 +327,10 @@ namespace BrivoNor.ThemiSync.Synchronization.DBArchive
             foreach (AbstractDBWrapper abstractDBWrapper in _databases)
             {
                 // File.Copy does not overwrite, so a database with the same file name as a binary
-                // file or another database throws.
-                File.Copy(abstractDBWrapper.DBPath, this.physicalDirectory.FullName + "\\" + Path.GetFileName(abstractDBWrapper.DBPath));
+                // file or another database throws. A database already in the archive folder (a
+                // loaded archive) is not copied onto itself.
+                if ((Path.GetDirectoryName(abstractDBWrapper.DBPath) + Path.DirectorySeparatorChar).CompareTo(physicalDirectory.FullName) != 0)
+                    File.Copy(abstractDBWrapper.DBPath, this.physicalDirectory.FullName + "\\" + Path.GetFileName(abstractDBWrapper.DBPath));
             }
 
             // Zip the contents of the temp directory
