@@ -291,6 +291,19 @@ namespace BrivoNor.Tests.ThemiSync
         }
 
         [Test]
+        public void ALoadedArchiveSavedAgainStillImports()
+        {
+            Guid id = Guid.NewGuid();
+            saveNote(A, id, "Ausdauer");
+            exportFromA();
+            string resaved = Path.Combine(_a.Folder, "resaved" + BrivoNor.ThemiSync.Synchronization.DBArchive.DBArchive.GetArchiveFileExtension());
+            BrivoNor.ThemiSync.Synchronization.DBArchive.DBArchive.LoadFromExistingArchiveFile(_archive).Save(resaved, true);
+
+            new ThemiSyncImport(B, resaved).Start();
+            Assert.AreEqual("Ausdauer", titleIn(B, id));
+        }
+
+        [Test]
         public void DamagedArchiveIsRefused()
         {
             saveNote(A, Guid.NewGuid(), "Dehnen");

@@ -90,6 +90,25 @@ namespace BrivoNor.Tests.ThemiSys
             string target = Path.Combine(_folder, "vertrag-gast.txt");
             Assert.AreEqual("SecurityException", _themiSys.DownloadAsGuest(documentID, target));
             Assert.IsFalse(File.Exists(target));
+            Assert.AreEqual("SecurityException", _themiSys.DownloadBytesAsGuest(documentID));
+        }
+
+        [Test]
+        public void RootFolderCountGrowsWithAProjectButNotWithAVersion()
+        {
+            int roots = _themiSys.RootFolderCount();
+            Guid documentID = _themiSys.UploadToNewProject("statistik.txt", Encoding.UTF8.GetBytes("Statistik"));
+            Assert.AreEqual(roots + 1, _themiSys.RootFolderCount());
+            File.WriteAllText(_themiSys.CheckOut(documentID), "Statistik, zweite Fassung");
+            _themiSys.CheckIn(documentID);
+            Assert.AreEqual(roots + 1, _themiSys.RootFolderCount());
+        }
+
+        [Test]
+        public void AViewLoggedAgainAtOnceIsNotLoggedTwice()
+        {
+            Guid documentID = _themiSys.UploadToNewProject("ansicht.txt", Encoding.UTF8.GetBytes("Ansicht"));
+            CollectionAssert.AreEqual(new[] { true, false }, _themiSys.LogViewTwice(documentID));
         }
 
         [Test]

@@ -200,6 +200,17 @@ namespace BrivoNor.Tests.ThemiSys
         /// <summary>Downloads the document as a user of a group without rights on it; returns the name of the exception that refused it.</summary>
         public string DownloadAsGuest(Guid documentID, string targetFile)
         {
+            return asGuest(documentID, doc => ThemiSysClientFacade.Instance.DownloadFile(doc.CurrentDocumentVersionObj, targetFile, FileAttributes.Normal));
+        }
+
+        /// <summary>Downloads the document's bytes as a user of a group without rights on it; returns the name of the exception that refused it.</summary>
+        public string DownloadBytesAsGuest(Guid documentID)
+        {
+            return asGuest(documentID, doc => ThemiSysClientFacade.Instance.DownloadFileAsByteArray(doc.CurrentDocumentVersionObj));
+        }
+
+        private string asGuest(Guid documentID, Action<DocumentEntity> step)
+        {
             return remote(() =>
             {
                 DocumentEntity doc = DocumentDAC.Instance.FindByDocumentID(documentID);
@@ -210,12 +221,29 @@ namespace BrivoNor.Tests.ThemiSys
                 login(guests.Name, guests);
                 try
                 {
-                    return refusal(() => ThemiSysClientFacade.Instance.DownloadFile(doc.CurrentDocumentVersionObj, targetFile, FileAttributes.Normal));
+                    return refusal(() => step(doc));
                 }
                 finally
                 {
                     UserRightsManager.Instance.Login("admin", "admin123");
                 }
+            });
+        }
+
+        /// <summary>The root folder count of the statistics.</summary>
+        public int RootFolderCount()
+        {
+            return remote(() => BrivoNor.ThemiSys.BusinessObjects.Custom.StatisticsDAC.GetRootFolderCount());
+        }
+
+        /// <summary>Logs a view of the document's current version twice at once; returns whether each was logged.</summary>
+        public bool[] LogViewTwice(Guid documentID)
+        {
+            return remote(() =>
+            {
+                DocumentVersionEntity version = DocumentDAC.Instance.FindByDocumentID(documentID).CurrentDocumentVersionObj;
+                Func<bool> view = () => DocumentVersionHistoryDAC.Instance.SaveDocumentVersionHistory(index, BrivoNor.ThemiSys.BusinessObjects.Custom.DocumentVersionHistory.DocumentVersionHistoryTypeEnum.Object_Viewed, version, "Vorschau") != null;
+                return new[] { view(), view() };
             });
         }
 
