@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using BrivoNor.BelmeVioCore.BusinessObjects.DAC;
 using BrivoNor.BelmeVioCore.BusinessObjects.Entities;
 using BrivoNor.Datenbank;
@@ -8,7 +10,8 @@ namespace BrivoNor.Tests.Core
 {
     /// <summary>
     /// Saving refreshes the CfgTableDefinition of the type and of its persisted base type; a base
-    /// type without a definition gets one (a fresh database of a part that has none seeded).
+    /// type without a definition gets one (a fresh database of a part that has none seeded); each
+    /// change stamps the definition again, also one whose type is not known.
     /// </summary>
     [TestFixture]
     public class TableDefinitionTests : CoreSetUp
@@ -35,6 +38,23 @@ namespace BrivoNor.Tests.Core
                 CoreDatabase.Drop(db);
                 CoreDatabase.Use(CoreSetUp.Db);
             }
+        }
+
+        [Test]
+        public void ADefinitionWithoutATypeIsStampedAgainOnEveryChange()
+        {
+            CfgTableDefinitionEntity definition = new CfgTableDefinitionEntity();
+            definition.Name = "Core.Unbekannt";
+            definition.EntityName = "UnbekanntEntity";
+            definition.EntityNamespace = "BrivoNor.Unbekannt";
+            definition.Title = "Unbekannt";
+            definition.Save();
+
+            definition.SetChanged(GlobalDBEnvironment.Instance.Database);
+            Nullable<DateTime> first = definition.LastChangeDateTime;
+            Thread.Sleep(50);
+            definition.SetChanged(GlobalDBEnvironment.Instance.Database);
+            Assert.AreNotEqual(first, definition.LastChangeDateTime);
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Runtime.Serialization;
 using System.Text;
 using BrivoNor.Cryptography.SecureKeyExchange;
 using NUnit.Framework;
@@ -26,5 +28,18 @@ namespace BrivoNor.Tests.Services
             var server = new EncryptionController(512);
             Assert.Throws<NotCorrectInitializedException>(() => server.Encrypt(new byte[] { 1, 2, 3 }));
         }
+
+        [Test]
+        public void DecryptObjectReadsTheSessionIdButRefusesOtherTypes()
+        {
+            var server = new EncryptionController(512);
+            var client = new EncryptionController(512, server.KeyExchangeData);
+            server.ImportTransferableKey(client.TransferableKey);
+
+            System.Guid sessionId = System.Guid.NewGuid();
+            Assert.AreEqual(sessionId, server.DecryptObject(client.EncryptObject(sessionId)));
+            Assert.Throws<SerializationException>(() => server.DecryptObject(client.EncryptObject(new ArrayList { "Antwort" })));
+        }
     }
 }
+

@@ -67,7 +67,7 @@ namespace BrivoNor.Tests.Data
     }
 
     [TestFixture]
-    public class BusinessObjectsMendTests
+    public class SaveAllAndChainDeleteTests
     {
         private const string Schema =
             "CREATE TABLE [Test.Note] ([Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY, [Title] nvarchar(100) NOT NULL, [Rank] int NOT NULL)@DELIMITER@" +

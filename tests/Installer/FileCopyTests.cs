@@ -11,7 +11,7 @@ namespace BrivoNor.Tests.Installer
     /// The file copy step and its undo with an entry that names a single file.
     /// </summary>
     [TestFixture]
-    public class InstallerMendTests
+    public class FileCopyTests
     {
         private string _temp;
 
