@@ -175,6 +175,27 @@ namespace BrivoNor.Tests.MLDUI
         }
 
         /// <summary>
+        /// "Entwicklung" opened while another thread holds the tests' cache for three seconds: the
+        /// analysis waits for it, and the fitness factor bar is drawn once the analysis is done (the
+        /// wait ended as soon as the analysis thread waited, and the graph was drawn without the bar).
+        /// </summary>
+        [Test]
+        public void EntwicklungDrawsTheFitnessFactorBarAfterAnAnalysisThatWaitedForTheTestsCache()
+        {
+            measure(ActionEntity.ELASTO_100, ActionEntity.ELASTO_100, ActionEntity.STATO_100, ActionEntity.STATO_100, ActionEntity.SINGLE_LEFT, ActionEntity.SINGLE_RIGHT);
+            object cache = typeof(BrivoNor.Businessobjects.BusinessObjectDAC<TestExecutedEntity>).GetField("_objectCache", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(TestExecutedDAC.Instance);
+            var held = new System.Threading.ManualResetEvent(false);
+            var holder = new System.Threading.Thread(() => { lock (cache) { held.Set(); System.Threading.Thread.Sleep(3000); } });
+            holder.Start();
+            held.WaitOne();
+
+            majorTab(1);
+            holder.Join();
+            double[] bar = MldStart.waitFor(() => fitnessBar() is double[] y && y.Length == 1 ? y : null, "fitness factor bar", 20);
+            Assert.Greater(bar[0], 0.0);
+        }
+
+        /// <summary>
         /// The guest's window opened again after a jump: the base jump's development graph shows
         /// the jump's bar and labels its y axis in steps (it showed only "0", its step as high as its range).
         /// </summary>

@@ -544,20 +544,21 @@ namespace BrivoNor.MLD.UI.Controls
             try
             {
                 analyseData();
+
+                // Pumps UI messages while the worker runs so the screen keeps repainting; the open
+                // wait form keeps the user's input out, and drawing follows only after the worker
+                // has ended (also where it waits for a lock or I/O).
+                while (_workerThread.IsAlive)
+                {
+                    Thread.Sleep(0);
+                    Application.DoEvents();
+                }
             }
             finally
             {
-               // The form is closed here on the UI thread once the worker has started; the
+               // The form is closed here on the UI thread once the worker has ended; the
                // analysis also closes it when it finishes.
                pleaseWaitForm.Close();    
-            }
-
-            // Pumps UI messages while the worker runs so the screen keeps repainting; drawing
-            // follows only after this loop ends.
-            while (_workerThread.ThreadState == ThreadState.Running)
-            {
-                Thread.Sleep(0);
-                Application.DoEvents();
             }
         }
         
