@@ -80,5 +80,21 @@ namespace BrivoNor.Tests.MLDOld
             Assert.AreEqual(1, TestExecutedDAC.Instance.FindAll(_new.Database).Count);
             Assert.AreEqual(1, BrivoNor.Trainingstimer.BusinessObjects.DAC.PersonDAC.Instance.FindByLastName("Huber").Count);
         }
+
+        /// <summary>
+        /// An old test of the same person with a start time but no recorded weight is not imported:
+        /// the conversion gives null, as for the other incomplete tests, and the import goes on.
+        /// </summary>
+        [Test]
+        public void AnOldTestWithoutWeightIsNotImported()
+        {
+            new OldTestEntity(_old.Database) { ID = 2, Person = 1, Test_Config = 1, Startzeit = OldMldDatabase.TestStart.AddDays(1),
+                Leistungsfähigkeit = 2, Aktiv = true }.Save();
+            DatabaseManager.Instance.ClearObjectCache();
+            OldTestEntity withoutWeight = BrivoNor.MLD_old.BusinessObjects.DAC.TestDAC.Instance.FindAll(_old.Database).Single(t => t.ID == 2);
+
+            Assert.IsNull(OldTestEntity.GetTestExecutedEntityFromOldTest(withoutWeight, true, null));
+            Assert.AreEqual(1, TestExecutedDAC.Instance.FindAll(_new.Database).Count);
+        }
     }
 }

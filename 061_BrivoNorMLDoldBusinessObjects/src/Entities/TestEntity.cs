@@ -96,7 +96,7 @@ namespace BrivoNor.MLD_old.BusinessObjects.Entities
         /// Builds and saves a new-format executed test from an old jump test. Returns null when the
         /// input is null, the person cannot be resolved or saved, a test already exists for that
         /// person and start time, the performance level is missing, the test config is neither 1
-        /// nor 3, the start time is missing, an action has no results, or the final save fails.
+        /// nor 3, the start time or the weight is missing, an action has no results, or the final save fails.
         /// With importAll the person is matched or created from the old record, otherwise
         /// personToImportTo is used as given.
         /// </summary>
@@ -292,11 +292,9 @@ namespace BrivoNor.MLD_old.BusinessObjects.Entities
                             return null;
                     }
 
-                    if (testToImport.Startzeit.HasValue)
+                    if (testToImport.Startzeit.HasValue && testToImport.Gewicht.HasValue)
                     {
                         execTest.DateTime = testToImport.Startzeit.Value;
-                        // Gewicht is read with .Value without a check, so a test with a start time
-                        // but no weight throws here instead of returning null.
                         execTest.Weight = decimal.Round((decimal)testToImport.Gewicht.Value, 5);
 
                         foreach (AktionEntity aktion in testToImport.AktionLstObj)
