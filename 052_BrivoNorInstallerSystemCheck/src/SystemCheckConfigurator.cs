@@ -20,8 +20,8 @@ namespace BrivoNor.Installer.SystemCheck
 
         private CurrentStateInfo _currentCheckStateInfo;
         /// <summary>
-        /// Each flag defaults to true. A disabled check still runs: its Matches... property returns
-        /// false, so the step reports NoMatch rather than being skipped.
+        /// Each flag defaults to true. A disabled OS, processor or RAM check is skipped: its
+        /// Matches... property returns true without querying the system.
         /// </summary>
         private bool _checkIIS = true;
         private bool _checkOS = true;
@@ -399,7 +399,7 @@ namespace BrivoNor.Installer.SystemCheck
             {
                 // Integer division truncates to whole KB. 268,435,456 bytes / 1024 = 262,144 KB,
                 // which equals the default minimum and passes; one KB less fails.
-                return CheckRAM && BrivoNor.Util.SystemCheck.SystemCheck.GetTotalRAMByte() / 1024 >= MinRAMInKB;
+                return !CheckRAM || BrivoNor.Util.SystemCheck.SystemCheck.GetTotalRAMByte() / 1024 >= MinRAMInKB;
             }
         }
 
@@ -407,7 +407,7 @@ namespace BrivoNor.Installer.SystemCheck
         {
             get
             {
-                return CheckCPUSpeed && BrivoNor.Util.SystemCheck.SystemCheck.GetProcessorSpeed() >= MinCPUSpeedInMHz;
+                return !CheckCPUSpeed || BrivoNor.Util.SystemCheck.SystemCheck.GetProcessorSpeed() >= MinCPUSpeedInMHz;
             }
         }
 
@@ -417,7 +417,7 @@ namespace BrivoNor.Installer.SystemCheck
             {
 
                 // The excluded editions are passed on as the raw comma-separated string.
-                return CheckOS && BrivoNor.Util.SystemCheck.SystemCheck.CheckOSVersionHigherThanForWinNT(MajorVersion, MinorVersion, CommaseperatedEditionsNotAlloed);
+                return !CheckOS || BrivoNor.Util.SystemCheck.SystemCheck.CheckOSVersionHigherThanForWinNT(MajorVersion, MinorVersion, CommaseperatedEditionsNotAlloed);
             }
         }
 

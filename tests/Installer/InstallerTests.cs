@@ -189,6 +189,26 @@ namespace BrivoNor.Tests.Installer
             }
         }
 
+        /// <summary>
+        /// The shipped system check with its OS check turned off: the OS row is skipped, neither
+        /// failed nor reported as a failure of the operating system.
+        /// </summary>
+        [Test]
+        public void ATurnedOffOSCheckIsSkipped()
+        {
+            string config = Path.Combine(Path.GetDirectoryName(typeof(BrivoNor.Installer.Starter.UIIdentifierConfigurator).Assembly.Location), "Config");
+            var check = BrivoNor.Installer.SystemCheck.SystemCheckConfigurator.LoadFromXML(Path.Combine(config, "SystemCheckConfigurator.xml"));
+            check.CheckOS = false;
+            var failures = new List<string>();
+            check.FailureEvent += (s, e) => failures.Add(e.Error);
+
+            check.Install();
+
+            Assert.AreEqual(BrivoNor.Installer.SystemCheck.RequirementMatch.Match, check.CurrentCheckStateInfo.OsMatch);
+            Assert.IsFalse(check.CurrentCheckStateInfo.ShowSystemRequirementsInfo);
+            CollectionAssert.DoesNotContain(failures, check.IisOrOSErrorDescription);
+        }
+
         [Test]
         public void ConfiguratorWrittenBySaveToXMLReadsBackTheSame()
         {
