@@ -115,6 +115,46 @@ namespace BrivoNor.Tests.Drivers
         }
 
         /// <summary>
+        /// A bench test of a 400 N load on a plate standing at 800 N (a push to 1600 N, a throw of
+        /// 0.45 s): the evaluation keeps the mean power per mass over 0.1 s after v0 in its slot and
+        /// the one over 0.2 s in the slot after it, both from the evaluation's power curve.
+        /// </summary>
+        [Test]
+        public void BenchTestKeepsThePowerMeansOverOneAndTwoTenthsAfterV0()
+        {
+            string file = writeRecording(new double[][]
+            {
+                new double[] { 0.0, 3.0, 800 },
+                new double[] { 3.0, 3.3, 1600 },
+                new double[] { 3.3, 3.75, 0 },
+                new double[] { 3.75, 3.85, 1100 },
+                new double[] { 3.85, 6.0, 800 },
+            });
+            DriverManagerFacade dm = DriverManagerFacade.Instance;
+            dm.LoadFromXMLString(
+                "<Device><Library Path=\"ObraNex.MLD.DriverBase.dll\" /><Library Path=\"ObraNex.MLD.DemoDriver.dll\" />" +
+                "<Configuration><ReadDemoData DemoFileName=\"" + file + "\">" +
+                "<BasicSignalConditioner DefaultAmpSetting=\"1\" DefaultOffsetSetting=\"0\" UseFilter=\"true\">" +
+                "<BenchTestAlgorithm Vpload=\"800\" Weight=\"400\" />" +
+                "</BasicSignalConditioner></ReadDemoData></Configuration></Device>");
+            ManualResetEvent evaluated = new ManualResetEvent(false);
+            dm.BenchTestAlgorithm.Jumped += (s, e) => evaluated.Set();
+
+            Assert.IsTrue(evaluated.WaitOne(6000), "bench test not evaluated");
+            double[] power = dm.BenchTestAlgorithm.ResultCurves[3].Data;
+            long v0 = dm.BenchTestAlgorithm.TimeResultMarker.v0;
+            double m = 400 / 9.81;
+            double mean1, mean2, min, max;
+            ArrayTool.CalcMean(power, v0, v0 + 100, out mean1, out min, out max);
+            ArrayTool.CalcMean(power, v0, v0 + 200, out mean2, out min, out max);
+            double?[] result = dm.BenchTestAlgorithm.JumpParameter;
+            Assert.Greater(Math.Abs(mean1 - mean2), 1e-3, "the two windows differ on this recording");
+            Assert.AreEqual(mean1 / m, result[87].Value, 1e-6, "0.1 s after v0");
+            Assert.IsTrue(result[88].HasValue, "0.2 s after v0 has no value");
+            Assert.AreEqual(mean2 / m, result[88].Value, 1e-6, "0.2 s after v0");
+        }
+
+        /// <summary>
         /// Loading a device again stops the chain of the first load: its demo driver, started
         /// automatically, does not go on running beside the new one.
         /// </summary>

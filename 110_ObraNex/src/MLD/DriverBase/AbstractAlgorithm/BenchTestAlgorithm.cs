@@ -741,7 +741,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
                 ArrayTool.CalcMean(P, _timeResultMarker.v0, _timeResultMarker.v0 + lenCalc3, out vMean, out vMax, out vMin);
                 JumpParameter[(int)JumpParameterDefinition.Pxatplusmin010] = vMean / m;
                 ArrayTool.CalcMean(P, _timeResultMarker.v0, _timeResultMarker.v0 + lenCalc3 + lenCalc3, out vMean, out vMax, out vMin);
-                JumpParameter[(int)JumpParameterDefinition.Pxatplusmin010] = vMean / m;
+                JumpParameter[(int)JumpParameterDefinition.Pxatplusmin020] = vMean / m;
 
                 if (JumpParameter[(int)JumpParameterDefinition.Pxm20] != 0)
                     JumpParameter[(int)JumpParameterDefinition.PowerRatio] = JumpParameter[(int)JumpParameterDefinition.Pxm30] / JumpParameter[(int)JumpParameterDefinition.Pxm20] * 100;

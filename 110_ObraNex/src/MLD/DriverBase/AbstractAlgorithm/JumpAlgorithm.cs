@@ -694,7 +694,7 @@ namespace ObraNex.MLD.DriverBase.AbstractAlgorithm
 				ArrayTool.CalcMean(leist, _timeResultMarker.v0, _timeResultMarker.v0 + uebis, out meanresult, out minvalue, out maxvalue);
 				JumpParameter[87] = meanresult / mass;
 				ArrayTool.CalcMean(leist, _timeResultMarker.v0, _timeResultMarker.v0 + uebis + uebis, out meanresult, out minvalue, out maxvalue);
-				JumpParameter[87] = meanresult / mass;
+				JumpParameter[88] = meanresult / mass;
 				if (JumpParameter[21] != 0 || !JumpParameter[21].HasValue)
 					JumpParameter[65] = JumpParameter[22] / JumpParameter[21] * 100;
 				JumpParameter[60] = (JumpParameter[19] * JumpParameter[21]) / 100;

@@ -85,6 +85,7 @@ namespace ObraNex.MLD.DriverBase.Config
         Pxpeakpeak_rms = 85,
         Pxmmin_rms = 86,
         Pxatplusmin010 = 87,
+        Pxatplusmin020 = 88,
         H = 109
     }
 }
