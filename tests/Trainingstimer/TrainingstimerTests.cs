@@ -78,6 +78,27 @@ namespace BrivoNor.Tests.Trainingstimer
         }
 
         [Test]
+        public void PersonsInSameSubGroupsAreThoseOfAnyOfItsSubGroups()
+        {
+            SubGroupEntity first, second;
+            PersonEntity both = newPersonInNewSubGroup("Lechner", out first);
+            PersonEntity inFirst = newPersonInNewSubGroup("Egger", out SubGroupEntity _);
+            inFirst.AddToPersonSubGroupLstObj(new PersonSubGroupEntity()).SubGroupID = first.SubGroupID;
+            inFirst.Save();
+            PersonEntity inSecond = newPersonInNewSubGroup("Pichler", out second);
+            both.AddToPersonSubGroupLstObj(new PersonSubGroupEntity()).SubGroupID = second.SubGroupID;
+            both.Save();
+            PersonEntity alone = new PersonEntity();
+            alone.LastName = "Wimmer";
+            alone.FirstName = "Anna";
+            alone.Save();
+
+            CollectionAssert.AreEquivalent(new[] { both.PersonID, inFirst.PersonID, inSecond.PersonID },
+                PersonDAC.Instance.FindPersonsInSameSubGroups(both).Select(p => p.PersonID));
+            CollectionAssert.IsEmpty(PersonDAC.Instance.FindPersonsInSameSubGroups(alone));
+        }
+
+        [Test]
         public void NameSearchWithTwoMatchesIsNotUnique()
         {
             SubGroupEntity subGroup;

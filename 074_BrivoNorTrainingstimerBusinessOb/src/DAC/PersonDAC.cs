@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Linq;
 using Guid = System.Guid;
 
 using BrivoNor.Trainingstimer.BusinessObjects.Info;
@@ -106,13 +107,17 @@ namespace BrivoNor.Trainingstimer.BusinessObjects.DAC
                     " ON " + PersonSubGroupEntityInfo.PERSONIDFULL +
                     " = " + PersonEntityInfo.PERSONIDFULL + " ";
 
+            // A person in no subgroup shares none with anyone.
+            if (person.PersonSubGroupLstObj.Count == 0)
+                return new List<PersonEntity>();
 
             foreach (PersonSubGroupEntity psge in person.PersonSubGroupLstObj)
             {
-                cf.AddSingleField(ELogicType.And, PersonSubGroupEntityInfo.SUBGROUPIDFULL, psge.SubGroupID);
+                cf.AddSingleField(ELogicType.Or, PersonSubGroupEntityInfo.SUBGROUPIDFULL, psge.SubGroupID);
             }
 
-            return Find(cf);
+            // A person in several of these subgroups is joined once per subgroup.
+            return Find(cf).Distinct().ToList();
         }
 
 
