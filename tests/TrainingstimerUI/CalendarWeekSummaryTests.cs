@@ -10,6 +10,7 @@ using BrivoNor.Trainingstimer.BusinessObjects.Custom.Enums;
 using BrivoNor.Trainingstimer.BusinessObjects.Custom.WeekMonthSummary;
 using BrivoNor.Trainingstimer.BusinessObjects.Entities;
 using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar;
+using BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects;
 using BrivoNor.Trainingstimer.UI.Forms.Major;
 using BrivoNor.Trainingstimer.UI.Forms.Other.Training;
 using NUnit.Framework;
@@ -76,6 +77,18 @@ namespace BrivoNor.Tests.TrainingstimerUI
                 Assert.AreEqual(2, shownWeeks.Count);
                 Assert.IsTrue(shownWeeks[0].CategoryValueUnitLst.Keys.Any(c => c.CategoryID == TrtConstants.Categories.POWER_CATEGORIES));
                 Assert.AreEqual(0, shownWeeks[1].CategoryValueUnitLst.Count);
+            }
+        }
+
+        [Test]
+        public void AppointmentWithoutModuleIsDrawnAsNew()
+        {
+            using (MajorForm form = new MajorForm())
+            {
+                form.CalendarControl.CalendarStartDate = new DateTime(2024, 3, 4);
+                form.CalendarControl.CalendarObjects.Add(new TrainingModuleCalendarControl(form.CalendarControl, new TrainingModuleAppointmentEntity()));
+
+                Assert.DoesNotThrow(form.CalendarControl.RedrawImage);
             }
         }
 

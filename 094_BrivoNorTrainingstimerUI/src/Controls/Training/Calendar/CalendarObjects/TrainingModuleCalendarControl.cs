@@ -97,8 +97,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
         /// </summary>
         public TrainingModuleCalendarControl(CalendarControl calendarControl, int pos)
             : base(calendarControl) {
-            // Both X and Y come from pos. No entity is attached here; DataEntity has to be set
-            // before drawing.
+            // Both X and Y come from pos. No entity is attached here; until DataEntity is set,
+            // drawing shows the "(NEU)" placeholder.
             _rectangle.X = pos;
             _rectangle.Y = pos;
 
@@ -125,9 +125,15 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
             Color c = Color.FromArgb(150, Color.Aqua);
             // The gradient runs from the 0.7 colour at the top to the 1.0 colour at the bottom.
-            Color e = _trainingModuleAppointmentEntity.TrainingModuleObj.CategoryObj.getModifiedColor(0.7, _trainingModuleAppointmentEntity.TrainingModuleObj.IsDiagnosticModule);
+            // Without an entity or module, the "(NEU)" placeholder is filled with c.
+            Color e = c;
+            Color m = c;
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.TrainingModuleObj != null)
+            {
+                e = _trainingModuleAppointmentEntity.TrainingModuleObj.CategoryObj.getModifiedColor(0.7, _trainingModuleAppointmentEntity.TrainingModuleObj.IsDiagnosticModule);
 
-            Color m = _trainingModuleAppointmentEntity.TrainingModuleObj.CategoryObj.getModifiedColor(1, _trainingModuleAppointmentEntity.TrainingModuleObj.IsDiagnosticModule);
+                m = _trainingModuleAppointmentEntity.TrainingModuleObj.CategoryObj.getModifiedColor(1, _trainingModuleAppointmentEntity.TrainingModuleObj.IsDiagnosticModule);
+            }
 
             #endregion Farbe fuer das Zeichenobjekt bestimmen
 
@@ -167,7 +173,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
             }
 
             //Status Bestanden
-            if (_trainingModuleAppointmentEntity.TrainingModuleStateEnum == TrainingModuleStateEnum.Done)
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.TrainingModuleStateEnum == TrainingModuleStateEnum.Done)
             {
                 decimal percentage = 0;
                 int width = 0;
@@ -187,7 +193,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
                     g.FillRectangle(brush, Rectangle.X, Rectangle.Y, width, DONERECTANGLEHEIGHT);
                 }
             }
-            else if (_trainingModuleAppointmentEntity.TrainingModuleStateEnum == TrainingModuleStateEnum.Planned)
+            else if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.TrainingModuleStateEnum == TrainingModuleStateEnum.Planned)
             {
                 decimal percentage = 0;
                 int width = 0;
@@ -224,7 +230,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
             // The picture is a square below the progress strip, with side Height - 5. At height 30
             // it is 25 x 25 px at (X, Y + 5). Its right edge is where the module name starts.
             Rectangle rec = new Rectangle(Rectangle.X + plus, Rectangle.Y + DONERECTANGLEHEIGHT + plus, Rectangle.Height - DONERECTANGLEHEIGHT - 2 * plus, Rectangle.Height - DONERECTANGLEHEIGHT - 2 * plus);
-            if (_trainingModuleAppointmentEntity.TrainingModuleObj != null
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.TrainingModuleObj != null
                 && _trainingModuleAppointmentEntity.TrainingModuleObj.CategoryObj != null
                 && _trainingModuleAppointmentEntity.TrainingModuleObj.CategoryObj.CategoryPicture != null)
             {
@@ -268,7 +274,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
 
             #region G Symbol (steht für Gruppe)
-            if (_trainingModuleAppointmentEntity.CalendarResourceObj != null)
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.CalendarResourceObj != null)
             {
                 if (_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup ||
                     _trainingModuleAppointmentEntity.ParentTrainingModuleAppointmentObj != null)
@@ -305,7 +311,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
 
             #region C Symbol (steht fuer Cheftrainereinheit)
-            if (_trainingModuleAppointmentEntity.TrainingModuleObj.IsChiefTrainer && _trainingModuleAppointmentEntity.IsNew)
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.TrainingModuleObj != null && _trainingModuleAppointmentEntity.TrainingModuleObj.IsChiefTrainer && _trainingModuleAppointmentEntity.IsNew)
             {
                 int additionalSpace = 0;
                 int upSpace = 0;
@@ -336,7 +342,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
             #region W Symbol
 
-            if (_trainingModuleAppointmentEntity.CalendarResourceObj != null)
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.CalendarResourceObj != null)
             {
                 if (_trainingModuleAppointmentEntity.IsCompetition)
                 {
@@ -371,7 +377,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
             #region D Symbol
 
-            if (_trainingModuleAppointmentEntity.CalendarResourceObj != null)
+            if (_trainingModuleAppointmentEntity != null && _trainingModuleAppointmentEntity.CalendarResourceObj != null)
             {
                 if (_trainingModuleAppointmentEntity.IsDiagnosticModule)
                 {
