@@ -407,7 +407,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
 
         private void CalendarControl_DoubleClick(object sender, EventArgs e)
         {
-            AbstractCalenderObject calendarControl = this.findCalendarObject(new MouseEventArgs(MouseButtons.Left, 2, Control.MousePosition.X, Control.MousePosition.Y, 0));
+            AbstractCalenderObject calendarControl = this.findCalendarObject(new MouseEventArgs(MouseButtons.Left, 2, base.PointToClient(Control.MousePosition).X, base.PointToClient(Control.MousePosition).Y, 0));
             if (calendarControl == null) return;
             calendarControl.ParentCalendarControl_DoubleClick(sender, e);
         }
