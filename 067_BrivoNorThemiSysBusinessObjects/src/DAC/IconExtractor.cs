@@ -44,7 +44,7 @@ namespace BrivoNor.ThemiSys.BusinessObjects.DAC
 		/// </summary>
 		public struct SHFILEINFO
 		{
-			public int hIcon;
+			public System.IntPtr hIcon;
 			public int iIcon;
 			public int dwAttributes;
             [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValTStr, SizeConst = MAX_PATH)]
