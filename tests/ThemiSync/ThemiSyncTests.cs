@@ -304,6 +304,32 @@ namespace BrivoNor.Tests.ThemiSync
         }
 
         [Test]
+        public void ABinaryFileFromAStreamThatDeliversInPiecesArrivesWhole()
+        {
+            byte[] plan = new byte[100000];
+            new Random(7).NextBytes(plan);
+            saveNote(A, Guid.NewGuid(), "Trainingsplan");
+            exportFromA(export => export.BeforeDBArchiveSaved += (sender, e) => e.DBArchive.AddBinaryFile(new PiecewiseStream(plan), "plan.bin"));
+
+            byte[] arrived = null;
+            ThemiSyncImport import = importIntoB();
+            import.AfterDatabasesImport += (sender, e) => arrived = File.ReadAllBytes(e.DBArchive.BinaryFiles.Find(f => f.Name == "plan.bin").FullName);
+            import.Start();
+            CollectionAssert.AreEqual(plan, arrived);
+        }
+
+        /// <summary>Hands over at most 1000 bytes a read, as a network stream hands over what has arrived.</summary>
+        private class PiecewiseStream : MemoryStream
+        {
+            public PiecewiseStream(byte[] data) : base(data) { }
+
+            public override int Read(byte[] buffer, int offset, int count)
+            {
+                return base.Read(buffer, offset, Math.Min(count, 1000));
+            }
+        }
+
+        [Test]
         public void DamagedArchiveIsRefused()
         {
             saveNote(A, Guid.NewGuid(), "Dehnen");

@@ -232,10 +232,10 @@ namespace BrivoNor.ThemiSync.Synchronization.DBArchive
                 using (FileStream fsDisk = File.OpenWrite(this.physicalDirectory.FullName + "\\" + fileName))
                 {
                     byte[] b = new byte[40000];
-                    // The loop runs while a read fills the whole buffer. A short read ends it, so
-                    // a stream that returns partial blocks before its end would be truncated.
+                    // The loop runs until a read returns nothing, so a stream that returns partial
+                    // blocks before its end is still copied whole.
                     int read = 40000;
-                    while (read == 40000)
+                    while (read > 0)
                     {
                         read = fs.Read(b, 0, b.Length);
                         fsDisk.Write(b, 0, read);
