@@ -461,7 +461,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                         else
                         {
                             int n = 40000;
-                            while (n == 40000)
+                            while (n > 0)
                             {
                                 n = str.Read(buffer, 0, buffer.Length);
                                 fStream.Write(buffer, 0, n);
@@ -497,7 +497,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 else
                 {
                     int n = 40000;
-                    while (n == 40000)
+                    while (n > 0)
                     {
                         n = fileStream.Read(buffer, 0, buffer.Length);
                         memStream.Write(buffer, 0, n);
@@ -1069,7 +1069,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                                 else
                                 {
                                     int n = 40000;
-                                    while (n == 40000)
+                                    while (n > 0)
                                     {
                                         n = tmp.Read(buffer, 0, buffer.Length);
                                         fStream.Read(buffer2, 0, n);
