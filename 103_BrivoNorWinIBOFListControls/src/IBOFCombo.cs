@@ -671,6 +671,7 @@ namespace BrivoNor.Win.IBOFListControls
         /// <param name="e">Event args</param>
         protected override void OnHandleCreated(EventArgs e)
         {
+            base.OnHandleCreated(e);
             Form frm = this.FindForm();
             if (frm == null)
             {

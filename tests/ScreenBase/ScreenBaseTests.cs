@@ -216,6 +216,21 @@ namespace BrivoNor.Tests.ScreenBase
         }
 
         [Test]
+        public void ComboRaisesHandleCreated()
+        {
+            var combo = new IBOFCombo();
+            int raised = 0;
+            combo.HandleCreated += (s, e) => raised++;
+            using (var form = new Form())
+            {
+                form.Controls.Add(combo);
+                form.Show();
+                Application.DoEvents();
+                Assert.AreEqual(1, raised);
+            }
+        }
+
+        [Test]
         public void ComboRefusesABindingWithoutBindingSource()
         {
             var combo = new IBOFCombo();
