@@ -154,7 +154,7 @@ namespace BrivoNor.Trainingstimer.SkijumpingTrainingUI.Controls
             // subCategoryPictureBox
             // 
             this.subCategoryPictureBox.BackColor = System.Drawing.Color.Transparent;
-            this.subCategoryPictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.exerciseParameterEntityBindingSource, "SubCategoryObj.", true));
+            this.subCategoryPictureBox.DataBindings.Add(new System.Windows.Forms.Binding("Image", this.exerciseParameterEntityBindingSource, "SubCategoryObj.Picture", true));
             this.subCategoryPictureBox.Location = new System.Drawing.Point(3, 13);
             this.subCategoryPictureBox.Name = "subCategoryPictureBox";
             this.subCategoryPictureBox.Size = new System.Drawing.Size(44, 44);
