@@ -32,7 +32,7 @@ namespace BrivoNor.Trainingstimer.WpfUI.Converters
                 else
                 {
                     // A string value is read as "minutes:seconds". Example: "5:07" gives "05 m 07
-                    // s"; an empty part counts as zero.
+                    // s"; an empty or missing part counts as zero.
                     var strings = (value as string).Split(':');
                     if (!string.IsNullOrEmpty(masked) && masked == "mm")
                     {
@@ -44,7 +44,7 @@ namespace BrivoNor.Trainingstimer.WpfUI.Converters
                        // Seconds above 59 carry into the minutes here, so "1:75" displays as "02 m
                        // 15 s".
                        duration = new TimeSpan(0, string.IsNullOrEmpty(strings[0]) ? 0 : int.Parse(strings[0]),
-                            string.IsNullOrEmpty(strings[1]) ? 0 : int.Parse(strings[1]));
+                            strings.Length < 2 || string.IsNullOrEmpty(strings[1]) ? 0 : int.Parse(strings[1]));
                        return string.Format("{0:#00} m {1:00} s", (int)duration.TotalMinutes, duration.Seconds);
                     }
                 }
