@@ -685,8 +685,8 @@ namespace BrivoNor.Trainingstimer.WpfViewModel.ViewModels
       // An existing appointment always opens in edit mode, with its entity shared between this
       // view model and the editor.
       this.setViewMode(EPlanViewMode.Edit);
-      TrainingModuleAppointmentObj = trainingModuleAppointment;
       TrainingModuleEditViewModel.TrainingModuleCommonObj = trainingModuleAppointment;
+      TrainingModuleAppointmentObj = trainingModuleAppointment;
     }
 
 
