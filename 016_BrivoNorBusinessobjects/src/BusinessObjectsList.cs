@@ -284,6 +284,8 @@ namespace BrivoNor.Businessobjects
 
         public bool Remove(Businessobject item)
         {
+            if (!_innerList.Contains(item))
+                return false;
             // Delete runs first. A new item it marks deleted only needs dropping from the added
             // list; any other item is recorded as deleted.
             item.Delete();

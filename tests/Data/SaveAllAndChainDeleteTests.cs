@@ -126,6 +126,20 @@ namespace BrivoNor.Tests.Data
         }
 
         [Test]
+        public void RemovingAnObjectThatIsNotInTheListDeletesNothing()
+        {
+            NoteDAC dac = Dac(new NoteDAC());
+            dac.InitializeDAC();
+            dac.UseCaching = false;
+            BusinessObjectsList<NoteEntity> list = new BusinessObjectsList<NoteEntity>();
+
+            Assert.IsFalse(list.Remove(dac.FindAll().Single()));
+            list.SaveAll();
+
+            CollectionAssert.AreEqual(new[] { "seed" }, dac.FindAll().Select(n => n.Title).ToArray());
+        }
+
+        [Test]
         public void DeleteOverTheTypeChainRunsInItsTransaction()
         {
             WeekPlanDAC dac = Dac(new WeekPlanDAC());
