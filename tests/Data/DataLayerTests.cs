@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using BrivoNor.Businessobjects;
 using BrivoNor.Businessobjects.Attributes;
@@ -139,6 +140,16 @@ namespace BrivoNor.Tests.Data
             transaction.RollBackTransaction();
 
             Assert.AreEqual(new[] { "seed" }, _dac.FindAll().Select(n => n.Title).ToArray());
+        }
+
+        [Test]
+        public void ShapeWithTwoBracedChildrenFillsATableForEach()
+        {
+            DataSet data = new DataSet();
+            _db.Environment.Database.FillDataSet("SHAPE {SELECT Id FROM [Test.Note]} APPEND ({SELECT Id AS NoteId FROM [Test.Note]} RELATE Id TO NoteId), " +
+                                                 "({SELECT Id AS RefId FROM [Test.Note]} RELATE Id TO RefId)", null, data, null);
+
+            Assert.AreEqual(new[] { "RootNode", "RootNodeChapter1", "RootNodeChapter2" }, data.Tables.Cast<DataTable>().Select(t => t.TableName).ToArray());
         }
 
         [Test]

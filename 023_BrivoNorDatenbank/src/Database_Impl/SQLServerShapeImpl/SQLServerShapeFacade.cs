@@ -65,9 +65,10 @@ namespace BrivoNor.Datenbank.Database_Impl.SQLServerShapeImpl
 
         /// <summary>
         /// Parses "SHAPE {parent} [as alias] APPEND ({child} | (SHAPE ...)) [as alias] RELATE a TO
-        /// b, ..."; the greedy .* in childSQL allows nested SHAPE text to be parsed again.
+        /// b, ..."; a braced childSQL ends at its first closing brace, and the greedy .* in a
+        /// bracketed childSQL allows nested SHAPE text to be parsed again.
         /// </summary>
-        static Regex expression = new Regex ( "SHAPE\\s*{(?<parentSQL>[^}]*)}\\s*(as\\s*(?<aliasMainTable>\\w*)\\s*){0,1}APPEND\\s*\\(\\s*(({\\s*(?<childSQL>.*)})|\\(\\s*(?<childSQL>.*)\\))\\s*(as\\s*(?<aliasChildTable>\\w*)\\s*){0,1}RELATE(\\s*(?<relateFrom>[^\\s]*)\\s*TO\\s*(?<relateTo>[^\\s,)]*)((\\s*\\))|(\\s*,)))+(\\s*,\\s*\\s*\\(\\s*(({\\s*(?<childSQL>.*)})|\\(\\s*(?<childSQL>.*)\\))\\s*(as\\s*(?<aliasChildTable>\\w*)\\s*){0,1}RELATE(\\s*(?<relateFrom>[^\\s]*)\\s*TO\\s*(?<relateTo>[^\\s,)]*)((\\s*\\))|(\\s*,)))+)*" , RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.CultureInvariant );
+        static Regex expression = new Regex ( "SHAPE\\s*{(?<parentSQL>[^}]*)}\\s*(as\\s*(?<aliasMainTable>\\w*)\\s*){0,1}APPEND\\s*\\(\\s*(({\\s*(?<childSQL>.*?)})|\\(\\s*(?<childSQL>.*)\\))\\s*(as\\s*(?<aliasChildTable>\\w*)\\s*){0,1}RELATE(\\s*(?<relateFrom>[^\\s]*)\\s*TO\\s*(?<relateTo>[^\\s,)]*)((\\s*\\))|(\\s*,)))+(\\s*,\\s*\\s*\\(\\s*(({\\s*(?<childSQL>.*?)})|\\(\\s*(?<childSQL>.*)\\))\\s*(as\\s*(?<aliasChildTable>\\w*)\\s*){0,1}RELATE(\\s*(?<relateFrom>[^\\s]*)\\s*TO\\s*(?<relateTo>[^\\s,)]*)((\\s*\\))|(\\s*,)))+)*" , RegexOptions.IgnoreCase | RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.CultureInvariant );
 
 
         /// <summary>
