@@ -266,6 +266,23 @@ namespace BrivoNor.Tests.ScreenBase
         }
 
         [Test]
+        public void ACustomLockIncludingTheCurrentStateKeepsALockedFieldLocked()
+        {
+            var setting = newSettings("Gesperrt", 1)[0];
+            using (var form = new SettingEditForm())
+            {
+                form.Show(new List<GlobalSettingEntity> { setting });
+                Application.DoEvents();
+                form.ValueTextBox.ReadOnly = true;
+
+                // the record is saved, so the expression alone would unlock the field
+                form.LockByExpression(form.ValueTextBox, new LockTypeCustomExpression { ObjectIsNew = TriState.True, IncludeCurrentState = true });
+
+                Assert.IsTrue(form.ValueTextBox.ReadOnly);
+            }
+        }
+
+        [Test]
         public void EditFormRefusesToCloseWithUnsavedInputWhenTheUserCancels()
         {
             var setting = newSettings("Close", 1)[0];
@@ -381,6 +398,13 @@ namespace BrivoNor.Tests.ScreenBase
             public int ChangedCount
             {
                 get { return getChangedCount(); }
+            }
+
+            public void LockByExpression(Control control, LockTypeCustomExpression expression)
+            {
+                lockProvider.SetLockType(control, LockType.CustomHandledByEvent);
+                lockProvider.SetLockTypeCustomExpression(control, expression);
+                lockProvider.SetLockedState();
             }
         }
 

@@ -1849,7 +1849,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 // the other conditions.
                 if (lockTypeConfigurationContainer.LockTypeCustomExpression.IncludeCurrentState)
                 {
-                    result = result && !GetLockedState(lockTypeConfigurationContainer.Control);
+                    result = result || GetLockedState(lockTypeConfigurationContainer.Control);
                 }
                 //controls that are included in controlDict will be handled by themselves!
                 if (!_controlDict.ContainsKey(lockTypeConfigurationContainer.Control))
