@@ -56,5 +56,23 @@ namespace BrivoNor.Tests.Core
             definition.SetChanged(GlobalDBEnvironment.Instance.Database);
             Assert.AreNotEqual(first, definition.LastChangeDateTime);
         }
+
+        [Test]
+        public void AChangeRolledBackInATransactionDoesNotStopTheNextStamp()
+        {
+            CfgTableDefinitionEntity definition = new CfgTableDefinitionEntity();
+            definition.Name = "Core.Zurueckgerollt";
+            definition.EntityName = "ZurueckgerolltEntity";
+            definition.EntityNamespace = "BrivoNor.Zurueckgerollt";
+            definition.Title = "Zurueckgerollt";
+            definition.Save();
+
+            Database transaction = GlobalDBEnvironment.Instance.Database.BeginTransaction();
+            definition.SetChanged(transaction);
+            transaction.RollBackTransaction();
+            definition.SetChanged(GlobalDBEnvironment.Instance.Database);
+
+            Assert.IsNotNull(definition.LastChangeDateTime);
+        }
     }
 }

@@ -146,11 +146,15 @@ namespace BrivoNor.BelmeVioCore.BusinessObjects.Entities {
             }
         }
         void dbSession_TransactionChanged(object sender, TransactionEventArgs e) {
-            // Only a commit triggers the update. Other transaction actions are ignored.
+            // Only a commit triggers the update. A rollback drops it and clears the guard, so the
+            // next SetChanged stamps again.
             if(e.TransactionAction == TransactionAction.Commit) {
                 // Once per SetChanged: later commits on the same session (the save below may log and commit) must not run it again.
                 ((Database)sender).TransactionChanged -= dbSession_TransactionChanged;
                 this.setChanged();
+            } else if (e.TransactionAction == TransactionAction.Rollback) {
+                ((Database)sender).TransactionChanged -= dbSession_TransactionChanged;
+                lastDB = null;
             }
         }
 
