@@ -280,6 +280,16 @@ namespace BrivoNor.Tests.ScreenBase
 
                 Assert.IsTrue(form.ValueTextBox.ReadOnly);
             }
+            using (var form = new SettingSingleForm())
+            {
+                form.Show(new List<GlobalSettingEntity> { setting });
+                Application.DoEvents();
+                form.ValueTextBox.ReadOnly = true;
+
+                form.LockByExpression(form.ValueTextBox, new LockTypeCustomExpression { ObjectIsNew = TriState.True, IncludeCurrentState = true });
+
+                Assert.IsTrue(form.ValueTextBox.ReadOnly);
+            }
         }
 
         [Test]
@@ -442,6 +452,13 @@ namespace BrivoNor.Tests.ScreenBase
             public Label Status
             {
                 get { return statusLabel; }
+            }
+
+            public void LockByExpression(Control control, LockTypeCustomExpression expression)
+            {
+                lockProvider.SetLockType(control, LockType.CustomHandledByEvent);
+                lockProvider.SetLockTypeCustomExpression(control, expression);
+                lockProvider.SetLockedState();
             }
         }
     }

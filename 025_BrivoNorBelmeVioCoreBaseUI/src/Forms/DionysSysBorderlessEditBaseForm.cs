@@ -690,7 +690,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
         /// <summary>
         /// Evaluates a custom lock expression against the current business object. Each TriState
         /// condition that is not UseDefault must match IsNew, IsSaved or IsDeleted.
-        /// IncludeCurrentState also requires the control to be unlocked right now. With no current
+        /// With IncludeCurrentState, a control already locked stays locked. With no current
         /// business object, state stays false and nothing is locked.
         /// </summary>
         private void lockControl(LockTypeConfigurationContainer lockTypeConfigurationContainer)
@@ -720,7 +720,7 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                 }
                 if (lockTypeConfigurationContainer.LockTypeCustomExpression.IncludeCurrentState)
                 {
-                    state = state && !GetLockedState(lockTypeConfigurationContainer.Control);
+                    state = state || GetLockedState(lockTypeConfigurationContainer.Control);
                 }
 
                 //if this Control has not been locked yet (example LookupFields) the NewState has to be eged due to destructive Locking
