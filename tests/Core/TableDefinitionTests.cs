@@ -43,12 +43,7 @@ namespace BrivoNor.Tests.Core
         [Test]
         public void ADefinitionWithoutATypeIsStampedAgainOnEveryChange()
         {
-            CfgTableDefinitionEntity definition = new CfgTableDefinitionEntity();
-            definition.Name = "Core.Unbekannt";
-            definition.EntityName = "UnbekanntEntity";
-            definition.EntityNamespace = "BrivoNor.Unbekannt";
-            definition.Title = "Unbekannt";
-            definition.Save();
+            CfgTableDefinitionEntity definition = savedDefinition("Unbekannt");
 
             definition.SetChanged(GlobalDBEnvironment.Instance.Database);
             Nullable<DateTime> first = definition.LastChangeDateTime;
@@ -60,12 +55,7 @@ namespace BrivoNor.Tests.Core
         [Test]
         public void AChangeRolledBackInATransactionDoesNotStopTheNextStamp()
         {
-            CfgTableDefinitionEntity definition = new CfgTableDefinitionEntity();
-            definition.Name = "Core.Zurueckgerollt";
-            definition.EntityName = "ZurueckgerolltEntity";
-            definition.EntityNamespace = "BrivoNor.Zurueckgerollt";
-            definition.Title = "Zurueckgerollt";
-            definition.Save();
+            CfgTableDefinitionEntity definition = savedDefinition("Zurueckgerollt");
 
             Database transaction = GlobalDBEnvironment.Instance.Database.BeginTransaction();
             definition.SetChanged(transaction);
@@ -73,6 +63,17 @@ namespace BrivoNor.Tests.Core
             definition.SetChanged(GlobalDBEnvironment.Instance.Database);
 
             Assert.IsNotNull(definition.LastChangeDateTime);
+        }
+
+        private static CfgTableDefinitionEntity savedDefinition(string name)
+        {
+            CfgTableDefinitionEntity definition = new CfgTableDefinitionEntity();
+            definition.Name = "Core." + name;
+            definition.EntityName = name + "Entity";
+            definition.EntityNamespace = "BrivoNor." + name;
+            definition.Title = name;
+            definition.Save();
+            return definition;
         }
     }
 }

@@ -93,13 +93,7 @@ namespace BrivoNor.Tests.Drivers
                 new double[] { 4.7, 4.8, 1100 },
                 new double[] { 4.8, 7.0, 800 },
             });
-            DriverManagerFacade dm = DriverManagerFacade.Instance;
-            dm.LoadFromXMLString(
-                "<Device><Library Path=\"ObraNex.MLD.DriverBase.dll\" /><Library Path=\"ObraNex.MLD.DemoDriver.dll\" />" +
-                "<Configuration><ReadDemoData DemoFileName=\"" + file + "\">" +
-                "<BasicSignalConditioner DefaultAmpSetting=\"1\" DefaultOffsetSetting=\"0\" UseFilter=\"true\">" +
-                "<JumpAlgorithm Vpload=\"800\" Weight=\"800\" />" +
-                "</BasicSignalConditioner></ReadDemoData></Configuration></Device>");
+            DriverManagerFacade dm = loadReplayedAlgorithm(file, "<JumpAlgorithm Vpload=\"800\" Weight=\"800\" />");
             AutoResetEvent jumped = new AutoResetEvent(false);
             dm.JumpAlgorithm.Jumped += (s, e) => jumped.Set();
 
@@ -130,13 +124,7 @@ namespace BrivoNor.Tests.Drivers
                 new double[] { 3.75, 3.85, 1100 },
                 new double[] { 3.85, 6.0, 800 },
             });
-            DriverManagerFacade dm = DriverManagerFacade.Instance;
-            dm.LoadFromXMLString(
-                "<Device><Library Path=\"ObraNex.MLD.DriverBase.dll\" /><Library Path=\"ObraNex.MLD.DemoDriver.dll\" />" +
-                "<Configuration><ReadDemoData DemoFileName=\"" + file + "\">" +
-                "<BasicSignalConditioner DefaultAmpSetting=\"1\" DefaultOffsetSetting=\"0\" UseFilter=\"true\">" +
-                "<BenchTestAlgorithm Vpload=\"800\" Weight=\"400\" />" +
-                "</BasicSignalConditioner></ReadDemoData></Configuration></Device>");
+            DriverManagerFacade dm = loadReplayedAlgorithm(file, "<BenchTestAlgorithm Vpload=\"800\" Weight=\"400\" />");
             ManualResetEvent evaluated = new ManualResetEvent(false);
             dm.BenchTestAlgorithm.Jumped += (s, e) => evaluated.Set();
 
@@ -295,6 +283,17 @@ namespace BrivoNor.Tests.Drivers
         /// <summary>
         /// Writes a 4-channel, 1000 Hz RawDataFile whose channels share the given total force.
         /// </summary>
+        private static DriverManagerFacade loadReplayedAlgorithm(string file, string algorithm)
+        {
+            DriverManagerFacade dm = DriverManagerFacade.Instance;
+            dm.LoadFromXMLString(
+                "<Device><Library Path=\"ObraNex.MLD.DriverBase.dll\" /><Library Path=\"ObraNex.MLD.DemoDriver.dll\" />" +
+                "<Configuration><ReadDemoData DemoFileName=\"" + file + "\">" +
+                "<BasicSignalConditioner DefaultAmpSetting=\"1\" DefaultOffsetSetting=\"0\" UseFilter=\"true\">" +
+                algorithm + "</BasicSignalConditioner></ReadDemoData></Configuration></Device>");
+            return dm;
+        }
+
         private static string writeRecording(double[][] segments)
         {
             int n = (int)Math.Round(segments[segments.Length - 1][1] * 1000);
