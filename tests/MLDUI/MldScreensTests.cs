@@ -158,6 +158,11 @@ namespace BrivoNor.Tests.MLDUI
 
             string mld = runExport(export, "exportButton", folder).Single(f => f.EndsWith(".mld"));
             StringAssert.EndsWith("_01.mld", mld);
+            // a folder that is gone when the file is written: the error is shown, and the wait dialog closes
+            Exception refused = Assert.Throws<Exception>(() => runExport(export, "exportButton", folder + "-entfernt"));
+            StringAssert.Contains("Fehler beim Schreiben", refused.Message);
+            Thread.Sleep(2000);
+            Assert.IsFalse(Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "PleaseWaitForm"));
             close(export, "cancelButton");
 
             // the test leaves the database, the import of the file brings it back with its action and values

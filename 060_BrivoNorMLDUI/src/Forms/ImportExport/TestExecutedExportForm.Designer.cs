@@ -1694,7 +1694,10 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
       }
       catch (System.IO.IOException ex)
       {
-        int num = (int) MessageBox.Show("Fehler beim Schreiben der Datei!\n\n" + ((Exception) ex).Message, "Fehler beim Schreiben", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        // a failed export closes the wait dialog, which would cover the message, and ends without the success message
+        this.CloseProgressForm();
+        this.Invoke((MethodInvoker) (() => MessageBox.Show("Fehler beim Schreiben der Datei!\n\n" + ((Exception) ex).Message, "Fehler beim Schreiben", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
+        return;
       }
       this.CloseProgressForm();
       this.Invoke((MethodInvoker) (() => MessageBox.Show(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Die Daten wurden erfolgreich exportiert."), BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Export abgeschlossen"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
@@ -1707,12 +1710,22 @@ namespace BrivoNor.MLD.UI.Forms.ImportExport
       int num2 = 0;
       List<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity> testExecutedEntityLst = new List<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>();
       string str = this.folderBrowserDialog.SelectedPath + "\\mldexport_" + DateTime.Now.ToString("dd.MM.yyyy_HH_mm_ss");
-      while (num1 != executedEntityList.Count)
+      try
       {
-        testExecutedEntityLst = executedEntityList.Skip<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>(num1).Take<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>(100).ToList<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>();
-        num1 += testExecutedEntityLst.Count;
-        ++num2;
-        BrivoNor.MLD.BusinessObjects.DAC.TestExecutedDAC.Instance.ExportToFile(testExecutedEntityLst, str + "_" + num2.ToString("00") + ".mld");
+        while (num1 != executedEntityList.Count)
+        {
+          testExecutedEntityLst = executedEntityList.Skip<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>(num1).Take<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>(100).ToList<BrivoNor.MLD.BusinessObjects.Entities.TestExecutedEntity>();
+          num1 += testExecutedEntityLst.Count;
+          ++num2;
+          BrivoNor.MLD.BusinessObjects.DAC.TestExecutedDAC.Instance.ExportToFile(testExecutedEntityLst, str + "_" + num2.ToString("00") + ".mld");
+        }
+      }
+      catch (System.IO.IOException ex)
+      {
+        // as in the CSV export: nothing is thrown on the worker thread, the wait dialog closes and the error is shown
+        this.CloseProgressForm();
+        this.Invoke((MethodInvoker) (() => MessageBox.Show("Fehler beim Schreiben der Datei!\n\n" + ((Exception) ex).Message, "Fehler beim Schreiben", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
+        return;
       }
       this.CloseProgressForm();
       this.Invoke((MethodInvoker) (() => MessageBox.Show(BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Die Daten wurden erfolgreich exportiert. Die exportierten Tests(" + num1.ToString() + ") wurden auf " + num2.ToString() + " Datei(en) aufgeteilt!"), BrivoNor.BelmeVioCore.BusinessObjects.Custom.Localization.LocalizationManager.Instance.Translate("Export abgeschlossen"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk)));
