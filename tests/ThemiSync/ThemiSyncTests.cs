@@ -309,7 +309,12 @@ namespace BrivoNor.Tests.ThemiSync
             byte[] plan = new byte[100000];
             new Random(7).NextBytes(plan);
             saveNote(A, Guid.NewGuid(), "Trainingsplan");
-            exportFromA(export => export.BeforeDBArchiveSaved += (sender, e) => e.DBArchive.AddBinaryFile(new PiecewiseStream(plan), "plan.bin"));
+            // added over a longer file of the same name, which leaves no tail of its own behind
+            exportFromA(export => export.BeforeDBArchiveSaved += (sender, e) =>
+            {
+                e.DBArchive.AddBinaryFile(new MemoryStream(new byte[150000]), "plan.bin");
+                e.DBArchive.AddBinaryFile(new PiecewiseStream(plan), "plan.bin");
+            });
 
             byte[] arrived = null;
             ThemiSyncImport import = importIntoB();

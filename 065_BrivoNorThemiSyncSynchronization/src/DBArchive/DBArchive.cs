@@ -229,7 +229,7 @@ namespace BrivoNor.ThemiSync.Synchronization.DBArchive
                 // cannot write outside the archive folder.
                 ensureInsidePhysicalDirectory(this.physicalDirectory.FullName + "\\" + fileName);
 
-                using (FileStream fsDisk = File.OpenWrite(this.physicalDirectory.FullName + "\\" + fileName))
+                using (FileStream fsDisk = File.Create(this.physicalDirectory.FullName + "\\" + fileName))
                 {
                     byte[] b = new byte[40000];
                     // The loop runs until a read returns nothing, so a stream that returns partial
