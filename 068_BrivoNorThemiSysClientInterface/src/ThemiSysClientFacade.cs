@@ -381,12 +381,14 @@ namespace BrivoNor.ThemiSys.ClientInterface
 
         public Guid? UploadFile(AbstractBusinessObject abstractBusinessObject, string folderName, string filename)
         {
-            return UploadFile(abstractBusinessObject, folderName, System.IO.File.OpenRead(filename), filename);
+            using (Stream stream = System.IO.File.OpenRead(filename))
+                return UploadFile(abstractBusinessObject, folderName, stream, filename);
         }
 
         public void UploadNewFileVersion(string fileName, DocumentEntity doc)
         {   
-            UploadNewFileVersion(System.IO.File.OpenRead(fileName), fileName, doc);            
+            using (Stream stream = System.IO.File.OpenRead(fileName))
+                UploadNewFileVersion(stream, fileName, doc);
         }    
 
         public void UploadNewFileVersion(Stream stream, string fileName, DocumentEntity doc)
@@ -444,7 +446,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
             using (Stream str = FacadeManager.ThemiSysFacade.GetFileStream(docVers.DocumentVersionID))
             {
                 
-                using (FileStream fStream = File.OpenWrite(tmpFName))
+                using (FileStream fStream = File.Create(tmpFName))
                 {
                     var buffer = new byte[40000];
 
@@ -582,7 +584,7 @@ namespace BrivoNor.ThemiSys.ClientInterface
                 FinderComplexToken groupInternalToken = new FinderComplexToken(ELogicType.And); //all rights for own group
                 foreach (CfgUserGroupEntity cfgUserGroup in UserRightsManager.Instance.CurrentCfgUser.CfgUserGroupLstObj)
                 {
-                    groupInternalToken.AddToken(new FinderSingleToken(ELogicType.And, CfgGroupCfgUserFileSystemObjectEntityInfo.CFGGROUPIDFULL, cfgUserGroup.CfgGroupID));
+                    groupInternalToken.AddToken(new FinderSingleToken(ELogicType.Or, CfgGroupCfgUserFileSystemObjectEntityInfo.CFGGROUPIDFULL, cfgUserGroup.CfgGroupID));
                 }
                 groupInternalToken.AddToken(new FinderSingleToken(ELogicType.Or, CfgGroupCfgUserFileSystemObjectEntityInfo.CFGUSERIDFULL, UserRightsManager.Instance.CurrentCfgUser.CfgUserID));
                 groupToken.AddToken(groupInternalToken);

@@ -73,6 +73,11 @@ namespace BrivoNor.Tests.ThemiSys
             _themiSys.CheckIn(documentID);
             CollectionAssert.AreEqual(new[] { 1, 1 }, _themiSys.Versions(documentID));
             Assert.IsFalse(File.Exists(checkedOut));
+
+            // checked out again over a longer file of the same name, which leaves no tail behind
+            File.WriteAllText(checkedOut, "Notiz von frueher, viel laenger");
+            Assert.AreEqual(checkedOut, _themiSys.CheckOut(documentID));
+            Assert.AreEqual("Notiz", File.ReadAllText(checkedOut));
         }
 
         [Test]
@@ -91,6 +96,13 @@ namespace BrivoNor.Tests.ThemiSys
             Assert.AreEqual("SecurityException", _themiSys.DownloadAsGuest(documentID, target));
             Assert.IsFalse(File.Exists(target));
             Assert.AreEqual("SecurityException", _themiSys.DownloadBytesAsGuest(documentID));
+        }
+
+        [Test]
+        public void ADocumentThatOneOfTheUsersGroupsMayReadIsFound()
+        {
+            Guid documentID = _themiSys.UploadToNewProject("befund.txt", Encoding.UTF8.GetBytes("Befund"));
+            Assert.IsTrue(_themiSys.FoundByAUserOfTwoGroupsThroughTheSecond(documentID));
         }
 
         [Test]

@@ -147,6 +147,48 @@ namespace BrivoNor.Tests.ThemiSys
             return remote(() => ThemiSysClientFacade.Instance.SearchDocuments(text).FoundDocuments.ConvertAll(d => d.DocumentID));
         }
 
+        /// <summary>
+        /// Whether a search by the document's name finds it for a user of two groups, when only the
+        /// second group holds the read right on the document (its own rights, not its folder's).
+        /// </summary>
+        public bool FoundByAUserOfTwoGroupsThroughTheSecond(Guid documentID)
+        {
+            return remote(() =>
+            {
+                DocumentEntity doc = DocumentDAC.Instance.FindByDocumentID(documentID);
+                doc.IsInherited = false;
+                doc.Save(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database);
+                CfgGroupEntity[] groups = new CfgGroupEntity[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    groups[i] = new CfgGroupEntity();
+                    groups[i].Name = "Gruppe " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                    groups[i].IsActive = true;
+                    groups[i].Save();
+                }
+                CfgGroupCfgUserFileSystemObjectEntity right = new CfgGroupCfgUserFileSystemObjectEntity(ThemiSysClientFacade.Instance.IndexDBEnvironment.Database);
+                right.FileSystemObjectID = doc.FileSystemObjectID;
+                right.CfgGroupID = groups[1].CfgGroupID;
+                right.IsReadAllowed = true;
+                right.Save();
+                string userName = "zwei" + groups[0].Name.Substring(7);
+                login(userName, groups[0]);
+                CfgUserGroupEntity membership = new CfgUserGroupEntity();
+                membership.CfgGroupObj = groups[1];
+                UserRightsManager.Instance.CurrentCfgUser.AddToCfgUserGroupLstObj(membership);
+                UserRightsManager.Instance.CurrentCfgUser.Save();
+                try
+                {
+                    return ThemiSysClientFacade.Instance.SearchDocuments(new BrivoNor.ThemiSys.BusinessObjects.Custom.Search.DmsSearchConfiguration() { FileName = doc.Name })
+                        .FoundDocuments.Exists(d => d.DocumentID == documentID);
+                }
+                finally
+                {
+                    UserRightsManager.Instance.Login("admin", "admin123");
+                }
+            });
+        }
+
         /// <summary>Checks the document out; returns the path of the checked-out file.</summary>
         public string CheckOut(Guid documentID)
         {
