@@ -2176,10 +2176,11 @@ namespace BrivoNor.Win.IBOFListControls
             // and 0 otherwise.
             this._popupHelper.ShowPopup(parent, pfrm, showPopup,
                                         _autoAdjustDropDownlistToComboWidth ? this.Width : 0);
-            // With a non-dynamic BindingSource, its current item is highlighted. With no
+            // With a non-dynamic BindingSource, its current item is highlighted; a plain list has
+            // no current item and highlights nothing. With no
             // DataSource or a dynamic one, the bound row's referenced object is highlighted. The
             // typed text is passed along in both cases.
-            if ((_dataSource != null) && (_dynamicBindingSource == false))
+            if ((_dataSource is BindingSource) && (_dynamicBindingSource == false))
             {
                 pfrm.SelectValueInDatasource((_dataSource as BindingSource).Current as AbstractBusinessObject, this.Text);
             }

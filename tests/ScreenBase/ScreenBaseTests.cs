@@ -231,6 +231,25 @@ namespace BrivoNor.Tests.ScreenBase
         }
 
         [Test]
+        public void ComboOverAPlainListDropsItDown()
+        {
+            var combo = new IBOFCombo();
+            combo.DisplayMember = "Name";
+            combo.DataSource = CfgGroupDAC.Instance.FindAll();
+            using (var form = new Form())
+            {
+                form.Controls.Add(combo);
+                form.Show();
+                Application.DoEvents();
+
+                ((Button)combo.Controls.Find("dropDownButton", true)[0]).PerformClick();
+                PopupForm popup = combo.GetRegisteredPopupForm();
+                Assert.IsTrue(popup.Visible, "the list drops down");
+                popup.Hide();
+            }
+        }
+
+        [Test]
         public void ComboRefusesABindingWithoutBindingSource()
         {
             var combo = new IBOFCombo();
