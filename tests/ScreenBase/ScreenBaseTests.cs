@@ -312,6 +312,19 @@ namespace BrivoNor.Tests.ScreenBase
         }
 
         [Test]
+        public void ADialogWithItsOwnBindingSourceShowsItsEditFields()
+        {
+            var setting = newSettings("Dialog", 1)[0];
+            using (var form = new SettingEditForm { FormType = EFormType.SingleDialogManualBindingSource })
+            {
+                form.Show(new List<GlobalSettingEntity> { setting });
+                Application.DoEvents();
+
+                Assert.IsTrue(form.ValueTextBox.Visible);
+            }
+        }
+
+        [Test]
         public void EditFormRefusesToCloseWithUnsavedInputWhenTheUserCancels()
         {
             var setting = newSettings("Close", 1)[0];

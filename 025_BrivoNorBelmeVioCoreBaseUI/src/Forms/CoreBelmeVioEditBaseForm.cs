@@ -235,6 +235,8 @@ namespace BrivoNor.BelmeVioCore.BaseUI.Forms
                         break;
                     case EFormType.SingleDialogManualBindingSource:
                         SingleForm = true;
+                        // the dialog shows the edit panel, which the SingleForm setter hid
+                        editPanel.Visible = true;
                         objectStateInfoLabel.Visible = false;
                         break;
                 }
