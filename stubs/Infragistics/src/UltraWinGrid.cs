@@ -258,7 +258,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var cell = DrawFilter != null && e.ColumnIndex >= 0 ? CellAt(e.RowIndex, e.ColumnIndex) : null;
             if (cell == null || cell.Column.Style != ColumnStyle.Image) return;
-            var p = new UIElementDrawParams { Element = new ImageUIElement(cell.GetUIElement(), null), Graphics = e.Graphics };
+            var p = new UIElementDrawParams { Element = new ImageUIElement(cell.GetUIElement(), null) { Rect = e.CellBounds }, Graphics = e.Graphics };
             if ((DrawFilter.GetPhasesToFilter(ref p) & DrawPhase.AfterDrawElement) == 0) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
             var state = e.Graphics.Save();

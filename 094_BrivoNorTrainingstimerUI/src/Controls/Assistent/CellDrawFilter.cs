@@ -17,8 +17,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Assistent
                 return true;
             }
 
-            // The cell area is taken from the graphics clip bounds, truncated to whole pixels.
-            var rect = drawParams.Graphics.ClipBounds;
+            // The cell area is the element's own rectangle, also when only a part of it is repainted.
+            var rect = drawParams.Element.Rect;
             var cellRec = new System.Drawing.Rectangle { X = (int)rect.X, Y = (int)rect.Y, Width = (int)rect.Width, Height = (int)rect.Height };
 
             if (cell.Column.Key == "mldSuggestionsColumn")

@@ -146,7 +146,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
         public CalendarResourceEntity CurrentCalendarResource
         {
             get { return this._currentCalendarResource; }
-            set { this._currentCalendarResource = value; }
+            set { this._currentCalendarResource = value; this._categories = null; }
         }
 
         public PeriodAppointmentObject SelectedPeriodAppointmentObject
@@ -761,6 +761,7 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar {
                     gr.DrawImage(DayImage, topMiddleSource, topMiddleDest.X, topMiddleDest.Y, topMiddleDest.Width, topMiddleDest.Height, GraphicsUnit.Pixel);
                     gr.DrawImage(DayImage, topRightSource, topDest.X, topDest.Y, topDest.Width, topDest.Height, GraphicsUnit.Pixel);
                     this._dayImage = pic;
+                    _alternativeDay = null;
                 }
             }
 

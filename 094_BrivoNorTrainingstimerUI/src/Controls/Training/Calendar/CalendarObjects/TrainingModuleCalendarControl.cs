@@ -681,8 +681,8 @@ namespace BrivoNor.Trainingstimer.UI.Controls.Training.Calendar.CalendarObjects 
 
             //Wenn sich der Status zu diesem Zeitpunkt verändert hat
             //neu zeichnen wegen der Symbole unten rechts
-            if (((_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup ||
-                _trainingModuleAppointmentEntity.ParentTrainingModuleAppointmentObj != null) != _groupSymbolDrawn))
+            if (((_trainingModuleAppointmentEntity.CalendarResourceObj != null && (_trainingModuleAppointmentEntity.CalendarResourceObj.CalendarResourceType == CalendarResourceTypes.SubGroup ||
+                _trainingModuleAppointmentEntity.ParentTrainingModuleAppointmentObj != null)) != _groupSymbolDrawn))
             {
                 this.drawControl(this._parentCalendarControl.BufferedGraphics);
                 _parentCalendarControl.DrawCurrentImage();
