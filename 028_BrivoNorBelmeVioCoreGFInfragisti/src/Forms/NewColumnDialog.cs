@@ -313,6 +313,21 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
 			else
 				createdColumn.CellMultiLine = DefaultableBoolean.Default;
 
+			// A new column gets the alignment and summaries chosen before Ok through the same
+			// handlers, which write to _editColumn.
+			if (_editColumn == null)
+			{
+				_editColumn = createdColumn;
+				horizontalAlignLeftRadioButton_CheckedChanged(this, EventArgs.Empty);
+				verticalAlignBottomRadioButton_CheckedChanged(this, EventArgs.Empty);
+				summaryAverageUltraCheckEditor_CheckedChanged(this, EventArgs.Empty);
+				summaryCountUltraCheckEditor_CheckedChanged(this, EventArgs.Empty);
+				summaryMaximumUltraCheckEditor_CheckedChanged(this, EventArgs.Empty);
+				summaryMinimumUltraCheckEditor_CheckedChanged(this, EventArgs.Empty);
+				summarySumUltraCheckEditor_CheckedChanged(this, EventArgs.Empty);
+				_editColumn = null;
+			}
+
 			return true;
 		}
 
@@ -405,8 +420,8 @@ namespace BrivoNor.BelmeVioCore.GF.InfragisticsGrid.Forms
 		}
 
 		/// <summary>
-		/// Alignment goes to the column as soon as a button is checked, not on Ok. For a new column
-		/// nothing is written, because _editColumn is null.
+		/// Alignment goes to the column as soon as a button is checked, not on Ok. A new column
+		/// (_editColumn null) gets it in CreateColumnHelper.
 		/// </summary>
 		private void horizontalAlignLeftRadioButton_CheckedChanged(object sender, EventArgs e)
 		{
