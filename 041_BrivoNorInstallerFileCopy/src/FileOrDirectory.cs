@@ -64,7 +64,7 @@ namespace BrivoNor.Installer.FileCopy {
 		public FileOrDirectory(string source, string destination, bool overwrite) {
 			_source = source;
 			_destination = destination;
-			_isPermanent = overwrite;
+			_overwrite = overwrite;
 		}
 
 		#region Methods

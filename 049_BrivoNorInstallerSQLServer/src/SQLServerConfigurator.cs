@@ -733,12 +733,13 @@ namespace BrivoNor.Installer.SQLServer
                             Logger.LogText("Output: " + output.ReadLine(), "SQL Server", "out");
                         }
 
-                        // The setup summary file is logged in full only when its text contains
-                        // "Error".
+                        // The setup summary file, where setup wrote one, is logged in full only
+                        // when its text contains "Error".
                         FileInfo summaryFile = new FileInfo(
                             Directories.GetDirectoryPath(
                                 @"%ProgramFiles%\Microsoft SQL Server\90\Setup Bootstrap\LOG\") +
                                 "Summary.txt");
+                        if (summaryFile.Exists)
                         using (TextReader tr = new StreamReader(summaryFile.FullName))
                         {
 							string sumText = tr.ReadToEnd();
