@@ -745,7 +745,12 @@ namespace Infragistics.Samples
 
         private void grdMail_DoubleClick(object sender, EventArgs e)
         {
-            MSO.MailItem mail = this.outlookMailFolderExplorer1.ActiveFolder.Items[1] as MSO.MailItem;
+            // the mail of the double-clicked row; a double click beside the mails saves none
+            MailObject mailObject = grdMail.ActiveRow == null ? null : grdMail.ActiveRow.ListObject as MailObject;
+            if (mailObject == null)
+                return;
+            MSO.MailItem mail = this.outlookMailFolderExplorer1.GetEmailByEntryId(mailObject.EntryId);
+            Directory.CreateDirectory(@"C:\temp");
             mail.SaveAs(@"C:\temp\TestMail4.msg", MSO.OlSaveAsType.olMSG);
         }
     }
