@@ -18,8 +18,8 @@ namespace ObraNex.MLD.DriverBase.Tools
         /// <param name="ruhepos">Anfang der zu scannenden Messkurve</param>
         /// <param name="Masse">Masse des zu wägenden Objektes</param>
         /// <returns>Ruhe wurde gefunden</returns>
-        public static bool ScanCalcMarker(double[] F_In, double Ruhe_GW, double frequenz, double Abweichung, 
-            long ruhepos, double Masse)
+        public static bool ScanCalcMarker(double[] F_In, double Ruhe_GW, double frequenz, ref double Abweichung, 
+            ref long ruhepos, ref double Masse)
         {
             bool found = false;
 
