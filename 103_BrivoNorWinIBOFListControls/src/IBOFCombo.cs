@@ -2177,9 +2177,9 @@ namespace BrivoNor.Win.IBOFListControls
             this._popupHelper.ShowPopup(parent, pfrm, showPopup,
                                         _autoAdjustDropDownlistToComboWidth ? this.Width : 0);
             // With a non-dynamic BindingSource, its current item is highlighted; a plain list has
-            // no current item and highlights nothing. With no
-            // DataSource or a dynamic one, the bound row's referenced object is highlighted. The
-            // typed text is passed along in both cases.
+            // no current item and highlights nothing. With no DataSource or a dynamic one, the
+            // bound row's referenced object is highlighted. The typed text is passed along in both
+            // cases.
             if ((_dataSource is BindingSource) && (_dynamicBindingSource == false))
             {
                 pfrm.SelectValueInDatasource((_dataSource as BindingSource).Current as AbstractBusinessObject, this.Text);
